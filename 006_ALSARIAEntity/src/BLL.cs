@@ -1,0 +1,98 @@
+using Microsoft.EntityFrameworkCore;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Linq.Expressions;
+
+namespace ALSARIA.Entity
+{
+    public class BLL
+    {
+        #region Properties
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private CurrentUserView mCurrentUser { get; set; }
+
+        #endregion
+
+        #region PublicMethods
+
+        public CurrentUserView CurrentUser
+        {
+            get
+            {
+                return mCurrentUser;
+            }
+            set
+            {
+                mCurrentUser = value;
+            }
+        }
+
+        public OperationResult res;
+        public OperationResult LastOperationResult
+        {
+            get
+            {
+                return res;
+            }
+        }
+
+        #endregion PublicMethods
+
+        #region Structures
+
+        public BLL(CurrentUserView currentUser)
+        {
+            res = new OperationResult();
+
+            CurrentUser = currentUser;
+        }
+        #endregion Structures
+    }
+    public class BLL<TableObject>: BLL where TableObject : class
+    {
+        #region Properties
+        BaseClass<TableObject> _BLL;
+        #endregion
+
+        #region Structures
+
+        public BLL(CurrentUserView currentUser) : base(currentUser)
+        {
+            _BLL = new BaseClass<TableObject>();
+        }
+        #endregion
+
+        #region Methods
+
+        public TableObject GetByID(int id, System.Data.SqlClient.SqlConnection cnn)
+        {
+            return _BLL.GetByID(id, cnn);
+        }
+
+        public List<TableObject> GetAll(System.Data.SqlClient.SqlConnection cnn)
+        {
+            return _BLL.GetAll(cnn);
+        }
+
+        public List<ReturnType> GetList<ReturnType>(string colsName, System.Data.SqlClient.SqlConnection cnn)
+        {
+            return _BLL.GetList<ReturnType>(colsName, cnn);
+        }
+
+        public ReturnType GetColumnValueById<ReturnType>(string colName, int id, System.Data.SqlClient.SqlConnection cnn)
+        {
+            return _BLL.GetColumnValueById<ReturnType>(colName, id, cnn);
+        }
+
+        public bool Delete(int id, System.Data.SqlClient.SqlConnection cnn)
+        {
+            return _BLL.Delete(id, cnn);
+        }
+
+        #endregion
+
+    }
+}

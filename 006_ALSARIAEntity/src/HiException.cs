@@ -1,0 +1,20 @@
+using System;
+
+namespace ALSARIA.Entity
+{
+    public class HiException : Exception
+    {
+        #region Properties
+
+        OperationResult _Op = null;
+        public OperationResult Op
+        {
+            get
+            {
+                return _Op;
+            }
+        }
+
+        #endregion
+    }
+}

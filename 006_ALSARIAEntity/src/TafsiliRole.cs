@@ -1,0 +1,21 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using ALSARIA.Entity;
+
+namespace ALSARIA.Entity;
+
+[Table("TafsiliRole")]
+public class TafsiliRole
+{
+    /// <summary>
+    /// Unlike the other entities here, the database generates this ID, so leave it unset on insert.
+    /// </summary>
+    [Key]
+    [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+    [Required]
+    public int ID { get; set; }
+
+    public long Taf_ID { get; set; }
+
+    public int Dom_ID { get; set; }
+}

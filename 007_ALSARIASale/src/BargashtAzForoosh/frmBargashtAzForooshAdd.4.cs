@@ -1,0 +1,545 @@
+using ALSARIA.Authentication_BLL;
+using ALSARIA.Base.SettingManagement;
+using ALSARIA.Controls;
+using ALSARIA.Entity;
+using ALSARIA.Enums;
+using ALSARIA.Sale_BLL;
+using ALSARIA.Sale_BLL.Models;
+using ALSARIA.Static;
+using ALSARIA.Treasury;
+using ALSARIA.Trade.Base;
+using ALSARIA.Utility;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace ALSARIA.Sale.BargashtAzForoosh
+{
+    public partial class frmBargashtAzForooshAdd : frmBaseNew
+    {
+        #region Methods
+        /// <summary>
+        /// Recomputes every summary label from the line list, the payment list and the header
+        /// fields; it runs after any line edit, delete, payment change or value change. Later
+        /// labels read earlier ones through DecimalValue, so their order matters.
+        /// </summary>
+        void CalculateTotals()
+        {
+            if (BTrFgXj6RI != null)
+            {
+                // When the payment list is null, QxPFx6EUKX keeps its previous value and is not
+                // reset to zero.
+                QxPFx6EUKX = BTrFgXj6RI.Sum(p => p.Mablagh);
+            }
+            PupxV07eVa.Text = string.Empty;
+
+            // A zero sum shows the resource text 2046 rather than a formatted number, so later
+            // reads of this label's DecimalValue depend on how that text parses.
+            PupxV07eVa.Text = QxPFx6EUKX != 0 ? Types.ToString(QxPFx6EUKX, true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
+
+            // M7vFl06IL5 is WNIxuBIb6n plus the paid total just shown, e.g. 500 + 1200 = 1700.
+            M7vFl06IL5.Text = WNIxuBIb6n.DecimalValue + PupxV07eVa.DecimalValue != 0 ? Types.ToString(WNIxuBIb6n.DecimalValue + PupxV07eVa.DecimalValue, true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
+
+            // The check is on IYSFdPCXhv but the sum is over NH6FaKQRJf; with an empty or null
+            // IYSFdPCXhv the label shows text 2046 without summing.
+            if (IYSFdPCXhv != null && IYSFdPCXhv.Count > 0)
+            {
+                yiXFytY1Le = NH6FaKQRJf.Sum(p => p.PPasKhaliZarb);
+                sreFMtCL1t.Text = yiXFytY1Le != 0 ? Types.ToString(yiXFytY1Le, true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
+            }
+            else
+                sreFMtCL1t.Text = ResourceStrings.Lookup.uL3PTsKe3W(2046);
+
+            // yiXFytY1Le is reused as a scratch value: first the PPasKhaliZarb sum, then Mablagh,
+            // then Takhfif, then the net, then the balance.
+            yiXFytY1Le = NH6FaKQRJf.Sum(p => p.Mablagh);
+            // Line amounts are added on top of r8SxqUNleb, e.g. 300 + 4000 = 4300.
+            drHFDvxNSZ.Text = Types.ToString(r8SxqUNleb.DecimalValue + yiXFytY1Le, true);
+
+            yiXFytY1Le = NH6FaKQRJf.Sum(p => p.Takhfif);
+            // Discounts are TpYFsjaL1S plus the line Takhfif sum, e.g. 50 + 150 = 200.
+            eqLFEavxRa.Text = Types.ToString(TpYFsjaL1S.DecimalValue + yiXFytY1Le, true);
+
+            // Net = sreFMtCL1t + drHFDvxNSZ − eqLFEavxRa, e.g. 100 + 4300 − 200 = 4200. It reads
+            // the label texts just set, so those must be written first.
+            yiXFytY1Le = sreFMtCL1t.DecimalValue + drHFDvxNSZ.DecimalValue - eqLFEavxRa.DecimalValue;
+
+
+
+            FoQFzsR6QX.Text = yiXFytY1Le != 0 ? Types.ToString(yiXFytY1Le, true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
+
+            // Reset before the balance branch; which branch runs depends on the text of YYeFLkALjo
+            // matching resource 7728, resource 7766, or neither.
+            yiXFytY1Le = 0;
+            // Case 7728: the difference M7vFl06IL5 − FoQFzsR6QX is set against VkUFjbBKWF. The
+            // sign of the result chooses the status text in H73xGe4fv3 (7728, 7766, or 7748 when
+            // it is exactly zero).
+            if (YYeFLkALjo.Text == ResourceStrings.Lookup.uL3PTsKe3W(7728))
+            {
+                yiXFytY1Le = M7vFl06IL5.DecimalValue - FoQFzsR6QX.DecimalValue;
+                if (yiXFytY1Le > 0)
+                {
+                    // Example: VkUFjbBKWF 1000, difference 300 → 700, shown as 700 with status
+                    // 7728; difference 1300 → −300, shown as 300 with status 7766.
+                    yiXFytY1Le = VkUFjbBKWF.DecimalValue - yiXFytY1Le;
+                    loDFtZ4fwM.Text = yiXFytY1Le != 0 ? Types.ToString(Math.Abs(yiXFytY1Le), true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
+                    H73xGe4fv3.Text = yiXFytY1Le > 0 ? ResourceStrings.Lookup.uL3PTsKe3W(7728) :
+
+                   yiXFytY1Le < 0 ? ResourceStrings.Lookup.uL3PTsKe3W(7766) :
+
+                    ResourceStrings.Lookup.uL3PTsKe3W(7748);
+                }
+                else if (yiXFytY1Le < 0)
+                {
+                    // A negative difference is added, e.g. 1000 + |−300| = 1300, and the status is
+                    // always 7728.
+                    yiXFytY1Le = VkUFjbBKWF.DecimalValue + Math.Abs(yiXFytY1Le);
+                    loDFtZ4fwM.Text = yiXFytY1Le != 0 ? Types.ToString(Math.Abs(yiXFytY1Le), true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
+                    H73xGe4fv3.Text = ResourceStrings.Lookup.uL3PTsKe3W(7728);
+                }
+                else
+                {
+                    // Zero difference shows VkUFjbBKWF unchanged, as an absolute value.
+                    loDFtZ4fwM.Text = Types.ToString(Math.Abs(VkUFjbBKWF.DecimalValue), true);
+                    H73xGe4fv3.Text = ResourceStrings.Lookup.uL3PTsKe3W(7728);
+                }
+            }
+            else if (YYeFLkALjo.Text == ResourceStrings.Lookup.uL3PTsKe3W(7766))
+            {
+                // Case 7766: here a positive difference is added to VkUFjbBKWF, the reverse of the
+                // 7728 case.
+                yiXFytY1Le = M7vFl06IL5.DecimalValue - FoQFzsR6QX.DecimalValue;
+
+                if (yiXFytY1Le > 0)
+                {
+                    // Example: 1700 + 1000 − 4200 = −1500, shown as 1500. The status compares the
+                    // two sides directly rather than the sign of the result.
+                    yiXFytY1Le = M7vFl06IL5.DecimalValue + VkUFjbBKWF.DecimalValue - FoQFzsR6QX.DecimalValue;
+                    loDFtZ4fwM.Text = Types.ToString(Math.Abs(yiXFytY1Le), true);
+                    H73xGe4fv3.Text = M7vFl06IL5.DecimalValue + VkUFjbBKWF.DecimalValue >
+                        FoQFzsR6QX.DecimalValue ? ResourceStrings.Lookup.uL3PTsKe3W(7766) :
+
+                        M7vFl06IL5.DecimalValue + VkUFjbBKWF.DecimalValue < FoQFzsR6QX.DecimalValue ? ResourceStrings.Lookup.uL3PTsKe3W(7728) :
+
+                        ResourceStrings.Lookup.uL3PTsKe3W(7748);
+                }
+                else if (yiXFytY1Le < 0)
+                {
+                    // Example: difference −400 with VkUFjbBKWF 1000 → 600; the status is 7728 only
+                    // when |difference| exceeds VkUFjbBKWF.
+                    yiXFytY1Le = VkUFjbBKWF.DecimalValue - Math.Abs(yiXFytY1Le);
+                    loDFtZ4fwM.Text = Types.ToString(Math.Abs(yiXFytY1Le), true);
+                    H73xGe4fv3.Text = Math.Abs(FoQFzsR6QX.DecimalValue - M7vFl06IL5.DecimalValue) >
+                        VkUFjbBKWF.DecimalValue ? ResourceStrings.Lookup.uL3PTsKe3W(7728) :
+
+                        Math.Abs(FoQFzsR6QX.DecimalValue - M7vFl06IL5.DecimalValue) < VkUFjbBKWF.DecimalValue ? ResourceStrings.Lookup.uL3PTsKe3W(7766) :
+
+                        ResourceStrings.Lookup.uL3PTsKe3W(7748);
+                }
+                else
+                {
+                    // This branch uses plain ToString, not Types.ToString, so it is formatted
+                    // differently from the other branches.
+                    loDFtZ4fwM.Text = VkUFjbBKWF.DecimalValue.ToString();
+                    H73xGe4fv3.Text = ResourceStrings.Lookup.uL3PTsKe3W(7766);
+                }
+            }
+            else
+            {
+                // Any other text: the balance is only the difference, with 7766 when positive,
+                // 7728 when negative and 2046/7748 when zero.
+                yiXFytY1Le = M7vFl06IL5.DecimalValue - FoQFzsR6QX.DecimalValue;
+                if (yiXFytY1Le > 0)
+                {
+                    loDFtZ4fwM.Text = yiXFytY1Le != 0 ? Types.ToString(Math.Abs(yiXFytY1Le), true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
+                    H73xGe4fv3.Text = ResourceStrings.Lookup.uL3PTsKe3W(7766);
+                }
+                else if (yiXFytY1Le < 0)
+                {
+                    loDFtZ4fwM.Text = yiXFytY1Le != 0 ? Types.ToString(Math.Abs(yiXFytY1Le), true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
+                    H73xGe4fv3.Text = ResourceStrings.Lookup.uL3PTsKe3W(7728);
+                }
+                else
+                {
+                    loDFtZ4fwM.Text = ResourceStrings.Lookup.uL3PTsKe3W(2046);
+                    H73xGe4fv3.Text = ResourceStrings.Lookup.uL3PTsKe3W(7748);
+                }
+            }
+        }
+        /// <summary>
+        /// Fills defaults from user settings. When RNjFHo1oss is true, only a missing CfRxNaQjEx
+        /// account is filled and eRyxw849TV is left alone.
+        /// </summary>
+        void LoadDefaultSettings()
+        {
+            SettingStatic settingStatic = new SettingStatic();
+            Setting defSetting;
+            using (var context = GetDb())
+            {
+                if (!RNjFHo1oss)
+                {
+
+                    defSetting = settingStatic.GetUserSetting(ResourceStrings.Lookup.uL3PTsKe3W(34850), ResourceStrings.Lookup.uL3PTsKe3W(34886), ResourceStrings.Lookup.uL3PTsKe3W(34850), context);
+                    // A default never overwrites an account that is already chosen.
+                    if (defSetting != null && CfRxNaQjEx.MyTafsili == null)
+                        CfRxNaQjEx.SetTafsili(Types.ToLong(defSetting.Value));
+
+
+                    defSetting = settingStatic.GetUserSetting(ResourceStrings.Lookup.uL3PTsKe3W(8622), ResourceStrings.Lookup.uL3PTsKe3W(34886), ResourceStrings.Lookup.uL3PTsKe3W(1822), context);
+                    if (defSetting != null)
+                        eRyxw849TV.drp.SelectedValue = Types.ToInt(defSetting.Value);
+                }
+                else
+                {
+                    if (CfRxNaQjEx.MyTafsili == null)
+                    {
+                        defSetting = settingStatic.GetUserSetting(ResourceStrings.Lookup.uL3PTsKe3W(34850), ResourceStrings.Lookup.uL3PTsKe3W(34886), ResourceStrings.Lookup.uL3PTsKe3W(34850), context);
+                        if (defSetting != null && CfRxNaQjEx.MyTafsili == null)
+                            CfRxNaQjEx.SetTafsili(Types.ToLong(defSetting.Value));
+                    }
+                }
+            }
+            // Runs last so focus ends on the customer code box whichever branch ran.
+            HD5x3mU7pH.txtCode.Focus();
+        }
+
+        #endregion
+
+        public override void CheckMahdoodiat()
+        {
+            MahdoodiatBll mb = new MahdoodiatBll(UserStatic.CurrentUser);
+        }
+
+        /// <summary>
+        /// New returns get the current date and time. Edits lock the customer control, because
+        /// lines are tied to that customer, and rebuild the grid and totals from the loaded data.
+        /// </summary>
+        void frmBargashtAzForooshAdd_Load(
+            object sender, EventArgs e)
+        {
+            if (!ForEdit)
+            {
+                UDPxyAywG7.dtTarikh.SetIntegerDate(PersianNowDate.NowInt());
+                UDPxyAywG7.txtSaat.Text = PersianNowDate.nowTime();
+            }
+            else
+            {
+                HD5x3mU7pH.Enabled = false;
+                VxcowE41fo();
+                CalculateTotals();
+            }
+            CheckMahdoodiat();
+            // Runs after the edit-mode load so the null check in it sees the loaded account.
+            LoadDefaultSettings();
+        }
+
+        void btnSelectItems_Click(
+            object sender, EventArgs e)
+        {
+            // Items to return are chosen from this customer's sales, so a customer is required
+            // first.
+            if (HD5x3mU7pH.MyTafsili == null)
+            {
+                ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.Lookup.uL3PTsKe3W(34936));
+                return;
+            }
+            frmSelectItemsForBack f = new frmSelectItemsForBack(HD5x3mU7pH.MyTafsili.ID, NoeBargeh.BargashtAzFoorosh);
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                using (var context = GetDb())
+                {
+                    var l = new FactorBargashtAzForooshBll(base.CurrentUser).GetDetails(f.SelectedIds, context);
+                    // Skips source lines that are already in the list, matched on BD_ID, so
+                    // selecting the same item twice does not duplicate it.
+                    l = l.Where(p => !IYSFdPCXhv.Select(p => p.BD_ID).Contains(p.ID)).ToList();
+
+                    foreach (var item in l)
+                    {
+                        var BargehDetailPropertyList = new List<BargehDetailProperty>();
+
+
+                        #region SetBargehDetailProperty
+                        if (item.BargehDetailProperties != null && item.BargehDetailProperties.Any())
+                        {
+                            foreach (var property in item.BargehDetailProperties)
+                            {
+                                BargehDetailPropertyList.Add(Clones.Clone(property));
+                            }
+                        }
+                        #endregion
+                        // The source detail id is kept in BD_ID and ID is cleared so the line is
+                        // stored as a new row that refers back to the sale line.
+                        item.BD_ID = item.ID;
+                        item.ID = 0;
+                        // Properties are replaced by clones so this return line does not share
+                        // property objects with the source entity.
+                        item.BargehDetailProperties = new List<BargehDetailProperty>();
+                        item.BargehDetailProperties.AddRange(BargehDetailPropertyList);
+                        IYSFdPCXhv.Add(Clones.Clone(item));
+                    }
+                }
+                VxcowE41fo();
+                CalculateTotals();
+            }
+        }
+
+        void btnSettings_Click(
+            object sender, EventArgs e)
+        {
+            frmSettings fr = new frmSettings(ResourceStrings.Lookup.uL3PTsKe3W(35012));
+            if (fr.ShowDialog() == DialogResult.OK)
+            {
+                if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage(ResourceStrings.Lookup.uL3PTsKe3W(2484), ResourceStrings.Lookup.uL3PTsKe3W(2572)) == DialogResult.Yes)
+                {
+                    LoadDefaultSettings();
+                }
+            }
+        }
+
+        void btnSave_Click(
+            object sender, EventArgs e)
+        {
+
+            using (var context = GetDb())
+            {
+                // The save runs in one transaction; a false result or an exception rolls
+                // everything back and leaves the form open.
+                var transaction = context.Database.BeginTransaction();
+                try
+                {
+                    if (cZ6oJBDg0m(context))
+                        transaction.Commit();
+                    else
+                    {
+                        transaction.Rollback();
+                        ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.Lookup.uL3PTsKe3W(35066));
+                        return;
+                    }
+                }
+                catch (Exception exx)
+                {
+                    transaction.Rollback();
+                    ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(exx);
+                    return;
+                }
+            }
+            ALSARIA.Controls.MessageForms.OkInfoMessage.ShowMessage();
+            // Notification and closing happen only after a successful commit, since every failure
+            // path returns earlier.
+            DataManager.RaiseDataEvent(DataManagerType.Bargeh, ForEdit ? DataManagerDetailType.Edit : DataManagerDetailType.New, tBwFNivF25.ID);
+
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        void grdItems_DoubleClick(
+            object sender, EventArgs e)
+        {
+            if (IYSFdPCXhv == null || !IYSFdPCXhv.Any() || BF6xRnExa1.CurrentRow() == null)
+                return;
+
+
+            // Guards against a grid row index that is beyond the list.
+            if (IYSFdPCXhv.Count > BF6xRnExa1.DG.CurrentRow.RowIndex)
+            {
+                var item = IYSFdPCXhv[BF6xRnExa1.DG.CurrentRow.RowIndex];
+
+                Form frm = null;
+                if (item != null)
+                {
+                    // Dom_ID_Noe chooses the editor: 666, 668 and 667 each open their own dialog.
+                    // Any other value does nothing.
+                    if (item.Dom_ID_Noe == 666)
+                    {
+                        frm = new frmKalaItemAddBargashAzForoosh(true, 1)
+                        { MyObject = item, Taf_ID_Moshtari = HD5x3mU7pH.MyTafsili != null ? HD5x3mU7pH.MyTafsili.ID : 0 };
+                        if (frm.ShowDialog() == DialogResult.OK)
+                        {
+                            // The edited object replaces the list entry at the same index, so the
+                            // grid order must match the list order.
+                            IYSFdPCXhv[BF6xRnExa1.DG.CurrentRow.RowIndex] = ((frmKalaItemAddBargashAzForoosh)frm).MyObject;
+                            VxcowE41fo();
+                            CalculateTotals();
+                        }
+                    }
+                    else if (item.Dom_ID_Noe == 668)
+                    {
+                        frm = new frmCostItemAdd(true)
+                        { MyObject = item };
+                        if (frm.ShowDialog() == DialogResult.OK)
+                        {
+                            IYSFdPCXhv[BF6xRnExa1.DG.CurrentRow.RowIndex] = ((frmCostItemAdd)frm).MyObject;
+                            VxcowE41fo();
+                            CalculateTotals();
+                        }
+                    }
+                    else if (item.Dom_ID_Noe == 667)
+                    {
+                        frm = new frmKhadamatItemAdd(true)
+                        { MyObject = item };
+                        if (frm.ShowDialog() == DialogResult.OK)
+                        {
+                            IYSFdPCXhv[BF6xRnExa1.DG.CurrentRow.RowIndex] = ((frmKhadamatItemAdd)frm).MyObject;
+                            VxcowE41fo();
+                            CalculateTotals();
+                        }
+                    }
+                }
+            }
+        }
+
+
+        void btnDelete_Click(
+            object sender, EventArgs e)
+        {
+            if (IYSFdPCXhv == null || !IYSFdPCXhv.Any() || BF6xRnExa1.CurrentRow() == null || BF6xRnExa1.DataSource == null)
+                return;
+            if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage(ResourceStrings.Lookup.uL3PTsKe3W(9044), ResourceStrings.Lookup.uL3PTsKe3W(9104)) == DialogResult.Yes)
+            {
+                // Removes the entry by the grid row index, which relies on the same row-to-list
+                // order.
+                IYSFdPCXhv.Remove(IYSFdPCXhv[BF6xRnExa1.DG.CurrentRow.RowIndex]);
+                VxcowE41fo();
+                CalculateTotals();
+            }
+        }
+
+        void btnPardakht_Click(
+            object sender, EventArgs e)
+        {
+            frmPardakhtAdd frm;
+            if (!RNjFHo1oss)
+            {
+                frm = new frmPardakhtAdd(false, HD5x3mU7pH.MyTafsili != null ? HD5x3mU7pH.MyTafsili.ID : 0);
+                if (BTrFgXj6RI != null)
+                    frm.LstPardakht = BTrFgXj6RI;
+            }
+            else
+            {
+                // In this branch the customer is read without a null check, unlike the other
+                // branch.
+                frm = new frmPardakhtAdd(true, HD5x3mU7pH.MyTafsili.ID);
+                if (BTrFgXj6RI != null)
+                    frm.LstPardakht = BTrFgXj6RI;
+            }
+            if (frm.ShowDialog() == DialogResult.OK)
+            {
+                BTrFgXj6RI = frm.LstPardakht;
+                var mablagh = 0M;
+                if (BTrFgXj6RI != null)
+                {
+                    mablagh = BTrFgXj6RI.Sum(p => p.Mablagh);
+                }
+                PupxV07eVa.Text = string.Empty;
+                // The label is set here and CalculateTotals sets it again from the same list.
+                PupxV07eVa.Text = Types.ToString(mablagh, true);
+                CalculateTotals();
+            }
+        }
+
+        void btnCancel_Click(
+            object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        void frmBargashtAzForooshAdd_KeyDown(
+            object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F2)
+            {
+                lOsF9uIZnu.PerformClick();
+            }
+            else if (e.KeyCode == Keys.F5)
+            {
+                return;
+            }
+            else if (e.KeyCode == Keys.F6)
+            {
+                HD5x3mU7pH.btnSearch.PerformClick();
+            }
+            else if (e.KeyCode == Keys.F7)
+            {
+                Y77x16kIu9.btnSearch.PerformClick();
+            }
+            else if (e.KeyCode == Keys.F8)
+            {
+                return;
+            }
+            else if (e.KeyCode == Keys.Escape)
+            {
+                BY6FT1Y4fv.PerformClick();
+            }
+            else if (e.KeyCode == Keys.Enter)
+            {
+                if (BF6xRnExa1.DG.Focused)
+                {
+                    xaVFZEnuc6.PerformClick();
+                }
+            }
+            else if (e.KeyCode == Keys.Delete && BF6xRnExa1.Focused)
+            {
+                CxTFWBL7s0.PerformClick();
+            }
+        }
+
+
+        void OnValueChanged1(
+            object sender, EventArgs e)
+        {
+            CalculateTotals();
+        }
+
+        void OnValueChanged2(
+            object sender, EventArgs e)
+        {
+            CalculateTotals();
+        }
+
+        void OnValueChanged3(
+            object sender, EventArgs e)
+        {
+            CalculateTotals();
+        }
+
+        void OnValueChanged4(
+            object sender, EventArgs e)
+        {
+            CalculateTotals();
+        }
+
+        void frmBargashtAzForooshAdd_FormClosing(
+            object sender, FormClosingEventArgs e)
+        {
+            // When new lines exist and RNjFHo1oss is false, closing asks whether to save; a Yes
+            // triggers a save click before the close continues.
+            if (IYSFdPCXhv != null && IYSFdPCXhv.Any() && !RNjFHo1oss)
+            {
+                if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage(ResourceStrings.Lookup.uL3PTsKe3W(35098), ResourceStrings.Lookup.uL3PTsKe3W(2572)) == DialogResult.Yes)
+                {
+                    lOsF9uIZnu.PerformClick();
+                }
+            }
+        }
+
+        void chkShowHm_CheckedChanged(
+            object sender, EventArgs e)
+        {
+            JEsxA0PUOk.Enabled = JEsxA0PUOk.Visible = UDHxY3FmZt.Checked;
+        }
+
+        void btnPrintPreview_Click(
+            object sender, EventArgs e)
+        {
+            Print(true);
+        }
+
+        void btnPrint_Click(
+            object sender, EventArgs e)
+        {
+            Print(false);
+        }
+    }
+}

@@ -1,0 +1,56 @@
+#nullable disable
+namespace ALSARIA.Users_BLL.models;
+public class KarbarView
+{
+	public int ID { get; set; }
+
+	public long Mat_ID { get; set; }
+
+	public string Taf_Title { get; set; }
+
+	public string Username { get; set; }
+
+	public string Semat { get; set; }
+
+	public bool IsAdmin { get; set; }
+
+	public string IsAdminIcon
+	{
+		get
+		{
+			if (IsAdmin)
+			{
+				return "fa-star";
+			}
+			return "fa-star-half-alt";
+		}
+	}
+
+	public bool IsActive { get; set; }
+
+	public string IsActiveIcon
+	{
+		get
+		{
+			if (IsActive)
+			{
+				return "fa-user";
+			}
+			return "fa-lock";
+		}
+	}
+
+	public int? CountSignIn { get; set; }
+
+	public int? LastSignIn { get; set; }
+
+	public string Taf_Title_Creator { get; set; }
+
+	public int TarikhSabt { get; set; }
+
+	public int SaatSabt { get; set; }
+
+	public int? NoteCount { get; set; }
+
+	public string CreateDateTime => TarikhSabt.ToString("yyyy/MM/dd") + " " + ALSARIA.Utility.Types.ConvertIntTimeTotring(SaatSabt);
+}

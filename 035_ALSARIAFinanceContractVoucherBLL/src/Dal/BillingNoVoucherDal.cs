@@ -1,0 +1,15 @@
+using ALSARIA.Entity;
+using ALSARIA.Finance.ContractVoucher_BLL.Models;
+
+namespace ALSARIA.Finance.ContractVoucher_BLL.Dal
+{
+    public partial class BillingNoVoucherDal
+    {
+        /// <summary>
+        /// The class is partial, so the GetAllNoAccount query lives in another part.
+        /// </summary>
+        public BillingNoVoucherDal()
+        {
+        }
+    }
+}

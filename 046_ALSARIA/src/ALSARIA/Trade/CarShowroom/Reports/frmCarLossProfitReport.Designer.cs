@@ -1,0 +1,86 @@
+namespace ALSARIA.Trade.CarShowroom.Reports
+{
+    partial class frmCarLossProfitReport
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.ucToolbarProperty1 = new ALSARIA.UserControls.ucToolbarProperty();
+            this.ucGridJanusProperty1 = new ALSARIA.UserControls.ucGridJanusProperty();
+            this.SuspendLayout();
+            // 
+            // ucToolbarProperty1
+            // 
+            this.ucToolbarProperty1.Changed = false;
+            this.ucToolbarProperty1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.ucToolbarProperty1.Font = new System.Drawing.Font(StringResources.Get(18), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucToolbarProperty1.Location = new System.Drawing.Point(0, 617);
+            this.ucToolbarProperty1.Margin = new System.Windows.Forms.Padding(0);
+            this.ucToolbarProperty1.Name = StringResources.Get(34);
+            this.ucToolbarProperty1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.ucToolbarProperty1.Size = new System.Drawing.Size(800, 36);
+            this.ucToolbarProperty1.TabIndex = 42;
+            // 
+            // ucGridJanusProperty1
+            // 
+            this.ucGridJanusProperty1.Changed = false;
+            this.ucGridJanusProperty1.DataSource = null;
+            this.ucGridJanusProperty1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ucGridJanusProperty1.Font = new System.Drawing.Font(StringResources.Get(18), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucGridJanusProperty1.Location = new System.Drawing.Point(0, 0);
+            this.ucGridJanusProperty1.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
+            this.ucGridJanusProperty1.Name = StringResources.Get(44);
+            this.ucGridJanusProperty1.NextControlForSendingFocuse = null;
+            this.ucGridJanusProperty1.PrintSettings = null;
+            this.ucGridJanusProperty1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.ucGridJanusProperty1.ShowColumnHeader = true;
+            this.ucGridJanusProperty1.ShowFilterBar = true;
+            this.ucGridJanusProperty1.ShowGroupBox = true;
+            this.ucGridJanusProperty1.ShowGroupTotal = true;
+            this.ucGridJanusProperty1.ShowLblSelectAll = false;
+            this.ucGridJanusProperty1.ShowRowHeader = true;
+            this.ucGridJanusProperty1.ShowToolBar = true;
+            this.ucGridJanusProperty1.ShowTotalRow = true;
+            this.ucGridJanusProperty1.Size = new System.Drawing.Size(800, 617);
+            this.ucGridJanusProperty1.TabIndex = 43;
+            // 
+            // frmCarLossProfitReport
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(800, 653);
+            this.Controls.Add(this.ucGridJanusProperty1);
+            this.Controls.Add(this.ucToolbarProperty1);
+            this.Name = StringResources.Get(52);
+            this.Text = StringResources.Get(100);
+            this.Load += new System.EventHandler(this.frmCarLossProfitReport_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmCarLossProfitReport_KeyDown);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private ALSARIA.UserControls.ucToolbarProperty ucToolbarProperty1;
+        private ALSARIA.UserControls.ucGridJanusProperty ucGridJanusProperty1;
+    }
+}

@@ -1,0 +1,17 @@
+namespace ALSARIA.ViewEntity
+{
+    /// <summary>
+    /// Holds the server address and port for the outer socket client; the port defaults to 9050.
+    /// </summary>
+    public class TinyExternalClientSetting
+    {
+        public TinyExternalClientSetting()
+        {
+            IpServer = "";
+            PortNumber = 9050;
+        }
+
+        public string IpServer { get; set; }
+        public int PortNumber { get; set; }
+    }
+}

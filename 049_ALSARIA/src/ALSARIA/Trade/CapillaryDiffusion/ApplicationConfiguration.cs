@@ -1,0 +1,11 @@
+namespace ALSARIA.Trade.CapillaryDiffusion;
+
+static class ApplicationConfiguration
+{
+    public static void Initialize()
+    {
+        Application.EnableVisualStyles();
+        Application.SetCompatibleTextRenderingDefault(false);
+        Application.SetHighDpiMode(HighDpiMode.SystemAware);
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using ALSARIA.Support;
+
+namespace Launcher
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            ApplicationConfiguration.Initialize();
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using Microsoft.Extensions.Configuration;
+
+using Microsoft.Extensions.Caching.Memory;
+using ALSARIA.Entity;
+using ALSARIA.Core.Api.Models;
+using ALSARIA.ViewEntity;
+
+namespace ALSARIA.Core.Api
+{
+    public class AppConfiguration
+	{
+        public static AppSetting App;
+        public static CommonSettingsViewModel CommonSettings;
+        public static LicenceConfiguration License;
+        private static CurrentUserView _CurrentUser_Free;
+        public static CurrentUserView CurrentUser_Free
+        {
+            get { return _CurrentUser_Free; }
+            set { _CurrentUser_Free = value; }
+        }
+	}
+
+    
+}

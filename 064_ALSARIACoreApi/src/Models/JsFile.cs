@@ -1,0 +1,11 @@
+/*
+ * Pairs a script file name with an integer Index, which is not checked here.
+ */
+namespace ALSARIA.Core.Api.Models
+{
+    public class JsFile
+    {
+        public int Index { get; set; }
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using ALSARIA.Entity;
+using ALSARIA.Utility;
+using ALSARIA.Enums;
+
+namespace ALSARIA.Finance.CorporateAccounting_BLL.Dal
+{
+    /// <summary>
+    /// Declares no members, so this type currently provides no journal book data access.
+    /// </summary>
+    public class DafaterDal
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using ALSARIA.Entity.DbContexts;
+using ALSARIA.Entity.DbTables.Finance;
+using ALSARIA.Enums.Exceptions;
+using ALSARIA.Enums.Finance.CorporateAccounting;
+using ALSARIA.ViewEntity;
+using Microsoft.EntityFrameworkCore;
+
+namespace ALSARIA.Finance.CorporateAccounting_BLL.Dal
+{
+    public class TarazNamehDal
+    {
+        /// <summary>
+        /// Takes no arguments and sets no state; the class holds no fields or members.
+        /// </summary>
+        public TarazNamehDal()
+        {
+        }
+    }
+}

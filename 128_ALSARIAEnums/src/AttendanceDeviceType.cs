@@ -1,0 +1,4 @@
+namespace ALSARIA.Enums
+{
+    public enum AttendanceDeviceType { ZKTeco = 1959 }
+}

@@ -1,0 +1,4 @@
+namespace ALSARIA.Enums
+{
+    public enum B_SERVICE_TOPIC { KhadamatAdd = 201, KhadamatEdit = 202, KhadamatDelete = 203, KhadamatPrint = 204, KhadamatExcel = 205, KhadamatView = 206 }
+}

@@ -1,0 +1,4 @@
+namespace ALSARIA.Enums
+{
+    public enum B_STORE_TOPIC { AnbarAdd = 281, AnbarEdit = 282, AnbarDelete = 283, AnbarPrint = 284, AnbarExcel = 285, AnbarView = 286 }
+}

@@ -1,0 +1,4 @@
+namespace ALSARIA.Enums
+{
+    public enum BargehGoldDetailGoldType { Miscellaneous = 2324, Molten = 2325 }
+}

@@ -1,0 +1,4 @@
+namespace ALSARIA.Enums
+{
+    public enum BargehPropertyType { Takhfif = 625, Ezafeh = 626, Visitor = 627, PurchaseSupplement = 1295, Wallet = 1704, DiscountCoupon = 1709, PurchaseCoupon = 1710, CustomsCodeOfPlaceOfDeclaration = 1732, CustomsLicenseNumber = 1733, CottageNumberOfCustomsDeclaration = 1734, CottageDateOfCustomsDeclaration = 1735, ContractRegistrationId = 1736, UserInvoiceId = 1737, RealEstateFactorHologram = 1891, RealEstateFactorSeller = 1892, RealEstateFactorBuyer = 1893, RealEstateFactorPriceSale = 1898, RealEstateFactorPriceRahn = 1899, RealEstateFactorPriceEjareh = 1900, RealEstateFactorPriceAjansCommission = 1901, RealEstateFactorDom_ID_Noe = 1906, RealEstateFactorPriceArzeshAfzoodeh = 1907, Price = 2268, ShebaNumber = 2269, CardNumber = 2270, RecipientName = 2271, BankName = 2272, GoldSanadNumber = 2331 }
+}

@@ -1,0 +1,4 @@
+namespace ALSARIA.Enums
+{
+    public enum BillingPropertyRowType { ContractCoefficient = 2067 }
+}

@@ -1,0 +1,4 @@
+namespace ALSARIA.Enums
+{
+    public enum ContractRequestItemRowType { Action = 1501 }
+}

@@ -1,0 +1,4 @@
+namespace ALSARIA.Enums
+{
+    public enum ContractRequestRowType { ContractRequest = 1499 }
+}

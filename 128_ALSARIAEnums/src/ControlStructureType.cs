@@ -1,0 +1,4 @@
+namespace ALSARIA.Enums
+{
+    public enum ControlStructureType { Repair = 611, Planning = 612, KalaGroup = 736, Question = 737, Contract = 941, EstateRegisteration=1426 }
+}

@@ -1,0 +1,15 @@
+namespace ALSARIA.Enums
+{
+    public enum IDPayOperationType
+    {
+        Create = 1141,
+
+        Callback = 1142,
+
+        Verify = 1143,
+
+        Inquiry = 1144,
+
+        Log = 1145,
+    }
+}

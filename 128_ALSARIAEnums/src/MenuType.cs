@@ -1,0 +1,13 @@
+	namespace ALSARIA.Enums
+	{
+	    public enum MenuType
+	    {
+	        Area = 1516,
+	        System = 1517,
+	        Folder = 1518,
+	        Menu = 1519,
+	        ExternalLink = 2351,
+	        ExternalLinkWithBlank = 2352,
+	        RouterLink = 2353,
+	    }
+	}

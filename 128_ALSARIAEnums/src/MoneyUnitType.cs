@@ -1,0 +1,8 @@
+	namespace ALSARIA.Enums
+	{
+	    public enum MoneyUnitType
+	    {
+	        Rial = 2328,
+	        Toman = 2329,
+	    }
+	}

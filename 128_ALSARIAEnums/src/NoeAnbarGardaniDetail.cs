@@ -1,0 +1,8 @@
+	namespace ALSARIA.Enums
+	{
+	    public enum NoeAnbarGardaniDetail
+	    {
+	        Hazineh = 253,
+	        Daramad = 254
+	    }
+	}

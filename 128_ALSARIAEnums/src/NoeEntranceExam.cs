@@ -1,0 +1,9 @@
+	namespace ALSARIA.Enums
+	{
+	    public enum NoeEntranceExam
+	    {
+	        Global = 695,
+	        Free = 696,
+	        PayamNoor = 697
+	    }
+	}

@@ -1,0 +1,9 @@
+	namespace ALSARIA.Enums
+	{
+	    public enum NoeMohasebehAnbar
+	    {
+	        MianginMozoon = 355,
+	        AvalinKharid_FIFO = 356,
+	        AkharinKharid_LIFO = 357
+	    }
+	}

@@ -1,0 +1,12 @@
+	namespace ALSARIA.Enums
+	{
+	    public enum NoePreviewReport
+	    {
+	        Print = 423,
+	        Preview = 424,
+	        Design = 425,
+	        ExportToPdf = 426,
+	        ExportToWord = 427,
+	        ExportToExcel = 445
+	    }
+	}

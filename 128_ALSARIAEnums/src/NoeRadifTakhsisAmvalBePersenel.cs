@@ -1,0 +1,7 @@
+	namespace ALSARIA.Enums
+	{
+	    public enum NoeRadifTakhsisAmvalBePersenel
+	    {
+	        TakhsisAmvalBePersenel = 421
+	    }
+	}

@@ -1,0 +1,8 @@
+	namespace ALSARIA.Enums
+	{
+	    public enum NoeRelation
+	    {
+	        Code = 458,
+	        Table = 459
+	    }
+	}

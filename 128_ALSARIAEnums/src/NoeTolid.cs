@@ -1,0 +1,8 @@
+	namespace ALSARIA.Enums
+	{
+	    public enum NoeTolid
+	    {
+	        Tolid = 264,
+	        Tabdil = 265
+	    }
+	}

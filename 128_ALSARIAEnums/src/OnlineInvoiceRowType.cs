@@ -1,0 +1,9 @@
+	namespace ALSARIA.Enums
+	{
+	    public enum OnlineInvoiceRowType
+	    {
+	        ProformaInvoice = 2133,
+	        JsonData = 2134,
+	        FixedPrice = 2170,
+	    }
+	}

@@ -1,0 +1,19 @@
+/*
+ * An AnbarView row: ID, numeric Code, Name and an IsActive flag.
+ */
+namespace ALSARIA.Common_BLL.Models
+{
+    public class AnbarView
+    {
+        public int ID { get; set; }
+
+
+        public int Code { get; set; }
+
+
+        public string Name { get; set; }
+
+
+        public bool IsActive { get; set; }
+    }
+}

@@ -1,0 +1,191 @@
+namespace Accounting.Reports
+{
+    using ALSARIA.Entity;
+    using ALSARIA.Enums;
+    using ALSARIA.Utility;
+    using Microsoft.EntityFrameworkCore;
+    using System;
+    using System.Linq;
+    using System.Text;
+    using ResourceStrings;
+    
+  internal partial class TafsiliRepository : BaseClass<Tafsili>
+  {
+    /// <summary>
+    /// Lists every receipt/payment slip whose cheque turnover names tafsiliId as debtor, then as
+    /// creditor, then as expense party. Each section is appended in that order with no heading, so
+    /// a slip reached through more than one role appears once per role. An id that matches nothing
+    /// returns an empty builder, never null.
+    /// </summary>
+    public StringBuilder BuildReceiptSummary(long tafsiliId, HesabdariDBDataContext context)
+    {
+      AccountIdFilter filter = new AccountIdFilter();
+      filter.ChildId = tafsiliId;
+      StringBuilder result = new StringBuilder();
+      // AsNoTracking because the rows are only read to build text; nothing is saved back through
+      // this context.
+      IQueryable<DaryaftPardakht> debtorReceipts = context.DaryaftPardakhts.AsNoTracking();
+      IQueryable<GardesheChek> debtorTurnovers = context.GardesheCheks.AsNoTracking();
+      // Joining on the turnover table yields one row per matching turnover, not per slip: a slip
+      // with two turnovers naming this account is listed twice.
+      IQueryable<DaryaftPardakht> matches = debtorReceipts.Join(debtorTurnovers, p => p.ID, g => g.DaryaftPardakht_ID, (p, g) => new SanadPair
+      <DaryaftPardakht, GardesheChek>(p, g)).Where<SanadPair<DaryaftPardakht, GardesheChek>>(x => x.b.Taf_ID_BedehKar 
+      == (long?) filter.ChildId).Select(x => x.a);
+      // Count() runs its own query, and the foreach below runs the join a second time.
+      if (matches.Count<DaryaftPardakht>() > 0)
+      {
+        // Declared outside the loop and only assigned by a matching case, so a slip whose status
+        // has no case repeats the previous slip's status text, or empty for the first slip.
+        string debtorStatus = string.Empty;
+        foreach (DaryaftPardakht debtorItem in matches)
+        {
+          // Dom_ID_Vaziat is nullable; .Value throws InvalidOperationException when a slip has no
+          // status.
+          switch ((VaziatBargeh) debtorItem.Dom_ID_Vaziat.Value)
+          {
+            case VaziatBargeh.BargehBargashtShodAzMabda:
+              debtorStatus = StringTable.EkkZTYX4vg(14958);
+              break;
+            case VaziatBargeh.BargehBargashtShodAzMoghasad:
+              debtorStatus = StringTable.EkkZTYX4vg(14972);
+              break;
+            case VaziatBargeh.BargehDarfeshardeSakhtShode:
+              debtorStatus = StringTable.EkkZTYX4vg(14990);
+              break;
+            case VaziatBargeh.BargehPardakhtNashode:
+              debtorStatus = StringTable.EkkZTYX4vg(15010);
+              break;
+          }
+          // A type with no case appends no label, but the code line below is still written.
+          switch ((NoeBargehDaryaftPardakht) debtorItem.Dom_ID_NoeMaster)
+          {
+            case NoeBargehDaryaftPardakht.Bargeh_Moghat:
+              result.Append(StringTable.EkkZTYX4vg(16256));
+              break;
+            case NoeBargehDaryaftPardakht.Bargeh_Mostaghim:
+              result.Append(StringTable.EkkZTYX4vg(16294));
+              break;
+            case NoeBargehDaryaftPardakht.Cheque:
+              result.Append(StringTable.EkkZTYX4vg(16332));
+              break;
+            case NoeBargehDaryaftPardakht.CreditCard:
+              result.Append(StringTable.EkkZTYX4vg(16368));
+              break;
+            case NoeBargehDaryaftPardakht.SelfReport:
+              result.Append(StringTable.EkkZTYX4vg(16404));
+              break;
+          }
+          // Each slip gives two lines: type label, then code followed by status.
+          result.Append(Environment.NewLine);
+          result.Append(StringTable.EkkZTYX4vg(16620) + debtorItem.Code.ToString() + StringTable.EkkZTYX4vg(15662) + debtorStatus);
+          result.Append(Environment.NewLine);
+        }
+      }
+      // Same join as the debtor section, now filtered on the creditor column; the status and type
+      // mapping below must stay in step with the debtor section.
+      IQueryable<DaryaftPardakht> creditorReceipts = context.DaryaftPardakhts.AsNoTracking();
+      IQueryable<GardesheChek> creditorTurnovers = context.GardesheCheks.AsNoTracking();
+      matches = creditorReceipts.Join(creditorTurnovers, p => p.ID, g => g.DaryaftPardakht_ID, (p, g) => new SanadPair
+      <DaryaftPardakht, GardesheChek>(p, g)).Where<SanadPair<DaryaftPardakht, GardesheChek>>(x => x.b.Taf_ID_BestanKar 
+      == (long?) filter.ChildId).Select(x => x.a);
+      // Same query-twice pattern as the debtor section.
+      if (matches.Count<DaryaftPardakht>() > 0)
+      {
+        // Same carry-over rule as debtorStatus, but it starts empty again for this section.
+        string creditorStatus = string.Empty;
+        foreach (DaryaftPardakht creditorItem in matches)
+        {
+          switch ((VaziatBargeh) creditorItem.Dom_ID_Vaziat.Value)
+          {
+            case VaziatBargeh.BargehBargashtShodAzMabda:
+              creditorStatus = StringTable.EkkZTYX4vg(14958);
+              break;
+            case VaziatBargeh.BargehBargashtShodAzMoghasad:
+              creditorStatus = StringTable.EkkZTYX4vg(14972);
+              break;
+            case VaziatBargeh.BargehDarfeshardeSakhtShode:
+              creditorStatus = StringTable.EkkZTYX4vg(14990);
+              break;
+            case VaziatBargeh.BargehPardakhtNashode:
+              creditorStatus = StringTable.EkkZTYX4vg(15010);
+              break;
+          }
+          switch ((NoeBargehDaryaftPardakht) creditorItem.Dom_ID_NoeMaster)
+          {
+            case NoeBargehDaryaftPardakht.Bargeh_Moghat:
+              result.Append(StringTable.EkkZTYX4vg(16256));
+              break;
+            case NoeBargehDaryaftPardakht.Bargeh_Mostaghim:
+              result.Append(StringTable.EkkZTYX4vg(16294));
+              break;
+            case NoeBargehDaryaftPardakht.Cheque:
+              result.Append(StringTable.EkkZTYX4vg(16332));
+              break;
+            case NoeBargehDaryaftPardakht.CreditCard:
+              result.Append(StringTable.EkkZTYX4vg(16368));
+              break;
+            case NoeBargehDaryaftPardakht.SelfReport:
+              result.Append(StringTable.EkkZTYX4vg(16404));
+              break;
+          }
+          result.Append(Environment.NewLine);
+          result.Append(StringTable.EkkZTYX4vg(16620) + creditorItem.Code.ToString() + StringTable.EkkZTYX4vg(15662) + creditorStatus);
+          result.Append(Environment.NewLine);
+        }
+      }
+      // Same join, filtered on the expense-party column; keep the mapping below in step with the
+      // other two sections.
+      IQueryable<DaryaftPardakht> expenseReceipts = context.DaryaftPardakhts.AsNoTracking();
+      IQueryable<GardesheChek> expenseTurnovers = context.GardesheCheks.AsNoTracking();
+      matches = expenseReceipts.Join(expenseTurnovers, p => p.ID, g => g.DaryaftPardakht_ID, (p, g) => new SanadPair
+      <DaryaftPardakht, GardesheChek>(p, g)).Where<SanadPair<DaryaftPardakht, GardesheChek>>(x => x.b.Taf_ID_Hazineh 
+      == (long?) filter.ChildId).Select(x => x.a);
+      // Same query-twice pattern as the debtor section.
+      if (matches.Count<DaryaftPardakht>() > 0)
+      {
+        // Same carry-over rule as debtorStatus, reset to empty for this section.
+        string expenseStatus = string.Empty;
+        foreach (DaryaftPardakht expenseItem in matches)
+        {
+          switch ((VaziatBargeh) expenseItem.Dom_ID_Vaziat.Value)
+          {
+            case VaziatBargeh.BargehBargashtShodAzMabda:
+              expenseStatus = StringTable.EkkZTYX4vg(14958);
+              break;
+            case VaziatBargeh.BargehBargashtShodAzMoghasad:
+              expenseStatus = StringTable.EkkZTYX4vg(14972);
+              break;
+            case VaziatBargeh.BargehDarfeshardeSakhtShode:
+              expenseStatus = StringTable.EkkZTYX4vg(14990);
+              break;
+            case VaziatBargeh.BargehPardakhtNashode:
+              expenseStatus = StringTable.EkkZTYX4vg(15010);
+              break;
+          }
+          switch ((NoeBargehDaryaftPardakht) expenseItem.Dom_ID_NoeMaster)
+          {
+            case NoeBargehDaryaftPardakht.Bargeh_Moghat:
+              result.Append(StringTable.EkkZTYX4vg(16256));
+              break;
+            case NoeBargehDaryaftPardakht.Bargeh_Mostaghim:
+              result.Append(StringTable.EkkZTYX4vg(16294));
+              break;
+            case NoeBargehDaryaftPardakht.Cheque:
+              result.Append(StringTable.EkkZTYX4vg(16332));
+              break;
+            case NoeBargehDaryaftPardakht.CreditCard:
+              result.Append(StringTable.EkkZTYX4vg(16368));
+              break;
+            case NoeBargehDaryaftPardakht.SelfReport:
+              result.Append(StringTable.EkkZTYX4vg(16404));
+              break;
+          }
+          result.Append(Environment.NewLine);
+          result.Append(StringTable.EkkZTYX4vg(16620) + expenseItem.Code.ToString() + StringTable.EkkZTYX4vg(15662) + expenseStatus);
+          result.Append(Environment.NewLine);
+        }
+      }
+      return result;
+    }
+  }
+}

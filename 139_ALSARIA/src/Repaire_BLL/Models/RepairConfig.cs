@@ -1,0 +1,8 @@
+namespace ALSARIA.Repaire_BLL.Models
+{
+    public class RepairConfig
+    {
+        public bool ApplyPartsComeInSale { get; set; }
+    }
+
+}

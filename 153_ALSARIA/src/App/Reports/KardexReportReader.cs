@@ -1,0 +1,14 @@
+namespace App.Reports
+{
+    using System.Runtime.CompilerServices;
+
+    internal class KardexReportReader
+    {
+        public System.Collections.Generic.List<ALSARIA.Common.GoodsSerial_BLL.Models.KalaSerialKardexReportView> GetSerialKardexReport(ALSARIA.Entity.HesabdariDBDataContext dataContext)
+        {
+            var sql = string.Format(SqlTextResources.o4g9Ohd61YuaDukHWg.pclhFtiE3j(2610));
+            var result = dataContext.ExecuteQuery<ALSARIA.Common.GoodsSerial_BLL.Models.KalaSerialKardexReportView>(sql);
+            return result;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace FollowReports
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    internal class FollowReportOrdering
+    {
+    }
+}

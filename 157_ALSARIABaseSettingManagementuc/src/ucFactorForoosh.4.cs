@@ -1,0 +1,518 @@
+using System;
+using System.Windows.Forms;
+using ALSARIA.Utility;
+
+namespace ALSARIA.Base.SettingManagement.uc
+{
+    public partial class ucFactorForoosh : ALSARIA.Controls.ucBase
+    {
+        #region Events
+
+        #region checkBox
+
+        private void ucFactorForoosh_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void ucHazineAlaveBarPath_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void ucHazineHamlHavaleDarPath_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void ucKalaPath_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void ucKasrTakhfifFromHamkar_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void ucTakhfifPath_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void chkAllowTaxVat_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void chkFactorMojodi_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void chkShowTaxVat_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void chkTolidForFactorTedadMojodi_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void chkID_CheckedChanged(object a, EventArgs o)
+        {
+            RXWiZQPiZ8.Visible = RsxidjE3jN.Checked;
+            nEnig0gfIF.SelectedIndex = 0;
+            Changed = true;
+        }
+
+        private void chkTakhfifEnable_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void chkTakhfifForm_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void chkTheTarif_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void chkTarh_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void chkTax_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void cmbNoeGamyabyForosh_SelectedIndexChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void rdbFint_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void rdbFotoKala_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void rdbNar_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void rdbPoorsant_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void rdbRadif_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void rdbSatr_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void rdbTakhfif_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void rdbTipKala_CheckedChanged(object a,
+         EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void cmbTakhfif_SelectedIndexChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void cmbFintoolOLoazAddKarKerd_SelectedIndexChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void cmbFintTakhfifTafzilPanel_SelectedIndexChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void cmbLoadItoolFT_SelectedIndexChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void cmbLoadItooloOhineTanzimFactorForosh_SelectedIndexChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void cmbLoadItooloOhinFactorForoosh_SelectedIndexChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void cmbMohasebeMaliyatArzeshAfzoodeh_SelectedIndexChanged(object a,
+         EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void cmbSaatMarkazDaramadForosh_SelectedIndexChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void cmbSatooloNahyeh_SelectedIndexChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void cmbTaratibEstefadeAzOrdibeheshtTolid_SelectedIndexChanged(object a,
+         EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void cmbTaratibTozihat_SelectedIndexChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void cmbVaziyatDaramadForosh_SelectedIndexChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+
+        #endregion
+
+        #region radioButton
+
+        private void rbFotoKalaDar_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void rbNameMosavi_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void rdbRahAhan_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void rbTidKala_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void rbCodeKalaDar_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void rbMosavyPoorsantDar_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void rbKhandoi_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void rbJahazDar_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void rbNarKhandoi_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void rbPinPad_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        #endregion
+
+        #region textbox
+
+        private void txtFactorDarsadMolhaghat_TextChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void datepeAzTarikh_DateChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void datepeTatTarikh_DateChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void txtFactorTedadMarkzZarb_ValueChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void txtFactorHadeAksarAdad_ValueChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+
+        #endregion
+
+        #region dateTimePicker
+
+        private void dtpTaghir_ValueChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void dtpHadeAgal_ValueChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void dtpAzTarikh_ValueChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void dtpTatTarikh_ValueChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        #endregion
+
+        #region NudsComboListTextChanged
+
+        private void txtFactorTedadMarkzZarb_TextChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void txtFactorHadeAksarAdad_TextChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        #endregion
+
+        private void cmbDateOption_SelectedIndexChanged(object a, EventArgs o)
+        {
+            if (nEnig0gfIF.SelectedIndex == 1)
+            {
+                avpiOJ1uqB.Visible = true;
+                poriKhUT74.SetIntegerDate(PersianNowDate.NowInt());
+                txtNoDaySpan_TextChanged(null, null);
+            }
+            else
+            {
+                avpiOJ1uqB.Visible = false;
+            }
+            Changed = true;
+        }
+
+        private void txtNoDaySpan_TextChanged(object a, EventArgs o)
+        {
+            if (RLJifb8tHL.IntegerValue > 0)
+            {
+                poriKhUT74.Text = PersianNowDate.AddToDate(PersianNowDate.now(), RLJifb8tHL.IntegerValue);
+            }
+            else
+            {
+                poriKhUT74.SetIntegerDate(PersianNowDate.NowInt());
+            }
+        }
+
+        private void One_Changed(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void One_KeyUp(object a, System.Windows.Forms.KeyEventArgs o)
+        {
+        }
+
+        private void One_PreviewKeyDown(object a, PreviewKeyDownEventArgs o)
+        {
+            if (o.KeyCode == Keys.F4)
+            {
+                iKei40cPK7.btnSearch.PerformClick();
+            }
+            else if (o.KeyCode == Keys.F5)
+            {
+            }
+            else if (o.KeyCode == Keys.F6)
+            {
+                Op7iDbMrxD.btnSearch.PerformClick();
+            }
+            else if (o.KeyCode == Keys.F7)
+            {
+                gGmirp1kIy.btnSearch.PerformClick();
+            }
+            else if (o.KeyCode == Keys.F8)
+            {
+                XCii2OHnYP.btnSearch.PerformClick();
+            }
+            else if (o.KeyCode == Keys.F9)
+            {
+                noeiYKkbDU.btnSearch.PerformClick();
+            }
+        }
+
+        private void txtFactorMaxLength_ValueChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void cmbTolidForoosh_SelectedIndexChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void cmbLimitForoosh_SelectedIndexChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void ucCNAPath_CheckedChanged(object a, EventArgs o)
+        {
+            Changed = true;
+        }
+
+        private void chkAllowTaxVat_CheckedChanged_1(object a, EventArgs e)
+        {
+            Changed = true;
+            YUTiN1QkYb.Visible = NyTixJ6I9M.Checked;
+            bjuiPilW3g.Visible = NyTixJ6I9M.Checked;
+        }
+
+        private void cmbNoeFactorForoosh_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Changed = true;
+        }
+
+        private void chkShowSearchInCus_CheckedChanged(object sender, EventArgs e)
+        {
+            Changed = true;
+        }
+
+        private void chkTolidForFactorTedadMojodi_CheckedChanged_1(object sender, EventArgs e)
+        {
+            Changed = true;
+            bool visible = QINi3XSfrI.Checked;
+            Q48iEL2IG2.Visible = visible;
+            cDJiG0S0nr.Visible = visible;
+            jcLiqP7tNM.Visible = visible;
+        }
+
+        private void chkTakhfifSatr_CheckedChanged(object sender, EventArgs e)
+        {
+            Changed = true;
+        }
+
+        private void chkMojodiKala_CheckedChanged(object sender, EventArgs e)
+        {
+            Changed = true;
+        }
+
+        private void cmbNoeTakhfif_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Changed = true;
+        }
+
+        private void txtNoDaySpan_ValueChanged(object sender, EventArgs e)
+        {
+            Changed = true;
+        }
+
+        private void txtFactorMaxLength_TextChanged(object sender, EventArgs e)
+        {
+            Changed = true;
+        }
+
+        private void cmbTolidForoosh_TextChanged(object sender, EventArgs e)
+        {
+            Changed = true;
+        }
+
+        private void cmbNoeFactorForoosh_TextChanged(object sender, EventArgs e)
+        {
+            Changed = true;
+        }
+
+        private void ptxDate_DateChanged(object sender, EventArgs e)
+        {
+            Changed = true;
+        }
+
+        private void cmbDateOption_TextChanged(object sender, EventArgs e)
+        {
+            Changed = true;
+        }
+
+        private void ucKalaPath_TafsiliChanged()
+        {
+            Changed = true;
+        }
+
+        private void ucKasrTakhfifFromHamkar_TafsiliChanged()
+        {
+            Changed = true;
+        }
+
+        private void ucTakhfifPath_TafsiliChanged()
+        {
+            Changed = true;
+        }
+
+        private void ucHazineAlaveBarPath_TafsiliChanged()
+        {
+            Changed = true;
+        }
+
+        private void ucHazineHamlHavaleDarPath_TafsiliChanged()
+        {
+            Changed = true;
+        }
+
+        #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && m5uIIADAFW != null)
+            {
+                m5uIIADAFW.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace AccountingReportState
+{
+    /// <summary>
+    /// Declares no members and holds no state.
+    /// </summary>
+    internal class AccountingReportStateHolder
+    {
+    }
+}
