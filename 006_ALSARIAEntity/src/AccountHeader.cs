@@ -1,4 +1,3 @@
-using HI.BaseClass;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -8,7 +7,7 @@ namespace ALSARIA.Entity
     /// Maps to the AccountHeader table and inherits shared members from BaseClass.
     /// </summary>
     [Table("AccountHeader")]
-    public class AccountHeader : BaseClass.BaseClass
+    public class AccountHeader : BaseClass
     {
         /// <summary>
         /// IDs are not database generated; the caller must set them.

@@ -1,4 +1,3 @@
-using HI.BaseClass;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -8,7 +7,7 @@ namespace ALSARIA.Entity
     /// Maps to the AccountHeaderDependency table, one row per header and item pairing.
     /// </summary>
     [Table("AccountHeaderDependency")]
-    public class AccountHeaderDependency : BaseClass.BaseClass
+    public class AccountHeaderDependency : BaseClass
     {
         /// <summary>
         /// Keys are assigned by the caller, never by the database.

@@ -1,4 +1,3 @@
-using HI.BaseClass;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ALSARIA.Entity;

@@ -102,14 +102,14 @@ namespace ALSARIA.Entity
         {
             string cmdstr = "SELECT * FROM " + TableName;
 
-            return cnn.Query<TableObject>(cmdstr, null, null, true, null).ToList();
+            return cnn.Query<TableObject>(cmdstr, (object)null, null, true, null).ToList();
         }
 
         public List<ReturnType> GetList<ReturnType>(string colsName, System.Data.SqlClient.SqlConnection cnn)
         {
             string cmdstr = "SELECT " + colsName + " FROM " + TableName;
 
-            return cnn.Query<ReturnType>(cmdstr, null, null, true, null).ToList();
+            return cnn.Query<ReturnType>(cmdstr, (object)null, null, true, null).ToList();
         }
 
         public List<ReturnType> GetListByCondition<ReturnType>(string colsName, string condition, System.Data.SqlClient.SqlConnection cnn)
@@ -121,7 +121,7 @@ namespace ALSARIA.Entity
                 cmdstr = cmdstr + " WHERE " + condition;
             }
 
-            return cnn.Query<ReturnType>(cmdstr, null, null, true, null).ToList();
+            return cnn.Query<ReturnType>(cmdstr, (object)null, null, true, null).ToList();
         }
 
         public ReturnType GetColumnValueById<ReturnType>(string colName, int id, System.Data.SqlClient.SqlConnection cnn)

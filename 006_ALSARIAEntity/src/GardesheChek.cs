@@ -1,4 +1,3 @@
-using Common.EF;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

@@ -1,4 +1,3 @@
-using HI.Clas;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 namespace ALSARIA.Entity

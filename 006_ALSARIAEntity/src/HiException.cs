@@ -16,5 +16,10 @@ namespace ALSARIA.Entity
         }
 
         #endregion
+
+        public HiException(OperationResult op) : base(op?.FarsiMessage ?? op?.EnglishMessage)
+        {
+            _Op = op;
+        }
     }
 }

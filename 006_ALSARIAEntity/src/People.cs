@@ -1,9 +1,7 @@
-using HI.Repository;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
-using static HI.Repository.Enums;
 namespace ALSARIA.Entity
 {
     /// <summary>

@@ -8,7 +8,6 @@ using System.Text.Json.Serialization;
 using System.Xml.Serialization;
 
 #region HIGeneratedUsing
-using ALSARIA.Base;
 using ALSARIA.Entity;
 using System.ComponentModel.DataAnnotations;
 #endregion

@@ -21,7 +21,7 @@ namespace ALSARIA.Utility
             using var hmac = new HMACSHA256(Encoding.UTF8.GetBytes("YOUR_SIGNATURE_SECRET_KEY"));
             var hash = hmac.ComputeHash(Encoding.UTF8.GetBytes(raw));
             // This gives 64 uppercase hex characters for the 32-byte hash.
-            return Convert.ToHexString(hash);
+            return BitConverter.ToString(hash).Replace("-", "");
         }
 
         /// <summary>

@@ -870,7 +870,7 @@ namespace ALSARIA.Utility
 
             try
             {
-                retVal = PersianNowDate.CastToPersianDate(d).ToString("yyyy/MM/dd")+ " ساعت " + d.Hour.ToString("00") + ":" + d.Minute.ToString("00");
+                retVal = PersianNowDate.CastToPersianDate(d).ToString(PersianNowDate.OriginalFormatDateTimePersianDate)+ " ساعت " + d.Hour.ToString("00") + ":" + d.Minute.ToString("00");
                     
 
             }

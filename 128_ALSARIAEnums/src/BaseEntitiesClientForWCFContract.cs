@@ -733,6 +733,14 @@ namespace ALSARIA.Enums
         InternalClient = 1446,
         ExternalClient = 1447,
         Development = 2131,
+        None = 0,
+        Default = 1,
+        AppSetting = 2,
+        EntityFramework = 3,
+        Internal = InternalClient,
+        External = ExternalClient,
+        InternalConnection = InternalClient,
+        ExternalConnection = ExternalClient,
     }
 
     public enum ValidationType
