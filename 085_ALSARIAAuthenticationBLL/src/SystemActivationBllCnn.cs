@@ -346,7 +346,7 @@ namespace ALSARIA.Authentication_BLL
             if (item == null)
                 item = new ValueHolder();
 
-            return (NoeGhofl)item.get_Value();
+            return (NoeGhofl)item.Value;
         }
     }
 }

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
-class OtherPropertyRepository
+class VahedMaliRepository
 {
 
     /// <summary>

@@ -12,6 +12,7 @@ using System.Linq.Expressions;
 using ALSARIA.EntityView;
 using ALSARIA.Authentication_BLL;
 
+using Task = ALSARIA.Entity.Task;
 namespace ALSARIA.WorkflowManagement_BLL
 {
     public class TaskBll : BLL

@@ -16,6 +16,7 @@ using ALSARIA.Utility;
 using ALSARIA.Authentication_BLL;
 using ALSARIA.WorkflowManagement_DAL;
 
+using Task = ALSARIA.Entity.Task;
 namespace ALSARIA.WorkflowManagement_BLL
 {
     /// <summary>

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace App.Restrictions
 {
-    internal class MahdoodiatDataAccess : App.DapperQueries.MahdoodiatQueryBase
+    internal partial class MahdoodiatDataAccess : App.DapperQueries.MahdoodiatQueryBase
     {
         public bool ApplyMahdoodiatChanges(List<ALSARIA.Entity.Mahdoodiat> list, ALSARIA.Entity.HesabdariDBDataContext db)
         {

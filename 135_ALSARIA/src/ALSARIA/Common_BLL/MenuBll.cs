@@ -6,11 +6,11 @@ namespace ALSARIA.Common_BLL
 {
     public class MenuBll :BLL
     {
-        PlaceRepository.PlaceDataAccess dal;
+        global::PlaceRepository.PlaceDataAccess dal;
         public MenuBll(CurrentUserView currentUser)
             : base(currentUser)
         {
-            dal = new PlaceRepository.PlaceDataAccess();
+            dal = new global::PlaceRepository.PlaceDataAccess();
         }
 
         public bool Add(Place entity, HesabdariDBDataContext db)

@@ -13,6 +13,7 @@ using ALSARIA.WorkflowManagement_BLL;
 using System;
 using ALSARIA.Controls_BLL;
 using ALSARIA.Enums;
+using ALSARIA.EntityView;
 using PhoneBookAccess;
 using Hesabdari.Phonebook;
 

@@ -11,12 +11,12 @@ namespace ALSARIA.Common_BLL
 {
     public class VahedMaliBll : BLL
     {
-        OtherPropertyRepository repository;
+        VahedMaliRepository repository;
 
         public VahedMaliBll(CurrentUserView currentUser)
             : base(currentUser)
         {
-            repository = new OtherPropertyRepository();
+            repository = new VahedMaliRepository();
         }
 
         public bool Exists(int code, HesabdariDBDataContext db)

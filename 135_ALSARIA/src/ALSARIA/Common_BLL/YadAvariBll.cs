@@ -6,6 +6,8 @@ using ALSARIA.Enums;
 using ALSARIA.Utility;
 using ALSARIA.Common_BLL.Models;
 using ALSARIA.EntityView;
+using YadAvariView = ALSARIA.Common_BLL.Models.YadAvariView;
+using DaftarYadAvariView = ALSARIA.Common_BLL.Models.DaftarYadAvariView;
 
 namespace ALSARIA.Common_BLL
 {

@@ -6,7 +6,7 @@ using System.Text;
 
 namespace ALSARIA.Common_DAL
 {
-    public class HesabhayeTafsiliDal
+    public partial class HesabhayeTafsiliDal
     {
         #region چک جدول دریافت پرداخت
 

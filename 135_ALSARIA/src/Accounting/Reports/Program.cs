@@ -9,7 +9,7 @@ using System.Data.SqlClient;
 
 namespace Accounting.Reports
 {
-	class TafsiliRepository : BaseClass<Tafsili>
+	partial class TafsiliRepository : BaseClass<Tafsili>
 	{
         public List<TafsiliCodeNameView> GetTafsiliCodeNames(int HesabID, List<NoeHesab> BSnoashList, SqlConnection Conn)
         {

@@ -6,7 +6,7 @@ using System.Text;
 
 namespace Accounting.Reports
 {
-    class TafsiliRepository : ALSARIA.Entity.BaseClass<Tafsili>
+    partial class TafsiliRepository : ALSARIA.Entity.BaseClass<Tafsili>
     {
         /// <summary>
         /// Builds one report for all voucher lines that use TafsiliId as their first, second or

@@ -1,0 +1,21 @@
+// Hidden-string lookups the code calls (their tables are not in the tree): they decode nothing
+// and return the default value of the type the callers need.
+namespace ResourceStrings
+{
+    internal static class StringTable
+    {
+        public static string EkkZTYX4vg(int id) { return default; }
+        public static string GetString(int id) { return default; }
+    }
+}
+
+namespace Localization
+{
+    internal static class StringTable
+    {
+        public static string l19QfID3Y3(int id) { return default; }
+    }
+}
+
+namespace HNKfWSmk2iQRfJRMgg { }
+namespace kQbmSxbGC8e2PFNfyNl { }

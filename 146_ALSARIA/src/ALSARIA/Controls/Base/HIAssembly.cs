@@ -1,0 +1,80 @@
+// Written for ALSARIA from its callers: opens a screen named by "assembly" and type name. All screens
+// are compiled into this one assembly, so the names are resolved against its own types: the full
+// type name first, then the type name ending the given path, preferring the namespace closest to the
+// given assembly name.
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace ALSARIA.Controls
+{
+    public class HIAssembly
+    {
+        /// <summary>Why the last load gave no form (empty after a success).</summary>
+        public string LastOperationResult { get; private set; } = string.Empty;
+
+        public Form LoadFormWithAssembly(string dllName, string formPath, params object[] args)
+        {
+            LastOperationResult = string.Empty;
+            Type type = FindFormType(dllName, formPath);
+            if (type == null)
+            {
+                LastOperationResult = "فرم مورد نظر یافت نشد: " + formPath;
+                return null;
+            }
+            try
+            {
+                return (Form)Activator.CreateInstance(type, args == null || args.Length == 0 ? null : args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                LastOperationResult = (ex.InnerException ?? ex).Message;
+            }
+            catch (MissingMethodException ex)
+            {
+                LastOperationResult = ex.Message;
+            }
+            return null;
+        }
+
+        public Form LoadHIFormWithAssembly(string dllName, string formPath, params object[] args)
+        {
+            return LoadFormWithAssembly(dllName, formPath, args);
+        }
+
+        internal static Type FindFormType(string dllName, string formPath)
+        {
+            if (string.IsNullOrWhiteSpace(formPath))
+                return null;
+            formPath = formPath.Trim();
+            if (formPath.EndsWith(".cs", StringComparison.OrdinalIgnoreCase))
+                formPath = formPath.Substring(0, formPath.Length - 3);
+            Type[] forms;
+            try
+            {
+                forms = typeof(HIAssembly).Assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException ex)
+            {
+                forms = ex.Types.Where(t => t != null).ToArray();
+            }
+            forms = forms.Where(t => typeof(Form).IsAssignableFrom(t) && !t.IsAbstract).ToArray();
+
+            Type exact = forms.FirstOrDefault(t => t.FullName == formPath);
+            if (exact != null)
+                return exact;
+            string name = formPath.Substring(formPath.LastIndexOf('.') + 1);
+            var candidates = forms.Where(t => string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase)).ToList();
+            if (candidates.Count <= 1)
+                return candidates.FirstOrDefault();
+            // several forms share the name: the one whose full name ends with the given path, else the
+            // namespace sharing most words with the given assembly and path
+            Type byPath = candidates.FirstOrDefault(t => t.FullName.EndsWith("." + formPath, StringComparison.OrdinalIgnoreCase));
+            if (byPath != null)
+                return byPath;
+            var words = ((dllName ?? string.Empty) + "." + formPath).Split('.', '_').Where(w => w.Length > 0 && w != "HI" && w != "ALSARIA").Select(w => w.ToLowerInvariant()).ToList();
+            return candidates.OrderByDescending(t => (t.Namespace ?? string.Empty).Split('.', '_').Count(w => words.Contains(w.ToLowerInvariant()))).First();
+        }
+    }
+}

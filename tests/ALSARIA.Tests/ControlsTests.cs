@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ALSARIA.Controls;
+using ALSARIA.Controls.MessageForms;
+using ALSARIA.UserControls;
+using Xunit;
+
+namespace ALSARIA.Tests
+{
+    public class ControlsTests
+    {
+        private class KeyForm : Form
+        {
+            public void Press(Keys keys) { OnKeyDown(new KeyEventArgs(keys)); }
+        }
+
+        [Fact]
+        public void HIAssembly_opens_a_form_by_its_name_with_arguments()
+        {
+            var asm = new HIAssembly();
+            using (Form frm = asm.LoadFormWithAssembly("HI.Controls", "OkMessage", "متن پیام", "عنوان"))
+            {
+                Assert.IsType<OkMessage>(frm);
+                Assert.Equal("عنوان", frm.Text);
+            }
+            Assert.Null(asm.LoadFormWithAssembly("HI.Controls", "NoSuchForm"));
+            Assert.NotEqual(string.Empty, asm.LastOperationResult);
+        }
+
+        [Fact]
+        public void Toolbar_runs_a_buttons_handler_by_its_shortcut()
+        {
+            int saved = 0, closed = 0;
+            using (var form = new KeyForm())
+            {
+                var toolbar = new ucToolbarProperty();
+                form.Controls.Add(toolbar);
+                toolbar.Init(new List<ToolbarButton>
+                {
+                    new ToolbarButton { Type = ButtonType.Save, Click = (s, e) => saved++, Shortcut = "F2" },
+                    new ToolbarButton { Type = ButtonType.Close, Click = (s, e) => closed++, Shortcut = Keys.Control | Keys.W },
+                }, true, "");
+
+                form.Press(Keys.F2);
+                form.Press(Keys.Control | Keys.W);
+                toolbar.Button(ButtonType.Save).Enabled = false;
+                form.Press(Keys.F2);
+            }
+            Assert.Equal(1, saved);
+            Assert.Equal(1, closed);
+        }
+
+        [Fact]
+        public void YesNoMessage_returns_the_answer_clicked()
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var msg = Application.OpenForms.OfType<YesNoMessage>().FirstOrDefault();
+                if (msg == null) return;
+                timer.Stop();
+                ((Button)msg.Controls.Find("btnNo", true)[0]).PerformClick();
+            };
+            timer.Start();
+            DialogResult answer = YesNoMessage.ShowMessage("حذف شود؟");
+            timer.Dispose();
+            Assert.Equal(DialogResult.No, answer);
+        }
+    }
+}
