@@ -7,6 +7,9 @@ using ALSARIA.EntityView;
 using ALSARIA.Enums;
 using Microsoft.EntityFrameworkCore;
 
+// Kept out of the global namespace, where it hid the repositories that other BLLs import by `using`.
+namespace ALSARIA.Common_BLL.KindPropertyRepository;
+
 
 /// <summary>
 /// Every read uses AsNoTracking or plain SQL, so returned rows are detached and edits to them are

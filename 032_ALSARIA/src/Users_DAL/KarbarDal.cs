@@ -45,7 +45,7 @@ namespace ALSARIA.Users_DAL
         {
             return db.Karbars.ToList();
         }
-        public List<models.KarbarView> GetAllView(HesabdariDBDataContext db)
+        public List<ALSARIA.Users_BLL.models.KarbarView> GetAllView(HesabdariDBDataContext db)
         {
             string sqlCommand = "select k.ID,k.Name,k.RowVersion,k.Semat,k.PasswordHint,k.Taf_ID from dbo.Karbar k ";
 

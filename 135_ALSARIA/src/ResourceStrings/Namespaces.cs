@@ -15,3 +15,4 @@ namespace ALSARIA.Entity.Database.SP_Models { }
 namespace ALSARIA.Entity.Services { }
 namespace ALSARIA.WorkflowManagement_BLL.Services { }
 namespace Utility { }
+namespace ALSARIA.Utility.models { }

@@ -5,6 +5,7 @@ using ALSARIA.Enums;
 using ALSARIA.EntityView;
 using ALSARIA.Properties_BLL.Models;
 using Microsoft.EntityFrameworkCore;
+using ALSARIA.Common_BLL.KindPropertyRepository;
 
 namespace ALSARIA.Properties_BLL.Dal;
 

@@ -4,6 +4,7 @@ using ALSARIA.Utility;
 using ALSARIA.Enums;
 
 using ALSARIA.Authentication_BLL;
+using Common_BLL;
 
 
 

@@ -5,6 +5,7 @@ using ALSARIA.Enums;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using ALSARIA.Utility;
+using ALSARIA.Common_BLL.KindPropertyRepository;
 
 namespace ALSARIA.Common_BLL
 {

@@ -5,6 +5,7 @@ using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.Utility;
 using ALSARIA.Authentication_BLL;
+using ALSARIA.Common_BLL.KindPropertyRepository;
 
 namespace ALSARIA.Common_BLL
 {

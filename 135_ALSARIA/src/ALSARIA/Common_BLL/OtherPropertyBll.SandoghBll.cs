@@ -137,7 +137,7 @@ namespace ALSARIA.Common_BLL
                 entity.Code = sandoghRepository.GetNextCode(entity.Pro_ID_VahedMali.GetValueOrDefault(), db);
             else
             {
-                if (sandoghRepository.IsCodeDuplicate(entity.Pro_ID_VahedMali.GetValueOrDefault(), entity.Code, entity.ID, db))
+                if (sandoghRepository.IsCodeDuplicate(entity.Code, entity.ID, entity.Pro_ID_VahedMali.GetValueOrDefault(), db))
                 {
                     res.FarsiMessage = FarsiMessages.CodeTekrariAst;
                     throw new HiException(res);

@@ -6,6 +6,7 @@ using ALSARIA.Enums;
 using System.Data.SqlClient;
 using ALSARIA.EntityView;
 using ALSARIA.Utility;
+using ALSARIA.Common_BLL.KindPropertyRepository;
 
 namespace ALSARIA.Common_BLL
 {

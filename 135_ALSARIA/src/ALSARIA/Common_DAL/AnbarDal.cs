@@ -1,5 +1,5 @@
 using ALSARIA.Entity;
-using ALSARIA.EntityView;
+using ALSARIA.Common_BLL.Models;
 using ALSARIA.Enums;
 using Microsoft.EntityFrameworkCore;
 using System.Collections.Generic;
