@@ -33,9 +33,10 @@ fi
 "$PGBIN/psql" -h 127.0.0.1 -p "$PGPORT" -U postgres -d postgres -qAt -c \
   "DO \$\$ BEGIN IF NOT EXISTS (SELECT 1 FROM pg_roles WHERE rolname = 'sa') THEN CREATE ROLE sa SUPERUSER LOGIN PASSWORD 'sa'; END IF; END \$\$;" >/dev/null
 
+# Built every time: database/create.sh and the tests run its createdb from this checkout.
+DLL="$HERE/bin/Release/net10.0/SqlServer.dll"
+dotnet build -c Release -v q -nologo "$HERE/SqlServer.csproj" >/dev/null
 if ! up "$TDS_PORT"; then
-  DLL="$HERE/bin/Release/net10.0/SqlServer.dll"
-  dotnet build -c Release -v q -nologo "$HERE/SqlServer.csproj" >/dev/null
   PG_HOST=127.0.0.1 PG_PORT=$PGPORT TDS_PORT=$TDS_PORT nohup dotnet "$DLL" serve >"$LOG" 2>&1 &
   for i in $(seq 1 60); do up "$TDS_PORT" && up $((TDS_PORT + 1)) && break; sleep 0.5; done
 fi
