@@ -7,7 +7,7 @@ runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.conso
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ] && command -v xvfb-run >/dev/null; then wrap=(xvfb-run -a); else wrap=(); fi
 set +e
-"${wrap[@]}" mono "$runner" tests/ALSARIA.Tests/bin/Debug/net48/ALSARIA.Tests.dll -noshadow "$@" | tee /tmp/alsaria-tests.log
+"${wrap[@]}" mono "$runner" tests/ALSARIA.Tests/bin/Debug/net48/ALSARIA.Tests.dll -noshadow -parallel none "$@" | tee /tmp/alsaria-tests.log
 rc=${PIPESTATUS[0]}
 set -e
 # The plain closing line: passed and failed counts from the runner's summary.

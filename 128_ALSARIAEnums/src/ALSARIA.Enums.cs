@@ -52,7 +52,23 @@ namespace ALSARIA.Enums
         StockExchange = 2154,//بورس
         Insurance = 2155, //بیمه
         PetroleumProducts = 2369, //فرآورده های نفتی
-       ChainSales = 2370 //فروش زنجیره ای
+       ChainSales = 2370, //فروش زنجیره ای
+       Normal = 2407,
+       HousingOfSelfSuppliedGoods = 2408,
+       TrustFund = 2409,
+       NormalGoods = 2410,
+       NormalGoods_3DigitOldPacket = 2411,
+       OrdinaryGoodsForDiffTax = 2412,
+       NormalFactorForushProduct = 2413,
+       BoorseFactorForushProduct = 2414,
+       OtherFactorForushProduct = 2415,
+       NormalFactorForushMaleyat = 2416,
+       BoorseFactorForushMaleyat = 2417,
+       OtherFactorForushMaleyat = 2418,
+       NormalFactorForushBe3 = 2419,
+       NormalFactorForushKharej = 2420,
+       FactorVorodFactSade = 2421,
+       FactorVorodServiceBaKhTS = 2422,
     }
 
     public enum PlanningProgramDetailRowType
@@ -83,7 +99,10 @@ namespace ALSARIA.Enums
     public enum PopularityCouponRowType
     {
         DiscountCoupon = 1706,
-        PurchaseCoupon = 1707
+        PurchaseCoupon = 1707,
+        AfsaneyeShekstanPorTakhfif = 1894,
+        Purchase = 1895,
+        ManualCashDuablePopularityCoupon = 1896,
     }
 
     public enum PopularitySaleScoringType
@@ -104,7 +123,9 @@ namespace ALSARIA.Enums
     {
         SupportRequest = 1031,
         SaleFactor = 1032,
-        NoReference = 1711
+        NoReference = 1711,
+        Support = 1897,
+        Foroosh = 1902,
     }
 
     public enum PopularityVoteRowType
@@ -117,7 +138,8 @@ namespace ALSARIA.Enums
     {
         UpVote = 1034,
         DownVote = 1035,
-        NeutralVote = 1036
+        NeutralVote = 1036,
+        None = 1247,
     }
 
     public enum PosCompanyType
@@ -171,7 +193,11 @@ namespace ALSARIA.Enums
     {
         PrescriptionFormula = 1612,
         SalaryFormula = 1613,
-        DynamicFormula = 2187
+        DynamicFormula = 2187,
+        All = 2228,
+        VaraedMostaghim = 2238,
+        Darsad = 2240,
+        VaraedGheirMostaghim = 2243,
     }
 
     public enum PrescriptionFormulaValueType
@@ -188,7 +214,18 @@ namespace ALSARIA.Enums
         FixedProduct = 1582,
         FloatProduct = 1583,
         CombinedProduct = 1584,
-        ReverseProduct = 1585
+        ReverseProduct = 1585,
+        Mahsul = 1925,
+        ErsalMavadAvalieh = 2244,
+        Tolidi = 2245,
+        floatc = 2246,
+        ProductCombined = 2330,
+        Tolid = 2350,
+        StoreItem = 2423,
+        Tedadi = 2424,
+        Araz_Al = 2425,
+        Mohsol = 2426,
+        Fix = 2427,
     }
 
     public enum ProjectStatusType
@@ -219,7 +256,14 @@ namespace ALSARIA.Enums
         GozareshatAsnadGardeshCodeHayeHesabDari = 810,
         GozareshatAsnadGardeshCodeHayeHesabDariPrint = 811,
         GozareshatTarkibiHesabHa = 1425,
-        GozareshatTarkibiHesabHaPrint = 1426
+        GozareshatTarkibiHesabHaPrint = 1426,
+        DaftarKolDaftarMoinDaftarRoozNameh_List = 2428,
+        GozareshTarkibiHesabha = 2429,
+        KartHesab = 2430,
+        SOOD_ZIAN_804 = GozareshatAsnadSoodZian,
+        TARAZ_AZMAYESHI_800 = GozareshatAsnadTarazAzmayeshi,
+        TARAZ_NAMEH_802 = GozareshatAsnadTarazNameh,
+        Mohasebe_Sod_Zian = 2431,
     }
 
     public enum REP_DAILY_REPORT
@@ -259,7 +303,9 @@ namespace ALSARIA.Enums
         GozareshatTarazNameh = 714,
         GozareshatTarazNamehPrint = 715,
         GozareshatBargehVoroodKhoroojKargahTolid = 1401,
-        GozareshatBargehVoroodKhoroojKargahTolidPrint = 1402
+        GozareshatBargehVoroodKhoroojKargahTolidPrint = 1402,
+        REP_FROM_GOODS_CARDEX = 2432,
+        KartexAnbar_Report = 2433,
     }
 
     public enum RE_REPAIR
@@ -268,7 +314,11 @@ namespace ALSARIA.Enums
         RepairEdit = 1437,
         RepairDelete = 1438,
         RepairPrint = 1439,
-        RepairView = 1440
+        RepairView = 1440,
+        P_EditRepair_Switchboard = 2434,
+        P_DeleteRepair_Switchboard = 2435,
+        P_GetReport_Switchboard = 2436,
+        P_AddRepair_Switchboard = 2437,
     }
 
     public enum RealEstateAffidavitFormulaParameters
@@ -321,13 +371,23 @@ namespace ALSARIA.Enums
         HomeAppliancesRepair = 1852,
         ComputerServicesRepair = 1853,
         Other = 1854,
-        PackageAndHeatingRepair = 1963
+        PackageAndHeatingRepair = 1963,
+        Full = 2438,
+        Basic = 2439,
+        Complete = 2440,
+        Gold = 2441,
+        Ketabe = 2442,
+        Mobile = 2443,
+        Motor = 2444,
+        Weavers = 2445,
     }
 
     public enum ReportBuilderType
     {
         FastReport = 766,
-        StimulsoftReport = 767
+        StimulsoftReport = 767,
+        Fast = FastReport,
+        Stimul = StimulsoftReport,
     }
 
     public enum ReportTimeFrame
@@ -477,13 +537,95 @@ namespace ALSARIA.Enums
         ProductFixesList = 2387,
         ProductFloatingList = 2388,
         Billing = 2402,
-        BillingList = 2403
+        BillingList = 2403,
+        FactorBargasht = 2446,
+        FactorForooshReport = 2447,
+        PishFactorForooshAsliLtr = 2448,
+        FactorBargashtAzKharid = 2449,
+        CarwashBargeh = 2450,
+        TrustedGoodsDaryafti = 2451,
+        TrustedGoods = 2452,
+        SanadHesabdari = 2453,
+        KartTolid = 2454,
+        Cut = 2455,
+        ImportExportBar = 2456,
+        Haraket_Tolid_Eghlamd = 2457,
+        GozareshTimeCardPersenel = 2458,
+        DaryaftiChecks = 2459,
+        ResidVajh = 2460,
+        Treasury_Sanad_ReceiveMoney = 2461,
+        HavalehAfradSazini = 2462,
+        List_BargehDaryaftPardakht = 2463,
+        PrintPrescription = 2464,
+        ReportGozareshForooshRoozaneh = 2465,
+        GozareshForooshTolidKonandegan = 2466,
+        GozareshKartHessab = 2467,
+        Prnting_Hesabdari_GozareshLigcheNegaresh = 2468,
+        VisitorMonthlySaleReportView = 2469,
+        ReportWithThreeParameter = 2470,
+        ChequePrint = 2471,
+        PrintTax = 2472,
+        PrintTaxNormalGoods = 2473,
+        PrintTaxCertificate = 2474,
+        PrintTaxSelfSupplied = 2475,
+        PrintTaxNormalGoodsNew = 2476,
+        PrintTaxSelfSuppliedNew = 2477,
+        KalaSerialFollowReportDetail = 2478,
+        ReportKalaSerialKardex = 2479,
+        Product = 2480,
+        FR = 2481,
+        KartHesabTafsili = 2482,
+        TaghviemOlAbou_Moshakhase = 2483,
+        TaghviemOlKar_Moshakhase = 2484,
+        ParamhayePish_we_pas_Ersal_Factor = 2485,
+        ParamhayeErsal_Tasvieh = 2486,
+        TaghviemOlAbou_Moshakhase_Fasli = 2487,
+        TaghviemOlKar_Moshakhase_Fasli = 2488,
+        TaghviemOlMavadPesMaliat = 2489,
+        TaghviemOlKarbaMoshabeKaroshi = 2490,
+        ParamhayePish_we_pas_Ersal_Zghob = 2491,
+        VouchersConnectedToReport = 2492,
+        CombinatorySubsidaryTafsili = 2493,
+        MultiDatasetTabular = 2494,
+        ReportSazFormGeneralOffice = 2495,
+        AccountingReport = 2496,
+        FixedPage_A4_Y = 2497,
+        IndefinitePage = 2498,
+        FinanceAccountTurnoverReport = 2499,
+        HesabDariPishSChreport = 2500,
+        Fnc_Document = 2501,
+        Store = 2502,
+        KartexAnbar = 2503,
+        KartexAnbarKholaseMeghdari_Rialy = 2504,
+        StoreKartexAnbarOfficial = 2505,
+        StoreKartexAnbarOfficialGroup = 2506,
+        Store_2302 = KartexAnbarOfficialQuantityTafsili,
+        Store_2303 = KartexAnbarOfficialQuantitySummary,
+        Estate = 2507,
+        Sutad = 2508,
+        Estate_Fact = 2509,
+        RealEstateNarm_Note = 2510,
+        RepairBill_Horizontal_A5 = 2511,
+        RepairBill_Horizontal_A4_Full = 2512,
+        RepairBill_Horizontal_A4_Complete = 2513,
+        RepairBill_Horizontal_A4_Gold = 2514,
+        RepairBill_Horizontal_A4_Ketabe = 2515,
+        RepairBill_Mobile = 2516,
+        RepairBill_Horizontal_A4_Motor = 2517,
+        Weavers_A4 = 2518,
+        MorakhsiHoghooghPersoneli = 2519,
+        SalaryReceipt = 2520,
+        LookupReport = 2521,
+        Sanad = 2522,
+        BarcodeRoll = 2523,
     }
 
     public enum SalaryCalculationMethodItemRowType
     {
         Addition = 1615,
-        Deduction = 1616
+        Deduction = 1616,
+        EzafaKar = 2524,
+        Kosoorat = 2525,
     }
 
     public enum SalaryFormulaParameters
@@ -525,7 +667,8 @@ namespace ALSARIA.Enums
 
     public enum SanadFormatRowType
     {
-        OrganizationTemplete = 1483
+        OrganizationTemplete = 1483,
+        SanadTemplate = 2526,
     }
 
     public enum SanadPatternType
@@ -558,7 +701,40 @@ namespace ALSARIA.Enums
         GuaranteePayment = 2047,
         Billing = 2068,
         CostBill = 2075,
-        DeductionContract = 2089
+        DeductionContract = 2089,
+        HIT_SandCodingVNeshanEHtlla = 2527,
+        HIT_SandCodingVNeshanEHtdKn = 2528,
+        HIT_SandCodingVNeshanEHtdKaln = 2529,
+        HIT_SandCodingVNeshanEHtdrkh = 2530,
+        HIT_SandCodingVNeshanEHtan = 2531,
+        HIT_SandCodingVNeshanEHtksb = 2532,
+        WasteAnbardari = 2533,
+        OtherInput = 2534,
+        OtherOutput = 2535,
+        SanadPatternType_Finance_Voucher_Confirming_Purchase = 2536,
+        Store_Sale = 2537,
+        ExportExcel = 2538,
+        MarjoohiForosh = 2539,
+        Sanad_Siman = 2540,
+        Guarantee = 2541,
+        GuaranteeTarafHesab = 2542,
+        ContractCorporate = 2543,
+        Contract = 2544,
+        BaPishshomare = 2545,
+        تنظیمات_مبناء = 2546,
+        PardakhtDaramad = 2547,
+        HazinehProject = 2548,
+        SalaryPardakhty = 2549,
+        Omoomi = 2550,
+        ChequePardakhtiNoVoucher = 2551,
+        PartialAutomatic = 2552,
+        ChequeDaryaftiHesabdariNadashteh = 2553,
+        Gozareshi = 2554,
+        NoVoucherTreasuryTypes = 2555,
+        SanadBatal = 2556,
+        HavalehBankBodjeh = 2557,
+        CorporativeExpenseVoucher = 2558,
+        Automatic_By_Multi_Noe_Sanad_One = 2559,
     }
 
     public enum SatheEtelaatTakmili
@@ -569,13 +745,16 @@ namespace ALSARIA.Enums
 
     public enum ScaleCompanyType
     {
-        Calbevan = 1987
+        Calbevan = 1987,
+        Dara = 2560,
     }
 
     public enum ScalesMediaType
     {
         Com = 1989,
-        Network = 1990
+        Network = 1990,
+        Net = Network,
+        SheryNet = 2561,
     }
 
     public enum SearchKalaByEnum
@@ -603,7 +782,13 @@ namespace ALSARIA.Enums
         FarazSms = 1263,
         IpPanel = 1520,
         LimooSms = 1590,
-        ZibaSms = 1597
+        ZibaSms = 1597,
+        toobaCompanyType = 2562,
+        NiazPardazCompanyType = 2563,
+        FarazCompanyType = 2564,
+        FarazRestCompanyType = 2565,
+        LimooSmsCompanyType = 2566,
+        ZibaType = 2567,
     }
 
     public enum SmsReferenceType
@@ -645,13 +830,39 @@ namespace ALSARIA.Enums
         OnlineInvoice = 2145,
         ConfirmTradeGold = 2277,
         UserList = 2348,
-        ReasonForRejectTradeGold = 2406
+        ReasonForRejectTradeGold = 2406,
+        Gateway = 2568,
+        Station = 2569,
+        Bargeh_Service = 2570,
+        CampaignItems = 2571,
+        PopularityDiscountCouponSetting = 2572,
+        CustomerClubPopularityCoupon = 2573,
+        _1797 = PurchaseCoupon,
+        Birthday = 2574,
+        اعضای_باشگاه_مشتریان = 2575,
+        SodoorDastooreTakhfifVafadari = 2576,
+        SodoorKoliyoomKarmozd = 2577,
+        Tafsili = 2578,
+        Sanad = 2579,
+        KartHesabMaster = 2580,
+        PhoneNumber = 2581,
+        EstateFactor = 2582,
+        EstateFactorGroup = 2583,
+        RealEstatViewGroup = 2584,
+        RealEstateView = 2585,
+        SalarySlip = 2586,
+        SalarySlipGroup = 2587,
+        خدمت_پس_از_فروش = 2588,
     }
 
     public enum SmsSendType
     {
         Default = 2346,
-        FastSendingWithPattern = 2347
+        FastSendingWithPattern = 2347,
+        CheckForSendingManualSms = 2589,
+        Automatic = 2590,
+        Normal = 2591,
+        OTP = 2592,
     }
 
     public enum SoftwareSeriesType
@@ -705,20 +916,49 @@ namespace ALSARIA.Enums
         Goods = 805,
         GroupGoods = 806,
         Store = 807,
-        Person = 808
+        Person = 808,
+        GoodGroup = 836,
+        KalaBargasht = 837,
+        GroohKala = 838,
+        Anbar = 839,
+        Taf = 840,
+        DirectSummery = 841,
+        Summary = 842,
+        ByGoodGroup = 843,
+        ByGood = 844,
+        ByStore = 845,
+        GroupKala = 846,
+        Kala = 847,
+        Tafsili_Kala_Anbar = 848,
+        Dl_Kala_Anbar = 916,
+        Commodity_Kala_Anbar = 917,
+        Bab_Kala_Anbar = 1019,
+        Hesab = 1255,
+        SanadType = 2593,
+        GroupAnbar = 2594,
+        GroupDoc = 2595,
+        Istgah = 2596,
+        Bargeh = 2597,
+        ClassKala = 2598,
     }
 
 
     public enum StoreDocumentRowType
     {
         Manual = 901,
-        Automatic = 902
+        Automatic = 902,
+        Real = 2599,
+        RowType_H = 2600,
+        Ghati = 2601,
+        Parant = 2602,
+        حواله_دست_چهارم = 2603,
     }
 
     public enum StoreDocumentType
     {
         Increasing = 886,
-        Decreasing = 887
+        Decreasing = 887,
+        ReceiptWhitRefrence = 2604,
     }
 
     public enum StoreDraftType
@@ -733,7 +973,34 @@ namespace ALSARIA.Enums
         TrustedGoodsSaleDraft = 1260,
         PlayStationFactorDraft = 1262,
         DeductionProjectDraft = 1292,
-        DeductionContractDraft = 2086
+        DeductionContractDraft = 2086,
+        RequestToDepartment = 2605,
+        RequestSelfConsume = 2606,
+        Sale = SaleDraft,
+        SaleReturn = 2607,
+        ForGiftFund = 2608,
+        AccidentRestoration = 2609,
+        LoanGiving = 2610,
+        AtmosphereDestroyer = 2611,
+        GoodsDeficiency = 2612,
+        ConsumeComplete = 2613,
+        RashidaDirect = 2614,
+        قرارداد = 2615,
+        SendDeductionToMali = 2616,
+        BarghashtKhod = 2617,
+        PurchaseBack = PurchaseBackDraft,
+        ReceiptWhitRefDraft = 2618,
+        Transfer = TransferDraft,
+        Hawala = 2619,
+        Used = 2620,
+        تبدیل_کالا = 2621,
+        حواله_خروج_از_انبار_تولید = 2622,
+        برگشت_کالا = 2623,
+        انبار_گردانی = 2624,
+        حواله_خروج_بار_دست_دوم_یا_کنار_دانه = 2625,
+        حواله_خروج_کامیون_به_بنگین = 2626,
+        حواله_انتقال_کالا = 2627,
+        حواله_خروج_ضایعات = 2628,
     }
 
     public enum StorePriceType
@@ -753,7 +1020,11 @@ namespace ALSARIA.Enums
     public enum StorePricingType
     {
         Automatic = 1246,
-        Official = 1248
+        Official = 1248,
+        Fifo = 2629,
+        Last = 2630,
+        Drafting = 2631,
+        FIFO = Fifo,
     }
 
     public enum StoreReceiptType
@@ -767,7 +1038,35 @@ namespace ALSARIA.Enums
         ConvertGoodsReceipt = 1251,
         AdditionsReceipt = 1258,
         TrustedGoodsPurchaseReceipt = 1261,
-        AdditionProjectReceipt = 1293
+        AdditionProjectReceipt = 1293,
+        RequestSelfDemand = 2633,
+        RequestToDepartment = 2634,
+        RequestAtmospress = 2635,
+        BuyInvoice = 2636,
+        BuyReturn = 2637,
+        RequestFromDepartment = 2638,
+        ReceiveStock = 2639,
+        ReceiveGiftFund = 2640,
+        GoodsDeficiency = 2641,
+        InitialBalance = 2642,
+        AdditionProject = AdditionProjectReceipt,
+        NewPersonnelReceipt = 2643,
+        Settelment = 2644,
+        PrimaryInventoryReception = PrimaryInventory,
+        ReceiptProductionProduct = 2645,
+        BargashtkolKarkhane = 2646,
+        PurchaseReception = PurchaseReceipt,
+        SaleReturnReception = SaleBackReceipt,
+        Reception = 2647,
+        TrustedGoods = 2648,
+        رسید_از_تولید = 2649,
+        رسید_محصولات_تولیدی = 2650,
+        خروج_کالا = 2651,
+        برگشت_کالا_به_انبار = 2652,
+        انبار_گردانی = 2653,
+        رسید_بار_دست_دوم_یا_کنار_دانه = 2654,
+        خروج_محصول_از_سردخانه_کامیون_بنگین = 2655,
+        رسید_انتقال_کالا = 2656,
     }
 
     public enum SubjectElectronicInvoicing
@@ -775,7 +1074,13 @@ namespace ALSARIA.Enums
         Main = 1554,
         Corrective = 1555,
         Cancellation = 1556,
-        SaleBack = 1557
+        SaleBack = 1557,
+        DocExpenditure = 2657,
+        ChangeInfo = 2658,
+        DolatServices = 2659,
+        MotaservisanBakhshKhosoosi = 2660,
+        Ashkhasi = 2661,
+        BakhshGheirDolati = 2662,
     }
 
     public enum SupportItemsType
@@ -850,7 +1155,41 @@ namespace ALSARIA.Enums
         Billing = 2029,
         PaymentGateway = 2105,
         Website = 2185,
-        Gold = 2235
+        Gold = 2235,
+        فروش_موقت = 2663,
+        Accounting = 2664,
+        Community = 2665,
+        OperationsReport = 2666,
+        System_BargeCheque_in_ElectricChecks = 2667,
+        Trade_Business = 2668,
+        Khazaneh = 2669,
+        Hesabdari = 2670,
+        ManagmentCarwash = 2671,
+        AutoCall = 2672,
+        FinanceCoding = 2673,
+        ContractVoucher = 2674,
+        PosBankManagement = 2675,
+        Salary = 2676,
+        ScalesManagement = 2677,
+        WebsiteManager = 2678,
+        GoldSystem = Gold,
+        RealEstateSystem = RealEstate,
+        AutoCallSystem = 2679,
+        BoothSystem = Booth,
+        PartnerSystem = Partner,
+        Tax = 2680,
+        Sales = Sale,
+        Kala = 2681,
+        Financal = 2682,
+        IranFamily = 2683,
+        Taskban = 2684,
+        VoIpManagement = 2685,
+        BankedariDigital = 2686,
+        Docs = 2687,
+        AddinMonawen = 2688,
+        BazaryabiSarmayei = 2689,
+        SepidarSepas = 2690,
+        B_CASH_ACCOUNT = 2691,
     }
 
     public enum TC_PERSONNEL_WORKING_GROUP
@@ -1064,7 +1403,12 @@ namespace ALSARIA.Enums
         FactorBargashtAzKharidAddKala = 499,
         FactorBargashtAzKharidEditKala = 500,
         FactorBargashtAzKharidSettingsKala = 501,
-        FactorBargashtAzKharidOpenSanadFromBargeh = 502
+        FactorBargashtAzKharidOpenSanadFromBargeh = 502,
+        ایجاد = FactorBargashtAzKharidAdd,
+        ویرایش = FactorBargashtAzKharidEdit,
+        حذف = FactorBargashtAzKharidDelete,
+        نمایش = FactorBargashtAzKharidView,
+        صدور_سند = FactorBargashtAzKharidSanad,
     }
 
     public enum TR_PURCHASE_FACTOR
@@ -1091,7 +1435,11 @@ namespace ALSARIA.Enums
         ReceivedTrustedGoodsEdit = 1634,
         ReceivedTrustedGoodsDelete = 1635,
         ReceivedTrustedGoodsView = 1636,
-        ReceivedTrustedGoodsPrint = 1637
+        ReceivedTrustedGoodsPrint = 1637,
+        AddRasidKala = 2692,
+        EditRasidKala = 2693,
+        DeleteRasidKala = 2694,
+        ViewRasidKala = 2695,
     }
 
     public enum TR_SALE_BACK_FACTOR
@@ -1108,6 +1456,11 @@ namespace ALSARIA.Enums
         FactorBargashtAzForooshAddKala = 519,
         FactorBargashtAzForooshEditKala = 520,
         FactorBargashtAzForooshSettingsKala = 521,
-        FactorBargashtAzForooshOpenSanadFromBargeh = 522
+        FactorBargashtAzForooshOpenSanadFromBargeh = 522,
+        BargashtAzForoosh_Namayesh = FactorBargashtAzForooshView,
+        BargashtAzForoosh_BazKardanSanad = FactorBargashtAzForooshOpenSanadFromBargeh,
+        BargashtAzForoosh_Sodoor = 591,
+        BargashtAzForoosh_Virayesh = FactorBargashtAzForooshEdit,
+        BargashtAzForoosh_Hazf = FactorBargashtAzForooshDelete,
     }
 }

@@ -1,4 +1,4 @@
 namespace ALSARIA.Enums
 {
-    public enum AttendanceDeviceConnectionType { Lan = 1961, Usb = 1962 }
+    public enum AttendanceDeviceConnectionType { Lan = 1961, Usb = 1962, RJ45 = 2735 }
 }

@@ -44,6 +44,7 @@ namespace ALSARIA.Enums
         FactorForooshOpenSanadFromBargeh = 419,
         /// <summary>مشاهده قیمت خرید</summary>
         FactorForooshViewPurchasePrice = 1666,
+        IsPrintPermission = 2877,
     }
 
     public enum TR_STATION_MANAGMENT
@@ -63,6 +64,10 @@ namespace ALSARIA.Enums
         StockTakingAdd = 1480,
         StockTakingEdit = 1481,
         StockTakingDelete = 1482,
+        Edit = StockTakingEdit,
+        Delete = StockTakingDelete,
+        GetAll = StockTakingView,
+        Save = StockTakingAdd,
     }
 
     public enum TR_STOCKTAKING_ADDITIONS
@@ -72,6 +77,10 @@ namespace ALSARIA.Enums
         AdditionAdd = 1485,
         AdditionEdit = 1486,
         AdditionDelete = 1487,
+        EDIT = AdditionEdit,
+        DELETE = AdditionDelete,
+        VIEW = AdditionView,
+        ADD = AdditionAdd,
     }
 
     public enum TR_STOCKTAKING_DEDUCTIONS
@@ -81,6 +90,10 @@ namespace ALSARIA.Enums
         DeductionAdd = 1490,
         DeductionEdit = 1491,
         DeductionDelete = 1492,
+        Edit = DeductionEdit,
+        Delete = DeductionDelete,
+        View = DeductionView,
+        Add = DeductionAdd,
     }
 
     public enum TR_STORE_REMITTANCE
@@ -162,6 +175,10 @@ namespace ALSARIA.Enums
         HavalehHesabdariSanad = 339,
         /// <summary>امکان باز کردن سند از برگه حواله حسابداری است</summary>
         HavalehHesabdariOpenSanadFromBargeh = 340,
+        Add = HavalehHesabdariAdd,
+        Edit = HavalehHesabdariEdit,
+        Delete = HavalehHesabdariDelete,
+        View = HavalehHesabdariView,
     }
 
     public enum T_CHEQUE_FLOW
@@ -276,6 +293,10 @@ namespace ALSARIA.Enums
         BargehHazinehSanad = 329,
         /// <summary> امکان باز کردن سند از برگه</summary>
         BargehHazinehOpenSanadFromBargeh = 330,
+        Form_BargehDaryaftPardakht_Print = 2878,
+        Form_BargehDaryaftPardakht_New = 2879,
+        Form_BargehDaryaftPardakht_Edit = 2880,
+        Form_BargehDaryaftPardakht_Delete = 2881,
     }
 
     public enum T_GOLD_NET_PARTNERS_ADMIN
@@ -295,6 +316,7 @@ namespace ALSARIA.Enums
         GoldManualVoucherEdit = 1714,
         GoldManualVoucherDelete = 1715,
         GoldManualVoucherView = 1716,
+        FIRST_PERIOD_REMIND_REPORT = 2882,
     }
 
     public enum T_GOLD_NET_PARTNERS_USER
@@ -544,6 +566,23 @@ namespace ALSARIA.Enums
         VisitorGoods = 1956,
 
         FuturesCode = 2349,
+        ShomareCard = 2883,
+        PropertyFamiliarity = 2884,
+        حساب = 2885,
+        AccountingTafLocalId = 2886,
+        BankIdentityCoding = 2887,
+        AccountItemTafsiliHazineh = 2888,
+        IsLoanApplicant = 2889,
+        OtherKinds = 2890,
+        Introducer = 2891,
+        Skill = 2892,
+        AreasOfActivity = 2893,
+        Religion = 2894,
+        Customer = 2895,
+        JobGroup = 2896,
+        NoeHesab = 2897,
+        KhardaarFaktor = 2898,
+        _6_851_Coding_Special = AccountItemCode,
     }
 
     public enum TafsiliRemindRowType
@@ -613,6 +652,8 @@ namespace ALSARIA.Enums
         InProgress = 2000,
         Final = 2001,
         Revoke = 2002,
+        Executed = 2899,
+        New = 2900,
     }
 
     public enum VallaZoStatusType
@@ -635,6 +676,8 @@ namespace ALSARIA.Enums
     {
         Internal = 1752,
         External = 1753,
+        Pas = 2901,
+        Filter = 2902,
     }
 
     public enum TaxInvoiceSettlementMethod
@@ -645,6 +688,9 @@ namespace ALSARIA.Enums
         Credit = 1546,
         /// <summary>نقد و نسیه</summary>
         CashAndCredit = 1547,
+        Nagd = 2903,
+        Naseei = 2904,
+        NaseeiMostaghim = 2905,
     }
 
     public enum TextMessageReferenceType
@@ -656,6 +702,8 @@ namespace ALSARIA.Enums
         KartHesabMaster = 1064,
         KartHesabDetail = 1065,
         ContractList = 1066,
+        SimpleTextMessage = 2906,
+        Customer = 2907,
     }
 
     public enum TimeCardShiftChangeRowType
@@ -687,6 +735,10 @@ namespace ALSARIA.Enums
         Air = 2159,
         /// <summary>دریایی</summary>
         Sea = 2160,
+        BarabandeDakheli = 2908,
+        BarabandeKhareji = 2909,
+        BarabandeMotoosetKhareji = 2910,
+        BarabandeMotoosetDakheli = 2911,
     }
 
     public enum TypesOfPaymentMethods
@@ -699,6 +751,12 @@ namespace ALSARIA.Enums
         CardToCard = 2167,
         TransferToAccount = 2168,
         Other = 2169,
+        CreditCard = 2912,
+        SatnaPaya = 2913,
+        Cache = 2914,
+        ElectronicWriting = 2915,
+        BargeAvarez = 2916,
+        IssuedInvoice = 2917,
     }
 
     public enum U_USER_LIST
@@ -717,6 +775,10 @@ namespace ALSARIA.Enums
         KarbarView = 26,
         /// <summary>تنظیم محدودیت ورود و خروج برای کاربر </summary>
         KarbarSetMahdoodiat = 27,
+        C_ADD = 91,
+        C_EDIT = 92,
+        C_DELETE = 93,
+        C_VIEW = 94,
     }
 
     public enum UnitsOfMeasurement
@@ -749,6 +811,8 @@ namespace ALSARIA.Enums
         UnForcible = 589,
         /// <summary>کنترل الزامی</summary>
         Forcible = 590,
+        Required = 2918,
+        NotRequired = 2919,
     }
 
     public enum ValueTypeGhoflSakhtAfzari
@@ -806,6 +870,59 @@ namespace ALSARIA.Enums
         Draft = 1328,
         Cancellation = 2259,
         Rejected = 2260,
+        DarJariyanPardakht = 2920,
+        Pardakhtshode = 2921,
+        Barguasht = 2922,
+        Bargeinkhord = 2923,
+        ThqngEshan = 2924,
+        Tasfieh = 2925,
+        SanadShode = 2926,
+        Darkhast = 2927,
+        Vosol = 2928,
+        TayidShodeBarayeTolid = 2929,
+        CreatedFinally = 2930,
+        Taeed = 2931,
+        UploadPic = 2932,
+        MovaghatSabtShode = 2933,
+        MentazerRyaftMojodi = 2934,
+        BargehBaTaEkhirGardide = 2935,
+        NotReadOnly = 2936,
+        Sodor_Shode = 2937,
+        TaeedNashode = 2938,
+        Ezafe = 2939,
+        Kosoor = 2940,
+        Hozoor = 2941,
+        Gheybat = 2942,
+        تأیید_نشده = 2943,
+        موقت = 2944,
+        تایید_شده = 2945,
+        تایید_شده_پس_از_اعمال_اصلاحیه = 2946,
+        Tayid_Nashode = 2947,
+        Pas_Gereftan_Mojodi = 2948,
+        Pas_Zadan_Cheque = 2949,
+        Vosol_Shode = 2950,
+        BargehBargashtShodAzMabda = 2951,
+        BargehBargashtShodAzMoghasad = 2952,
+        BargehDarfeshardeSakhtShode = 2953,
+        BargehPardakhtNashode = 2954,
+        Errored = 2955,
+        TemporaryRecord = 2956,
+        SemiRegister = 2957,
+        Registered = 2958,
+        ArsalShode = 2959,
+        DarhaleErsal = 2960,
+        IntezariTaeedDaryaft = 2961,
+        NaBargashtePasAz12Saat = 2962,
+        SabtShode = 2963,
+        PrintShode = 2964,
+        DriaftShode = 2965,
+        DarJaryanVosool = 2966,
+        Mogheat = 2967,
+        Dar_Enteqal = 2968,
+        Tasvib = 2969,
+        Rade_Shode = 2970,
+        Sabt = 2971,
+        Baste = 2972,
     }
 
     public enum VaziatChek
@@ -836,6 +953,30 @@ namespace ALSARIA.Enums
         NaghdShodanChek = 117,
         /// <summary>موجود شدن چک خرج شده</summary>
         MojoodShdanChekKharjShodeh = 118,
+        Pas = 119,
+        ZemnatiTakhsisDadeShode = 120,
+        DarJaryanVosol = DarJarianVosool,
+        TasviyeNashode = 121,
+        Tasviyenashode = TasviyeNashode,
+        WagozariShode = 123,
+        ZemnatiVosolShode = 124,
+        VagozariShode = 125,
+        TasviyeShode = 2973,
+        Zemanat = 2974,
+        SanadAkhz = 2975,
+        Vosool = 2976,
+        NaghdShodeh = 2977,
+        GhateeShodeh = 2978,
+        NazdeSandogh = 2979,
+        Naqdshodeh = 2980,
+        NaghdShodaneChekBarghashti = NaghdShodanChekBargashti,
+        ZeroGardeshHaStatus = 2981,
+        MojoodiKharjShodeh = 2982,
+        PasDadahBarghashti = 2983,
+        DaryaftNaghdiAzMoshtari = DaryaftNaghdAzMoshtary,
+        MablaghPardakhtNaghdiBarAsasChek = 2984,
+        ChekVarizeBeMoshtari = 2985,
+        Pas_Nashodeh = 2986,
     }
 
     public enum VaziatGhest
@@ -845,6 +986,8 @@ namespace ALSARIA.Enums
         /// <summary>تسویه شده</summary>
         PardakhtShodeh = 296,
         TabdilBeDaryaftPardakht = 297,
+        FaalNashode = 2987,
+        NotPardakhtShodeh = 2988,
     }
 
     public enum VaziatSanad
@@ -855,6 +998,8 @@ namespace ALSARIA.Enums
         SabtGhatee = 163,
         /// <summary>حذف شده</summary>
         Deleted = 164,
+        قطعي = 2989,
+        موقت = 2990,
     }
 
     public enum VaziatTamir
@@ -913,6 +1058,8 @@ namespace ALSARIA.Enums
         AnjamShod = 232,
         /// <summary>انجام نشده</summary>
         AnjamNashod = 233,
+        Faal = 2991,
+        Woroud = 2992,
     }
 
     public enum VoipIsoType
@@ -925,6 +1072,7 @@ namespace ALSARIA.Enums
         Weight_Fee = 2375,
         Weight750_Fee = 2376,
         Quantity_Fee = 2377,
+        RegisterCount = 2993,
     }
 
     public enum WorkgroupInOutType

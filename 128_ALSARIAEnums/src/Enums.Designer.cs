@@ -257,7 +257,33 @@ namespace ALSARIA.Enums
         SmsSendType = 2345,
         GoldGoodsType = 2356,
         WageCalculationType = 2374,
-        BargehGoldOperationCodeClassificationType = 2378
+        BargehGoldOperationCodeClassificationType = 2378,
+        OnlineInvoice_Status = OnlineInvoiceStatus,
+        OnlineInvoice_RowType = OnlineInvoiceRowType,
+        OnlineInvoice_Action = OnlineInvoiceAction,
+        GroupTypeKala = 3129,
+        GuaranteeMarja = 3130,
+        GuaranteeRahgiriStatus = 3131,
+        GuaranteePeymanKari = 3132,
+        GuaranteePishPardakht = 3133,
+        GuaranteeInfo = 3134,
+        GuaranteeShahr = 3135,
+        GuaranteeBankName = 3136,
+        GuaranteePersoonal = 3137,
+        Hs_Moein = 3138,
+        NoeTedad = 3139,
+        PhoneNumberType = 3140,
+        Internet = 3141,
+        RowType = 3142,
+        Media = 3143,
+        MenuMedia = 3144,
+        ReportGroup = 3145,
+        Forosh = 3146,
+        Kharid = 3147,
+        RadifDaryaft = 3148,
+        RadifPardakht = 3149,
+        RadifHazineh = 3150,
+        Havaleh = 3151,
     }
 
     public enum EstateFactorRowType
@@ -347,6 +373,16 @@ namespace ALSARIA.Enums
         SanadStamp = 448,
         SanadMorattabSazi = 456,
         SanadDisconnect = 1403,
+        cmdAdd = 3152,
+        cmdUpdate = 3153,
+        cmdDelete = 3154,
+        cmdStamp = 3155,
+        cmdSanadCodeApply = 3156,
+        cmdDissconnect = 3157,
+        cmdShow = 3158,
+        Delete = SanadDelete,
+        BackVoucher = 3159,
+        Stamping = 3160,
     }
 
     public enum FollowActionPriorityType
@@ -380,12 +416,70 @@ namespace ALSARIA.Enums
         Refer = 621,
         View = 622,
         None = 623,
+        EditView = 3161,
+        NewTemplate = 3162,
+        EditTemplate = 3163,
+        NewView = 3164,
+        ViewOnly = View,
+        FactorDaryafti = 3165,
+        EditManual = 3166,
+        AddNew = 3167,
+        Cancel = 3168,
+        ADD = New,
+        EDIT = Edit,
+        DELETE = 3169,
+        DETAILS = 3170,
+        PASSWORD = 3171,
+        Add = New,
+        FactorForooshAdd = 3172,
+        FactorForooshEdit = 3173,
+        AddBargash = 3174,
+        EditBargash = 3175,
+        Insert = New,
+        UpdateRecord = Edit,
+        InsertRecord = New,
+        Preview = 3176,
+        Delete = DELETE,
+        SHOW = View,
+        EditServices = 3178,
+        Manage = 3179,
+        Taeid = 3180,
+        Update = Edit,
+        Create = New,
+        UPDATE = Edit,
+        PREVIEW = Preview,
+        PRINT = 3182,
+        Confirm = 3183,
+        ADDFLOW = 3184,
+        _ADD = New,
+        _EDIT = Edit,
+        BargehKalaItemAdd = 3185,
+        BargehKalaItemEdit = 3186,
+        Save = 3187,
+        ویرایش = Edit,
+        ForAddNew = New,
+        ForEdit = Edit,
+        InsertNew = New,
+        EditPreview = 3188,
+        Copy = 3189,
+        Details = DETAILS,
+        Show = View,
+        ShowReport = 3191,
     }
 
     public enum FormDialogState
     {
         Show = 1506,
         ShowDialog = 1507,
+        RowForeignID = 3192,
+        Modal = 3193,
+        Dialog = 3194,
+        فرم_باز = 3195,
+        New = 3196,
+        Normal = 3197,
+        OkVisible = 3198,
+        None = 3199,
+        DoNon = 3200,
     }
 
     public enum FormParameterType
@@ -395,6 +489,20 @@ namespace ALSARIA.Enums
         CreditCode = 1916,
         Tarikh = 1917,
         OrgCode = 2310,
+        Normal = 3201,
+        TafsiliOrProject = 3202,
+        AccountCode = 3203,
+        Date = 3204,
+        SaleMaset = 3205,
+        CodePardakhtKonande = 3206,
+        CodeDaryaftKonandeh = 3207,
+        TarikhPardakhtDaryaft = 3208,
+        ShomareHesab = 3209,
+        TafsiliType_1_ID = 3210,
+        TarikhText2 = 3211,
+        OrgID = 3212,
+        TafsiliType_2_ID = 3213,
+        TafsiliType_3_ID = 3214,
     }
 
     public enum GenderType
@@ -436,6 +544,10 @@ namespace ALSARIA.Enums
     {
         ReceiptGuarantee = 2035,
         PaymentGuarantee = 2036,
+        VarediBank = 3215,
+        PardakhtiBank = 3216,
+        Father = 3217,
+        GuaranteeTarafHesab = 3218,
     }
 
     public enum GuaranteeStatusType
@@ -464,6 +576,13 @@ namespace ALSARIA.Enums
         /// </summary>
         Club = 1527,
         HyperMarket = 1528,
+        boutique = 3219,
+        Restourant = Resturant,
+        SaleAndBuy = 3220,
+        office = 3221,
+        Construction = 3222,
+        K_COMMODITY = 3223,
+        K_COST_CENTER = 3224,
     }
 
     public enum H_ABSENCE_SHEET
@@ -591,6 +710,10 @@ namespace ALSARIA.Enums
         GroohAshkhasPrint = 174,
         GroohAshkhasExcel = 175,
         GroohAshkhasView = 176,
+        Add = GroohAshkhasAdd,
+        Edit = GroohAshkhasEdit,
+        Delete = GroohAshkhasDelete,
+        View = GroohAshkhasView,
     }
 
     public enum H_INTER_EXIT_PERSONNEL
@@ -683,6 +806,10 @@ namespace ALSARIA.Enums
         TaskRequestDelete = 1688,
         TaskRequestView = 1689,
         TaskRequestPrint = 1690,
+        EditTaskRequest = TaskRequestEdit,
+        DeleteTaskRequest = TaskRequestDelete,
+        ViewTaskRequest = TaskRequestView,
+        AddTaskRequest = TaskRequestAdd,
     }
 
     public enum H_TASK_RESPONSE
@@ -692,6 +819,10 @@ namespace ALSARIA.Enums
         VallaZoDelete = 1694,
         VallaZoView = 1695,
         VallaZoPrint = 1696,
+        DeleteVallaZo = VallaZoDelete,
+        ViewVallaZo = VallaZoView,
+        AddVallaZo = VallaZoAdd,
+        EditVallaZo = VallaZoEdit,
     }
 
     public enum H_TAX_TABLE_TOPIC
@@ -751,6 +882,53 @@ namespace ALSARIA.Enums
         ImageAndText = 1043,
         Link = 1044,
         Button = 1559,
+        LockGrid = 3225,
+        Text = 3226,
+        CurrencySeparator = 3227,
+        YesNo = 3228,
+        Number = 3229,
+        Taf_Tafsili = 3230,
+        TextBoxColumn_123 = 3231,
+        MoradOmumi = 3232,
+        String = 3233,
+        Date = 3234,
+        Bit = 3235,
+        SetButton = 3236,
+        CheckColumn = 3237,
+        NumericCheckBox = 3238,
+        LinkLabel = Link,
+        CheckBox_UnBound = 3239,
+        SearchItem = 3240,
+        Numeric = 3241,
+        Bool = 3242,
+        Double = 3243,
+        LargeText = 3244,
+        Tafsili = 3245,
+        AutocompleteGridComboColumn = 3246,
+        Tafsilis = 3247,
+        Int = 3248,
+        CheckBoxColumn = CheckBox,
+        LogicalConvert = 3249,
+        Merge = 3250,
+        Boolean = 3251,
+        Combobox = Combo,
+        TafsiliCol = 3252,
+        Cmb = 3253,
+        ImageComboBox = 3254,
+        ShamsiDate = 3255,
+        NumericColumn = 3256,
+        NumericPint = 3257,
+        SelectionList = 3258,
+        CodingLevel1 = 3259,
+        CommaNumeric = 3260,
+        ComboItems = 3261,
+        Int_0 = 3262,
+        PersianDate = 3263,
+        EditButtonColumn = 3264,
+        FormatNumberColumn = 3265,
+        NormalText = 3266,
+        Check = 3267,
+        ChK_Selected = 3268,
     }
 
     public enum KalaDarAnbarRowType
@@ -823,6 +1001,18 @@ namespace ALSARIA.Enums
         ///  شماره استاندارد کالای طلا
         /// </summary>
         GoldGoodsStandardCode = 2365,
+        Dynamic = 3269,
+        ImageUrlWebsite = 3270,
+        Site_KalaType = 3271,
+        Site_GroohKalaType = 3272,
+        TedadDarBasteh = 3273,
+        TedadDarMajmooeh = 3274,
+        Description = 3275,
+        PictureUrl = 3276,
+        ShowSite = 3277,
+        Ayar = 3278,
+        DarsadShekast = 3279,
+        Image = 3280,
     }
 
     public enum KalaRestorationCodeType
@@ -867,6 +1057,15 @@ namespace ALSARIA.Enums
         TradeableGoods = 2274,
         ProductMaxOrderLimit = 2275,
         ProductMinOrderLimit = 2366,
+        Education = 3281,
+        Organization = 3282,
+        Organization_OutSide = 3283,
+        PrsOutSide = 3284,
+        Organization_Amount = 3285,
+        Organization_ListForTurn = 3286,
+        PrsWarehouse = 3287,
+        Project = 3288,
+        IpServerAteriesk = 3289,
     }
 
     public enum KarbarPropertyType
@@ -885,6 +1084,11 @@ namespace ALSARIA.Enums
         Cpp = 2138,
         Php = 2139,
         Xml = 2140,
+        HTML = Html,
+        Persian = 3290,
+        EN = 3291,
+        FA = 3292,
+        CSS = Css,
     }
 
     public enum LicensePropertyRowType
@@ -900,6 +1104,15 @@ namespace ALSARIA.Enums
         SystemUnion = 1922,
         Ban = 1991,
         ForceLicenseSync = 2107,
+        Synch = 3293,
+        IpAddress = 3294,
+        ToolId = 3295,
+        HID = 3296,
+        AccessToken = 3297,
+        FlowService = 3298,
+        IssueCompleteService = 3299,
+        IssueService = 3300,
+        APIStatus = 3301,
     }
 
     public enum LicenseSupportType
@@ -925,6 +1138,11 @@ namespace ALSARIA.Enums
         GoldNetPartnersManager = 2248,
         GoldNetPartners = 2249,
         GoldAccountingOnline = 2384,
+        API = 3302,
+        Site = 3303,
+        Default = 3304,
+        Application = 3305,
+        SqlServer = 3306,
     }
 
     public enum LoginStatus
@@ -976,6 +1194,11 @@ namespace ALSARIA.Enums
         TaminMali = 81,
         BiAsar = 82,
         Sayer = 83,
+        MojodiAturizi = 95,
+        MojodiEmtiaz = 96,
+        FaaliatTejari = 97,
+        Sobhaneh = 98,
+        Emtiaz = 3307,
     }
 
     public enum MahiatGrooheHesab
@@ -1034,6 +1257,54 @@ namespace ALSARIA.Enums
         Billing = 2069,
         CostBill = 2076,
         DeductionContract = 2091,
+        BargeKhoroj = 3308,
+        BargeVorood = 3309,
+        CheckVagozari = 3310,
+        CheckDaryafty = 3311,
+        ChangeCashierVBank = 3312,
+        CheckieAnbardari = 3313,
+        WasteAnbardari = 3314,
+        OtherInput = 3315,
+        OtherOutput = 3316,
+        VoucherConfirmingPurchase = 3317,
+        Store = 3318,
+        FaktorKharid = 3319,
+        SanadeKotahMoamelgarane = 3320,
+        _01_Daryaft_Pardakht = 3321,
+        _08_Sarmaye_Pardakht = 3322,
+        _02_Daryaft_Bargashti_Pardakht = 3323,
+        _03_Hesab_Bargeh = 3324,
+        _04_Bargeh_Bargashti = 3325,
+        _05_Bargeh_Ersali = 3326,
+        _06_Daryaft_Moadi = 3327,
+        _07_Pardakht_Moadi = 3328,
+        _11_Hesab_Tolid = 3329,
+        _17_Tabdil_Koala = 3330,
+        _18_Daryaft_Tafsili = 3331,
+        _50_Gardesh_Chek = 3332,
+        _70_Ravand_Official = 3333,
+        _6702_Ravand_Referential = 3334,
+        AuthoritySanad = 3335,
+        ConvertBan = 3336,
+        عالي = 3337,
+        BillCost = 3338,
+        SanadeAmadAsnadBedehi = 3339,
+        قرارداد = 3340,
+        PardakhtVosol = 3341,
+        HazinehProject = 3342,
+        SalaryPardakhty = 3343,
+        BastanMovaghat = 3344,
+        Other = 3345,
+        Chk_dryaft_bedone_vocher_Mjm = 3346,
+        PardakhtiNoVoucherMosarrah = 3347,
+        TasviyeAvvalDore = 3348,
+        ChequeDaryaftiHesabdariNadashteh = 3349,
+        Daryaft_SarMayegozari = 3350,
+        Havaleh_Daryafti = 3351,
+        HavalehHesabdari = 3352,
+        HavalehBankBodjeh = 3353,
+        HazinehNoVoucherShakhsi = 3354,
+        vojooh_daryafti = 3355,
     }
 
     public enum MarjaSanadDetail
@@ -1086,6 +1357,14 @@ namespace ALSARIA.Enums
         ConvertPreFactorToSaleFactor = 2110,
         ChangeStatus = 2247,
         ChangeDescription = 2405,
+        Report = 3356,
+        Edit = 3357,
+        P_DocReduce = 3358,
+        PRO_Sanad = 3359,
+        MAT_BillType = 3360,
+        MOT_BillNumber = 3361,
+        MAT_Date = 3362,
+        P_DocAdd = 3363,
     }
 
     public enum MatterStatisticRowType
@@ -1102,5 +1381,8 @@ namespace ALSARIA.Enums
         InProgress = 1003,
         EndOfProgress = 1004,
         Revoke = 1005,
+        Turnbacked = 3364,
+        Refered = 3365,
+        Canceled = 3366,
     }
 }

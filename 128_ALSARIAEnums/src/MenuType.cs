@@ -9,5 +9,8 @@
 	        ExternalLink = 2351,
 	        ExternalLinkWithBlank = 2352,
 	        RouterLink = 2353,
+	        NgRoute = 3406,
+	        Link = 3407,
+	        TargetBlankLink = 3408,
 	    }
 	}

@@ -4,5 +4,6 @@
 	    {
 	        Rial = 2328,
 	        Toman = 2329,
+	        Thoman = Toman,
 	    }
 	}

@@ -4,6 +4,9 @@
 	    {
 	        Mosaedeh = 1093,
 	        KosooratMoredi = 1094,
-	        EzafatMoredi = 1095
+	        EzafatMoredi = 1095,
+	        MOSAEDEH_BONYADGOZARI = 3639,
+	        Pardakht = 3640,
+	        AndookhtePasAnDaz = 3641,
 	    }
 	}

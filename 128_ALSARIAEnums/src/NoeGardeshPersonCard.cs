@@ -3,6 +3,8 @@
 	    public enum NoeGardeshPersonCard
 	    {
 	        Kholaseh = 206,
-	        Tafsili = 207
+	        Tafsili = 207,
+	        Customer = 3744,
+	        PersoneleMoein = 3745,
 	    }
 	}

@@ -4,6 +4,8 @@
 	    {
 	        MianginMozoon = 355,
 	        AvalinKharid_FIFO = 356,
-	        AkharinKharid_LIFO = 357
+	        AkharinKharid_LIFO = 357,
+	        Fifo = AvalinKharid_FIFO,
+	        Lifo = AkharinKharid_LIFO,
 	    }
 	}

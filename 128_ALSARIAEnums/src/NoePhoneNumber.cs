@@ -8,5 +8,11 @@
 	        Mobile = 341,
 	        Other = 342,
 	        Internal = 1912,
+	        Teldakheli = 3980,
+	        Job = 3981,
+	        Spouse = 3982,
+	        Familiar = 3983,
+	        Office = 3984,
+	        WorkPhone = 3985,
 	    }
 	}

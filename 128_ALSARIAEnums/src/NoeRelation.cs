@@ -3,6 +3,7 @@
 	    public enum NoeRelation
 	    {
 	        Code = 458,
-	        Table = 459
+	        Table = 459,
+	        Relation = 4130,
 	    }
 	}

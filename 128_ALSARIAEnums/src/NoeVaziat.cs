@@ -10,6 +10,9 @@
 	        None = 506,
 	        Yes = 507,
 	        No = 508,
-	        Cancel = 509
+	        Cancel = 509,
+	        Ghati = 4155,
+	        GhayrGhabelEtemad = 4156,
+	        Movaghat = 4157,
 	    }
 	}

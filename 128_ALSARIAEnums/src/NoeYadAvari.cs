@@ -18,6 +18,14 @@
 	        Sayer = 248,
 	        KarkardMoshtarian = 249,
 	        AghsatPardakhti = 250,
-	        AghsatDaryafti = 251
+	        AghsatDaryafti = 251,
+	        YadavariFactorForoosh = 4158,
+	        WarningMessage = 4159,
+	        ChequeReceive = 4160,
+	        ChequePay = 4161,
+	        SarResideCheck = 4162,
+	        KarkardMoshtari = 4163,
+	        AghsatBadehkar = 4164,
+	        AghsatBestankar = 4165,
 	    }
 	}

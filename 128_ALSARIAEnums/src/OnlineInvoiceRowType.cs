@@ -5,5 +5,8 @@
 	        ProformaInvoice = 2133,
 	        JsonData = 2134,
 	        FixedPrice = 2170,
+	        Bargeh = 4166,
+	        MoshtariDarjAvalye = 4167,
+	        DelkhahMablaghDasty = 4168,
 	    }
 	}

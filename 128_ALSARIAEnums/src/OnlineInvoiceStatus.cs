@@ -7,5 +7,11 @@
 	        Cancel = 2129,
 	        Progress = 2130,
 	        Error = 2142,
+	        Badi = 4169,
+	        Verified = 4170,
+	        Canceled = Cancel,
+	        Patially = 4171,
+	        MoveToValidateTrace = 4172,
+	        PaymentFailed = 4173,
 	    }
 	}

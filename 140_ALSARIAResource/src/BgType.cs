@@ -9,6 +9,9 @@ namespace ALSARIA.Resource
         /// 洗车背景
         /// </summary>
         CarwashBg,
-        Tax
+        Tax,
+        Shop,
+        Main,
+        BgShapes,
     }
 }

@@ -7,6 +7,7 @@ namespace ALSARIA.Resource
     {
         HI_Logo_48,
         HI_Logo_256,
+        Favicon,
 
 
     }
