@@ -90,7 +90,8 @@ namespace ALSARIA.Entity
 
         public static HesabdariDBDataContext GetBaseDB()
         {
-            string conec = @"data source=db-server.example;initial catalog=MainDb;Persist Security Info=True;User ID=sa;Password=" + DbPassword;
+            // The base database stands on the server the company database is configured for (AppConfig.json).
+            string conec = @"data source=" + new SqlConnectionStringBuilder(connectionString).DataSource + ";initial catalog=MainDb;Persist Security Info=True;User ID=sa;Password=" + DbPassword;
             if (conec.Contains("Pooling=", StringComparison.OrdinalIgnoreCase) == false)
             {
                 conec = conec.TrimEnd(';') + ";Pooling=true;";

@@ -96,6 +96,16 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void CountsTheClientsConnectedToTheCompanyDatabase()
+        {
+            using (SqlConnection other = Global.GetSqlConnection())
+            {
+                other.Open();
+                Assert.True(Global.GetClientConnectionCount() >= 1);
+            }
+        }
+
+        [Fact]
         public void AFailingStatementReachesTheCaller()
         {
             using (SqlConnection cnn = Global.GetSqlConnection())
