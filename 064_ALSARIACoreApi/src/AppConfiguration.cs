@@ -9,7 +9,7 @@ namespace ALSARIA.Core.Api
 {
     public class AppConfiguration
 	{
-        public static AppSetting App;
+        public static Models.AppSetting App;
         public static CommonSettingsViewModel CommonSettings;
         public static LicenceConfiguration License;
         private static CurrentUserView _CurrentUser_Free;

@@ -14,7 +14,7 @@ using Microsoft.AspNetCore.Http;
 
 namespace ALSARIA.Core.Api
 {
-    public class Common
+    public partial class Common
 	{
         private string GetClientAgentName = "GetClientAgentName";
 

@@ -30,11 +30,11 @@ public class HiStartup
     private bool enableMqtt = false;
     public void Init(WebApplicationBuilder builder , bool enableMqtt)
     {
-        AppConfiguration.App = builder.Configuration.GetSection("App").Get<AppSetting>();
+        AppConfiguration.App = builder.Configuration.GetSection("App").Get<Models.AppSetting>();
         AppConfiguration.CommonSettings = builder.Configuration.GetSection("CommonSettings").Get<CommonSettingsViewModel>();
 
         if (AppConfiguration.App == null)
-            AppConfiguration.App = new AppSetting();
+            AppConfiguration.App = new Models.AppSetting();
 
         if (AppConfiguration.CommonSettings == null)
             AppConfiguration.CommonSettings = new CommonSettingsViewModel();

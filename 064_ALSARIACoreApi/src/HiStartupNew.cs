@@ -5,16 +5,12 @@ using FastReport;
 using FastReport.Data;
 using FastReport.Utils;
 using HI.Api;
-using ALSARIA.Core.API.Properties;
 using ALSARIA.Core.Api.Models;
 using ALSARIA.Entity;
 using ALSARIA.Enums;
-using ALSARIA.Enums.SystemEnums;
 using ALSARIA.Users_BLL;
 using ALSARIA.Utility;
 using ALSARIA.ViewEntity;
-using ALSARIA.ViewEntity._Hesabdari;
-using ALSARIA.ViewEntity._Tanavvol;
 using Microsoft.Extensions.Caching.Distributed;
 using Microsoft.Extensions.Caching.Memory;
 using TINYLib;
@@ -25,12 +21,12 @@ public static class HiStartupNew
 {
     public static void LoadAppSettings(this WebApplicationBuilder builder)
     {
-        AppConfiguration.App = builder.Configuration.GetSection("AppConfiguration").Get<AppSetting>();
+        AppConfiguration.App = builder.Configuration.GetSection("AppConfiguration").Get<Models.AppSetting>();
         AppConfiguration.CommonSettings = builder.Configuration.GetSection("CommonSettings").Get<CommonSettingsViewModel>();
 
 
         if (AppConfiguration.App == null)
-            AppConfiguration.App = new AppSetting();
+            AppConfiguration.App = new Models.AppSetting();
         if (AppConfiguration.CommonSettings == null)
             AppConfiguration.CommonSettings = new CommonSettingsViewModel();
         if (AppConfiguration.App.ApiUrl.IsEmpty()) AppConfiguration.App.ApiUrl = "";

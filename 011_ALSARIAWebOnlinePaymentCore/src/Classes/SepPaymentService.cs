@@ -10,10 +10,13 @@ namespace ALSARIA.Web.OnlinePayment.Core.Classes
 {
     public class SepPaymentService
     {
+        /// <summary>Address of the SEP gateway, from the setting OnlinePayment:SepUrl (appsettings.json).</summary>
+        public static string BaseUrl { get; set; } = "https://sep.shaparak.ir";
+
         public async Task<string> Token(long matId, decimal price, string terminal, string redirectUrl, string mobile)
         {
             using var client = new HttpClient();
-            var url = "https://sep.shaparak.ir/onlinepg/onlinepg";
+            var url = BaseUrl + "/onlinepg/onlinepg";
 
             var obj = new
             {
@@ -54,7 +57,7 @@ namespace ALSARIA.Web.OnlinePayment.Core.Classes
 
             var content = new StringContent(jsonString, Encoding.UTF8, "application/json");
 
-            var res = await client.PostAsync("https://sep.shaparak.ir/verifyTxnRandomSessionkey/ipg/VerifyTransaction", content);
+            var res = await client.PostAsync(BaseUrl + "/verifyTxnRandomSessionkey/ipg/VerifyTransaction", content);
 
             var responseContent = await res.Content.ReadAsStringAsync();
 

@@ -121,7 +121,7 @@ namespace ALSARIA.Web.OnlinePayment.Core.Controllers
 
             try
             {
-                AddInvoiceLog(matId, "https://sep.shaparak.ir/Payment.aspx?ResNum=" + returnResult);
+                AddInvoiceLog(matId, SepPaymentService.BaseUrl + "/Payment.aspx?ResNum=" + returnResult);
             }
             catch (Exception ex)
             {

@@ -146,7 +146,7 @@ namespace ALSARIA.Web.OnlinePayment.Core.Controllers
 
                 if (MID.Equals(nameof(SepParameters)))
                 {       
-                    var req = await new Classes.SepPaymentService().Verify(Token, ResNum);
+                    var req = await new Classes.SepPaymentService().Verify(Request.Form["TerminalId"].ToString(), Request.Form["RefNum"].ToString());
                     #region Successful
                     if (req >= 0)
                     {  
@@ -202,7 +202,7 @@ namespace ALSARIA.Web.OnlinePayment.Core.Controllers
                         }
 
                         var paymentStatus = UpdateInvoiceStatus(matId, OnlineInvoiceStatus.MoveToValidateTrace);
-                        if (!Types.ToBool(paymentStatus))
+                        if (!string.IsNullOrEmpty(paymentStatus))
                         {
                             paymentStatus = "مشکل در به روز رسانی سند - 17" + System.Environment.NewLine + paymentStatus + System.Environment.NewLine + 
                                 "verify = " + req.ToString();

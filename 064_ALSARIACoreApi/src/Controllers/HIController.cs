@@ -30,12 +30,12 @@ namespace ALSARIA.Core.Api.Controllers
 
         public HesabdariDBDataContext GetDb()
         {
-            return new ALSARIA.Utility.Common().GetDb();
+            return new ALSARIA.Core.Api.Common().GetDb();
         }
 
         public SqlConnection GetCnn()
         {
-            return new ALSARIA.Utility.Common().GetSqlConnection();
+            return new ALSARIA.Core.Api.Common().GetSqlConnection();
         }
 
         public CurrentUserView CurrentUser

@@ -3,7 +3,6 @@
  * request and returns the route names as a sorted JSON list, and one renders a view for the
  * request path it receives.
  */
-using ALSARIA.Users_BLL.Users;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Abstractions;
 using Microsoft.AspNetCore.Mvc.Controllers;

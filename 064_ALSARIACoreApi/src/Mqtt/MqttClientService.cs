@@ -2,12 +2,9 @@ using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.Utility;
 using ALSARIA.ViewEntity;
-using ALSARIA.ViewEntity.Common;
 using ALSARIA.ViewEntity.MqttFolder;
 using Licensing;
 using MQTTnet;
-using MQTTnet.Client;
-using MQTTnet.Server;
 #pragma warning disable CS8618
 
 namespace ALSARIA.Core.Api.Mqtt
@@ -309,7 +306,7 @@ namespace ALSARIA.Core.Api.Mqtt
             {
                 var disconnectOption = new MqttClientDisconnectOptions
                 {
-                    Reason = MqttClientDisconnectReason.NormalDisconnection,
+                    Reason = MqttClientDisconnectOptionsReason.NormalDisconnection,
                     ReasonString = "NormalDiconnection"
                 };
                 await mqttClient.DisconnectAsync(disconnectOption, cancellationToken);

@@ -14,9 +14,11 @@ namespace ALSARIA.PaymentGateway_BLL
     public class ZarinpalPaymentBll : BLL
     {
         string ApiUrl = "";
+        /// <summary>Address of the ZarinPal gateway; the host program sets it from its settings.</summary>
+        public static string BaseUrl { get; set; } = "https://api.zarinpal.com";
         public ZarinpalPaymentBll(CurrentUserView currentUser) : base(currentUser)
         {
-            ApiUrl = "https://api.zarinpal.com/pg/v4/payment/";
+            ApiUrl = BaseUrl + "/pg/v4/payment/";
         }
 
         public async Task<ZarrinpalSendResponse> Send(long matId, OnlinePaymentParameter p, HesabdariDBDataContext db)

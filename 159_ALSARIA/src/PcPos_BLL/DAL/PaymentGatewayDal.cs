@@ -10,7 +10,7 @@ namespace ALSARIA.PcPos_BLL.DAL
     /// Uses only the inherited OtherProperty data access. No gateway-specific queries are defined
     /// here.
     /// </summary>
-    public class PaymentGatewayDal : OtherPropertyDal
+    internal class PaymentGatewayDal : OtherPropertyDal
     {
         public PaymentGatewayDal()
         {
