@@ -20,7 +20,7 @@ public class StoreConfigBll : BLL
         Configuration configuration = new Configuration();
         configuration.ID = bll_c.FindFreeID(db);
         configuration.Dom_ID = (int) ConfigurationType.StoreConfig;
-        configuration.Value = Common.Serialize(entity);
+        configuration.Value = Utility.Common.Serialize(entity);
         bll_c.DeleteByType(ConfigurationType.StoreConfig, db);
         bll_c.Add(configuration, db);
 
@@ -41,7 +41,7 @@ public class StoreConfigBll : BLL
         if (configuration is null || string.IsNullOrEmpty(configuration.Value))
             return result;
 
-        StoreConfig? data = Common.DeserializeObject<StoreConfig>(configuration.Value);
+        StoreConfig? data = Utility.Common.DeserializeObject<StoreConfig>(configuration.Value);
 
         if(data is null)
             return result;

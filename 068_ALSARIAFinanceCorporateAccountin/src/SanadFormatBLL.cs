@@ -1,5 +1,6 @@
 using ALSARIA.Entity;
 using ALSARIA.EntityView;
+using ALSARIA.Finance.VoucherTemplate_BLL.Models;
 using ALSARIA.Finance.CorporateAccounting_BLL.Dal;
 using ALSARIA.Utility;
 using System;

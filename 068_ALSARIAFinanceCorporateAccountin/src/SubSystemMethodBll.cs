@@ -1,5 +1,6 @@
 using ALSARIA.Entity;
 using ALSARIA.Finance.CorporateAccounting_BLL.Dal;
+using ALSARIA.Finance.GeneralAccounting_BLL.Dal;
 using System.Collections.Generic;
 
 #nullable disable

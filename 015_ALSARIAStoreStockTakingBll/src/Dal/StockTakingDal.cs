@@ -7,6 +7,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using ALSARIA.Entity;
+using ALSARIA.Store.Stock_TakingBll.Models;
 namespace ALSARIA.Store.Stock_TakingBll.Dal
 {
     public class StockTakingDal
@@ -56,6 +57,29 @@ namespace ALSARIA.Store.Stock_TakingBll.Dal
         {
             return db.StockTakings.FirstOrDefault(x => x.Code == code);
         }
+        /// <summary>
+        /// Stock-take headers with the titles of their fiscal year, organization unit and store.
+        /// </summary>
+        public List<StockTakingView> GetAllView(HesabdariDBDataContext db)
+        {
+            var list = db.StockTakings.OrderByDescending(s => s.Code).ToList();
+            var fcIds = list.Select(s => s.FC_ID).Distinct().ToList();
+            var proIds = list.Select(s => s.Pro_ID_VahedMali).Concat(list.Select(s => s.Pro_ID_Anbar)).Distinct().ToList();
+            var cycles = db.Finance_Cycles.Where(f => fcIds.Contains(f.ID)).ToDictionary(f => f.ID, f => f.Title);
+            var props = db.OtherProperties.Where(p => proIds.Contains(p.ID)).ToDictionary(p => p.ID, p => p.Title);
+            return list.Select(s => new StockTakingView
+            {
+                ID = s.ID,
+                Code = s.Code,
+                Fc_Title = cycles.TryGetValue(s.FC_ID, out var fc) ? fc : null,
+                Org_Title = props.TryGetValue(s.Pro_ID_VahedMali, out var org) ? org : null,
+                Anbar_Title = props.TryGetValue(s.Pro_ID_Anbar, out var anbar) ? anbar : null,
+                Title = s.Title,
+                FromDate = s.FromDate,
+                ToDate = s.ToDate
+            }).ToList();
+        }
+
         public List<StockTaking> GetAllList(HesabdariDBDataContext db)
         {
             return db.StockTakings.ToList();

@@ -1,3 +1,5 @@
+using ALSARIA.Entity;
+using System.Collections.Generic;
 using ALSARIA.Entity.StoreDB;
 using ALSARIA.ViewEntity.Models;
 using ALSARIA.ViewEntity;
@@ -9,5 +11,9 @@ namespace ALSARIA.Store.Reception_BLL.Dal
 {
     public class AdditionReceptionDal
     {
+        public List<AdditionReceptionView> GetListView(int fcId, int OrgId, int proIdAnbar, List<int> lstGroups, HesabdariDBDataContext db)
+        {
+            return StoreSourceListDal.BargehLines<AdditionReceptionView>(fcId, OrgId, proIdAnbar, lstGroups, db, false, NoeBargeh.Addition);
+        }
     }
 }

@@ -1,3 +1,5 @@
+using ALSARIA.Entity;
+using System.Collections.Generic;
 using ALSARIA.Entity.StoreDB;
 using ALSARIA.ViewEntity.Models;
 using ALSARIA.ViewEntity;
@@ -9,5 +11,9 @@ namespace ALSARIA.Store.Reception_BLL.Dal
 {
     public class ProductionWasteReceptionDal
     {
+        public List<ProductionWasteReceptionView> GetListView(int fcId, int OrgId, int proIdAnbar, List<int> lstGroups, HesabdariDBDataContext db)
+        {
+            return StoreSourceListDal.ProductionLines<ProductionWasteReceptionView>(fcId, OrgId, proIdAnbar, lstGroups, db, StoreSourceListDal.ProductionOutputNoe);
+        }
     }
 }

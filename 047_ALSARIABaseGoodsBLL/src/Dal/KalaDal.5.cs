@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace ALSARIA.Base.Goods_BLL.Dal
 {
-    public class KalaDal
+    public partial class KalaDal
     {
         public kala GetKalaByBarCode(string Barcode,int orgId, HesabdariDBDataContext db) 
         {

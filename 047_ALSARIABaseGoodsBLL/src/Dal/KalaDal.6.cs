@@ -6,7 +6,7 @@ using ALSARIA.Entity;
 
 namespace ALSARIA.Base.Goods_BLL.Dal
 {
-    public class KalaDal
+    public partial class KalaDal
     {
         /// <summary>
         /// Returns one line per fiscal-year stock record of the item.

@@ -1,6 +1,7 @@
 using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.EntityView;
+using ALSARIA.Finance.VoucherTemplate_BLL.Models;
 
 namespace ALSARIA.Finance.CorporateAccounting_BLL.Dal
 {

@@ -1,9 +1,6 @@
 using ALSARIA.Entity;
-using ALSARIA.Entity.SP_Result;
 using ALSARIA.Enums;
 using ALSARIA.Finance.CorporateAccounting_BLL.Models;
-using ALSARIA.Finance.CorporateAccounting_BLL.Utility;
-using ALSARIA.Utility.DalMethods;
 using Microsoft.EntityFrameworkCore;
 using System;
 using System.Collections.Generic;
@@ -11,7 +8,7 @@ using System.Linq;
 
 namespace ALSARIA.Finance.CorporateAccounting_BLL.Dal
 {
-    public class TarazNamehAzmayeshiDal
+    public partial class TarazNamehAzmayeshiDal
     {
         public List<fGetTarazAzmayeshiResult> GetTarazAzmayeshi(int fcId, List<int> lstOrg, string CodeHesabKolAz, string CodeHesabKolEla, string CodeHesabMoinAz, string CodeHesabMoinEla, long CodeHesabTafsiliAz, long CodeHesabTafsiliEla, long CodeHesabTafsili2Az, long CodeHesabTafsili2Ela, int CodeSanadAz, int CodeSanadEla, int TarikhAz, int TarikhEla, string StrVaziatSanad, NoeAlrifenTarazAzmayeshi noeGozaresh, HesabdariDBDataContext db)
         {

@@ -1,7 +1,3 @@
-using ALSARIA.Entity.DbContexts;
-using ALSARIA.Entity.DbTables.Finance;
-using ALSARIA.Enums.Exceptions;
-using ALSARIA.Enums.Finance.CorporateAccounting;
 using ALSARIA.ViewEntity;
 using Microsoft.EntityFrameworkCore;
 

@@ -1,5 +1,4 @@
 using ALSARIA.Common_BLL;
-using ALSARIA.DataEntity;
 using ALSARIA.Users_BLL;
 
 namespace ALSARIA.Finance.CorporateAccounting_BLL.Models

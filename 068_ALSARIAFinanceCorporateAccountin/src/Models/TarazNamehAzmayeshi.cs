@@ -1,6 +1,4 @@
-using DevTreks.Extensions.BIDSLib;
 using ALSARIA.Authentication_BLL;
-using ALSARIA.Common_BLL.ControllerHelpers;
 using ALSARIA.Enums;
 using System.Xml.Schema;
 

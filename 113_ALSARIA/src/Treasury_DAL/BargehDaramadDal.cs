@@ -3,7 +3,6 @@ using ALSARIA.Common;
 using ALSARIA.Common_BLL.Dal;
 using ALSARIA.Enums;
 using ALSARIA.Treasury_BLL.Models;
-using ALSARIA.Treasury_BLL.Repository;
 using ALSARIA.Utility;
 using ALSARIA.WorkflowManagement_BLL.Models;
 using System;

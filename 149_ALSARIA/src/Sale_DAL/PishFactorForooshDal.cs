@@ -16,6 +16,7 @@ namespace ALSARIA.Sale_DAL
     using ALSARIA.Entity;
     using ALSARIA.Enums;
     using ALSARIA.Sale_BLL.Models;
+    using ALSARIA.EntityView;
     using Utility;
     using Dapper;
     

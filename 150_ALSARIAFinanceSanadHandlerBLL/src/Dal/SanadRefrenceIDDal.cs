@@ -7,7 +7,6 @@
  * source tables themselves, not to the link rows.
  */
 using ALSARIA.Enums;
-using ALSARIA.Finance.CorporateAccounting_BLL.Bal;
 using System.Collections.Generic;
 using System.Linq;
 namespace ALSARIA.Finance.SanadHandler_BLL.Dal

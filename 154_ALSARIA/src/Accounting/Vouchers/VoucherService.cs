@@ -2,11 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ALSARIA.Entity;
-using ALSARIA.Finance.GeneralAccounting_DAL;
+using ALSARIA.Finance.CorporateAccounting_BLL.Models;
 using ALSARIA.Finance.GeneralAccounting_BLL.Models;
 using System.Data.SqlClient;
 using Dapper;
-using ALSARIA.Utility.DapperExtension;
 using Microsoft.EntityFrameworkCore;
 
 namespace Accounting.Vouchers

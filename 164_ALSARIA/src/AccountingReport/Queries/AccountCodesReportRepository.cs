@@ -8,7 +8,6 @@
  */
 using Dapper;
 using ALSARIA.Entity;
-using ALSARIA.Entity.Master_DB;
 using ALSARIA.Enums;
 using ALSARIA.Finance.AccountingReport_BLL.Models;
 using System;

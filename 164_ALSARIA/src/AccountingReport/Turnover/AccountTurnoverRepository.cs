@@ -13,7 +13,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using Dapper;
 using ALSARIA.Entity;
-using ALSARIA.Entity.Master_DB;
 using ALSARIA.Enums;
 using ALSARIA.Finance.AccountingReport_BLL.Models;
 

@@ -1,3 +1,7 @@
+using ALSARIA.Entity;
+using ALSARIA.EntityView;
+using ALSARIA.Enums;
+
 namespace ALSARIA.Store.Document_BLL;
 
 /// <summary>

@@ -88,6 +88,60 @@ namespace ALSARIA.Store.Document_BLL.Dal
 
         #endregion
 
+        #region -------------  സ GetAllView സ  ------------
+
+        /// <summary>
+        /// Store documents with the titles the list shows; a zero argument disables that filter.
+        /// </summary>
+        public List<Models.StoreDocumentReceptionView> GetAllView(int fcId, int OrgId, int proIdAnbar, int proIdDocType, int domIdRowType, int sDate, int eDate, HesabdariDBDataContext db)
+        {
+            var docs = db.StoreDocuments.AsNoTracking()
+                .Where(e => (fcId == 0 || e.FC_ID == fcId) && (OrgId == 0 || e.Pro_ID_VahedMali == OrgId)
+                            && (proIdAnbar == 0 || e.Pro_ID_Anbar == proIdAnbar) && (proIdDocType == 0 || e.Pro_ID_DocType == proIdDocType)
+                            && (domIdRowType == 0 || e.Dom_ID_RowType == domIdRowType)
+                            && (sDate == 0 || e.Tarikh >= sDate) && (eDate == 0 || e.Tarikh <= eDate))
+                .OrderBy(e => e.TarikhSaatKey).ThenBy(e => e.Code).ToList();
+            var proIds = docs.SelectMany(d => new[] { d.Pro_ID_VahedMali, d.Pro_ID_Anbar, d.Pro_ID_DocType }).Distinct().ToList();
+            var props = db.OtherProperties.Where(p => proIds.Contains(p.ID)).ToDictionary(p => p.ID, p => p.Title);
+            var domIds = docs.Select(d => d.Dom_ID_RowType).Distinct().ToList();
+            var domains = db.Domains.Where(d => domIds.Contains(d.ID)).ToDictionary(d => d.ID, d => d.Title);
+            var fcIds = docs.Select(d => d.FC_ID).Distinct().ToList();
+            var cycles = db.Finance_Cycles.Where(f => fcIds.Contains(f.ID)).ToDictionary(f => f.ID, f => f.Code);
+            return docs.Select(d => new Models.StoreDocumentReceptionView
+            {
+                ID = d.ID,
+                Code = d.Code,
+                Mat_ID = d.Mat_ID,
+                FC_Code = cycles.TryGetValue(d.FC_ID, out var fc) ? fc : 0,
+                Org_Title = props.TryGetValue(d.Pro_ID_VahedMali, out var org) ? org : null,
+                Tarikh = d.Tarikh,
+                Pro_Title_Anbar = props.TryGetValue(d.Pro_ID_Anbar, out var anbar) ? anbar : null,
+                Dom_Title_DocType = props.TryGetValue(d.Pro_ID_DocType, out var docType) ? docType : null,
+                Dom_Title_RowType = domains.TryGetValue(d.Dom_ID_RowType, out var rowType) ? rowType : null,
+                Description = d.Description,
+                TarikhSabt = d.TarikhSabt
+            }).ToList();
+        }
+
+        #endregion
+
+        #region -------------  സ ParticipationInStoreFlow സ  ------------
+
+        /// <summary>
+        /// The stock take of the document's store and fiscal year whose period reaches the
+        /// document's date (the document has fed its counts), or null.
+        /// </summary>
+        public StockTaking ParticipationInStoreFlow(int id, HesabdariDBDataContext db)
+        {
+            var doc = db.StoreDocuments.AsNoTracking().FirstOrDefault(e => e.ID == id);
+            if (doc == null) return null;
+            return db.StockTakings.AsNoTracking()
+                .Where(s => s.Pro_ID_Anbar == doc.Pro_ID_Anbar && s.FC_ID == doc.FC_ID && s.ToDate >= doc.Tarikh)
+                .OrderBy(s => s.ToDate).FirstOrDefault();
+        }
+
+        #endregion
+
         #region -------------  സ CountByFcOrUnit സ  ------------
 
         internal int CountByFcOrUnit(int fC_ID, int pro_ID_VahedMali, HesabdariDBDataContext db)

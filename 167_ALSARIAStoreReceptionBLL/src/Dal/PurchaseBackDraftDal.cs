@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using ALSARIA.Entity;
+using ALSARIA.Enums;
+using ALSARIA.Store.Reception_BLL.Models;
+
+namespace ALSARIA.Store.Reception_BLL.Dal
+{
+    /// <summary>Purchase-return invoice lines of the store that no draft references yet.</summary>
+    public class PurchaseBackDraftDal
+    {
+        public List<PurchaseBackDraftView> GetListView(int fcId, int OrgId, int proIdAnbar, List<int> lstGroups, HesabdariDBDataContext db)
+        {
+            return StoreSourceListDal.BargehLines<PurchaseBackDraftView>(fcId, OrgId, proIdAnbar, lstGroups, db, false, NoeBargeh.FactorBargashtAzKharid);
+        }
+    }
+}

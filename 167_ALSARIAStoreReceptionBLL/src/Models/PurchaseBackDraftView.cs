@@ -1,0 +1,6 @@
+namespace ALSARIA.Store.Reception_BLL.Models
+{
+    public class PurchaseBackDraftView : StoreSourceItemView
+    {
+    }
+}
