@@ -883,5 +883,141 @@ namespace ALSARIA.Entity {
                 return ResourceManager.GetString("VahedVaredNashode", resourceCulture);
             }
         }
+
+        /// <summary>
+        ///   Looks up a localized string similar to واحد مالی معتبر انتخاب نشده و این عملیات مجاز نیست.
+        /// </summary>
+        public static string ActionOnSamatSazmaniNotAllowed_IsInvalid {
+            get {
+                return ResourceManager.GetString("ActionOnSamatSazmaniNotAllowed_IsInvalid", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to عنوان تکراری است.
+        /// </summary>
+        public static string AlrifenTekrariAst {
+            get {
+                return ResourceManager.GetString("AlrifenTekrariAst", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to  (کد شماره .
+        /// </summary>
+        public static string CodeShomare {
+            get {
+                return ResourceManager.GetString("CodeShomare", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to نوع وارد نشده.
+        /// </summary>
+        public static string EnterTypeNashode {
+            get {
+                return ResourceManager.GetString("EnterTypeNashode", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to لیست خالی است.
+        /// </summary>
+        public static string ListIsEmpty {
+            get {
+                return ResourceManager.GetString("ListIsEmpty", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to نام تکراری است.
+        /// </summary>
+        public static string NamTekrariAset {
+            get {
+                return ResourceManager.GetString("NamTekrariAset", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to نوع واحد تکراری است.
+        /// </summary>
+        public static string NoeVahedTekrariAst {
+            get {
+                return ResourceManager.GetString("NoeVahedTekrariAst", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to پدر و سطح وارد نشده.
+        /// </summary>
+        public static string PadarVaSatharAfzoodeNashode {
+            get {
+                return ResourceManager.GetString("PadarVaSatharAfzoodeNashode", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to شماره تلفن {0} تکراری است و برای موارد زیر ثبت شده است:.
+        /// </summary>
+        public static string PhoneNumberIsDuplicate {
+            get {
+                return ResourceManager.GetString("PhoneNumberIsDuplicate", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to لطفا ابتدا رکوردهای مرتبط را حذف کنید.
+        /// </summary>
+        public static string PleaseDeleteRelatedRecord {
+            get {
+                return ResourceManager.GetString("PleaseDeleteRelatedRecord", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to قفل سیستم {0} است و بیش از 50 شخص نمی‌توان تعریف کرد.
+        /// </summary>
+        public static string SystemCodeGhoflIsShort {
+            get {
+                return ResourceManager.GetString("SystemCodeGhoflIsShort", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to تعداد واحدهای مالی نباید از {0} بیشتر باشد.
+        /// </summary>
+        public static string TedadVahedMaliNabayadAzMizanSherkatInAshadBashad {
+            get {
+                return ResourceManager.GetString("TedadVahedMaliNabayadAzMizanSherkatInAshadBashad", resourceCulture);
+            }
+        }
+
+        private static FarsiMessages instance;
+
+        /// <summary>
+        ///   The instance through which the messages that take a subject are formatted.
+        /// </summary>
+        public static FarsiMessages Instance {
+            get {
+                if (object.ReferenceEquals(instance, null)) {
+                    instance = new FarsiMessages();
+                }
+                return instance;
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to {0} وارد نشده.
+        /// </summary>
+        public string NotEnter(string subject) {
+            return string.Format(ResourceManager.GetString("NotEnter", resourceCulture), subject);
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to {0} با این کد یافت نشد.
+        /// </summary>
+        public string NoRecordWithThisCode(string subject) {
+            return string.Format(ResourceManager.GetString("NoRecordWithThisCode", resourceCulture), subject);
+        }
     }
 }

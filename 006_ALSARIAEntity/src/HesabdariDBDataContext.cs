@@ -34,6 +34,11 @@ namespace ALSARIA.Entity
         {
             _cnn = cnn;
         }
+
+        /// <summary>
+        /// The connection string the context was made with, in SQL Server form (callers open SqlConnections with it).
+        /// </summary>
+        internal string ConnectionString => _cnn;
     
         public DbSet<AccountDependency> AccountDependencies { get; set; }
         public DbSet<AccountItem> AccountItems { get; set; }

@@ -38,6 +38,8 @@ namespace ALSARIA.Entity
         public string IconFont { get; set; }
         public string IconColor { get; set; }
         public string Url { get; set; }
+        public int? Place_ID_Web { get; set; }
+        public int? Dom_ID_IsActive_Web { get; set; }
         public int? Dom_ID_Media { get; set; }
     }
 }

@@ -22,5 +22,7 @@ namespace ALSARIA.EntityView
         public int CodeGrooh { get; set; }
 
         public bool IsTafsili { get; set; }
+
+        public int? NoteCount { get; set; }
     }
 }

@@ -78,7 +78,7 @@ namespace ALSARIA.Static
             // The closing parenthesis added here pairs with the one opened at the start of the
             // condition.
             var st = cnn.Query<EntityView.SettingNameValue>(@"SELECT [Name] , [Value]"
-                                  + @" FROM Setting"
+                                  + @" FROM Settings"
                                   + @" WHERE " + query.ToString() + ")", parameters).ToList();
             return st;
         }

@@ -10,6 +10,7 @@ using System.Linq;
 
 namespace ALSARIA.Authentication_BLL
 {
+    using Common = ALSARIA.Utility.Common;
     [EditorBrowsable(EditorBrowsableState.Never)]
     [Browsable(false)]
     public class SystemActivationBll : SystemActivationBllCnn

@@ -10,6 +10,7 @@ using ALSARIA.ViewEntity;
 using ALSARIA.Authentication_BLL;
 namespace ALSARIA.Users_BLL
 {
+    using Common = ALSARIA.Utility.Common;
     [EditorBrowsable(EditorBrowsableState.Never)]
     [Browsable(false)]
     public class LicenceConfigurationBll

@@ -143,6 +143,26 @@ namespace ALSARIA.Users_DAL
             return users;
 
         }
+        /// <summary>
+        /// Active users for a login list. With checkMedia, once any user has a media permission
+        /// (row type 1845), only users allowed on the given media are listed.
+        /// </summary>
+        public List<UserNamePasswordHintView> GetLoginNames(bool checkMedia, LoginMediaType media, ALSARIA.Entity.HesabdariDBDataContext db)
+        {
+            var users = db.Karbars.Where(p => p.IsActive != false);
+            if (checkMedia && HasMedia(db))
+            {
+                var allowed = db.KarbarPermissions.Where(p => p.Dom_ID_RowType == 1845 && p.Dom_ID == (int)media).Select(p => p.Kar_ID);
+                users = users.Where(p => allowed.Contains(p.ID));
+            }
+            return users.OrderBy(p => p.ID).Select(p => new UserNamePasswordHintView
+            {
+                ID = p.ID,
+                Name = p.Name,
+                UserName = p.Name,
+                PassHint = p.PasswordHint
+            }).ToList();
+        }
         public bool HasMedia(ALSARIA.Entity.HesabdariDBDataContext db)
         {
             return db.KarbarPermissions.Any(p => p.Dom_ID_RowType == 1845);

@@ -36,6 +36,26 @@ namespace ALSARIA.WorkflowManagement_DAL
             return (db.MatterNotes.FirstOrDefault(a => a.ID == id));
         }
 
+        public List<WorkflowManagement_BLL.Models.MatterNoteView> GetAllView(long matId, HesabdariDBDataContext db)
+        {
+            var query = from n in db.MatterNotes
+                        join k in db.Karbars on n.Kar_ID_Creator equals k.ID into gk
+                        from k in gk.DefaultIfEmpty()
+                        where n.Mat_ID == matId
+                        orderby n.Tarikh, n.Saat, n.ID
+                        select new WorkflowManagement_BLL.Models.MatterNoteView
+                        {
+                            ID = n.ID,
+                            Tarikh = n.Tarikh,
+                            Saat = n.Saat,
+                            Value = n.Value,
+                            Karbar_Creator = k.Name,
+                            TarikhSabt = n.TarikhSabt,
+                            SaatSabt = n.SaatSabt
+                        };
+            return query.ToList();
+        }
+
         public int FindFreeID(HesabdariDBDataContext db)
         {
             if (!db.MatterNotes.Any())

@@ -51,6 +51,38 @@ namespace ALSARIA.WorkflowManagement_DAL
 
 
 
+        /// <summary>Dependencies of a process (every process when Tas_ID_Process is 0) with their task titles.</summary>
+        public List<EntityView.TaskDependencyView> GetAllView(int Tas_ID_Process, Entity.HesabdariDBDataContext db)
+        {
+            var query = from td in db.TaskDependencies
+                        join p in db.Tasks on td.Tas_ID_Process equals p.ID into gp
+                        from p in gp.DefaultIfEmpty()
+                        join f in db.Tasks on td.Tas_ID_From equals f.ID into gf
+                        from f in gf.DefaultIfEmpty()
+                        join t in db.Tasks on td.Tas_ID_To equals t.ID into gt
+                        from t in gt.DefaultIfEmpty()
+                        join d in db.Domains on td.Dom_ID_Status equals d.ID into gd
+                        from d in gd.DefaultIfEmpty()
+                        where Tas_ID_Process == 0 || td.Tas_ID_Process == Tas_ID_Process
+                        orderby td.ID
+                        select new EntityView.TaskDependencyView
+                        {
+                            ID = td.ID,
+                            Tas_ID_Process = td.Tas_ID_Process,
+                            Tas_ProcessString = p.Title,
+                            Tas_ID_From = td.Tas_ID_From,
+                            Tas_FromString = td.TaskTitleFrom ?? f.Title,
+                            Tas_ID_To = td.Tas_ID_To,
+                            Tas_ToString = td.TaskTitleTo ?? t.Title,
+                            Dom_Status = d.Title,
+                            DllName = td.DllName,
+                            FormPath = td.FormPath,
+                            Parameter = td.Parameter,
+                            Description = td.Description
+                        };
+            return query.ToList();
+        }
+
         public List<WorkflowManagement_BLL.Models.StagesOfProcessView> GetStagesOfProcess(int process, Entity.HesabdariDBDataContext db)
         {
             var query = (from td in db.TaskDependencies

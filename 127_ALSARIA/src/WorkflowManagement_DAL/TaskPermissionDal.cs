@@ -45,5 +45,26 @@ namespace ALSARIA.WorkflowManagement_DAL
                 return 1;
             return db.TaskPermissions.Max(x => x.ID) + 1;
         }
+
+        /// <summary>Users allowed on a task of a process (rows without a process count for every process).</summary>
+        public System.Collections.Generic.List<EntityView.TaskPermissionView> GetKarbarOfTask(int tasId, int tasIdProcess, Entity.HesabdariDBDataContext db)
+        {
+            var query = from tp in db.TaskPermissions
+                        join k in db.Karbars on tp.Kar_ID equals (int?)k.ID
+                        join dt in db.Domains on tp.Dom_ID_Type equals dt.ID into gt
+                        from dt in gt.DefaultIfEmpty()
+                        join ds in db.Domains on tp.Dom_ID_Status equals (int?)ds.ID into gs
+                        from ds in gs.DefaultIfEmpty()
+                        where tp.Tas_ID == tasId && (tp.Tas_ID_Process == null || tp.Tas_ID_Process == tasIdProcess)
+                        select new EntityView.TaskPermissionView
+                        {
+                            ID = tp.ID,
+                            Kar_ID = k.ID,
+                            Kar_Name = k.Name,
+                            Dom_ID_TypeString = dt.Title,
+                            Dom_ID_StatusString = ds.Title
+                        };
+            return query.ToList();
+        }
     }
 }

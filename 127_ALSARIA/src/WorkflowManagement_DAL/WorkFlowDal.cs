@@ -169,11 +169,57 @@ cte1  AS
             var q = db.Refers.FirstOrDefault(a=>a.ID==id);
             if (q.Dom_ID_Status == (int)ALSARIA.Enums.DomainUtility.DomRefStatus.Suspended || q.Dom_ID_Status == (int)ALSARIA.Enums.DomainUtility.DomRefStatus.Done)
             {
-                return false;
+                return true;
             }
             else 
-                return true;
+                return false;
         }
+
+        /// <summary>The process's first step: a dependency whose From task no dependency of the process leads to.</summary>
+        public ALSARIA.Entity.TaskDependency GetFirstTaskDependencyOfProcess(int Tas_ID_Process, ALSARIA.Entity.HesabdariDBDataContext db)
+        {
+            var tos = db.TaskDependencies.Where(td => td.Tas_ID_Process == Tas_ID_Process).Select(td => td.Tas_ID_To);
+            return db.TaskDependencies.Where(td => td.Tas_ID_Process == Tas_ID_Process && !tos.Contains(td.Tas_ID_From))
+                       .OrderBy(td => td.ID).FirstOrDefault()
+                   ?? db.TaskDependencies.Where(td => td.Tas_ID_Process == Tas_ID_Process).OrderBy(td => td.ID).FirstOrDefault();
+        }//end of method GetFirstTaskDependencyOfProcess
+
+        public ALSARIA.Entity.Task GetFirstTaskOfProcess(int Tas_ID_Process, ALSARIA.Entity.HesabdariDBDataContext db)
+        {
+            var first = GetFirstTaskDependencyOfProcess(Tas_ID_Process, db);
+            if (first == null)
+                return null;
+            return db.Tasks.FirstOrDefault(t => t.ID == first.Tas_ID_From);
+        }//end of method GetFirstTaskOfProcess
+
+        public ALSARIA.Entity.TaskDependency GetNextTaskDependency(int Tas_ID_Process, int currentTask, int nextTask, ALSARIA.Entity.HesabdariDBDataContext db)
+        {
+            return db.TaskDependencies.FirstOrDefault(td => td.Tas_ID_Process == Tas_ID_Process && td.Tas_ID_From == currentTask && td.Tas_ID_To == nextTask);
+        }//end of method GetNextTaskDependency
+
+        public List<ALSARIA.Entity.Task> GetReferTasks(int Tas_ID_Process, int CurrentTask, ALSARIA.Entity.HesabdariDBDataContext db)
+        {
+            return GetNextTask(CurrentTask, Tas_ID_Process, db);
+        }//end of method GetReferTasks
+
+        public List<ALSARIA.Entity.Karbar> GetUsersOfTasks(int Tas_ID, int Tas_ID_Process, ALSARIA.Entity.HesabdariDBDataContext db)
+        {
+            var q = from tp in db.TaskPermissions
+                    join k in db.Karbars on tp.Kar_ID equals (int?)k.ID
+                    where tp.Tas_ID == Tas_ID && (tp.Tas_ID_Process == null || tp.Tas_ID_Process == Tas_ID_Process)
+                    select k;
+            return q.Distinct().ToList();
+        }//end of method GetUsersOfTasks
+
+        public ALSARIA.Entity.Karbar GetUsersOfMatterCreator(long refId, ALSARIA.Entity.HesabdariDBDataContext db)
+        {
+            var q = from r in db.Refers
+                    join m in db.Matters on r.Mat_ID equals m.ID
+                    join k in db.Karbars on m.CodeKarbar equals k.ID
+                    where r.ID == refId
+                    select k;
+            return q.FirstOrDefault();
+        }//end of method GetUsersOfMatterCreator
 
     }//end of class WorkFlowDal
 }

@@ -132,7 +132,7 @@ public bool IsCodeTaken(int Id, HesabdariDBDataContext db)
             return db.OtherProperties.AsNoTracking().FirstOrDefault(q => q.Code == Code && q.Dom_ID == 500);
         }
         
-        public List<NameVaue> GetVahadKala(HesabdariDBDataContext db)
+        public List<NameVaue> GetCodeKalaNameVahed(HesabdariDBDataContext db)
         {
             // This is an inner join, so goods with no matching unit row are dropped from the list.
             // Name holds the goods id as text and Value holds the unit name.

@@ -65,7 +65,7 @@ namespace CarStorage
             return true;
         }
 
-        public bool DeleteCar(long carId, HesabdariDBDataContext ctx)
+        public bool Delete(long carId, HesabdariDBDataContext ctx)
         {
             // The car is loaded before Remove because EF Core deletes tracked entities; a missing
             // id passes null to Remove.
@@ -139,6 +139,26 @@ namespace CarStorage
         public bool IsPlaqueTakenByOtherCar(string FinanceNo, int anId, HesabdariDBDataContext db)
         {
             return db.Cars.AsNoTracking().Any(s => s.ID != anId && s.Plaque.Equals(FinanceNo));
+        }
+
+        /// <summary>
+        /// The list rows of the cars with the given ids (every car when the list is empty), with the title of each car's tafsili.
+        /// </summary>
+        public List<ALSARIA.Common_BLL.Models.CarView> GetAllView(List<int> lstIds, HesabdariDBDataContext db)
+        {
+            return (from c in db.Cars.AsNoTracking()
+                    where lstIds.Count == 0 || lstIds.Contains(c.ID)
+                    join t in db.Tafsilis.AsNoTracking() on c.Taf_ID equals t.ID into ts
+                    from t in ts.DefaultIfEmpty()
+                    select new ALSARIA.Common_BLL.Models.CarView
+                    {
+                        ID = c.ID,
+                        Code = c.Code,
+                        Mat_ID = c.Mat_ID,
+                        Plaque = c.Plaque,
+                        Taf_Title = t.Title,
+                        IsActive = c.Dom_ID_Active == 455
+                    }).ToList();
         }
     }
 

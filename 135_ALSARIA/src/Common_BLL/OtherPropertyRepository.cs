@@ -41,7 +41,7 @@ namespace Common_BLL
             var lst = _dbContext.OtherProperties.AsNoTracking().Where(a => a.Dom_ID == 810).ToList();
             return lst;
         }
-        public int GetMaxIDOtherProperty(HesabdariDBDataContext _dbContext)
+        public int GetNextID(HesabdariDBDataContext _dbContext)
         {
             // Max over an empty table throws, so an empty table returns 1 first. Otherwise the
             // next ID is the highest ID plus one: with IDs 3 and 7 it returns 8, ignoring gaps.
@@ -62,7 +62,7 @@ namespace Common_BLL
 
 
 
-        public bool CheckExistsId(int code, HesabdariDBDataContext _dbContext)
+        public bool Exists(int code, HesabdariDBDataContext _dbContext)
         {
             int numRow = _dbContext.OtherProperties.AsNoTracking().Where(a => a.ID == code).Count();
             return numRow > 0 ? true : false;

@@ -31,7 +31,7 @@ namespace ConfigurationStore
             dc.SaveChanges();
             return true;
         }
-        public bool DeleteConfigurationsByType(ConfigurationType confType, HesabdariDBDataContext dc)
+        public bool DeleteConfigurationByType(ConfigurationType confType, HesabdariDBDataContext dc)
         {
             // Removes every entry whose Dom_ID matches the enum's integer value; none matching
             // still saves and returns true.

@@ -60,11 +60,33 @@ namespace ControlStructureDetailStore
 
             return true;
         }
-        public List<ControlStructureDetail> GetDetailsByControlStructureId(int _ID, HesabdariDBDataContext _DataContext)
+        public List<ControlStructureDetail> GetDetailsByStructureId(int _ID, HesabdariDBDataContext _DataContext)
         {
             // AsNoTracking: returned rows are detached, so editing them and calling SaveChanges
             // writes nothing.
             return _DataContext.ControlStructureDetails.AsNoTracking().Where(p => p.CS_ID == _ID).ToList();
+        }
+        /// <summary>
+        /// The rows of one row type under one parent (an attachment's ID for attachment rows, else the structure's ID),
+        /// with the structure's title and the titles of the control, validation and status domains.
+        /// </summary>
+        public List<ALSARIA.EntityView.RepairSturctureDetailView> GetDetailViews(ALSARIA.Enums.ControlStructureDetailRowType rowType, int parentId, HesabdariDBDataContext _DataContext)
+        {
+            bool byAttachment = rowType == ALSARIA.Enums.ControlStructureDetailRowType.Attachment;
+            return (from p in _DataContext.ControlStructureDetails.AsNoTracking()
+                    where p.Dom_ID_RowType == (int)rowType && (byAttachment ? p.Att_ID == parentId : p.CS_ID == parentId)
+                    orderby p.Priority
+                    select new ALSARIA.EntityView.RepairSturctureDetailView
+                    {
+                        ID = p.ID,
+                        RepairTitle = _DataContext.ControlStructures.Where(c => c.ID == p.CS_ID).Select(c => c.Title).FirstOrDefault(),
+                        Title = p.Title,
+                        Initialize = p.InitializeValue,
+                        Priority = p.Priority,
+                        Dom_ControlString = _DataContext.Domains.Where(d => d.ID == p.Dom_ID_Control).Select(d => d.Title).FirstOrDefault(),
+                        Dom_ValidationString = _DataContext.Domains.Where(d => d.ID == p.Dom_ID_Validation).Select(d => d.Title).FirstOrDefault(),
+                        Dom_StatusString = _DataContext.Domains.Where(d => d.ID == p.Dom_ID_Status).Select(d => d.Title).FirstOrDefault()
+                    }).ToList();
         }
         public List<ControlStructureDetail> GetDetailsByAttributeId(int _ID, HesabdariDBDataContext _DataContext)
         {

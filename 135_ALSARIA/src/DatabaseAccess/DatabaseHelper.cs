@@ -43,7 +43,7 @@ namespace DatabaseAccess
             }
         }
 
-        public string GetServerName()
+        public string GetNameCurentDb()
         {
             try
             {

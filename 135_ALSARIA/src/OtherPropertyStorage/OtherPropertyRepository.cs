@@ -36,7 +36,7 @@ namespace OtherPropertyStorage
             db.SaveChanges();
             return true;
         }
-        public List<OtherProperty> GetOtherProperties(HesabdariDBDataContext db)
+        public List<OtherProperty> GetAll(HesabdariDBDataContext db)
         {
             // AsNoTracking: the returned objects are detached, so editing them saves nothing
             // unless they go through UpdateOtherProperty.

@@ -114,7 +114,7 @@ namespace PhoneBookAccess
             return (list);
         }
 
-        public int GetNextPhonebookId(HesabdariDBDataContext _dbContext)
+        public int GetID(HesabdariDBDataContext _dbContext)
         {
             // Max over an empty table fails for a non-nullable int, so the empty case returns 1
             // first. With stored IDs 3 and 7 the result is 8.

@@ -67,7 +67,7 @@ namespace PlaceRepository
             return true;
         }
 
-        public List<Place> GetListByPlaceId(int Id, bool isActive , HesabdariDBDataContext dataContext)
+        public List<Place> GetAll(int Id, bool isActive , HesabdariDBDataContext dataContext)
         {
             // Rows with a null IsActive or the value 455 always pass; passing isActive true
             // returns every row for the media id.

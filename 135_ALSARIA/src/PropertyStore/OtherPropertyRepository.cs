@@ -37,7 +37,7 @@ namespace PropertyStore
             return true;
         }
 
-        public List<OtherProperty> GetOtherProperties(HesabdariDBDataContext _hesabdariDB)
+        public List<OtherProperty> GetAll(HesabdariDBDataContext _hesabdariDB)
         {
             return _hesabdariDB.OtherProperties.AsNoTracking().Where(p => p.Dom_ID == 498).ToList();
         }
@@ -87,7 +87,7 @@ namespace PropertyStore
             return _hesabdariDB.OtherProperties.AsNoTracking().FirstOrDefault(p => p.ID == id);
         }
 
-        public ALSARIA.Entity.OtherProperty GetOtherPropertyByCode(int code,
+        public ALSARIA.Entity.OtherProperty GetByCode(int code,
             HesabdariDBDataContext _hesabdariDB)
         {
             return _hesabdariDB.OtherProperties.AsNoTracking().FirstOrDefault(p => p.Code == code && p.Dom_ID == 498);

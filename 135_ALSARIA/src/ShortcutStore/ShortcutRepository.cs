@@ -29,7 +29,7 @@ namespace ShortcutStore
             db.SaveChanges();
             return true;
         }
-        public Shortcut GetShortcut(int id, HesabdariDBDataContext db)
+        public Shortcut GetShortcutById(int id, HesabdariDBDataContext db)
         {
             return db.Shortcuts.AsNoTracking().FirstOrDefault(c => c.ID == id);
         }

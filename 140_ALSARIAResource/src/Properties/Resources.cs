@@ -27,7 +27,9 @@ namespace ALSARIA.Resource.Properties {
         }
 
         private sealed class EmptyResourceManager : ResourceManager {
+            public override object GetObject(string name) { return null; }
             public override object GetObject(string name, CultureInfo culture) { return null; }
+            public override string GetString(string name) { return null; }
             public override string GetString(string name, CultureInfo culture) { return null; }
         }
     }

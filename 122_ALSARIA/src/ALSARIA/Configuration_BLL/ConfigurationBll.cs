@@ -7,6 +7,8 @@ using ALSARIA.Utility;
 
 namespace ALSARIA.Configuration_BLL;
 
+using Common = ALSARIA.Utility.Common;
+
 public class ConfigurationBll : ConfigurationBllCnn
 {
     private readonly ConfigurationRepository _configurationDao;

@@ -6,6 +6,8 @@ using ALSARIA.Utility;
 
 namespace ALSARIA.Configuration_BLL;
 
+using Common = ALSARIA.Utility.Common;
+
 public abstract class ConfigurationBllCnn : BaseClassBLL<Configuration>
 {
     private readonly ConfigurationRepository _configurationDao;

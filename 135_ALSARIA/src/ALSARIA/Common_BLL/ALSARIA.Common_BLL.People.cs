@@ -13,6 +13,7 @@ using ALSARIA.Controls_BLL;
 using ALSARIA.Common_BLL.Models;
 using ALSARIA.Configuration_BLL;
 using ALSARIA.WorkflowManagement_BLL;
+using OtherType = ALSARIA.Enums.NoeVaziat;
 
 
 namespace ALSARIA.Common_BLL

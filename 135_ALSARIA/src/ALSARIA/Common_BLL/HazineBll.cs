@@ -45,7 +45,7 @@ namespace ALSARIA.Common_BLL
                 }
             }
             SystemActivationBll rSystemActivationBll = new SystemActivationBll(CurrentUser);
-            bool strVaziyat = rSystemActivationBll.IsActiveSystem(SystemsType.Project, cnn: cnn);
+            bool strVaziyat = rSystemActivationBll.IsActiveSystem((int)SystemsType.Project, cnn: cnn);
             return rHazineDAL.GetAllView(strVaziyat, cnn);
         }
         public void validation(OtherProperty entity,HesabdariDBDataContext db)

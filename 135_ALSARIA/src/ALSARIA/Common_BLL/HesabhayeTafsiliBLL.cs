@@ -8,6 +8,7 @@ using ALSARIA.Utility;
 using ALSARIA.Enums;
 using ALSARIA.Authentication_BLL;
 using Accounting.Reports;
+using FormsFramework = ALSARIA.Enums.OperationSystem;
 
 namespace ALSARIA.Common_BLL
 {

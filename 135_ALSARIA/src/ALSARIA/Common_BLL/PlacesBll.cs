@@ -17,10 +17,10 @@ using PlaceStorage;
 public class PlacesBll : ALSARIA.Entity.BLL
 {
 
-	private PlaceRepository objData;
+	private PlaceStorage.PlaceRepository objData;
 	public PlacesBll(ALSARIA.Entity.CurrentUserView currentUser) : base(currentUser)
 	{
-		objData = new PlaceRepository();
+		objData = new PlaceStorage.PlaceRepository();
 	}
 
 	public bool Add(ALSARIA.Entity.Place entity, HesabdariDBDataContext db)

@@ -6,6 +6,7 @@ using ALSARIA.Utility;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using K_FINANCE_COMMON_TOPIC = ALSARIA.Enums.LoginMediaType;
 
 namespace ALSARIA.Common_BLL
 {
@@ -221,7 +222,7 @@ namespace ALSARIA.Common_BLL
             // The unit's Description holds its tax settings in serialized form, read back as a
             // TaxConfigurationView.
             OtherProperty org = db.OtherProperties.FirstOrDefault(q => q.ID == id);
-            TaxConfigurationView taxConfiguration = Common.DeserializeObject<TaxConfigurationView>(org.Description);
+            TaxConfigurationView taxConfiguration = Utility.Common.DeserializeObject<TaxConfigurationView>(org.Description);
             return taxConfiguration;
         }
 

@@ -29,7 +29,7 @@ namespace Accounting.Reports
       // Joining on the turnover table yields one row per matching turnover, not per slip: a slip
       // with two turnovers naming this account is listed twice.
       IQueryable<DaryaftPardakht> matches = debtorReceipts.Join(debtorTurnovers, p => p.ID, g => g.DaryaftPardakht_ID, (p, g) => new SanadPair
-      <DaryaftPardakht, GardesheChek>(p, g)).Where<SanadPair<DaryaftPardakht, GardesheChek>>(x => x.b.Taf_ID_BedehKar 
+      <DaryaftPardakht, GardesheChek> { a = p, b = g }).Where<SanadPair<DaryaftPardakht, GardesheChek>>(x => x.b.Taf_ID_BedehKar 
       == (long?) filter.ChildId).Select(x => x.a);
       // Count() runs its own query, and the foreach below runs the join a second time.
       if (matches.Count<DaryaftPardakht>() > 0)
@@ -86,7 +86,7 @@ namespace Accounting.Reports
       IQueryable<DaryaftPardakht> creditorReceipts = context.DaryaftPardakhts.AsNoTracking();
       IQueryable<GardesheChek> creditorTurnovers = context.GardesheCheks.AsNoTracking();
       matches = creditorReceipts.Join(creditorTurnovers, p => p.ID, g => g.DaryaftPardakht_ID, (p, g) => new SanadPair
-      <DaryaftPardakht, GardesheChek>(p, g)).Where<SanadPair<DaryaftPardakht, GardesheChek>>(x => x.b.Taf_ID_BestanKar 
+      <DaryaftPardakht, GardesheChek> { a = p, b = g }).Where<SanadPair<DaryaftPardakht, GardesheChek>>(x => x.b.Taf_ID_BestanKar 
       == (long?) filter.ChildId).Select(x => x.a);
       // Same query-twice pattern as the debtor section.
       if (matches.Count<DaryaftPardakht>() > 0)
@@ -138,7 +138,7 @@ namespace Accounting.Reports
       IQueryable<DaryaftPardakht> expenseReceipts = context.DaryaftPardakhts.AsNoTracking();
       IQueryable<GardesheChek> expenseTurnovers = context.GardesheCheks.AsNoTracking();
       matches = expenseReceipts.Join(expenseTurnovers, p => p.ID, g => g.DaryaftPardakht_ID, (p, g) => new SanadPair
-      <DaryaftPardakht, GardesheChek>(p, g)).Where<SanadPair<DaryaftPardakht, GardesheChek>>(x => x.b.Taf_ID_Hazineh 
+      <DaryaftPardakht, GardesheChek> { a = p, b = g }).Where<SanadPair<DaryaftPardakht, GardesheChek>>(x => x.b.Taf_ID_Hazineh 
       == (long?) filter.ChildId).Select(x => x.a);
       // Same query-twice pattern as the debtor section.
       if (matches.Count<DaryaftPardakht>() > 0)

@@ -37,7 +37,7 @@ namespace Accounting.Services
             return true;
         }
 
-        public OtherProperty Select(int ID, HesabdariDBDataContext db)
+        public OtherProperty GetById(int ID, HesabdariDBDataContext db)
         {
             // AsNoTracking means edits to the returned record are not saved by SaveChanges on this
             // context.

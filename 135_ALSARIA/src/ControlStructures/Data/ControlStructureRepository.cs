@@ -48,7 +48,7 @@ namespace ControlStructures.Data
        /// Read-only lists: rows come back untracked, so changes to them are not saved through this
        /// context.
        /// </summary>
-       public List<ControlStructure> ControlStructureSelect(HesabdariDBDataContext db)
+       public List<ControlStructure> GetAll(HesabdariDBDataContext db)
        {
            return db.ControlStructures.AsNoTracking().ToList();
        }
@@ -81,7 +81,7 @@ namespace ControlStructures.Data
        /// <summary>
        /// Same rule applied to Code: codes 3 and 9 give 10, an empty table gives 1.
        /// </summary>
-       public int ControlStructureCodeMaxRecord(HesabdariDBDataContext db)
+       public int GetNextCode(HesabdariDBDataContext db)
        {
            if (db.ControlStructures.AsNoTracking().Any() == false)
                return 1;
@@ -93,7 +93,7 @@ namespace ControlStructures.Data
        /// True when another row already has this code; the row with the given id is left out, so an
        /// edit that keeps its own code is not a clash. Pass 0 or any unused id for a new row.
        /// </summary>
-       public bool ControlStructureConfigCodeExit(int Code, int id, HesabdariDBDataContext db)
+       public bool CodeExists(int Code, int id, HesabdariDBDataContext db)
        {
            return db.ControlStructures.AsNoTracking().Any(p => p.Code == Code && p.ID != id);
         }

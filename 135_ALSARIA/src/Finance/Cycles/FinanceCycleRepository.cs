@@ -121,7 +121,7 @@ namespace Finance.Cycles
             return true;
         }
 
-        public bool CloseCycle(int id, HesabdariDBDataContext context)
+        public bool CloseFinance_Cycle(int id, HesabdariDBDataContext context)
         {
             Finance_Cycle FinancialCycle = context.Finance_Cycles.FirstOrDefault(i => i.ID == id);
             FinancialCycle.Is_Close = true;
@@ -129,7 +129,7 @@ namespace Finance.Cycles
             return true;
         }
 
-        public int GetCycleIdByCode(int code, HesabdariDBDataContext context)
+        public int GetFC_IDByFC_Code(int code, HesabdariDBDataContext context)
         {
             // The first match by Code is used; 0 means no period has this code.
             Finance_Cycle AcctAccDocTemp = context.Finance_Cycles.FirstOrDefault(i => i.Code == code);

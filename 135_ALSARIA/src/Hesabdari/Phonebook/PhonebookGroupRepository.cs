@@ -80,7 +80,7 @@ namespace Hesabdari.Phonebook
         }
         //===============================
 
-        public bool IsDuplicateCode(int id, int code, HesabdariDBDataContext context)
+        public bool Exists(int id, int code, HesabdariDBDataContext context)
         {
             // Excludes the group's own row, so saving a group with its unchanged code is not
             // reported as a duplicate.

@@ -1,0 +1,14 @@
+// The tracked tafsili row by ID, which UpdateTafsili and ChangeTafsiliCode edit.
+using System.Linq;
+using ALSARIA.Entity;
+
+namespace AccountLookup
+{
+    internal partial class TafsiliLookup
+    {
+        private Tafsili MemTI6jI5V(long id, HesabdariDBDataContext db)
+        {
+            return db.Tafsilis.FirstOrDefault(t => t.ID == id);
+        }
+    }
+}

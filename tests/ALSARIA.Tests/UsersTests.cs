@@ -1,0 +1,98 @@
+using System.Collections.Generic;
+using System.Linq;
+using ALSARIA.Entity;
+using ALSARIA.Enums;
+using ALSARIA.Users_BLL;
+using ALSARIA.Users_DAL;
+using ALSARIA.WorkflowManagement_BLL;
+using ALSARIA.WorkflowManagement_BLL.Models;
+using Xunit;
+using Task = ALSARIA.Entity.Task;
+
+namespace ALSARIA.Tests
+{
+    [Collection("database")]
+    public class UsersTests
+    {
+        // The logged-in state a passed licence check leaves: the admin, with the users' system active.
+        private static CurrentUserView Admin() => new CurrentUserView
+        {
+            ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 10,
+            lstActivedSystem = new List<int> { (int)SystemsType.UsersManagement },
+            Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 }
+        };
+
+        [Fact]
+        public void UserAddedWithARoleGetsTheRolesAndOwnPermissions()
+        {
+            var admin = Admin();
+            using (var db = Global.GetDB())
+            {
+                var user = new Karbar { Name = "reza_" + System.Guid.NewGuid().ToString("N").Substring(0, 6), Taf_ID = 5001, IsActive = true, IsAdmin = false };
+                Assert.True(new KarbarBll(admin).Add(user, db));
+
+                new RoleDal().Add(new Role { ID = 71, Title = "انبار", Kar_ID = admin.ID, TarikhSabt = 14030231 }, db);
+                new UserRoleDal().Add(new UserRole { Rol_ID = 71, Kar_ID = user.ID }, db);
+
+                var permissions = new KarbarPermissionBll(admin);
+                permissions.Add(new KarbarPermission { Rol_ID = 71, Dom_ID_RowType = (int)KarbarPermissionType.PrsWarehouse, Value = "40" }, db);
+                permissions.Add(new KarbarPermission { Kar_ID = user.ID, Dom_ID_RowType = (int)KarbarPermissionType.PrsOutSide, Kar_ID_View = 42 }, db);
+
+                Assert.Equal("40", permissions.GetByType(user.ID, KarbarPermissionType.PrsWarehouse, db).Value);
+                Assert.Equal(42, permissions.GetByType(user.ID, KarbarPermissionType.PrsOutSide, db).Kar_ID_View);
+                Assert.Contains(new KarbarBll(admin).GetLoginNames(false, LoginMediaType.Windows, db), u => u.ID == user.ID);
+            }
+        }
+
+        [Fact]
+        public void WorkflowSendPutsTheMatterInTheReceiversKartable()
+        {
+            var admin = Admin();
+            using (var db = Global.GetDB())
+            {
+                var tasks = new TaskBll(admin);
+                var process = new Task { ID = 801, Title = "خرید", Name = "Buy", Dom_ID_Type = (int)TaskType.Process, Dom_ID_Status = 455 };
+                var request = new Task { ID = 802, Title = "درخواست", Name = "Request", Dom_ID_Type = (int)TaskType.Stage, Dom_ID_Status = 455 };
+                var approve = new Task { ID = 803, Title = "تایید", Name = "Approve", Dom_ID_Type = (int)TaskType.Stage, Dom_ID_Status = 455 };
+                tasks.Add(process, db); tasks.Add(request, db); tasks.Add(approve, db);
+                new TaskDependencyBll(admin).Add(new TaskDependency { Tas_ID_Process = 801, Tas_ID_From = 802, Tas_ID_To = 803, Dom_ID_Status = 455, DllName = "" }, db);
+                Matter matter = new MatterBll(admin).Add(1, 1, MatterType.R_USER, db);
+
+                var workflow = new WorkFlowBll(admin);
+                Assert.Equal(803, workflow.GetReferTasks(801, 802, db).Single().ID);
+                Assert.True(workflow.Send(new SendModelView { CurrentTask = 802, NextTask = 803, Tas_ID_Process = 801, Mat_ID = matter.ID, Kar_ID_Reciever = 9, ReferComment = "بررسی شود" }, db));
+
+                var inbox = new KartableBll(admin).GetKartable(null, null, new List<int> { 9 }, null, 0, 0, db);
+                var item = Assert.Single(inbox);
+                Assert.Equal(matter.ID, item.Mat_ID);
+                Assert.Equal("خرید", item.Tas_Process_Title);
+                Assert.Equal(MatterStatusType.Refered, new MatterBll(admin).GetStatus(matter.ID, db));
+            }
+        }
+
+        [Fact]
+        public void APendingReferralIsSentOnOnceAndThenRefused()
+        {
+            var admin = Admin();
+            using (var db = Global.GetDB())
+            {
+                var tasks = new TaskBll(admin);
+                tasks.Add(new Task { ID = 811, Title = "مرخصی", Name = "Leave", Dom_ID_Type = (int)TaskType.Process, Dom_ID_Status = 455 }, db);
+                tasks.Add(new Task { ID = 812, Title = "درخواست", Name = "Request", Dom_ID_Type = (int)TaskType.Stage, Dom_ID_Status = 455 }, db);
+                tasks.Add(new Task { ID = 813, Title = "تایید", Name = "Approve", Dom_ID_Type = (int)TaskType.Stage, Dom_ID_Status = 455 }, db);
+                tasks.Add(new Task { ID = 814, Title = "پایان", Name = "End", Dom_ID_Type = (int)TaskType.EndOfProcess, Dom_ID_Status = 455 }, db);
+                var dependencies = new TaskDependencyBll(admin);
+                dependencies.Add(new TaskDependency { Tas_ID_Process = 811, Tas_ID_From = 812, Tas_ID_To = 813, Dom_ID_Status = 455, DllName = "" }, db);
+                dependencies.Add(new TaskDependency { Tas_ID_Process = 811, Tas_ID_From = 813, Tas_ID_To = 814, Dom_ID_Status = 455, DllName = "" }, db);
+                Matter matter = new MatterBll(admin).Add(1, 1, MatterType.R_USER, db);
+                var workflow = new WorkFlowBll(admin);
+                Assert.True(workflow.Send(new SendModelView { CurrentTask = 812, NextTask = 813, Tas_ID_Process = 811, Mat_ID = matter.ID, Kar_ID_Reciever = 9, ReferComment = "-" }, db));
+
+                long pending = db.Refers.Where(r => r.Mat_ID == matter.ID).Max(r => r.ID);
+                var onward = new SendModelView { CurrentTask = 813, NextTask = 814, Tas_ID_Process = 811, Mat_ID = matter.ID, Ref_ID = pending, Kar_ID_Reciever = 1, ReferComment = "-" };
+                Assert.True(workflow.Send(onward, db));
+                Assert.Equal(500, Assert.Throws<HiException>(() => workflow.Send(onward, db)).Op.ErrorCode);
+            }
+        }
+    }
+}
