@@ -25,6 +25,11 @@ namespace ALSARIA.UserControls_BLL
             return Dal.GetListView(cnn);
         }
 
+        public OtherProperty GetByID(int id, SqlConnection cnn)
+        {
+            return Dal.GetByID(id, cnn);
+        }
+
         public OtherProperty GetByCode(int code, SqlConnection cnn)
         {
             return Dal.GetByCode(code, cnn);

@@ -9,11 +9,9 @@ using dr = System.Data;
 using ALSARIA.Static;
 using ALSARIA.EntityView;
 using ALSARIA.Enums;
-using HI.Expression;
 using ALSARIA.ViewEntity;
 using Dapper;
 using ALSARIA.Utility;
-using ConfigurationCore;
 using System.ComponentModel;
 using System.Data.SqlClient;
 

@@ -7,7 +7,6 @@ using ALSARIA.Static;
 using ALSARIA.UserControls.Forms;
 using ALSARIA.UserControls_BLL;
 using ALSARIA.Controls_BLL;
-using ALSARIA.Controls_BLL.Models;
 using Janus.Windows.GridEX;
 using System;
 using System.Collections.Generic;

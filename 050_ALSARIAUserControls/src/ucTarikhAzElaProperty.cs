@@ -16,7 +16,6 @@ using ALSARIA.Enums;
 using ALSARIA.Utility;
 using ALSARIA.Static;
 using ALSARIA.Base.Goods_BLL;
-using ALSARIA.Entity.HotelTreeEntity.TableEntity;
 
 namespace ALSARIA.UserControls
 {

@@ -16,9 +16,8 @@ using ALSARIA.Entity;
 using ALSARIA.EntityView;
 using ALSARIA.UserControls.Forms;
 using ALSARIA.Base.Goods_BLL;
-using HI.User_Controls._BLL.BasicInformation;
+using Task = ALSARIA.Entity.Task;
 using System.Drawing;
-using HI.BLL;
 using ALSARIA.Resource;
 using ALSARIA.Enums;
 

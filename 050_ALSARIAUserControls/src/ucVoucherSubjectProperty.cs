@@ -21,7 +21,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ALSARIA.Resource;
 using System.Linq.Expressions;
-using ALSARIA.UserControls.Item.Forms;
 
 namespace ALSARIA.UserControls
 {

@@ -70,3 +70,46 @@ namespace ALSARIA.Tests
         }
     }
 }
+
+namespace ALSARIA.Tests
+{
+    [Collection("database")]
+    public class PickerTests
+    {
+        [Fact]
+        public void AnbarProperty_lists_the_stores_and_returns_the_chosen_one()
+        {
+            using (var db = ALSARIA.Entity.Global.GetDB())
+            {
+                db.OtherProperties.Add(new ALSARIA.Entity.OtherProperty { ID = 901, Code = 1, Name = "انبار مرکزی", Dom_ID = (int)ALSARIA.Enums.NoeRadifProperties.Anbar });
+                db.OtherProperties.Add(new ALSARIA.Entity.OtherProperty { ID = 902, Code = 2, Name = "انبار قطعات", Dom_ID = (int)ALSARIA.Enums.NoeRadifProperties.Anbar });
+                db.SaveChanges();
+            }
+            using (var form = new Form())
+            {
+                var picker = new ucAnbarProperty();
+                form.Controls.Add(picker);
+                form.Show();
+                int changed = 0;
+                picker.AnbarChanged += () => changed++;
+
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    var search = Application.OpenForms.OfType<ALSARIA.UserControls.Forms.FrmSearch>().FirstOrDefault();
+                    if (search == null) return;
+                    timer.Stop();
+                    search.txtSearch.Text = "قطعات";
+                    search.Accept();
+                };
+                timer.Start();
+                picker.btnSearch.PerformClick();
+                timer.Dispose();
+
+                Assert.Equal(902, picker.MyAnbar.ID);
+                Assert.Equal("2", picker.txtText);
+                Assert.Equal(1, changed);
+            }
+        }
+    }
+}

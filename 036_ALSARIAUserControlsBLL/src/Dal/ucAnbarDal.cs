@@ -18,6 +18,12 @@ namespace ALSARIA.UserControls_BLL.Dal
                 new { dom = (int)NoeRadifProperties.Anbar }).ToList();
         }
 
+        public OtherProperty GetByID(int id, SqlConnection cnn)
+        {
+            return cnn.QueryFirstOrDefault<OtherProperty>("select * from dbo.OtherProperties where Dom_ID = @dom and ID = @id",
+                new { dom = (int)NoeRadifProperties.Anbar, id });
+        }
+
         public OtherProperty GetByCode(int code, SqlConnection cnn)
         {
             return cnn.QueryFirstOrDefault<OtherProperty>("select * from dbo.OtherProperties where Dom_ID = @dom and Code = @code",

@@ -5,6 +5,7 @@ namespace ALSARIA.UserControls_BLL.Models
     public class ucPopularityCouponView
     {
         public int ID { set; get; }
+        public string Code { set; get; }
         public string Title { set; get; }
         /// <summary>
         /// Null means the coupon has no end date.

@@ -27,7 +27,6 @@ using ALSARIA.Utility;
 using ALSARIA.Enums;
 using ALSARIA.Entity;
 using ALSARIA.EntityView;
-using ALSARIA.Utility.Reservable;
 using ALSARIA.Common_BLL;
 using ALSARIA.Controls.MessageForms;
 using FastReport.Design.StandardDesigner;

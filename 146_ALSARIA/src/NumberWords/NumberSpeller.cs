@@ -1,4 +1,5 @@
 using System;
+using Y72otcU9HV5W6xaBBB;
 
 #pragma warning disable CS8600, CS8602, CS8618, CS0649
 

@@ -25,6 +25,7 @@ using ALSARIA.Authentication_BLL;
 using ALSARIA.Enums;
 using ALSARIA.Controls.MessageForms;
 using Localization;
+using Y72otcU9HV5W6xaBBB;
 
 namespace ALSARIA.Controls
 {

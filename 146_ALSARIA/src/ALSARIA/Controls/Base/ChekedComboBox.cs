@@ -8,7 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using ALSARIA.EntityView;
 
-namespace ALSARIA.Controls
+namespace ALSARIA.UserControls
 {
     public class ChekedComboBox : ComboBox
     {

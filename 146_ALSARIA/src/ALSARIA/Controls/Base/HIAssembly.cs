@@ -43,6 +43,14 @@ namespace ALSARIA.Controls
             return LoadFormWithAssembly(dllName, formPath, args);
         }
 
+        /// <summary>A type that cannot be loaded here (e.g. one holding a WPF field under Mono) is no form.</summary>
+        private static bool IsFormType(Type t)
+        {
+            try { return typeof(Form).IsAssignableFrom(t) && !t.IsAbstract; }
+            catch (TypeLoadException) { return false; }
+        }
+
+
         internal static Type FindFormType(string dllName, string formPath)
         {
             if (string.IsNullOrWhiteSpace(formPath))
@@ -59,7 +67,7 @@ namespace ALSARIA.Controls
             {
                 forms = ex.Types.Where(t => t != null).ToArray();
             }
-            forms = forms.Where(t => typeof(Form).IsAssignableFrom(t) && !t.IsAbstract).ToArray();
+            forms = forms.Where(IsFormType).ToArray();
 
             Type exact = forms.FirstOrDefault(t => t.FullName == formPath);
             if (exact != null)

@@ -289,5 +289,20 @@ namespace ALSARIA.Controls
     /// <summary>Base of the search screens.</summary>
     public class FrmBaseSearch : frmBaseView
     {
+        /// <summary>The text typed in the picker that opened the search, for the search box.</summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual string LastKeyPressed { get; set; }
+
+        /// <summary>Width of the picker's code box, for the search box.</summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public int txtWidth { get; set; }
+
+        /// <summary>Places frm just under ctrl, its right edge width pixels from ctrl's left edge.</summary>
+        public void SetFrmAlign(Form frm, Control ctrl, int width)
+        {
+            Point p = ctrl.PointToScreen(new Point(0, ctrl.Height));
+            frm.StartPosition = FormStartPosition.Manual;
+            frm.Location = new Point(Math.Max(0, p.X + width - frm.Width), p.Y);
+        }
     }
 }
