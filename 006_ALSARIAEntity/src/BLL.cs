@@ -49,6 +49,15 @@ namespace ALSARIA.Entity
 
             CurrentUser = currentUser;
         }
+
+        /// <summary>
+        /// The accounting BLLs work in Persian dates: the machine's calendar must give today a valid Persian date.
+        /// </summary>
+        protected void CheckHasPersianYear()
+        {
+            if (!ALSARIA.Utility.PersianNowDate.IsValidDate(ALSARIA.Utility.PersianNowDate.NowInt()))
+                throw new System.InvalidOperationException();
+        }
         #endregion Structures
     }
     public class BLL<TableObject>: BLL where TableObject : class

@@ -208,6 +208,21 @@ namespace ALSARIA.Entity
         [BrowserAudit(Table = BrowserMemberTableName.Domain)]
         public int Dom_ID_RowType { get; set; } 
 
+        // Columns the goods business layer (047) reads from the goods and names for its grid columns.
+        public string CodeSonat { get; set; }
+        public string NameGroohAsli { get; set; }
+        public string NameGroohMali { get; set; }
+        public decimal? NerkhKol { get; set; }
+        public decimal? NerkhForoosh { get; set; }
+        public decimal? NerkhKharid { get; set; }
+        public decimal? GheymatTamamShodeForoosh { get; set; }
+        public decimal? GheymatTamamShodeKharid { get; set; }
+        public double? Tedad { get; set; }
+        public string OnvaneVizhe { get; set; }
+        public string NameEngGoods { get; set; }
+        public string NameTechnical { get; set; }
+        public double? VizitorDarsad { get; set; }
+
         /// <summary>
         /// These collections are virtual so Entity Framework can lazy-load them when proxies are
         /// enabled. Otherwise they stay null until they are included in a query or assigned.

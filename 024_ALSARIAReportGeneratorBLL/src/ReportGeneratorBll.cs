@@ -15,6 +15,7 @@ using ALSARIA.ViewEntity;
 
 namespace ALSARIA.ReportGenerator_BLL
 {
+    using Common = ALSARIA.Utility.Common;
     /// <summary>
     /// Business rules for report definitions (Attachment rows) and their parameter rows. Messages
     /// are left in res; Copy throws instead of returning false.

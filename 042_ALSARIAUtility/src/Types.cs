@@ -20,6 +20,10 @@ namespace ALSARIA.Utility
         /// and only read after that.
         /// </summary>
         static NumberFormatInfo Provider;
+        /// <summary>
+        /// Numeric format that shows a yyyymmdd date held in an int as yyyy/mm/dd (14030105 gives "1403/01/05").
+        /// </summary>
+        public const string DateFormat = "0000/00/00";
         static Types()
         {
             Provider = new NumberFormatInfo();

@@ -6,6 +6,7 @@ using ALSARIA.Common_BLL;
 using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.Finance.CorporateAccounting_BLL.Dal;
+using ALSARIA.Finance.GeneralAccounting_BLL.Dal;
 using ALSARIA.Finance.CorporateAccounting_BLL.Models;
 using ALSARIA.Finance.CorporateAccounting_BLL.Models.Print;
 using ALSARIA.ReportGenerator_BLL.Models;

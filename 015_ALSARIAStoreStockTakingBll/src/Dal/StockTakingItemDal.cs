@@ -67,5 +67,33 @@ namespace ALSARIA.Store.Stock_TakingBll.Dal
             List<int> lst = db.StockTakingItems.Where(x => x.ST_ID == st_Id).Select(x => x.Kal_ID).ToList();
             return lst;
         }
+        /// <summary>
+        /// Count lines with their goods and unit names; zero for id or st_Id leaves that filter out. Remind is the
+        /// stock on hand of the goods in the count's store at the count's end date (KalaDal.GetMojoodiKala).
+        /// </summary>
+        public List<StockTakingItemView> GetAllView(int id, int st_Id, HesabdariDBDataContext db)
+        {
+            List<StockTakingItemView> lst = (from sti in db.StockTakingItems
+                                             join k in db.kalas on sti.Kal_ID equals k.ID
+                                             where (id == 0 || sti.ID == id) && (st_Id == 0 || sti.ST_ID == st_Id)
+                                             select new StockTakingItemView
+                                             {
+                                                 ID = sti.ID,
+                                                 ST_ID = sti.ST_ID,
+                                                 Kal_ID = sti.Kal_ID,
+                                                 Kal_Code = k.Code,
+                                                 Kal_Title = k.Name,
+                                                 Pro_Title_Unit = db.OtherProperties.Where(p => p.ID == sti.Pro_ID_Vahed).Select(p => p.Title).FirstOrDefault(),
+                                                 Quantity = sti.Qunatity,
+                                             }).ToList();
+            KalaDal kalaDal = new KalaDal();
+            foreach (var group in lst.GroupBy(l => l.ST_ID))
+            {
+                StockTaking st = db.StockTakings.First(x => x.ID == group.Key);
+                foreach (StockTakingItemView item in group)
+                    item.Remind = kalaDal.GetMojoodiKala(st.FC_ID, st.Pro_ID_VahedMali, item.Kal_ID, st.Pro_ID_Anbar, st.ToDate, db);
+            }
+            return lst;
+        }
     }
 }

@@ -128,7 +128,7 @@ namespace ALSARIA.Base.Goods_BLL.Dal
             var lst = db.ExecuteQuery<prcKalaView>("EXEC prc_Kala_get " + fcId + "," + orgId).ToList().Join(db.kalas, c => c.ID, d => d.ID, (l, r) => new { z = l, x = r }).Where(c => lstIds.Contains(c.x.Pro_ID_Grooh) && c.x.Pro_ID_VahedMali == Pro_ID_VahedMali)
               .Select(c => new KalaView
               {
-                  Code = c.z.Code,
+                  Code = Utility.Types.ToInt(c.z.Code),
                   GheymatForoosh1 = c.x.GheymatForoosh1,
                   GheymatForoosh2 = c.x.GheymatForoosh2,
                   GheymatForoosh3 = c.x.GheymatForoosh3,
@@ -140,7 +140,7 @@ namespace ALSARIA.Base.Goods_BLL.Dal
                   GheymatKharid4 = c.x.GheymatKharid4,
                   GheymatKharid5 = c.x.GheymatKharid5,
                   ID = c.x.ID,
-                  IsActive = c.x.IsActive,
+                  IsActive = c.x.IsActive.GetValueOrDefault(),
                   MohreEstandard = c.x.MohreEstandard,
                   Name = c.x.Name,
                   Person_ID_Bidar = c.z.Person_ID_Bidar,
@@ -160,18 +160,18 @@ namespace ALSARIA.Base.Goods_BLL.Dal
                   TarikhAkharinFaaliat = c.x.TarikhAkharinFaaliat,
                   Tolidi = c.x.Tolidi,
                   Pro_ID_VahedMotevaset = c.x.Pro_ID_VahedMotevaset,
-                  TedadVahedMotevaset = c.x.TedadVahedMotevaset,
+                  TedadVahedMotevaset = c.x.TedadVahedMotevaset.GetValueOrDefault(),
                   Pro_ID_VahedBozorg = c.x.Pro_ID_VahedBozorg,
-                  TedadVahedBozorg = c.x.TedadVahedBozorg,
+                  TedadVahedBozorg = c.x.TedadVahedBozorg.GetValueOrDefault(),
                   GheimatForoosh = c.x.GheimatForoosh,
                   DarsadVisitorKala = c.x.DarsadVisitorKala,
                   SaghfSefareshKala = c.x.SaghfSefareshKala,
-                  Pro_ID_VahedMali = c.x.Pro_ID_VahedMali,
+                  Pro_ID_VahedMali = c.x.Pro_ID_VahedMali.GetValueOrDefault(),
                   NameMotevaset = c.z.VahedMotevasetName,
                   NameVahedBozorg = c.z.VahedBozorgName,
                   NameVahedMali = c.z.VahedMaliName,
-                  TakhfifDarsad = c.x.TakhfifDarsad,
-                  TakhfifMablagh = c.x.TakhfifMablagh,
+                  TakhfifDarsad = c.x.TakhfifDarsad.GetValueOrDefault(),
+                  TakhfifMablagh = c.x.TakhfifMablagh.GetValueOrDefault(),
                   Pro_ID_GroohMali = c.z.GroohMaliID,
                   CodeSonat = c.x.CodeSonat,
                   Pro_ID_GroohAsli = c.z.GroohAsliID,
@@ -182,7 +182,7 @@ namespace ALSARIA.Base.Goods_BLL.Dal
                   NerkhKol = c.x.NerkhKol,
                   NerkhForoosh = c.x.NerkhForoosh,
                   NerkhKharid = c.x.NerkhKharid,
-                  BarCodes = c.x.BarCodes == null ? new List<string>() : (c.x.BarCodes != null && c.x.BarCodes.Contains(",")) ? c.x.BarCodes.Split(',').ToList() : new List<string> { c.x.BarCodes },
+                  BarCodes = c.x.BarCodes == null ? new List<string>() : c.x.BarCodes.Select(b => b.Code).ToList(),
                   Mat_ID=c.z.Mat_ID,
                   Dom_ID_HasSerial = c.z.Dom_ID_HasSerial,
                   Dom_ID_HasColor = c.z.Dom_ID_HasColor,
@@ -255,6 +255,48 @@ namespace ALSARIA.Base.Goods_BLL.Dal
                    
 
             return x.ToList();
+        }
+
+        public int GetCountKala(HesabdariDBDataContext db)
+        {
+            return db.kalas.Count();
+        }
+
+        /// <summary>
+        /// The first (or, with isAkharinGheimat, the last) document of the given kind up to dateEla that holds
+        /// a line of this goods, with its lines; a party narrows it to that party's documents.
+        /// </summary>
+        public Bargeh GetAvalin_AkharinGheimatKharid_ForooshKala(int dateEla, int kalId, ALSARIA.Enums.NoeBargeh noe, bool isAkharinGheimat, long? tafId, HesabdariDBDataContext db)
+        {
+            short noeBargeh = (short)noe;
+            var query = db.Bargehs.Include(b => b.BargehDetails)
+                .Where(b => b.Dom_ID_Noe == noeBargeh && b.Tarikh <= dateEla && b.BargehDetails.Any(d => d.Kal_ID == kalId));
+            if (tafId.HasValue)
+                query = query.Where(b => b.Taf_ID_Moshtari == tafId);
+            query = isAkharinGheimat
+                ? query.OrderByDescending(b => b.Tarikh).ThenByDescending(b => b.Saat).ThenByDescending(b => b.ID)
+                : query.OrderBy(b => b.Tarikh).ThenBy(b => b.Saat).ThenBy(b => b.ID);
+            return query.FirstOrDefault();
+        }
+
+        /// <summary>
+        /// One line per document that has a line of this goods, in the style of the other ChekJadval checks.
+        /// </summary>
+        public System.Text.StringBuilder ChekJadvalBargeh(int id, HesabdariDBDataContext db)
+        {
+            var sb = new System.Text.StringBuilder();
+            var codes = (from d in db.BargehDetails
+                         join b in db.Bargehs on d.Bar_ID equals b.ID
+                         where d.Kal_ID == id
+                         select b.Code).Distinct().ToList();
+            foreach (var code in codes)
+                sb.Append("در برگه (" + code + ". you cannot delete. " + Environment.NewLine);
+            return sb;
+        }
+
+        public List<AkhzSanadKalaView> GetAllViewAkhzSanad(HesabdariDBDataContext db)
+        {
+            return db.kalas.Select(k => new AkhzSanadKalaView { ID = k.ID, Code = k.Code, Name = k.Name, Mat_ID = k.Mat_ID }).ToList();
         }
     }
 }

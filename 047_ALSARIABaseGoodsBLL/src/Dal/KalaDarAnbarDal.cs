@@ -93,5 +93,47 @@ namespace ALSARIA.Base.Goods_BLL.Dal
         }
 
 
+        /// <summary>
+        /// Stock rows with their goods, store and unit names. Zero for the cycle, the financial unit or the goods
+        /// leaves that filter out; an empty id list takes every row, otherwise only the rows with those ids.
+        /// </summary>
+        public List<Models.KalaDarAnbarView> GetAllView(int fcId, int orgId, int kalId, List<int> lstIds, HesabdariDBDataContext db)
+        {
+            var query = from kda in db.KalaDarAnbars
+                        join k in db.kalas on kda.Kal_ID equals k.ID
+                        where (fcId == 0 || kda.Fc_ID == fcId) && (orgId == 0 || kda.Pro_ID_VahedMali == orgId)
+                              && (kalId == 0 || kda.Kal_ID == kalId) && (!lstIds.Any() || lstIds.Contains(kda.ID))
+                        select new Models.KalaDarAnbarView
+                        {
+                            ID = kda.ID,
+                            Fc_Code = db.Finance_Cycles.Where(f => f.ID == kda.Fc_ID).Select(f => f.Code).FirstOrDefault(),
+                            Pro_ID_Anbar = kda.Pro_ID_Anbar,
+                            Pro_Anbar_Name = db.OtherProperties.Where(p => p.ID == kda.Pro_ID_Anbar).Select(p => p.Title).FirstOrDefault(),
+                            Tafsili2Name = db.OtherProperties.Where(p => p.ID == kda.Pro_ID_Anbar).Select(p => p.Title).FirstOrDefault(),
+                            Tarikh = kda.Tarikh,
+                            Kal_ID = kda.Kal_ID,
+                            Kal_Code = k.Code,
+                            Kal_Title = k.Name,
+                            Kal_Name = k.Name,
+                            Pro_Title_Unit = db.OtherProperties.Where(p => p.ID == kda.Pro_ID_Unit).Select(p => p.Title).FirstOrDefault(),
+                            Pro_NameUnit = db.OtherProperties.Where(p => p.ID == kda.Pro_ID_Unit).Select(p => p.Title).FirstOrDefault(),
+                            Dom_Title_RowType = db.Domains.Where(d => d.ID == kda.Dom_ID_RowType).Select(d => d.Title).FirstOrDefault(),
+                            Dom_NameRowType = db.Domains.Where(d => d.ID == kda.Dom_ID_RowType).Select(d => d.Title).FirstOrDefault(),
+                            Dom_Title_RestorationCode = db.Domains.Where(d => d.ID == kda.Dom_ID_RestorationCode).Select(d => d.Title).FirstOrDefault(),
+                            Dom_Title_NatureRemind = db.Domains.Where(d => d.ID == kda.Dom_ID_NatureRemind).Select(d => d.Title).FirstOrDefault(),
+                            Dom_NameNatureRemind = db.Domains.Where(d => d.ID == kda.Dom_ID_NatureRemind).Select(d => d.Title).FirstOrDefault(),
+                            Quantity = kda.MojoodiAvalDoreh,
+                            MojoodiAvalDoreh = kda.MojoodiAvalDoreh,
+                            Price = kda.GheymatAvalDoreh ?? 0,
+                            GheymatAvalDoreh = kda.GheymatAvalDoreh ?? 0,
+                        };
+            var list = query.ToList();
+            foreach (var row in list)
+            {
+                row.SumPrice = row.Price * (decimal)row.Quantity;
+                row.Mablagh = row.SumPrice;
+            }
+            return list;
+        }
     }
 }

@@ -2,3 +2,5 @@
 namespace ALSARIA.Common_BLL.Manager { }
 namespace ALSARIA.Controls_BLL.Logging { }
 namespace HI.Persistence.Extend { }
+// KalaBll and KalaDarAnbarBll name the accounting namespace (068) in their usings; KalaBll reads nothing from it.
+namespace ALSARIA.Finance.CorporateAccounting_BLL { }

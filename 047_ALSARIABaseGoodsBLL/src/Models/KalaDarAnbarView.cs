@@ -32,5 +32,22 @@ namespace ALSARIA.Base.Goods_BLL.Models
         public string Pro_Title_Size { get; set; }
         public string Pro_Title_Color { get; set; }
         public string Pro_Title_Unit { get; set; }
+
+        // Columns of the opening-stock grid (KalaDarAnbarBll.InitGrid).
+        public string Kal_Name { get; set; }
+        public string Pro_NameUnit { get; set; }
+        public string Tafsili2Name { get; set; }
+        public string Dom_NameRowType { get; set; }
+        public string Dom_NameTypeOrder { get; set; }
+        public string Dom_NameNatureRowType { get; set; }
+        public string Dom_NameNatureRemind { get; set; }
+        public decimal GheymatAvalDoreh { get; set; }
+        public double MojoodiAvalDoreh { get; set; }
+        public double MojoodiDoreh { get; set; }
+        public decimal PADoreh { get; set; }
+        public decimal Mablagh { get; set; }
+        public decimal Kos { get; set; }
+        public decimal Afz { get; set; }
+        public decimal Fer { get; set; }
     }
 }

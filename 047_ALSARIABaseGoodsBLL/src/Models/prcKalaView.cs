@@ -33,5 +33,24 @@ namespace ALSARIA.Base.Goods_BLL.Models
         public decimal GheimatMasrafKonandeh { get; set; }
         public double TedadVahedMotevaset { get; set; }
         public double TedadVahedBozorg { get; set; }
+
+        // Further columns of prc_Kala_get that KalaDal.GetAll reads.
+        public int? Person_ID_Bidar { get; set; }
+        public string NameBidar { get; set; }
+        public int? Person_ID_Tasvib { get; set; }
+        public string NameTasvib { get; set; }
+        public int? Person_ID_TaedBarnameh { get; set; }
+        public string NameTaedBarnameh { get; set; }
+        public string GroohName { get; set; }
+        public string VahedName { get; set; }
+        public string VahedMotevasetName { get; set; }
+        public string VahedBozorgName { get; set; }
+        public string VahedMaliName { get; set; }
+        public int? GroohMaliID { get; set; }
+        public int? GroohAsliID { get; set; }
+        public long Mat_ID { get; set; }
+        public int Dom_ID_HasSerial { get; set; }
+        public int Dom_ID_HasColor { get; set; }
+        public int Dom_ID_HasSize { get; set; }
     }
 }

@@ -7,7 +7,7 @@ namespace ALSARIA.Finance.CorporateAccounting_BLL.Dal
     /// <summary>
     /// Declares no members, so this type currently provides no journal book data access.
     /// </summary>
-    public class DafaterDal
+    public partial class DafaterDal
     {
     }
 }

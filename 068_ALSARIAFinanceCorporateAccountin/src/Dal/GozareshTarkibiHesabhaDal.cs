@@ -8,7 +8,7 @@ namespace ALSARIA.Finance.CorporateAccounting_BLL.Dal
     /// <summary>
     /// Declares no members, so this type currently provides no combined report data access.
     /// </summary>
-    public class GozareshTarkibiHesabhaDal
+    public partial class GozareshTarkibiHesabhaDal
     {
     }
 }

@@ -4,7 +4,7 @@ using ALSARIA.Entity;
 
 namespace ALSARIA.Finance.CorporateAccounting_BLL.Dal
 {
-    public class KartHesabDal
+    public partial class KartHesabDal
     {
         public List<Models.KartHesabTafsili3> GetAllTaf3(int fcId, List<int> lstOrg, HesabdariDBDataContext db)
         {

@@ -10,7 +10,7 @@ namespace ALSARIA.Finance.CorporateAccounting_BLL.Dal
     /// <summary>
     /// کلاس واسط بین سانت و کلاس دیتابیس
     /// </summary>
-    public class SanadDal
+    public partial class SanadDal
     {
         /// <summary>
         /// متد اضافه کردن سانت
@@ -231,7 +231,7 @@ namespace ALSARIA.Finance.CorporateAccounting_BLL.Dal
         {
             // The procedure name is read from the project resources and appended after "Exec", so
             // the resource must hold only a procedure name.
-            var obj = db.ExecuteQuery<PrcGetSaalMaliSanadDaemResult>("Exec " + BLL.Properties.Resources.SpGetSaalMaliSanadDaem).ToList();
+            var obj = db.ExecuteQuery<PrcGetSaalMaliSanadDaemResult>("Exec " + ALSARIA.Finance.CorporateAccounting_BLL.Properties.Resources.SpGetSaalMaliSanadDaem).ToList();
             return obj;
         }
 
@@ -241,7 +241,7 @@ namespace ALSARIA.Finance.CorporateAccounting_BLL.Dal
         /// <returns>لیست سانت ها</returns>
         public List<PrcGetSaalMaliSanadMovaghatResult> GetSaalMaliMovaghat(HesabdariDBDataContext db)
         {
-            return db.ExecuteQuery<PrcGetSaalMaliSanadMovaghatResult>("Exec " + BLL.Properties.Resources.SpGetSaalMaliSanadMovaghat).ToList();
+            return db.ExecuteQuery<PrcGetSaalMaliSanadMovaghatResult>("Exec " + ALSARIA.Finance.CorporateAccounting_BLL.Properties.Resources.SpGetSaalMaliSanadMovaghat).ToList();
            
         }
 

@@ -3,7 +3,7 @@ using Microsoft.EntityFrameworkCore;
 
 namespace ALSARIA.Finance.CorporateAccounting_BLL.Dal
 {
-    public class TarazNamehDal
+    public partial class TarazNamehDal
     {
         /// <summary>
         /// Takes no arguments and sets no state; the class holds no fields or members.

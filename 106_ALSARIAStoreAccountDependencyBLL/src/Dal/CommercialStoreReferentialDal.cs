@@ -12,10 +12,8 @@ namespace ALSARIA.Store.Account.Dependency_BLL.Dal
   
         public List<CommercialStore> GetByKalaDarAnbar_ID(int kdaId, HesabdariDBDataContext db)
         {
-            var transaction = db.OpenTransaction();
-
-            List<CommercialStore> result = db.CommercialStore.Where(cs => cs.kol.HasValue && cs.mo.HasValue && cs.CommercialStoreDetail.Any(csd => csd.kl == "02" && csd.ReferenceCode.HasValue && (db.Store_KalaDarAnbarView().Where(kda => kda.Id == kdaId && (kda.Store_FaktorForooshId.HasValue || kda.Store_SanadHavaleId.HasValue)).Select(kda => (int?)(kda.Store_FaktorForooshId ?? kda.Store_SanadHavaleId)).Contains(csd.ReferenceCode) || db.Store_KalaDarAnbar.Any(kda => kda.ReferenceId == kdaId && kda.IsRemoveFromStore && kda.RemoveReferenceType == (int)ProjectEnums.StoreRemoveReferenceTypeEnum.CommercialStoreLoanCustomer && kda.CommercialStoreLoan.CommercialStore_Sanad_Id == cs.SanadId && kda.CommercialStoreLoan.CommercialStoreReferential.Code == csd.kol && (kda.CommercialStoreLoan.CommercialStoreReferential.CommercialStoreCode == csd.mo || csd.mo.Value == 0))))).ToList();
-            db.CloseTransaction(transaction);
+            // Commercial stores (referential pricing) with an item that refers to this stock row.
+            List<CommercialStore> result = db.CommercialStores.Where(cs => cs.CommercialStoreItems.Any(csi => csi.CommercialStoreItemRefrenceIDs.Any(r => r.KDA_ID == kdaId))).ToList();
             return result;
         }
     }

@@ -17,49 +17,29 @@ namespace ALSARIA.Store.Account.Dependency_BLL.Dal
 
         public List<StoreDocumentCheckView> GetByKalaDarAnbar_ID(int kdaId, HesabdariDBDataContext db)
         {
-            return (from sd in db.StoreDocument
-                    where db.StoreDocumentAccountItem.Any(sdai => sdai.StoreDocument_Id == sd.Id &&
-                                                                  sdai.CommercialStoreCode == 02 &&
-                                                                  db.Store_KalaDarAnbar.Where(kda =>
-                                                                      kda.Id == kdaId &&
-                                                                      (kda.Store_FaktorForooshId != null || kda.Store_SanadHavaleId != null))
-                                                                      .Select(kda => kda.Store_FaktorForooshId ?? kda.Store_SanadHavaleId)
-                                                                      .Contains(sdai.ReferenceCode))
+            // Store documents with an item that refers to this stock row.
+            return (from sd in db.StoreDocuments
+                    where sd.StoreDocumentItems.Any(sdi => sdi.StoreDocumentItemRefrenceIDs.Any(r => r.KDA_ID == kdaId))
                     select new StoreDocumentCheckView()
                     {
                         Code = sd.Code,
                         Tarikh = sd.Tarikh,
-                        Pro_Title_DocType = sd.pro.Title + sd.DocType.Title,
+                        Pro_Title_DocType = db.OtherProperties.Where(p => p.ID == sd.Pro_ID_DocType).Select(p => p.Title).FirstOrDefault(),
                     }).Distinct().ToList();
-
-            }
-
-
+        }
 
         public StoreDocumentAccountItem GetStoreRowByProductDetail_ID(int productDetailId, HesabdariDBDataContext db)
         {
-            return db.StoreDocumentAccountItem.FirstOrDefault(sdai =>
-                sdai.Pro_DocType_TafsiliFieldAccountRow_Id == null && sdai.CommercialStoreCode == 2 &&
-                db.Store_KalaDarAnbar.Any(kda => (kda.Id == productDetailId ||
-                                                  db. Store_ProductDetailPartView().Any(pdp =>
-                                                      pdp.Store_Product_Id == kda.Store_ProductDetailPart
-                                                          .Store_Product_Id &&
-                                                      pdp.Store_ProductDetail_Id == productDetailId)) &&
-                                                 ((kda.Store_FaktorFoorooshItemId != null &&
-                                                   kda.Store_FaktorFoorooshItemId == sdai.ReferenceCode) ||
-                                                  (kda.Store_SanadHavaleItemId != null &&
-                                                   kda.Store_SanadHavaleItemId == sdai.ReferenceCode))));
+            // The store account row of the store document item that refers to this production line.
+            return db.StoreDocumentAccountItems.FirstOrDefault(sdai =>
+                db.StoreDocumentItemRefrenceIDs.Any(r => r.SDI_ID == sdai.SDI_ID && r.ProductDetail_ID == productDetailId));
         }
 
         public StoreDocumentAccountItem GetStoreRowByConvertGoodsItem_ID(int convertGoodItemId, HesabdariDBDataContext db)
         {
-            return db.StoreDocumentAccountItem.FirstOrDefault(sdai =>
-                sdai.Pro_DocType_TafsiliFieldAccountRow_Id == null && sdai.CommercialStoreCode == 2 &&
-                db.Store_KalaDarAnbar.Any(kda => kda.Store_ConvertGoodItem != null && kda.Store_ConvertGoodItemId == convertGoodItemId &&
-                                                 ((kda.Store_FaktorFoorooshItemId != null &&
-                                                   kda.Store_FaktorFoorooshItemId == sdai.ReferenceCode) ||
-                                                  (kda.Store_SanadHavaleItemId != null &&
-                                                   kda.Store_SanadHavaleItemId == sdai.ReferenceCode))));
+            // The store account row of the store document item that refers to this goods-conversion line.
+            return db.StoreDocumentAccountItems.FirstOrDefault(sdai =>
+                db.StoreDocumentItemRefrenceIDs.Any(r => r.SDI_ID == sdai.SDI_ID && r.CGI_ID == convertGoodItemId));
         }
     }
 }

@@ -1,6 +1,7 @@
 using ALSARIA.Entity;
 using ALSARIA.EntityView;
 using ALSARIA.Enums;
+using ALSARIA.Common_BLL;
 
 namespace ALSARIA.Store.Document_BLL;
 

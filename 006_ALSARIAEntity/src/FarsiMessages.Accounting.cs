@@ -1,0 +1,73 @@
+namespace ALSARIA.Entity {
+    // Members of FarsiMessages that the accounting business layer (009, 068, 134, 156, 164) reads.
+    public partial class FarsiMessages {
+
+        public static string CantEditReminderOfFirstPeriod {
+            get {
+                return ResourceManager.GetString("CantEditReminderOfFirstPeriod", resourceCulture);
+            }
+        }
+
+        public static string DoEdittingAfterDeleteSenad {
+            get {
+                return ResourceManager.GetString("DoEdittingAfterDeleteSenad", resourceCulture);
+            }
+        }
+
+        public static string DeleteSanadYadashtBeforEdit {
+            get {
+                return ResourceManager.GetString("DeleteSanadYadashtBeforEdit", resourceCulture);
+            }
+        }
+
+        public static string KalaBeAnbarFarestadeShod {
+            get {
+                return ResourceManager.GetString("KalaBeAnbarFarestadeShod", resourceCulture);
+            }
+        }
+
+        public static string CodeTafsiliTaeenNashodeh {
+            get {
+                return ResourceManager.GetString("CodeTafsiliTaeenNashodeh", resourceCulture);
+            }
+        }
+
+        public static string MoshtariNameTaeenNashodeh {
+            get {
+                return ResourceManager.GetString("MoshtariNameTaeenNashodeh", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up the string stored under a resource name.
+        /// </summary>
+        public static string GetLocalizedString(string name) {
+            return ResourceManager.GetString(name, resourceCulture);
+        }
+
+        // Hidden-string lookups (their tables are not in the tree): they decode nothing.
+        public static string b7tp7AE4KZ(int id) { return default; }
+        public static string QMHBidFdLJ() { return default; }
+        public static string QMHBidFdOJ() { return default; }
+        public static string QMHBidFdVJ() { return default; }
+        public static string QMHBidRMkoL() { return default; }
+        public static string QMHBidRMks() { return default; }
+        public static string QMHBioRjJ() { return default; }
+        public static string QMHBicJuZ() { return default; }
+        public static string QMHBiCtBZ() { return default; }
+        public static string QMHBiCot() { return default; }
+        public static string QMHBifN() { return default; }
+        public static string QMHBibe() { return default; }
+        public static string QMHBiNo() { return default; }
+        public static string QMHBivk5() { return default; }
+        public static string QMHBiHW() { return default; }
+        public static string QMHBiAC() { return default; }
+        public static string QMHBiGc() { return default; }
+        public static string QMHBiVc() { return default; }
+        public static string QMHBiXG() { return default; }
+        public static string QMHBiRs() { return default; }
+        public static string QMHBif8() { return default; }
+        public static string QMHBiqw() { return default; }
+        public static string QMHBiwP() { return default; }
+    }
+}

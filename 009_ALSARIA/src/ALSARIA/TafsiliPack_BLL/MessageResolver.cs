@@ -1,0 +1,9 @@
+// Hidden-string lookup TafsiliRoleBll calls (its table is not in the tree): it decodes nothing
+// and returns the default value of the type the callers need.
+namespace ResourceStrings
+{
+    internal static class MessageResolver
+    {
+        public static string GetString(int id) { return default; }
+    }
+}

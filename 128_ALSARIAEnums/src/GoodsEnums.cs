@@ -1,0 +1,27 @@
+namespace ALSARIA.Enums
+{
+    // Names the goods and store business layer (015, 047) reads and no file declares.
+
+    /// <summary>
+    /// Kinds of record that a document row can stand for (the Dom_ID_Noe of a store document line).
+    /// </summary>
+    public enum HesabdariTable_ID { Bargeh = 4951 }
+
+    /// <summary>
+    /// Setting names, form names and groups that KalaBll passes to SettingsBll.GetUserSetting(name, formName, grooh).
+    /// </summary>
+    public static class SettingsVariable
+    {
+        public const string AutoCreateBarcode = nameof(AutoCreateBarcode);
+    }
+
+    public static class CodeAccessLevel
+    {
+        public const string Admin = nameof(Admin);
+    }
+
+    public static class AdminDefaultValues
+    {
+        public const string AutoCreateBarcode = nameof(AutoCreateBarcode);
+    }
+}
