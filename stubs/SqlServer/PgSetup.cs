@@ -87,6 +87,8 @@ DO $$ BEGIN
 END $$;
 CREATE OR REPLACE FUNCTION tsql.isnull(a anycompatible, b anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS 'SELECT coalesce(a, b)';
 CREATE OR REPLACE FUNCTION tsql.isnull(a boolean, b integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT coalesce(a, b <> 0)';
+CREATE OR REPLACE FUNCTION tsql.isnull(a integer, b integer) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT coalesce(a, b)';
+CREATE OR REPLACE FUNCTION tsql.isnull(a smallint, b integer) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT coalesce(a, b)';
 -- SQL Server reads an integer as a datetime (days after 1900-01-01) or a time (midnight)
 CREATE OR REPLACE FUNCTION tsql.int_to_timestamp(n integer) RETURNS timestamp LANGUAGE sql IMMUTABLE AS $$SELECT timestamp '1900-01-01' + n * interval '1 day'$$;
 CREATE OR REPLACE FUNCTION tsql.int_to_time(n integer) RETURNS time LANGUAGE sql IMMUTABLE AS $$SELECT time '00:00'$$;

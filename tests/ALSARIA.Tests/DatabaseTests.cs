@@ -75,6 +75,10 @@ namespace ALSARIA.Tests
                 Assert.Equal("-", dt.Rows[0]["D"]);
                 Assert.Equal(1, db.ExecuteScalarInt("SELECT COUNT(*) FROM [Shift] WHERE Code = 2 AND GETDATE() > '2000-01-01'"));
                 Assert.Equal("شب", db.ExecuteQuery<Shift>("SELECT * FROM Shift WHERE ID = 2").Single().Title);
+                DataTable none = db.ExecuteDataTable("SELECT ISNULL(MAX(Code), 0) AS C, ISNULL(MAX(StartTime), 0) AS S FROM [Shift] WHERE ID < 0");
+                Assert.Equal(0, Convert.ToInt32(none.Rows[0]["C"]));
+                Assert.NotEqual(typeof(bool), none.Columns["C"].DataType);
+                Assert.NotEqual(typeof(bool), none.Columns["S"].DataType);
             }
         }
 
