@@ -20,6 +20,9 @@ namespace ALSARIA.Entity
 
         public static string PathUrlAddress = "";
 
+        /// <summary>The separator the checked-list controls join their checked codes and titles with.</summary>
+        public static string Delimiter = ",";
+
 
 
         public Global()

@@ -113,7 +113,7 @@ namespace ALSARIA.Entity
     /// beyond the int range of the others.
     /// </summary>
     [Table("VoucherRefrenceID")]
-    public class VoucherRefrenceID
+    public partial class VoucherRefrenceID
     {
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace ALSARIA.Entity;
 /// fills only the ones that apply.
 /// </summary>
 [Table("SanadRefrenceID")]
-public class SanadRefrenceID
+public partial class SanadRefrenceID
 {
     #region Constructor
     public SanadRefrenceID()

@@ -10,6 +10,8 @@ using ALSARIA.Web.OnlinePayment.Core.Classes;
 var builder = WebApplication.CreateBuilder(args);
 AppConfiguration.App = builder.Configuration.GetSection("AppConfiguration").Get<AppSetting>() ?? new AppSetting();
 SepPaymentService.BaseUrl = builder.Configuration["OnlinePayment:SepUrl"] ?? SepPaymentService.BaseUrl;
+SamankishPaymentService.BaseUrl = builder.Configuration["OnlinePayment:SamankishUrl"] ?? SamankishPaymentService.BaseUrl;
+ALSARIA.Utility.Tools.IsDevolopment = builder.Environment.IsDevelopment();
 if (AppConfiguration.App.User_ID_Free > 0)
 {
     try

@@ -9,6 +9,7 @@ using System.Text;
 
 using System;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using ALSARIA.Utility;
 using System.Threading;
 
@@ -56,7 +57,7 @@ namespace ALSARIA.StartUp
             if (result != null && result.ResultCode == MqttClientConnectResultCode.Success)
             {
                 var m = new MqttPublishView() { Token = USER, Type = MqttDataPublishType.Connected, Value = USER + "-LOGIN" };
-                await publish(Security.Encrypt(Common.Serialize(m)));
+                await publish(Security.Encrypt(Utility.Common.Serialize(m)));
                 m = null;
             }
 
@@ -76,7 +77,7 @@ namespace ALSARIA.StartUp
                     if (mqttClient.IsConnected == true)
                     {
                         var m = new MqttPublishView() { Token = USER, Type = MqttDataPublishType.Disconnected, Value = USER + "-LOGOUT" };
-                        await publish2(Security.Encrypt(Common.Serialize(m)));
+                        await publish2(Security.Encrypt(Utility.Common.Serialize(m)));
 
                         await mqttClient.DisconnectAsync(new MqttClientDisconnectOptionsBuilder().WithReason(MqttClientDisconnectOptionsReason.NormalDisconnection).Build());
                         await publish2("BYE");
@@ -94,7 +95,7 @@ namespace ALSARIA.StartUp
         {
             var m = Encoding.UTF8.GetString(e.ApplicationMessage.Payload);
             m = Security.Decrypt(m);
-            var n = Common.DeserializeObject<MqttMessageReceivedView>(m);
+            var n = Utility.Common.DeserializeObject<MqttMessageReceivedView>(m);
             if (n != null)
                 ReceiveMessage(n);
 
@@ -109,7 +110,7 @@ namespace ALSARIA.StartUp
                 if ((int)comm == (int)LicensePropertyRowType.Synch)
                 {
                     var answer = new MqttPublishView() { Token = USER, Type = MqttDataPublishType.Synch, Value = model.R.ToString() };
-                    await publish(Security.Encrypt(Common.Serialize(answer)));
+                    await publish(Security.Encrypt(Utility.Common.Serialize(answer)));
                     await LicenseSync();
                     answer = null;
                 }
@@ -139,7 +140,7 @@ namespace ALSARIA.StartUp
         private async Task MqttClient_ConnectedAsync(MqttClientConnectedEventArgs e)
         {
             var m = new MqttPublishView() { Token = USER, Type = MqttDataPublishType.Reconnected, Value = USER + "-CONNECTED" };
-            await publish2(Security.Encrypt(Common.Serialize(m)));
+            await publish2(Security.Encrypt(Utility.Common.Serialize(m)));
             m = null;
         }
 
@@ -150,7 +151,7 @@ namespace ALSARIA.StartUp
                 if (await mqttClient.TryPingAsync(CancellationToken.None))
                 {
                     var m = new MqttPublishView() { Token = USER, Type = MqttDataPublishType.Ping, Value = USER + "-PING" };
-                    await publish2(Security.Encrypt(Common.Serialize(m)));
+                    await publish2(Security.Encrypt(Utility.Common.Serialize(m)));
                     System.Threading.Thread.Sleep(10000);
                     m = null;
                 }

@@ -104,15 +104,15 @@ namespace ALSARIA.StartUp
 
             if (frmLogin.ShowDialog() == DialogResult.OK)
             {
-                if (Licence.Dom_ID_StartupForm == 1133)
+                if ((int)Licence.Dom_ID_StartupForm == 1133)
                     Application.Run(new frmMainMenu());
-                else if (Licence.Dom_ID_StartupForm == 1493)
+                else if ((int)Licence.Dom_ID_StartupForm == 1493)
                     Application.Run(new frmMainMenuCallCenter());
-                else if (Licence.Dom_ID_StartupForm == 1512)
+                else if ((int)Licence.Dom_ID_StartupForm == 1512)
                     Application.Run(new frmMainMenuCarwash());
-                else if (Licence.Dom_ID_StartupForm == 1513)
+                else if ((int)Licence.Dom_ID_StartupForm == 1513)
                     Application.Run(new frmMainMenuClub());
-                else if (Licence.Dom_ID_StartupForm == 1754)
+                else if ((int)Licence.Dom_ID_StartupForm == 1754)
                     Application.Run(new frmMainMenuTax());
                 else
                 {
@@ -160,12 +160,12 @@ namespace ALSARIA.StartUp
             if (File.Exists(filePathName))
             {
                 json = File.ReadAllText(filePathName);
-                AppConfiguration.Init(Common.DeserializeObject<AppSetting>(json));
+                AppConfiguration.Init(Utility.Common.DeserializeObject<AppSetting>(json));
             }
             else if (File.Exists(filePath))
             {
                 json = File.ReadAllText(filePath);
-                AppConfiguration.Init(Common.DeserializeObject<AppSetting>(json));
+                AppConfiguration.Init(Utility.Common.DeserializeObject<AppSetting>(json));
             }
             else
             {
@@ -173,7 +173,7 @@ namespace ALSARIA.StartUp
                 if (File.Exists(filePath))
                 {
                     json = File.ReadAllText(filePath);
-                    AppConfiguration.Init(Common.DeserializeObject<AppSetting>(json));
+                    AppConfiguration.Init(Utility.Common.DeserializeObject<AppSetting>(json));
                     var val = JsonConvert.DeserializeObject<AppSetting>(json);
                 }
             }

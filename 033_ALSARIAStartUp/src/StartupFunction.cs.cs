@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Windows.Forms;
 using ALSARIA.Controls;
 
@@ -58,7 +59,7 @@ namespace ALSARIA.StartUp
                                 uc.Width = 325;
                                 uc.Height = 115;
                                 uc.Controls.Add(lbl);
-                                Notification.BaseNotification bn1 = new Notification.BaseNotification(uc.Width, uc.Height, uc);
+                                HI.Notification.BaseNotification bn1 = new HI.Notification.BaseNotification(uc.Width, uc.Height, uc);
                                 lbl.Click += (s, e) =>
                                 {
                                     bn1.Close();
@@ -112,7 +113,7 @@ namespace ALSARIA.StartUp
                         uc.Width = 325;
                         uc.Height = 115;
                         uc.Controls.Add(lbl);
-                        Notification.BaseNotification bn1 = new Notification.BaseNotification(uc.Width, uc.Height, uc);
+                        HI.Notification.BaseNotification bn1 = new HI.Notification.BaseNotification(uc.Width, uc.Height, uc);
                         lbl.Click += (s, e) =>
                         {
                             ProcessStartInfo info = new ProcessStartInfo(link)

@@ -2,7 +2,7 @@ using System;
 using ALSARIA.Entity;
 using HI.Notification;
 using ALSARIA.Users.Classes;
-using ALSARIA.Users.Enums;
+using TreeConfigurationSaveAs = ALSARIA.Enums.UsedConnectionType;
 using ALSARIA.ViewEntity;
 using TINYLib;
 

@@ -256,7 +256,7 @@ namespace ALSARIA.StartUp
                 return;
             }
 
-            var item = new Shortcut();
+            var item = new ALSARIA.Entity.Shortcut();
             item.Kar_ID = UserStatic.CurrentUser.ID;
             item.Place_ID = placeId;
             item.Title = ((Control)mDropMenuItem).Text;
@@ -526,8 +526,8 @@ namespace ALSARIA.StartUp
             if (!SettingValue.ContainsKey("IsFitSplashToBackground"))
             {
                 BackgroundImageLayout = ImageLayout.Zoom;
-                BackColor = Common.GetAverageColor(BackgroundImage);
-                var fc = Common.InvertToBlackOrWhite(BackColor);
+                BackColor = Utility.Common.GetAverageColor(BackgroundImage);
+                var fc = Utility.Common.InvertToBlackOrWhite(BackColor);
                 ForeColor = fc;
             }
             else
@@ -538,7 +538,7 @@ namespace ALSARIA.StartUp
                     if (SettingValue.ContainsKey("BackColor"))
                     {
                         BackColor = Color.FromArgb(SettingValue["BackColor"].ToInt());
-                        ForeColor = Common.InvertToBlackOrWhite(BackColor);
+                        ForeColor = Utility.Common.InvertToBlackOrWhite(BackColor);
                     }
                     else
                     {
@@ -557,15 +557,15 @@ namespace ALSARIA.StartUp
                         case "Center":
                             {
                                 BackgroundImageLayout = ImageLayout.Zoom;
-                                BackColor = Common.GetAverageColor(BackgroundImage);
-                                ForeColor = Common.InvertToBlackOrWhite(BackColor);
+                                BackColor = Utility.Common.GetAverageColor(BackgroundImage);
+                                ForeColor = Utility.Common.InvertToBlackOrWhite(BackColor);
                                 break;
                             }
                         case "Fit":
                             {
                                 BackgroundImageLayout = ImageLayout.Zoom;
-                                BackColor = Common.GetAverageColor(BackgroundImage);
-                                ForeColor = Common.InvertToBlackOrWhite(BackColor);
+                                BackColor = Utility.Common.GetAverageColor(BackgroundImage);
+                                ForeColor = Utility.Common.InvertToBlackOrWhite(BackColor);
                                 break;
                             }
                         case "PictureGallery":
@@ -645,8 +645,8 @@ namespace ALSARIA.StartUp
                                         if (File.Exists(SettingValue["BackgroundImagePath"]))
                                         {
                                             BackgroundImage = Image.FromFile(SettingValue["BackgroundImagePath"]);
-                                            BackColor = Common.GetAverageColor(BackgroundImage);
-                                            ForeColor = Common.InvertToBlackOrWhite(BackColor);
+                                            BackColor = Utility.Common.GetAverageColor(BackgroundImage);
+                                            ForeColor = Utility.Common.InvertToBlackOrWhite(BackColor);
                                         }
                                     }
                                     catch
@@ -660,9 +660,9 @@ namespace ALSARIA.StartUp
 
             if (BackgroundImage != null)
             {
-                BackColor = Common.GetAverageColor(BackgroundImage);
+                BackColor = Utility.Common.GetAverageColor(BackgroundImage);
             }
-            ForeColor = Common.InvertToBlackOrWhite(BackColor);
+            ForeColor = Utility.Common.InvertToBlackOrWhite(BackColor);
 
             toolStripStatusLabel4.Text = UserStatic.CurrentUser.Name;
 
@@ -771,8 +771,8 @@ namespace ALSARIA.StartUp
                     this.Invoke(new delSplashChanged(delegate
                         {
                             this.BackgroundImage = splashScreenImage;
-                            this.BackColor = Common.GetAverageColor(this.BackgroundImage);
-                            this.ForeColor = Common.InvertToBlackOrWhite(this.BackColor);
+                            this.BackColor = Utility.Common.GetAverageColor(this.BackgroundImage);
+                            this.ForeColor = Utility.Common.InvertToBlackOrWhite(this.BackColor);
 
                         }));
 
@@ -802,8 +802,8 @@ namespace ALSARIA.StartUp
             {
                 this.isActiveSplashScreen = true;
                 this.BackgroundImage = System.Drawing.Image.FromFile(file);
-                this.BackColor = Common.GetAverageColor(this.BackgroundImage);
-                this.ForeColor = Common.InvertToBlackOrWhite(this.BackColor);
+                this.BackColor = Utility.Common.GetAverageColor(this.BackgroundImage);
+                this.ForeColor = Utility.Common.InvertToBlackOrWhite(this.BackColor);
             }
         }
 

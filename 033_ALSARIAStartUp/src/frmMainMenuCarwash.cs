@@ -71,7 +71,7 @@ public class frmMainMenuCarwash : frmStartup
         }
 
         ucToolbarProperty1.Init(buttons, false);
-        ucToolbarProperty1.SetLayoutStyle(ToolStripLayoutStyle.Vertical);
+        ucToolbarProperty1.SetLayoutStyle(ToolStripLayoutStyle.VerticalStackWithOverflow);
         ucToolbarProperty1.SetImageScalingSize(new Size(32, 32));
         var exit = new List<ToolbarButton>();
 

@@ -13,7 +13,7 @@ namespace ALSARIA.UserControls
         {
             // The grid's data source must be a list whose element type GetTypeGenericList can
             // resolve; its items are copied into a new List of that type.
-            var genericType = dg.DataSource.GetTypeGenericList();
+            var genericType = ExtensionMethodes.GetTypeGenericList(dg.DataSource);
             Type constructedListType = typeof(List<>).MakeGenericType(genericType);
 
             object activeList = Activator.CreateInstance(constructedListType, dg.DataSource);

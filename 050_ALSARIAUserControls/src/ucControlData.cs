@@ -25,6 +25,7 @@ using ALSARIA.Controls.MessageForms;
 using ALSARIA.Enums;
 using ALSARIA.Utility;
 using ALSARIA.Static;
+using ControlDockType = ALSARIA.Enums.DockType;
 
 namespace ALSARIA.UserControls
 {

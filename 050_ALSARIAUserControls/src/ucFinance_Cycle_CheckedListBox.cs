@@ -156,7 +156,7 @@ namespace ALSARIA.UserControls
         {
             _lstAllFinance_Cycle = db.Finance_Cycles.Where(a=>a.Dom_ID_Visible == (int)E_Visible.True).ToList();
 
-            chk.Initialize(_lstAllFinance_Cycle, "ID", "Title");
+            chk.Initialize(_lstAllFinance_Cycle, "ID", "Title", "");
         }
 
 

@@ -80,6 +80,8 @@ namespace ALSARIA.UserControls
                 if (!initialized && value != null)
                     DG.RootTable.Columns.Clear();
                 DG.DataSource = value;
+                if (!initialized && value != null)
+                    RestoreColumnSettings();
             }
         }
 
@@ -214,6 +216,61 @@ namespace ALSARIA.UserControls
             DG.AllowEdit = anyEdit ? InheritableBoolean.True : InheritableBoolean.False;
             initialized = true;
             SetTotalRow();
+            RestoreColumnSettings();
+        }
+
+        // ---------------------------------------------------------------- saved column widths and visibility
+
+        private Form settingsForm;
+
+        /// <summary>
+        /// Applies the column widths and visibility the user saved for this grid on its form (ucGridBll:
+        /// groups "Width" and "Visible" + the grid's name, one row per column key), and saves them again
+        /// when the form closes. Nothing happens in the designer, off a form or with nobody signed in.
+        /// </summary>
+        public void RestoreColumnSettings()
+        {
+            Form frm = FindForm();
+            if (DesignMode || frm == null || Static.UserStatic.CurrentUser == null)
+                return;
+            if (settingsForm != frm)
+            {
+                settingsForm = frm;
+                frm.FormClosing += (s, e) => SaveColumnSettings();
+            }
+            List<SettingNameValue> widths, visible;
+            using (var db = Entity.Global.GetDB())
+            {
+                var bll = new UserControls_BLL.ucGridBll(Static.UserStatic.CurrentUser);
+                widths = bll.GetWidthColumns(frm.Name, Name, db);
+                visible = bll.GetVisibleColumns(frm.Name, Name, db);
+            }
+            foreach (GridEXColumn col in DG.RootTable.Columns)
+            {
+                var w = widths?.FirstOrDefault(x => x.Name == col.Key);
+                if (w != null && int.TryParse(w.Value, out int width) && width > 0)
+                    col.Width = width;
+                var v = visible?.FirstOrDefault(x => x.Name == col.Key);
+                if (v != null && bool.TryParse(v.Value, out bool shown))
+                    col.Visible = shown;
+            }
+        }
+
+        /// <summary>Stores the current width and visibility of every column for the signed-in user.</summary>
+        public void SaveColumnSettings()
+        {
+            Form frm = FindForm();
+            if (DesignMode || frm == null || Static.UserStatic.CurrentUser == null || DG.RootTable.Columns.Count == 0)
+                return;
+            var ss = new Static.SettingStatic();
+            using (var db = Entity.Global.GetDB())
+            {
+                foreach (GridEXColumn col in DG.RootTable.Columns)
+                {
+                    ss.SaveSetting(new Entity.Setting { Kar_ID = Static.UserStatic.CurrentUser.ID, FormName = frm.Name, Gorooh = SettingType.Width.ToString() + Name, IsPublic = false, Name = col.Key, Value = col.Width.ToString() }, db);
+                    ss.SaveSetting(new Entity.Setting { Kar_ID = Static.UserStatic.CurrentUser.ID, FormName = frm.Name, Gorooh = SettingType.Visible.ToString() + Name, IsPublic = false, Name = col.Key, Value = col.Visible.ToString() }, db);
+                }
+            }
         }
 
         private static TextAlignment ToAlignment(AlignType align)

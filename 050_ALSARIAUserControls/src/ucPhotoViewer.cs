@@ -106,13 +106,13 @@ namespace ALSARIA.UserControls
         List<ucFileViewerView> lst;
         public string GetData()
         {
-            return Common.Serialize(lst);
+            return Utility.Common.Serialize(lst);
         }
 
         public void SetData(string json)
         {
             // Replaces the whole list rather than merging, then recounts.
-            lst = Common.Deserialize<ucFileViewerView>(json);
+            lst = Utility.Common.Deserialize<ucFileViewerView>(json);
             _SetCount();
         }
 

@@ -94,7 +94,7 @@ public class ucTime : ucBase
 			// Accepts three shapes: one colon ("9:30" sets "9" and "30" unchecked), four
 			// characters ("0930" sets each part only if under 24 or 60, else keeps that field), or
 			// anything else, which resets both to "00".
-			if (Common.GetCharCount(value, ':') == 1)
+			if (Utility.Common.GetCharCount(value, ':') == 1)
 			{
 				string[] array = value.Split(':');
 				if (array != null && array.Length >= 2)

@@ -10,6 +10,8 @@ namespace ALSARIA.Core.Api
     public class AppConfiguration
 	{
         public static Models.AppSetting App;
+        /// <summary>Title of the payment site's status pages (011); empty.</summary>
+        public static string myblank = "";
         public static CommonSettingsViewModel CommonSettings;
         public static LicenceConfiguration License;
         private static CurrentUserView _CurrentUser_Free;

@@ -55,7 +55,7 @@ public class ScalesBll : ALSARIA.Common_BLL.OtherPropertyBll
        // Forced here so GetAllView, which filters on 1984, always lists the row whatever the
        // caller sent.
        entity.Dom_ID = 1984;//تجهیزات
-       base.Add(entity, db);
+       new ALSARIA.Properties_BLL.Dal.OtherPropertyDal().Add(entity, db);
        res.FarsiMessage = FarsiMessages.AnbarAfzoodeShod;
        return true;
      }
@@ -77,7 +77,7 @@ public class ScalesBll : ALSARIA.Common_BLL.OtherPropertyBll
 
             // Reset on update too, so an edit cannot move the record out of the scales list.
             entity.Dom_ID = 1984;//تجهیزات
-            base.Update(entity, db);
+            new ALSARIA.Properties_BLL.Dal.OtherPropertyDal().Update(entity, db);
             res.FarsiMessage = FarsiMessages.RecordUpdated;
             return true;
         }
@@ -92,7 +92,7 @@ public class ScalesBll : ALSARIA.Common_BLL.OtherPropertyBll
 
        // A false result from the base delete is reported as a message, not thrown, unlike a
        // missing record.
-       if (base.Delete(id, db))
+       if (new ALSARIA.Properties_BLL.Dal.OtherPropertyDal().Delete(id, db))
        {
          res.FarsiMessage = FarsiMessages.RecordDeleted;
          return true;

@@ -5,7 +5,7 @@ using ALSARIA.Entity;
 using System.Threading.Tasks;
 using ALSARIA.Utility;
 using ALSARIA.Sms_BLL.Models;
-using ALSARIA.SMS_BLL.ToobaBll;
+using static ALSARIA.SMS_BLL.ToobaBll;
 
 namespace ALSARIA.Sms_BLL
 {

@@ -803,6 +803,8 @@ namespace ALSARIA.Enums
         External = ExternalClient,
         InternalConnection = InternalClient,
         ExternalConnection = ExternalClient,
+        IsHardWareKeyInternalClient = InternalClient,
+        IsHardWareKeyExternalClient = ExternalClient,
     }
 
     public enum ValidationType

@@ -3,7 +3,7 @@ using ALSARIA.Resource;
 using ALSARIA.UserControls;
 
 
-namespace ALSARIA.Configuration
+namespace ALSARIA.ConfigurationForms
 {
     public partial class frmCommonConfig:frmBaseView
     {

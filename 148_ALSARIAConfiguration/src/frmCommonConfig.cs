@@ -15,7 +15,7 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Storage;
 
 
-namespace ALSARIA.Configuration
+namespace ALSARIA.ConfigurationForms
 {
     public partial class frmCommonConfig : frmBaseView
     {

@@ -1,5 +1,5 @@
 // Stand-in for the online payment gateways: ZarinPal (request.json / StartPay / verify.json) and
-// Saman SEP (Token / SendToken / VerifyTransaction). A payment request is kept until the customer
+// Saman SEP (Token / SendToken / VerifyTransaction) and Samankish (token / pay / verify / revert). A payment request is kept until the customer
 // opens its payment page (which here pays it at once and returns to the caller's callback address);
 // verification succeeds only for a paid request of the same amount.
 using System.Collections.Concurrent;
@@ -46,6 +46,14 @@ namespace LocalServers
         }
 
         private static string AddQuery(string url, string query) => url + (url.Contains('?') ? "&" : "?") + query;
+
+        /// <summary>A page that posts the fields to the address at once (how a gateway returns its result to the merchant's site).</summary>
+        private static IResult PostBack(string url, Dictionary<string, string> fields)
+        {
+            Func<string, string> e = System.Net.WebUtility.HtmlEncode;
+            var inputs = string.Concat(fields.Select(f => $"<input type=\"hidden\" name=\"{e(f.Key)}\" value=\"{e(f.Value)}\" />"));
+            return Results.Content($"<!DOCTYPE html><html><body onload=\"document.forms[0].submit()\"><form method=\"post\" action=\"{e(url)}\">{inputs}<button type=\"submit\">OK</button></form></body></html>", "text/html");
+        }
 
         public static void Map(WebApplication app, int port)
         {
@@ -102,7 +110,49 @@ namespace LocalServers
                 if (string.IsNullOrEmpty(token) && r.HasFormContentType) token = (await r.ReadFormAsync())["token"];
                 if (token == null || !Payments.TryGetValue(token, out var p)) return Results.NotFound("Unknown token");
                 Pay(p);
-                return Results.Redirect(AddQuery(p.Callback, $"MID={Uri.EscapeDataString(p.Merchant)}&State=OK&Status=2&RefNum={p.RefNum}&ResNum={Uri.EscapeDataString(p.Order ?? "")}&TerminalId={Uri.EscapeDataString(p.Merchant)}&TraceNo={p.TraceNo}&Amount={p.Amount}&SecurePan={p.CardPan}&Token={p.Id}"));
+                // As SEP does, the result goes back to the merchant as a form post (the browser submits it).
+                return PostBack(p.Callback, new Dictionary<string, string> { ["MID"] = p.Merchant, ["State"] = "OK", ["Status"] = "2", ["RefNum"] = p.RefNum, ["ResNum"] = p.Order ?? "", ["TerminalId"] = p.Merchant, ["TraceNo"] = p.TraceNo, ["Amount"] = p.Amount.ToString(), ["SecurePan"] = p.CardPan, ["Token"] = p.Id });
+            });
+            // Samankish: token, payment page (posts MID, Token, ResCode, status, RefNum, SaleOrderId, SpecialPaymentId back), verify, revert.
+            g.MapPost("/samankish/token", async (HttpRequest r) =>
+            {
+                var b = await Body(r);
+                string merchant = b?["merchantId"]?.ToString(), callback = b?["callbackUrl"]?.ToString();
+                decimal amount = Num(b?["amount"]);
+                if (string.IsNullOrEmpty(merchant) || string.IsNullOrEmpty(callback) || amount <= 0)
+                    return Results.Json(new { resCode = -1, description = "پارامترهای ارسالی نامعتبر است" });
+                var p = new Payment { Id = Guid.NewGuid().ToString("N"), Merchant = merchant, Order = b?["saleOrderId"]?.ToString(), Amount = amount, Callback = callback, TraceNo = b?["specialPaymentId"]?.ToString() };
+                Payments[p.Id] = p;
+                return Results.Json(new { resCode = 0, token = p.Id });
+            });
+            g.MapMethods("/samankish/pay", new[] { "GET", "POST" }, async (HttpRequest r) =>
+            {
+                string token = r.Query["token"];
+                if (string.IsNullOrEmpty(token) && r.HasFormContentType) token = (await r.ReadFormAsync())["token"];
+                if (token == null || !Payments.TryGetValue(token, out var p)) return Results.NotFound("Unknown token");
+                string special = p.TraceNo;
+                Pay(p);
+                p.TraceNo = special;
+                return PostBack(p.Callback, new Dictionary<string, string> { ["MID"] = p.Merchant, ["Token"] = p.Id, ["ResCode"] = "0", ["status"] = "OK", ["successCsdTransaction"] = "success", ["RefNum"] = p.RefNum, ["SaleOrderId"] = p.Order ?? "", ["SpecialPaymentId"] = special ?? "" });
+            });
+            g.MapPost("/samankish/verify", async (HttpRequest r) =>
+            {
+                var b = await Body(r);
+                if (!Payments.TryGetValue(b?["token"]?.ToString() ?? "", out var p) || p.Merchant != b?["merchantId"]?.ToString() || !p.Paid)
+                    return Results.Json(new { resCode = -2, description = "تراکنش یافت نشد" });
+                if (p.Amount != Num(b?["amount"]))
+                    return Results.Json(new { resCode = -3, description = "مبلغ تراکنش مطابقت ندارد" });
+                p.Verified = true;
+                return Results.Json(new { resCode = 0, description = "OK", refNum = p.RefNum });
+            });
+            g.MapPost("/samankish/revert", async (HttpRequest r) =>
+            {
+                var b = await Body(r);
+                if (!Payments.TryGetValue(b?["token"]?.ToString() ?? "", out var p) || p.Merchant != b?["merchantId"]?.ToString() || !p.Paid)
+                    return Results.Json(new { resCode = -2, description = "تراکنش یافت نشد" });
+                p.Paid = false;
+                p.Verified = false;
+                return Results.Json(new { resCode = 0, description = "OK" });
             });
             g.MapPost("/verifyTxnRandomSessionkey/ipg/VerifyTransaction", async (HttpRequest r) =>
             {

@@ -26,7 +26,7 @@ namespace ALSARIA.Tests
                 Assert.Equal("عنوان", frm.Text);
             }
             Assert.Null(asm.LoadFormWithAssembly("HI.Controls", "NoSuchForm"));
-            Assert.NotEqual(string.Empty, asm.LastOperationResult);
+            Assert.False(string.IsNullOrEmpty(asm.LastOperationResult.FarsiMessage));
         }
 
         [Fact]
@@ -110,6 +110,80 @@ namespace ALSARIA.Tests
                 Assert.Equal("2", picker.txtText);
                 Assert.Equal(1, changed);
             }
+        }
+    }
+}
+
+namespace ALSARIA.Tests
+{
+    [Collection("database")]
+    public class GridSettingsTests
+    {
+        [Fact]
+        public void Grid_saves_its_column_widths_and_visibility_and_restores_them_on_the_next_opening()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = new ALSARIA.Entity.CurrentUserView { ID = 9101 };
+            try
+            {
+                var model = new List<ALSARIA.EntityView.IntializeGrid>
+                {
+                    new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = "Code", NameFarsiCol = "کد", Width = 50 },
+                    new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = "Title", NameFarsiCol = "عنوان", Width = 100 },
+                };
+                using (var form = new Form { Name = "frmGridSettingsTest" })
+                {
+                    var grid = new ucGridJanusProperty { Name = "ucGridTest" };
+                    form.Controls.Add(grid);
+                    form.Show();
+                    grid.Initialize(model);
+                    grid.Columns["Code"].Width = 140;
+                    grid.Columns["Title"].Visible = false;
+                    form.Close();
+                }
+                using (var form = new Form { Name = "frmGridSettingsTest" })
+                {
+                    var grid = new ucGridJanusProperty { Name = "ucGridTest" };
+                    form.Controls.Add(grid);
+                    form.Show();
+                    grid.Initialize(model);
+                    Assert.Equal(140, grid.Columns["Code"].Width);
+                    Assert.False(grid.Columns["Title"].Visible);
+                    Assert.True(grid.Columns["Code"].Visible);
+                }
+            }
+            finally
+            {
+                ALSARIA.Static.UserStatic.CurrentUser = null;
+            }
+        }
+    }
+
+    public class PhotoViewerTests
+    {
+        [Fact]
+        public void PhotoViewer_shows_the_attached_files_and_a_removal_there_changes_the_list()
+        {
+            var viewer = new ucPhotoViewer();
+            viewer.SetData("[{\"ID\":0,\"Path\":\"/tmp/a.jpg\"},{\"ID\":1,\"Path\":\"/tmp/b.pdf\"}]");
+            int shown = -1;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var frm = Application.OpenForms.OfType<ALSARIA.UserControls.Forms.frmPhotoViewer>().FirstOrDefault();
+                if (frm == null) return;
+                timer.Stop();
+                shown = frm.lstFiles.Items.Count;
+                frm.btnDelete.PerformClick();
+                frm.Close();
+            };
+            timer.Start();
+            viewer.btnView.PerformClick();
+            timer.Dispose();
+
+            Assert.Equal(2, shown);
+            Assert.Contains("b.pdf", viewer.GetData());
+            Assert.DoesNotContain("a.jpg", viewer.GetData());
+            Assert.StartsWith("1 ", viewer.lblCount.Text);
         }
     }
 }

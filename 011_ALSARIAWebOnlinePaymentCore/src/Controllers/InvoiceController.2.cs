@@ -16,6 +16,7 @@ namespace ALSARIA.Web.OnlinePayment.Core.Controllers
     {
         [HttpGet]
         [Route("i/preview/{id}")]
+        [Route("invoice/pardakhtonline/{id}")]
         public IActionResult Preview(string id)
         {
             var invoice = new OnlineInvoice();

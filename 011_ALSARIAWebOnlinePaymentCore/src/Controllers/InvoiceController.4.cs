@@ -47,7 +47,7 @@ namespace ALSARIA.Web.OnlinePayment.Core.Controllers
                            + DateTime.Now.Minute.ToString(), CountPardakht.ToString());
             }
 
-            var moshtariCaptchaKey = "moshtari-" + DateTime.Now.Hour.ToString();
+            var moshtariCaptchaKey = "captcha" + DateTime.Now.Hour.ToString();
             var tmpMoshCaptcha = HttpContext.Session.GetString(moshtariCaptchaKey) ?? "";
             string moshtariCaptcha = tmpMoshCaptcha.ToString();
             if (string.IsNullOrEmpty(moshtariCaptcha) ||

@@ -12,6 +12,7 @@ namespace ALSARIA.Web.OnlinePayment.Core.Controllers
 {
     public partial class InvoiceController : Controller
     {
+        [HttpPost]
         public async Task<IActionResult> Index()
         {
 

@@ -52,6 +52,7 @@ namespace ALSARIA.Web.OnlinePayment.Core.Controllers
 
                 ResNum = Request.Form["ResNum"].ToString();
                 Mat_ID = Request.Form["Mat_ID"].ToString();
+                if (Mat_ID.Length == 0) Mat_ID = ResNum; // SEP posts the order number (Token's ResNum) as ResNum
                 MID = Request.Form["MID"].ToString();
                 TraceNo = Request.Form["TRACENO"].ToString();
                 Token = (string)Request.Form["Token"];
@@ -144,7 +145,7 @@ namespace ALSARIA.Web.OnlinePayment.Core.Controllers
                 }
                 #endregion
 
-                if (MID.Equals(nameof(SepParameters)))
+                if (MID.Equals(nameof(SepParameters)) || MID.Equals(result.Name)) // SEP posts the terminal (gateway Name) as MID
                 {       
                     var req = await new Classes.SepPaymentService().Verify(Request.Form["TerminalId"].ToString(), Request.Form["RefNum"].ToString());
                     #region Successful

@@ -11,6 +11,9 @@ namespace ALSARIA.Web.OnlinePayment.Core.Models
         #region Public Properties
         public long Mat_ID { get => _matId; set => _matId = value; }
         public string Captcha { get => _captcha; set => _captcha = value; }
+        public string BackUrl { get; set; }
+        public string InvoiceGUID { get; set; }
+        public string Value { get; set; }
         #endregion
     }
 }

@@ -32,7 +32,7 @@ namespace ALSARIA.UserControls_BLL.Dal
             if (toDate > 0)
                 q = q.Where(x => x.FromDate <= toDate);
             return q.OrderBy(x => x.ID)
-                .Select(x => new ucPopularityCouponView { ID = x.ID, Code = x.Code, Title = x.Description, ToDate = x.ToDate, Price = x.Value }).ToList();
+                .Select(x => new ucPopularityCouponView { ID = x.ID, Code = x.Code, Title = x.Description, FromDate = x.FromDate, ToDate = x.ToDate, Price = x.Value }).ToList();
         }
     }
 }

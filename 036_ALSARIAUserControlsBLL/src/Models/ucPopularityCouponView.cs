@@ -7,6 +7,7 @@ namespace ALSARIA.UserControls_BLL.Models
         public int ID { set; get; }
         public string Code { set; get; }
         public string Title { set; get; }
+        public int? FromDate { set; get; }
         /// <summary>
         /// Null means the coupon has no end date.
         /// </summary>

@@ -28,6 +28,9 @@ namespace ALSARIA.UserControls
         public ButtonDisplayStyle DisplayStyle { get; set; } = ButtonDisplayStyle.ImageAndText;
         public List<ToolbarButton> LstChild { get; set; }
 
+        /// <summary>Whether the button shows its title (and shortcut) as a tooltip.</summary>
+        public bool ShowToolTip { get; set; }
+
         /// <summary>The key of Shortcut, or Keys.None.</summary>
         public Keys ShortcutKeys
         {

@@ -55,7 +55,7 @@ namespace ALSARIA.Users.Classes
                 res.EnglishMessage = result;
                 throw new HiException(res);
             }
-            var ret = Common.DeserializeObject<OperationResult>(result);
+            var ret = Utility.Common.DeserializeObject<OperationResult>(result);
 
             // A reply that parses but reports failure is thrown as it came back, with the
             // service's own messages.

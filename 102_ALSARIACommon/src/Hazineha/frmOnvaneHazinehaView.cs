@@ -9,6 +9,7 @@
 using ALSARIA.Authentication_BLL;
 using ALSARIA.Common_BLL;
 using ALSARIA.Common_BLL.Models;
+using HazineView = ALSARIA.Common_BLL.Models.HazineView;
 using ALSARIA.Controls;
 using ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;

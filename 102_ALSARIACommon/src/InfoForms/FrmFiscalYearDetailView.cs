@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Shortcut = System.Windows.Forms.Shortcut;
 using System.Threading;
 using ALSARIA.Entity;
 using ALSARIA.Controls;
@@ -326,7 +327,7 @@ namespace ALSARIA.Common.InfoForms
                         };
                         // Maps the weekday to the fixed Dom_ID_DayOfWeek value stored on the row;
                         // each of the seven days has a case.
-                        switch (ALSARIA.Utility.PersianNowDate.GetDayOfWeek(itemDate))
+                        switch (ALSARIA.Utility.PersianNowDate.CastToGregorianDate(itemDate).DayOfWeek)
                         {
                             case DayOfWeek.Friday:
                                 entity.Dom_ID_DayOfWeek = 679;

@@ -13,6 +13,7 @@ using System.Linq;
 using ALSARIA.Authentication_BLL;
 using ALSARIA.Common_BLL;
 using ALSARIA.Common_BLL.Models;
+using KhadamatView = ALSARIA.Common_BLL.Models.KhadamatView;
 using ALSARIA.Controls;
 using ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;

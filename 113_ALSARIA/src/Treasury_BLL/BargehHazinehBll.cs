@@ -49,6 +49,10 @@ namespace ALSARIA.Treasury_BLL
 
         #region Grid
 
+        /// <summary>Grid columns of the receiving (debit) and paying (credit) accounts in BargehHazinehView.</summary>
+        const string TafsiliDaryaftKonandeh = nameof(Models.BargehHazinehView.Taf_Title_Debit);
+        const string TafsiliPardakhtKonandeh = nameof(Models.BargehHazinehView.Taf_Title_Credit);
+
         public List<IntializeGrid> InitGrid()
         {
             List<IntializeGrid> lst = new List<IntializeGrid>();

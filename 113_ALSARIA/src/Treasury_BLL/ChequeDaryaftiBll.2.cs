@@ -118,9 +118,9 @@ namespace ALSARIA.Treasury_BLL
             }
 
 
-            // The due date is coalesced to an empty string so that IsValidDate is never passed
+            // The due date is coalesced to 0 (an invalid date) so that IsValidDate is never passed
             // null. The voucher date on the line above is passed as it is.
-            if (!PersianNowDate.IsValidDate(model.TarikheVosool ?? ""))
+            if (!PersianNowDate.IsValidDate(model.TarikheVosool ?? 0))
             {
                 res.FarsiMessage = "تاریخ وصول اشتباه است";
                 throw new HiException(res);

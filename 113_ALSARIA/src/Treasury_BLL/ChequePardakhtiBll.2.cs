@@ -110,9 +110,9 @@ namespace ALSARIA.Treasury_BLL
             }
 
 
-            // The issue date is coalesced to an empty string before validation, so a null never
+            // The issue date is coalesced to 0 (an invalid date) before validation, so a null never
             // reaches IsValidDate.
-            if (!PersianNowDate.IsValidDate(model.TarikhSodoor ?? ""))
+            if (!PersianNowDate.IsValidDate(model.TarikhSodoor ?? 0))
             {
                 res.FarsiMessage = "تاریخ صدور اشتباه است";
                 throw new HiException(res);

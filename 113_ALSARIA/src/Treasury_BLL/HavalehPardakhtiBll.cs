@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using ALSARIA.Common_BLL;
 using System.Data.Common;
 using Microsoft.EntityFrameworkCore.Storage;
-using ALSARIA.CommercialReport_BLL;
 namespace ALSARIA.Treasury_BLL
 {
     /// <summary>

@@ -40,7 +40,9 @@ internal class ConfigurationRepository : ConfigurationQueryBase
 
     public Configuration FindConfigurationByType(ConfigurationType type, HesabdariDBDataContext db)
     {
-        return db.Configurations.FirstOrDefault(x => x.Dom_ID == (int)type);
+        // The id as a plain int: an enum-typed query parameter reaches Npgsql as an enum it cannot write.
+        int id = (int)type;
+        return db.Configurations.FirstOrDefault(x => x.Dom_ID == id);
     }
 
     public List<Configuration> GetAllConfigurations(HesabdariDBDataContext db)

@@ -12,7 +12,6 @@ using System.Linq;
 
 namespace ALSARIA.Sale_DAL
 {
-    using ALSARIA.Sale_BLL.Dal;
     using ALSARIA.Entity;
     using ALSARIA.Enums;
     using ALSARIA.Sale_BLL.Models;

@@ -303,9 +303,8 @@ namespace ALSARIA.Controls
                 return false;
             }
 
-            // EPPlus needs a license context before any ExcelPackage is created, so this is set
-            // before the package below.
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
+            // EPPlus 4.5 (the version in use) takes no licence context before an ExcelPackage is
+            // created, unlike EPPlus 5+, so nothing is set here.
 
             List<int> selectedColumns = new List<int>();
             foreach (GridEXColumn col in dg.RootTable.Columns)
@@ -380,7 +379,7 @@ namespace ALSARIA.Controls
                 return false;
             }
 
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
+            // (EPPlus 4.5: no licence context to set.)
 
             List<int> selectedColumns = new List<int>();
             foreach (GridEXColumn col in dg.RootTable.Columns)

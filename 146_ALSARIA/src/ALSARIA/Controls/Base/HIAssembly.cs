@@ -11,16 +11,16 @@ namespace ALSARIA.Controls
 {
     public class HIAssembly
     {
-        /// <summary>Why the last load gave no form (empty after a success).</summary>
-        public string LastOperationResult { get; private set; } = string.Empty;
+        /// <summary>Why the last load gave no form (a success after a load).</summary>
+        public ALSARIA.Entity.OperationResult LastOperationResult { get; private set; } = new ALSARIA.Entity.OperationResult { IsSuccess = true };
 
         public Form LoadFormWithAssembly(string dllName, string formPath, params object[] args)
         {
-            LastOperationResult = string.Empty;
+            LastOperationResult = new ALSARIA.Entity.OperationResult { IsSuccess = true };
             Type type = FindFormType(dllName, formPath);
             if (type == null)
             {
-                LastOperationResult = "فرم مورد نظر یافت نشد: " + formPath;
+                LastOperationResult = new ALSARIA.Entity.OperationResult { FarsiMessage = "فرم مورد نظر یافت نشد: " + formPath };
                 return null;
             }
             try
@@ -29,11 +29,11 @@ namespace ALSARIA.Controls
             }
             catch (TargetInvocationException ex)
             {
-                LastOperationResult = (ex.InnerException ?? ex).Message;
+                LastOperationResult = new ALSARIA.Entity.OperationResult { FarsiMessage = (ex.InnerException ?? ex).Message };
             }
             catch (MissingMethodException ex)
             {
-                LastOperationResult = ex.Message;
+                LastOperationResult = new ALSARIA.Entity.OperationResult { FarsiMessage = ex.Message };
             }
             return null;
         }
@@ -41,6 +41,17 @@ namespace ALSARIA.Controls
         public Form LoadHIFormWithAssembly(string dllName, string formPath, params object[] args)
         {
             return LoadFormWithAssembly(dllName, formPath, args);
+        }
+
+        /// <summary>The value of a form's public property (or field) by its name, null when it has none.</summary>
+        public object GetProperty(object obj, string name)
+        {
+            if (obj == null || string.IsNullOrEmpty(name)) return null;
+            Type t = obj.GetType();
+            PropertyInfo p = t.GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+            if (p != null) return p.GetValue(obj, null);
+            FieldInfo f = t.GetField(name, BindingFlags.Public | BindingFlags.Instance);
+            return f == null ? null : f.GetValue(obj);
         }
 
         /// <summary>A type that cannot be loaded here (e.g. one holding a WPF field under Mono) is no form.</summary>

@@ -1,0 +1,71 @@
+using System.Collections.Generic;
+using System.Linq;
+using ALSARIA.Common_BLL;
+using ALSARIA.Entity;
+using ALSARIA.Enums;
+using Microsoft.EntityFrameworkCore;
+using Xunit;
+
+namespace ALSARIA.Tests
+{
+    /// <summary>The save and delete jobs of the common-data screens (102), through the BLL each screen calls:
+    /// the warehouse, bank-account and person add forms still wait for folders outside the build.</summary>
+    [Collection("database")]
+    public class CommonFormsTests
+    {
+        private static CurrentUserView Admin() => new CurrentUserView
+        {
+            ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 10,
+            lstActivedSystem = new List<int> { (int)SystemsType.Hesabdari },
+            Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 },
+            lstConfiguration = new List<ConfigurationView>()
+        };
+
+        [Fact]
+        public void Warehouse_is_added_and_deleted()
+        {
+            var bll = new AnbarBll(Admin());
+            using (var db = Global.GetDB())
+            {
+                var anbar = new OtherProperty { Name = "انبار مرکزی ۷۱", Pro_ID_VahedMali = 1 };
+                Assert.True(bll.Add(anbar, db));
+                var saved = bll.GetAllList(db).Single(a => a.Name == "انبار مرکزی ۷۱");
+                Assert.Equal(saved.Name, bll.GetNameByID(saved.ID, db));
+                Assert.True(bll.Delete(saved.ID, db));
+                Assert.DoesNotContain(bll.GetAllList(db), a => a.ID == saved.ID);
+            }
+        }
+
+        [Fact]
+        public void Bank_account_is_added_and_deleted()
+        {
+            var bll = new BankAccountBll(Admin());
+            using (var db = Global.GetDB())
+            {
+                // frmBanksAdd saves the account's detail account (Tafsili) first, through TafsiliPack (009).
+                db.Tafsilis.Add(new Tafsili { ID = 7201, Code = 7201, Title = "حساب جاری ۷۲", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+                var account = new BankAccount { AccountNumber = "7200-1", Pro_ID_VahedMali = 1, Pro_ID_Bank = 1, Pro_ID_Branch = 1, Taf_ID = 7201 };
+                Assert.True(bll.Add(account, db));
+                Assert.Equal("7200-1", bll.GetByID(account.ID, db).AccountNumber);
+                Assert.True(bll.Delete(account.ID, db));
+                Assert.Null(bll.GetByID(account.ID, db));
+                Assert.False(db.Tafsilis.AsNoTracking().Any(t => t.ID == 7201));
+            }
+        }
+
+        [Fact]
+        public void Fiscal_year_is_added_and_deleted()
+        {
+            var bll = new Finance_CycleBll(Admin());
+            using (var db = Global.GetDB())
+            {
+                var fc = new Finance_Cycle { Title = "سال مالی ۱۴۷۳", TarikhAz = 14730101, TarikhEla = 14731229 };
+                Assert.True(bll.Add(fc, db));
+                var saved = bll.GetAllView(db).Single(f => f.Title == "سال مالی ۱۴۷۳");
+                Assert.True(bll.Delete(saved.ID, db));
+                Assert.DoesNotContain(bll.GetAllView(db), f => f.ID == saved.ID);
+            }
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System.Linq;
+using System.Reflection;
+using ALSARIA.Common_BLL;
+using ALSARIA.Configuration_BLL;
+using ALSARIA.Entity;
+using ALSARIA.EntityView;
+using ALSARIA.Enums;
+using ALSARIA.Users_DAL;
+using ALSARIA.Utility;
+using Xunit;
+
+namespace ALSARIA.Tests
+{
+    /// <summary>The seed of database/seed gives what the start, the login and the menu read.</summary>
+    [Collection("database")]
+    public class SeedTests
+    {
+        [Fact]
+        public void SeedHoldsTheAdminWithItsRoleTheMenuConfigAndPlacesThatOpenForms()
+        {
+            var admin = new CurrentUserView { ID = 1, Name = "کاربر اصلی", UserName = "کاربر اصلی", IsAdmin = true, ClientCount = 10 };
+            using (var db = Global.GetDB())
+            {
+                // login: the main user with the empty password, stored as KarbarBll stores it
+                Karbar karbar = new KarbarDal().Login("کاربر اصلی", Types.ToMD5(""), db);
+                Assert.NotNull(karbar);
+                Assert.True(karbar.IsAdmin == true);
+                Assert.Null(new KarbarDal().Login("کاربر اصلی", Types.ToMD5("wrong"), db));
+                // its role holds the operations of AmaliateSystem
+                int role = db.UserRoles.Single(r => r.Kar_ID == karbar.ID).Rol_ID;
+                Assert.True(db.RoleItems.Count(i => i.Rol_ID == role) > 900);
+                Assert.Equal("2180", new ConfigurationBll(admin).GetConfig(ConfigurationType.MainMenuType, Global.GetSqlConnection()));
+                Assert.True(db.Finance_Cycles.Any(f => f.Is_Current));
+
+                // the menu: the Place rows as the menu reads them (PlaceView, MenuView's columns), each form row under a
+                // parent row and resolving through HIAssembly to a form of the assembly
+                var menu = db.ExecuteQuery<MenuView>("SELECT * FROM PlaceView");
+                Assert.Equal(new PlacesBll(admin).GetAll(db).Count, menu.Count);
+                var places = menu.Where(p => p.FormPath != null).ToList();
+                Assert.All(places, f => Assert.Contains(menu, m => m.ID == f.Place_ID));
+                var find = typeof(ALSARIA.Controls.HIAssembly).GetMethod("FindFormType", BindingFlags.NonPublic | BindingFlags.Static);
+                Assert.All(places, p =>
+                {
+                    var type = (System.Type)find.Invoke(null, new object[] { p.DllName, p.FormPath });
+                    Assert.True(type == null || p.FormPath.EndsWith("." + type.Name), p.FormPath);
+                });
+                // and every screen of the assembly (a frmBase form that is no base form itself) has its row
+                System.Type[] types;
+                try { types = typeof(ALSARIA.Controls.frmBase).Assembly.GetTypes(); }
+                catch (ReflectionTypeLoadException ex) { types = ex.Types.Where(t => t != null).ToArray(); }
+                var screens = types
+                    .Where(t => t.IsSubclassOf(typeof(ALSARIA.Controls.frmBase)) && !t.IsAbstract && !t.Name.StartsWith("frmBase", System.StringComparison.OrdinalIgnoreCase)).ToList();
+                Assert.NotEmpty(screens);
+                Assert.All(screens, t => Assert.Contains(places, p => p.FormPath == t.FullName && find.Invoke(null, new object[] { p.DllName, p.FormPath }) == (object)t));
+            }
+        }
+    }
+}

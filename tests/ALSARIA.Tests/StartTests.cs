@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using ALSARIA.Configuration_BLL;
+using ALSARIA.Entity;
+using ALSARIA.Enums;
+using ALSARIA.Users;
+using ALSARIA.Users.Classes;
+using ALSARIA.Users_BLL;
+using Xunit;
+
+namespace ALSARIA.Tests
+{
+    [Collection("database")]
+    public class StartTests
+    {
+        private readonly DatabaseFixture fixture;
+        public StartTests(DatabaseFixture fixture) { this.fixture = fixture; }
+
+        private static CurrentUserView Admin() => new CurrentUserView
+        {
+            ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 10,
+            lstActivedSystem = new List<int> { (int)SystemsType.UsersManagement },
+            Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 }
+        };
+
+        private static bool Listening(int port)
+        {
+            try { using (var c = new TcpClient()) { c.Connect("127.0.0.1", port); return true; } }
+            catch (SocketException) { return false; }
+        }
+
+        /// <summary>The licence-server stand-in (stubs/LocalServers) on 127.0.0.1:18086, started here unless it runs.</summary>
+        private static Process StartLicenceServer()
+        {
+            if (Listening(18086))
+                return null;
+            string dll = Path.Combine(DatabaseFixture.Root, "stubs/LocalServers/bin/Debug/net10.0/LocalServers.dll");
+            var p = Process.Start(new ProcessStartInfo("dotnet", File.Exists(dll) ? $"\"{dll}\"" : $"run --project \"{DatabaseFixture.Root}/stubs/LocalServers\"")
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Path.GetTempPath() });
+            for (int i = 0; i < 600 && !Listening(18086); i++)
+                System.Threading.Thread.Sleep(100);
+            return p;
+        }
+
+        [Fact]
+        public void TheActivationScreensRequestIsRefusedByTheLicenceServer()
+        {
+            Process server = StartLicenceServer();
+            try
+            {
+                using (var db = Global.GetDB())
+                    new ConfigurationBll(Admin()).SetConfig(ConfigurationType.ActivationUrlAddress, "http://127.0.0.1:18086/api/Activation", db);
+                using (var activation = new frmActivation2(fixture.ConnectionString))
+                {
+                    activation.Show();
+                    activation.SerialNumberBox.Text = "123456";
+                    activation.ActivationCodeBox.Text = "ABCD-EFGH";
+                    var task = activation.ActivateAsync();
+                    while (!task.IsCompleted) Application.DoEvents();
+                    Assert.False(task.Result);
+                    Assert.False(activation.LastOperationResult.IsSuccess);
+                    Assert.Equal("Licence refused", activation.LastOperationResult.EnglishMessage);
+                }
+                Assert.Null(LicenceStatic.Licence);
+            }
+            finally
+            {
+                if (server != null) { server.Kill(); server.WaitForExit(); }
+            }
+        }
+
+        [Fact]
+        public void LoginAcceptsTheAdminsPasswordAndRefusesAWrongOne()
+        {
+            var admin = Admin();
+            using (var db = Global.GetDB())
+            {
+                var user = new Karbar { Name = "start_" + Guid.NewGuid().ToString("N").Substring(0, 6), Taf_ID = 5101, IsActive = true, IsAdmin = true };
+                var users = new KarbarBll(admin);
+                Assert.True(users.Add(user, db));
+                Assert.True(users.ChangePassword(user.ID, "s3cret", "s3cret", db));
+
+                var login = new LoginBll(LoginMediaType.Application);
+                CurrentUserView signedIn = login.Login(user.Name, " s3cret ", true, false, 0, 5, 1, 4, "", "", new List<int>(), db);
+                Assert.Equal(user.ID, signedIn.ID);
+                Assert.True(signedIn.IsAdmin);
+                Assert.Throws<HiException>(() => login.Login(user.Name, "wrong", true, false, 0, 5, 1, 4, "", "", new List<int>(), db));
+            }
+        }
+    }
+}

@@ -1,0 +1,225 @@
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using ALSARIA.Entity;
+using ALSARIA.Enums;
+using ALSARIA.PaymentGateway_BLL;
+using ALSARIA.PaymentGateway_BLL.Models;
+using ALSARIA.PcPos_BLL;
+using ALSARIA.Purchase_BLL;
+using ALSARIA.Sale_BLL;
+using ALSARIA.Static;
+using ALSARIA.Treasury_BLL;
+using Microsoft.EntityFrameworkCore;
+using Xunit;
+
+namespace ALSARIA.Tests
+{
+    /// <summary>Sales, purchase and treasury jobs through their BLLs on the fixture's database (fiscal year 1405 of the seed).</summary>
+    [Collection("database")]
+    public class TradeTests
+    {
+        private const int Tarikh = 14050315;
+        private const long Customer = 7001, Cash = 7101, Bank = 7102;
+
+        /// <summary>The logged-in state a passed licence check leaves: admin of the seed, with the systems these jobs need.</summary>
+        private static CurrentUserView Admin()
+        {
+            var user = new CurrentUserView
+            {
+                ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 10,
+                lstActivedSystem = new List<int> { (int)SystemsType.Sale, (int)SystemsType.Purchase, (int)SystemsType.Treasury, (int)SystemsType.PaymentGateway },
+                Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 }
+            };
+            UserStatic.CurrentUser = user;
+            return user;
+        }
+
+        private static BargehDetail Line(int kalId, double tedad, decimal price) =>
+            new BargehDetail { Kal_ID = kalId, Tedad = tedad, Meghdar1 = 1, Meghdar2 = 1, Mablagh = price, Dom_ID_Noe = (int)BargehDetailRowType.Kala, Pro_ID_Unit = 1, Title = "کالا " + kalId };
+
+        private static DaryaftPardakht Row(NoeDetailDaryaftPardakht detail, decimal amount, long bedehkar, long bestankar) =>
+            new DaryaftPardakht { Dom_ID_NoeDetail = (short)detail, Mablagh = amount, Tarikh = Tarikh, Taf_ID_BedehKar = bedehkar, Taf_ID_BestanKar = bestankar, Sharh = detail.ToString() };
+
+        private static Bargeh Invoice(int code) => new Bargeh { Code = code, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = Tarikh, Taf_ID_Moshtari = Customer, Sharh = "فاکتور " + code };
+
+        private static int SaveSale(CurrentUserView user, int code, List<BargehDetail> lines, List<DaryaftPardakht> receipts)
+        {
+            var bargeh = Invoice(code);
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(new FactorForooshBll(user).Add(bargeh, lines, receipts, null, db));
+                tx.Commit();
+            }
+            return bargeh.ID;
+        }
+
+        [Fact]
+        public void SaleInvoiceWithLinesAndCashReceiptIsSavedInOneTransactionAndReadBack()
+        {
+            var user = Admin();
+            int id = SaveSale(user, 7001, new List<BargehDetail> { Line(1, 2, 50000), Line(2, 1, 30000) },
+                              new List<DaryaftPardakht> { Row(NoeDetailDaryaftPardakht.Vajh, 130000, Cash, 0) });
+            using (var db = Global.GetDB())
+            {
+                var saved = new FactorForooshBll(user).GetByCode(1, 1, 7001, db);
+                Assert.Equal(id, saved.ID);
+                Assert.Equal((short)NoeBargeh.FactorForoosh, saved.Dom_ID_Noe);
+                Assert.Equal(2, saved.BargehDetails.Count);
+                var receipt = Assert.Single(saved.DaryaftPardakhts);
+                Assert.Equal(130000m, receipt.Mablagh);
+                Assert.Equal(Customer, receipt.Taf_ID_BestanKar);
+                Assert.Equal(saved.Mat_ID, receipt.Mat_ID);
+                Assert.True(receipt.Code > 0);
+            }
+            // A sale invoice with no line is refused and leaves nothing behind.
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.Throws<HiException>(() => new FactorForooshBll(user).Add(Invoice(7002), new List<BargehDetail>(), null, null, db));
+                tx.Rollback();
+            }
+            using (var db = Global.GetDB())
+                Assert.Null(new FactorForooshBll(user).GetByCode(1, 1, 7002, db));
+        }
+
+        [Fact]
+        public void PurchaseInvoiceIsSavedWithItsCashPayment()
+        {
+            var user = Admin();
+            var bargeh = Invoice(7021);
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(new FactorKharidBll(user).Add(bargeh, new List<BargehDetail> { Line(4, 10, 12000) },
+                    new List<DaryaftPardakht> { Row(NoeDetailDaryaftPardakht.Vajh, 120000, 0, Cash) }, null, db));
+                tx.Commit();
+            }
+            using (var db = Global.GetDB())
+            {
+                var saved = new FactorKharidBll(user).GetByID(bargeh.ID, db);
+                Assert.Equal((short)NoeBargeh.FactorKharid, saved.Dom_ID_Noe);
+                Assert.Equal(10, Assert.Single(saved.BargehDetails).Tedad);
+                var payment = Assert.Single(saved.DaryaftPardakhts);
+                Assert.Equal((short)NoeBargehDaryaftPardakht.Pardakht, payment.Dom_ID_NoeMaster);
+                Assert.Equal(Customer, payment.Taf_ID_BedehKar);
+            }
+        }
+
+        [Fact]
+        public void ReceivedChequeIsDepositedAndCollected()
+        {
+            var user = Admin();
+            var cheque = Row(NoeDetailDaryaftPardakht.ChekDaryafti, 500000, Cash, Customer);
+            cheque.ShomarehSanad = "123456";
+            cheque.TarikheVosool = 14050401;
+            var daryaft = new BargehDaryaftBll(user);
+            var turnover = new GardesheChekBll(user);
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(daryaft.Add(cheque, NoeDetailDaryaftPardakht.ChekDaryafti, db));
+                // Deposit: the cheque goes to the bank for collection.
+                Assert.True(turnover.AddGardesh(new GardesheChek { DaryaftPardakht_ID = cheque.ID, Tarikh = 14050320, Dom_ID_Vaziat = (short)VaziatChek.DarJarianVosool, Taf_ID_BedehKar = Bank, Taf_ID_BestanKar = Cash }, db));
+                // Collect: the bank pays it.
+                Assert.True(turnover.PassKardanChek(new GardesheChek { DaryaftPardakht_ID = cheque.ID, Tarikh = 14050401, Dom_ID_Vaziat = (short)VaziatChek.PassShodeh, Taf_ID_BedehKar = Bank }, db));
+                tx.Commit();
+            }
+            using (var db = Global.GetDB())
+            {
+                Assert.Equal((short)VaziatChek.PassShodeh, daryaft.GetByID(cheque.ID, db).Dom_ID_VaziatChek);
+                Assert.Equal(new short[] { (short)VaziatChek.Mojood, (short)VaziatChek.DarJarianVosool, (short)VaziatChek.PassShodeh },
+                             turnover.GetGardeshChek(cheque.ID, db).Select(g => g.Dom_ID_Vaziat).ToArray());
+                // A collected cheque moves no more.
+                Assert.Throws<HiException>(() => turnover.BargashtZadanChek(new GardesheChek { DaryaftPardakht_ID = cheque.ID, Tarikh = 14050402, Dom_ID_Vaziat = (short)VaziatChek.Bargasht }, db));
+            }
+        }
+
+        [Fact]
+        public void ReceiptWithCashAndCardRowsIsSaved()
+        {
+            var user = Admin();
+            var daryaft = new BargehDaryaftBll(user);
+            var cash = Row(NoeDetailDaryaftPardakht.Vajh, 200000, Cash, Customer);
+            var card = Row(NoeDetailDaryaftPardakht.Havale, 300000, Bank, Customer);
+            card.Sharh = "با کارتخوان";
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(daryaft.Add(cash, NoeDetailDaryaftPardakht.Vajh, db));
+                Assert.True(daryaft.Add(card, NoeDetailDaryaftPardakht.Havale, db));
+                tx.Commit();
+            }
+            using (var db = Global.GetDB())
+            {
+                var savedCash = daryaft.GetByID(cash.ID, db);
+                var savedCard = daryaft.GetByID(card.ID, db);
+                Assert.Equal((short)NoeBargehDaryaftPardakht.Daryaft, savedCash.Dom_ID_NoeMaster);
+                Assert.Equal(200000m, savedCash.Mablagh);
+                Assert.Equal(Bank, savedCard.Taf_ID_BedehKar);
+                Assert.Single(daryaft.GetByCode(1, 1, savedCard.Code, NoeDetailDaryaftPardakht.Havale, db));
+            }
+            // A row without an amount is refused.
+            using (var db = Global.GetDB())
+                Assert.Throws<HiException>(() => daryaft.Add(Row(NoeDetailDaryaftPardakht.Vajh, 0, Cash, Customer), NoeDetailDaryaftPardakht.Vajh, db));
+        }
+
+        /// <summary>The gateway stand-in (stubs/LocalServers) on 127.0.0.1:18082; started here when it is not running.</summary>
+        private static Process EnsurePaymentStandIn()
+        {
+            if (Listening(18082))
+                return null;
+            string dll = Path.Combine(DatabaseFixture.Root, "stubs/LocalServers/bin/Debug/net10.0/LocalServers.dll");
+            var psi = new ProcessStartInfo("dotnet", "\"" + dll + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
+            psi.EnvironmentVariables["LOCALSERVERS_DATA"] = Path.Combine(Path.GetTempPath(), "localservers-trade");
+            var p = Process.Start(psi);
+            for (int i = 0; i < 100 && !Listening(18082); i++)
+                System.Threading.Thread.Sleep(200);
+            return p;
+        }
+
+        private static bool Listening(int port)
+        {
+            try { using (var c = new TcpClient("127.0.0.1", port)) return true; }
+            catch (SocketException) { return false; }
+        }
+
+        [Fact]
+        public void OnlineInvoiceIsSentToTheGatewayStandIn()
+        {
+            var user = Admin();
+            var server = EnsurePaymentStandIn();
+            try
+            {
+                ZarinpalPaymentBll.BaseUrl = "http://127.0.0.1:18082";
+                using (var db = Global.GetDB())
+                {
+                    var gateway = new OtherProperty { Title = "زرین پال", Name = "zarinpal", Url = "http://127.0.0.1:18082", SystemTitle = "ZarinPal", Dom_ID_Detail = 2103, Taf_ID = Bank, Code = 7031 };
+                    Assert.True(new PaymentGatewayBll(user).Add(gateway, db));
+                    Assert.Contains(new PaymentGatewayBll(user).GetAllView(db), g => g.ID == gateway.ID && g.Host == "http://127.0.0.1:18082");
+
+                    long matId = new PishFactorForooshOnlineInvoiceBll(user).CreateOrder(OnlineInvoiceAction.ConvertToSaleFactor, "مشتری آنلاین", "اشتراک", 150000, 0, "", "", 0, db);
+                    var invoiceBll = new OnlineInvoiceBll(user);
+                    var invoice = invoiceBll.GetByMat_ID(matId, db);
+                    Assert.Equal((int)OnlineInvoiceStatus.UnPayment, invoice.Dom_ID_Status);
+                    invoice.Pro_ID_Gateway = gateway.ID;
+                    Assert.True(invoiceBll.Update(invoice, db));
+
+                    var p = new OnlinePaymentParameter { Price = 150000, Description = "اشتراک", CallbackUrl = "http://127.0.0.1/callback" };
+                    Assert.True(new OnlinePaymentAnalyzerBll(user).Create(invoice.ID, p, db).GetAwaiter().GetResult());
+                    var log = db.OnlineInvoiceLogs.AsNoTracking().Single(l => l.OI_ID == invoice.ID);
+                    Assert.Equal("200", log.StatusCode);
+                    Assert.Contains("authority", log.Value);
+                }
+            }
+            finally
+            {
+                if (server != null && !server.HasExited)
+                    server.Kill();
+            }
+        }
+    }
+}
