@@ -6,6 +6,7 @@ using ALSARIA.Authentication_BLL;
 using ALSARIA.Trade.Tariff.Dal;
 using ALSARIA.Utility;
 using ALSARIA.WorkflowManagement_BLL;
+using tr = ALSARIA.Entity.FarsiMessages;
 
 namespace ALSARIA.Trade.Tariff
 {

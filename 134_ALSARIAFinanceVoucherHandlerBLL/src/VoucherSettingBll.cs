@@ -3,6 +3,7 @@ using ALSARIA.Finance.Coding_BLL;
 using ALSARIA.Finance.Coding_BLL.Models;
 using ALSARIA.Finance.VoucherHandler_BLL.Models;
 using ALSARIA.Finance.VoucherTemplate_BLL;
+using ALSARIA.Finance.VoucherTemplate_BLL.Models;
 using ALSARIA.Utility;
 using System;
 using System.Collections.Generic;

@@ -176,10 +176,10 @@ namespace ALSARIA.Trade.Club.OperationFolder
         private System.Windows.Forms.TableLayoutPanel tlp;
         private UserControls.ucToolbarProperty toolbar;
         private System.Windows.Forms.Label lblMOjud;
-        private Controls.sTextBox txtMablagh;
-        private Controls.sComboBox cbxSandoogh;
+        private ALSARIA.Controls.sTextBox txtMablagh;
+        private ALSARIA.Controls.sComboBox cbxSandoogh;
         private System.Windows.Forms.Label lblSanname;
-        private Controls.sButton btn;
+        private ALSARIA.Controls.sButton btn;
     }
 }
 #pragma warning restore CS8618 // Non-nullable field must contain a non-null value when exiting constructor. Consider adding the 'required' modifier or declaring as nullable.

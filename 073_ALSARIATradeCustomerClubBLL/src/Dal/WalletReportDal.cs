@@ -10,9 +10,7 @@ using System.Linq.Expressions;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Data;
-using ALSARIA.Properties.Helpers;
 using System.Security.Cryptography;
-using ALSARIA.ViewEntity;
 using ALSARIA.Trade.CustomerClub_BLL.Models;
 using ALSARIA.Authentication_BLL;
 

@@ -9,7 +9,6 @@
 using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.Trade.Club_BLL.Models;
-using ALSARIA.Trade.Club_BLL.Scripts;
 using ALSARIA.Utility;
 using Microsoft.EntityFrameworkCore;
 using System;

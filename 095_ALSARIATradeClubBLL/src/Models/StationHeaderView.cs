@@ -1,10 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 
 using ALSARIA.Common_BLL.Models;
-using ALSARIA.Model;
-using ALSARIA.RepositoryBase;
 using ALSARIA.Enums;
-using ALSARIA.Model.Utilities;
 using ALSARIA.Utility;
 
 
