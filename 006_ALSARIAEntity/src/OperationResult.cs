@@ -12,6 +12,10 @@ namespace ALSARIA.Entity
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public string EnglishMessage { get; set; }
 
+        /// <summary>More of the answer of an outside service (the SMS forms show it after the message).</summary>
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public object OtherData { get; set; }
+
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public string FarsiMessage { get; set; }
 

@@ -97,7 +97,7 @@ namespace ALSARIA.Trade.RealEstate_BLL
             var item = GetByID(id,db);
             // The listing is read and serialized before anything is removed, so the JSON passed to
             // the delete holds its state before deletion.
-            var itemJson = Common.Serialize(item);
+            var itemJson = Utility.Common.Serialize(item);
             // Features and visits for the listing are removed before the listing row itself.
             _myDal.DeletePropertyByEstate_ID(id, db);
             _myDal.DeleteVisitByEstate_ID(id, db);

@@ -113,7 +113,7 @@ namespace ALSARIA.Sms
 
                     // Params holds the serialized parameter list. A null result is replaced with
                     // an empty list in SetDataSource.
-                    _list = Common.Deserialize<SmsParamSerializerView>(value.Params);
+                    _list = ALSARIA.Utility.Common.Deserialize<SmsParamSerializerView>(value.Params);
 
                     uCTextEditorScript.Text = value.Script;
                     // The box is checked only for status 455. Saving writes 455 when checked and
@@ -243,7 +243,7 @@ namespace ALSARIA.Sms
                     string json = System.IO.File.ReadAllText(openFileDialog1.FileName);
                     // Assigning through the MyObject setter refills every field and the grid. In
                     // edit mode the imported object's ID is then the one used on save.
-                    MyObject = Common.DeserializeObject<SmsTemplate>(json);
+                    MyObject = ALSARIA.Utility.Common.DeserializeObject<SmsTemplate>(json);
                     OkInfoMessage.ShowMessage();
                 }
                 catch (Exception ex)
@@ -266,7 +266,7 @@ namespace ALSARIA.Sms
 
             _myObject.Dom_ID = cmbConformationType.SelectedValue.ToInt();
             _myObject.Title = txt_mySmsTemplateTitleChar.Text;
-            _myObject.Params = Common.Serialize(_list);
+            _myObject.Params = ALSARIA.Utility.Common.Serialize(_list);
             _myObject.Script = uCTextEditorScript.Text;
             if (chkStatus.Checked)
             {

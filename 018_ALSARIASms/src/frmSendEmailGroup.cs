@@ -191,7 +191,7 @@ namespace ALSARIA.Sms
             {
                 // Only this await yields; everything after it, including each SmtpClient.Send and
                 // both Thread.Sleep calls, runs on the calling UI thread.
-                await Task.Delay(10);
+                await System.Threading.Tasks.Task.Delay(10);
 
                 MailServerBll bllE = new MailServerBll(CurrentUser);
 

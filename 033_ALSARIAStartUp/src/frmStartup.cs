@@ -59,9 +59,12 @@ namespace ALSARIA.StartUp
 
         #endregion
 
-        public ALSARIA.Startup.Control.ucStartup ucWpf1;
-        public ALSARIA.Startup.Control.ucStartup2 ucWpf = null;
-        public System.Windows.Forms.Integration.ElementHost elementHost1;
+        // The WPF start pages stand in untyped fields, so this form (the base of every main menu) loads where WPF is
+        // absent (Mono); only the WPF main menus use the typed properties.
+        private object wpfStartup, wpfStartup2, wpfHost;
+        public ALSARIA.Startup.Control.ucStartup ucWpf1 { get { return (ALSARIA.Startup.Control.ucStartup)wpfStartup; } set { wpfStartup = value; } }
+        public ALSARIA.Startup.Control.ucStartup2 ucWpf { get { return (ALSARIA.Startup.Control.ucStartup2)wpfStartup2; } set { wpfStartup2 = value; } }
+        public System.Windows.Forms.Integration.ElementHost elementHost1 { get { return (System.Windows.Forms.Integration.ElementHost)wpfHost; } set { wpfHost = value; } }
         private System.ComponentModel.IContainer components = null;
 
         #region *********************************************** Constructor

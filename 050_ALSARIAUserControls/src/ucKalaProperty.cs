@@ -575,7 +575,7 @@ namespace ALSARIA.UserControls
             HIAssembly assembly = new HIAssembly();
             object[] obj = new object[1];
             obj[0] = MyKala.ID;
-            frmBase Form = assembly.LoadHIFormWithAssembly("ALSARIA.Base.Configuration_BLL",
+            frmBase Form = (frmBase)assembly.LoadHIFormWithAssembly("ALSARIA.Base.Configuration_BLL",
             "ALSARIA.Base.Configuration.frmKala", obj);
                 if (Form != null)
                     Form.ShowDialog();

@@ -6,6 +6,7 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using ALSARIA.Enums.DialerEnum;
 namespace ALSARIA.CallCenter.Campaign
 {
     /// <summary>

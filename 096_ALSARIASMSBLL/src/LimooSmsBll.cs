@@ -30,7 +30,7 @@ namespace ALSARIA.Sms_BLL
                 var content = new StringContent("", Encoding.UTF8, "application/json");
                 var response = client.PostAsync(url, content).Result;
                 var responseString = await response.Content.ReadAsStringAsync();
-                var info = Common.DeserializeObject<LimooSmsCharjInfo>(responseString);
+                var info = ALSARIA.Utility.Common.DeserializeObject<LimooSmsCharjInfo>(responseString);
                 if (info != null && info.success && info.result != null)
                     sharj = Math.Round(info.result.credit);
             }
@@ -65,7 +65,7 @@ namespace ALSARIA.Sms_BLL
                 var content = new StringContent(json, Encoding.UTF8, "application/json");
                 var response = client.PostAsync(url, content).Result;
                 var responseString = await response.Content.ReadAsStringAsync();
-                var info = Common.DeserializeObject<LimooSmsMessageInfoArray>(responseString);
+                var info = ALSARIA.Utility.Common.DeserializeObject<LimooSmsMessageInfoArray>(responseString);
                 if (info == null)
                 {
                     return new OperationResult()

@@ -10,7 +10,7 @@ using ALSARIA.Enums;
 
 namespace ALSARIA.Sms_BLL
 {
-    public class MailServerBll : OtherPropertyBll
+    public class MailServerBll : ALSARIA.Properties_BLL.OtherPropertyBll
     {
         MailServerDal _db;
 

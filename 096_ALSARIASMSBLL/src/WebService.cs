@@ -39,7 +39,7 @@ namespace ALSARIA.Sms_BLL
         /// </summary>
         /// <param name="MethodName">نام متد موردنظر</param>
         /// <param name="lstParameters">پارامترهای متد مورد نظر</param>
-        public OperationResult Execute(string MethodName, object[] lstParameters)
+        public OperationResult Execute(string MethodName, params object[] lstParameters)
         {
 
             try

@@ -2,7 +2,9 @@ using ALSARIA.Entity;
 using ALSARIA.Sms_BLL.Models;
 using ALSARIA.Utility;
 using Newtonsoft.Json;
+using System.Net.Http;
 using System.Net.Http.Headers;
+using ALSARIA.SMS_BLL.Models;
 using System.Text;
 
 namespace ALSARIA.Sms_BLL

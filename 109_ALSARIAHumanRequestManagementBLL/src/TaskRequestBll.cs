@@ -59,7 +59,7 @@ namespace ALSARIA.Human.RequestManagement_BLL
         public bool Add(TaskRequest entity, HesabdariDBDataContext db)
         {
             var authenticationBll = new AuthenticationBll(CurrentUser);
-            if (!authenticationBll.UserAllowed((int)H_TASK_REQUEST.AddTaskRequest, db))
+            if (!authenticationBll.UserAllowed(H_TASK_REQUEST.AddTaskRequest, db))
             {
                 res.FarsiMessage = FarsiMessages.UserCannotAdd;
                 throw new HiException(res);
@@ -104,7 +104,7 @@ namespace ALSARIA.Human.RequestManagement_BLL
         public bool Update(TaskRequest entity, HesabdariDBDataContext db)
         {
             var authenticationBll = new AuthenticationBll(CurrentUser);
-            if (!authenticationBll.UserAllowed((int)H_TASK_REQUEST.EditTaskRequest, db))
+            if (!authenticationBll.UserAllowed(H_TASK_REQUEST.EditTaskRequest, db))
             {
                 res.FarsiMessage = FarsiMessages.UserCannotEdit;
                 throw new HiException(res);
@@ -162,7 +162,7 @@ namespace ALSARIA.Human.RequestManagement_BLL
         public bool Delete(int id, HesabdariDBDataContext db)
         {
             var authenticationBll = new AuthenticationBll(CurrentUser);
-            if (!authenticationBll.UserAllowed((int)H_TASK_REQUEST.DeleteTaskRequest, db))
+            if (!authenticationBll.UserAllowed(H_TASK_REQUEST.DeleteTaskRequest, db))
             {
                 res.FarsiMessage = FarsiMessages.UserCannotDelete;
                 throw new HiException(res);
@@ -217,7 +217,7 @@ namespace ALSARIA.Human.RequestManagement_BLL
         public List<TaskRequestView> GetListView(int fcId, int orgId, int karId, int sDate, int eDate, HesabdariDBDataContext db)
         {
             var authenticationBll = new AuthenticationBll(CurrentUser);
-            if (!authenticationBll.UserAllowed((int)H_TASK_REQUEST.ViewTaskRequest, db))
+            if (!authenticationBll.UserAllowed(H_TASK_REQUEST.ViewTaskRequest, db))
             {
                 res.FarsiMessage = FarsiMessages.UserCannotView;
                 throw new HiException(res);

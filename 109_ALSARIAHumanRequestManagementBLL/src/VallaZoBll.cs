@@ -50,7 +50,7 @@ namespace ALSARIA.Human.RequestManagement_BLL
         public bool Add(VallaZo entity, HesabdariDBDataContext db)
         {
             var authenticationBll = new AuthenticationBll(CurrentUser);
-            if (!authenticationBll.UserAllowed((int)H_TASK_RESPONSE.AddVallaZo, db))
+            if (!authenticationBll.UserAllowed(H_TASK_RESPONSE.AddVallaZo, db))
             {
                 res.FarsiMessage = FarsiMessages.UserCannotAdd;
                 throw new HiException(res);
@@ -82,7 +82,7 @@ namespace ALSARIA.Human.RequestManagement_BLL
         public bool Update(VallaZo entity, HesabdariDBDataContext db)
         {
             var authenticationBll = new AuthenticationBll(CurrentUser);
-            if (!authenticationBll.UserAllowed((int)H_TASK_RESPONSE.EditVallaZo, db))
+            if (!authenticationBll.UserAllowed(H_TASK_RESPONSE.EditVallaZo, db))
             {
                 res.FarsiMessage = FarsiMessages.UserCannotEdit;
                 throw new HiException(res);
@@ -135,7 +135,7 @@ namespace ALSARIA.Human.RequestManagement_BLL
         public bool Delete(int id, HesabdariDBDataContext db)
         {
             var authenticationBll = new AuthenticationBll(CurrentUser);
-            if (!authenticationBll.UserAllowed((int)H_TASK_RESPONSE.DeleteVallaZo, db))
+            if (!authenticationBll.UserAllowed(H_TASK_RESPONSE.DeleteVallaZo, db))
             {
                 res.FarsiMessage = FarsiMessages.UserCannotDelete;
                 throw new HiException(res);
@@ -188,7 +188,7 @@ namespace ALSARIA.Human.RequestManagement_BLL
         public List<VallaZoView> GetListView(int fcId, int orgId, int trId, int karId, int sDate, int eDate, HesabdariDBDataContext db)
         {
             var authenticationBll = new AuthenticationBll(CurrentUser);
-            if (!authenticationBll.UserAllowed((int)H_TASK_RESPONSE.ViewVallaZo, db))
+            if (!authenticationBll.UserAllowed(H_TASK_RESPONSE.ViewVallaZo, db))
             {
                 res.FarsiMessage = FarsiMessages.UserCannotView;
                 throw new HiException(res);

@@ -24,4 +24,17 @@ namespace ALSARIA.Enums
     {
         public const string AutoCreateBarcode = nameof(AutoCreateBarcode);
     }
+
+    /// <summary>
+    /// Whether a goods item keeps a colour or size (the Dom_ID_HasColor/Dom_ID_HasSize of a kala; frmKalaAdd writes 507/508).
+    /// </summary>
+    public enum NoeCalaMoshakhase { HasItem = 507 }
+
+    /// <summary>
+    /// Domain parents whose rows fill goods pickers (ucKalaProperty's restoration list; its default row is 788).
+    /// </summary>
+    public enum NoeRadifPekholeCounter { Restoration_Factor = 787 }
+
+    /// <summary>Status a generated serial starts in (frmRandomGenerator): an available serial (SerialGoodsStatusType).</summary>
+    public enum SerialStatus { Create = SerialGoodsStatusType.Available }
 }

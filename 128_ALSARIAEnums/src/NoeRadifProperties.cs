@@ -193,7 +193,7 @@
 	        IzmFNC = 4094,
 	        TarafehayeHesabdari = 4095,
 	        NahveyeEstefadeAzMandehGhest = 4096,
-	        ContractorCoefficientRate = 4097,
+	        ContractorCoefficientRate = ContractCoefficientRate,
 	        StuffEndanbarCode = 4098,
 	        StuffEndanbarMahaliEstefade = 4099,
 	        NoeSanadVorod = 4100,

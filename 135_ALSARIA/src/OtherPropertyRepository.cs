@@ -99,7 +99,7 @@ internal class OtherPropertyRepository
 
     public List<OtherProperty> GetByType(NoeRadifProperties Dom_ID, HesabdariDBDataContext MyContext)
     {
-        return MyContext.OtherProperties.AsNoTracking().Where(current => current.Dom_ID == (int)Dom_ID).ToList();
+        return MyContext.OtherProperties.AsNoTracking().Where(current => current.Dom_ID == Convert.ToInt32(Dom_ID)).ToList();
     }
 
     public int GetNextId(HesabdariDBDataContext MyContext)
@@ -116,12 +116,12 @@ internal class OtherPropertyRepository
     public int GetNextCode(NoeRadifProperties Dom_ID, HesabdariDBDataContext MyContext)
     {
         // The same guard per type, so a type with no rows starts its codes at 1.
-        if (!MyContext.OtherProperties.AsNoTracking().Any(current => current.Dom_ID == (int)Dom_ID))
+        if (!MyContext.OtherProperties.AsNoTracking().Any(current => current.Dom_ID == Convert.ToInt32(Dom_ID)))
             return 1;
 
         // Codes are counted per record type: with codes 3 and 5 under one type, the next code
         // there is 6 no matter what other types hold.
-        return MyContext.OtherProperties.AsNoTracking().Where(current => current.Dom_ID == (int)Dom_ID).Max(current => current.Code) + 1;
+        return MyContext.OtherProperties.AsNoTracking().Where(current => current.Dom_ID == Convert.ToInt32(Dom_ID)).Max(current => current.Code) + 1;
     }
 
     public bool ExistsById(int RadifID, HesabdariDBDataContext MyContext)
@@ -134,7 +134,7 @@ internal class OtherPropertyRepository
         // The row's own id is left out, so saving an item under its current code does not count as
         // a duplicate; pass an id no row uses when checking a new item.
         return MyContext.OtherProperties.AsNoTracking()
-            .Any(current => current.ID != ID && current.Code == Code && current.Dom_ID == (int)Dom_ID);
+            .Any(current => current.ID != ID && current.Code == Code && current.Dom_ID == Convert.ToInt32(Dom_ID));
     }
 
     public OtherProperty GetById(int ID, HesabdariDBDataContext MyContext)
@@ -145,7 +145,7 @@ internal class OtherPropertyRepository
     public OtherProperty GetByCodeAndType(int Code, NoeRadifProperties Dom_ID, HesabdariDBDataContext MyContext)
     {
         return MyContext.OtherProperties.AsNoTracking()
-            .FirstOrDefault(current => current.Code == Code && current.Dom_ID == (int)Dom_ID);
+            .FirstOrDefault(current => current.Code == Code && current.Dom_ID == Convert.ToInt32(Dom_ID));
     }
 
     public OtherProperty GetByCodeAndTypeSql(int Code, NoeRadifProperties Dom_ID, SqlConnection MyConnection)
@@ -157,7 +157,7 @@ internal class OtherPropertyRepository
     public OtherProperty GetByTafIdAndType(long Taf_ID, NoeRadifProperties Dom_ID, HesabdariDBDataContext MyContext)
     {
         return MyContext.OtherProperties.AsNoTracking()
-            .FirstOrDefault(current => current.Taf_ID != null && current.Taf_ID == Taf_ID && current.Dom_ID == (int)Dom_ID);
+            .FirstOrDefault(current => current.Taf_ID != null && current.Taf_ID == Taf_ID && current.Dom_ID == Convert.ToInt32(Dom_ID));
     }
 
     public OtherProperty GetByTafIdAndTypeSql(long Taf_ID, NoeRadifProperties Dom_ID, SqlConnection MyConnection)
@@ -175,7 +175,7 @@ internal class OtherPropertyRepository
 
     public List<IDCodeTitleView> GetViewsByType(NoeRadifProperties Dom_ID, HesabdariDBDataContext MyContext)
     {
-        return MyContext.OtherProperties.AsNoTracking().Where(current => current.Dom_ID == (int)Dom_ID).Select(current => new IDCodeTitleView()
+        return MyContext.OtherProperties.AsNoTracking().Where(current => current.Dom_ID == Convert.ToInt32(Dom_ID)).Select(current => new IDCodeTitleView()
         {
             ID = current.ID,
             Code = current.Code,
@@ -194,7 +194,7 @@ internal class OtherPropertyRepository
         // A null status is treated as 455, so rows with no status are listed together with rows
         // whose status is 455.
         return MyContext.OtherProperties.AsNoTracking().Where(current =>
-            current.Dom_ID == (int)Dom_ID && (current.Dom_ID_Status ?? 455) == 455).Select(current => new IDCodeTitleView()
+            current.Dom_ID == Convert.ToInt32(Dom_ID) && (current.Dom_ID_Status ?? 455) == 455).Select(current => new IDCodeTitleView()
             {
                 ID = current.ID,
                 Code = current.Code,

@@ -1502,6 +1502,8 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1810, NULL, 1, N'VoiceMessage', N'VoiceMessage', 1, 1, N'CampaignRowType'),
 (1811, NULL, 2, N'AutoCaller', N'AutoCaller', 2, 1, N'CampaignRowType'),
 (1812, NULL, 3, N'DynamicCall', N'DynamicCall', 3, 1, N'CampaignRowType'),
+(9602, NULL, 1, N'Normal', N'Normal', 1, 1, N'SmsSendingType'),
+(9603, NULL, 2, N'Flash', N'Flash', 2, 1, N'SmsSendingType'),
 (633, NULL, 1, N'AttachmentDataBase', N'AttachmentDataBase', 1, 1, N'ConfigurationType'),
 (663, NULL, 2, N'IsActiveAttachment', N'IsActiveAttachment', 2, 1, N'ConfigurationType'),
 (824, NULL, 3, N'IsCodingToBasicInformationBasedOnOrgnization', N'IsCodingToBasicInformationBasedOnOrgnization', 3, 1, N'ConfigurationType'),
@@ -1612,11 +1614,11 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (2065, NULL, 2, N'ContractCoefficient', N'ContractCoefficient', 2, 1, N'ConrtactPropertyType'),
 (2078, NULL, 3, N'AccountItemCode2', N'AccountItemCode2', 3, 1, N'ConrtactPropertyType'),
 (873, NULL, 1, N'Asia', N'Asia', 1, 1, N'Continent'),
-(874, NULL, 2, N'Europe', N'Europe', 2, 1, N'Continent'),
-(875, NULL, 3, N'Africa', N'Africa', 3, 1, N'Continent'),
-(876, NULL, 4, N'America', N'America', 4, 1, N'Continent');
+(874, NULL, 2, N'Europe', N'Europe', 2, 1, N'Continent');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(875, NULL, 3, N'Africa', N'Africa', 3, 1, N'Continent'),
+(876, NULL, 4, N'America', N'America', 4, 1, N'Continent'),
 (877, NULL, 5, N'Oceania', N'Oceania', 5, 1, N'Continent'),
 (1013, NULL, 1, N'Primary', N'Primary', 1, 1, N'ContractHistoryActionType'),
 (1014, NULL, 2, N'Extend', N'Extend', 2, 1, N'ContractHistoryActionType'),
@@ -1814,11 +1816,11 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (674, NULL, 2, N'Sunday', N'Sunday', 2, 1, N'DayOfWeeks'),
 (675, NULL, 3, N'Monday', N'Monday', 3, 1, N'DayOfWeeks'),
 (676, NULL, 4, N'Tuesday', N'Tuesday', 4, 1, N'DayOfWeeks'),
-(677, NULL, 5, N'Wednesday', N'Wednesday', 5, 1, N'DayOfWeeks'),
-(678, NULL, 6, N'Thursday', N'Thursday', 6, 1, N'DayOfWeeks'),
-(679, NULL, 7, N'Friday', N'Friday', 7, 1, N'DayOfWeeks');
+(677, NULL, 5, N'Wednesday', N'Wednesday', 5, 1, N'DayOfWeeks');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(678, NULL, 6, N'Thursday', N'Thursday', 6, 1, N'DayOfWeeks'),
+(679, NULL, 7, N'Friday', N'Friday', 7, 1, N'DayOfWeeks'),
 (699, NULL, 1, N'Authentication_BLL', N'Authentication_BLL', 1, 1, N'Dll'),
 (700, NULL, 2, N'Entity', N'Entity', 2, 1, N'Dll'),
 (701, NULL, 3, N'CommercialReport', N'CommercialReport', 3, 1, N'Dll'),
@@ -2016,11 +2018,11 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1459, NULL, 167, N'VoipIsoType', N'VoipIsoType', 167, 1, N'Enums'),
 (1461, NULL, 168, N'AsteriskCallResultType', N'AsteriskCallResultType', 168, 1, N'Enums'),
 (1482, NULL, 169, N'SanadFormatRowType', N'SanadFormatRowType', 169, 1, N'Enums'),
-(1485, NULL, 170, N'CampaignItemRowStatus', N'CampaignItemRowStatus', 170, 1, N'Enums'),
-(1498, NULL, 171, N'ContractRequestRowType', N'ContractRequestRowType', 171, 1, N'Enums'),
-(1500, NULL, 172, N'ContractRequestItemRowType', N'ContractRequestItemRowType', 172, 1, N'Enums');
+(1485, NULL, 170, N'CampaignItemRowStatus', N'CampaignItemRowStatus', 170, 1, N'Enums');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1498, NULL, 171, N'ContractRequestRowType', N'ContractRequestRowType', 171, 1, N'Enums'),
+(1500, NULL, 172, N'ContractRequestItemRowType', N'ContractRequestItemRowType', 172, 1, N'Enums'),
 (1505, NULL, 173, N'FormDialogState', N'FormDialogState', 173, 1, N'Enums'),
 (1515, NULL, 174, N'MenuType', N'MenuType', 174, 1, N'Enums'),
 (1521, NULL, 175, N'GuildsType', N'GuildsType', 175, 1, N'Enums'),
@@ -2218,11 +2220,11 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3204, NULL, 9, N'Date', N'Date', 9, 1, N'FormParameterType'),
 (3205, NULL, 10, N'SaleMaset', N'SaleMaset', 10, 1, N'FormParameterType'),
 (3206, NULL, 11, N'CodePardakhtKonande', N'CodePardakhtKonande', 11, 1, N'FormParameterType'),
-(3207, NULL, 12, N'CodeDaryaftKonandeh', N'CodeDaryaftKonandeh', 12, 1, N'FormParameterType'),
-(3208, NULL, 13, N'TarikhPardakhtDaryaft', N'TarikhPardakhtDaryaft', 13, 1, N'FormParameterType'),
-(3209, NULL, 14, N'ShomareHesab', N'ShomareHesab', 14, 1, N'FormParameterType');
+(3207, NULL, 12, N'CodeDaryaftKonandeh', N'CodeDaryaftKonandeh', 12, 1, N'FormParameterType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3208, NULL, 13, N'TarikhPardakhtDaryaft', N'TarikhPardakhtDaryaft', 13, 1, N'FormParameterType'),
+(3209, NULL, 14, N'ShomareHesab', N'ShomareHesab', 14, 1, N'FormParameterType'),
 (3210, NULL, 15, N'TafsiliType_1_ID', N'TafsiliType_1_ID', 15, 1, N'FormParameterType'),
 (3211, NULL, 16, N'TarikhText2', N'TarikhText2', 16, 1, N'FormParameterType'),
 (3212, NULL, 17, N'OrgID', N'OrgID', 17, 1, N'FormParameterType'),
@@ -2420,11 +2422,11 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (2203, NULL, 3, N'SaleExtend', N'SaleExtend', 3, 1, N'LicenseSupportType'),
 (2204, NULL, 4, N'DeadlineExtend', N'DeadlineExtend', 4, 1, N'LicenseSupportType'),
 (2205, NULL, 5, N'EmergencyExtend', N'EmergencyExtend', 5, 1, N'LicenseSupportType'),
-(2206, NULL, 6, N'OtherExtend', N'OtherExtend', 6, 1, N'LicenseSupportType'),
-(2207, NULL, 7, N'AgentExtend', N'AgentExtend', 7, 1, N'LicenseSupportType'),
-(2208, NULL, 8, N'GiftExtend', N'GiftExtend', 8, 1, N'LicenseSupportType');
+(2206, NULL, 6, N'OtherExtend', N'OtherExtend', 6, 1, N'LicenseSupportType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(2207, NULL, 7, N'AgentExtend', N'AgentExtend', 7, 1, N'LicenseSupportType'),
+(2208, NULL, 8, N'GiftExtend', N'GiftExtend', 8, 1, N'LicenseSupportType'),
 (997, NULL, 1, N'Windows', N'Windows', 1, 1, N'LoginMediaType'),
 (998, NULL, 2, N'Web', N'Web', 2, 1, N'LoginMediaType'),
 (1842, NULL, 3, N'WebAgentsPortal', N'WebAgentsPortal', 3, 1, N'LoginMediaType'),
@@ -2592,6 +2594,7 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3365, NULL, 6, N'Refered', N'Refered', 6, 1, N'MatterStatusType'),
 (3366, NULL, 7, N'Canceled', N'Canceled', 7, 1, N'MatterStatusType'),
 (4951, NULL, 1, N'Bargeh', N'Bargeh', 1, 1, N'HesabdariTable_ID'),
+(507, NULL, 1, N'HasItem', N'HasItem', 1, 1, N'NoeCalaMoshakhase'),
 (1141, NULL, 1, N'Create', N'Create', 1, 1, N'IDPayOperationType'),
 (1142, NULL, 2, N'Callback', N'Callback', 2, 1, N'IDPayOperationType'),
 (1143, NULL, 3, N'Verify', N'Verify', 3, 1, N'IDPayOperationType'),
@@ -2621,12 +2624,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1208, NULL, 22, N'PurchaseBackFactor', N'PurchaseBackFactor', 22, 1, N'MatterType'),
 (1209, NULL, 23, N'PrePurchaseFactor', N'PrePurchaseFactor', 23, 1, N'MatterType'),
 (1210, NULL, 24, N'TransferBetweenWarehouse', N'TransferBetweenWarehouse', 24, 1, N'MatterType'),
-(1211, NULL, 25, N'WarehouseAddition', N'WarehouseAddition', 25, 1, N'MatterType'),
-(1212, NULL, 26, N'WarehouseDeduction', N'WarehouseDeduction', 26, 1, N'MatterType'),
-(1213, NULL, 27, N'TrustedGoodsDaryafti', N'TrustedGoodsDaryafti', 27, 1, N'MatterType'),
-(1214, NULL, 28, N'TrustedGoodsPardakhti', N'TrustedGoodsPardakhti', 28, 1, N'MatterType');
+(1211, NULL, 25, N'WarehouseAddition', N'WarehouseAddition', 25, 1, N'MatterType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1212, NULL, 26, N'WarehouseDeduction', N'WarehouseDeduction', 26, 1, N'MatterType'),
+(1213, NULL, 27, N'TrustedGoodsDaryafti', N'TrustedGoodsDaryafti', 27, 1, N'MatterType'),
+(1214, NULL, 28, N'TrustedGoodsPardakhti', N'TrustedGoodsPardakhti', 28, 1, N'MatterType'),
 (1215, NULL, 29, N'TrustedGoodsPurchase', N'TrustedGoodsPurchase', 29, 1, N'MatterType'),
 (1216, NULL, 30, N'TrustedGoodsSale', N'TrustedGoodsSale', 30, 1, N'MatterType'),
 (1217, NULL, 31, N'StationFactor', N'StationFactor', 31, 1, N'MatterType'),
@@ -2823,12 +2826,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3434, NULL, 23, N'Havale', N'Havale', 23, 1, N'NoeAccountItem'),
 (3435, NULL, 24, N'Barname', N'Barname', 24, 1, N'NoeAccountItem'),
 (3436, NULL, 25, N'Tanzim', N'Tanzim', 25, 1, N'NoeAccountItem'),
-(3437, NULL, 26, N'Masraf', N'Masraf', 26, 1, N'NoeAccountItem'),
-(3438, NULL, 27, N'Moaven', N'Moaven', 27, 1, N'NoeAccountItem'),
-(3439, NULL, 28, N'Tafsili', N'Tafsili', 28, 1, N'NoeAccountItem'),
-(292, NULL, 1, N'Daryafti', N'Daryafti', 1, 1, N'NoeAghsat');
+(3437, NULL, 26, N'Masraf', N'Masraf', 26, 1, N'NoeAccountItem');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3438, NULL, 27, N'Moaven', N'Moaven', 27, 1, N'NoeAccountItem'),
+(3439, NULL, 28, N'Tafsili', N'Tafsili', 28, 1, N'NoeAccountItem'),
+(292, NULL, 1, N'Daryafti', N'Daryafti', 1, 1, N'NoeAghsat'),
 (293, NULL, 2, N'Pardakhti', N'Pardakhti', 2, 1, N'NoeAghsat'),
 (272, NULL, 1, N'Kol', N'Kol', 1, 1, N'NoeAlrifenTarazAzmayeshi'),
 (273, NULL, 2, N'Moin', N'Moin', 2, 1, N'NoeAlrifenTarazAzmayeshi'),
@@ -3025,12 +3028,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3607, NULL, 21, N'VajheNaqd', N'VajheNaqd', 21, 1, N'NoeBargehDaryaftPardakht'),
 (3608, NULL, 22, N'PardakhtVajheNaqd', N'PardakhtVajheNaqd', 22, 1, N'NoeBargehDaryaftPardakht'),
 (3609, NULL, 23, N'AllBargehSanad', N'AllBargehSanad', 23, 1, N'NoeBargehDaryaftPardakht'),
-(3610, NULL, 24, N'BargehHazineh', N'BargehHazineh', 24, 1, N'NoeBargehDaryaftPardakht'),
-(3611, NULL, 25, N'ChequeDaryafti', N'ChequeDaryafti', 25, 1, N'NoeBargehDaryaftPardakht'),
-(3612, NULL, 26, N'ChequePardakhti', N'ChequePardakhti', 26, 1, N'NoeBargehDaryaftPardakht'),
-(3613, NULL, 27, N'HavalehDaryafti', N'HavalehDaryafti', 27, 1, N'NoeBargehDaryaftPardakht');
+(3610, NULL, 24, N'BargehHazineh', N'BargehHazineh', 24, 1, N'NoeBargehDaryaftPardakht');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3611, NULL, 25, N'ChequeDaryafti', N'ChequeDaryafti', 25, 1, N'NoeBargehDaryaftPardakht'),
+(3612, NULL, 26, N'ChequePardakhti', N'ChequePardakhti', 26, 1, N'NoeBargehDaryaftPardakht'),
+(3613, NULL, 27, N'HavalehDaryafti', N'HavalehDaryafti', 27, 1, N'NoeBargehDaryaftPardakht'),
 (3614, NULL, 28, N'VahedMoshtaghBedehiFaktorChek', N'VahedMoshtaghBedehiFaktorChek', 28, 1, N'NoeBargehDaryaftPardakht'),
 (3615, NULL, 29, N'BargehDaramad', N'BargehDaramad', 29, 1, N'NoeBargehDaryaftPardakht'),
 (3616, NULL, 30, N'HazinehPardakhti', N'HazinehPardakhti', 30, 1, N'NoeBargehDaryaftPardakht'),
@@ -3227,12 +3230,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (256, NULL, 1, N'Tolid', N'Tolid', 1, 1, N'NoeFormul'),
 (257, NULL, 2, N'Tabdil', N'Tabdil', 2, 1, N'NoeFormul'),
 (259, NULL, 1, N'Zayeaat', N'Zayeaat', 1, 1, N'NoeFormulDetail'),
-(260, NULL, 2, N'KalaMasrafi', N'KalaMasrafi', 2, 1, N'NoeFormulDetail'),
-(261, NULL, 3, N'Hazineh', N'Hazineh', 3, 1, N'NoeFormulDetail'),
-(262, NULL, 4, N'Dastmozd', N'Dastmozd', 4, 1, N'NoeFormulDetail'),
-(463, NULL, 5, N'KalaTolidi', N'KalaTolidi', 5, 1, N'NoeFormulDetail');
+(260, NULL, 2, N'KalaMasrafi', N'KalaMasrafi', 2, 1, N'NoeFormulDetail');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(261, NULL, 3, N'Hazineh', N'Hazineh', 3, 1, N'NoeFormulDetail'),
+(262, NULL, 4, N'Dastmozd', N'Dastmozd', 4, 1, N'NoeFormulDetail'),
+(463, NULL, 5, N'KalaTolidi', N'KalaTolidi', 5, 1, N'NoeFormulDetail'),
 (3741, NULL, 6, N'MabnayTolid', N'MabnayTolid', 6, 1, N'NoeFormulDetail'),
 (3742, NULL, 7, N'ConvertGood', N'ConvertGood', 7, 1, N'NoeFormulDetail'),
 (3743, NULL, 8, N'Konesh', N'Konesh', 8, 1, N'NoeFormulDetail'),
@@ -3429,12 +3432,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3902, NULL, 153, N'TafsiliModuleJaryAshkhas', N'TafsiliModuleJaryAshkhas', 153, 1, N'NoeHesab'),
 (3903, NULL, 154, N'TafsiliBank', N'TafsiliBank', 154, 1, N'NoeHesab'),
 (3904, NULL, 155, N'btTafsili', N'btTafsili', 155, 1, N'NoeHesab'),
-(3905, NULL, 156, N'MoadianKol', N'MoadianKol', 156, 1, N'NoeHesab'),
-(3906, NULL, 157, N'MohasebeSYBozorgtar', N'MohasebeSYBozorgtar', 157, 1, N'NoeHesab'),
-(3907, NULL, 158, N'PeydayeshParament', N'PeydayeshParament', 158, 1, N'NoeHesab'),
-(3908, NULL, 159, N'DoreatTolid', N'DoreatTolid', 159, 1, N'NoeHesab');
+(3905, NULL, 156, N'MoadianKol', N'MoadianKol', 156, 1, N'NoeHesab');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3906, NULL, 157, N'MohasebeSYBozorgtar', N'MohasebeSYBozorgtar', 157, 1, N'NoeHesab'),
+(3907, NULL, 158, N'PeydayeshParament', N'PeydayeshParament', 158, 1, N'NoeHesab'),
+(3908, NULL, 159, N'DoreatTolid', N'DoreatTolid', 159, 1, N'NoeHesab'),
 (3909, NULL, 160, N'PardakhtHa', N'PardakhtHa', 160, 1, N'NoeHesab'),
 (3910, NULL, 161, N'Piymankar', N'Piymankar', 161, 1, N'NoeHesab'),
 (3911, NULL, 162, N'bedehkarTafsili', N'bedehkarTafsili', 162, 1, N'NoeHesab'),
@@ -3631,12 +3634,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4018, NULL, 90, N'PayanEstad_CheqeModdatdarPardakhti', N'PayanEstad_CheqeModdatdarPardakhti', 90, 1, N'NoeRadifPersonCard'),
 (4019, NULL, 91, N'PayanChek_OdatBaznePardakht', N'PayanChek_OdatBaznePardakht', 91, 1, N'NoeRadifPersonCard'),
 (4020, NULL, 92, N'PayanChek_OdatBaznePardakhtDaryafti', N'PayanChek_OdatBaznePardakhtDaryafti', 92, 1, N'NoeRadifPersonCard'),
-(4021, NULL, 93, N'PayanChek_PashtNevesi', N'PayanChek_PashtNevesi', 93, 1, N'NoeRadifPersonCard'),
-(4022, NULL, 94, N'PayanChek_PashtNeveseEstad', N'PayanChek_PashtNeveseEstad', 94, 1, N'NoeRadifPersonCard'),
-(4023, NULL, 95, N'SanadArzeshdarNakhl', N'SanadArzeshdarNakhl', 95, 1, N'NoeRadifPersonCard'),
-(4024, NULL, 96, N'FactorForoshNaghdi', N'FactorForoshNaghdi', 96, 1, N'NoeRadifPersonCard');
+(4021, NULL, 93, N'PayanChek_PashtNevesi', N'PayanChek_PashtNevesi', 93, 1, N'NoeRadifPersonCard');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4022, NULL, 94, N'PayanChek_PashtNeveseEstad', N'PayanChek_PashtNeveseEstad', 94, 1, N'NoeRadifPersonCard'),
+(4023, NULL, 95, N'SanadArzeshdarNakhl', N'SanadArzeshdarNakhl', 95, 1, N'NoeRadifPersonCard'),
+(4024, NULL, 96, N'FactorForoshNaghdi', N'FactorForoshNaghdi', 96, 1, N'NoeRadifPersonCard'),
 (4025, NULL, 97, N'FactorDarKhodrowNaghd', N'FactorDarKhodrowNaghd', 97, 1, N'NoeRadifPersonCard'),
 (4026, NULL, 98, N'PayanForosh', N'PayanForosh', 98, 1, N'NoeRadifPersonCard'),
 (4027, NULL, 99, N'PayanForoshKhadamat', N'PayanForoshKhadamat', 99, 1, N'NoeRadifPersonCard'),
@@ -3833,48 +3836,47 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4087, NULL, 179, N'lstFuelType', N'lstFuelType', 179, 1, N'NoeRadifProperties'),
 (4088, NULL, 180, N'OstanCountry', N'OstanCountry', 180, 1, N'NoeRadifProperties'),
 (4089, NULL, 181, N'ShahrestanOstan', N'ShahrestanOstan', 181, 1, N'NoeRadifProperties'),
-(4090, NULL, 182, N'Tafsili', N'Tafsili', 182, 1, N'NoeRadifProperties'),
-(4091, NULL, 183, N'واحد_کالا', N'واحد_کالا', 183, 1, N'NoeRadifProperties'),
-(4092, NULL, 184, N'نوع_برآورد', N'نوع_برآورد', 184, 1, N'NoeRadifProperties'),
-(4093, NULL, 185, N'SistemalParameter', N'SistemalParameter', 185, 1, N'NoeRadifProperties');
+(4090, NULL, 182, N'Tafsili', N'Tafsili', 182, 1, N'NoeRadifProperties');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4091, NULL, 183, N'واحد_کالا', N'واحد_کالا', 183, 1, N'NoeRadifProperties'),
+(4092, NULL, 184, N'نوع_برآورد', N'نوع_برآورد', 184, 1, N'NoeRadifProperties'),
+(4093, NULL, 185, N'SistemalParameter', N'SistemalParameter', 185, 1, N'NoeRadifProperties'),
 (4094, NULL, 186, N'IzmFNC', N'IzmFNC', 186, 1, N'NoeRadifProperties'),
 (4095, NULL, 187, N'TarafehayeHesabdari', N'TarafehayeHesabdari', 187, 1, N'NoeRadifProperties'),
 (4096, NULL, 188, N'NahveyeEstefadeAzMandehGhest', N'NahveyeEstefadeAzMandehGhest', 188, 1, N'NoeRadifProperties'),
-(4097, NULL, 189, N'ContractorCoefficientRate', N'ContractorCoefficientRate', 189, 1, N'NoeRadifProperties'),
-(4098, NULL, 190, N'StuffEndanbarCode', N'StuffEndanbarCode', 190, 1, N'NoeRadifProperties'),
-(4099, NULL, 191, N'StuffEndanbarMahaliEstefade', N'StuffEndanbarMahaliEstefade', 191, 1, N'NoeRadifProperties'),
-(4100, NULL, 192, N'NoeSanadVorod', N'NoeSanadVorod', 192, 1, N'NoeRadifProperties'),
-(4101, NULL, 193, N'NoeSanadKhoroj', N'NoeSanadKhoroj', 193, 1, N'NoeRadifProperties'),
-(4102, NULL, 194, N'HazineNoeFaaliat', N'HazineNoeFaaliat', 194, 1, N'NoeRadifProperties'),
-(4103, NULL, 195, N'Khadamat', N'Khadamat', 195, 1, N'NoeRadifProperties'),
-(4104, NULL, 196, N'VahedTejari', N'VahedTejari', 196, 1, N'NoeRadifProperties'),
-(4105, NULL, 197, N'Ostan', N'Ostan', 197, 1, N'NoeRadifProperties'),
-(4106, NULL, 198, N'Masir', N'Masir', 198, 1, N'NoeRadifProperties'),
-(4107, NULL, 199, N'Sandoq', N'Sandoq', 199, 1, N'NoeRadifProperties'),
-(4108, NULL, 200, N'EstateStatus', N'EstateStatus', 200, 1, N'NoeRadifProperties'),
-(4109, NULL, 201, N'EstateDirection', N'EstateDirection', 201, 1, N'NoeRadifProperties'),
-(4110, NULL, 202, N'EstateBuildingStatus', N'EstateBuildingStatus', 202, 1, N'NoeRadifProperties'),
-(4111, NULL, 203, N'City', N'City', 203, 1, N'NoeRadifProperties'),
-(4112, NULL, 204, N'Other', N'Other', 204, 1, N'NoeRadifProperties'),
-(4113, NULL, 205, N'EstateView', N'EstateView', 205, 1, N'NoeRadifProperties'),
-(4114, NULL, 206, N'EstateBottom', N'EstateBottom', 206, 1, N'NoeRadifProperties'),
-(4115, NULL, 207, N'EstateCabinets', N'EstateCabinets', 207, 1, N'NoeRadifProperties'),
-(4116, NULL, 208, N'EstateVentilation', N'EstateVentilation', 208, 1, N'NoeRadifProperties'),
-(4117, NULL, 209, N'EstateFloorCovering', N'EstateFloorCovering', 209, 1, N'NoeRadifProperties'),
-(4118, NULL, 210, N'EstateKitchenService', N'EstateKitchenService', 210, 1, N'NoeRadifProperties'),
-(4119, NULL, 211, N'EstateWater', N'EstateWater', 211, 1, N'NoeRadifProperties'),
-(4120, NULL, 212, N'EstateElectricity', N'EstateElectricity', 212, 1, N'NoeRadifProperties'),
-(4121, NULL, 213, N'EstateGas', N'EstateGas', 213, 1, N'NoeRadifProperties'),
-(4122, NULL, 214, N'EstateTel', N'EstateTel', 214, 1, N'NoeRadifProperties'),
-(4123, NULL, 215, N'JadvalMaliatAnvaEzafatKsoorat', N'JadvalMaliatAnvaEzafatKsoorat', 215, 1, N'NoeRadifProperties'),
-(4124, NULL, 216, N'JensType', N'JensType', 216, 1, N'NoeRadifProperties'),
-(4125, NULL, 217, N'CostCenters', N'CostCenters', 217, 1, N'NoeRadifProperties'),
-(4126, NULL, 218, N'Guilds', N'Guilds', 218, 1, N'NoeRadifProperties'),
-(4127, NULL, 219, N'ProductDetail', N'ProductDetail', 219, 1, N'NoeRadifProperties'),
-(4128, NULL, 220, N'PaymentGatewayConfig', N'PaymentGatewayConfig', 220, 1, N'NoeRadifProperties'),
-(4129, NULL, 221, N'PGWayArzeshha', N'PGWayArzeshha', 221, 1, N'NoeRadifProperties'),
+(4098, NULL, 189, N'StuffEndanbarCode', N'StuffEndanbarCode', 189, 1, N'NoeRadifProperties'),
+(4099, NULL, 190, N'StuffEndanbarMahaliEstefade', N'StuffEndanbarMahaliEstefade', 190, 1, N'NoeRadifProperties'),
+(4100, NULL, 191, N'NoeSanadVorod', N'NoeSanadVorod', 191, 1, N'NoeRadifProperties'),
+(4101, NULL, 192, N'NoeSanadKhoroj', N'NoeSanadKhoroj', 192, 1, N'NoeRadifProperties'),
+(4102, NULL, 193, N'HazineNoeFaaliat', N'HazineNoeFaaliat', 193, 1, N'NoeRadifProperties'),
+(4103, NULL, 194, N'Khadamat', N'Khadamat', 194, 1, N'NoeRadifProperties'),
+(4104, NULL, 195, N'VahedTejari', N'VahedTejari', 195, 1, N'NoeRadifProperties'),
+(4105, NULL, 196, N'Ostan', N'Ostan', 196, 1, N'NoeRadifProperties'),
+(4106, NULL, 197, N'Masir', N'Masir', 197, 1, N'NoeRadifProperties'),
+(4107, NULL, 198, N'Sandoq', N'Sandoq', 198, 1, N'NoeRadifProperties'),
+(4108, NULL, 199, N'EstateStatus', N'EstateStatus', 199, 1, N'NoeRadifProperties'),
+(4109, NULL, 200, N'EstateDirection', N'EstateDirection', 200, 1, N'NoeRadifProperties'),
+(4110, NULL, 201, N'EstateBuildingStatus', N'EstateBuildingStatus', 201, 1, N'NoeRadifProperties'),
+(4111, NULL, 202, N'City', N'City', 202, 1, N'NoeRadifProperties'),
+(4112, NULL, 203, N'Other', N'Other', 203, 1, N'NoeRadifProperties'),
+(4113, NULL, 204, N'EstateView', N'EstateView', 204, 1, N'NoeRadifProperties'),
+(4114, NULL, 205, N'EstateBottom', N'EstateBottom', 205, 1, N'NoeRadifProperties'),
+(4115, NULL, 206, N'EstateCabinets', N'EstateCabinets', 206, 1, N'NoeRadifProperties'),
+(4116, NULL, 207, N'EstateVentilation', N'EstateVentilation', 207, 1, N'NoeRadifProperties'),
+(4117, NULL, 208, N'EstateFloorCovering', N'EstateFloorCovering', 208, 1, N'NoeRadifProperties'),
+(4118, NULL, 209, N'EstateKitchenService', N'EstateKitchenService', 209, 1, N'NoeRadifProperties'),
+(4119, NULL, 210, N'EstateWater', N'EstateWater', 210, 1, N'NoeRadifProperties'),
+(4120, NULL, 211, N'EstateElectricity', N'EstateElectricity', 211, 1, N'NoeRadifProperties'),
+(4121, NULL, 212, N'EstateGas', N'EstateGas', 212, 1, N'NoeRadifProperties'),
+(4122, NULL, 213, N'EstateTel', N'EstateTel', 213, 1, N'NoeRadifProperties'),
+(4123, NULL, 214, N'JadvalMaliatAnvaEzafatKsoorat', N'JadvalMaliatAnvaEzafatKsoorat', 214, 1, N'NoeRadifProperties'),
+(4124, NULL, 215, N'JensType', N'JensType', 215, 1, N'NoeRadifProperties'),
+(4125, NULL, 216, N'CostCenters', N'CostCenters', 216, 1, N'NoeRadifProperties'),
+(4126, NULL, 217, N'Guilds', N'Guilds', 217, 1, N'NoeRadifProperties'),
+(4127, NULL, 218, N'ProductDetail', N'ProductDetail', 218, 1, N'NoeRadifProperties'),
+(4128, NULL, 219, N'PaymentGatewayConfig', N'PaymentGatewayConfig', 219, 1, N'NoeRadifProperties'),
+(4129, NULL, 220, N'PGWayArzeshha', N'PGWayArzeshha', 220, 1, N'NoeRadifProperties'),
 (421, NULL, 1, N'TakhsisAmvalBePersenel', N'TakhsisAmvalBePersenel', 1, 1, N'NoeRadifTakhsisAmvalBePersenel'),
 (458, NULL, 1, N'Code', N'Code', 1, 1, N'NoeRelation'),
 (459, NULL, 2, N'Table', N'Table', 2, 1, N'NoeRelation'),
@@ -3939,7 +3941,6 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (504, NULL, 4, N'UnVisible', N'UnVisible', 4, 1, N'NoeVaziat'),
 (505, NULL, 5, N'AllItems', N'AllItems', 5, 1, N'NoeVaziat'),
 (506, NULL, 6, N'None', N'None', 6, 1, N'NoeVaziat'),
-(507, NULL, 7, N'Yes', N'Yes', 7, 1, N'NoeVaziat'),
 (508, NULL, 8, N'No', N'No', 8, 1, N'NoeVaziat'),
 (509, NULL, 9, N'Cancel', N'Cancel', 9, 1, N'NoeVaziat'),
 (4155, NULL, 10, N'Ghati', N'Ghati', 10, 1, N'NoeVaziat'),

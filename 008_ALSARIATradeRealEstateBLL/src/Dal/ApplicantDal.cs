@@ -35,7 +35,7 @@ namespace ALSARIA.Trade.RealEstate_BLL.Dal
         /// </summary>
         public bool Add(Estate entity, HesabdariDBDataContext db)
         {
-            var log = Common.Serialize(entity);
+            var log = Utility.Common.Serialize(entity);
             var matterPropertyBll = new MatterPropertyBll(_currentUser);
             var matterProperty = new MatterProperty()
             {
@@ -55,8 +55,8 @@ namespace ALSARIA.Trade.RealEstate_BLL.Dal
             // overwritten. If no row has this ID, currentEntity is null and reading Mat_ID below
             // throws.
             var currentEntity = GetByID(entity.ID, db);
-            var prevLog = Common.Serialize(currentEntity);
-            var log = Common.Serialize(entity);
+            var prevLog = Utility.Common.Serialize(currentEntity);
+            var log = Utility.Common.Serialize(entity);
             var matterPropertyBll = new MatterPropertyBll(_currentUser);
             // The Dom_ID 1233 record holds the old state in Value and the new state in
             // Description, keyed by the stored Mat_ID rather than the incoming one.

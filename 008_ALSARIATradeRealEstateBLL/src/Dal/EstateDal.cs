@@ -16,7 +16,7 @@ using System.Linq.Expressions;
 
 namespace ALSARIA.Trade.RealEstate_BLL.Dal
 {
-    public class EstateDal
+    public partial class EstateDal
     {
         /// <summary>
         /// Used only to build the MatterPropertyBll instances that write the history rows.
@@ -32,7 +32,7 @@ namespace ALSARIA.Trade.RealEstate_BLL.Dal
         {
             // The snapshot is taken from the caller's entity before it is added, so the history
             // row records the listing as it was passed in.
-            var detail = Common.Serialize(entity);
+            var detail = Utility.Common.Serialize(entity);
             var propertyBll = new MatterPropertyBll(_currentUser);
             var property = new MatterProperty {Mat_ID = entity.Mat_ID,Dom_ID = 1232/*جدید*/, Value = detail };
             propertyBll.Add(property, db);
@@ -49,9 +49,9 @@ namespace ALSARIA.Trade.RealEstate_BLL.Dal
             // row keeps the old state in Value and the new state in Description. Serializing after
             // the copy would make both snapshots the same.
             var item1 = GetByID(entity.ID, db);
-            var detail1 = Common.Serialize(item1);
+            var detail1 = Utility.Common.Serialize(item1);
 
-            var detail2 = Common.Serialize(entity);
+            var detail2 = Utility.Common.Serialize(entity);
             var propertyBll = new MatterPropertyBll(_currentUser);
             var property = new MatterProperty { Mat_ID = item1.Mat_ID, Dom_ID = 1233/*ویرایش*/, Value = detail1,Description= detail2 };
             propertyBll.Add(property, db);

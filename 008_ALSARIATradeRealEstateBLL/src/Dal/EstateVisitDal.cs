@@ -23,7 +23,7 @@ namespace ALSARIA.Trade.RealEstate_BLL.Dal
 
         public bool Add(EstateVisit entity, HesabdariDBDataContext db)
         {
-            var value = Common.Serialize(entity);
+            var value = Utility.Common.Serialize(entity);
 
             var matterPropertyBll = new WorkflowManagement_BLL.MatterPropertyBll(currentUser);
             // Dom_ID tells the three kinds of history entry apart: 1232 here, 1233 for update and
@@ -44,8 +44,8 @@ namespace ALSARIA.Trade.RealEstate_BLL.Dal
         public bool Update(EstateVisit entity, HesabdariDBDataContext db)
         {
             var temp = GetByID(entity.ID, db);
-            var oldValue = Common.Serialize(temp);
-            var value = Common.Serialize(entity);
+            var oldValue = Utility.Common.Serialize(temp);
+            var value = Utility.Common.Serialize(entity);
 
             var matterPropertyBll = new WorkflowManagement_BLL.MatterPropertyBll(currentUser);
             // The entry keeps the stored version in Value and the incoming one in Description, so

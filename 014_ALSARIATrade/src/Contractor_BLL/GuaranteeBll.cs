@@ -10,9 +10,11 @@ using ALSARIA.Controls_BLL;
 using ALSARIA.Authentication_BLL;
 using ALSARIA.Finance.GeneralAccounting_BLL;
 using ALSARIA.Trade.Guarantee_BLL.Models; 
+using ALSARIA.Utility;
 
 namespace ALSARIA.Trade.Contractor_BLL
 {
+    using Guarantee = ALSARIA.Entity.Guarantee;
     /// <summary>
     /// Business rules for guarantees. Every failure is reported by setting res.FarsiMessage and
     /// throwing HiException, so callers see no false return.

@@ -12,6 +12,7 @@ using ALSARIA.WorkflowManagement_BLL;
 
 namespace ALSARIA.TimeCard_BLL
 {
+    using Common = ALSARIA.Utility.Common;
     public abstract class AttendanceDeviceBllCnn : BaseClassBLL<OtherProperty>
     {
         private AttendanceDeviceQuery _deviceList;

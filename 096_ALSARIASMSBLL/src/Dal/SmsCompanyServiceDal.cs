@@ -57,6 +57,27 @@ namespace ALSARIA.Sms_BLL.Dal
         }
 
 
+        public List<ALSARIA.Sms_BLL.Models.SmsCompanyServiceView> GetAllView(HesabdariDBDataContext db)
+        {
+            return (from a in db.OtherProperties
+                    join dom in db.Domains on a.Dom_ID_Detail equals (int?)dom.ID into dj
+                    from dom in dj.DefaultIfEmpty()
+                    join st in db.Domains on a.Dom_ID_Status equals (int?)st.ID into sj
+                    from st in sj.DefaultIfEmpty()
+                    where a.Dom_ID == 977
+                    select new ALSARIA.Sms_BLL.Models.SmsCompanyServiceView
+                    {
+                        ID = a.ID,
+                        Dom_Title_CompanyService = dom == null ? null : dom.Title,
+                        Title = a.Title,
+                        UserName = a.Name,
+                        Url = a.Description,
+                        Tel = a.SystemTitle,
+                        Dom_Title_Status = st == null ? null : st.Title
+                    }).ToList();
+        }
+
+
         #endregion
     }
 }

@@ -74,6 +74,45 @@ namespace ALSARIA.Sms_BLL.Dal
             return q.ToList();
         }
 
+        public List<GirandePayam> GetPersonAndPhoneList(HesabdariDBDataContext db)
+        {
+            return db.Peoples
+                .Where(p => p.Mobile != null && p.Mobile != "")
+                .Select(p => new ALSARIA.EntityView.GirandePayam
+                {
+                    Hesab_CodeHesab = -1,
+                    Hesab_CodeTafsiliSystem = p.Taf_ID ?? -1,
+                    Hesab_IsTafsili = p.Taf_ID != null,
+                    Hesab_MrMiss = "",
+                    Phone = p.Mobile,
+                    NameHesab = ((p.FirstName ?? "") + " " + (p.LastName ?? p.Name ?? "")).Trim()
+                }).ToList();
+        }
+        /// <summary>The messages registered between two dates (0 = open), of one reference type and reference (0 = all).</summary>
+        public List<ALSARIA.Sms_BLL.Models.TextMessageView> GetViewList(int sDate, int eDate, int referenceType, long referenceId, HesabdariDBDataContext db)
+        {
+            var list = (from t in db.TextMessages
+                        join o in db.OtherProperties on t.Pro_ID_Sender equals o.ID into oj
+                        from o in oj.DefaultIfEmpty()
+                        join k in db.Karbars on t.Kar_ID equals k.ID into kj
+                        from k in kj.DefaultIfEmpty()
+                        where (sDate <= 0 || t.TarikhSabt >= sDate) && (eDate <= 0 || t.TarikhSabt <= eDate)
+                           && (referenceType <= 0 || t.Dom_ID_Marja == referenceType)
+                           && (referenceId <= 0 || t.Reference_ID == referenceId)
+                        orderby t.ID descending
+                        select new { t, SenderTitle = o == null ? null : o.Title, UserName = k == null ? null : k.Name }).ToList();
+            return list.Select(a => new ALSARIA.Sms_BLL.Models.TextMessageView
+            {
+                ID = a.t.ID,
+                Pro_Title_Sender = a.SenderTitle,
+                Receiver = a.t.Receiver,
+                User_Creator = a.UserName,
+                Body = a.t.Body,
+                TarikhSabt = a.t.TarikhSabt,
+                SaatSabt = ALSARIA.Utility.Types.ConvertIntTimeTotring(a.t.SaatSabt)
+            }).ToList();
+        }
+
         #region Specific
         public List<ListWithMobileView> GetListWithMobiles(List<string> lstMobiles, HesabdariDBDataContext db)
         {

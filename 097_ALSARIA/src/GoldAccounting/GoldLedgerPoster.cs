@@ -4,12 +4,12 @@ using ALSARIA.Enums;
 using ALSARIA.Trade.Gold_BLL.Models;
 using ALSARIA.Utility;
 using ALSARIA.Utility.Classes;
-using ALSARIA.Utility.Resources.Resource_BLL;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 namespace GoldAccounting
 {

@@ -1,5 +1,4 @@
 using ALSARIA.Base.Goods_BLL.Dal;
-using ALSARIA.Authentication_BLL.Dal;
 using ALSARIA.Base.Goods_BLL.Dal;
 using ALSARIA.Common_BLL.Dal;
 using ALSARIA.Entity;

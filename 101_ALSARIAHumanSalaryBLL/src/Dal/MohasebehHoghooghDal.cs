@@ -12,6 +12,7 @@ using ALSARIA.Enums;
 using System.Collections.Generic;
 using System.Linq;
 using ALSARIA.Human.Salary_BLL.Models;
+using ALSARIA.EntityView;
 
 namespace ALSARIA.Human.Salary_BLL.Dal
 {

@@ -5,6 +5,7 @@ using ALSARIA.Entity;
 using ALSARIA.Enums;
 using Microsoft.EntityFrameworkCore;
 using ALSARIA.ViewEntity.Salary;
+using ALSARIA.EntityView;
 using ALSARIA.Common_BLL;
 using ALSARIA.Human.Salary_BLL.Models;
 using ALSARIA.Authentication_BLL;
@@ -12,7 +13,7 @@ using ALSARIA.Utility;
 
 namespace ALSARIA.Human.Salary_BLL.Dal
 {
-    public class SalaryReceiptDal
+    public partial class SalaryReceiptDal
     {
         #region COMMONS
 

@@ -4,7 +4,7 @@ using ALSARIA.Entity;
 
 namespace ALSARIA.Human.RequestManagement_BLL.Dal;
 
-public class TaskRequestDal
+public partial class TaskRequestDal
 {
     public void Add(TaskRequest entity, HesabdariDBDataContext db)
     {

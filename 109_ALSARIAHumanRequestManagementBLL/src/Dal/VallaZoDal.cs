@@ -4,7 +4,7 @@ using ALSARIA.Entity;
 
 namespace ALSARIA.Human.RequestManagement_BLL.Dal;
 
-public class VallaZoDal
+public partial class VallaZoDal
 {
     public void Add(VallaZo entity, HesabdariDBDataContext db)
     {

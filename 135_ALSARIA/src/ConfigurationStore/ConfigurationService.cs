@@ -35,7 +35,8 @@ namespace ConfigurationStore
         {
             // Removes every entry whose Dom_ID matches the enum's integer value; none matching
             // still saves and returns true.
-            dc.Configurations.RemoveRange(dc.Configurations.Where<Configuration>(c => c.Dom_ID == (int)confType));
+            int domId = (int)confType;
+            dc.Configurations.RemoveRange(dc.Configurations.Where<Configuration>(c => c.Dom_ID == domId));
             dc.SaveChanges();
             return true;
         }
@@ -43,7 +44,8 @@ namespace ConfigurationStore
         {
             // Several entries of one kind may exist; only the first found is returned, or null if
             // none.
-            return dc.Configurations.AsNoTracking<Configuration>().FirstOrDefault<Configuration>(c => c.Dom_ID == (int)confType);
+            int domId = (int)confType;
+            return dc.Configurations.AsNoTracking<Configuration>().FirstOrDefault<Configuration>(c => c.Dom_ID == domId);
         }
         public List<Configuration> GetConfigurations(HesabdariDBDataContext dc)
         {

@@ -10,6 +10,7 @@ using System.Linq;
 
 namespace ALSARIA.Trade.Contractor_BLL.Dal
 {
+    using Guarantee = ALSARIA.Entity.Guarantee;
     /// <summary>
     /// Each method works on the context or connection the caller passes in; Add, Update and Delete
     /// call SaveChanges at once.

@@ -11,6 +11,7 @@ using System.Data.SqlClient;
 
 namespace ALSARIA.Common.Post_BLL
 {
+    using Post = ALSARIA.Entity.Post;
     /// <summary>
     /// Posts are validated, get a unique lower-case hyphenated name and a matter record, then are
     /// saved with default fields.

@@ -3,7 +3,7 @@ using System.Linq.Expressions;
 using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.Utility;
-using ALSARIA.Trade.Contractor_DAL;
+using ALSARIA.Trade.Contractor_BLL.Dal;
 using ALSARIA.Trade.Contractor_BLL.Models;
 using ALSARIA.Properties_BLL;
 
@@ -15,15 +15,15 @@ namespace ALSARIA.Trade.Contractor_BLL
     /// </summary>
     public class CoefficientRateBll : OtherPropertyBll        
     {
-        CoefficientRateDB _CoefficientRateDB;
+        CoefficientRateDal _CoefficientRateDB;
         public CoefficientRateBll(CurrentUserView currentUser): base(currentUser, NoeRadifProperties.ContractorCoefficientRate)
         {
-            _CoefficientRateDB = new CoefficientRateDB();
+            _CoefficientRateDB = new CoefficientRateDal();
         }
 
         public List<CoefficientRateView> GetAllView(HesabdariDBDataContext db)
         {
-            return _CoefficientRateDB.GetAllView(db);
+            return _CoefficientRateDB.GetCoefficientRates(db);
         }
         /// <summary>
         /// Checks run in order and the first failure throws, so only one message is reported; a
@@ -56,7 +56,7 @@ namespace ALSARIA.Trade.Contractor_BLL
             // A code of zero is generated within this kind; a given code must be unique among this
             // kind's rows, checked against the record's own ID.
             if (entity.Code == 0) entity.Code = _CoefficientRateDB.FindFreeCode(NoeRadifProperties.ContractorCoefficientRate, db);
-            else if (_CoefficientRateDB.ExistsCode(entity.Code,entity.ID, NoeRadifProperties.ContractorCoefficientRate, db))
+            else if (_CoefficientRateDB.ExistsCode(entity.ID, entity.Code, NoeRadifProperties.ContractorCoefficientRate, db))
             {
                 res.FarsiMessage = FarsiMessages.CodeTekrariAst;
                 throw new HiException(res);
@@ -93,7 +93,7 @@ namespace ALSARIA.Trade.Contractor_BLL
                 throw new HiException(res);
             }
             if (entity.Code == 0) entity.Code = _CoefficientRateDB.FindFreeCode(NoeRadifProperties.ContractorCoefficientRate, db);
-            else if (_CoefficientRateDB.ExistsCode(entity.Code, entity.ID, NoeRadifProperties.ContractorCoefficientRate, db))
+            else if (_CoefficientRateDB.ExistsCode(entity.ID, entity.Code, NoeRadifProperties.ContractorCoefficientRate, db))
             {
                 res.FarsiMessage = FarsiMessages.CodeTekrariAst;
                 throw new HiException(res);

@@ -1,4 +1,4 @@
-namespace ALSARIA.Finance.Coding.FinancialCoding
+namespace ALSARIA.UserControls.Forms
 {
 	using System;
 	using System.Collections.Generic;
@@ -15,7 +15,7 @@ namespace ALSARIA.Finance.Coding.FinancialCoding
 	using ALSARIA.Static;
 	using ALSARIA.UserControls;
 
-	public class FrmSearchKala : ALSARIA.Controls.frmBaseView
+	public class FrmSearchKala : ALSARIA.Controls.FrmBaseSearch
 	{
 		private List<ALSARIA.EntityView.SearchView> lstKala = null;
 		private System.ComponentModel.IContainer components = null;
@@ -23,6 +23,10 @@ namespace ALSARIA.Finance.Coding.FinancialCoding
 		private ALSARIA.UserControls.ucToolbarProperty ucToolbar1;
 
 		#region _
+		public FrmSearchKala() : this(false)
+		{
+		}
+
 		public FrmSearchKala(bool multiSelect) : base()
 		{
 			this.InitializeComponent();

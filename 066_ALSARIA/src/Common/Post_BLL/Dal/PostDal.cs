@@ -12,6 +12,7 @@ using System.Linq;
 
 namespace ALSARIA.Common.Post_BLL.Dal
 {
+    using Post = ALSARIA.Entity.Post;
     public class PostDal
     {
         public List<BlogView> GetAllView(int id, List<int> lstUser_IDs, bool fillBody, bool checkStatus, bool showPageViewed, SqlConnection cnn)

@@ -5,7 +5,6 @@ using ALSARIA.Utility;
 using ALSARIA.EntityView;
 using ALSARIA.Trade.Gold_BLL.Models;
 using ALSARIA.ViewEntity;
-using ALSARIA.ViewEntity.TradeGoldViewEntity;
 using ALSARIA.Trade.Gold_BLL;
 namespace ALSARIA.Trade.Gold_BLL
 {

@@ -10,7 +10,6 @@ using ALSARIA.Base.Goods_BLL;
 using ALSARIA.WorkflowManagement_BLL;
 using System.Data.SqlClient;
 using ALSARIA.Enums;
-using ALSARIA.ViewEntity.TradeGoldViewEntity;
 using System.Data.Common;
 using Dapper;
 using ALSARIA.Authentication_BLL;

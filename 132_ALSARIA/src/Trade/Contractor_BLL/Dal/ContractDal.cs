@@ -1,7 +1,6 @@
 using ALSARIA.Company_BLL.Models;
 using ALSARIA.Entity;
 using ALSARIA.Utility;
-using ALSARIA.Utility.VersionSetting;
 using Microsoft.EntityFrameworkCore;
 using System;
 using System.Collections.Generic;

@@ -1,11 +1,7 @@
 using System.Data.SqlClient;
-using ALSARIA.Utility.ORM;
 using Dapper;
-using ALSARIA.Base.Goods_BLL.Services;
-using ALSARIA.Treasury_BLL.Services;
 using ALSARIA.Trade.Gold_BLL.Models;
 using ALSARIA.Trade.Base_BLL.Models;
-using ALSARIA.Trade.Base_BLL.Services;
 
 namespace ALSARIA.Trade.Gold_BLL.Models
 {

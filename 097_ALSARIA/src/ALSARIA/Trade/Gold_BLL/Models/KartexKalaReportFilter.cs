@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using ALSARIA.Base.Goods_BLL.Services;
-using ALSARIA.Common_BLL.Services;
 using ALSARIA.Enums;
 
 namespace ALSARIA.Trade.Gold_BLL.Models

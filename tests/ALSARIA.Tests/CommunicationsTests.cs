@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using ALSARIA.CallCenter.Campaign;
+using ALSARIA.CallerId_BLL;
+using ALSARIA.Common.Post_BLL;
+using ALSARIA.Entity;
+using ALSARIA.Enums;
+using ALSARIA.Sms_BLL;
+using ALSARIA.Static;
+using ALSARIA.Voip.Report_BLL;
+using ALSARIA.Voip.Report_BLL.Models;
+using System.Windows.Forms;
+using ALSARIA.Controls.MessageForms;
+using ALSARIA.UserControls;
+using Xunit;
+
+namespace ALSARIA.Tests
+{
+    /// <summary>SMS, caller ID and posts through their BLLs, on the fixture's database and the stand-ins of stubs/LocalServers.</summary>
+    [Collection("database")]
+    public class CommunicationsTests
+    {
+        private const string SmsUrl = "http://127.0.0.1:18081/limoo";
+
+        private static CurrentUserView Admin()
+        {
+            var user = new CurrentUserView
+            {
+                ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 10,
+                lstActivedSystem = new List<int> { (int)SystemsType.Sms, (int)SystemsType.AutoCall },
+                Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 }
+            };
+            UserStatic.CurrentUser = user;
+            return user;
+        }
+
+        /// <summary>The stand-ins (SMS on 18081, AMI on 5038); started here when they are not running.</summary>
+        private static Process EnsureStandIns()
+        {
+            if (Listening(18081))
+                return null;
+            string dll = Path.Combine(DatabaseFixture.Root, "stubs/LocalServers/bin/Debug/net10.0/LocalServers.dll");
+            var psi = new ProcessStartInfo("dotnet", "\"" + dll + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
+            psi.EnvironmentVariables["LOCALSERVERS_DATA"] = Path.Combine(Path.GetTempPath(), "localservers-comm");
+            var p = Process.Start(psi);
+            for (int i = 0; i < 100 && !(Listening(18081) && Listening(5038)); i++)
+                System.Threading.Thread.Sleep(200);
+            return p;
+        }
+
+        private static bool Listening(int port)
+        {
+            try { using (var c = new TcpClient("127.0.0.1", port)) return true; }
+            catch (SocketException) { return false; }
+        }
+
+        private static string SentMessages()
+        {
+            using (var web = new WebClient { Encoding = System.Text.Encoding.UTF8 })
+                return web.DownloadString("http://127.0.0.1:18081/messages");
+        }
+
+        private static int AddProvider(CurrentUserView user, string apiKey)
+        {
+            var provider = new OtherProperty
+            {
+                Title = "لیمو", Name = "limoo", Value = apiKey, SystemTitle = "3000" + apiKey.Length, Description = SmsUrl,
+                Dom_ID_Detail = (int)SmsCompanyServiceTypes.LimooSmsCompanyType, Dom_ID_Status = 100
+            };
+            using (var db = Global.GetDB())
+                Assert.True(new SmsCompanyServiceBll(user).Add(provider, db));
+            return provider.ID;
+        }
+
+        private static void Stop(Process p)
+        {
+            if (p != null && !p.HasExited)
+                p.Kill();
+        }
+
+        [Fact]
+        public void OneSmsReachesTheProviderStandInAndTheCreditIsRead()
+        {
+            var user = Admin();
+            var server = EnsureStandIns();
+            try
+            {
+                int provider = AddProvider(user, "key-one-" + Guid.NewGuid().ToString("N"));
+                string body = "پیامک آزمون " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                using (var db = Global.GetDB())
+                {
+                    var manager = new SmsManagerBll(user, provider, db);
+                    var answer = manager.SendMessage("09121110001", body, 0, 0).Result;
+                    Assert.True(Convert.ToDecimal(answer.Data) > 0, answer.FarsiMessage);
+                    Assert.Contains(body, SentMessages());
+                    Assert.StartsWith("999,000", manager.GetSharj().Result.Trim());
+                }
+            }
+            finally { Stop(server); }
+        }
+
+        [Fact]
+        public void GroupSmsReachesEveryReceiver()
+        {
+            var user = Admin();
+            var server = EnsureStandIns();
+            try
+            {
+                int provider = AddProvider(user, "key-group-16");
+                string body = "گروهی " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                using (var db = Global.GetDB())
+                {
+                    var answer = new SmsManagerBll(user, provider, db).SendMessage("09121110002,09121110003", body, 0, 0).Result;
+                    Assert.NotNull(answer.Data);
+                    string sent = SentMessages();
+                    Assert.Contains("09121110002", sent);
+                    Assert.Contains("09121110003", sent);
+                }
+            }
+            finally { Stop(server); }
+        }
+
+        /// <summary>Without a licence whose lock type allows SMS (none is made here), saving an SMS is refused and nothing is stored.</summary>
+        [Fact]
+        public void SavingAnSmsIsRefusedWhileTheLicenceForbidsTheSmsSystem()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                string body = "ممنوع " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                var e = Assert.Throws<AggregateException>(() => new TextMessageBll(user).Add(new TextMessage { Pro_ID_Sender = 1, Receiver = "09121110009", Body = body }, 0, 0, SmsSendType.Default, null, null, db).Wait());
+                Assert.IsType<HiException>(e.InnerException);
+                Assert.False(db.TextMessages.Any(t => t.Body == body));
+            }
+        }
+
+        [Fact]
+        public void SmsTemplateIsSavedAndListed()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                var template = new SmsTemplate { Title = "قالب آزمون ۱۶", Body = "سلام {Name}", Dom_ID = (int)SmsReferenceType.Sale, Dom_ID_Status = 455, Dom_ID_SmsSendingType = (int)SmsSendType.Default };
+                Assert.True(new SmsTemplateBll(user).Add(template, db));
+                Assert.Contains(new SmsTemplateBll(user).GetTemplates(db), k => ((string)k.Value).EndsWith("-قالب آزمون ۱۶"));
+            }
+        }
+
+        [Fact]
+        public void ARingIsLoggedWithItsPerson()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                var person = new People { ID = 16016, Code = "16016", FirstName = "زنگ", LastName = "آزمون", Mobile = "09125550216", Name = "زنگ آزمون" };
+                db.Peoples.Add(person);
+                db.SaveChanges();
+                var bll = new CallerIdRingBll(user);
+                var found = bll.GetByPhoneNumber("09125550216", db);
+                Assert.Equal(16016, found.ID);
+                Assert.True(bll.Add(new CallerIdRing { PhoneNumber = "09125550216", Peo_ID = found.ID }, db));
+                var ring = bll.GetAllView(0, 0, db).First(r => r.PhoneNumber == "09125550216");
+                Assert.Equal("آزمون", ring.Peo_LastName);
+                Assert.True(ring.TarikhSabt > 14000000);
+            }
+        }
+
+        /// <summary>The exchange's caller ID rests on the auto-call system, which the licence's lock type here does not allow.</summary>
+        [Fact]
+        public void TheExchangeCallerIdIsRefusedWhileTheLicenceForbidsAutoCall()
+        {
+            var user = Admin();
+            var watcher = new AteriskCallerIdManagerBll(user);
+            Assert.False(watcher.Init(null, new List<string> { "216" }));
+            Assert.NotNull(watcher.LastOperationResult.FarsiMessage);
+        }
+
+        [Fact]
+        public void APostIsSavedAndADuplicateNameRefused()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                var post = new Post { Pro_ID_Group = 1, Title = "خبر آزمون", Name = "Post Sixteen", Content = "متن" };
+                Assert.True(new PostBll(user).Add(post, db));
+                Assert.Equal("post-sixteen", db.Posts.Single(p => p.ID == post.ID).Name);
+                Assert.Throws<HiException>(() => new PostBll(user).Add(new Post { Pro_ID_Group = 1, Title = "دوم", Name = "post sixteen", Content = "متن" }, db));
+            }
+        }
+
+        /// <summary>Closes the message box a screen opens (OK and error messages) once it shows.</summary>
+        private static System.Windows.Forms.Timer CloseMessages(List<string> shown)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in Application.OpenForms.OfType<Form>().Where(f => f is OkInfoMessage || f is OkErrorMessage).ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void AnSmsProviderIsAddedInItsFormAndListed()
+        {
+            Admin();
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (var frm = new ALSARIA.Sms.frmSmsCompanyServiceAdd(false))
+            {
+                frm.Show();
+                ((ComboBox)frm.Controls.Find("cmbCompanyType", true)[0]).SelectedValue = (int)SmsCompanyServiceTypes.ZibaType;
+                frm.Controls.Find("txtTitle", true)[0].Text = "زیبا ۱۶";
+                frm.Controls.Find("txtLine", true)[0].Text = "5000160";
+                frm.Controls.Find("txtPassword", true)[0].Text = "ziba-key-16";
+                frm.Controls.Find("txtUrl", true)[0].Text = "http://127.0.0.1:18081/ziba";
+                ((ucToolbarProperty)frm.Controls.Find("ucToolbar1", true)[0]).Button(ButtonType.Save).PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { nameof(OkInfoMessage) }, shown);
+            using (var db = Global.GetDB())
+                Assert.Contains(new SmsCompanyServiceBll(UserStatic.CurrentUser).GetAllView(db), v => v.Title == "زیبا ۱۶" && v.Tel == "5000160" && v.Url == "http://127.0.0.1:18081/ziba");
+        }
+
+        [Fact]
+        public void APostIsAddedInItsForm()
+        {
+            Admin();
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (var frm = new ALSARIA.Common.Post.frmPostAdd(false))
+            {
+                frm.Show();
+                frm.Controls.Find("txtTitle", true)[0].Text = "مطلب فرم";
+                frm.Controls.Find("txtName", true)[0].Text = "Form Post 16";
+                frm.Controls.Find("txtContent", true)[0].Text = "متن مطلب";
+                ((ucToolbarProperty)frm.Controls.Find("ucToolbar1", true)[0]).Button(ButtonType.Save).PerformClick();
+                Assert.True(frm.Changed);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { nameof(OkInfoMessage) }, shown);
+            using (var db = Global.GetDB())
+                Assert.Equal("مطلب فرم", db.Posts.Single(p => p.Name == "form-post-16").Title);
+        }
+    }
+}

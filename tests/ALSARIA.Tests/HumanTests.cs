@@ -1,0 +1,215 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using ALSARIA.Entity;
+using ALSARIA.Enums;
+using ALSARIA.Human.Prescription_BLL;
+using ALSARIA.Human.RequestManagement_BLL;
+using ALSARIA.Human.Salary_BLL;
+using ALSARIA.Human.UserAudit_BLL;
+using ALSARIA.Human.UserAudit_BLL.Models;
+using ALSARIA.Static;
+using ALSARIA.TimeCard_BLL;
+using ALSARIA.WorkflowManagement_BLL;
+using Xunit;
+
+namespace ALSARIA.Tests
+{
+    /// <summary>Human resources jobs (salary, time card, prescriptions, task requests, user audit) through their BLLs on the fixture's database (fiscal year 1405 of the seed).</summary>
+    [Collection("database")]
+    public class HumanTests
+    {
+        private static CurrentUserView Admin()
+        {
+            var user = new CurrentUserView
+            {
+                ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 10,
+                lstActivedSystem = new List<int> { (int)SystemsType.Salary },
+                Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 }
+            };
+            UserStatic.CurrentUser = user;
+            return user;
+        }
+
+        /// <summary>A person's detail account (the joins of the lists need it).</summary>
+        private static void Person(long id)
+        {
+            using (var db = Global.GetDB())
+            {
+                if (db.Tafsilis.Any(t => t.ID == id)) return;
+                db.Tafsilis.Add(new Tafsili { ID = id, Code = id, Title = "پرسنل " + id, Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+            }
+        }
+
+        [Fact]
+        public void TaxTableIsSavedWithItsBrackets()
+        {
+            var user = Admin();
+            var header = new OtherProperty { Code = 9501, Name = "جدول ۱۴۰۵" };
+            var brackets = new List<OtherProperty>
+            {
+                new OtherProperty { PriceAz = 0, PriceEla = 100000000, flag = true, Percent = 0 },
+                new OtherProperty { PriceAz = 100000000, PriceEla = 200000000, flag = true, Percent = 10 },
+            };
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(new JadvalMaliatiBll(user).Add(header, brackets, db));
+                tx.Commit();
+            }
+            using (var db = Global.GetDB())
+            {
+                var bll = new JadvalMaliatiBll(user);
+                Assert.Contains(bll.GetAll(db), t => t.ID == header.ID && t.Name == "جدول ۱۴۰۵");
+                Assert.Equal(new double?[] { 0, 10 }, bll.GetDetail(header.ID, db).OrderBy(d => d.PriceAz).Select(d => d.Percent).ToArray());
+                // The code is taken: a second table with it is refused.
+                Assert.Throws<HiException>(() => bll.Add(new OtherProperty { Code = 9501, Name = "تکراری" }, new List<OtherProperty>(), db));
+            }
+        }
+
+        [Fact]
+        public void PayslipIsCalculatedForOnePersonAndMonth()
+        {
+            var user = Admin();
+            Person(9511);
+            const int month = 3;
+            using (var db = Global.GetDB())
+            {
+                var prescription = new Prescription { Taf_ID = 9511, Pro_ID_Type = 1, IssueDate = 14050101, StartDate = 14050101, EndDate = 14051229 };
+                Assert.True(new PrescriptionBll(user).Add(prescription, db));
+                var bll = new SalaryReceiptBll(user);
+                Assert.Contains(bll.GetListHoghooghHayeNowYekMah(1, 1, month, 0, new List<long> { 9511 }, db), p => p.CodeTafsili == 9511);
+
+                var receipt = new SalaryReceipt
+                {
+                    FC_ID = 1, Pro_ID_VahedMali = 1, Dom_ID_Month = month, Taf_ID = 9511, Taf_ID_SalaryCost = 9511,
+                    SalaryReceiptItems = new List<SalaryReceiptItem>
+                    {
+                        new SalaryReceiptItem { Dom_ID_RowType = 1, Dom_ID_DocType = 1, Price = 150000000, Description = "حقوق پایه" },
+                        new SalaryReceiptItem { Dom_ID_RowType = 2, Dom_ID_DocType = 1, Price = 5000000, Description = "مالیات" },
+                    }
+                };
+                using (var tx = db.Database.BeginTransaction())
+                {
+                    Assert.True(bll.Add(receipt, db));
+                    tx.Commit();
+                }
+                Assert.Equal(155000000m, bll.GetItems(receipt.ID, db).Sum(i => i.Price));
+                // The person is paid for the month: no longer listed, and a second payslip is refused.
+                Assert.DoesNotContain(bll.GetListHoghooghHayeNowYekMah(1, 1, month, 0, new List<long> { 9511 }, db), p => p.CodeTafsili == 9511);
+                Assert.Throws<HiException>(() => bll.Add(new SalaryReceipt { FC_ID = 1, Pro_ID_VahedMali = 1, Dom_ID_Month = month, Taf_ID = 9511 }, db));
+            }
+        }
+
+        [Fact]
+        public void AttendanceLogIsReadFromTheClockIntoTimeCardRecords()
+        {
+            var user = Admin();
+            Person(9541);
+            var dir = Path.Combine(Path.GetTempPath(), "zkem_" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var day = Utility.PersianNowDate.CastToGregorianDate(14050311);
+            File.WriteAllLines(Path.Combine(dir, "127.0.0.1_4370.txt"), new[]
+            {
+                "954," + day.AddHours(8).AddMinutes(5).ToString("yyyy-MM-dd HH:mm:ss"),
+                "954," + day.AddHours(16).AddMinutes(30).ToString("yyyy-MM-dd HH:mm:ss"),
+            });
+            System.Environment.SetEnvironmentVariable("ZKEM_DEVICE_DIR", dir);
+            var device = new OtherProperty { Title = "ساعت ورودی", Name = "ساعت ورودی", Dom_ID_Detail = 1959 };
+            using (var db = Global.GetDB())
+            {
+                db.PrescriptionPeopleInfos.Add(new PrescriptionPeopleInfo { ID = 9541, Taf_ID = 9541, EmploymentCode = "954" });
+                db.SaveChanges();
+                Assert.True(new AttendanceDeviceBll(user).Add(device, new TimeCard_BLL.Models.ZKTecoConfig { Dom_ID_ConeectionType = 1961, IP = "127.0.0.1", Port = "4370", DeviceNumber = "1" }, db));
+            }
+
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            using (var form = new TimeCard.OperationFolder.frmGetInfoFromDevice())
+            {
+                var transfer = typeof(TimeCard.OperationFolder.frmGetInfoFromDevice).GetMethod("TransferInfoFromDevice", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                Assert.True(((System.Threading.Tasks.Task<bool>)transfer.Invoke(form, new object[] { device.ID, 14050311, 14050311, "" })).Result);
+                // A second read of the same day adds nothing.
+                Assert.True(((System.Threading.Tasks.Task<bool>)transfer.Invoke(form, new object[] { device.ID, 14050311, 14050311, "" })).Result);
+            }
+            using (var db = Global.GetDB())
+            {
+                Assert.Equal(new short[] { 485, 990 }, db.PersenelEnterExits.Where(p => p.Taf_ID == 9541 && p.Tarikh == 14050311).Select(p => p.Saat).OrderBy(s => s).ToArray());
+            }
+        }
+
+        [Fact]
+        public void ShiftAndWorkGroupAreJoined()
+        {
+            var user = Admin();
+            var shift = new Shift { Title = "صبح کار", Dom_ID = 1, StartTime = 480, EndTime = 960 };
+            var group = new WorkGroup { Title = "گروه اداری", PeriodCirculation = 7, TarikhBase = 14050101 };
+            using (var db = Global.GetDB())
+            {
+                Assert.True(new ShiftBll(user).Add(shift, db));
+                Assert.True(new WorkGroupBll(user).Add(group, db));
+                Assert.True(new ShiftWorkGroupBll(user).Add(new ShiftWorkGroup { Shi_ID = shift.ID, WG_ID = group.ID, Priority = 1 }, db));
+                var rows = new ShiftWorkGroupBll(user).GetAllView(db, group.ID);
+                Assert.Equal("صبح کار", rows.Single().Shi_Title);
+                Assert.Equal("08:00", rows.Single().Shi_StartTimeString);
+                // A shift without a title is refused.
+                Assert.Throws<HiException>(() => new ShiftBll(user).Add(new Shift { Dom_ID = 1 }, db));
+            }
+        }
+
+        [Fact]
+        public void PrescriptionIsSavedWithItsDetails()
+        {
+            var user = Admin();
+            Person(9521);
+            using (var db = Global.GetDB())
+            {
+                var bll = new PrescriptionBll(user);
+                var prescription = new Prescription
+                {
+                    Taf_ID = 9521, Pro_ID_Type = 1, IssueDate = 14050201, StartDate = 14050201, EndDate = 14051229,
+                    PrescriptionDetails = new List<PrescriptionDetail> { new PrescriptionDetail { PF_ID = 1, Value = 120000000, Priority = 1 }, new PrescriptionDetail { PF_ID = 2, Value = 9000000, Priority = 2 } }
+                };
+                Assert.True(bll.Add(prescription, db));
+                Assert.Equal(2, db.PrescriptionDetails.Count(d => d.Pre_ID == prescription.ID));
+                Assert.Contains(bll.GetAllView(9521, db), v => v.ID == prescription.ID && v.Taf_Title == "پرسنل 9521");
+                // A second prescription of the person covering the same start date is refused.
+                Assert.Throws<HiException>(() => bll.Add(new Prescription { Taf_ID = 9521, Pro_ID_Type = 1, IssueDate = 14050301, StartDate = 14050301, EndDate = 14050330 }, db));
+            }
+        }
+
+        [Fact]
+        public void TaskRequestGetsAResponse()
+        {
+            var user = Admin();
+            Person(9531);
+            using (var db = Global.GetDB())
+            {
+                var request = new TaskRequest { FC_ID = 1, Pro_ID_VahedMali = 1, Taf_ID_Requester = 9531, Tarikh = 14050410, Saat = 600, Title = "درخواست مرخصی" };
+                Assert.True(new TaskRequestBll(user).Add(request, db));
+                var response = new VallaZo { TR_ID = request.ID, Taf_ID_Actioner = 9531, Tarikh = 14050411, Saat = 540, Dom_ID_Status = (int)VallaZoStatusType.Draft, Description = "موافقت شد" };
+                Assert.True(new VallaZoBll(user).Add(response, db));
+                Assert.Contains(new TaskRequestBll(user).GetListView(1, 1, 0, 14050401, 14050431, db), r => r.ID == request.ID && r.Title == "درخواست مرخصی");
+                Assert.Equal("موافقت شد", new VallaZoBll(user).GetListView(1, 1, request.ID, 0, 0, 0, db).Single().Description);
+                // A request without its date is refused.
+                Assert.Throws<HiException>(() => new TaskRequestBll(user).Add(new TaskRequest { FC_ID = 1, Pro_ID_VahedMali = 1, Taf_ID_Requester = 9531, Saat = 600, Title = "بی تاریخ" }, db));
+            }
+        }
+
+        [Fact]
+        public void UserActivityReportShowsAnAuditedChange()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                var matter = new MatterBll(user).Add(1, 1, MatterType.TaskRequest, db);
+                Assert.True(new MatterPropertyBll(user).Add(new MatterProperty { Mat_ID = matter.ID, Dom_ID = (int)MatterPropertyRowType.EditHistory, Value = "{}", TarikhSabt = 14050505, SaatSabt = 630 }, db));
+                var rows = new UserAuditReportBll(user).GetUserAuditReport(new UserAuditFilter { FC_ID = 1, Org_ID = 1, Dom_ID_Action = MatterPropertyRowType.EditHistory, User_ID = 1, FromDate = 14050501, ToDate = 14050510 }, db);
+                var row = rows.Single(r => r.Mat_ID == matter.ID);
+                Assert.Equal((int)MatterPropertyRowType.EditHistory, row.Dom_ID_Action);
+                Assert.Equal("کاربر اصلی", row.User_Creator);
+                Assert.Single(new UserAuditReportBll(user).GetUserAuditReport(matter.ID, db));
+            }
+        }
+    }
+}
