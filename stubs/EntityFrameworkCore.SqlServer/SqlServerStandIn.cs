@@ -13,6 +13,7 @@ namespace Microsoft.EntityFrameworkCore
         {
             optionsBuilder.UseNpgsql(SqlServerConnectionString.ToNpgsql(connectionString));
             optionsBuilder.ReplaceService<IModelCustomizer, LowerCaseModelCustomizer>();
+            optionsBuilder.AddInterceptors(new EnumParameterInterceptor());
             return optionsBuilder;
         }
     }
@@ -43,6 +44,44 @@ namespace Microsoft.EntityFrameworkCore
                 ["Pooling"] = "true",
             };
             return dst.ConnectionString;
+        }
+    }
+
+    /// <summary>
+    /// Sends an enum-valued parameter (a query's `(int)someEnum` closure value) as its number, as SQL Server's
+    /// client does; Npgsql refuses to write the enum itself into an integer parameter.
+    /// </summary>
+    public class EnumParameterInterceptor : Microsoft.EntityFrameworkCore.Diagnostics.DbCommandInterceptor
+    {
+        private static void Fix(DbCommand command)
+        {
+            foreach (DbParameter p in command.Parameters)
+                if (p.Value is System.Enum e)
+                    p.Value = System.Convert.ChangeType(e, System.Enum.GetUnderlyingType(e.GetType()));
+        }
+
+        public override Microsoft.EntityFrameworkCore.Diagnostics.InterceptionResult<DbDataReader> ReaderExecuting(DbCommand command, Microsoft.EntityFrameworkCore.Diagnostics.CommandEventData eventData, Microsoft.EntityFrameworkCore.Diagnostics.InterceptionResult<DbDataReader> result)
+        {
+            Fix(command);
+            return result;
+        }
+
+        public override System.Threading.Tasks.Task<Microsoft.EntityFrameworkCore.Diagnostics.InterceptionResult<DbDataReader>> ReaderExecutingAsync(DbCommand command, Microsoft.EntityFrameworkCore.Diagnostics.CommandEventData eventData, Microsoft.EntityFrameworkCore.Diagnostics.InterceptionResult<DbDataReader> result, System.Threading.CancellationToken cancellationToken = default)
+        {
+            Fix(command);
+            return System.Threading.Tasks.Task.FromResult(result);
+        }
+
+        public override Microsoft.EntityFrameworkCore.Diagnostics.InterceptionResult<object> ScalarExecuting(DbCommand command, Microsoft.EntityFrameworkCore.Diagnostics.CommandEventData eventData, Microsoft.EntityFrameworkCore.Diagnostics.InterceptionResult<object> result)
+        {
+            Fix(command);
+            return result;
+        }
+
+        public override Microsoft.EntityFrameworkCore.Diagnostics.InterceptionResult<int> NonQueryExecuting(DbCommand command, Microsoft.EntityFrameworkCore.Diagnostics.CommandEventData eventData, Microsoft.EntityFrameworkCore.Diagnostics.InterceptionResult<int> result)
+        {
+            Fix(command);
+            return result;
         }
     }
 

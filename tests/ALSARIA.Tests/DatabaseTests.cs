@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using ALSARIA.Entity;
 using ALSARIA.EntityView;
+using ALSARIA.Enums;
 using Dapper;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
@@ -54,6 +55,8 @@ namespace ALSARIA.Tests
             using (var db = Global.GetDB())
             {
                 Assert.Equal("عصر", db.Shifts.AsNoTracking().Single(s => s.ID == 1).Title);
+                var kind = (NoeVaziat)1; // an enum the code casts inside a query, as OtherPropertyRepository does
+                Assert.True(db.Shifts.Any(s => s.Dom_ID == (int)kind));
                 using (var tx = db.Database.BeginTransaction())
                 {
                     db.Shifts.Remove(db.Shifts.Single(s => s.ID == 1));
