@@ -32,9 +32,9 @@ namespace ALSARIA.Tests
                 Assert.Equal("2180", new ConfigurationBll(admin).GetConfig(ConfigurationType.MainMenuType, Global.GetSqlConnection()));
                 Assert.True(db.Finance_Cycles.Any(f => f.Is_Current));
 
-                // the menu: the Place rows as the menu reads them (PlaceView, MenuView's columns), each form row under a
+                // the menu: the Place rows as the menu reads them (PlacesDal.GetAllMenu over PlaceView), each form row under a
                 // parent row and resolving through HIAssembly to a form of the assembly
-                var menu = db.ExecuteQuery<MenuView>("SELECT * FROM PlaceView");
+                var menu = new ALSARIA.Common_DAL.PlacesDal().GetAllMenu(karbar.ID, db);
                 Assert.Equal(new PlacesBll(admin).GetAll(db).Count, menu.Count);
                 var places = menu.Where(p => p.FormPath != null).ToList();
                 Assert.All(places, f => Assert.Contains(menu, m => m.ID == f.Place_ID));

@@ -57,7 +57,7 @@ namespace ALSARIA.Common_DAL
 											SET @ID={0};
 
 											SELECT
-												DISTINCT PlaceView.*
+												PlaceView.*
 											FROM PlaceView 
 											LEFT JOIN  HSA_RRU
 											ON HSA_RRU.Place_ID=PlaceView.ID
@@ -66,7 +66,7 @@ namespace ALSARIA.Common_DAL
 											End
 										else
 											SELECT
-												DISTINCT PlaceView.*
+												PlaceView.*
 											FROM PlaceView 
 										ORDER BY ISNULL(LastChangeDate,1)  DESC ,ISNULL(LastChangeTime,CAST(1 as time)) DESC;", User_ID);
             return db.ExecuteQuery<MenuView>(query);
