@@ -161,7 +161,7 @@ namespace ALSARIA.Markdown
                 sftp.Connect();
                 // The listing may include the "." and ".." entries; they are directories, so this
                 // method skips them.
-                IEnumerable<SftpFile> lst = sftp.ListDirectory(path);
+                IEnumerable<SftpFile> lst = sftp.ListDirectory(path).Cast<SftpFile>();
                 List<SshFile> olstSshFile = new List<SshFile>();
                 foreach (SftpFile oSftpFile in lst)
                 {
@@ -177,7 +177,7 @@ namespace ALSARIA.Markdown
             using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(21), _config.Username ?? "", _config.Password ?? ""))
             {
                 sftp.Connect();
-                IEnumerable<SftpFile> lst = sftp.ListDirectory(path);
+                IEnumerable<SftpFile> lst = sftp.ListDirectory(path).Cast<SftpFile>();
                 List<SshDirecrory> olstSshFile = new List<SshDirecrory>();
                 foreach (SftpFile oSftpFile in lst)
                 {
@@ -197,7 +197,7 @@ namespace ALSARIA.Markdown
             using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(21), _config.Username ?? "", _config.Password ?? ""))
             {
                 sftp.Connect();
-                IEnumerable<SftpFile> lst = sftp.ListDirectory(path);
+                IEnumerable<SftpFile> lst = sftp.ListDirectory(path).Cast<SftpFile>();
                 List<SshDirecrory> olstSshFile = new List<SshDirecrory>();
                 foreach (SftpFile oSftpFile in lst)
                 {

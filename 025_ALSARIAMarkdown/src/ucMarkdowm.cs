@@ -848,9 +848,9 @@ namespace ALSARIA.Markdown
             // Assigning DocumentText reloads the whole page, so scripts in the head run again on
             // every refresh.
             this.webBrowser1.DocumentText = GetHtml();
-            this.webBrowser1.Document.ExecCommand("AutoScroll", false, "True");
-            this.webBrowser1.Document.ExecCommand("Refresh", false, null);
-            this.webBrowser1.Document.ExecCommand("AutoOrientation", false, "True");
+            this.webBrowser1.Document?.ExecCommand("AutoScroll", false, "True");
+            this.webBrowser1.Document?.ExecCommand("Refresh", false, null);
+            this.webBrowser1.Document?.ExecCommand("AutoOrientation", false, "True");
         }
 
         /// <summary>

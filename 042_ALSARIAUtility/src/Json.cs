@@ -151,7 +151,7 @@ namespace ALSARIA.Utility
 		/// whose text ends in a brace comes out as it was serialized. Only the header gets a nested
 		/// SupportItems array.
 		/// </summary>
-		public static string ToJson(this Support model)
+		public static string ToJson(this Entity.Support model)
 		{
 
 			StringBuilder finaleStringBuilder = new StringBuilder();

@@ -30,7 +30,7 @@ namespace ALSARIA.Help
             this.components = new Container();
             this.tlbTop = new ucToolbarProperty();
             this.tblMain = new TableLayoutPanel();
-            this.uctOtherProperty = new ALSARIA.Properties.ucOtherProperty();
+            this.uctOtherProperty = new ALSARIA.UserControls.ucOtherProperty();
             this.tabControl1 = new TabControl();
             this.tbSummary = new TabPage();
             this.ucMarkdowm1 = new ALSARIA.Markdown.ucMarkdowm();
@@ -405,6 +405,6 @@ namespace ALSARIA.Help
         private Label label7;
         private Label label3;
         public sTextBox txtCta;
-        private ALSARIA.Properties.ucOtherProperty uctOtherProperty;
+        private ALSARIA.UserControls.ucOtherProperty uctOtherProperty;
     }
 }

@@ -10,6 +10,7 @@ using ALSARIA.Help_BLL.models;
 
 namespace ALSARIA.Help_BLL
 {
+    using Help = ALSARIA.Entity.Help;
     /// <summary>
     /// Business rules for help articles. Every Add and Update opens or keeps a workflow matter of
     /// the Help type.

@@ -27,7 +27,7 @@ namespace ALSARIA.Help_BLL
             Configuration el = new Configuration();
             el.ID = bll.FindFreeID(db);
             el.Dom_ID = entity.Dom_ID_Config;
-            el.Value = Common.Serialize(entity);
+            el.Value = ALSARIA.Utility.Common.Serialize(entity);
 
             bll.DeleteByType((ConfigurationType)entity.Dom_ID_Config, db);
             bll.Add(el, db);
@@ -49,7 +49,7 @@ namespace ALSARIA.Help_BLL
             }
 
 
-            MarkdownConfig _Config = Common.DeserializeObject<MarkdownConfig>(el.Value);
+            MarkdownConfig _Config = ALSARIA.Utility.Common.DeserializeObject<MarkdownConfig>(el.Value);
 
             return _Config;
         }

@@ -2595,6 +2595,8 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3366, NULL, 7, N'Canceled', N'Canceled', 7, 1, N'MatterStatusType'),
 (4951, NULL, 1, N'Bargeh', N'Bargeh', 1, 1, N'HesabdariTable_ID'),
 (507, NULL, 1, N'HasItem', N'HasItem', 1, 1, N'NoeCalaMoshakhase'),
+(9610, NULL, 1, N'Publish', N'Publish', 1, 1, N'PublishStatus'),
+(122, NULL, 1, N'Waiting', N'Waiting', 1, 1, N'RecordStatus'),
 (1141, NULL, 1, N'Create', N'Create', 1, 1, N'IDPayOperationType'),
 (1142, NULL, 2, N'Callback', N'Callback', 2, 1, N'IDPayOperationType'),
 (1143, NULL, 3, N'Verify', N'Verify', 3, 1, N'IDPayOperationType'),
@@ -2622,11 +2624,11 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1206, NULL, 20, N'PreSaleFactor', N'PreSaleFactor', 20, 1, N'MatterType'),
 (1207, NULL, 21, N'PurchaseFactor', N'PurchaseFactor', 21, 1, N'MatterType'),
 (1208, NULL, 22, N'PurchaseBackFactor', N'PurchaseBackFactor', 22, 1, N'MatterType'),
-(1209, NULL, 23, N'PrePurchaseFactor', N'PrePurchaseFactor', 23, 1, N'MatterType'),
-(1210, NULL, 24, N'TransferBetweenWarehouse', N'TransferBetweenWarehouse', 24, 1, N'MatterType'),
-(1211, NULL, 25, N'WarehouseAddition', N'WarehouseAddition', 25, 1, N'MatterType');
+(1209, NULL, 23, N'PrePurchaseFactor', N'PrePurchaseFactor', 23, 1, N'MatterType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1210, NULL, 24, N'TransferBetweenWarehouse', N'TransferBetweenWarehouse', 24, 1, N'MatterType'),
+(1211, NULL, 25, N'WarehouseAddition', N'WarehouseAddition', 25, 1, N'MatterType'),
 (1212, NULL, 26, N'WarehouseDeduction', N'WarehouseDeduction', 26, 1, N'MatterType'),
 (1213, NULL, 27, N'TrustedGoodsDaryafti', N'TrustedGoodsDaryafti', 27, 1, N'MatterType'),
 (1214, NULL, 28, N'TrustedGoodsPardakhti', N'TrustedGoodsPardakhti', 28, 1, N'MatterType'),
@@ -2824,11 +2826,11 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3432, NULL, 21, N'FaragirForosh', N'FaragirForosh', 21, 1, N'NoeAccountItem'),
 (3433, NULL, 22, N'FaragirMosallam', N'FaragirMosallam', 22, 1, N'NoeAccountItem'),
 (3434, NULL, 23, N'Havale', N'Havale', 23, 1, N'NoeAccountItem'),
-(3435, NULL, 24, N'Barname', N'Barname', 24, 1, N'NoeAccountItem'),
-(3436, NULL, 25, N'Tanzim', N'Tanzim', 25, 1, N'NoeAccountItem'),
-(3437, NULL, 26, N'Masraf', N'Masraf', 26, 1, N'NoeAccountItem');
+(3435, NULL, 24, N'Barname', N'Barname', 24, 1, N'NoeAccountItem');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3436, NULL, 25, N'Tanzim', N'Tanzim', 25, 1, N'NoeAccountItem'),
+(3437, NULL, 26, N'Masraf', N'Masraf', 26, 1, N'NoeAccountItem'),
 (3438, NULL, 27, N'Moaven', N'Moaven', 27, 1, N'NoeAccountItem'),
 (3439, NULL, 28, N'Tafsili', N'Tafsili', 28, 1, N'NoeAccountItem'),
 (292, NULL, 1, N'Daryafti', N'Daryafti', 1, 1, N'NoeAghsat'),
@@ -3026,11 +3028,11 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3605, NULL, 19, N'Shenavar', N'Shenavar', 19, 1, N'NoeBargehDaryaftPardakht'),
 (3606, NULL, 20, N'Kala', N'Kala', 20, 1, N'NoeBargehDaryaftPardakht'),
 (3607, NULL, 21, N'VajheNaqd', N'VajheNaqd', 21, 1, N'NoeBargehDaryaftPardakht'),
-(3608, NULL, 22, N'PardakhtVajheNaqd', N'PardakhtVajheNaqd', 22, 1, N'NoeBargehDaryaftPardakht'),
-(3609, NULL, 23, N'AllBargehSanad', N'AllBargehSanad', 23, 1, N'NoeBargehDaryaftPardakht'),
-(3610, NULL, 24, N'BargehHazineh', N'BargehHazineh', 24, 1, N'NoeBargehDaryaftPardakht');
+(3608, NULL, 22, N'PardakhtVajheNaqd', N'PardakhtVajheNaqd', 22, 1, N'NoeBargehDaryaftPardakht');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3609, NULL, 23, N'AllBargehSanad', N'AllBargehSanad', 23, 1, N'NoeBargehDaryaftPardakht'),
+(3610, NULL, 24, N'BargehHazineh', N'BargehHazineh', 24, 1, N'NoeBargehDaryaftPardakht'),
 (3611, NULL, 25, N'ChequeDaryafti', N'ChequeDaryafti', 25, 1, N'NoeBargehDaryaftPardakht'),
 (3612, NULL, 26, N'ChequePardakhti', N'ChequePardakhti', 26, 1, N'NoeBargehDaryaftPardakht'),
 (3613, NULL, 27, N'HavalehDaryafti', N'HavalehDaryafti', 27, 1, N'NoeBargehDaryaftPardakht'),
@@ -3228,11 +3230,11 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (269, NULL, 3, N'FormulTabdil', N'FormulTabdil', 3, 1, N'NoeFormFormul'),
 (270, NULL, 4, N'Tabdil', N'Tabdil', 4, 1, N'NoeFormFormul'),
 (256, NULL, 1, N'Tolid', N'Tolid', 1, 1, N'NoeFormul'),
-(257, NULL, 2, N'Tabdil', N'Tabdil', 2, 1, N'NoeFormul'),
-(259, NULL, 1, N'Zayeaat', N'Zayeaat', 1, 1, N'NoeFormulDetail'),
-(260, NULL, 2, N'KalaMasrafi', N'KalaMasrafi', 2, 1, N'NoeFormulDetail');
+(257, NULL, 2, N'Tabdil', N'Tabdil', 2, 1, N'NoeFormul');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(259, NULL, 1, N'Zayeaat', N'Zayeaat', 1, 1, N'NoeFormulDetail'),
+(260, NULL, 2, N'KalaMasrafi', N'KalaMasrafi', 2, 1, N'NoeFormulDetail'),
 (261, NULL, 3, N'Hazineh', N'Hazineh', 3, 1, N'NoeFormulDetail'),
 (262, NULL, 4, N'Dastmozd', N'Dastmozd', 4, 1, N'NoeFormulDetail'),
 (463, NULL, 5, N'KalaTolidi', N'KalaTolidi', 5, 1, N'NoeFormulDetail'),
@@ -3430,11 +3432,11 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3900, NULL, 151, N'TafsiliShakhs', N'TafsiliShakhs', 151, 1, N'NoeHesab'),
 (3901, NULL, 152, N'TafsiliHesab', N'TafsiliHesab', 152, 1, N'NoeHesab'),
 (3902, NULL, 153, N'TafsiliModuleJaryAshkhas', N'TafsiliModuleJaryAshkhas', 153, 1, N'NoeHesab'),
-(3903, NULL, 154, N'TafsiliBank', N'TafsiliBank', 154, 1, N'NoeHesab'),
-(3904, NULL, 155, N'btTafsili', N'btTafsili', 155, 1, N'NoeHesab'),
-(3905, NULL, 156, N'MoadianKol', N'MoadianKol', 156, 1, N'NoeHesab');
+(3903, NULL, 154, N'TafsiliBank', N'TafsiliBank', 154, 1, N'NoeHesab');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3904, NULL, 155, N'btTafsili', N'btTafsili', 155, 1, N'NoeHesab'),
+(3905, NULL, 156, N'MoadianKol', N'MoadianKol', 156, 1, N'NoeHesab'),
 (3906, NULL, 157, N'MohasebeSYBozorgtar', N'MohasebeSYBozorgtar', 157, 1, N'NoeHesab'),
 (3907, NULL, 158, N'PeydayeshParament', N'PeydayeshParament', 158, 1, N'NoeHesab'),
 (3908, NULL, 159, N'DoreatTolid', N'DoreatTolid', 159, 1, N'NoeHesab'),
@@ -3632,11 +3634,11 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4016, NULL, 88, N'SanadArzeshdarEntezam', N'SanadArzeshdarEntezam', 88, 1, N'NoeRadifPersonCard'),
 (4017, NULL, 89, N'SanadArzeshdarForush4_KhorojEntezam', N'SanadArzeshdarForush4_KhorojEntezam', 89, 1, N'NoeRadifPersonCard'),
 (4018, NULL, 90, N'PayanEstad_CheqeModdatdarPardakhti', N'PayanEstad_CheqeModdatdarPardakhti', 90, 1, N'NoeRadifPersonCard'),
-(4019, NULL, 91, N'PayanChek_OdatBaznePardakht', N'PayanChek_OdatBaznePardakht', 91, 1, N'NoeRadifPersonCard'),
-(4020, NULL, 92, N'PayanChek_OdatBaznePardakhtDaryafti', N'PayanChek_OdatBaznePardakhtDaryafti', 92, 1, N'NoeRadifPersonCard'),
-(4021, NULL, 93, N'PayanChek_PashtNevesi', N'PayanChek_PashtNevesi', 93, 1, N'NoeRadifPersonCard');
+(4019, NULL, 91, N'PayanChek_OdatBaznePardakht', N'PayanChek_OdatBaznePardakht', 91, 1, N'NoeRadifPersonCard');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4020, NULL, 92, N'PayanChek_OdatBaznePardakhtDaryafti', N'PayanChek_OdatBaznePardakhtDaryafti', 92, 1, N'NoeRadifPersonCard'),
+(4021, NULL, 93, N'PayanChek_PashtNevesi', N'PayanChek_PashtNevesi', 93, 1, N'NoeRadifPersonCard'),
 (4022, NULL, 94, N'PayanChek_PashtNeveseEstad', N'PayanChek_PashtNeveseEstad', 94, 1, N'NoeRadifPersonCard'),
 (4023, NULL, 95, N'SanadArzeshdarNakhl', N'SanadArzeshdarNakhl', 95, 1, N'NoeRadifPersonCard'),
 (4024, NULL, 96, N'FactorForoshNaghdi', N'FactorForoshNaghdi', 96, 1, N'NoeRadifPersonCard'),
@@ -3834,11 +3836,11 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4085, NULL, 177, N'lstGearbox', N'lstGearbox', 177, 1, N'NoeRadifProperties'),
 (4086, NULL, 178, N'lstPowerTransmission', N'lstPowerTransmission', 178, 1, N'NoeRadifProperties'),
 (4087, NULL, 179, N'lstFuelType', N'lstFuelType', 179, 1, N'NoeRadifProperties'),
-(4088, NULL, 180, N'OstanCountry', N'OstanCountry', 180, 1, N'NoeRadifProperties'),
-(4089, NULL, 181, N'ShahrestanOstan', N'ShahrestanOstan', 181, 1, N'NoeRadifProperties'),
-(4090, NULL, 182, N'Tafsili', N'Tafsili', 182, 1, N'NoeRadifProperties');
+(4088, NULL, 180, N'OstanCountry', N'OstanCountry', 180, 1, N'NoeRadifProperties');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4089, NULL, 181, N'ShahrestanOstan', N'ShahrestanOstan', 181, 1, N'NoeRadifProperties'),
+(4090, NULL, 182, N'Tafsili', N'Tafsili', 182, 1, N'NoeRadifProperties'),
 (4091, NULL, 183, N'واحد_کالا', N'واحد_کالا', 183, 1, N'NoeRadifProperties'),
 (4092, NULL, 184, N'نوع_برآورد', N'نوع_برآورد', 184, 1, N'NoeRadifProperties'),
 (4093, NULL, 185, N'SistemalParameter', N'SistemalParameter', 185, 1, N'NoeRadifProperties'),

@@ -99,5 +99,29 @@ namespace ALSARIA.Support_BLL.Dal
 
             return result;
         }
+
+        /// <summary>The support requests of the given fiscal years, newest first, with the titles of their type, unit, contractor and creator.</summary>
+        public List<Support_BLL.models.SupportView> GetListView(List<int> lstFC_IDs, int orgId, int userId, HesabdariDBDataContext db)
+        {
+            var rows = (from sup in db.Supports
+                        where lstFC_IDs.Contains(sup.FC_ID)
+                        join dom in db.Domains on sup.Dom_ID_Type equals dom.ID into d
+                        from dom in d.DefaultIfEmpty()
+                        join vm in db.OtherProperties on sup.Pro_ID_VahedMali equals vm.ID into v
+                        from vm in v.DefaultIfEmpty()
+                        join kar in db.Karbars on sup.Kar_ID_Creator equals kar.ID into k
+                        from kar in k.DefaultIfEmpty()
+                        orderby sup.ID descending
+                        select new Support_BLL.models.SupportView
+                        {
+                            ID = sup.ID, Mat_ID = sup.Mat_ID, Code = sup.Code, Tarikh = sup.Tarikh,
+                            Pro_Title_VahedMali = vm.Name, Dom_Title_Type = dom.Title, Description = sup.Description,
+                            TarikhSabt = sup.TarikhSabt, Karbar_Creator = kar.Name
+                        }).ToList();
+            var conIds = db.Supports.Where(x => lstFC_IDs.Contains(x.FC_ID)).ToDictionary(x => x.ID, x => x.Con_ID);
+            foreach (var row in rows)
+                row.Contractor_Title = GetContractorOfContract(conIds[row.ID], db);
+            return rows;
+        }
     }
 }

@@ -58,5 +58,26 @@ namespace ALSARIA.Support_BLL.Dal
             else
                 return db.SupportItems.Max(x => x.ID) + 1;
         }
+
+        /// <summary>The responses of one support request, in the order they were written, with the titles of their type, system and creator.</summary>
+        public List<Support_BLL.models.SupportItemView> GetListView(int supId, int userId, HesabdariDBDataContext db)
+        {
+            return (from it in db.SupportItems
+                    where it.Sup_ID == supId
+                    join typ in db.Domains on it.Dom_ID_Type equals typ.ID into t
+                    from typ in t.DefaultIfEmpty()
+                    join sys in db.Domains on it.Dom_ID_System equals sys.ID into s
+                    from sys in s.DefaultIfEmpty()
+                    join kar in db.Karbars on it.Kar_ID_Creator equals kar.ID into k
+                    from kar in k.DefaultIfEmpty()
+                    orderby it.ID
+                    select new Support_BLL.models.SupportItemView
+                    {
+                        ID = it.ID, Dom_Title_Type = typ.Title, Dom_Title_System = sys.Title, Tarikh = it.Tarikh,
+                        DoneTimeInt = it.DoneTime, EmployerTimeInt = it.EmployerTime,
+                        Response = it.Response, ResponseTechnical = it.ResponseTechnical,
+                        TarikhSabt = it.TarikhSabt, Karbar_Creator = kar.Name
+                    }).ToList();
+        }
     }
 }

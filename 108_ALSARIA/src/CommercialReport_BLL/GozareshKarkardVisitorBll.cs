@@ -47,7 +47,7 @@ namespace ALSARIA.CommercialReport_BLL
             {
                
                 var auth = new AuthenticationBll(CurrentUser);
-                if (!auth.UserAllowed(Enums.REP_SHEETS_REPORT, db))
+                if (!auth.UserAllowed(OperationSystem.REP_SHEETS_REPORT, db))
                 {
                     res.FarsiMessage = FarsiMessages.UserCannotView;
                     // Unlike the goods-flow report, denial here throws, carrying the message just

@@ -1,0 +1,3 @@
+// Namespaces that the help forms name in their usings; no class of them is used.
+namespace ALSARIA.Properties { }
+namespace Cryptography.Utilities { }

@@ -1,0 +1,2 @@
+// A namespace that the support forms name in their usings; no class of it is used.
+namespace ALSARIA.Common_BLL.models { }
