@@ -1,0 +1,108 @@
+# Regenerates database/seed/010_Domain.sql, 020_AmaliateSystem.sql and 040_Places.sql from the enums (128) and
+# the screens of the tree. Run from the repository root after adding screens: python3 database/seed/generate.py
+# throwaway: generates database/seed/*.sql from the enums in 128 and the form classes of the tree
+import re, os, collections
+os.chdir('/work/main')
+def q(s): return "N'" + s.replace("'", "''") + "'"
+# ---------------- enums
+enums = collections.OrderedDict()
+for f in sorted(os.listdir('128_ALSARIAEnums/src')):
+    s = open('128_ALSARIAEnums/src/' + f, encoding='utf-8-sig').read()
+    for m in re.finditer(r'\benum\s+(\w+)\s*(?::\s*\w+\s*)?\{(.*?)\}', s, re.S):
+        name, body = m.group(1), m.group(2)
+        if name in enums: continue
+        members, summary, val = [], None, -1
+        for raw in re.split(r'\n', body):
+            line = raw.strip()
+            sm = re.search(r'<summary>(.*?)</summary>', line)
+            if sm: summary = sm.group(1).strip()
+            line = re.sub(r'//.*', '', line).strip()
+            line = re.sub(r'\[[^\]]*\]', '', line)
+            for part in line.split(','):
+                part = part.strip()
+                if not part: continue
+                mm = re.match(r'^(\w+)\s*(?:=\s*(-?\d+))?$', part)
+                if not mm: continue
+                val = int(mm.group(2)) if mm.group(2) is not None else val + 1
+                members.append((mm.group(1), val, summary)); summary = None
+        enums[name] = members
+ops = {n: v for n, v, _ in enums.get('OperationSystem', [])}
+perm_enums = [e for e in ops if e in enums]
+# ---------------- Domain: one row per member of the id enums (values >= 100), first id wins
+rows, seen = [], set()
+for e, members in enums.items():
+    if e == 'OperationSystem' or e in ops: continue
+    for i, (n, v, s) in enumerate(members, 1):
+        if v < 100 or v in seen: continue
+        seen.add(v)
+        rows.append(f"({v}, NULL, {i}, {q(s or n)}, {q(n)}, {i}, 1, {q(e)})")
+with open('database/seed/010_Domain.sql', 'w') as o:
+    o.write("-- Domain lists by numeric id: one row per member (id >= 100) of the enums in 128_ALSARIAEnums, Title/Name the\n"
+            "-- member's name (or its doc summary), Description the enum's name. Generated from the enums; first id wins.\n")
+    for k in range(0, len(rows), 200):
+        o.write("INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES\n" + ",\n".join(rows[k:k+200]) + ";\nGO\n")
+print('domain rows', len(rows))
+# ---------------- AmaliateSystem: groups = OperationSystem members, operations = members of the enum each names
+rows, seen = [], set()
+for n, v in ops.items():
+    if v in seen: continue
+    seen.add(v); rows.append(f"({v}, {q(n)}, NULL, NULL)")
+ops_rows = []
+for e in perm_enums:
+    for n, v, s in enums[e]:
+        if v in seen: continue
+        seen.add(v); ops_rows.append(v); rows.append(f"({v}, {q(s or n)}, {q(n)}, {ops[e]})")
+with open('database/seed/020_AmaliateSystem.sql', 'w') as o:
+    o.write("-- Operations the permissions name: a group row per OperationSystem member (AS_ID NULL) and, under it, a row per\n"
+            "-- member of the permission enum of the same name (ID its value, Name its doc summary or name). Generated from 128.\n")
+    for k in range(0, len(rows), 300):
+        o.write("INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES\n" + ",\n".join(rows[k:k+300]) + ";\nGO\n")
+print('amaliat rows', len(rows), 'operations', len(ops_rows))
+# ---------------- forms
+skip_dirs = ('074_', '064_', '011_')
+classes = {}   # simple name -> list of (fullname, base, folder, abstract)
+for d in sorted(os.listdir('.')):
+    if not d[:3].isdigit() or d.startswith(skip_dirs): continue
+    for root, _, fs in os.walk(d):
+        for f in sorted(fs):
+            if not f.endswith('.cs'): continue
+            s = open(os.path.join(root, f), encoding='utf-8-sig', errors='replace').read()
+            s = re.sub(r'/\*.*?\*/', '', s, flags=re.S); s = re.sub(r'//[^\n]*', '', s)
+            nss = [(m.start(), m.group(1)) for m in re.finditer(r'\bnamespace\s+([\w.]+)', s)]
+            for m in re.finditer(r'((?:\b(?:public|internal|partial|abstract|sealed|static)\s+)*)class\s+(\w+)\s*(?::\s*([\w.]+))?', s):
+                ns = [n for p, n in nss if p < m.start()]
+                full = (ns[-1] + '.' if ns else '') + m.group(2)
+                classes.setdefault(m.group(2), []).append((full, (m.group(3) or '').split('.')[-1], d, 'abstract' in m.group(1)))
+bases = {'Form'}
+ctl_dirs = ('146_', '050_', '036_', '124_', '155_', '057_')
+def is_form(name, depth=0, d=''):
+    if name in ('frmBase', 'frmBaseNew', 'frmBaseView'): return True
+    if name == 'Form': return not d.startswith(ctl_dirs)   # a plain Form of the control libraries is a dialog
+    if depth > 10 or name not in classes: return False
+    return any(is_form(b, depth + 1, d2) for _, b, d2, _ in classes[name] if b and b != name)
+notscreen = re.compile(r'^(frmBase\w*|frmMainMenu\w*|frmStartup|frmLogin\w*|frmActivation\w*|frmSplash\w*|\w*Message\w*|Form\d*)$', re.I)
+forms = collections.OrderedDict()
+for name, lst in classes.items():
+    for full, base, d, abstract in lst:
+        if abstract or notscreen.match(name) or not base or base == name: continue
+        if '.MessageForms' in full: continue
+        if is_form(base, 0, d) and full not in forms: forms[full] = d
+print('forms', len(forms))
+folders = sorted(set(forms.values()))
+rows = []
+for i, d in enumerate(folders, 1):
+    title = re.sub(r'^\d+_(ALSARIA)?', '', d) or d
+    rows.append(f"({i}, NULL, {q(title)}, NULL, NULL, 1, 1, {i}, 1518)")   # MenuType.Folder
+pid = 1000
+for d in folders:
+    for k, (full, fd) in enumerate(sorted((f, x) for f, x in forms.items() if x == d), 1):
+        pid += 1
+        ns = full.rsplit('.', 1)[0] if '.' in full else 'ALSARIA'
+        rows.append(f"({pid}, {folders.index(d) + 1}, {q(full.rsplit('.', 1)[-1])}, {q(ns)}, {q(full)}, 1, 1, {k}, 1519)")   # MenuType.Menu
+with open('database/seed/040_Places.sql', 'w') as o:
+    o.write("-- The main menu: a parent row per folder holding screens (MenuType.Folder) and a row per form class of the tree\n"
+            "-- that derives from Form/frmBase/frmBaseNew/frmBaseView (MenuType.Menu), DllName its namespace and FormPath its\n"
+            "-- full type name, as Controls.HIAssembly resolves them. Generated from the sources; titles are the class names.\n")
+    for k in range(0, len(rows), 300):
+        o.write("INSERT INTO Places (ID, Place_ID, Title, DllName, FormPath, IsActive, Visible, Pririty, Dom_ID_RowType) VALUES\n" + ",\n".join(rows[k:k+300]) + ";\nGO\n")
+print('places', len(rows))
