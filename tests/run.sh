@@ -9,8 +9,12 @@ if [ -z "${DISPLAY:-}" ] && command -v xvfb-run >/dev/null; then wrap=(xvfb-run 
 set +e
 "${wrap[@]}" mono "$runner" tests/ALSARIA.Tests/bin/Debug/net48/ALSARIA.Tests.dll -noshadow -parallel none "$@" | tee /tmp/alsaria-tests.log
 rc=${PIPESTATUS[0]}
+# The web programs (064, 011) are tested on .NET with their own project.
+dotnet test tests/Web.Tests/Web.Tests.csproj -nologo | tee /tmp/alsaria-web-tests.log
+rc2=${PIPESTATUS[0]}
 set -e
-# The plain closing line: passed and failed counts from the runner's summary.
-awk '/Total: /{gsub(",","");for(i=1;i<=NF;i++){if($i=="Total:")t=$(i+1);if($i=="Errors:")e=$(i+1);if($i=="Failed:")f=$(i+1);if($i=="Skipped:")s=$(i+1)}}
-     END{printf "%d passed, %d failed, %d skipped\n", t-f-e-s, f+e, s}' /tmp/alsaria-tests.log
-exit $rc
+# The plain closing line: passed and failed counts from both runners' summaries.
+awk '/Total: /{gsub(",","");for(i=1;i<=NF;i++){if($i=="Total:")t=$(i+1);if($i=="Errors:")e=$(i+1);if($i=="Failed:")f=$(i+1);if($i=="Skipped:")s=$(i+1)}
+               T+=t;E+=e;F+=f;S+=s;t=e=f=s=0}
+     END{printf "%d passed, %d failed, %d skipped\n", T-F-E-S, F+E, S}' /tmp/alsaria-tests.log /tmp/alsaria-web-tests.log
+[ $rc -eq 0 ] && exit $rc2 || exit $rc

@@ -1,0 +1,154 @@
+extern alias api;
+extern alias pay;
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Xunit;
+using PayDb = pay::ALSARIA.Core.Api.Common;
+
+namespace ALSARIA.Web.Tests
+{
+    /// <summary>A fresh database made by the README's database/create.sh, the gateway stand-in of stubs/LocalServers,
+    /// and both web programs started on their own Program with the database's connection string.</summary>
+    public class WebFixture : IDisposable
+    {
+        public static readonly string Root = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../.."));
+        private Process _servers;
+        public WebApplicationFactory<api::Program> Api { get; }
+        public WebApplicationFactory<pay::Program> Pay { get; }
+
+        public WebFixture()
+        {
+            string name = "w_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            // database/create.sh's steps; its database/Create program is built with the desktop tests (tests/run.sh).
+            string cnn = $"Data Source=127.0.0.1,1433;Initial Catalog={name};User ID=sa;Password=sa";
+            Run("dotnet", $"\"{Root}/stubs/SqlServer/bin/Release/net10.0/SqlServer.dll\" createdb {name}");
+            Run("mono", $"\"{Root}/database/Create/bin/Debug/net48/CreateDatabase.exe\" \"{cnn}\" \"{Root}/database\"");
+            Environment.SetEnvironmentVariable("AppConfiguration__cnn", cnn);
+            if (!Listening(18082))
+            {
+                _servers = Process.Start(new ProcessStartInfo("dotnet", $"\"{Root}/stubs/LocalServers/bin/Debug/net10.0/LocalServers.dll\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                for (int i = 0; i < 100 && !Listening(18082); i++) Thread.Sleep(100);
+            }
+            Api = new WebApplicationFactory<api::Program>();
+            Pay = new WebApplicationFactory<pay::Program>();
+        }
+
+        private static void Run(string file, string args)
+        {
+            var info = new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            var p = Process.Start(info);
+            string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
+            p.WaitForExit();
+            Assert.True(p.ExitCode == 0, output);
+        }
+
+        private static bool Listening(int port)
+        {
+            try { using (new TcpClient("127.0.0.1", port)) return true; } catch (SocketException) { return false; }
+        }
+
+        public void Dispose()
+        {
+            Api.Dispose();
+            Pay.Dispose();
+            if (_servers != null && !_servers.HasExited) _servers.Kill();
+        }
+    }
+
+    [CollectionDefinition("web")]
+    public class WebCollection : ICollectionFixture<WebFixture> { }
+
+    [Collection("web")]
+    public class CoreApiTests
+    {
+        private readonly WebFixture _web;
+        public CoreApiTests(WebFixture web) { _web = web; }
+
+        [Fact]
+        public async Task StartsWithItsRoutesTheLoginPageAndTheMonitor()
+        {
+            var client = _web.Api.CreateClient();
+            string routes = await client.GetStringAsync("/routes");
+            Assert.Contains("IndexAuthorizedDecisionIndex", routes);
+            Assert.Contains("GetRoutesMonitorGetRoutes", routes);
+            var login = await client.GetAsync("/login");
+            Assert.Equal(HttpStatusCode.OK, login.StatusCode);
+            Assert.Contains("text/html", login.Content.Headers.ContentType.ToString());
+        }
+
+        [Fact]
+        public async Task AnAuthorizedDecisionNeedsASignedInUser()
+        {
+            var client = _web.Api.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false });
+            var open = await client.GetAsync("/Api/UnAuthorizedDecision");
+            Assert.Equal(HttpStatusCode.OK, open.StatusCode);
+            var closed = await client.GetAsync("/Api/AuthorizedDecision");
+            Assert.NotEqual(HttpStatusCode.OK, closed.StatusCode);
+        }
+    }
+
+    [Collection("web")]
+    public class OnlinePaymentTests
+    {
+        private readonly WebFixture _web;
+        public OnlinePaymentTests(WebFixture web) { _web = web; }
+
+        /// <summary>An unpaid invoice and a SEP gateway (OtherProperty of the gateway kind, its terminal in Name).</summary>
+        private static void AddInvoice(long matId, int gatewayId, int status)
+        {
+            using (var db = new PayDb().GetDb())
+            {
+                db.OtherProperties.Add(new pay::ALSARIA.Entity.OtherProperty { ID = gatewayId, Code = gatewayId, Name = "T" + gatewayId, Title = "SEP", Dom_ID = 2104, Dom_ID_Status = 455 });
+                db.OnlineInvoices.Add(new pay::ALSARIA.Entity.OnlineInvoice { Mat_ID = matId, Price = 125000, Dom_ID_Status = status, JsonItems = "[]" });
+                db.SaveChanges();
+            }
+        }
+
+        private static int Status(long matId)
+        {
+            using (var db = new PayDb().GetDb())
+                return db.OnlineInvoices.Single(i => i.Mat_ID == matId).Dom_ID_Status;
+        }
+
+        private static FormUrlEncodedContent Token(long matId, int gatewayId, int pspec) =>
+            new FormUrlEncodedContent(new Dictionary<string, string>
+            {
+                ["token"] = pay::ALSARIA.Utility.Security.Encrypt("matid:" + matId + Environment.NewLine + "gateway:" + gatewayId + Environment.NewLine + "pspec:" + pspec)
+            });
+
+        [Fact]
+        public async Task AnInvoicePaidAtTheSepGatewayIsVerifiedByTheCallback()
+        {
+            var site = _web.Pay.CreateClient();
+            await site.GetStringAsync("/i");        // the payment page starts the free user's sign-in
+            AddInvoice(9101, 9101, 4169);
+            string page = await (await site.PostAsync("/Invoice", Token(9101, 9101, 125000))).Content.ReadAsStringAsync();
+            string token = Regex.Match(page, "name=\"token\" value=\"([0-9a-f]{32})\"").Groups[1].Value;
+            Assert.NotEqual("", token);
+            Assert.Equal(2130, Status(9101));
+
+            using (var gateway = new HttpClient())
+            {
+                string back = await gateway.GetStringAsync("http://127.0.0.1:18082/OnlinePG/SendToken?token=" + token);
+                var fields = Regex.Matches(back, "name=\"([^\"]+)\" value=\"([^\"]*)\"").ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
+                Assert.EndsWith("/Invoice/Callback", WebUtility.HtmlDecode(Regex.Match(back, "action=\"([^\"]+)\"").Groups[1].Value));
+                string status = await (await site.PostAsync("/Invoice/Callback", new FormUrlEncodedContent(fields))).Content.ReadAsStringAsync();
+                Assert.Contains("Ok-1", status);
+            }
+            Assert.Equal(4172, Status(9101));   // MoveToValidateTrace: paid and verified at the gateway
+        }
+
+        [Fact]
+        public async Task APaidInvoiceIsNotSentToTheGatewayAgain()
+        {
+            var site = _web.Pay.CreateClient();
+            AddInvoice(9102, 9102, 4170);
+            string page = await (await site.PostAsync("/Invoice", Token(9102, 9102, 1000))).Content.ReadAsStringAsync();
+            Assert.Contains("فاکتور تسویه شده است", WebUtility.HtmlDecode(page));
+            Assert.Equal(4170, Status(9102));
+        }
+    }
+}
