@@ -509,7 +509,13 @@ namespace SqlServerStandIn
                         break;
                     case "iif":
                         if (a.Count == 3)
-                            Replace(i, close, $"(CASE WHEN {Text(a[0].s, a[0].e)} THEN {Text(a[1].s, a[1].e)} ELSE {Text(a[2].s, a[2].e)} END)");
+                        {
+                            // A number beside a column (iif(x, 0, m.IsAllowed)) is quoted, so that PostgreSQL gives it the
+                            // column's type (boolean for a bit) instead of refusing to match integer with boolean.
+                            bool Lit(int k) => a[k].s == a[k].e && t[a[k].s].Kind == TK.Num;
+                            string Branch(int k) => Lit(k) && !Lit(3 - k) ? "'" + t[a[k].s].Text + "'" : Text(a[k].s, a[k].e);
+                            Replace(i, close, $"(CASE WHEN {Text(a[0].s, a[0].e)} THEN {Branch(1)} ELSE {Branch(2)} END)");
+                        }
                         break;
                     case "dateadd":
                     case "datediff":
@@ -660,7 +666,7 @@ namespace SqlServerStandIn
         int PlainEnd(int s, bool script, out int next)
         {
             int depth = 0, cases = 0;
-            string first = null; bool sawSetOrValues = false;
+            string first = null; bool sawSetOrValues = false, withBody = false;
             for (int i = s; i < t.Count; i++)
             {
                 var k = t[i];
@@ -683,6 +689,8 @@ namespace SqlServerStandIn
                     if (first == "insert" && (w == "exec" || w == "execute")) cont = true;
                     if (first == "update" && w == "set" && !sawSetOrValues) cont = true;
                     if (first == "merge") cont = true;
+                    // the statement a WITH's common table expressions belong to
+                    if (first == "with" && !withBody && prev.IsOp(")") && (w == "select" || w == "insert" || w == "update" || w == "delete")) cont = withBody = true;
                     if ((w == "end" || w == "else" || w == "begin" || w == "return") && first != "if" && first != "begin") cont = true;
                     if (w == "update" && (prev.Is("for") || prev.Is("on") || prev.Is("do"))) cont = true;
                     if (w == "delete" && prev.Is("on")) cont = true;
@@ -835,6 +843,8 @@ namespace SqlServerStandIn
                 if (w0.Is("set") && At(1)?.Kind == TK.Word && SetOptions.Contains(t[1].Text)) return "";
                 if (w0.Is("set") && WordAt(1, "transaction")) return "";
                 if (w0.Is("print")) return "";
+                // T-SQL lets a common table expression name itself; PostgreSQL asks for RECURSIVE then.
+                if (w0.Is("with") && At(1)?.Kind == TK.Word && WordAt(2, "as") && !WordAt(1, "recursive")) w0.Text = "WITH RECURSIVE";
                 if (w0.Is("use") && At(1) != null) { res.UseDatabase = t[1].Text.Trim('"'); return ""; }
                 if (w0.Is("exec") || w0.Is("execute"))
                 {

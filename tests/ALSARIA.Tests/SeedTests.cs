@@ -36,6 +36,8 @@ namespace ALSARIA.Tests
                 // parent row and resolving through HIAssembly to a form of the assembly
                 var menu = new ALSARIA.Common_DAL.PlacesDal().GetAllMenu(karbar.ID, db);
                 Assert.Equal(new PlacesBll(admin).GetAll(db).Count, menu.Count);
+                // the start screen's menu (PlacesBll.GetAllMenu over MenuItem): its recursive query runs and lists the top rows
+                Assert.Contains(new PlacesBll(admin).GetAllMenu(karbar.ID, Global.GetSqlConnection()), m => menu.Any(p => p.ID == m.ID && p.Place_ID == null));
                 var places = menu.Where(p => p.FormPath != null).ToList();
                 Assert.All(places, f => Assert.Contains(menu, m => m.ID == f.Place_ID));
                 var find = typeof(ALSARIA.Controls.HIAssembly).GetMethod("FindFormType", BindingFlags.NonPublic | BindingFlags.Static);

@@ -93,7 +93,7 @@ cte AS cM ON mia.ParentID=cM.ID WHERE mia.ParentID IS NOT NULL)
 SELECT DISTINCT MFINAL.*FROM
 (
 SELECT Z.ParentID,Z.ID,Z.ITitle
-, Z.Title,Z.Description,Z.openFormId,Z.RowGrp,Z.itemGrp rowgrp,Z.SortOrder FROM
+, Z.Title,Z.Description,Z.openFormId,Z.itemGrp rowgrp,Z.SortOrder FROM
 (SELECT DISTINCT I.ParentID,I.ID,I.Title ITitle,CT.Title
 ,CT.description Description,I.openFormId,CT.RowGrp,ROW_NUMBER()OVER(PARTITION BY I.ID
 ORDER BY CT.RowGrp)RN,CT.ID itemGrp
@@ -102,7 +102,7 @@ ORDER BY CT.RowGrp)RN,CT.ID itemGrp
 
 UNION ALL
 
-SELECT mia.ParentID,mia.ID,mia.Title ITitle,mia.Title,mia.Description,mia.openFormId,CE.RowGrp,CE.Per_ID rowgrp,mia.SortOrder FROM MenuItem AS mia INNER JOIN
+SELECT mia.ParentID,mia.ID,mia.Title ITitle,mia.Title,mia.Description,mia.openFormId,CE.Per_ID rowgrp,mia.SortOrder FROM MenuItem AS mia INNER JOIN
 ctePermissions AS CE ON (CE.Per_ID=mia.PersonalID OR mia.PersonalID IS NULL) WHERE mia.ParentID IS NULL
 )MFINAL ORDER BY MFINAL.ParentID,MFINAL.ID,MFINAL.RowGrp,MFINAL.SortOrder;", PerID, placeId);
             // Dapper maps result columns to MenuView members by name, so renaming an alias such as
