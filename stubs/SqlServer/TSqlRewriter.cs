@@ -843,6 +843,18 @@ namespace SqlServerStandIn
                 if (w0.Is("set") && At(1)?.Kind == TK.Word && SetOptions.Contains(t[1].Text)) return "";
                 if (w0.Is("set") && WordAt(1, "transaction")) return "";
                 if (w0.Is("print")) return "";
+                // BACKUP/RESTORE DATABASE name TO/FROM DISK = 'file': done by pg_dump/pg_restore (TdsServer.RunTool);
+                // taking a database offline/online or changing its recovery model, and DBCC, mean nothing here;
+                // shrinking a database is PostgreSQL's VACUUM.
+                if ((w0.Is("backup") || w0.Is("restore")) && WordAt(1, "database"))
+                {
+                    int f = 3;
+                    while (At(f) != null && !(At(f).Kind == TK.Str && OpAt(f - 1, "="))) f++;
+                    if (At(f) == null) return "";
+                    return "\u0001" + w0.Text.ToLowerInvariant() + "\t" + t[2].Text.Trim('"') + "\t" + t[f].Text.Substring(1, t[f].Text.Length - 2).Replace("''", "'");
+                }
+                if (w0.Is("alter") && WordAt(1, "database")) return "";
+                if (w0.Is("dbcc")) return WordAt(1, "shrinkdatabase") || WordAt(1, "shrinkfile") ? "VACUUM" : "";
                 // T-SQL lets a common table expression name itself; PostgreSQL asks for RECURSIVE then.
                 if (w0.Is("with") && At(1)?.Kind == TK.Word && WordAt(2, "as") && !WordAt(1, "recursive")) w0.Text = "WITH RECURSIVE";
                 if (w0.Is("use") && At(1) != null) { res.UseDatabase = t[1].Text.Trim('"'); return ""; }

@@ -193,6 +193,7 @@ namespace SqlServerStandIn
 
         void Connect(string db)
         {
+            if (db.Equals("master", StringComparison.OrdinalIgnoreCase)) db = "postgres";
             PgSetup.Ensure(db);
             var c = new NpgsqlConnection(PgSetup.ConnString(db, user, password, host));
             c.Open();
@@ -538,8 +539,27 @@ namespace SqlServerStandIn
         }
 
         /// <summary>Runs one PostgreSQL statement and writes its results; false when it failed.</summary>
+        /// <summary>BACKUP DATABASE (pg_dump to the file) and RESTORE DATABASE (pg_restore of the file over the database).</summary>
+        bool RunTool(TdsWriter w, string[] a, int doneToken)
+        {
+            string db = a[1].Equals("master", StringComparison.OrdinalIgnoreCase) ? "postgres" : a[1], file = a[2];
+            string args = a[0] == "backup"
+                ? $"-h {PgSetup.Host} -p {PgSetup.Port} -U {PgSetup.AdminUser} -Fc -f \"{file}\" \"{db}\""
+                : $"-h {PgSetup.Host} -p {PgSetup.Port} -U {PgSetup.AdminUser} --clean --if-exists --no-owner -d \"{db}\" \"{file}\"";
+            var info = new System.Diagnostics.ProcessStartInfo("/usr/lib/postgresql/15/bin/pg_" + (a[0] == "backup" ? "dump" : "restore"), args) { RedirectStandardError = true, UseShellExecute = false };
+            info.Environment["PGPASSWORD"] = PgSetup.AdminPassword;
+            using var p = System.Diagnostics.Process.Start(info);
+            string err = p.StandardError.ReadToEnd();
+            p.WaitForExit();
+            if (p.ExitCode == 0) { Done(w, doneToken, 0x01, 0, 0); return true; }
+            Error(w, a[0] == "backup" ? 3201 : 3101, err.Trim());
+            Done(w, doneToken, 0x02 | 0x01, 0, 0);
+            return false;
+        }
+
         bool RunStatement(TdsWriter w, string statement, List<NpgsqlParameter> prms, Dictionary<string, string> names, int doneToken)
         {
+            if (statement.StartsWith("\u0001")) return RunTool(w, statement.Substring(1).Split('\t'), doneToken);
             var stmt = Regex.Replace(statement, "@@rowcount", lastRowCount.ToString(CultureInfo.InvariantCulture), RegexOptions.IgnoreCase);
             if (Environment.GetEnvironmentVariable("TDS_TRACE") == "1") Console.Error.WriteLine("SQL> " + stmt);
             bool sp = tx != null;
