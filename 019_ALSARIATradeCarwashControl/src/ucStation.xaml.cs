@@ -165,8 +165,8 @@ namespace ALSARIA.Trade.Carwash.Control
             if (!string.IsNullOrEmpty(SelectedStation.Tavasot))
                 lblMoshtari.Content += " - " + SelectedStation.Tavasot;
 
-            txtTakhfif.Text = Types.ToString(SelectedStation.MablaghTakhfif, _ShowComaInPrice: true);
-            txtNaghd.Text = Types.ToString(SelectedStation.MablaghNaghd, _ShowComaInPrice: true);
+            txtTakhfif.Text = Types.ToString(SelectedStation.MablaghTakhfif, true);
+            txtNaghd.Text = Types.ToString(SelectedStation.MablaghNaghd, true);
 
             WaitRowLoadData();
         }
@@ -222,12 +222,12 @@ namespace ALSARIA.Trade.Carwash.Control
                 rCounter++;
             }
 
-            var sumJam = SelectedStation.LstService.Sum(c => c.Tedad * c.Price);
+            var sumJam = SelectedStation.LstService.Sum(c => (decimal)c.Tedad * c.Price);
             // The balance is the sum of quantity times price over all rows, minus discount, minus
             // cash. For rows 2 x 50,000 and 1 x 30,000 with discount 10,000 and cash 100,000, it
             // is 130,000 - 110,000 = 20,000. It can come out negative when more than the total is
             // entered.
-            lblMandeh.Content = Types.ToString(sumJam - Types.ToDecimal(txtTakhfif.Text) - Types.ToDecimal(txtNaghd.Text), _ShowComaInPrice: true);
+            lblMandeh.Content = Types.ToString(sumJam - Types.ToDecimal(txtTakhfif.Text) - Types.ToDecimal(txtNaghd.Text), true);
             // A zero balance is shown as a settled word instead of "0", so the label content is
             // not always a number.
             if (Types.ToDecimal(lblMandeh.Content) == 0)
@@ -290,7 +290,7 @@ namespace ALSARIA.Trade.Carwash.Control
 
         private void btnCalcNaghd_Click(object sender, RoutedEventArgs e)
         {
-            var sumJam = SelectedStation.LstService.Sum(c => c.Tedad * c.Price);
+            var sumJam = SelectedStation.LstService.Sum(c => (decimal)c.Tedad * c.Price);
             // Cash is filled with what remains after the discount, floored at zero, so a discount
             // above the total never proposes a negative cash amount.
             var naghd = sumJam - Types.ToDecimal(txtTakhfif.Text);
@@ -305,7 +305,7 @@ namespace ALSARIA.Trade.Carwash.Control
 
             // Writing the text raises TextChanged, which reformats the box and recomputes the
             // balance before EditNaghd runs.
-            txtNaghd.Text = Types.ToString(SelectedStation.MablaghNaghd, _ShowComaInPrice: true);
+            txtNaghd.Text = Types.ToString(SelectedStation.MablaghNaghd, true);
 
             if (TimeControlAction.EditNaghd != null)
                 TimeControlAction.EditNaghd(SelectedStation, z =>
@@ -421,7 +421,7 @@ namespace ALSARIA.Trade.Carwash.Control
             // Assigning Text here raises TextChanged again; the nested pass finds the text already
             // formatted, so the value stops changing and the recursion ends after one extra pass.
             TextBox txt = (TextBox)sender;
-            txt.Text = Types.ToString(Types.ToDecimal(txt.Text), _ShowComaInPrice: true);
+            txt.Text = Types.ToString(Types.ToDecimal(txt.Text), true);
 
             // Formatting rewrites the whole text, so the caret is moved to the end to let typing
             // continue after the last digit instead of jumping to the start.

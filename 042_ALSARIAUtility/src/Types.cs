@@ -229,7 +229,7 @@ namespace ALSARIA.Utility
                 if (result == true) {
                     return true;
                 }
-                return result.ToString().Length > 0;
+                return str == null || str.ToString().Length == 0;
             }
             catch
             {

@@ -111,8 +111,8 @@ namespace ALSARIA.CallCenter.Campaign
 
             };
             tbMain.Init(lstToolbarButtons, true);
-            btnStartCalling = tbMain.Button("btnStartCalling");
-            btnStopCalling = tbMain.Button("btnStopCalling");
+            btnStartCalling = (ToolStripButton)tbMain.Button("btnStartCalling");
+            btnStopCalling = (ToolStripButton)tbMain.Button("btnStopCalling");
             // Stop stays disabled until a run has started. The start and stop handlers always flip
             // the two buttons together.
             btnStopCalling.Enabled = false;
@@ -204,7 +204,7 @@ namespace ALSARIA.CallCenter.Campaign
                             }
                             DbCall.UpdateHangupFieldsByUniqueId(b.UniqueId, db);
                             callcenter.Dom_ID_CallResult = 1462;
-                            callcenter.Dom_ID_Status = 1488;
+                            callcenter.Dom_ID_Status = (int)CampaignItemRowStatus.END;
                             Invoke(new delVoid(() => { UpdateGrid(callcenter.ID); }));
                         }
                     }

@@ -497,7 +497,7 @@ namespace ALSARIA.CallCenter.Campaign
 
             msg.Append("Privilege'" + (e.Privilege ?? string.Empty) + "\" ");
 
-            msg.Append("Attributes'" + Common.Serialize((e.Attributes ?? new Dictionary<string, string>())).Replace("\"", "'") + "\" ");
+            msg.Append("Attributes'" + Utility.Common.Serialize((e.Attributes ?? new Dictionary<string, string>())).Replace("\"", "'") + "\" ");
 
             msg.Append("ActionId'" + (e.ActionId ?? string.Empty) + "\" ");
 
@@ -555,7 +555,7 @@ namespace ALSARIA.CallCenter.Campaign
             {
                 try
                 {
-                    liCamPhoneView = bll.GetList(100000, cam_cmp_ID, dbnew);
+                    liCamPhoneView = bll.GetList(cam_cmp_ID, 100000, dbnew);
                 }
                 catch (Exception ex)
                 {

@@ -8,6 +8,7 @@ namespace ALSARIA.CallCenter.Campaign
     using System.ComponentModel;
     using System.Windows.Forms;
     using ALSARIA.CallCenter.Campaign_BLL;
+    using MessageForms = ALSARIA.Controls.MessageForms;
 
     public partial class frmUpdateDescription : frmBaseNew
     {

@@ -66,7 +66,7 @@ namespace ALSARIA.Trade.CustomerClub_BLL
 			// survive an update.
 			SetDefaultValues(entity);
 
-			entity.Dom_ID = (int?)ALSARIA.Enums.DomainAmounts.Note;
+			entity.Dom_ID = (int)ALSARIA.Enums.DomainAmounts.Note;
 
 			dal.Add(entity, db);
 
@@ -89,7 +89,7 @@ namespace ALSARIA.Trade.CustomerClub_BLL
 
 			SetDefaultValues(entity);
 
-			entity.Dom_ID = (int?)ALSARIA.Enums.DomainAmounts.Note;
+			entity.Dom_ID = (int)ALSARIA.Enums.DomainAmounts.Note;
 
 			dal.Update(entity, db);
 

@@ -9,6 +9,7 @@ using ALSARIA.EntityView;
 using ALSARIA.Trade.Guarantee_BLL.Models;
 using ALSARIA.Utility;
 using Microsoft.EntityFrameworkCore.Storage;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Trade.Guarantee.OperationFolder
 {
@@ -147,7 +148,7 @@ namespace ALSARIA.Trade.Guarantee.OperationFolder
 
         private void btnAddNew_Click(object sender, EventArgs e)
         {
-            var frm = new frmGuaranteeAdd(false);
+            var frm = new frmGuaranteeAdd(false, 0);
             if (rdbHesab.Checked) frm.SetRowType(GuaranteeRowType.Father);
             else if (rdbFathe.Checked) frm.SetRowType(GuaranteeRowType.GuaranteeTarafHesab);
             if (frm.ShowDialog() == DialogResult.OK)

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using ALSARIA.Common.GoodsSerial_BLL;
 using ALSARIA.Entity;
 using ALSARIA.Common.GoodsSerial_BLL.Models;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Common.GoodsSerial
         {

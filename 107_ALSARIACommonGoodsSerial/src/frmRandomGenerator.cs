@@ -77,8 +77,8 @@ namespace ALSARIA.Common.GoodsSerial
             // saving and the duplicate check then sees the edited value.
             cols.Add(new IntializeGrid
             {
-                NameEnglishCol = GlobalConfig.Const.Serial.NameEng + ".Serial",
-                NameFarsiCol = GlobalConfig.Const.Serial.NameFA,
+                NameEnglishCol = nameof(SerialPin.Serial),
+                NameFarsiCol = "سریال",
                 ColumnType = JanusColumnType.TextBox,
                 CanEdit = true
             });

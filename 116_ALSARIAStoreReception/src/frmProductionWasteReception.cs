@@ -13,6 +13,8 @@ using ALSARIA.UserControls;
 using ALSARIA.Store.Document;
 using ALSARIA.Common_BLL;
 using ALSARIA.Common_BLL.Models;
+using AnbarView = ALSARIA.Common_BLL.Models.AnbarView;
+using Shortcut = System.Windows.Forms.Shortcut;
 
 namespace ALSARIA.Store.Reception
 {
@@ -153,9 +155,9 @@ namespace ALSARIA.Store.Reception
         {
           _ListProductionWasteReceptionView = db4.GetListView(
           fcId: Types.ToInt(ucFinance_CycleProperty.SelectedValue),
-          ouId: Types.ToInt(ucOrganizationProperty.SelectedValue),
-          anbarId: Types.ToInt(cmbAnbar.SelectedValue),
-          groupKalaList: selectedGroupKala,
+          OrgId: Types.ToInt(ucOrganizationProperty.SelectedValue),
+          proIdAnbar: Types.ToInt(cmbAnbar.SelectedValue),
+          lstGroups: selectedGroupKala,
           db: db);
 
         }

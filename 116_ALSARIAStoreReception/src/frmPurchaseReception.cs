@@ -18,6 +18,7 @@ using ALSARIA.Common_BLL;
 using ALSARIA.Common_BLL.Models;
 using ALSARIA.EntityView;
 using ALSARIA.Utility;
+using AnbarView = ALSARIA.Common_BLL.Models.AnbarView;
 
 namespace ALSARIA.Store.Reception
 {

@@ -1,6 +1,12 @@
 // Values of the communications area (SMS, caller ID, call center) that its files name and no file holds.
 namespace ALSARIA.Enums
 {
+    /// <summary>Domain groups by the id of their head row, as the call-center forms name them (the same ids as Enums).</summary>
+    public enum DomainCode
+    {
+        AsteriskCallResultType = Enums.AsteriskCallResultType
+    }
+
     /// <summary>SMS provider kinds compared with OtherProperty.Dom_ID_Detail (an int?), hence int constants.</summary>
     public static class SmsProviderType
     {

@@ -168,7 +168,7 @@
 	        SanadSubject = 4070,
 	        امتیاز_دهی_مشتری = 4071,
 	        خدمات_امتیاز_دهی_مشتری = 4072,
-	        Mamooriat = 4073,
+	        Mamooriat = MamooriatType,
 	        شهر = 4074,
 	        گروه_اشخاص = 4075,
 	        CoefficientRate = 4076,

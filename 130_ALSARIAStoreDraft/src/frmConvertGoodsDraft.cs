@@ -16,6 +16,8 @@ using ALSARIA.Store.Reception_BLL.Models;
 using ALSARIA.Resource;
 using ALSARIA.Controls.MessageForms;
 using ALSARIA.Store.Document;
+using MessageForms = ALSARIA.Controls.MessageForms;
+using AnbarView = ALSARIA.Common_BLL.Models.AnbarView;
 
 namespace ALSARIA.Store.Draft
 {

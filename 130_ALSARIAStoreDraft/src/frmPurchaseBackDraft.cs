@@ -17,6 +17,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using AnbarView = ALSARIA.Common_BLL.Models.AnbarView;
 
 namespace ALSARIA.Store.Draft
 {

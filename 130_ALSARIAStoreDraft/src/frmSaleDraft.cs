@@ -17,6 +17,7 @@ using ALSARIA.ReportGenerator_BLL.Models;
 using ALSARIA.ReportGenerator;
 using ALSARIA.Store.Reception_BLL;
 using Models = ALSARIA.Store.Reception_BLL.Models;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Store.Draft
 {

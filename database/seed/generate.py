@@ -1,8 +1,7 @@
 # Regenerates database/seed/010_Domain.sql, 020_AmaliateSystem.sql and 040_Places.sql from the enums (128) and
 # the screens of the tree. Run from the repository root after adding screens: python3 database/seed/generate.py
-# throwaway: generates database/seed/*.sql from the enums in 128 and the form classes of the tree
 import re, os, collections
-os.chdir('/work/main')
+os.chdir(os.path.join(os.path.dirname(os.path.abspath(__file__)), '../..'))
 def q(s): return "N'" + s.replace("'", "''") + "'"
 # ---------------- enums
 enums = collections.OrderedDict()
@@ -29,16 +28,22 @@ for f in sorted(os.listdir('128_ALSARIAEnums/src')):
 ops = {n: v for n, v, _ in enums.get('OperationSystem', [])}
 perm_enums = [e for e in ops if e in enums]
 # ---------------- Domain: one row per member of the id enums (values >= 100), first id wins
+# The list an enum's members belong to (their Dom_ID): the member of the list enums (Enums, EnumDomain, DomainCode,
+# then any other) named as that enum, e.g. Enums.VaziatChek = 105 for the members of enum VaziatChek.
+lists = {}
+for le in ['Enums', 'EnumDomain', 'DomainCode'] + list(enums):
+    for n, v, _ in enums.get(le, []):
+        if n in enums and n != le and v >= 100: lists.setdefault(n, v)
 rows, seen = [], set()
 for e, members in enums.items():
     if e == 'OperationSystem' or e in ops: continue
     for i, (n, v, s) in enumerate(members, 1):
         if v < 100 or v in seen: continue
         seen.add(v)
-        rows.append(f"({v}, NULL, {i}, {q(s or n)}, {q(n)}, {i}, 1, {q(e)})")
+        rows.append(f"({v}, {lists.get(e, 'NULL')}, {i}, {q(s or n)}, {q(n)}, {i}, 1, {q(e)})")
 with open('database/seed/010_Domain.sql', 'w') as o:
     o.write("-- Domain lists by numeric id: one row per member (id >= 100) of the enums in 128_ALSARIAEnums, Title/Name the\n"
-            "-- member's name (or its doc summary), Description the enum's name. Generated from the enums; first id wins.\n")
+            "-- member's name (or its doc summary), Description the enum's name, Dom_ID the list the enum stands for. Generated from the enums; first id wins.\n")
     for k in range(0, len(rows), 200):
         o.write("INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES\n" + ",\n".join(rows[k:k+200]) + ";\nGO\n")
 print('domain rows', len(rows))

@@ -5,6 +5,9 @@ using ALSARIA.Enums;
 using ALSARIA.Sale_BLL;
 using ALSARIA.Static;
 using ALSARIA.Trade.Club_BLL;
+using ALSARIA.Trade.Carwash_BLL;
+using ALSARIA.Trade.CustomerClub_BLL;
+using ALSARIA.Utility;
 using Xunit;
 
 namespace ALSARIA.Tests
@@ -18,7 +21,7 @@ namespace ALSARIA.Tests
             var user = new CurrentUserView
             {
                 ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 10,
-                lstActivedSystem = new List<int> { (int)SystemsType.Sale },
+                lstActivedSystem = new List<int> { (int)SystemsType.Sale, (int)SystemsType.CustomerClub },
                 Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 }
             };
             UserStatic.CurrentUser = user;
@@ -61,6 +64,76 @@ namespace ALSARIA.Tests
                 var saved = new BargehStationBll(user).GetByID(bargeh.ID, db);
                 Assert.Equal(80000m, saved.MablaghSandoogh);
                 Assert.Equal(7101, saved.Taf_ID_Sandoogh);
+            }
+        }
+
+        [Fact]
+        public void CarwashWorkerIsAddedOnceAndListed()
+        {
+            var user = Admin();
+            var bll = new WorkerBll(user);
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 17301, Code = 17301, Title = "کارگر ۱۷۳", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+                // frmWorkerAdd saves an OtherProperty naming only the worker's tafsili account.
+                Assert.True(bll.Add(new OtherProperty { ID = 0, Taf_ID = 17301 }, db));
+                var worker = bll.GetAllView(db).Single(w => w.Taf_ID == 17301);
+                Assert.Equal("کارگر ۱۷۳", worker.WorkerName);
+                Assert.Equal((int)NoeRadifProperties.CarwashWorker, bll.GetByID(worker.ID, db).Dom_ID);
+                Assert.Throws<HiException>(() => bll.Add(new OtherProperty { ID = 0, Taf_ID = 17301 }, db));
+
+                // The worker list (menu row frmWorkerView) shows it.
+                using (var form = new ALSARIA.Trade.Carwash.frmWorkerView(false))
+                {
+                    form.RefreshDG();
+                    var grid = (ALSARIA.UserControls.ucGridJanusProperty)typeof(ALSARIA.Trade.Carwash.frmWorkerView)
+                        .GetField("dgList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                    Assert.Contains(((IEnumerable<WorkerView>)grid.DataSource), w => w.Taf_ID == 17301);
+                }
+                Assert.True(bll.Delete(worker.ID, db));
+                Assert.DoesNotContain(bll.GetAllView(db), w => w.Taf_ID == 17301);
+            }
+        }
+
+        [Fact]
+        public void CarwashSettingsAreSavedAndReadBack()
+        {
+            var user = Admin();
+            var bll = new CarwashConfigBll(user);
+            using (var db = Global.GetDB())
+            {
+                // frmCarwashConfig writes the whole object on Save and reads it on Load.
+                Assert.True(bll.SetConfig(new ALSARIA.Trade.Carwash.Models.CarwashConfig { Taf_ID_Sandoogh = 17401, Taf_ID_Takhfif = 17402, Taf_ID_HazinehVisitor = 17403, Pro_ID_Anbar = 3 }, db));
+                Assert.True(bll.SetConfig(new ALSARIA.Trade.Carwash.Models.CarwashConfig { Taf_ID_Sandoogh = 17411, Taf_ID_Takhfif = 17402, Taf_ID_HazinehVisitor = 17403, Pro_ID_Anbar = 4 }, db));
+            }
+            using (var db = Global.GetDB())
+            {
+                var config = bll.GetConfig(db);
+                Assert.Equal(17411, config.Taf_ID_Sandoogh);
+                Assert.Equal(4, config.Pro_ID_Anbar);
+            }
+        }
+
+        [Fact]
+        public void CustomerNoteIsSavedForItsCustomerOnlyWithTheClubActive()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 17501, Code = 17501, Title = "مشتری ۱۷۵", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+                // frmNoteAdd saves a TafsiliProperty holding the customer and the trimmed text.
+                var bll = new NoteBll(user);
+                Assert.True(bll.Add(new TafsiliProperty { Taf_ID = 17501, Value = "تماس برای تمدید" }, db));
+                var note = bll.GetAllView(17501, db).Single();
+                Assert.Equal((int)TafsiliPropertyType.CustomerNote, bll.GetByID(note.ID, db).Dom_ID);
+                Assert.Contains("تماس برای تمدید", bll.GetNoteList(db));
+                Assert.Throws<HiException>(() => bll.Add(new TafsiliProperty { Taf_ID = 17501, Value = "" }, db));
+
+                var withoutClub = new CurrentUserView { ID = 1, IsAdmin = true, lstActivedSystem = new List<int> { (int)SystemsType.Sale }, Current = user.Current };
+                Assert.Throws<HiException>(() => new NoteBll(withoutClub).Add(new TafsiliProperty { Taf_ID = 17501, Value = "x" }, db));
+                UserStatic.CurrentUser = user;
             }
         }
     }

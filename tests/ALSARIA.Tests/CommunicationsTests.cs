@@ -252,5 +252,88 @@ namespace ALSARIA.Tests
             using (var db = Global.GetDB())
                 Assert.Equal("مطلب فرم", db.Posts.Single(p => p.Name == "form-post-16").Title);
         }
+
+        private static int AddCampaign(string title)
+        {
+            var campaign = new Campaign
+            {
+                Title = title, CallerIdNum = "100", FromDate = DateTime.Now.AddDays(-1), ToDate = DateTime.Now.AddDays(1),
+                Dom_ID_Status = 100, ChannelCount = 2, CallInterval = 10, RetryCount = 1, Trunk = "", Context = "from-internal",
+                Exten = "s", Priority = 1, Dom_ID_IsContext = 1812, Data = ""
+            };
+            using (var db = Global.GetDB())
+            {
+                db.Campaigns.Add(campaign);
+                db.SaveChanges();
+            }
+            return campaign.ID;
+        }
+
+        [Fact]
+        public void CampaignNumbersAreAddedInTheirFormAndListedWithTheCampaign()
+        {
+            Admin();
+            int campaignId = AddCampaign("کمپین ۱۶");
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (var frm = new frmAddPhoneNumbers(campaignId))
+            {
+                frm.Show();
+                frm.Controls.Find("txtSearch", true)[0].Text = "09120000161,09120000162,09120000161";
+                ((CheckBox)frm.Controls.Find("sCheckBox1", true)[0]).Checked = true;
+                FindControls<ucToolbarProperty>(frm).Single().Button(ButtonType.Save).PerformClick();
+            }
+            Assert.Equal(new[] { nameof(OkInfoMessage) }, shown);
+            using (var frm = new frmCampaignItemView(campaignId))
+            {
+                ((ComboBox)frm.Controls.Find("cmbResultType", true)[0]).SelectedValue = -1;
+                frm.Show();
+                var rows = ((ucGridJanusProperty)frm.Controls.Find("grdMain", true)[0]).GetDataRows<ALSARIA.CallCenter.Campaign_BLL.Models.CampaignItemView>();
+                Assert.Equal(new[] { "09120000161", "09120000162" }, rows.Select(r => r.PhoneNumber).ToArray());
+                Assert.All(rows, r => Assert.Equal((int)CampaignItemRowStatus.PENDING, r.Dom_ID_Status));
+            }
+            timer.Dispose();
+        }
+
+        /// <summary>The auto-dial of a campaign rests on the auto-call system, which the licence's lock type here does not allow: nothing is dialled.</summary>
+        [Fact]
+        public void ACampaignsAutoDialIsRefusedWhileTheLicenceForbidsAutoCall()
+        {
+            var user = Admin();
+            int campaignId = AddCampaign("کمپین تماس ۱۶");
+            using (var db = Global.GetDB())
+                new ALSARIA.CallCenter.Campaign_BLL.CampaignItemBll(user).Add(new List<CampaignItem>
+                {
+                    new CampaignItem { Campaign_ID = campaignId, PhoneNumber = "09120000163" }
+                }, true, db);
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (var frm = new frmCampaignCallQueue())
+            {
+                frm.Show();
+                ((ComboBox)frm.Controls.Find("cboCamapign", true)[0]).SelectedValue = campaignId;
+                ((ucToolbarProperty)frm.Controls.Find("tbMain", true)[0]).Button("btnStartCalling").PerformClick();
+                frm.Close();
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { nameof(OkErrorMessage) }, shown);
+            using (var db = Global.GetDB())
+            {
+                var item = db.CampaignItems.Single(i => i.Campaign_ID == campaignId);
+                Assert.Equal((int)CampaignItemRowStatus.PENDING, item.Dom_ID_Status);
+                Assert.Equal(0, item.NumberOfAttempts);
+            }
+        }
+
+        private static IEnumerable<T> FindControls<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T t)
+                    yield return t;
+                foreach (var inner in FindControls<T>(c))
+                    yield return inner;
+            }
+        }
     }
 }

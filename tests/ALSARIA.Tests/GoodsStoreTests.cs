@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -139,6 +140,98 @@ namespace ALSARIA.Tests
             timer.Dispose();
             using (var db = Global.GetDB())
                 Assert.Equal(new[] { "انبارگردانی پایان سال 71" }, db.OtherProperties.Where(o => o.Dom_ID == 786).Select(o => o.Title).ToList());
+        }
+
+        [Fact]
+        public void Opening_stock_of_a_goods_is_recorded_in_a_store_and_a_zero_quantity_is_refused()
+        {
+            var user = Admin();
+            user.lstActivedSystem.Add((int)SystemsType.Store);
+            int kalId = NewGoods("7105", "برنج ۷۱");
+            using (var db = Global.GetDB())
+            {
+                var store = new OtherProperty { Name = "انبار ۷۱", Title = "انبار ۷۱", Dom_ID = (int)NoeRadifProperties.Anbar, Pro_ID_VahedMali = 1 };
+                Assert.True(new ALSARIA.Common_BLL.AnbarBll(user).Add(store, db));
+                var bll = new KalaDarAnbarBll(user);
+                Func<double, KalaDarAnbar> entry = qty => new KalaDarAnbar
+                {
+                    Fc_ID = 1, Pro_ID_VahedMali = 1, Kal_ID = kalId, Pro_ID_Anbar = store.ID, Tarikh = 14050105,
+                    Dom_ID_RestorationCode = (int)KalaRestorationCodeType.UnUsed, Pro_ID_Unit = 1,
+                    Dom_ID_RowType = (int)KalaDarAnbarRowType.Manual, Dom_ID_NatureRemind = 2122,
+                    MojoodiAvalDoreh = qty, GheymatAvalDoreh = 250000
+                };
+                var ex = Assert.Throws<HiException>(() => bll.Add(entry(0), db));
+                Assert.Equal(FarsiMessages.RemindMovadiCanelNegative, ex.Op.FarsiMessage);
+
+                Assert.True(bll.Add(entry(40), db));
+                var row = bll.GetAllView(1, 1, kalId, null, db).Single();
+                Assert.Equal(40, row.MojoodiAvalDoreh);
+                Assert.Equal("انبار ۷۱", row.Pro_Anbar_Name);
+                Assert.Equal(10000000m, row.SumPrice);
+            }
+        }
+
+        [Fact]
+        public void Serial_follow_report_lists_the_invoice_lines_that_carried_the_serial()
+        {
+            var user = Admin();
+            int kalId = NewGoods("7107", "لپ تاپ ۷۱");
+            using (var db = Global.GetDB())
+            {
+                var serial = new KalaSerial { Kal_ID = kalId, Serial = "SN-7107-1", Dom_ID_Status = (int)SerialStatus.Create };
+                Assert.True(new KalaSerialBll(user).Add(serial, db));
+                db.Bargehs.Add(new Bargeh { ID = 710701, Code = 7107, Dom_ID_Noe = (short)NoeBargeh.FactorForoosh, Tarikh = 14050110, Saat = 1030, Kar_ID = 1, FC_ID = 1, Pro_ID_VahedMali = 1, Mat_ID = 1 });
+                var line = new BargehDetail { Bar_ID = 710701, Kal_ID = kalId, Tedad = 1, Mablagh = 900000, Pro_ID_Unit = 1 };
+                db.BargehDetails.Add(line);
+                db.SaveChanges();
+                db.BargehDetailProperties.Add(new BargehDetailProperty { BD_ID = line.ID, KS_ID = serial.ID });
+                db.SaveChanges();
+
+                var rows = new KalaSerialFollowReportBll(user).GetAllView(1, 1, serial.ID, db);
+                var row = Assert.Single(rows);
+                Assert.Equal(7107, row.Kal_Code);
+                Assert.Equal((int)NoeBargeh.FactorForoosh, row.Dom_ID_Noe);
+                Assert.Equal(14050110, row.Tarikh);
+                Assert.Empty(new KalaSerialFollowReportBll(user).GetAllView(2, 1, serial.ID, db));
+            }
+        }
+
+        [Fact]
+        public void Random_serials_are_generated_and_saved_in_frmRandomGenerator()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            int id = NewGoods("7106", "مودم ۷۱");
+            var shown = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in Application.OpenForms.OfType<Form>().Where(f => f is OkInfoMessage || f is OkErrorMessage || f is YesNoMessage).ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.DialogResult = msg is YesNoMessage ? DialogResult.Yes : DialogResult.OK;
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            using (var frm = new frmRandomGenerator(id))
+            {
+                frm.Show();
+                frm.Controls.Find("txtSERIAL_StartWith", true)[0].Text = "RG71-";
+                frm.Controls.Find("txtCount", true)[0].Text = "3";
+                frm.Controls.Find("numSerial_Random_Length", true)[0].Text = "6";
+                var toolbar = (ucToolbarProperty)frm.Controls.Find("ucToolbarProperty1", true)[0];
+                toolbar.Button(ButtonType.Execute).PerformClick();
+                toolbar.Button(ButtonType.Save).PerformClick();
+                timer.Dispose();
+                Assert.Equal(new[] { nameof(YesNoMessage), nameof(OkInfoMessage) }, shown);
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            using (var db = Global.GetDB())
+            {
+                var serials = db.KalaSerials.Where(k => k.Kal_ID == id).Select(k => k.Serial).ToList();
+                Assert.Equal(3, serials.Distinct().Count());
+                Assert.All(serials, x => Assert.StartsWith("RG71-", x));
+            }
         }
     }
 }

@@ -211,5 +211,36 @@ namespace ALSARIA.Tests
                 Assert.Single(new UserAuditReportBll(user).GetUserAuditReport(matter.ID, db));
             }
         }
+
+        [Fact]
+        public void AMissionTypeIsAddedInItsForm()
+        {
+            Admin();
+            var shown = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (o, e) =>
+            {
+                foreach (var msg in System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>()
+                    .Where(f => f is ALSARIA.Controls.MessageForms.OkInfoMessage || f is ALSARIA.Controls.MessageForms.OkErrorMessage).ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            using (var frm = new ALSARIA.TimeCard.BaseFolder.MamooriatFolder.FrmMamooriatAdd(false))
+            {
+                frm.Show();
+                var code = (ALSARIA.UserControls.ucAutoCodeProperty)frm.Controls.Find("ucAutoCodeProperty1", true)[0];
+                code.chkAutoCode.Checked = false;
+                code.txtCode.Text = "715";
+                frm.Controls.Find("xTextBox1", true)[0].Text = "ماموریت شهری";
+                ((ALSARIA.UserControls.ucToolbarProperty)frm.Controls.Find("ucToolbarProperty1", true)[0]).Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { "OkInfoMessage" }, shown);
+            using (var db = Global.GetDB())
+                Assert.Equal("ماموریت شهری", db.OtherProperties.Single(p => p.Dom_ID == (int)NoeRadifProperties.MamooriatType && p.Code == 715).Name);
+        }
     }
 }

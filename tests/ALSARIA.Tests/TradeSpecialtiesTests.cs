@@ -2,7 +2,10 @@ using System.Collections.Generic;
 using System.Linq;
 using ALSARIA.Entity;
 using ALSARIA.Static;
+using ALSARIA.Enums;
 using ALSARIA.Trade.Contractor_BLL;
+using ALSARIA.Trade.Control;
+using ALSARIA.Trade.Partner_BLL;
 using ALSARIA.Trade.RealEstate_BLL;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
@@ -18,7 +21,8 @@ namespace ALSARIA.Tests
             var user = new CurrentUserView
             {
                 ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 10,
-                Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 }
+                Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 },
+                lstActivedSystem = new List<int> { (int)SystemsType.Guarantee }
             };
             UserStatic.CurrentUser = user;
             return user;
@@ -73,6 +77,74 @@ namespace ALSARIA.Tests
                 Assert.True(new GradeBll(user).Add(new OtherProperty { Code = 8802, Title = "پایه ۸۸۰۲" }, db));
                 Assert.Contains(new GradeBll(user).GetAllView(db), r => r.Code == 8802);
                 Assert.Throws<HiException>(() => new GradeBll(user).Add(new OtherProperty { Code = 8802, Title = "تکراری" }, db));
+            }
+        }
+
+        [Fact]
+        public void ContractIsSavedWithItsMatterPickedByTheContractPickerAndADuplicateCodeIsRefused()
+        {
+            var user = Admin();
+            var contract = new Contract { Code = 8803, Title = "قرارداد ۸۸۰۳", CovenantNumber = "P-8803", Tarikh = 14050320, StartDate = 14050401, EndDate = 14051229, Taf_ID = 1, Dom_ID_Status = 507, Price = 250000000m };
+            using (var db = Global.GetDB())
+                Assert.True(new ContractBll(user).Add(contract, db));
+            using (var db = Global.GetDB())
+            {
+                Assert.True(contract.ID > 0 && contract.Mat_ID > 0);
+                var row = Assert.Single(new ContractBll(user).GetAllView(1, 1, new List<int> { 507 }, db), v => v.Code == 8803);
+                Assert.Equal("P-8803", row.CovenantNumber);
+                Assert.Throws<HiException>(() => new ContractBll(user).Add(new Contract { Code = 8803, Title = "تکراری" }, db));
+            }
+            // The picker of the treasury, guarantee and contract forms finds it by its id.
+            using (var picker = new ucContractProperty())
+            {
+                picker.Init();
+                picker.SetContract(contract.ID);
+                Assert.Equal(8803, picker.MyContract.Code);
+                Assert.Equal("قرارداد ۸۸۰۳", picker.lblText);
+            }
+        }
+
+        [Fact]
+        public void GuaranteeIsSavedWithItsMatterAndOneWithoutPriceIsRefused()
+        {
+            var user = Admin();
+            var guarantee = new Guarantee
+            {
+                Code = 8804, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050320, Dom_ID_RowType = (int)GuaranteeRowType.ReceiptGuarantee,
+                Dom_ID_Status = 2038, Dom_ID_Marja = 2031, Dom_ID_Type = 2044, Taf_ID = 1, Price = 50000000m, Description = "ضمانت‌نامه ۸۸۰۴"
+            };
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(new GuaranteeBll(user).Add(guarantee, db));
+                tx.Commit();
+            }
+            using (var db = Global.GetDB())
+            {
+                var saved = new GuaranteeBll(user).GetByCode(8804, db);
+                Assert.Equal(50000000m, saved.Price);
+                Assert.True(saved.Mat_ID > 0);
+                var noPrice = new Guarantee { FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050320, Dom_ID_RowType = guarantee.Dom_ID_RowType, Dom_ID_Status = 2038, Dom_ID_Marja = 2031, Dom_ID_Type = 2044, Taf_ID = 1 };
+                Assert.Throws<HiException>(() => new GuaranteeBll(user).Add(noPrice, db));
+            }
+        }
+
+        [Fact]
+        public void PartnerShareIsSavedListedWithItsTotalAndDeleted()
+        {
+            var user = Admin();
+            var share = new Partner { Code = 8805, FC_ID = 1, Pro_ID_VahedMali = 1, Dom_ID_RowType = (int)PartnerRowType.FundOfFirstPeriod, Taf_ID = 1, Quantity = 4, Price = 2500000m, Description = "سهم ۸۸۰۵" };
+            using (var db = Global.GetDB())
+            {
+                Assert.False(new PartnerConfigBll(user).GetConfig(db).IsPercent);
+                Assert.True(new PartnerBll(user).Add(share, db));
+                Assert.True(share.Mat_ID > 0);
+                var row = Assert.Single(new PartnerBll(user).GetListView(1, 1, db), v => v.Code == 8805);
+                Assert.Equal(10000000m, row.Total);
+                // A share without its partner is refused.
+                Assert.Throws<HiException>(() => new PartnerBll(user).Add(new Partner { Dom_ID_RowType = share.Dom_ID_RowType, Quantity = 1, Price = 1 }, db));
+                Assert.True(new PartnerBll(user).Delete(share.ID, db));
+                Assert.DoesNotContain(new PartnerBll(user).GetListView(1, 1, db), v => v.Code == 8805);
             }
         }
     }

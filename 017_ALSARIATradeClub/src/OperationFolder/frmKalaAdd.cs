@@ -18,6 +18,7 @@ using ALSARIA.Utility;
 using ALSARIA.Controls;
 using ALSARIA.UserControls;
 using ALSARIA.Common_BLL;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Trade.Club.OperationFolder
 {
@@ -664,7 +665,7 @@ namespace ALSARIA.Trade.Club.OperationFolder
         private ALSARIA.Controls.sTextBox txtMablagh;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel7;
         private UserControls.ucKalaProperty ucKalaProperty1;
-        private Controls.sTabPage TabMain;
+        private ALSARIA.Controls.sTabPage TabMain;
         private System.Windows.Forms.TabPage tabMain_List;
         private System.Windows.Forms.Label sLabel12;
         /// <summary>

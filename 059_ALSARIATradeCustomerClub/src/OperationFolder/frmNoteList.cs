@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Trade.CustomerClub.OperationFolder
 {

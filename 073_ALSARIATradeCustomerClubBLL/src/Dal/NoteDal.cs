@@ -17,7 +17,7 @@ namespace ALSARIA.Trade.CustomerClub_BLL.Dal
         {
             // Nulls are filtered before Distinct, so each non-null text appears once; no matching
             // rows gives an empty array.
-            return db.TafsiliProperties.Where(t => t.Value != null && t.Dom_ID == (int)Enums.TafsiliProperty.ssara)
+            return db.TafsiliProperties.Where(t => t.Value != null && t.Dom_ID == (int)Enums.TafsiliPropertyType.CustomerNote)
                                         .Select(t =>t.Value).Distinct().ToArray();
         }
 
@@ -25,7 +25,7 @@ namespace ALSARIA.Trade.CustomerClub_BLL.Dal
         {
             // A tafId of 0 disables the account filter. The inner join drops properties whose
             // Taf_ID has no Tafsili row, and unlike GetNoteList this keeps null Values.
-            return db.TafsiliProperties.Join(db.Tafsilis, a => a.Taf_ID, taf => taf.ID, (a, taf) => new { a, taf }).Where(i => i.a.Dom_ID == (int)Enums.TafsiliProperty.ssara &&
+            return db.TafsiliProperties.Join(db.Tafsilis, a => a.Taf_ID, taf => taf.ID, (a, taf) => new { a, taf }).Where(i => i.a.Dom_ID == (int)Enums.TafsiliPropertyType.CustomerNote &&
                                         (tafId == 0 || i.a.Taf_ID == tafId))
                                         .Select(i => new NoteView()
                                         {

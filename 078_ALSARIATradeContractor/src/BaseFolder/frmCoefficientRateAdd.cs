@@ -8,6 +8,7 @@ using ALSARIA.Entity;
 using ALSARIA.UserControls;
 using ALSARIA.Trade.Contractor_BLL;
 using ALSARIA.Utility;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Trade.Contractor.BaseFolder
 {

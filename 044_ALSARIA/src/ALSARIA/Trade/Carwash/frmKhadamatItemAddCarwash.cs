@@ -41,7 +41,7 @@ namespace ALSARIA.Trade.Carwash
             {
                 var list = new WorkerBll(CurrentUser).GetAllView(dbTemp);
                 cmbVisitors.DataSource = list.ToList();
-                cmbVisitors.ValueMember = "ID";
+                cmbVisitors.ValueMember = "Taf_ID";
                 cmbVisitors.DisplayMember = "WorkerName";
 
                 var taf = new BargehServiceBll(CurrentUser).GetKhadamatList(Global.GetDB());

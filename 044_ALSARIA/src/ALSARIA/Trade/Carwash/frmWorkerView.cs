@@ -10,7 +10,6 @@ using System.Linq;
 using ALSARIA.Sms;
 using ALSARIA.Resource;
 using ALSARIA.Enums;
-using ALSARIA.Controls.Reports;
 using ALSARIA.Static;
 
 namespace ALSARIA.Trade.Carwash

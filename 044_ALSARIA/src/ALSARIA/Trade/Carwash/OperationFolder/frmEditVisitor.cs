@@ -43,7 +43,7 @@ namespace ALSARIA.Trade.Carwash.OperationFolder
                 // selects it by setting SelectedValue to 0.
                 workers.Insert(0, new WorkerView());
                 this.cmbVisitors.DataSource = workers;
-                this.cmbVisitors.ValueMember = "ID";
+                this.cmbVisitors.ValueMember = "Taf_ID";
                 this.cmbVisitors.DisplayMember = "FullDisplay";
             }
             // This must run after the combo box is bound, or setting SelectedValue in the setter
@@ -243,7 +243,7 @@ namespace ALSARIA.Trade.Carwash.OperationFolder
             this.cmbVisitors.Size = new System.Drawing.Size(276, 26);
             this.cmbVisitors.TabIndex = 0x1d;
             this.cmbVisitors.Tag = "Ashkhas";
-            this.cmbVisitors.ValueMember = "ID";
+            this.cmbVisitors.ValueMember = "Taf_ID";
             this.txtPrice.Dock = DockStyle.Fill;
             this.txtPrice.Font = new System.Drawing.Font("B Nazanin", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.txtPrice.HelpIndex = null;

@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Key = System.Windows.Input.Key;
 
 namespace ALSARIA.Trade.CarShowroom.Reports
 {
