@@ -38,6 +38,36 @@ namespace ALSARIA.Entity {
             }
         }
 
+        public static string NullFilter {
+            get {
+                return ResourceManager.GetString("NullFilter", resourceCulture);
+            }
+        }
+
+        public static string NullAccountCodeFilter {
+            get {
+                return ResourceManager.GetString("NullAccountCodeFilter", resourceCulture);
+            }
+        }
+
+        public static string NullAccountKol {
+            get {
+                return ResourceManager.GetString("NullAccountKol", resourceCulture);
+            }
+        }
+
+        public static string NullAccountKolAzEla {
+            get {
+                return ResourceManager.GetString("NullAccountKolAzEla", resourceCulture);
+            }
+        }
+
+        public static string NullAccountGroup {
+            get {
+                return ResourceManager.GetString("NullAccountGroup", resourceCulture);
+            }
+        }
+
         /// <summary>
         ///   Looks up the string stored under a resource name.
         /// </summary>

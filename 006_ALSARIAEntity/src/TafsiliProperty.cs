@@ -20,6 +20,10 @@ public class TafsiliProperty
 
     public int Dom_ID { get; set; }
 
+    /// <summary>The property's type (TafsiliPropertyType) under the name frmPersonsAdd reads; the row holds it in Dom_ID.</summary>
+    [NotMapped]
+    public int Pro_NoeRadif => Dom_ID;
+
     public int? AI_ID { get; set; }
 
     public int? Acc_ID { get; set; }

@@ -18,4 +18,8 @@ public class TafsiliRole
     public long Taf_ID { get; set; }
 
     public int Dom_ID { get; set; }
+
+    /// <summary>The role (Domain id) under the name frmPersonsAdd reads; the row holds it in Dom_ID.</summary>
+    [NotMapped]
+    public int TafRole_Dom_ID => Dom_ID;
 }

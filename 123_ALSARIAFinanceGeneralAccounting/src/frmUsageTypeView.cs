@@ -11,6 +11,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using ALSARIA.Static;
+using Shortcut = System.Windows.Forms.Shortcut;
 
 namespace ALSARIA.Finance.GeneralAccounting
 {

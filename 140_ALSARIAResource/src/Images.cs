@@ -15,7 +15,8 @@ namespace ALSARIA.Resource
         {
             ResourceManager rm = global::ALSARIA.Resource.Properties.Resources.ResourceManager;
             object? value = rm.GetObject(key);
-            return (global::System.Drawing.Bitmap?)value;
+            // The image files are missing (an empty resource set): a missing image is blank, as image lists need one.
+            return (global::System.Drawing.Bitmap?)value ?? new global::System.Drawing.Bitmap(16, 16);
         }
 
 

@@ -1503,6 +1503,7 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1811, 1809, 2, N'AutoCaller', N'AutoCaller', 2, 1, N'CampaignRowType'),
 (1812, 1809, 3, N'DynamicCall', N'DynamicCall', 3, 1, N'CampaignRowType'),
 (1027, NULL, 1, N'مدال (NoeRadifProperties.Medal)', N'Medal', 1, 1, N'DomainAmounts'),
+(262144, NULL, 3, N'Alt', N'Alt', 3, 1, N'HshortcutsKey'),
 (9602, NULL, 1, N'Normal', N'Normal', 1, 1, N'SmsSendingType'),
 (9603, NULL, 2, N'Flash', N'Flash', 2, 1, N'SmsSendingType'),
 (633, 632, 1, N'AttachmentDataBase', N'AttachmentDataBase', 1, 1, N'ConfigurationType'),
@@ -1613,10 +1614,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3053, 632, 106, N'PlaceOfProvidingServicesinInvoice', N'PlaceOfProvidingServicesinInvoice', 106, 1, N'ConfigurationType'),
 (940, 939, 1, N'DynamicFields', N'DynamicFields', 1, 1, N'ConrtactPropertyType'),
 (2065, 939, 2, N'ContractCoefficient', N'ContractCoefficient', 2, 1, N'ConrtactPropertyType'),
-(2078, 939, 3, N'AccountItemCode2', N'AccountItemCode2', 3, 1, N'ConrtactPropertyType'),
-(873, 872, 1, N'Asia', N'Asia', 1, 1, N'Continent');
+(2078, 939, 3, N'AccountItemCode2', N'AccountItemCode2', 3, 1, N'ConrtactPropertyType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(873, 872, 1, N'Asia', N'Asia', 1, 1, N'Continent'),
 (874, 872, 2, N'Europe', N'Europe', 2, 1, N'Continent'),
 (875, 872, 3, N'Africa', N'Africa', 3, 1, N'Continent'),
 (876, 872, 4, N'America', N'America', 4, 1, N'Continent'),
@@ -1815,10 +1816,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3128, 942, 13, N'stMoney', N'stMoney', 13, 1, N'DataType'),
 (673, 672, 1, N'Saturday', N'Saturday', 1, 1, N'DayOfWeeks'),
 (674, 672, 2, N'Sunday', N'Sunday', 2, 1, N'DayOfWeeks'),
-(675, 672, 3, N'Monday', N'Monday', 3, 1, N'DayOfWeeks'),
-(676, 672, 4, N'Tuesday', N'Tuesday', 4, 1, N'DayOfWeeks');
+(675, 672, 3, N'Monday', N'Monday', 3, 1, N'DayOfWeeks');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(676, 672, 4, N'Tuesday', N'Tuesday', 4, 1, N'DayOfWeeks'),
 (677, 672, 5, N'Wednesday', N'Wednesday', 5, 1, N'DayOfWeeks'),
 (678, 672, 6, N'Thursday', N'Thursday', 6, 1, N'DayOfWeeks'),
 (679, 672, 7, N'Friday', N'Friday', 7, 1, N'DayOfWeeks'),
@@ -2017,10 +2018,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1450, NULL, 165, N'PostRowType', N'PostRowType', 165, 1, N'Enums'),
 (1453, NULL, 166, N'MatterStatisticRowType', N'MatterStatisticRowType', 166, 1, N'Enums'),
 (1459, NULL, 167, N'VoipIsoType', N'VoipIsoType', 167, 1, N'Enums'),
-(1461, NULL, 168, N'AsteriskCallResultType', N'AsteriskCallResultType', 168, 1, N'Enums'),
-(1482, NULL, 169, N'SanadFormatRowType', N'SanadFormatRowType', 169, 1, N'Enums');
+(1461, NULL, 168, N'AsteriskCallResultType', N'AsteriskCallResultType', 168, 1, N'Enums');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1482, NULL, 169, N'SanadFormatRowType', N'SanadFormatRowType', 169, 1, N'Enums'),
 (1485, NULL, 170, N'CampaignItemRowStatus', N'CampaignItemRowStatus', 170, 1, N'Enums'),
 (1498, NULL, 171, N'ContractRequestRowType', N'ContractRequestRowType', 171, 1, N'Enums'),
 (1500, NULL, 172, N'ContractRequestItemRowType', N'ContractRequestItemRowType', 172, 1, N'Enums'),
@@ -2219,10 +2220,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3202, 1913, 7, N'TafsiliOrProject', N'TafsiliOrProject', 7, 1, N'FormParameterType'),
 (3203, 1913, 8, N'AccountCode', N'AccountCode', 8, 1, N'FormParameterType'),
 (3204, 1913, 9, N'Date', N'Date', 9, 1, N'FormParameterType'),
-(3205, 1913, 10, N'SaleMaset', N'SaleMaset', 10, 1, N'FormParameterType'),
-(3206, 1913, 11, N'CodePardakhtKonande', N'CodePardakhtKonande', 11, 1, N'FormParameterType');
+(3205, 1913, 10, N'SaleMaset', N'SaleMaset', 10, 1, N'FormParameterType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3206, 1913, 11, N'CodePardakhtKonande', N'CodePardakhtKonande', 11, 1, N'FormParameterType'),
 (3207, 1913, 12, N'CodeDaryaftKonandeh', N'CodeDaryaftKonandeh', 12, 1, N'FormParameterType'),
 (3208, 1913, 13, N'TarikhPardakhtDaryaft', N'TarikhPardakhtDaryaft', 13, 1, N'FormParameterType'),
 (3209, 1913, 14, N'ShomareHesab', N'ShomareHesab', 14, 1, N'FormParameterType'),
@@ -2421,10 +2422,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (2201, 2200, 1, N'YearlyExtend', N'YearlyExtend', 1, 1, N'LicenseSupportType'),
 (2202, 2200, 2, N'InitialExtend', N'InitialExtend', 2, 1, N'LicenseSupportType'),
 (2203, 2200, 3, N'SaleExtend', N'SaleExtend', 3, 1, N'LicenseSupportType'),
-(2204, 2200, 4, N'DeadlineExtend', N'DeadlineExtend', 4, 1, N'LicenseSupportType'),
-(2205, 2200, 5, N'EmergencyExtend', N'EmergencyExtend', 5, 1, N'LicenseSupportType');
+(2204, 2200, 4, N'DeadlineExtend', N'DeadlineExtend', 4, 1, N'LicenseSupportType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(2205, 2200, 5, N'EmergencyExtend', N'EmergencyExtend', 5, 1, N'LicenseSupportType'),
 (2206, 2200, 6, N'OtherExtend', N'OtherExtend', 6, 1, N'LicenseSupportType'),
 (2207, 2200, 7, N'AgentExtend', N'AgentExtend', 7, 1, N'LicenseSupportType'),
 (2208, 2200, 8, N'GiftExtend', N'GiftExtend', 8, 1, N'LicenseSupportType'),
@@ -2623,10 +2624,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1204, 535, 18, N'SaleFactor', N'SaleFactor', 18, 1, N'MatterType'),
 (1205, 535, 19, N'SaleBackFactor', N'SaleBackFactor', 19, 1, N'MatterType'),
 (1206, 535, 20, N'PreSaleFactor', N'PreSaleFactor', 20, 1, N'MatterType'),
-(1207, 535, 21, N'PurchaseFactor', N'PurchaseFactor', 21, 1, N'MatterType'),
-(1208, 535, 22, N'PurchaseBackFactor', N'PurchaseBackFactor', 22, 1, N'MatterType');
+(1207, 535, 21, N'PurchaseFactor', N'PurchaseFactor', 21, 1, N'MatterType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1208, 535, 22, N'PurchaseBackFactor', N'PurchaseBackFactor', 22, 1, N'MatterType'),
 (1209, 535, 23, N'PrePurchaseFactor', N'PrePurchaseFactor', 23, 1, N'MatterType'),
 (1210, 535, 24, N'TransferBetweenWarehouse', N'TransferBetweenWarehouse', 24, 1, N'MatterType'),
 (1211, 535, 25, N'WarehouseAddition', N'WarehouseAddition', 25, 1, N'MatterType'),
@@ -2825,10 +2826,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3430, 447, 19, N'Level_5', N'Level_5', 19, 1, N'NoeAccountItem'),
 (3431, 447, 20, N'Level_6', N'Level_6', 20, 1, N'NoeAccountItem'),
 (3432, 447, 21, N'FaragirForosh', N'FaragirForosh', 21, 1, N'NoeAccountItem'),
-(3433, 447, 22, N'FaragirMosallam', N'FaragirMosallam', 22, 1, N'NoeAccountItem'),
-(3434, 447, 23, N'Havale', N'Havale', 23, 1, N'NoeAccountItem');
+(3433, 447, 22, N'FaragirMosallam', N'FaragirMosallam', 22, 1, N'NoeAccountItem');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3434, 447, 23, N'Havale', N'Havale', 23, 1, N'NoeAccountItem'),
 (3435, 447, 24, N'Barname', N'Barname', 24, 1, N'NoeAccountItem'),
 (3436, 447, 25, N'Tanzim', N'Tanzim', 25, 1, N'NoeAccountItem'),
 (3437, 447, 26, N'Masraf', N'Masraf', 26, 1, N'NoeAccountItem'),
@@ -3027,10 +3028,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3603, NULL, 17, N'PardakhtException', N'PardakhtException', 17, 1, N'NoeBargehDaryaftPardakht'),
 (3604, NULL, 18, N'PardakhtMozaaf', N'PardakhtMozaaf', 18, 1, N'NoeBargehDaryaftPardakht'),
 (3605, NULL, 19, N'Shenavar', N'Shenavar', 19, 1, N'NoeBargehDaryaftPardakht'),
-(3606, NULL, 20, N'Kala', N'Kala', 20, 1, N'NoeBargehDaryaftPardakht'),
-(3607, NULL, 21, N'VajheNaqd', N'VajheNaqd', 21, 1, N'NoeBargehDaryaftPardakht');
+(3606, NULL, 20, N'Kala', N'Kala', 20, 1, N'NoeBargehDaryaftPardakht');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3607, NULL, 21, N'VajheNaqd', N'VajheNaqd', 21, 1, N'NoeBargehDaryaftPardakht'),
 (3608, NULL, 22, N'PardakhtVajheNaqd', N'PardakhtVajheNaqd', 22, 1, N'NoeBargehDaryaftPardakht'),
 (3609, NULL, 23, N'AllBargehSanad', N'AllBargehSanad', 23, 1, N'NoeBargehDaryaftPardakht'),
 (3610, NULL, 24, N'BargehHazineh', N'BargehHazineh', 24, 1, N'NoeBargehDaryaftPardakht'),
@@ -3229,10 +3230,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (267, 266, 1, N'FormulTolid', N'FormulTolid', 1, 1, N'NoeFormFormul'),
 (268, 266, 2, N'Tolid', N'Tolid', 2, 1, N'NoeFormFormul'),
 (269, 266, 3, N'FormulTabdil', N'FormulTabdil', 3, 1, N'NoeFormFormul'),
-(270, 266, 4, N'Tabdil', N'Tabdil', 4, 1, N'NoeFormFormul'),
-(256, 255, 1, N'Tolid', N'Tolid', 1, 1, N'NoeFormul');
+(270, 266, 4, N'Tabdil', N'Tabdil', 4, 1, N'NoeFormFormul');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(256, 255, 1, N'Tolid', N'Tolid', 1, 1, N'NoeFormul'),
 (257, 255, 2, N'Tabdil', N'Tabdil', 2, 1, N'NoeFormul'),
 (259, 258, 1, N'Zayeaat', N'Zayeaat', 1, 1, N'NoeFormulDetail'),
 (260, 258, 2, N'KalaMasrafi', N'KalaMasrafi', 2, 1, N'NoeFormulDetail'),
@@ -3431,10 +3432,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3898, 2897, 149, N'QalamKhadamat', N'QalamKhadamat', 149, 1, N'NoeHesab'),
 (3899, 2897, 150, N'TafsiliShakhsNaghdi', N'TafsiliShakhsNaghdi', 150, 1, N'NoeHesab'),
 (3900, 2897, 151, N'TafsiliShakhs', N'TafsiliShakhs', 151, 1, N'NoeHesab'),
-(3901, 2897, 152, N'TafsiliHesab', N'TafsiliHesab', 152, 1, N'NoeHesab'),
-(3902, 2897, 153, N'TafsiliModuleJaryAshkhas', N'TafsiliModuleJaryAshkhas', 153, 1, N'NoeHesab');
+(3901, 2897, 152, N'TafsiliHesab', N'TafsiliHesab', 152, 1, N'NoeHesab');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3902, 2897, 153, N'TafsiliModuleJaryAshkhas', N'TafsiliModuleJaryAshkhas', 153, 1, N'NoeHesab'),
 (3903, 2897, 154, N'TafsiliBank', N'TafsiliBank', 154, 1, N'NoeHesab'),
 (3904, 2897, 155, N'btTafsili', N'btTafsili', 155, 1, N'NoeHesab'),
 (3905, 2897, 156, N'MoadianKol', N'MoadianKol', 156, 1, N'NoeHesab'),
@@ -3633,10 +3634,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4014, 165, 86, N'SanadArzeshdarMaliyatKhalesKharidB_A', N'SanadArzeshdarMaliyatKhalesKharidB_A', 86, 1, N'NoeRadifPersonCard'),
 (4015, 165, 87, N'SanadArzeshdarKhoroj', N'SanadArzeshdarKhoroj', 87, 1, N'NoeRadifPersonCard'),
 (4016, 165, 88, N'SanadArzeshdarEntezam', N'SanadArzeshdarEntezam', 88, 1, N'NoeRadifPersonCard'),
-(4017, 165, 89, N'SanadArzeshdarForush4_KhorojEntezam', N'SanadArzeshdarForush4_KhorojEntezam', 89, 1, N'NoeRadifPersonCard'),
-(4018, 165, 90, N'PayanEstad_CheqeModdatdarPardakhti', N'PayanEstad_CheqeModdatdarPardakhti', 90, 1, N'NoeRadifPersonCard');
+(4017, 165, 89, N'SanadArzeshdarForush4_KhorojEntezam', N'SanadArzeshdarForush4_KhorojEntezam', 89, 1, N'NoeRadifPersonCard');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4018, 165, 90, N'PayanEstad_CheqeModdatdarPardakhti', N'PayanEstad_CheqeModdatdarPardakhti', 90, 1, N'NoeRadifPersonCard'),
 (4019, 165, 91, N'PayanChek_OdatBaznePardakht', N'PayanChek_OdatBaznePardakht', 91, 1, N'NoeRadifPersonCard'),
 (4020, 165, 92, N'PayanChek_OdatBaznePardakhtDaryafti', N'PayanChek_OdatBaznePardakhtDaryafti', 92, 1, N'NoeRadifPersonCard'),
 (4021, 165, 93, N'PayanChek_PashtNevesi', N'PayanChek_PashtNevesi', 93, 1, N'NoeRadifPersonCard'),
@@ -3835,10 +3836,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4085, 443, 176, N'lstGearbox', N'lstGearbox', 176, 1, N'NoeRadifProperties'),
 (4086, 443, 177, N'lstPowerTransmission', N'lstPowerTransmission', 177, 1, N'NoeRadifProperties'),
 (4087, 443, 178, N'lstFuelType', N'lstFuelType', 178, 1, N'NoeRadifProperties'),
-(4088, 443, 179, N'OstanCountry', N'OstanCountry', 179, 1, N'NoeRadifProperties'),
-(4089, 443, 180, N'ShahrestanOstan', N'ShahrestanOstan', 180, 1, N'NoeRadifProperties');
+(4088, 443, 179, N'OstanCountry', N'OstanCountry', 179, 1, N'NoeRadifProperties');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4089, 443, 180, N'ShahrestanOstan', N'ShahrestanOstan', 180, 1, N'NoeRadifProperties'),
 (4090, 443, 181, N'Tafsili', N'Tafsili', 181, 1, N'NoeRadifProperties'),
 (4091, 443, 182, N'واحد_کالا', N'واحد_کالا', 182, 1, N'NoeRadifProperties'),
 (4092, 443, 183, N'نوع_برآورد', N'نوع_برآورد', 183, 1, N'NoeRadifProperties'),

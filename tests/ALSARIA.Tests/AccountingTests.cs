@@ -2,7 +2,14 @@ using System.Collections.Generic;
 using System.Linq;
 using ALSARIA.Entity;
 using ALSARIA.Enums;
+using ALSARIA.Controls.MessageForms;
+using ALSARIA.EntityView;
+using ALSARIA.Finance.AccountingReport_BLL;
 using ALSARIA.Finance.CorporateAccounting_BLL;
+using ALSARIA.Finance.GeneralAccounting;
+using ALSARIA.Finance.GeneralAccounting_BLL;
+using ALSARIA.UserControls;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ALSARIA.Tests
@@ -49,6 +56,177 @@ namespace ALSARIA.Tests
                 var taraz = new TarazNamehBLL(Admin()).GetAll(fc, new List<int>(), db);
                 Assert.Equal(1000m, taraz.Single(t => t.Kol_ID == 97001).MandehBedehKar);
                 Assert.Equal(1000m, taraz.Single(t => t.Kol_ID == 97003).MandehBestanKar);
+            }
+        }
+
+        /// <summary>
+        /// Kol 981 (صندوق) with moin 98101 and kol 982 (درآمد) with moin 98201, in fiscal year 98100 with two vouchers:
+        /// 1000 on 14030105 and 300 on 14030210 (own ids for the report tests; made once for the collection's database).
+        /// </summary>
+        private static int ReportData()
+        {
+            const int fc = 98100;
+            using (var db = Global.GetDB())
+            {
+                if (db.Finance_Cycles.Any(f => f.ID == fc)) return fc;
+                db.AccountItems.AddRange(
+                    new AccountItem { ID = 98101, Code = "981", Title = "صندوق", Dom_ID_Level = (int)NoeAccountItem.Kol, Dom_ID_Status = 455 },
+                    new AccountItem { ID = 98102, Code = "98101", Title = "صندوق مرکزی", AI_ID = 98101, Dom_ID_Level = (int)NoeAccountItem.Moin },
+                    new AccountItem { ID = 98103, Code = "982", Title = "درآمد", Dom_ID_Level = (int)NoeAccountItem.Kol, Dom_ID_Status = 455 },
+                    new AccountItem { ID = 98104, Code = "98201", Title = "درآمد خدمات", AI_ID = 98103, Dom_ID_Level = (int)NoeAccountItem.Moin });
+                db.Finance_Cycles.Add(new Finance_Cycle { ID = fc, Code = fc, Title = "1403", TarikhAz = 14030101, TarikhEla = 14031230, Serial = 1403 });
+                db.SaveChanges();
+                var bll = new SanadBll(Admin());
+                foreach (var (tarikh, amount) in new[] { (14030105, 1000m), (14030210, 300m) })
+                {
+                    var sanad = new Sanad { FC_ID = fc, Pro_ID_VahedMali = 1, Tarikh = tarikh, Title = "درآمد " + tarikh,
+                        SanadDetails = new List<SanadDetail> { Row(1, 98101, 98102, amount, 0), Row(2, 98103, 98104, 0, amount) } };
+                    Assert.True(bll.Add(sanad, db), bll.LastOperationResult.FarsiMessage);
+                }
+            }
+            return fc;
+        }
+
+        /// <summary>Closes the message box a screen opens (OK and error messages) once it shows.</summary>
+        private static System.Windows.Forms.Timer CloseMessages(List<string> shown)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in Application.OpenForms.OfType<Form>().Where(f => f is OkInfoMessage || f is OkErrorMessage).ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static void SaveCodeTitle(Form frm, string codeBox, string toolbar, int code, string title)
+        {
+            frm.Show();
+            var uc = (ucAutoCodeProperty)frm.Controls.Find(codeBox, true)[0];
+            uc.chkAutoCode.Checked = false;
+            uc.txtCode.Text = code.ToString();
+            frm.Controls.Find("txtTitle", true)[0].Text = title;
+            ((ucToolbarProperty)frm.Controls.Find(toolbar, true)[0]).Button(ButtonType.Save).PerformClick();
+        }
+
+        [Fact]
+        public void VoucherSubjectIsSavedInItsFormAndADuplicateCodeIsRefused()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (var frm = new frmVoucherSubjectAdd(false)) SaveCodeTitle(frm, "ucCode", "uctbrMain", 9801, "اصلاحی");
+            using (var frm = new frmVoucherSubjectAdd(false)) SaveCodeTitle(frm, "ucCode", "uctbrMain", 9801, "تکراری");
+            timer.Dispose();
+            Assert.Equal(new[] { nameof(OkInfoMessage), nameof(OkErrorMessage) }, shown);
+            using (var db = Global.GetDB())
+            {
+                var rows = new VoucherSubjectBll(Admin()).GetListView(db).Where(v => v.Code == 9801).ToList();
+                Assert.Equal("اصلاحی", rows.Single().Title);
+            }
+        }
+
+        [Fact]
+        public void UsageTypeIsSavedInItsFormAndDeletedByItsCode()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (var frm = new frmUsageTypeAdd(false)) SaveCodeTitle(frm, "ucAutoCode1", "ucToolbarProperty1", 9802, "اداری");
+            timer.Dispose();
+            Assert.Equal(new[] { nameof(OkInfoMessage) }, shown);
+            using (var db = Global.GetDB())
+            {
+                var bll = new UsageTypeBll(Admin());
+                Assert.Equal("اداری", bll.GetByID(9802, db).Title);
+                Assert.True(bll.Delete(9802, db));
+                Assert.DoesNotContain(bll.GetListView(db), u => u.Code == 9802);
+            }
+        }
+
+        [Fact]
+        public void JournalListsEachVoucherKolWithItsTotalsInDateOrder()
+        {
+            int fc = ReportData();
+            using (var db = Global.GetDB())
+            {
+                var rows = new ClsJurnalBll(Admin()).GetList(new JurnalFilter { lstFc = new List<int> { fc } }, db);
+                Assert.Equal(new[] { "981", "982", "981", "982" }, rows.Select(r => r.Ai_Code1));
+                Assert.Equal(new[] { 14030105, 14030105, 14030210, 14030210 }, rows.Select(r => r.Tarikh));
+                Assert.Equal(1000m, rows[0].Debit);
+                Assert.Equal(300m, rows[3].Credit);
+            }
+        }
+
+        [Fact]
+        public void TrialBalanceSplitsOpeningFromPeriodTurnoverAndRefusesAMissingAccountFilter()
+        {
+            int fc = ReportData();
+            using (var db = Global.GetDB())
+            {
+                var bll = new ClsTrialBalanceBll(Admin());
+                Assert.Null(bll.GetListGroup(new TrialBalanceFilter { lstFc = new List<int> { fc } }, db));
+                var filter = new TrialBalanceFilter
+                {
+                    lstFc = new List<int> { fc }, IsFilterDateTime = true, DateTimeFrom = 14030201, DateTimeTo = 14031230,
+                    AccountFilter = new AccountFilterFields { IsKolSelect = true, lstSelectedKol = new List<int> { 98101, 98103 } }
+                };
+                var rows = bll.GetListGroup(filter, db);
+                var cash = rows.Single(r => r.Acc_Code == "98101");
+                Assert.Equal((1000m, 300m, 1300m), (cash.FDebit, cash.TDebit, cash.JDebit));
+                var income = rows.Single(r => r.Acc_Code == "98201");
+                Assert.Equal((1000m, 300m, 1300m), (income.FCredit, income.TCredit, income.JCredit));
+            }
+        }
+
+        [Fact]
+        public void ProfitAndLossSumsTheTurnoverOfEachKolInTheDateRange()
+        {
+            int fc = ReportData();
+            using (var db = Global.GetDB())
+            {
+                var rows = new ProfitCostBll(Admin()).GetAll(fc, null, null, 14030201, 0, db);
+                Assert.Equal(300m, rows.Single(r => r.Kol_Code == "981").Debit);
+                Assert.Equal(300m, rows.Single(r => r.Kol_Code == "982").Credit);
+            }
+        }
+
+        [Fact]
+        public void VoucherReferencesOfAVoucherRowAreListedInTheirForm()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            int itemId, barId;
+            using (var db = Global.GetDB())
+            {
+                var slip = new Bargeh { ID = 98301, Code = 98301, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050320, Dom_ID_Noe = (short)NoeBargeh.BargashtAzKharid, Sharh = "برگه 98301" };
+                db.Bargehs.Add(slip);
+                db.SaveChanges();
+                barId = slip.ID;
+                var voucher = new Voucher { Code = 98301, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050320, Saat = 1200, Dom_ID_Vaziat = 162, Dom_ID_Noe = 1, Description = "سند 98301",
+                    VoucherItems = new List<VoucherItem> { new VoucherItem { AI_ID_Kol = 1, SerialNo = 1, Debit = 70, Title = "بدهکار" }, new VoucherItem { AI_ID_Kol = 2, SerialNo = 2, Credit = 70, Title = "بستانکار" } } };
+                db.Vouchers.Add(voucher);
+                db.SaveChanges();
+                db.VoucherRefrenceIDs.Add(new VoucherRefrenceID { Vou_ID = voucher.ID, Bar_ID = barId });
+                db.SaveChanges();
+                itemId = voucher.VoucherItems.First().ID;
+            }
+            using (var cnn = Global.GetSqlConnection())
+                Assert.Single(new VoucherRefrenceIDBll(Admin()).GetListDataByMarja(itemId, cnn));
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (var frm = new frmVoucherReferenceView(itemId))
+            {
+                frm.Show();
+                timer.Dispose();
+                Assert.Empty(shown);
+                var rows = (List<KeyValue>)((ucGridJanusProperty)frm.Controls.Find("dgrdViewInfo", true)[0]).DataSource;
+                var row = rows.Single();
+                Assert.Equal("bar_id", row.Key.ToLowerInvariant());
+                Assert.Equal(barId, System.Convert.ToInt32(row.Value));
             }
         }
     }

@@ -93,5 +93,40 @@ namespace ALSARIA.Tests
                 Assert.Throws<HiException>(() => login.Login(user.Name, "wrong", true, false, 0, 5, 1, 4, "", "", new List<int>(), db));
             }
         }
+
+        private static T Field<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+
+        [Fact]
+        public void APersonIsAddedThroughFrmPersonsAddAndReadBack()
+        {
+            var admin = Admin();
+            admin.lstConfiguration = new List<ConfigurationView>();
+            ALSARIA.Static.UserStatic.CurrentUser = admin;
+            var group = new OtherProperty { Name = "start group", Pro_ID_VahedMali = 1 };
+            using (var db = Global.GetDB())
+                Assert.True(new ALSARIA.Common_BLL.GroohAshkhasBll(admin).Add(group, db));
+
+            int savedId = 0;
+            using (var form = new ALSARIA.Common.Persons.frmPersonsAdd(false))
+            {
+                form.Show();
+                Field<ALSARIA.UserControls.ucGroohAshkhasProperty>(form, "ucGroohAshkhas").SetGroohAshkhas(group.ID);
+                Field<TextBox>(form, "txtName").Text = "Start Person";
+                Field<TextBox>(form, "txtMobile").Text = "09120006006";
+                Field<TextBox>(form, "txtNationalCode").Text = "0060060061";
+                form.RecordSaved += (action, id) => savedId = id;
+                Field<ALSARIA.UserControls.ucToolbarProperty>(form, "mucTOolBar").Button(ALSARIA.UserControls.ButtonType.Ok).PerformClick();
+            }
+
+            Assert.True(savedId > 0);
+            using (var db = Global.GetDB())
+            {
+                var person = new ALSARIA.Common_BLL.PeopleBll(admin).GetByID(savedId, db);
+                Assert.Equal("Start Person", person.Name);
+                Assert.Equal("09120006006", person.Mobile);
+                Assert.Equal(group.ID, person.Pro_ID);
+            }
+        }
     }
 }

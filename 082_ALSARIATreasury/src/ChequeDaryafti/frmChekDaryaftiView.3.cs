@@ -32,7 +32,6 @@ using ALSARIA.Sms;
 using ALSARIA.Static;
 using ALSARIA.Treasury_BLL;
 using ALSARIA.Utility;
-using MessageBox = ALSARIA.Controls.MessageForms.MessageBox;
 using OkInfoMessage = ALSARIA.Controls.MessageForms.OkInfoMessage;
 using OkErrorMessage = ALSARIA.Controls.MessageForms.OkErrorMessage;
 using YesNoMessage = ALSARIA.Controls.MessageForms.YesNoMessage;

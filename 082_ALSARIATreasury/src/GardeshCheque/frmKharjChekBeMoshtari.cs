@@ -16,7 +16,7 @@ using ALSARIA.Utility;
 
 namespace ALSARIA.Treasury.GardeshCheque
 {
-    public partial class frmKharjChekBeMoshtari : Controls.frmBaseNew
+    public partial class frmKharjChekBeMoshtari : ALSARIA.Controls.frmBaseNew
     {
         private DaryaftPardakht _EntityDaryaftPardakht;
         /// <summary>

@@ -36,12 +36,12 @@ namespace ALSARIA.Common.InfoForms
         /// Holds the lock-icon close button, fetched by name in the constructor so that
         /// CheckMahdoodiat can change it later.
         /// </summary>
-        private ToolStripButton toolStripButton2;
+        private ToolStripItem toolStripButton2;
 
         /// <summary>
         /// Holds the unlock-icon open button. The delete button is not kept in a field.
         /// </summary>
-        private ToolStripButton toolStripButton1;
+        private ToolStripItem toolStripButton1;
         public FrmFiscalYearView()
         {
             this.components = null;

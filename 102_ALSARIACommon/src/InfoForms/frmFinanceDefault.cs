@@ -1,5 +1,4 @@
 using ALSARIA.Controls;
-using ALSARIA.Entity.SystemManagment;
 using ALSARIA.UserControls;
 using ALSARIA.Utility;
 using System;

@@ -24,7 +24,7 @@ namespace ALSARIA.TafsiliPack_BLL
 		{
 			if (lst == null) { lst = new List<TafsiliRole>(); }
 			foreach (TafsiliRole d in lst) { Validation(d, db); }
-			dal.InsertRange(lst, db);
+			dal.InsertList(lst, db);
 			res.FarsiMessage = FarsiMessages.RecordAdded;
 			return true;
 		}
