@@ -17,6 +17,7 @@ using System.Windows.Media;
 using Color = System.Windows.Media.Color;
 using MenuItem = System.Windows.Controls.MenuItem;
 using Image = System.Windows.Controls.Image;
+using Keyboard = System.Windows.Input.Keyboard;
 using System.Diagnostics;
 using System.Windows.Interop;
 using System.Runtime.InteropServices;

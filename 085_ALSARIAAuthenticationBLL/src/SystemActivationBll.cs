@@ -101,6 +101,13 @@ namespace ALSARIA.Authentication_BLL
 		{
 			return IsActiveSystem((int)SystemsType.TrustedGoods, db);
 		}
+
+		/// <summary>The same check on a connection of its own (for callers that hold none, e.g. a BLL's constructor).</summary>
+		public bool IsActiveTrustedGoods()
+		{
+			using (var db = Global.GetDB())
+				return IsActiveTrustedGoods(db);
+		}
 		
 		public bool IsActiveClub(HesabdariDBDataContext db)
 		{

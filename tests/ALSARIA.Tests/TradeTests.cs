@@ -12,6 +12,8 @@ using ALSARIA.Purchase_BLL;
 using ALSARIA.Sale_BLL;
 using ALSARIA.Static;
 using ALSARIA.Treasury_BLL;
+using ALSARIA.Trade.Base_BLL;
+using ALSARIA.TrustedGoods_BLL;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
 
@@ -219,6 +221,47 @@ namespace ALSARIA.Tests
             {
                 if (server != null && !server.HasExited)
                     server.Kill();
+            }
+        }
+            [Fact]
+        public void TrustedGoodsReceiptIsSavedAndListed()
+        {
+            var user = Admin();
+            user.lstActivedSystem.Add((int)SystemsType.TrustedGoods);
+            var receipt = new Bargeh { FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = Tarikh, Taf_ID_Moshtari = Customer, Sharh = "رسید امانی",
+                                       Dom_ID_Noe = (short)NoeBargeh.TR_RECEIVED_TRUSTED_GOODS };
+            var line = new BargehDetail { Kal_ID = 1, Tedad = 3, Meghdar1 = 1, Meghdar2 = 1, Mablagh = 90000, Pro_ID_Anbar = 1, Pro_ID_Unit = 1,
+                                          Dom_ID_Noe = (int)BargehDetailRowType.KharidKala, Title = "کالا 1" };
+            using (var db = Global.GetDB())
+            {
+                var bll = new TrustedGoodsDaryaftiBll(user);
+                Assert.True(bll.Add(receipt, new List<BargehDetail> { line }, db));
+                Assert.True(receipt.Code > 0);
+                var saved = bll.GetByID(receipt.ID, db);
+                Assert.Equal(3, Assert.Single(saved.BargehDetails).Tedad);
+                var row = Assert.Single(bll.GetAllView(new List<int> { 1 }, new List<int>(), new List<int>(), Tarikh, Tarikh, db), v => v.ID == receipt.ID);
+                Assert.Equal(90000m, row.Mablagh);
+
+                // A receipt with no customer is refused.
+                var noCustomer = new Bargeh { FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = Tarikh, Dom_ID_Noe = (short)NoeBargeh.TR_RECEIVED_TRUSTED_GOODS };
+                Assert.Throws<HiException>(() => bll.Add(noCustomer, new List<BargehDetail> { line }, db));
+            }
+        }
+
+        [Fact]
+        public void SaleInvoiceLinesAreOfferedForReturn()
+        {
+            var user = Admin();
+            int id = SaveSale(user, 7041, new List<BargehDetail> { Line(1, 5, 10000) }, new List<DaryaftPardakht>());
+            using (var db = Global.GetDB())
+            {
+                var sale = new BargehBll(user, NoeBargeh.FactorForoosh).GetByCode(1, 1, 7041, db);
+                Assert.Equal(id, sale.ID);
+                Assert.Null(new BargehBll(user, NoeBargeh.FactorForoosh).GetByID(id, Customer + 1, db));
+                var lines = new SelectItemsForBackBll(user, NoeBargeh.FactorForoosh).GetAllView(1, 1, Customer, id, NoeBargeh.FactorForoosh, db);
+                var offered = Assert.Single(lines);
+                Assert.Equal(5, offered.Tedad);
+                Assert.Equal(0, offered.TedadBargashti);
             }
         }
     }

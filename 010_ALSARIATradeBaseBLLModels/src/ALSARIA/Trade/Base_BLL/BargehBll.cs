@@ -25,6 +25,39 @@ namespace ALSARIA.Trade.Base_BLL
 
         public Bargeh GetByID(int id, HesabdariDBDataContext db) => bargehDal.GetByID(id, db);
 
+        /// <summary>Header checks every slip passes before it is saved: a valid date, a fiscal cycle and a fiscal unit (res tells which failed).</summary>
+        protected bool Validate(Bargeh entity)
+        {
+            if (entity == null || entity.Tarikh == 0 || !PersianNowDate.IsValidDate(entity.Tarikh))
+            {
+                res.FarsiMessage = "تاریخ برگه معتبر نیست"; res.IsSuccess = false;
+                return false;
+            }
+            if (entity.FC_ID <= 0 || entity.Pro_ID_VahedMali <= 0)
+            {
+                res.FarsiMessage = "سال مالی و واحد مالی برگه باید بدرستی مشخص گردد"; res.IsSuccess = false;
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>The slip of this kind with this code in cycle fcId and fiscal unit orgId (0: any unit); null when there is none.</summary>
+        public Bargeh GetByCode(int fcId, int orgId, int code, HesabdariDBDataContext db)
+        {
+            short n = (short)noeBargeh;
+            int id = db.Bargehs.Where(c => c.Dom_ID_Noe == n && c.FC_ID == fcId && c.Code == code && (orgId == 0 || c.Pro_ID_VahedMali == orgId))
+                               .Select(c => c.ID).FirstOrDefault();
+            return id == 0 ? null : bargehDal.GetByID(id, db);
+        }
+
+        /// <summary>The slip of this kind with this id whose customer is tafIdMoshtari (0: any customer); null when there is none.</summary>
+        public Bargeh GetByID(int id, long tafIdMoshtari, HesabdariDBDataContext db)
+        {
+            var b = bargehDal.GetByID(id, db);
+            if (b == null || b.Dom_ID_Noe != (short)noeBargeh || (tafIdMoshtari > 0 && b.Taf_ID_Moshtari != tafIdMoshtari)) return null;
+            return b;
+        }
+
         /// <summary>Next code of this kind of slip in the fiscal cycle and fiscal unit.</summary>
         public int FindFreeCode(int fcId, int proIdVahedMali, HesabdariDBDataContext db) => bargehDal.FindFreeCode(fcId, proIdVahedMali, db);
 
