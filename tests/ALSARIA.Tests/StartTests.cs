@@ -128,5 +128,23 @@ namespace ALSARIA.Tests
                 Assert.Equal(group.ID, person.Pro_ID);
             }
         }
+        [Fact]
+        public void FrmBackupWritesABackupOfTheCompanyDatabaseThatRestoresIt()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            string file = Path.Combine(Path.GetTempPath(), "alsaria-" + Guid.NewGuid().ToString("N") + ".bak");
+            using (var form = new ALSARIA.Common.DbForms.FrmBackup { BackupPath = file })
+            {
+                form.Show();
+                Field<ALSARIA.UserControls.ucToolbarProperty>(form, "tlbUser").Button(ALSARIA.UserControls.ButtonType.submit).PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.True(new FileInfo(file).Length > 0);
+            using (var db = Global.GetDB())
+                db.ExecuteNonQuery("UPDATE Karbar SET Semat = N'after backup' WHERE ID = 1");
+            Assert.True(new ALSARIA.Common_DAL.BackupAndRestoreDal().Restore(file));
+            using (var db = Global.GetDB())
+                Assert.NotEqual("after backup", db.Karbars.Single(k => k.ID == 1).Semat);
+        }
     }
 }

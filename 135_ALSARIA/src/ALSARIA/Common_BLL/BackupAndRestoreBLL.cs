@@ -26,7 +26,7 @@ namespace ALSARIA.Common_BLL
                 return false;
             }
 
-            bool done = _dal.ExecuteStatement(path);
+            bool done = new BackupAndRestoreDal().BackUp(path);   // DatabaseHelper.ExecuteStatement shrinks the log file: the backup is BackupAndRestoreDal's
 
             return done;
         }
