@@ -150,5 +150,27 @@ namespace ALSARIA.Web.Tests
             Assert.Contains("فاکتور تسویه شده است", WebUtility.HtmlDecode(page));
             Assert.Equal(4170, Status(9102));
         }
+        [Fact]
+        public async Task TheInvoicePageHasItsCaptchaAndThePreviewListsTheInvoice()
+        {
+            var site = _web.Pay.CreateClient();
+            var captcha = await site.GetAsync("/i/captcha/1");
+            Assert.Equal("image/jpeg", captcha.Content.Headers.ContentType.MediaType);
+            Assert.True((await captcha.Content.ReadAsByteArrayAsync()).Length > 0);
+
+            long matId = 9103;
+            while (pay::ALSARIA.Utility.Security.Encrypt(matId.ToString()).Contains('/')) matId++;   // the id travels as one path segment
+            using (var db = new PayDb().GetDb())
+            {
+                db.Bargehs.Add(new pay::ALSARIA.Entity.Bargeh { ID = (int)matId, Code = (int)matId, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050320, Tavasot = "مشتری وب", Sharh = "فاکتور وب" });
+                db.BargehDetails.Add(new pay::ALSARIA.Entity.BargehDetail { Bar_ID = (int)matId, Dom_ID_Noe = 2074, Title = "خدمت وب", Tedad = 2, Mablagh = 125000, Pro_ID_Unit = 1 });
+                db.OnlineInvoices.Add(new pay::ALSARIA.Entity.OnlineInvoice { Mat_ID = matId, Bar_ID = (int)matId, Price = 125000, Dom_ID_Status = 4169, JsonItems = "[]" });
+                db.SaveChanges();
+            }
+            string page = WebUtility.HtmlDecode(await site.GetStringAsync("/i/preview/" + pay::ALSARIA.Utility.Security.Encrypt(matId.ToString())));
+            Assert.Contains("مشتری وب", page);
+            Assert.Contains("خدمت وب", page);
+            Assert.Contains("قابل پرداخت: 125000", page);
+        }
     }
 }
