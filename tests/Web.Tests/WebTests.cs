@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Mvc.Testing;
+using MQTTnet;
 using Xunit;
 using PayDb = pay::ALSARIA.Core.Api.Common;
 
@@ -15,7 +16,7 @@ namespace ALSARIA.Web.Tests
     public class WebFixture : IDisposable
     {
         public static readonly string Root = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../.."));
-        private Process _servers;
+        private Process _servers, _broker;
         public WebApplicationFactory<api::Program> Api { get; }
         public WebApplicationFactory<pay::Program> Pay { get; }
 
@@ -27,6 +28,13 @@ namespace ALSARIA.Web.Tests
             Run("dotnet", $"\"{Root}/stubs/SqlServer/bin/Release/net10.0/SqlServer.dll\" createdb {name}");
             Run("mono", $"\"{Root}/database/Create/bin/Debug/net48/CreateDatabase.exe\" \"{cnn}\" \"{Root}/database\"");
             Environment.SetEnvironmentVariable("AppConfiguration__cnn", cnn);
+            // The API's MQTT client talks to Debian's mosquitto on 127.0.0.1:1883 (started here unless it runs).
+            Environment.SetEnvironmentVariable("AppConfiguration__EnableMqttService", "true");
+            if (!Listening(1883))
+            {
+                _broker = Process.Start(new ProcessStartInfo("mosquitto", "-p 1883") { UseShellExecute = false, RedirectStandardError = true });
+                for (int i = 0; i < 100 && !Listening(1883); i++) Thread.Sleep(100);
+            }
             if (!Listening(18082))
             {
                 _servers = Process.Start(new ProcessStartInfo("dotnet", $"\"{Root}/stubs/LocalServers/bin/Debug/net10.0/LocalServers.dll\"") { UseShellExecute = false, RedirectStandardOutput = true });
@@ -55,6 +63,7 @@ namespace ALSARIA.Web.Tests
             Api.Dispose();
             Pay.Dispose();
             if (_servers != null && !_servers.HasExited) _servers.Kill();
+            if (_broker != null && !_broker.HasExited) _broker.Kill();
         }
     }
 
@@ -87,6 +96,26 @@ namespace ALSARIA.Web.Tests
             Assert.Equal(HttpStatusCode.OK, open.StatusCode);
             var closed = await client.GetAsync("/Api/AuthorizedDecision");
             Assert.NotEqual(HttpStatusCode.OK, closed.StatusCode);
+        }
+
+        [Fact]
+        public async Task TheMqttClientAnswersAnApiStatusMessageOnItsReplyTopic()
+        {
+            _web.Api.CreateClient();   // starts the host and its MQTT client
+            var client = new MQTTnet.MqttClientFactory().CreateMqttClient();
+            await client.ConnectAsync(new MQTTnet.MqttClientOptionsBuilder().WithTcpServer("127.0.0.1", 1883).Build());
+            var replied = new TaskCompletionSource<string>();
+            client.ApplicationMessageReceivedAsync += e => { replied.TrySetResult(e.ApplicationMessage.Topic); return Task.CompletedTask; };
+            await client.SubscribeAsync(api::ALSARIA.Core.Api.Common.MqttMasterTopic + api::ALSARIA.Core.Api.Common.MqttIssueCompleteTopic + "#");
+            string message = api::ALSARIA.Utility.Security.Encrypt(Newtonsoft.Json.JsonConvert.SerializeObject(
+                new api::ALSARIA.ViewEntity.MqttFolder.MqttPublishView { Token = "status-9201", Type = api::ALSARIA.Enums.MqttDataPublishType.APIStatus }));
+            for (int i = 0; i < 50 && !replied.Task.IsCompleted; i++)   // until the API's client has subscribed
+            {
+                await client.PublishStringAsync(api::ALSARIA.Core.Api.Common.MqttMasterTopic, message);
+                await Task.WhenAny(replied.Task, Task.Delay(200));
+            }
+            Assert.Equal("alsaria/api/issuecomplete/status-9201", await replied.Task);
+            await client.DisconnectAsync();
         }
     }
 
