@@ -168,6 +168,12 @@ namespace ALSARIA.Web.Tests
                 Assert.Contains("Ok-1", status);
             }
             Assert.Equal(4172, Status(9101));   // MoveToValidateTrace: paid and verified at the gateway
+            using (var db = new PayDb().GetDb())
+            {
+                int id = db.OnlineInvoices.Single(i => i.Mat_ID == 9101).ID;   // the token and the gateway's answer are logged
+                Assert.Contains(db.OnlineInvoiceLogs.ToList().Where(l => l.OI_ID == id).Select(l => l.Value), v => v.EndsWith(token));
+                Assert.Contains(db.OnlineInvoiceLogs.ToList().Where(l => l.OI_ID == id).Select(l => l.Value), v => v.Contains("RefNum="));
+            }
         }
 
         [Fact]
