@@ -58,6 +58,9 @@ namespace ALSARIA.Entity
             if (!ALSARIA.Utility.PersianNowDate.IsValidDate(ALSARIA.Utility.PersianNowDate.NowInt()))
                 throw new System.InvalidOperationException();
         }
+
+        /// <summary>Hidden local-resource lookup by string id (its table is not in the tree): decodes nothing.</summary>
+        protected string GetLocalResourceMessage(int stringId) { return default; }
         #endregion Structures
     }
     public class BLL<TableObject>: BLL where TableObject : class

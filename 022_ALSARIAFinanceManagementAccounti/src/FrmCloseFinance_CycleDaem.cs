@@ -7,7 +7,7 @@ using ALSARIA.Entity;
 using ALSARIA.Controls;
 using ALSARIA.UserControls;
 using ALSARIA.Authentication_BLL;
-using ALSARIA.Finance_ManagementAccounting_BLL;
+using ALSARIA.Finance.ManagementAccounting_BLL;
 using ALSARIA.Finance.GeneralAccounting;
 
 namespace ALSARIA.Finance_ManagementAccounting

@@ -145,7 +145,7 @@
 	        RangeOfColorGood = 4047,
 	        KhadamatSarnakhSize = 4048,
 	        KalaSarnakhColor = 4049,
-	        ManagementAccountHeaderStep = 4050,
+	        ManagementAccountHeaderStep = AccountHeaderStage,
 	        Station = 4051,
 	        AddOnType = 4052,
 	        Image = 4053,

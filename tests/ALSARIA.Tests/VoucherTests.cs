@@ -27,7 +27,7 @@ namespace ALSARIA.Tests
             int barId, vouId;
             using (var db = Global.GetDB())
             {
-                var ret = new Bargeh { Code = 93101, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050320, Dom_ID_Noe = (short)NoeBargeh.BargashtAzKharid, Sharh = "برگشت از خرید 93101" };
+                var ret = new Bargeh { ID = 93101, Code = 93101, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050320, Dom_ID_Noe = (short)NoeBargeh.BargashtAzKharid, Sharh = "برگشت از خرید 93101" };
                 db.Bargehs.Add(ret);
                 db.SaveChanges();
                 barId = ret.ID;

@@ -89,6 +89,10 @@ namespace AccountHeaderData
         {
             return hesabdariDB.AccountHeaders.FirstOrDefault(q => q.ID == id);
         }
+        public AccountHeader GetByID(int id, HesabdariDBDataContext hesabdariDB)
+        {
+            return GetHeaderById(id, hesabdariDB);
+        }
         public List<AccountHeaderView> GetHeaderViews(HesabdariDBDataContext db)
         {
             // This is an inner join, so headers whose stage ID has no matching OtherProperties row

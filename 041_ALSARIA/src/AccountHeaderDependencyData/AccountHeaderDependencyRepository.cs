@@ -40,7 +40,7 @@ namespace AccountHeaderDependencyData
         public bool UpdateDependency(string ActionComment, AccountHeaderDependency oldvalue, HesabdariDBDataContext db)
         {
             AccountHeaderDependency ahe = GetDependencyById(oldvalue.ID, db);
-            var oldJsonString = Json.ToJson<AccountHeaderDependency>(oldvalue);
+            var oldJsonString = Common.Serialize(Common.SelectPn(oldvalue));
             ahe.Mat_ID = oldvalue.Mat_ID;
             ahe.Dom_ID_RowType = oldvalue.Dom_ID_RowType;
             ahe.AH_ID = oldvalue.AH_ID;
@@ -86,6 +86,50 @@ namespace AccountHeaderDependencyData
         public AccountHeaderDependency GetDependencyById(int ID, HesabdariDBDataContext db)
         {
             return db.AccountHeaderDependencies.FirstOrDefault(n=> n.ID == ID);
+        }
+
+        /// <summary>
+        /// The headers linked to one moin account, with the title of each header's stage.
+        /// </summary>
+        public List<ALSARIA.Finance.ManagementAccounting_BLL.Models.AccountHeaderDependencyView> GetAllView(int aiIdMoin, HesabdariDBDataContext db)
+        {
+            return (from d in db.AccountHeaderDependencies
+                    join h in db.AccountHeaders on d.AH_ID equals h.ID
+                    join s in db.OtherProperties on h.Pro_ID_Stage equals s.ID into st
+                    from s in st.DefaultIfEmpty()
+                    where d.AI_ID == aiIdMoin
+                    orderby h.SerialNo
+                    select new ALSARIA.Finance.ManagementAccounting_BLL.Models.AccountHeaderDependencyView
+                    {
+                        ID = d.ID,
+                        Title = h.Title,
+                        Pro_Title_Stage = s.Title
+                    }).ToList();
+        }
+
+        /// <summary>
+        /// The type of an account item: the Domain row of its remind type (ماهیت حساب).
+        /// </summary>
+        public Domain GetAccountItemType(int aiId, HesabdariDBDataContext db)
+        {
+            var ai = db.AccountItems.FirstOrDefault(a => a.ID == aiId);
+            if (ai == null || ai.Dom_ID_RemindType == null)
+                return null;
+            return db.Domains.FirstOrDefault(d => d.ID == ai.Dom_ID_RemindType.Value);
+        }
+
+        /// <summary>
+        /// The type of an account header: the Domain row its stage (OtherProperty 2008) names in Dom_ID_Detail.
+        /// </summary>
+        public Domain GetAccountHeaderType(int ahId, HesabdariDBDataContext db)
+        {
+            var stageType = (from h in db.AccountHeaders
+                             join s in db.OtherProperties on h.Pro_ID_Stage equals s.ID
+                             where h.ID == ahId
+                             select s.Dom_ID_Detail).FirstOrDefault();
+            if (stageType == null)
+                return null;
+            return db.Domains.FirstOrDefault(d => d.ID == stageType.Value);
         }
 
     }

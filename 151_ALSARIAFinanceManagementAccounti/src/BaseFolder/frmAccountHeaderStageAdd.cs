@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ALSARIA.Controls;
+using MessageForms = ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;
 using ALSARIA.Finance.ManagementAccounting_BLL;
 using Microsoft.EntityFrameworkCore;

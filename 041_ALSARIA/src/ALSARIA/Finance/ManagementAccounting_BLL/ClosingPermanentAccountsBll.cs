@@ -12,6 +12,8 @@ namespace ALSARIA.Finance.ManagementAccounting_BLL
 {
     public class ClosingPermanentAccountsBll : BLL
     {
+        // Ids of the hidden local-resource strings (GetLocalResourceMessage decodes none).
+        const int NotAllowedStringId = 1, TitleStringId = 2, TafavotEkhtetamieStringId = 3, EftetahiehStringId = 4;
         private ClosingTemporaryAccounts.ClosingAccountsQuery dalClosingPermanentAccounts;
         public ClosingPermanentAccountsBll(CurrentUserView currentUser) : base(currentUser)
         {

@@ -12,6 +12,8 @@ namespace ALSARIA.Finance.ManagementAccounting_BLL
 {
     public class ClosingTemporaryAccountsBll : BLL
     {
+        // Ids of the hidden local-resource strings (GetLocalResourceMessage decodes none).
+        const int NotAllowedStringId = 1, TitleStringId = 2, TafavotEkhtetamieStringId = 3, EftetahiehStringId = 4;
         private ManagementAccounting_DAL.ClosingAccountsQuery dalClosingTemporaryAccounts;
         public ClosingTemporaryAccountsBll(CurrentUserView currentUser) : base(currentUser)
         {

@@ -1,0 +1,41 @@
+// The GetAllNoAccount part of BillCostNoVoucherDal, written from its caller BillCostNoVoucherBll (114 frmBillCostNoVoucher).
+using System.Collections.Generic;
+using System.Linq;
+using ALSARIA.Entity;
+using ALSARIA.Enums;
+using ALSARIA.Finance.ContractVoucher_BLL.Models;
+
+namespace ALSARIA.Finance.ContractVoucher_BLL.Dal
+{
+    public partial class BillCostNoVoucherDal
+    {
+        /// <summary>
+        /// Contract cost bills (Bargeh Noe CostBill) of the year and dates that no voucher names yet:
+        /// VoucherRefrenceID (accounting) or, when isCorporate, SanadRefrenceID (corporate accounting, all organisations).
+        /// </summary>
+        public List<BillCostNoVoucherModelView> GetAllNoAccount(bool isCorporate, int fcId, int orgId, int fromDate, int toDate, HesabdariDBDataContext db)
+        {
+            short noe = (short)NoeBargeh.CostBill;
+            var q = from b in db.Bargehs
+                    join c in db.Contracts on b.Con_ID equals (int?)c.ID into cs
+                    from c in cs.DefaultIfEmpty()
+                    join t in db.Tafsilis on b.Taf_ID_Moshtari equals (long?)t.ID into ts
+                    from t in ts.DefaultIfEmpty()
+                    where b.Dom_ID_Noe == noe && b.FC_ID == fcId && (isCorporate || b.Pro_ID_VahedMali == orgId)
+                          && (fromDate <= 0 || b.Tarikh >= fromDate) && (toDate <= 0 || b.Tarikh <= toDate)
+                          && (isCorporate ? !db.SanadRefrenceIDs.Any(r => r.Bar_ID == b.ID) : !db.VoucherRefrenceIDs.Any(r => r.Bar_ID == b.ID))
+                    orderby b.Tarikh, b.Code
+                    select new BillCostNoVoucherModelView
+                    {
+                        ID = b.ID,
+                        Code = b.Code,
+                        Tarikh = b.Tarikh,
+                        Con_Code = c == null ? 0 : c.Code,
+                        Con_Title = c == null ? null : c.Title,
+                        Taf_Code_Tankhah = t == null ? 0 : t.Code,
+                        Taf_Title_Tankhah = t == null ? null : t.Title
+                    };
+            return q.ToList();
+        }
+    }
+}
