@@ -2844,6 +2844,15 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (276, 271, 5, N'Tafsili3', N'Tafsili3', 5, 1, N'NoeAlrifenTarazAzmayeshi'),
 (253, 252, 1, N'Hazineh', N'Hazineh', 1, 1, N'NoeAnbarGardaniDetail'),
 (254, 252, 2, N'Daramad', N'Daramad', 2, 1, N'NoeAnbarGardaniDetail'),
+(28, NULL, 1, N'FactorForoosh', N'FactorForoosh', 1, 1, N'NoeBargeh'),
+(29, NULL, 2, N'FactorBargashtAzForoosh', N'FactorBargashtAzForoosh', 2, 1, N'NoeBargeh'),
+(30, NULL, 3, N'PishFactorForoosh', N'PishFactorForoosh', 3, 1, N'NoeBargeh'),
+(31, NULL, 4, N'FactorKharid', N'FactorKharid', 4, 1, N'NoeBargeh'),
+(32, NULL, 5, N'FactorBargashtAzKharid', N'FactorBargashtAzKharid', 5, 1, N'NoeBargeh'),
+(33, NULL, 6, N'PishFactorKharid', N'PishFactorKharid', 6, 1, N'NoeBargeh'),
+(34, NULL, 7, N'HavalehAnbar', N'HavalehAnbar', 7, 1, N'NoeBargeh'),
+(35, NULL, 8, N'ResidAnbar', N'ResidAnbar', 8, 1, N'NoeBargeh'),
+(36, NULL, 9, N'EnteghalBeynAnbar', N'EnteghalBeynAnbar', 9, 1, N'NoeBargeh'),
 (791, NULL, 10, N'Addition', N'Addition', 10, 1, N'NoeBargeh'),
 (792, NULL, 11, N'Deduction', N'Deduction', 11, 1, N'NoeBargeh'),
 (1158, NULL, 12, N'TrustedGoodsDaryafti', N'TrustedGoodsDaryafti', 12, 1, N'NoeBargeh'),
@@ -3019,7 +3028,9 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3594, NULL, 8, N'Daryafti', N'Daryafti', 8, 1, N'NoeBargehDaryaftPardakht'),
 (3595, NULL, 9, N'frmOperationPardakht', N'frmOperationPardakht', 9, 1, N'NoeBargehDaryaftPardakht'),
 (3596, NULL, 10, N'PardakhtCheck', N'PardakhtCheck', 10, 1, N'NoeBargehDaryaftPardakht'),
-(3597, NULL, 11, N'Tamin', N'Tamin', 11, 1, N'NoeBargehDaryaftPardakht'),
+(3597, NULL, 11, N'Tamin', N'Tamin', 11, 1, N'NoeBargehDaryaftPardakht');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3598, NULL, 12, N'Mostaghel', N'Mostaghel', 12, 1, N'NoeBargehDaryaftPardakht'),
 (3599, NULL, 13, N'HavalehHesabdari', N'HavalehHesabdari', 13, 1, N'NoeBargehDaryaftPardakht'),
 (3600, NULL, 14, N'SabtHesab', N'SabtHesab', 14, 1, N'NoeBargehDaryaftPardakht'),
@@ -3028,9 +3039,7 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3603, NULL, 17, N'PardakhtException', N'PardakhtException', 17, 1, N'NoeBargehDaryaftPardakht'),
 (3604, NULL, 18, N'PardakhtMozaaf', N'PardakhtMozaaf', 18, 1, N'NoeBargehDaryaftPardakht'),
 (3605, NULL, 19, N'Shenavar', N'Shenavar', 19, 1, N'NoeBargehDaryaftPardakht'),
-(3606, NULL, 20, N'Kala', N'Kala', 20, 1, N'NoeBargehDaryaftPardakht');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3606, NULL, 20, N'Kala', N'Kala', 20, 1, N'NoeBargehDaryaftPardakht'),
 (3607, NULL, 21, N'VajheNaqd', N'VajheNaqd', 21, 1, N'NoeBargehDaryaftPardakht'),
 (3608, NULL, 22, N'PardakhtVajheNaqd', N'PardakhtVajheNaqd', 22, 1, N'NoeBargehDaryaftPardakht'),
 (3609, NULL, 23, N'AllBargehSanad', N'AllBargehSanad', 23, 1, N'NoeBargehDaryaftPardakht'),
@@ -3221,7 +3230,9 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3737, 316, 41, N'Bane_Sekhene', N'Bane_Sekhene', 41, 1, N'NoeDetailMohasebehHoghoogh'),
 (695, 694, 1, N'Global', N'Global', 1, 1, N'NoeEntranceExam'),
 (696, 694, 2, N'Free', N'Free', 2, 1, N'NoeEntranceExam'),
-(697, 694, 3, N'PayamNoor', N'PayamNoor', 3, 1, N'NoeEntranceExam'),
+(697, 694, 3, N'PayamNoor', N'PayamNoor', 3, 1, N'NoeEntranceExam');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (409, 408, 1, N'Mostaghim', N'Mostaghim', 1, 1, N'NoeEstelak'),
 (410, 408, 2, N'Nozooli', N'Nozooli', 2, 1, N'NoeEstelak'),
 (3738, NULL, 4, N'Darramad', N'Darramad', 4, 1, N'NoeFarayand'),
@@ -3230,9 +3241,7 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (267, 266, 1, N'FormulTolid', N'FormulTolid', 1, 1, N'NoeFormFormul'),
 (268, 266, 2, N'Tolid', N'Tolid', 2, 1, N'NoeFormFormul'),
 (269, 266, 3, N'FormulTabdil', N'FormulTabdil', 3, 1, N'NoeFormFormul'),
-(270, 266, 4, N'Tabdil', N'Tabdil', 4, 1, N'NoeFormFormul');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(270, 266, 4, N'Tabdil', N'Tabdil', 4, 1, N'NoeFormFormul'),
 (256, 255, 1, N'Tolid', N'Tolid', 1, 1, N'NoeFormul'),
 (257, 255, 2, N'Tabdil', N'Tabdil', 2, 1, N'NoeFormul'),
 (259, 258, 1, N'Zayeaat', N'Zayeaat', 1, 1, N'NoeFormulDetail'),
@@ -3423,7 +3432,9 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3889, 2897, 140, N'Prsonal', N'Prsonal', 140, 1, N'NoeHesab'),
 (3890, 2897, 141, N'Car', N'Car', 141, 1, N'NoeHesab'),
 (3891, 2897, 142, N'Hazineha', N'Hazineha', 142, 1, N'NoeHesab'),
-(3892, 2897, 143, N'Default', N'Default', 143, 1, N'NoeHesab'),
+(3892, 2897, 143, N'Default', N'Default', 143, 1, N'NoeHesab');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3893, 2897, 144, N'Mokhalefat', N'Mokhalefat', 144, 1, N'NoeHesab'),
 (3894, 2897, 145, N'BedeyatAshkhas', N'BedeyatAshkhas', 145, 1, N'NoeHesab'),
 (3895, 2897, 146, N'BestankaranTejari', N'BestankaranTejari', 146, 1, N'NoeHesab'),
@@ -3432,9 +3443,7 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3898, 2897, 149, N'QalamKhadamat', N'QalamKhadamat', 149, 1, N'NoeHesab'),
 (3899, 2897, 150, N'TafsiliShakhsNaghdi', N'TafsiliShakhsNaghdi', 150, 1, N'NoeHesab'),
 (3900, 2897, 151, N'TafsiliShakhs', N'TafsiliShakhs', 151, 1, N'NoeHesab'),
-(3901, 2897, 152, N'TafsiliHesab', N'TafsiliHesab', 152, 1, N'NoeHesab');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3901, 2897, 152, N'TafsiliHesab', N'TafsiliHesab', 152, 1, N'NoeHesab'),
 (3902, 2897, 153, N'TafsiliModuleJaryAshkhas', N'TafsiliModuleJaryAshkhas', 153, 1, N'NoeHesab'),
 (3903, 2897, 154, N'TafsiliBank', N'TafsiliBank', 154, 1, N'NoeHesab'),
 (3904, 2897, 155, N'btTafsili', N'btTafsili', 155, 1, N'NoeHesab'),
@@ -3625,7 +3634,9 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4005, 165, 77, N'SanadArzeshdarMaliyatKhalesKharidA', N'SanadArzeshdarMaliyatKhalesKharidA', 77, 1, N'NoeRadifPersonCard'),
 (4006, 165, 78, N'SanadArzeshdarMaliyatKhalesKharidA_B', N'SanadArzeshdarMaliyatKhalesKharidA_B', 78, 1, N'NoeRadifPersonCard'),
 (4007, 165, 79, N'SanadArzeshdarForoshB', N'SanadArzeshdarForoshB', 79, 1, N'NoeRadifPersonCard'),
-(4008, 165, 80, N'SanadArzeshdarForoshB_A', N'SanadArzeshdarForoshB_A', 80, 1, N'NoeRadifPersonCard'),
+(4008, 165, 80, N'SanadArzeshdarForoshB_A', N'SanadArzeshdarForoshB_A', 80, 1, N'NoeRadifPersonCard');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (4009, 165, 81, N'SanadArzeshdarMaliyatKhalesFoshB', N'SanadArzeshdarMaliyatKhalesFoshB', 81, 1, N'NoeRadifPersonCard'),
 (4010, 165, 82, N'SanadArzeshdarMaliyatKhalesFoshB_A', N'SanadArzeshdarMaliyatKhalesFoshB_A', 82, 1, N'NoeRadifPersonCard'),
 (4011, 165, 83, N'SanadArzeshdarKharidB', N'SanadArzeshdarKharidB', 83, 1, N'NoeRadifPersonCard'),
@@ -3634,9 +3645,7 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4014, 165, 86, N'SanadArzeshdarMaliyatKhalesKharidB_A', N'SanadArzeshdarMaliyatKhalesKharidB_A', 86, 1, N'NoeRadifPersonCard'),
 (4015, 165, 87, N'SanadArzeshdarKhoroj', N'SanadArzeshdarKhoroj', 87, 1, N'NoeRadifPersonCard'),
 (4016, 165, 88, N'SanadArzeshdarEntezam', N'SanadArzeshdarEntezam', 88, 1, N'NoeRadifPersonCard'),
-(4017, 165, 89, N'SanadArzeshdarForush4_KhorojEntezam', N'SanadArzeshdarForush4_KhorojEntezam', 89, 1, N'NoeRadifPersonCard');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4017, 165, 89, N'SanadArzeshdarForush4_KhorojEntezam', N'SanadArzeshdarForush4_KhorojEntezam', 89, 1, N'NoeRadifPersonCard'),
 (4018, 165, 90, N'PayanEstad_CheqeModdatdarPardakhti', N'PayanEstad_CheqeModdatdarPardakhti', 90, 1, N'NoeRadifPersonCard'),
 (4019, 165, 91, N'PayanChek_OdatBaznePardakht', N'PayanChek_OdatBaznePardakht', 91, 1, N'NoeRadifPersonCard'),
 (4020, 165, 92, N'PayanChek_OdatBaznePardakhtDaryafti', N'PayanChek_OdatBaznePardakhtDaryafti', 92, 1, N'NoeRadifPersonCard'),
@@ -3827,7 +3836,9 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4077, 443, 167, N'MaliBank', N'MaliBank', 167, 1, N'NoeRadifProperties'),
 (4078, 443, 168, N'BankAccounts', N'BankAccounts', 168, 1, N'NoeRadifProperties'),
 (4079, 443, 169, N'BankBranchs', N'BankBranchs', 169, 1, N'NoeRadifProperties'),
-(4080, 443, 170, N'BankAccountType', N'BankAccountType', 170, 1, N'NoeRadifProperties'),
+(4080, 443, 170, N'BankAccountType', N'BankAccountType', 170, 1, N'NoeRadifProperties');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (4081, 443, 171, N'lstBrand', N'lstBrand', 171, 1, N'NoeRadifProperties'),
 (4082, 443, 172, N'lstManufacturingCountries', N'lstManufacturingCountries', 172, 1, N'NoeRadifProperties'),
 (4083, 443, 173, N'lstColors', N'lstColors', 173, 1, N'NoeRadifProperties'),
@@ -3836,9 +3847,7 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4086, 443, 176, N'lstPowerTransmission', N'lstPowerTransmission', 176, 1, N'NoeRadifProperties'),
 (4087, 443, 177, N'lstFuelType', N'lstFuelType', 177, 1, N'NoeRadifProperties'),
 (4088, 443, 178, N'OstanCountry', N'OstanCountry', 178, 1, N'NoeRadifProperties'),
-(4089, 443, 179, N'ShahrestanOstan', N'ShahrestanOstan', 179, 1, N'NoeRadifProperties');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4089, 443, 179, N'ShahrestanOstan', N'ShahrestanOstan', 179, 1, N'NoeRadifProperties'),
 (4090, 443, 180, N'Tafsili', N'Tafsili', 180, 1, N'NoeRadifProperties'),
 (4091, 443, 181, N'واحد_کالا', N'واحد_کالا', 181, 1, N'NoeRadifProperties'),
 (4092, 443, 182, N'نوع_برآورد', N'نوع_برآورد', 182, 1, N'NoeRadifProperties'),

@@ -34,11 +34,13 @@ lists = {}
 for le in ['Enums', 'EnumDomain', 'DomainCode'] + list(enums):
     for n, v, _ in enums.get(le, []):
         if n in enums and n != le and v >= 100: lists.setdefault(n, v)
+# Lists whose ids stand below 100 too: the invoice kinds (NoeBargeh 28 sale invoice, 31 purchase invoice, ...).
+small_ids = {'NoeBargeh'}
 rows, seen = [], set()
 for e, members in enums.items():
     if e == 'OperationSystem' or e in ops: continue
     for i, (n, v, s) in enumerate(members, 1):
-        if v < 100 or v in seen: continue
+        if (v < 100 and e not in small_ids) or v in seen: continue
         seen.add(v)
         rows.append(f"({v}, {lists.get(e, 'NULL')}, {i}, {q(s or n)}, {q(n)}, {i}, 1, {q(e)})")
 with open('database/seed/010_Domain.sql', 'w') as o:
