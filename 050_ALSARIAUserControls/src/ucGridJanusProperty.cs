@@ -157,6 +157,19 @@ namespace ALSARIA.UserControls
             Initialize(model, null);
         }
 
+        /// <summary>Columns from a layout text "Title:Name:TYPE," per column (FrmRepairView, 103).</summary>
+        public void Initialize(string layout)
+        {
+            List<IntializeGrid> model = new List<IntializeGrid>();
+            foreach (string entry in (layout ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] parts = entry.Split(':');
+                if (parts.Length < 2) continue;
+                model.Add(new IntializeGrid { NameFarsiCol = parts[0].Trim(), NameEnglishCol = parts[1].Trim(), Width = 100 });
+            }
+            Initialize(model, null);
+        }
+
         /// <summary>Makes one column per item, in order; items naming a ColumnSetName go under that set's caption.</summary>
         public void Initialize(List<IntializeGrid> gridData, List<IntializeColumnSetGrid> gridSetting)
         {

@@ -22,7 +22,7 @@ public class TolidConfigBll : BLL
         var config = new Configuration();
         config.ID = configNewBll.FindFreeID(db);
         config.Dom_ID = (short)ConfigurationType.ConfigTolid;
-        config.Value = Common.Serialize(entity);
+        config.Value = ALSARIA.Utility.Common.Serialize(entity);
         // Old rows of this type are deleted before the add, so the row just built is not removed
         // along with them.
         configNewBll.DeleteByType(ConfigurationType.ConfigTolid, db);
@@ -44,7 +44,7 @@ public class TolidConfigBll : BLL
         if (config == null || string.IsNullOrEmpty(config.Value))
             return defaultConfig;
 
-        var result = Common.DeserializeObject<ProductConfig>(config.Value);
+        var result = ALSARIA.Utility.Common.DeserializeObject<ProductConfig>(config.Value);
         // An unreadable value also falls back to the defaults, so every path here returns an
         // object despite the nullable return type.
         if (result == null)

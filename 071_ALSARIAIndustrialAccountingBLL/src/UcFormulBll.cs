@@ -3,7 +3,7 @@
  * data-access object that each instance creates once.
  */
 using ALSARIA.Entity;
-using HI.IndustrialAccounting_DAL;
+using ALSARIA.IndustrialAccounting_BLL.Dal;
 using ALSARIA.EntityView;
 
 namespace ALSARIA.IndustrialAccounting_BLL;

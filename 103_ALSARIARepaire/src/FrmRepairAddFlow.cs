@@ -4,13 +4,13 @@ using System.Collections.Generic;
 using ALSARIA.UserControls;
 using ALSARIA.Controls;
 using ALSARIA.Controls.MessageForms;
-using ALSARIA.Resource.MessageResource;
 using ALSARIA.Resource;
 using ALSARIA.Enums;
 using ALSARIA.Entity;
 using ALSARIA.WorkflowManagement_BLL;
 using ALSARIA.Static;
 using ALSARIA.Repaire_BLL;
+using Task = ALSARIA.Entity.Task;
 
 namespace ALSARIA.Repaire
 {

@@ -19,5 +19,8 @@ namespace ALSARIA.Enums
     {
         GatewayType = 2104,            // NoeRadifProperties.PaymentGateway
         InvoiceStatusOnline = 2130,    // OnlineInvoiceStatus.Progress
+        RepairPropertyNewRegister = 9710,    // MatterProperty JSON of a repair when added (139)
+        RepairPropertyEditRegister = 9711,   // ... when edited
+        RepairPropertyDeleteRegister = 9712, // ... when deleted
     }
 }

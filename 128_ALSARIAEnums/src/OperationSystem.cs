@@ -211,6 +211,7 @@
 	        OModiriatShobe = 4252,
 	        ManagementAccounting = 4253,
 	        Mosharekat = 4254,
+	        TaraazeAzmayeshi = 4291,
 	    }
 
 	    public enum POS_ASSIGNMENT_POSSESSION_PERSONNEL

@@ -208,6 +208,7 @@ INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES
 (4252, N'OModiriatShobe', NULL, NULL),
 (4253, N'ManagementAccounting', NULL, NULL),
 (4254, N'Mosharekat', NULL, NULL),
+(4291, N'TaraazeAzmayeshi', NULL, NULL),
 (1, N'SharhAdd', N'SharhAdd', 1506),
 (2, N'SharhEdit', N'SharhEdit', 1506),
 (3, N'SharhDelete', N'SharhDelete', 1506),
@@ -299,10 +300,10 @@ INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES
 (224, N'KolPrint', N'KolPrint', 1518),
 (225, N'KolExcel', N'KolExcel', 1518),
 (226, N'KolView', N'KolView', 1518),
-(231, N'MoinAdd', N'MoinAdd', 1519),
-(232, N'MoinEdit', N'MoinEdit', 1519);
+(231, N'MoinAdd', N'MoinAdd', 1519);
 GO
 INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES
+(232, N'MoinEdit', N'MoinEdit', 1519),
 (233, N'MoinDelete', N'MoinDelete', 1519),
 (234, N'MoinPrint', N'MoinPrint', 1519),
 (235, N'MoinExcel', N'MoinExcel', 1519),
@@ -601,10 +602,10 @@ INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES
 (900, N'HoghooghDastmozdTarifSematAdd', N'HoghooghDastmozdTarifSematAdd', 1546),
 (901, N'HoghooghDastmozdTarifSematEdit', N'HoghooghDastmozdTarifSematEdit', 1546),
 (902, N'HoghooghDastmozdTarifSematDelete', N'HoghooghDastmozdTarifSematDelete', 1546),
-(903, N'HoghooghDastmozdTarifSematPrint', N'HoghooghDastmozdTarifSematPrint', 1546),
-(904, N'HoghooghDastmozdTarifSematExcel', N'HoghooghDastmozdTarifSematExcel', 1546);
+(903, N'HoghooghDastmozdTarifSematPrint', N'HoghooghDastmozdTarifSematPrint', 1546);
 GO
 INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES
+(904, N'HoghooghDastmozdTarifSematExcel', N'HoghooghDastmozdTarifSematExcel', 1546),
 (905, N'HoghooghDastmozdTarifSematView', N'HoghooghDastmozdTarifSematView', 1546),
 (910, N'HoghooghDastmozdJadvalMaliatiAdd', N'HoghooghDastmozdJadvalMaliatiAdd', 1547),
 (911, N'HoghooghDastmozdJadvalMaliatiEdit', N'HoghooghDastmozdJadvalMaliatiEdit', 1547),
@@ -903,10 +904,10 @@ INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES
 (808, N'GozareshatAsnadDafater', N'GozareshatAsnadDafater', 1592),
 (809, N'GozareshatAsnadDafaterPrint', N'GozareshatAsnadDafaterPrint', 1592),
 (810, N'GozareshatAsnadGardeshCodeHayeHesabDari', N'GozareshatAsnadGardeshCodeHayeHesabDari', 1592),
-(811, N'GozareshatAsnadGardeshCodeHayeHesabDariPrint', N'GozareshatAsnadGardeshCodeHayeHesabDariPrint', 1592),
-(1425, N'GozareshatTarkibiHesabHa', N'GozareshatTarkibiHesabHa', 1592);
+(811, N'GozareshatAsnadGardeshCodeHayeHesabDariPrint', N'GozareshatAsnadGardeshCodeHayeHesabDariPrint', 1592);
 GO
 INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES
+(1425, N'GozareshatTarkibiHesabHa', N'GozareshatTarkibiHesabHa', 1592),
 (1426, N'GozareshatTarkibiHesabHaPrint', N'GozareshatTarkibiHesabHaPrint', 1592),
 (2428, N'DaftarKolDaftarMoinDaftarRoozNameh_List', N'DaftarKolDaftarMoinDaftarRoozNameh_List', 1592),
 (2429, N'GozareshTarkibiHesabha', N'GozareshTarkibiHesabha', 1592),
@@ -1144,5 +1145,7 @@ INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES
 (1741, N'GoldRemittanceReject', N'GoldRemittanceReject', 1735),
 (1742, N'GoldRemittanceViewKartable', N'GoldRemittanceViewKartable', 1735),
 (1744, N'GoldReportKartHesabDetail', N'GoldReportKartHesabDetail', 1743),
-(1745, N'GoldReportKartHesabMaster', N'GoldReportKartHesabMaster', 1743);
+(1745, N'GoldReportKartHesabMaster', N'GoldReportKartHesabMaster', 1743),
+(4292, N'MA_UserRoleAdd', N'MA_UserRoleAdd', 4291),
+(4293, N'MA_UserRoleUpdate', N'MA_UserRoleUpdate', 4291);
 GO

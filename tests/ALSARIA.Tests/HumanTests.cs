@@ -242,5 +242,38 @@ namespace ALSARIA.Tests
             using (var db = Global.GetDB())
                 Assert.Equal("ماموریت شهری", db.OtherProperties.Single(p => p.Dom_ID == (int)NoeRadifProperties.MamooriatType && p.Code == 715).Name);
         }
+
+        private static T Field<T>(object form, string name) where T : class
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+        }
+
+        [Fact]
+        public void ABenefitSheetIsSavedAndListedInItsForm()
+        {
+            var user = Admin();
+            Person(9521);
+            // Saved as FrmMazayaMorediAdd saves it (its date box reads hidden format strings, so the form's own date reads 0 here).
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(new MazayaMorediBll(user).Add(new SalarySheet
+                {
+                    Code = 9521, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050305, Taf_ID = 9521, Price = 2500000m,
+                    Description = "پاداش", Dom_ID_Noe = (int)NoeBargehHoghoogh.EzafatMoredi
+                }, db));
+                tx.Commit();
+            }
+            // The list form (menu row FrmMazayaMorediView) shows it; a second sheet with its code is refused.
+            using (var view = new ALSARIA.Human.Salary.OperationFolder.BargehMazayaMoredi.FrmMazayaMorediView())
+            {
+                view.Show();
+                var grid = Field<ALSARIA.UserControls.ucGridJanusProperty>(view, "dgList");
+                Assert.Contains(((IEnumerable<ALSARIA.Human.Salary_BLL.Models.MazayaMorediView>)grid.DataSource), r => r.Code == 9521 && r.Mablagh == 2500000m);
+            }
+            using (var db = Global.GetDB())
+                Assert.Throws<HiException>(() => new MazayaMorediBll(user).Add(new SalarySheet
+                { Code = 9521, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050306, Taf_ID = 9521, Price = 1, Dom_ID_Noe = (int)NoeBargehHoghoogh.EzafatMoredi }, db));
+        }
     }
 }

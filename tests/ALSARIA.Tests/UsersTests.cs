@@ -1,7 +1,14 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using ALSARIA.Authentication_BLL;
+using ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;
 using ALSARIA.Enums;
+using ALSARIA.UserControls;
+using ALSARIA.Users.RoleFolder;
+using ALSARIA.Users.RoleItemFolder;
+using ALSARIA.Users.UserRoleFolder;
 using ALSARIA.Users_BLL;
 using ALSARIA.Users_DAL;
 using ALSARIA.WorkflowManagement_BLL;
@@ -41,6 +48,82 @@ namespace ALSARIA.Tests
                 Assert.Equal("40", permissions.GetByType(user.ID, KarbarPermissionType.PrsWarehouse, db).Value);
                 Assert.Equal(42, permissions.GetByType(user.ID, KarbarPermissionType.PrsOutSide, db).Kar_ID_View);
                 Assert.Contains(new KarbarBll(admin).GetLoginNames(false, LoginMediaType.Windows, db), u => u.ID == user.ID);
+            }
+        }
+
+        /// <summary>Closes the info/error boxes the forms open after a save.</summary>
+        private static System.Windows.Forms.Timer CloseMessages()
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in Application.OpenForms.OfType<Form>().Where(f => f is OkInfoMessage || f is OkErrorMessage).ToList())
+                    msg.Close();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void ARoleWithItemsGivenToAUserAllowsItsOperationsAndAUserWithoutItIsDenied()
+        {
+            var admin = Admin();
+            ALSARIA.Static.UserStatic.CurrentUser = admin;
+            int group = (int)AccessFormName.TaraazeAzmayeshi, add = (int)TaraazeAzmayeshi.MA_UserRoleAdd;
+            Karbar withRole, without;
+            using (var db = Global.GetDB())
+            {
+                // The operations of the user-role form (OperationSystem.TaraazeAzmayeshi), as the seed holds them.
+                if (!db.AmaliateSystems.Any(a => a.ID == group))
+                {
+                    db.AmaliateSystems.Add(new AmaliateSystem { ID = group, Name = nameof(OperationSystem.TaraazeAzmayeshi), Sharh = "" });
+                    db.AmaliateSystems.Add(new AmaliateSystem { ID = add, Name = nameof(TaraazeAzmayeshi.MA_UserRoleAdd), Sharh = "MA_UserRoleAdd", AS_ID = group });
+                    db.AmaliateSystems.Add(new AmaliateSystem { ID = (int)TaraazeAzmayeshi.MA_UserRoleUpdate, Name = nameof(TaraazeAzmayeshi.MA_UserRoleUpdate), Sharh = "MA_UserRoleUpdate", AS_ID = group });
+                    db.SaveChanges();
+                }
+                // The user picker shows the user's person (Tafsili).
+                db.Tafsilis.Add(new Tafsili { ID = 7502, Code = 7502, Title = "کاربر نقش دار", Pro_ID_VahedMali = 1 });
+                db.Tafsilis.Add(new Tafsili { ID = 7503, Code = 7503, Title = "کاربر بی نقش", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+                withRole = new Karbar { Name = "role_" + System.Guid.NewGuid().ToString("N").Substring(0, 6), Taf_ID = 7502, IsActive = true, IsAdmin = false };
+                without = new Karbar { Name = "none_" + System.Guid.NewGuid().ToString("N").Substring(0, 6), Taf_ID = 7503, IsActive = true, IsAdmin = false };
+                Assert.True(new KarbarBll(admin).Add(withRole, db));
+                Assert.True(new KarbarBll(admin).Add(without, db));
+            }
+            var timer = CloseMessages();
+            using (var frm = new FrmRoleAdd(false, 0))
+            {
+                frm.Show();
+                frm.Controls.Find("txtTitle", true)[0].Text = "نقش کاربران آزمایشی";
+                ((ucToolbarProperty)frm.Controls.Find("ucToolbarProperty1", true)[0]).Button(ButtonType.Save).PerformClick();
+            }
+            int roleId;
+            using (var db = Global.GetDB())
+                roleId = db.Roles.Single(r => r.Title == "نقش کاربران آزمایشی").ID;
+            using (var frm = new FrmRoleItem(roleId))
+            {
+                frm.Show();
+                var tree = (TreeView)frm.Controls.Find("tvRoleItems", true)[0];
+                tree.Nodes.Cast<TreeNode>().Single(n => (int)n.Tag == group).Nodes.Cast<TreeNode>().Single(n => (int)n.Tag == add).Checked = true;
+                ((ucToolbarProperty)frm.Controls.Find("ucBtn", true)[0]).Button(ButtonType.Save).PerformClick();
+            }
+            using (var frm = new frmUserRoleAdd(false, 0))
+            {
+                frm.Show();
+                ((ALSARIA.Users.UserControls.ucKarbarProperty)frm.Controls.Find("ucKarbarProperty1", true)[0]).SetKarbar(withRole.ID);
+                ((ALSARIA.Users.UserControls.ucRoleProperty)frm.Controls.Find("ucRoleProperty1", true)[0]).SetRole(roleId);
+                frm.Controls.OfType<ToolStrip>().Single().Items[0].PerformClick();
+            }
+            timer.Dispose();
+            using (var db = Global.GetDB())
+            {
+                Assert.Equal(new[] { add }, new RoleItemBll(admin).GetAllView(roleId, db).Select(i => i.AmaliateSystem_ID));
+                Assert.Equal(roleId, db.UserRoles.Single(u => u.Kar_ID == withRole.ID).Rol_ID);
+                var bll = new MahdoodiatBll(admin);
+                Assert.True(bll.GetAllowedMahdoodiat(withRole.ID, group, db).Single(m => m.Dom_ID == add).IsAllowed);
+                var denied = bll.GetAllowedMahdoodiat(without.ID, group, db).Single(m => m.Dom_ID == add);
+                Assert.False(denied.IsAllowed);
+                Assert.NotEqual("", bll.GetDisableMessage(denied));
             }
         }
 

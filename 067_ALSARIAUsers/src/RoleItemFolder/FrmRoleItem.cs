@@ -10,6 +10,7 @@ using ALSARIA.UserControls;
 using ALSARIA.Users_BLL;
 using ALSARIA.Utility;
 using ALSARIA.Users_BLL.models;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Users.RoleItemFolder
 {

@@ -5,6 +5,7 @@ using ALSARIA.Controls;
 using ALSARIA.Entity;
 using ALSARIA.IndustrialAccounting_BLL;
 using ALSARIA.UserControls;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.IndustrialAccounting.MahalTolid;
 

@@ -314,7 +314,7 @@ namespace ALSARIA.IndustrialAccounting.MahalTolid
 
             // In picker mode this is what the caller reads back: with no current row the code is
             // "-" and the id is 0, so callers must treat those as "nothing chosen".
-            CurrentCode = grdList.CurrentRow() != null ? grdList.GetCurrentCode("Name") : "-";
+            CurrentCode = grdList.CurrentRow() != null ? Convert.ToString(grdList.GetCurrentCode("Name")) : "-";
             CurrentID = grdList.CurrentRow() != null ? Types.ToInt(grdList.GetCurrentCode("ID")) : 0;
             DialogResult = DialogResult.OK;
             Close();

@@ -9,7 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using static ALSARIA.Controls.MessageForms;
+using ALSARIA.Controls.MessageForms;
 
 
 using ALSARIA.IndustrialAccounting.uc;

@@ -550,7 +550,7 @@ namespace ALSARIA.IndustrialAccounting.uc
             txtCode.TabIndex = 1;
             txtCode.Tag = "0";
             txtCode.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            txtCode.ValidationCheck = Controls.ValidationStates.Integer;
+            txtCode.ValidationCheck = ALSARIA.Controls.ValidationStates.Integer;
             txtCode.WaterMark = "کد تولید";
             txtCode.SearchFor += txtCode_SearchFor;
             txtCode.KeyDown += txtCode_KeyDown;

@@ -9,6 +9,8 @@ namespace ALSARIA.EntityView
         public bool IsExist { get; set; }
         public string groohCode { get; set; }
         public bool IsDeleted { get; set; }
+        /// <summary>Whether the allowed operation may be used now (GetAllowedMahdoodiat).</summary>
+        public bool IsEnable { get; set; }
     }
 
     public class MahdoodiatKarbarGroohView

@@ -14,5 +14,7 @@ namespace ALSARIA.Human.Salary_BLL.Models
         public decimal Mablagh { get; set; }
         public string Sharh { get; set; }
         public int VaziatBargeh { get; set; }
+        /// <summary>The user code the view filters by (cboCode); the sheet holds no user, so 0.</summary>
+        public int CodeKarbar { get; set; }
     }
 }

@@ -19,7 +19,7 @@ namespace ALSARIA.Repaire_BLL
 
             item.ID = objBll.FindFreeID(db);
             item.Dom_ID = (int)ConfigurationType.Repair; ;
-            item.Value = Common.Serialize(entity);
+            item.Value = ALSARIA.Utility.Common.Serialize(entity);
 
             objBll.DeleteByType(ConfigurationType.Repair, db);
 
@@ -41,7 +41,7 @@ namespace ALSARIA.Repaire_BLL
             if (item == null || string.IsNullOrEmpty(item.Value))
                 return dataConfig;
 
-            RepairConfig RepairConfiguration = Common.DeserializeObject<RepairConfig >(item.Value);
+            RepairConfig RepairConfiguration = ALSARIA.Utility.Common.DeserializeObject<RepairConfig >(item.Value);
             if (RepairConfiguration == null) return dataConfig;
 
             return RepairConfiguration;

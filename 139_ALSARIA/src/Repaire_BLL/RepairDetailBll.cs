@@ -5,6 +5,7 @@ using ALSARIA.Utility;
 using ALSARIA.Common_BLL;
 using ALSARIA.Enums;
 using ALSARIA.WorkflowManagement_BLL;
+using ALSARIA.Authentication_BLL;
 
 namespace ALSARIA.Repaire_BLL
 {

@@ -81,7 +81,7 @@ namespace ALSARIA.Repaire_DAL
             db.SaveChanges();
             return true;
         }
-        internal int CheckDuplicated(int fC_ID, int org_ID, HesabdariDBDataContext db)
+        internal int CountActive(int fC_ID, int org_ID, HesabdariDBDataContext db)
         {
             return db.Repairs.Count(current => (fC_ID == 0 || current.FC_ID == fC_ID) && (org_ID == 0 || current.Org_ID == org_ID));
         }

@@ -69,7 +69,7 @@ namespace ALSARIA.Human.Salary.OperationFolder.BargehMazayaMoredi
             MyObject.Taf_ID = ucTafsiliTaf.MyTafsili.ID;
             MyObject.Price = txtPrice.DecimalValue;
             MyObject.Description = txtDescription.Text.Trim();
-            MyObject.Dom_ID_Noe = Types.ToShort(NoeBargehHoghoogh.AndookhtePasAnDaz);
+            MyObject.Dom_ID_Noe = Types.ToShort(NoeBargehHoghoogh.EzafatMoredi);
             // Dom_ID_Vaziat comes from the fresh entity built above, not from the loaded record,
             // so this status check sees only the value a new SalarySheet starts with.
             if (MyObject.Dom_ID_Vaziat == 104)

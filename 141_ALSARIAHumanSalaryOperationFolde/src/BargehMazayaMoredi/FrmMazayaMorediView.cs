@@ -14,6 +14,7 @@ using ALSARIA.Trade.Control;
 using ALSARIA.UserControls;
 using ALSARIA.Utility;
 using ALSARIA.ViewEntity;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Human.Salary.OperationFolder.BargehMazayaMoredi
 {

@@ -4,6 +4,7 @@ using ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.Properties_BLL;
+using OtherPropertyBll = ALSARIA.Properties_BLL.OtherPropertyBll;
 using ALSARIA.Resource;
 using ALSARIA.UserControls;
 using ALSARIA.Utility;

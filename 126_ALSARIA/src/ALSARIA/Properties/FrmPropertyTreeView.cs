@@ -8,6 +8,7 @@ using ALSARIA.Controls;
 using ALSARIA.Controls.MessageForms;
 using ALSARIA.Enums;
 using ALSARIA.Properties_BLL;
+using OtherPropertyBll = ALSARIA.Properties_BLL.OtherPropertyBll;
 using ALSARIA.Properties_BLL.Models;
 using ALSARIA.Static;
 using ALSARIA.UserControls;

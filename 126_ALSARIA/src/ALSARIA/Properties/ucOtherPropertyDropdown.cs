@@ -53,7 +53,7 @@ namespace ALSARIA.Properties
         /// </summary>
         /// <param name="type">نوع ویژگی را مشخص می کند</param>
         /// <param name="addBlankRow">در ابتدای لیست یک سطر خالی اضافه می شود</param>
-        public void Init(NoeRadifProperties type, bool addBlankRow)
+        public void Init(NoeRadifProperties type, bool addBlankRow = false)
         {
             this.type = type;
             this.addBlankRow = addBlankRow;

@@ -1,0 +1,16 @@
+// Written for ALSARIA from their callers (067 frmUserRoleAdd): the form codes of
+// MahdoodiatBll.GetAllowedMahdoodiat (each an OperationSystem group) and the operations of the
+// users' roles form (named as the form looks them up).
+namespace ALSARIA.Enums
+{
+    public enum AccessFormName
+    {
+        TaraazeAzmayeshi = OperationSystem.TaraazeAzmayeshi,
+    }
+
+    public enum TaraazeAzmayeshi
+    {
+        MA_UserRoleAdd = 4292,
+        MA_UserRoleUpdate = 4293,
+    }
+}

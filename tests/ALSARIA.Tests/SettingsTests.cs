@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ALSARIA.Controls.MessageForms;
+using ALSARIA.Entity;
+using ALSARIA.Enums;
+using ALSARIA.Properties;
+using ALSARIA.UserControls;
+using Xunit;
+
+namespace ALSARIA.Tests
+{
+    /// <summary>The other-properties screens (126) and the per-user settings (157).</summary>
+    [Collection("database")]
+    public class SettingsTests
+    {
+        private static CurrentUserView Admin() => new CurrentUserView
+        {
+            ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 10,
+            lstActivedSystem = new List<int> { (int)SystemsType.Hesabdari },
+            Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 },
+            lstConfiguration = new List<ConfigurationView>()
+        };
+
+        [Fact]
+        public void OtherPropertyIsAddedThroughItsForm()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            int domId;
+            using (var db = Global.GetDB())
+                domId = db.Domains.Where(d => d.Dom_ID == 443).OrderBy(d => d.ID).First().ID;
+            var shown = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in Application.OpenForms.OfType<Form>().Where(f => f is OkInfoMessage || f is OkErrorMessage).ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            using (var frm = new FrmPropertyAdd(false, domId))
+            {
+                frm.Show();
+                var code = (ucAutoCodeProperty)frm.Controls.Find("ucAutoCode1", true)[0];
+                code.chkAutoCode.Checked = false;
+                code.txtCode.Text = "7301";
+                frm.Controls.Find("sTextBox1", true)[0].Text = "ویژگی آزمایشی";
+                ((ucToolbarProperty)frm.Controls.Find("ucToolbarProperty1", true)[0]).Button(ButtonType.Save).PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Empty(shown);
+            using (var db = Global.GetDB())
+            {
+                var saved = db.OtherProperties.Single(p => p.Title == "ویژگی آزمایشی");
+                Assert.Equal(domId, saved.Dom_ID);
+                Assert.Equal(7301, saved.Code);
+                Assert.Equal(455, saved.Dom_ID_Status);
+            }
+        }
+    }
+}
