@@ -6,6 +6,7 @@ using ALSARIA.PcPos;
 using ALSARIA.PcPos_BLL;
 using ALSARIA.PcPos_BLL.Models;
 using ALSARIA.Static;
+using ALSARIA.Treasury_BLL;
 using ALSARIA.Utility;
 using Xunit;
 
@@ -50,6 +51,96 @@ namespace ALSARIA.Tests
                 Assert.Throws<HiException>(() => bll.Add(new OtherProperty { ID = 0, Dom_ID_Detail = (int)PosCompanyType.SamanKish }, db));
                 Assert.True(bll.Delete(device.ID, db));
                 Assert.DoesNotContain(bll.GetAllView(db), p => p.POS_Code == device.ID);
+            }
+        }
+            private static void AddTafsilis(HesabdariDBDataContext db, params long[] ids)
+        {
+            foreach (var id in ids)
+                db.Tafsilis.Add(new Tafsili { ID = id, Code = id, Title = "حساب " + id, Pro_ID_VahedMali = 1 });
+            db.SaveChanges();
+        }
+
+        [Fact]
+        public void CashReceiptIsSavedAsItsFormSavesItAndReadBack()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                AddTafsilis(db, 11201, 11202);
+                // frmVajheNaghdDaryaftAdd.Save: payer (Bestankar), receiver (Bedehkar), amount, date; code 0 = auto code.
+                var slip = new DaryaftPardakht
+                {
+                    Tarikh = 14030105, Saat = 1000, Mablagh = 2500000, Taf_ID_BedehKar = 11201, Taf_ID_BestanKar = 11202,
+                    Sharh = "دریافت نقدی ۱۱۲", Dom_ID_NoeDetail = (short)NoeDetailDaryaftPardakht.Kala,
+                    Dom_ID_NoeMaster = (short)NoeBargeh.Dashrayi, FC_ID = 1, Pro_ID_VahedMali = 1
+                };
+                var bll = new BargehDaryaftBll(user);
+                Assert.True(bll.Add(slip, NoeDetailDaryaftPardakht.Kala, db));
+                Assert.True(slip.ID > 0 && slip.Code > 0);
+                var saved = bll.GetByID(slip.ID, db);
+                Assert.Equal(2500000m, saved.Mablagh);
+                Assert.Equal(11202, saved.Taf_ID_BestanKar);
+                Assert.Equal(user.ID, saved.Kar_ID);
+                // a second slip with the same code in the same year and unit is refused
+                var dup = new DaryaftPardakht { Code = slip.Code, Tarikh = 14030105, Mablagh = 1, Taf_ID_BedehKar = 11201, Taf_ID_BestanKar = 11202, Dom_ID_NoeMaster = (short)NoeBargeh.Dashrayi, FC_ID = 1, Pro_ID_VahedMali = 1 };
+                Assert.Throws<HiException>(() => bll.Add(dup, NoeDetailDaryaftPardakht.Kala, db));
+            }
+        }
+
+        [Fact]
+        public void CashPaymentIsSavedAsItsFormSavesIt()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                AddTafsilis(db, 11301, 11302);
+                // frmVajheNaghdPardakhtAdd.Save
+                var slip = new DaryaftPardakht
+                {
+                    Tarikh = 14030106, Saat = 900, Mablagh = 700000, Taf_ID_BedehKar = 11301, Taf_ID_BestanKar = 11302,
+                    Sharh = "پرداخت نقدی ۱۱۳", Dom_ID_NoeDetail = (short)NoeDetailDaryaftPardakht.VajheNaqd,
+                    Dom_ID_NoeMaster = (short)NoeBargehDaryaftPardakht.VajheNaqd, FC_ID = 1, Pro_ID_VahedMali = 1
+                };
+                var bll = new BargehPardakhtBll(user);
+                Assert.True(bll.Add(slip, NoeDetailDaryaftPardakht.VajheNaqd, db));
+                var saved = bll.GetByID(slip.ID, db);
+                Assert.Equal((short)NoeBargehDaryaftPardakht.VajheNaqd, saved.Dom_ID_NoeMaster);
+                Assert.Equal(700000m, saved.Mablagh);
+                Assert.Equal(11301, saved.Taf_ID_BedehKar);
+            }
+        }
+
+        [Fact]
+        public void InstallmentPlanIsSavedOneRowPerInstallmentAndASettledOneIsNotEdited()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                AddTafsilis(db, 11401);
+                var bll = new AghsatDaryaftiPardakhtiBll(user);
+                // frmAghsaatAdd.Save: three installments, 30 days apart, the amount split after due date
+                var ids = new List<int>();
+                for (int i = 1; i <= 3; i++)
+                {
+                    var row = new Aghsat
+                    {
+                        Dom_ID_Noe = 292, Taf_ID_Moshtari = 11401, Mablagh = 300000, Sharh = "قست " + i,
+                        TarikhGhest = PersianNowDate.AddToDateInt(14030101, (i - 1) * 30), Dom_ID_Vaziat = (short)VaziatGhest.FaalNashode
+                    };
+                    Assert.True(bll.Add(row, db));
+                    ids.Add(row.ID);
+                }
+                var plan = db.Aghsats.Where(c => c.Taf_ID_Moshtari == 11401).OrderBy(c => c.TarikhGhest).ToList();
+                Assert.Equal(3, plan.Count);
+                Assert.Equal(900000m, plan.Sum(c => c.Mablagh));
+                Assert.Equal(14030101, plan[0].TarikhGhest);
+                var first = bll.GetByID(ids[0], db);
+                first.Dom_ID_Vaziat = (short)VaziatGhest.PardakhtShodeh;
+                Assert.True(bll.Update(first, false, db));
+                var edit = Utility.Clones.Clone(bll.GetByID(ids[0], db));
+                edit.Mablagh = 1;
+                Assert.False(bll.Update(edit, true, db));
+                Assert.False(bll.Add(new Aghsat { Taf_ID_Moshtari = 11401, Mablagh = 0 }, db));
             }
         }
     }

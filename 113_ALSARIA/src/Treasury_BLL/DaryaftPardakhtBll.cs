@@ -120,9 +120,11 @@ namespace ALSARIA.Treasury_BLL
                 throw new HiException(res);
             }
             var detail = (NoeDetailDaryaftPardakht)entity.Dom_ID_NoeDetail.Value;
+            // Codes run per the row's own slip kind (a form may save another kind than this BLL's).
+            var rows = new DaryaftPardakhtDal(CurrentUser, (NoeBargehDaryaftPardakht)entity.Dom_ID_NoeMaster).Query(entity.FC_ID, entity.Pro_ID_VahedMali, detail, db);
             if (entity.Code == 0)
-                entity.Code = FindFreeCode(entity.FC_ID, entity.Pro_ID_VahedMali, detail, db);
-            else if (ExistsCode(entity.FC_ID, entity.Pro_ID_VahedMali, entity.Code, detail, db))
+                entity.Code = (rows.Max(c => (int?)c.Code) ?? 0) + 1;
+            else if (rows.Any(c => c.Code == entity.Code))
             {
                 res.FarsiMessage = FarsiMessages.CodeTekrariAst;
                 throw new HiException(res);
