@@ -28,10 +28,11 @@ namespace ALSARIA.CommercialReport
         {
             InitializeComponent();
             var lstDetail = new List<IntializeGrid>();
-            lstDetail.Add(new IntializeGrid { NameEnglishCol = "EachKolQtyChangeString", NameFarsiCol = "لغو تعداد" });
-            lstDetail.Add(new IntializeGrid { NameEnglishCol = "pWarningKolQty", NameFarsiCol = @"هشدار کل تعداد" });
-            lstDetail.Add(new IntializeGrid { NameEnglishCol = "DGoodCodeVarchar", NameFarsiCol = @"کد کالا" });
-            lstDetail.Add(new IntializeGrid { NameEnglishCol = "DGoodName", NameFarsiCol = @"نام کالا" });
+            lstDetail.Add(new IntializeGrid { NameEnglishCol = nameof(StoreAndOrganizationContracicationReportModelView.Reference_ID), NameFarsiCol = "شماره سند" });
+            lstDetail.Add(new IntializeGrid { NameEnglishCol = nameof(StoreAndOrganizationContracicationReportModelView.Tarikh), NameFarsiCol = @"تاریخ" });
+            lstDetail.Add(new IntializeGrid { NameEnglishCol = nameof(StoreAndOrganizationContracicationReportModelView.Pro_Title_VahedMali), NameFarsiCol = @"واحد سازمانی" });
+            lstDetail.Add(new IntializeGrid { NameEnglishCol = nameof(StoreAndOrganizationContracicationReportModelView.Pro_Title_Anbar), NameFarsiCol = @"انبار" });
+            lstDetail.Add(new IntializeGrid { NameEnglishCol = nameof(StoreAndOrganizationContracicationReportModelView.Dom_Title_NoeBargeh), NameFarsiCol = @"نوع سند" });
             foreach (IntializeGrid gc in lstDetail)
             {
                 // All four columns get the same fixed width. The width must be set before

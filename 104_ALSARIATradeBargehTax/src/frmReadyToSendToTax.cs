@@ -27,6 +27,7 @@ using System.Security.Cryptography;
 using System.Drawing;
 using Janus.Windows.GridEX;
 using ALSARIA.UserControls;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Trade.BargehTax
 {
@@ -135,7 +136,7 @@ namespace ALSARIA.Trade.BargehTax
 
         private void tsbFindRow_Click(object sender, EventArgs e)
         {
-            var serial = datagList.GetCurrentCode("Serial");
+            var serial = datagList.GetCurrentCode("Serial")?.ToString();
             foreach (GridEXRow item in datagList.DG.GetRows())
             {
                 // Group and total rows have no Serial cells, so only record rows are examined.
@@ -172,7 +173,7 @@ namespace ALSARIA.Trade.BargehTax
 
         private void tsbFilterPrimary_Click(object sender, EventArgs e)
         {
-            var serial = datagList.GetCurrentCode("Serial");
+            var serial = datagList.GetCurrentCode("Serial")?.ToString();
             GridEXFilterCondition filter = new GridEXFilterCondition();
             // Contains is used rather than equality, so a short serial can also match longer
             // serials that include it.
@@ -261,14 +262,14 @@ namespace ALSARIA.Trade.BargehTax
             {
                 // Clicking a serial link copies it to the clipboard instead of opening anything.
                 var txt = datagList.GetCurrentCode("Serial");
-                System.Windows.Forms.Clipboard.SetText(txt);
+                System.Windows.Forms.Clipboard.SetText(txt?.ToString() ?? "");
                 OkInfoMessage.ShowMessage("سریال مورد نظر کپی شد");
                 return;
             }
             else if (e.Column.Key == "SerialFaktor")
             {
                 var txt = datagList.GetCurrentCode("SerialFaktor");
-                System.Windows.Forms.Clipboard.SetText(txt);
+                System.Windows.Forms.Clipboard.SetText(txt?.ToString() ?? "");
                 OkInfoMessage.ShowMessage("سریال فاکتور مورد نظر کپی شد");
                 return;
             }

@@ -1612,11 +1612,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3051, 632, 104, N'Budget002BeforeTafsil', N'Budget002BeforeTafsil', 104, 1, N'ConfigurationType'),
 (3052, 632, 105, N'ShenavariMahalKhadamat', N'ShenavariMahalKhadamat', 105, 1, N'ConfigurationType'),
 (3053, 632, 106, N'PlaceOfProvidingServicesinInvoice', N'PlaceOfProvidingServicesinInvoice', 106, 1, N'ConfigurationType'),
+(9701, 632, 107, N'TaxApiConfig', N'TaxApiConfig', 107, 1, N'ConfigurationType'),
 (940, 939, 1, N'DynamicFields', N'DynamicFields', 1, 1, N'ConrtactPropertyType'),
-(2065, 939, 2, N'ContractCoefficient', N'ContractCoefficient', 2, 1, N'ConrtactPropertyType'),
-(2078, 939, 3, N'AccountItemCode2', N'AccountItemCode2', 3, 1, N'ConrtactPropertyType');
+(2065, 939, 2, N'ContractCoefficient', N'ContractCoefficient', 2, 1, N'ConrtactPropertyType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(2078, 939, 3, N'AccountItemCode2', N'AccountItemCode2', 3, 1, N'ConrtactPropertyType'),
 (873, 872, 1, N'Asia', N'Asia', 1, 1, N'Continent'),
 (874, 872, 2, N'Europe', N'Europe', 2, 1, N'Continent'),
 (875, 872, 3, N'Africa', N'Africa', 3, 1, N'Continent'),
@@ -1815,10 +1816,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3127, 942, 12, N'stText', N'stText', 12, 1, N'DataType'),
 (3128, 942, 13, N'stMoney', N'stMoney', 13, 1, N'DataType'),
 (673, 672, 1, N'Saturday', N'Saturday', 1, 1, N'DayOfWeeks'),
-(674, 672, 2, N'Sunday', N'Sunday', 2, 1, N'DayOfWeeks'),
-(675, 672, 3, N'Monday', N'Monday', 3, 1, N'DayOfWeeks');
+(674, 672, 2, N'Sunday', N'Sunday', 2, 1, N'DayOfWeeks');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(675, 672, 3, N'Monday', N'Monday', 3, 1, N'DayOfWeeks'),
 (676, 672, 4, N'Tuesday', N'Tuesday', 4, 1, N'DayOfWeeks'),
 (677, 672, 5, N'Wednesday', N'Wednesday', 5, 1, N'DayOfWeeks'),
 (678, 672, 6, N'Thursday', N'Thursday', 6, 1, N'DayOfWeeks'),
@@ -2017,10 +2018,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1444, NULL, 164, N'UsedConnectionType', N'UsedConnectionType', 164, 1, N'Enums'),
 (1450, NULL, 165, N'PostRowType', N'PostRowType', 165, 1, N'Enums'),
 (1453, NULL, 166, N'MatterStatisticRowType', N'MatterStatisticRowType', 166, 1, N'Enums'),
-(1459, NULL, 167, N'VoipIsoType', N'VoipIsoType', 167, 1, N'Enums'),
-(1461, NULL, 168, N'AsteriskCallResultType', N'AsteriskCallResultType', 168, 1, N'Enums');
+(1459, NULL, 167, N'VoipIsoType', N'VoipIsoType', 167, 1, N'Enums');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1461, NULL, 168, N'AsteriskCallResultType', N'AsteriskCallResultType', 168, 1, N'Enums'),
 (1482, NULL, 169, N'SanadFormatRowType', N'SanadFormatRowType', 169, 1, N'Enums'),
 (1485, NULL, 170, N'CampaignItemRowStatus', N'CampaignItemRowStatus', 170, 1, N'Enums'),
 (1498, NULL, 171, N'ContractRequestRowType', N'ContractRequestRowType', 171, 1, N'Enums'),
@@ -2219,10 +2220,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3201, 1913, 6, N'Normal', N'Normal', 6, 1, N'FormParameterType'),
 (3202, 1913, 7, N'TafsiliOrProject', N'TafsiliOrProject', 7, 1, N'FormParameterType'),
 (3203, 1913, 8, N'AccountCode', N'AccountCode', 8, 1, N'FormParameterType'),
-(3204, 1913, 9, N'Date', N'Date', 9, 1, N'FormParameterType'),
-(3205, 1913, 10, N'SaleMaset', N'SaleMaset', 10, 1, N'FormParameterType');
+(3204, 1913, 9, N'Date', N'Date', 9, 1, N'FormParameterType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3205, 1913, 10, N'SaleMaset', N'SaleMaset', 10, 1, N'FormParameterType'),
 (3206, 1913, 11, N'CodePardakhtKonande', N'CodePardakhtKonande', 11, 1, N'FormParameterType'),
 (3207, 1913, 12, N'CodeDaryaftKonandeh', N'CodeDaryaftKonandeh', 12, 1, N'FormParameterType'),
 (3208, 1913, 13, N'TarikhPardakhtDaryaft', N'TarikhPardakhtDaryaft', 13, 1, N'FormParameterType'),
@@ -2421,10 +2422,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3301, 1769, 20, N'APIStatus', N'APIStatus', 20, 1, N'LicensePropertyRowType'),
 (2201, 2200, 1, N'YearlyExtend', N'YearlyExtend', 1, 1, N'LicenseSupportType'),
 (2202, 2200, 2, N'InitialExtend', N'InitialExtend', 2, 1, N'LicenseSupportType'),
-(2203, 2200, 3, N'SaleExtend', N'SaleExtend', 3, 1, N'LicenseSupportType'),
-(2204, 2200, 4, N'DeadlineExtend', N'DeadlineExtend', 4, 1, N'LicenseSupportType');
+(2203, 2200, 3, N'SaleExtend', N'SaleExtend', 3, 1, N'LicenseSupportType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(2204, 2200, 4, N'DeadlineExtend', N'DeadlineExtend', 4, 1, N'LicenseSupportType'),
 (2205, 2200, 5, N'EmergencyExtend', N'EmergencyExtend', 5, 1, N'LicenseSupportType'),
 (2206, 2200, 6, N'OtherExtend', N'OtherExtend', 6, 1, N'LicenseSupportType'),
 (2207, 2200, 7, N'AgentExtend', N'AgentExtend', 7, 1, N'LicenseSupportType'),
@@ -2623,10 +2624,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1138, 535, 17, N'IDPayPayment', N'IDPayPayment', 17, 1, N'MatterType'),
 (1204, 535, 18, N'SaleFactor', N'SaleFactor', 18, 1, N'MatterType'),
 (1205, 535, 19, N'SaleBackFactor', N'SaleBackFactor', 19, 1, N'MatterType'),
-(1206, 535, 20, N'PreSaleFactor', N'PreSaleFactor', 20, 1, N'MatterType'),
-(1207, 535, 21, N'PurchaseFactor', N'PurchaseFactor', 21, 1, N'MatterType');
+(1206, 535, 20, N'PreSaleFactor', N'PreSaleFactor', 20, 1, N'MatterType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1207, 535, 21, N'PurchaseFactor', N'PurchaseFactor', 21, 1, N'MatterType'),
 (1208, 535, 22, N'PurchaseBackFactor', N'PurchaseBackFactor', 22, 1, N'MatterType'),
 (1209, 535, 23, N'PrePurchaseFactor', N'PrePurchaseFactor', 23, 1, N'MatterType'),
 (1210, 535, 24, N'TransferBetweenWarehouse', N'TransferBetweenWarehouse', 24, 1, N'MatterType'),
@@ -2825,10 +2826,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3429, 447, 18, N'Level_4', N'Level_4', 18, 1, N'NoeAccountItem'),
 (3430, 447, 19, N'Level_5', N'Level_5', 19, 1, N'NoeAccountItem'),
 (3431, 447, 20, N'Level_6', N'Level_6', 20, 1, N'NoeAccountItem'),
-(3432, 447, 21, N'FaragirForosh', N'FaragirForosh', 21, 1, N'NoeAccountItem'),
-(3433, 447, 22, N'FaragirMosallam', N'FaragirMosallam', 22, 1, N'NoeAccountItem');
+(3432, 447, 21, N'FaragirForosh', N'FaragirForosh', 21, 1, N'NoeAccountItem');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3433, 447, 22, N'FaragirMosallam', N'FaragirMosallam', 22, 1, N'NoeAccountItem'),
 (3434, 447, 23, N'Havale', N'Havale', 23, 1, N'NoeAccountItem'),
 (3435, 447, 24, N'Barname', N'Barname', 24, 1, N'NoeAccountItem'),
 (3436, 447, 25, N'Tanzim', N'Tanzim', 25, 1, N'NoeAccountItem'),
@@ -3027,10 +3028,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3593, NULL, 7, N'Saier', N'Saier', 7, 1, N'NoeBargehDaryaftPardakht'),
 (3594, NULL, 8, N'Daryafti', N'Daryafti', 8, 1, N'NoeBargehDaryaftPardakht'),
 (3595, NULL, 9, N'frmOperationPardakht', N'frmOperationPardakht', 9, 1, N'NoeBargehDaryaftPardakht'),
-(3596, NULL, 10, N'PardakhtCheck', N'PardakhtCheck', 10, 1, N'NoeBargehDaryaftPardakht'),
-(3597, NULL, 11, N'Tamin', N'Tamin', 11, 1, N'NoeBargehDaryaftPardakht');
+(3596, NULL, 10, N'PardakhtCheck', N'PardakhtCheck', 10, 1, N'NoeBargehDaryaftPardakht');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3597, NULL, 11, N'Tamin', N'Tamin', 11, 1, N'NoeBargehDaryaftPardakht'),
 (3598, NULL, 12, N'Mostaghel', N'Mostaghel', 12, 1, N'NoeBargehDaryaftPardakht'),
 (3599, NULL, 13, N'HavalehHesabdari', N'HavalehHesabdari', 13, 1, N'NoeBargehDaryaftPardakht'),
 (3600, NULL, 14, N'SabtHesab', N'SabtHesab', 14, 1, N'NoeBargehDaryaftPardakht'),
@@ -3229,10 +3230,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3736, 316, 40, N'HaghNobatkariShabKari', N'HaghNobatkariShabKari', 40, 1, N'NoeDetailMohasebehHoghoogh'),
 (3737, 316, 41, N'Bane_Sekhene', N'Bane_Sekhene', 41, 1, N'NoeDetailMohasebehHoghoogh'),
 (695, 694, 1, N'Global', N'Global', 1, 1, N'NoeEntranceExam'),
-(696, 694, 2, N'Free', N'Free', 2, 1, N'NoeEntranceExam'),
-(697, 694, 3, N'PayamNoor', N'PayamNoor', 3, 1, N'NoeEntranceExam');
+(696, 694, 2, N'Free', N'Free', 2, 1, N'NoeEntranceExam');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(697, 694, 3, N'PayamNoor', N'PayamNoor', 3, 1, N'NoeEntranceExam'),
 (409, 408, 1, N'Mostaghim', N'Mostaghim', 1, 1, N'NoeEstelak'),
 (410, 408, 2, N'Nozooli', N'Nozooli', 2, 1, N'NoeEstelak'),
 (3738, NULL, 4, N'Darramad', N'Darramad', 4, 1, N'NoeFarayand'),
@@ -3431,10 +3432,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3888, 2897, 139, N'InprocessCheque', N'InprocessCheque', 139, 1, N'NoeHesab'),
 (3889, 2897, 140, N'Prsonal', N'Prsonal', 140, 1, N'NoeHesab'),
 (3890, 2897, 141, N'Car', N'Car', 141, 1, N'NoeHesab'),
-(3891, 2897, 142, N'Hazineha', N'Hazineha', 142, 1, N'NoeHesab'),
-(3892, 2897, 143, N'Default', N'Default', 143, 1, N'NoeHesab');
+(3891, 2897, 142, N'Hazineha', N'Hazineha', 142, 1, N'NoeHesab');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3892, 2897, 143, N'Default', N'Default', 143, 1, N'NoeHesab'),
 (3893, 2897, 144, N'Mokhalefat', N'Mokhalefat', 144, 1, N'NoeHesab'),
 (3894, 2897, 145, N'BedeyatAshkhas', N'BedeyatAshkhas', 145, 1, N'NoeHesab'),
 (3895, 2897, 146, N'BestankaranTejari', N'BestankaranTejari', 146, 1, N'NoeHesab'),
@@ -3633,10 +3634,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4004, 165, 76, N'SanadArzeshdarKharidA_B', N'SanadArzeshdarKharidA_B', 76, 1, N'NoeRadifPersonCard'),
 (4005, 165, 77, N'SanadArzeshdarMaliyatKhalesKharidA', N'SanadArzeshdarMaliyatKhalesKharidA', 77, 1, N'NoeRadifPersonCard'),
 (4006, 165, 78, N'SanadArzeshdarMaliyatKhalesKharidA_B', N'SanadArzeshdarMaliyatKhalesKharidA_B', 78, 1, N'NoeRadifPersonCard'),
-(4007, 165, 79, N'SanadArzeshdarForoshB', N'SanadArzeshdarForoshB', 79, 1, N'NoeRadifPersonCard'),
-(4008, 165, 80, N'SanadArzeshdarForoshB_A', N'SanadArzeshdarForoshB_A', 80, 1, N'NoeRadifPersonCard');
+(4007, 165, 79, N'SanadArzeshdarForoshB', N'SanadArzeshdarForoshB', 79, 1, N'NoeRadifPersonCard');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4008, 165, 80, N'SanadArzeshdarForoshB_A', N'SanadArzeshdarForoshB_A', 80, 1, N'NoeRadifPersonCard'),
 (4009, 165, 81, N'SanadArzeshdarMaliyatKhalesFoshB', N'SanadArzeshdarMaliyatKhalesFoshB', 81, 1, N'NoeRadifPersonCard'),
 (4010, 165, 82, N'SanadArzeshdarMaliyatKhalesFoshB_A', N'SanadArzeshdarMaliyatKhalesFoshB_A', 82, 1, N'NoeRadifPersonCard'),
 (4011, 165, 83, N'SanadArzeshdarKharidB', N'SanadArzeshdarKharidB', 83, 1, N'NoeRadifPersonCard'),
@@ -3835,10 +3836,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4076, 443, 166, N'CoefficientRate', N'CoefficientRate', 166, 1, N'NoeRadifProperties'),
 (4077, 443, 167, N'MaliBank', N'MaliBank', 167, 1, N'NoeRadifProperties'),
 (4078, 443, 168, N'BankAccounts', N'BankAccounts', 168, 1, N'NoeRadifProperties'),
-(4079, 443, 169, N'BankBranchs', N'BankBranchs', 169, 1, N'NoeRadifProperties'),
-(4080, 443, 170, N'BankAccountType', N'BankAccountType', 170, 1, N'NoeRadifProperties');
+(4079, 443, 169, N'BankBranchs', N'BankBranchs', 169, 1, N'NoeRadifProperties');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4080, 443, 170, N'BankAccountType', N'BankAccountType', 170, 1, N'NoeRadifProperties'),
 (4081, 443, 171, N'lstBrand', N'lstBrand', 171, 1, N'NoeRadifProperties'),
 (4082, 443, 172, N'lstManufacturingCountries', N'lstManufacturingCountries', 172, 1, N'NoeRadifProperties'),
 (4083, 443, 173, N'lstColors', N'lstColors', 173, 1, N'NoeRadifProperties'),

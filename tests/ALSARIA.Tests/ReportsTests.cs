@@ -1,5 +1,17 @@
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using ALSARIA.CommercialReport;
 using ALSARIA.CommercialReport_BLL;
+using ALSARIA.CommercialReport_BLL.Models;
+using ALSARIA.Controls.MessageForms;
+using ALSARIA.Trade.BargehTax;
+using ALSARIA.Trade.BargehTax_BLL;
+using ALSARIA.Trade.BargehTax_BLL.Models;
+using ALSARIA.UserControls;
 using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.Sale_BLL;
@@ -44,5 +56,159 @@ namespace ALSARIA.Tests
                 Assert.Empty(bll.GetListBargeh(tarikh + 1, db));
             }
         }
-    }
+    
+        /// <summary>The tax-system stand-in (stubs/LocalServers) on 127.0.0.1:18083; started here when it is not running.</summary>
+        private static Process EnsureTaxStandIn()
+        {
+            if (Listening(18083))
+                return null;
+            string dll = Path.Combine(DatabaseFixture.Root, "stubs/LocalServers/bin/Debug/net10.0/LocalServers.dll");
+            var psi = new ProcessStartInfo("dotnet", "\"" + dll + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
+            psi.EnvironmentVariables["LOCALSERVERS_DATA"] = Path.Combine(Path.GetTempPath(), "localservers-reports");
+            var p = Process.Start(psi);
+            for (int i = 0; i < 100 && !Listening(18083); i++)
+                System.Threading.Thread.Sleep(200);
+            return p;
+        }
+
+        private static bool Listening(int port)
+        {
+            try { using (var c = new TcpClient("127.0.0.1", port)) return true; }
+            catch (SocketException) { return false; }
+        }
+
+        /// <summary>Closes the message boxes a screen opens once they show.</summary>
+        private static System.Windows.Forms.Timer CloseMessages(List<string> shown)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in Application.OpenForms.OfType<Form>().Where(f => f is OkInfoMessage || f is OkErrorMessage).ToList())
+                {
+                    shown.Add(msg.GetType().Name + ": " + MessageFormBase.LastMessage);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void InvoiceTaxRecordIsSentToTheTaxStandInAndItsStateSaved()
+        {
+            var user = Admin();
+            var server = EnsureTaxStandIn();
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            try
+            {
+                var bargeh = new Bargeh { Code = 10802, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050425, Taf_ID_Moshtari = 7001, Sharh = "فاکتور 10802" };
+                var line = new BargehDetail { Kal_ID = 1, Tedad = 3, Meghdar1 = 1, Meghdar2 = 1, Mablagh = 25000, Dom_ID_Noe = (int)BargehDetailRowType.Kala, Pro_ID_Unit = 1, Title = "کالا 1" };
+                using (var db = Global.GetDB())
+                using (var tx = db.Database.BeginTransaction())
+                {
+                    Assert.True(new FactorForooshBll(user).Add(bargeh, new List<BargehDetail> { line }, new List<DaryaftPardakht>(), null, db));
+                    new BargehTaxBll(user).SetApiConfiguration(new TaxApiConfiguration { MemoryId = "A1B2C3", TaxUrl = "http://127.0.0.1:18083" }, db);
+                    tx.Commit();
+                }
+
+                // The tax record is made from the invoice by its screen.
+                using (var frm = new FrmBargehTaxAdd(new List<long> { bargeh.Mat_ID }, BillTypeInTax.BillVaztedAsli, PatternTypeInTaxOrganization.NormalFactorForushProduct, SubjectElectronicInvoicing.DocExpenditure, 1))
+                {
+                    frm.Show();
+                    ((ucToolbarProperty)frm.Controls.Find("ucToolbar", true)[0]).Button(ButtonType._Ok).PerformClick();
+                }
+                int id;
+                using (var db = Global.GetDB())
+                {
+                    var tax = db.BargehTaxs.Single(a => a.Mat_ID_Bargeh == bargeh.Mat_ID);
+                    Assert.Equal((int)BargehStatusTypeInTax.ReadyToSend, tax.Dom_ID_TaxStatus);
+                    Assert.Equal(14050425, tax.TarikhBill);
+                    id = tax.ID;
+                }
+                using (var cnn = new System.Data.SqlClient.SqlConnection(Global.connectionString))
+                    Assert.Contains(new ReadyToSendBll(user).GetAllView(new List<int> { 1 }, new List<int> { 1 }, new List<int>(), new List<int>(), 0, 200000000, cnn),
+                        v => v.ID == id && v.Bar_Code == 10802 && v.PriceSum == 75000);
+
+                // Sent as the list screen sends an original, then inquired.
+                using (var frm = new frmSendTaxToServer(true, SubjectElectronicInvoicing.DocExpenditure, new List<int> { id }, 1))
+                {
+                    frm.Show();
+                    ((Button)frm.Controls.Find("btnSend", true)[0]).PerformClick();
+                    Assert.True(frm.Changed, string.Join(" | ", shown));
+                }
+                using (var db = Global.GetDB())
+                {
+                    var tax = db.BargehTaxs.Single(a => a.ID == id);
+                    Assert.Equal((int)BargehStatusTypeInTax.AwaitingInquiryMain, tax.Dom_ID_TaxStatus);
+                    Assert.False(string.IsNullOrEmpty(tax.ReferenceNumber));
+                    Assert.StartsWith("A1B2C3", tax.TaxId);
+                    Assert.Equal(22, tax.TaxId.Length);
+                    Assert.Contains("75000", tax.JsonData);
+                }
+                using (var frm = new frmInqueryTax(new List<int> { id }, 1))
+                    Assert.True(frm.Inquiry(), string.Join(" | ", shown));
+                using (var db = Global.GetDB())
+                {
+                    var tax = db.BargehTaxs.Single(a => a.ID == id);
+                    Assert.True((int)BargehStatusTypeInTax.Success == tax.Dom_ID_TaxStatus, tax.Error);
+                    // A record the tax system took is not deleted.
+                    Assert.Throws<HiException>(() => new BargehTaxBll(user).Delete(id, db));
+                }
+            }
+            finally
+            {
+                timer.Stop();
+                if (server != null) { try { server.Kill(); } catch { } }
+            }
+        }
+
+        [Fact]
+        public void StoreAndOrganizationMismatchListsTheDocumentsOfAnotherOrganisation()
+        {
+            var user = Admin();
+            var anbar = new OtherProperty { ID = 10803, Code = 10803, Title = "انبار 10803", Dom_ID = (int)NoeRadifProperties.Anbar };
+            var bargeh = new Bargeh { Code = 10803, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050423, Taf_ID_Moshtari = 7001, Sharh = "فاکتور 10803" };
+            var line = new BargehDetail { Kal_ID = 1, Tedad = 1, Meghdar1 = 1, Meghdar2 = 1, Mablagh = 1000, Dom_ID_Noe = (int)BargehDetailRowType.Kala, Pro_ID_Unit = 1, Pro_ID_Anbar = 10803, Title = "کالا 1" };
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                db.OtherProperties.Add(anbar);
+                db.SaveChanges();
+                Assert.True(new FactorForooshBll(user).Add(bargeh, new List<BargehDetail> { line }, new List<DaryaftPardakht>(), null, db));
+                tx.Commit();
+            }
+            using (var db = Global.GetDB())
+            {
+                // The invoice is moved to another organisation than the store's.
+                db.Bargehs.Single(a => a.ID == bargeh.ID).Pro_ID_VahedMali = 2;
+                db.SaveChanges();
+            }
+
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            try
+            {
+                using (var frm = new FrmStoreAndOrganizationContracicationReport())
+                {
+                    frm.Show();
+                    ((ucFinance_CycleProperty)frm.Controls.Find("ucFiscalCycleProperty", true)[0]).SelectedValue = 1;
+                    ((ucOrganizationProperty)frm.Controls.Find("ucOrganizationProperty", true)[0]).SelectedValue = 1;
+                    using (var db = Global.GetDB())
+                        ((ucAnbarProperty)frm.Controls.Find("ucAnbar", true)[0]).MyAnbar = db.OtherProperties.Single(a => a.ID == 10803);
+                    ((ToolStripItem)((ucToolbarProperty)frm.Controls.Find("ucToolBar", true)[0]).Button(ButtonType.Show)).PerformClick();
+                    var rows = (List<StoreAndOrganizationContracicationReportModelView>)((ucGridJanusProperty)frm.Controls.Find("ucGridDet", true)[0]).DataSource;
+                    var row = Assert.Single(rows);
+                    Assert.Equal(10803, row.Reference_ID);
+                    Assert.Equal(14050423, row.Tarikh);
+                    Assert.Equal("انبار 10803", row.Pro_Title_Anbar);
+                    Assert.Empty(shown);
+                }
+            }
+            finally
+            {
+                timer.Stop();
+            }
+        }
+}
 }

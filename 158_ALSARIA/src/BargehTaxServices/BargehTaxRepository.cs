@@ -135,7 +135,7 @@ namespace BargehTaxServices
 
             db.BargehTaxs.Where(p => MatIDs.Contains(p.Mat_ID_Bargeh)).ToList().ForEach(p =>
             {
-                list.Add(p.Bargeh.Name);
+                list.Add(p.Serial);
             });
 
             return list;

@@ -45,5 +45,38 @@ namespace ALSARIA.Trade.BargehTax_BLL.Dal
 
             return lst;
         }
+    
+        /// <summary>
+        /// The tax records of invoices (BargehTax) with their invoice, customer, kinds, state and sums,
+        /// filtered by fiscal years, organisations, states and the bill date range (inclusive).
+        /// An empty list drops its condition.
+        /// </summary>
+        public List<ReadyToSendModelView> GetAllViewBargehTax(List<int> lstFc_IDs, List<int> lstOrgs, List<int> lstStatus, int sDate, int eDate, SqlConnection cnn)
+        {
+            string sqlStr = " SELECT bt.ID, bt.BT_ID, bt.Mat_ID, bt.Serial, bt.TaxId, p.TaxId AS IrTaxId, bt.Description, " +
+                " d1.Title AS Dom_Title_BillType, d2.Title AS Dom_Title_SubjectType, d3.Title AS Dom_Title_PatternType, " +
+                " d4.Title AS Dom_Title_SettlementType, d5.Title AS Dom_Title_Status, d6.Title AS Dom_Title_CustomerType, " +
+                " b.ID AS Bar_ID, b.Mat_ID AS Bar_Mat_ID, b.Code AS Bar_Code, b.Tarikh AS Bar_Tarikh, bt.TarikhBill, t.Title AS Taf_Title_Moshtari, " +
+                " bt.Error, bt.Warning, bt.UID, bt.ReferenceNumber, bt.DateTime AS SendingDateTime, " +
+                " ISNULL((SELECT SUM(bd.Tedad * bd.Mablagh) FROM BargehDetail bd WHERE bd.Bar_ID = b.ID), 0) AS PriceSum, " +
+                " ISNULL((SELECT SUM(ISNULL(bd.MablagheTakhfif, 0)) FROM BargehDetail bd WHERE bd.Bar_ID = b.ID), 0) AS PricePercent, " +
+                " ISNULL((SELECT SUM(ISNULL(bd.MablaghArzeshAfzoodeh, 0)) FROM BargehDetail bd WHERE bd.Bar_ID = b.ID), 0) AS PriceVat " +
+                " FROM BargehTax bt " +
+                " LEFT JOIN Bargeh b ON b.Mat_ID = bt.Mat_ID_Bargeh " +
+                " LEFT JOIN BargehTax p ON p.ID = bt.BT_ID " +
+                " LEFT JOIN Tafsili t ON t.ID = b.Taf_ID_Moshtari " +
+                " LEFT JOIN Domain d1 ON d1.ID = bt.Dom_ID_TaxBillType " +
+                " LEFT JOIN Domain d2 ON d2.ID = bt.Dom_ID_TaxSubjectType " +
+                " LEFT JOIN Domain d3 ON d3.ID = bt.Dom_ID_TaxPatternType " +
+                " LEFT JOIN Domain d4 ON d4.ID = bt.Dom_ID_TaxSettlementType " +
+                " LEFT JOIN Domain d5 ON d5.ID = bt.Dom_ID_TaxStatus " +
+                " LEFT JOIN Domain d6 ON d6.ID = bt.Dom_ID_CustomerType " +
+                " WHERE bt.TarikhBill >= @sDate AND bt.TarikhBill <= @eDate " +
+                (lstFc_IDs.Any() ? " AND bt.FC_ID IN @lstFc_IDs " : "") +
+                (lstOrgs.Any() ? " AND bt.Pro_ID_VahedMali IN @lstOrgs " : "") +
+                (lstStatus.Any() ? " AND bt.Dom_ID_TaxStatus IN @lstStatus " : "") +
+                " ORDER BY bt.ID";
+            return cnn.Query<ReadyToSendModelView>(sqlStr, new { sDate, eDate, lstFc_IDs, lstOrgs, lstStatus }).ToList();
+        }
     }
 }
