@@ -11,6 +11,7 @@ using ALSARIA.Common_BLL;
 using ALSARIA.Base.Goods_BLL;
 using ALSARIA.Entity;
 using Localization;
+using StringTable = Localization.StringTable;
 namespace ALSARIA.Store.Document
 {
     public partial class frmReceptionItemAdd : frmBaseNew

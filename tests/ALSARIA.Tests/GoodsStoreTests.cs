@@ -9,6 +9,7 @@ using ALSARIA.Controls;
 using ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;
 using ALSARIA.Enums;
+using ALSARIA.Store.Document;
 using ALSARIA.Store.Stock_Taking;
 using ALSARIA.UserControls;
 using ALSARIA.UserControls.Forms;
@@ -231,6 +232,135 @@ namespace ALSARIA.Tests
                 var serials = db.KalaSerials.Where(k => k.Kal_ID == id).Select(k => k.Serial).ToList();
                 Assert.Equal(3, serials.Distinct().Count());
                 Assert.All(serials, x => Assert.StartsWith("RG71-", x));
+            }
+        }
+        /// <summary>A store, a caption of the given store document kind (889 receipt, 888 draft) and type, for the store document tests.</summary>
+        private static (int Store, int Caption) StoreAndCaption(CurrentUserView user, string name, NoeRadifProperties kind, int type)
+        {
+            using (var db = Global.GetDB())
+            {
+                var store = new OtherProperty { Name = name, Title = name, Dom_ID = (int)NoeRadifProperties.Anbar, Pro_ID_VahedMali = 1 };
+                Assert.True(new ALSARIA.Common_BLL.AnbarBll(user).Add(store, db));
+                var caption = new OtherProperty { ID = db.OtherProperties.Max(o => o.ID) + 1, Code = store.ID, Name = "عنوان " + name, Title = "عنوان " + name, Dom_ID = (int)kind, Dom_ID_Type = type };
+                db.OtherProperties.Add(caption);
+                db.SaveChanges();
+                return (store.ID, caption.ID);
+            }
+        }
+
+        private static int NewUnit(string name)
+        {
+            using (var db = Global.GetDB())
+            {
+                var unit = new OtherProperty { ID = db.OtherProperties.Max(o => o.ID) + 1, Name = name, Title = name, Dom_ID = (int)NoeRadifProperties.Vahed };
+                unit.Code = unit.ID;
+                db.OtherProperties.Add(unit);
+                db.SaveChanges();
+                return unit.ID;
+            }
+        }
+
+        private static StoreDocument NewDocument(int store, int caption, int kalId, int unit, double quantity) => new StoreDocument
+        {
+            FC_ID = 1, Pro_ID_VahedMali = 1, Pro_ID_Anbar = store, Pro_ID_DocType = caption, Dom_ID_RowType = (int)StoreDocumentRowType.Manual,
+            Tarikh = 14050920, Saat = 1030, Description = "سند آزمون",
+            StoreDocumentItems = new List<StoreDocumentItem>
+            {
+                new StoreDocumentItem { Kal_ID = kalId, Pro_ID_Unit = unit, Dom_ID_Restoration = (int)KalaRestorationCodeType.UnUsed, Quantity = quantity, Price = 120000 }
+            }
+        };
+
+        /// <summary>Saves a store document as the Add/Edit form's save button does: the BLL's Add inside a transaction.</summary>
+        private static int Save(Func<StoreDocument, HesabdariDBDataContext, bool> add, StoreDocument doc)
+        {
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(add(doc, db));
+                tx.Commit();
+                return doc.ID;
+            }
+        }
+
+        /// <summary>The item rows the store document form shows in its grid.</summary>
+        private static List<ALSARIA.Store.Document_BLL.Models.CreateStoreDocumentItemView> GridRows(Form frm, string grid)
+        {
+            return (List<ALSARIA.Store.Document_BLL.Models.CreateStoreDocumentItemView>)((ucGridJanusProperty)frm.Controls.Find(grid, true)[0]).DataSource;
+        }
+
+        [Fact]
+        public void Store_receipt_is_recorded_as_frmStoreDocumentReceptionAdd_saves_it_and_raises_the_stock_on_hand()
+        {
+            var user = Admin();
+            user.lstActivedSystem.Add((int)SystemsType.Store);
+            ALSARIA.Static.UserStatic.CurrentUser = user;
+            int kalId = NewGoods("7108", "عدس ۷۱");
+            var (store, caption) = StoreAndCaption(user, "انبار ۷۱۰۸", NoeRadifProperties.StoreReceiptCaption, (int)StoreReceiptType.PurchaseReceipt);
+            var doc = NewDocument(store, caption, kalId, NewUnit("کیسه ۷۱۰۸"), 30);
+            using (var db = Global.GetDB())
+            {
+                // the purchase invoice line the receipt takes in
+                db.Bargehs.Add(new Bargeh { ID = 710801, Code = 7108, Dom_ID_Noe = (short)NoeBargeh.FactorKharid, Tarikh = 14050915, Saat = 900, Kar_ID = 1, FC_ID = 1, Pro_ID_VahedMali = 1, Mat_ID = 1 });
+                var line = new BargehDetail { Bar_ID = 710801, Kal_ID = kalId, Tedad = 30, Mablagh = 115000, Pro_ID_Unit = 1 };
+                db.BargehDetails.Add(line);
+                db.SaveChanges();
+                doc.StoreDocumentItems[0].StoreDocumentItemRefrenceIDs = new List<StoreDocumentItemRefrenceID> { new StoreDocumentItemRefrenceID { BD_ID = line.ID } };
+            }
+            int id = Save(new ALSARIA.Store.Document_BLL.StoreDocumentReceptionBll(user).Add, doc);
+            using (var frm = new frmStoreDocumentReceptionAdd(id, FormActionType.View))
+            {
+                frm.Show();
+                var row = Assert.Single(GridRows(frm, "ucGridControl"));
+                Assert.Equal("عدس ۷۱", row.Kal_Title);
+                Assert.Equal(30, row.Quantity);
+                Assert.Equal("کیسه ۷۱۰۸", row.Pro_Title_Unit);
+                Assert.Equal(7108, row.Reference_Code);
+                Assert.Equal(14050915, row.Reference_Tarikh);
+                Assert.Equal(115000m, row.Sda_Price);
+            }
+            using (var db = Global.GetDB())
+            {
+                var saved = db.StoreDocuments.Single(d => d.ID == id);
+                Assert.Equal(caption, saved.Pro_ID_DocType);
+                Assert.True(saved.Mat_ID > 0);
+                var listed = new ALSARIA.Store.Document_BLL.StoreDocumentReceptionBll(user).GetAllView(1, 1, store, 0, 0, 0, 0, db);
+                Assert.Equal(saved.Code, Assert.Single(listed).Code);
+                Assert.Equal(30, new KalaBll(user).GetMojoodiKala(1, kalId, store, 0, db));
+            }
+        }
+
+        [Fact]
+        public void Store_draft_is_recorded_as_frmStoreDocumentDraftAdd_saves_it_and_lowers_the_stock_on_hand()
+        {
+            var user = Admin();
+            user.lstActivedSystem.Add((int)SystemsType.Store);
+            ALSARIA.Static.UserStatic.CurrentUser = user;
+            int kalId = NewGoods("7109", "لوبیا ۷۱");
+            int unit = NewUnit("کیسه ۷۱۰۹");
+            var (store, receipt) = StoreAndCaption(user, "انبار ۷۱۰۹", NoeRadifProperties.StoreReceiptCaption, (int)StoreReceiptType.PurchaseReceipt);
+            Save(new ALSARIA.Store.Document_BLL.StoreDocumentReceptionBll(user).Add, NewDocument(store, receipt, kalId, unit, 50));
+            int draft;
+            using (var db = Global.GetDB())
+            {
+                draft = db.OtherProperties.Max(o => o.ID) + 1;
+                db.OtherProperties.Add(new OtherProperty { ID = draft, Code = draft, Name = "حواله فروش ۷۱", Title = "حواله فروش ۷۱", Dom_ID = (int)NoeRadifProperties.StoreDraftCaption, Dom_ID_Type = (int)StoreDraftType.SaleDraft });
+                db.SaveChanges();
+            }
+            var bll = new ALSARIA.Store.Document_BLL.StoreDocumentDraftBll(user);
+            int id = Save(bll.Add, NewDocument(store, draft, kalId, unit, 20));
+            using (var frm = new frmStoreDocumentDraftAdd(id, FormActionType.View))
+            {
+                frm.Show();
+                var row = Assert.Single(GridRows(frm, "grdGoods"));
+                Assert.Equal("لوبیا ۷۱", row.Kal_Title);
+                Assert.Equal(20, row.Quantity);
+            }
+            using (var db = Global.GetDB())
+            {
+                var listed = Assert.Single(bll.GetAllView(1, 1, store, 0, 0, 0, 0, db));
+                Assert.Equal(id, listed.ID);
+                Assert.Equal("حواله فروش ۷۱", listed.Dom_Title_DocType);
+                Assert.Equal(30, new KalaBll(user).GetMojoodiKala(1, kalId, store, 0, db));
             }
         }
     }

@@ -14,6 +14,7 @@ namespace Localization
     internal static class StringTable
     {
         public static string l19QfID3Y3(int id) { return default; }
+        public static string ERKFWcQtqW(int id) { return default; }
     }
 }
 

@@ -126,7 +126,7 @@ namespace ALSARIA.Store.Report_BLL.Dal.Automatic
 									Meghdar = item.Tedad ?? 0,
 									Sharh = item.Sharh,
 									Taf_ID_Projeh = 0,
-									IsEntry = item.IsEntry ?? 0,
+									IsEntry = item.IsEntry ?? false,
 									Dom_ID_Restoration = item.Dom_ID_Restoration ?? 788,
 
 									Pro_ID_Size = item.Pro_ID_Size,

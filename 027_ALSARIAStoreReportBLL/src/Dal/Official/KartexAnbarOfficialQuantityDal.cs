@@ -10,7 +10,7 @@ using System.Linq;
 
 namespace ALSARIA.Store.Report_BLL.Dal.Official
 {
-    public class KartexAnbarOfficialQuantityDal
+    public partial class KartexAnbarOfficialQuantityDal
     {
         public List<KartexAnbarQuantity> GetKardexAnbar(StoreCardexFilterView filter, HesabdariDBDataContext db)
         {
@@ -25,10 +25,10 @@ namespace ALSARIA.Store.Report_BLL.Dal.Official
                                                                                                                 filter.GroupKal_ID_To,
                                                                                                                 filter.Anb_ID_From,
                                                                                                                 filter.Anb_ID_To,
-                                                                                                                filter.LstKala != null && filter.LstKala.Any() ? string.Join(',', filter.LstKala) : "",
+                                                                                                                filter.LstKala != null && filter.LstKala.Any() ? string.Join(",", filter.LstKala) : "",
                                                                                                                 (filter.Kal_Code_From ?? "").Replace("'", "''"),
                                                                                                                 (filter.Kal_Code_To ?? "").Replace("'", "''"),
-                                                                                                                filter.Org_ID > 0 ? filter.Org_ID.ToString() : "");
+                                                                                                                filter.Org_ID > 0 ? filter.Org_ID.ToString() : "0");
 
             List<KartexAnbarQuantity> result = db.ExecuteQuery<KartexAnbarQuantity>(sqlQuery);
             return result;

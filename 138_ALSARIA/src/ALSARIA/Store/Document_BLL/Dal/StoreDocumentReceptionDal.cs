@@ -91,12 +91,14 @@ namespace ALSARIA.Store.Document_BLL.Dal
         #region -------------  സ GetAllView സ  ------------
 
         /// <summary>
-        /// Store documents with the titles the list shows; a zero argument disables that filter.
+        /// Store receipts with the titles the list shows; a zero argument disables that filter.
         /// </summary>
         public List<Models.StoreDocumentReceptionView> GetAllView(int fcId, int OrgId, int proIdAnbar, int proIdDocType, int domIdRowType, int sDate, int eDate, HesabdariDBDataContext db)
         {
+            // Receipts are the documents whose type is a receipt caption (drafts have draft captions).
+            var captionIds = db.OtherProperties.Where(o => o.Dom_ID == (int)NoeRadifProperties.StoreReceiptCaption).Select(o => o.ID).ToList();
             var docs = db.StoreDocuments.AsNoTracking()
-                .Where(e => (fcId == 0 || e.FC_ID == fcId) && (OrgId == 0 || e.Pro_ID_VahedMali == OrgId)
+                .Where(e => captionIds.Contains(e.Pro_ID_DocType) && (fcId == 0 || e.FC_ID == fcId) && (OrgId == 0 || e.Pro_ID_VahedMali == OrgId)
                             && (proIdAnbar == 0 || e.Pro_ID_Anbar == proIdAnbar) && (proIdDocType == 0 || e.Pro_ID_DocType == proIdDocType)
                             && (domIdRowType == 0 || e.Dom_ID_RowType == domIdRowType)
                             && (sDate == 0 || e.Tarikh >= sDate) && (eDate == 0 || e.Tarikh <= eDate))

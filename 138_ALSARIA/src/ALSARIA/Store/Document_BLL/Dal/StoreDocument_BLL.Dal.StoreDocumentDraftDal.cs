@@ -5,6 +5,7 @@ using ALSARIA.Utility;
 using Dapper;
 using Microsoft.EntityFrameworkCore;
 using System.Data;
+using System.Collections.Generic;
 using System.Linq;
 
 namespace ALSARIA.Store.Document_BLL.Dal
@@ -101,6 +102,44 @@ namespace ALSARIA.Store.Document_BLL.Dal
         public ALSARIA.Enums.StoreDocumentRowType GetRowType(int id, HesabdariDBDataContext db)
         {
             return (ALSARIA.Enums.StoreDocumentRowType)((db.StoreDocuments.FirstOrDefault(c => c.ID == id)).Dom_ID_RowType);
+        }
+
+        /// <summary>
+        /// Store drafts (documents whose type is a draft caption) with the titles the list shows; a zero
+        /// argument (or -1 for the row type, "all" in the list) disables that filter.
+        /// </summary>
+        public List<Models.StoreDocumentDraftView> GetAllView(int fcId, int orgId, int proIdAnbar, int proIdDocType, int domIdRowType, int sDate, int eDate, HesabdariDBDataContext db)
+        {
+            var captionIds = db.OtherProperties.Where(o => o.Dom_ID == (int)NoeRadifProperties.StoreDraftCaption).Select(o => o.ID).ToList();
+            var docs = db.StoreDocuments.AsNoTracking()
+                .Where(e => captionIds.Contains(e.Pro_ID_DocType) && (fcId == 0 || e.FC_ID == fcId) && (orgId == 0 || e.Pro_ID_VahedMali == orgId)
+                            && (proIdAnbar == 0 || e.Pro_ID_Anbar == proIdAnbar) && (proIdDocType == 0 || e.Pro_ID_DocType == proIdDocType)
+                            && (domIdRowType <= 0 || e.Dom_ID_RowType == domIdRowType)
+                            && (sDate == 0 || e.Tarikh >= sDate) && (eDate == 0 || e.Tarikh <= eDate))
+                .OrderBy(e => e.TarikhSaatKey).ThenBy(e => e.Code).ToList();
+            var proIds = docs.SelectMany(d => new[] { d.Pro_ID_VahedMali, d.Pro_ID_Anbar, d.Pro_ID_DocType }).Distinct().ToList();
+            var props = db.OtherProperties.Where(p => proIds.Contains(p.ID)).ToDictionary(p => p.ID, p => p.Title ?? p.Name);
+            var domIds = docs.Select(d => d.Dom_ID_RowType).Distinct().ToList();
+            var domains = db.Domains.Where(d => domIds.Contains(d.ID)).ToDictionary(d => d.ID, d => d.Title);
+            var fcIds = docs.Select(d => d.FC_ID).Distinct().ToList();
+            var cycles = db.Finance_Cycles.Where(f => fcIds.Contains(f.ID)).ToDictionary(f => f.ID, f => f.Code);
+            var userIds = docs.Select(d => d.Kar_ID_Creator).Distinct().ToList();
+            var users = db.Karbars.Where(k => userIds.Contains(k.ID)).ToDictionary(k => k.ID, k => k.Name);
+            return docs.Select(d => new Models.StoreDocumentDraftView
+            {
+                ID = d.ID,
+                Code = d.Code,
+                Mat_ID = d.Mat_ID,
+                FC_Code = cycles.TryGetValue(d.FC_ID, out var fc) ? fc : 0,
+                Org_Title = props.TryGetValue(d.Pro_ID_VahedMali, out var org) ? org : null,
+                Tarikh = d.Tarikh,
+                Pro_Title_Anbar = props.TryGetValue(d.Pro_ID_Anbar, out var anbar) ? anbar : null,
+                Dom_Title_DocType = props.TryGetValue(d.Pro_ID_DocType, out var docType) ? docType : null,
+                Dom_Title_RowType = domains.TryGetValue(d.Dom_ID_RowType, out var rowType) ? rowType : null,
+                Description = d.Description,
+                KarbarCreator = users.TryGetValue(d.Kar_ID_Creator, out var user) ? user : null,
+                TarikhSabt = d.TarikhSabt
+            }).ToList();
         }
 
         internal int CountByFcAndUnit(int FC_ID, int Pro_ID_VahedMali, HesabdariDBDataContext db)

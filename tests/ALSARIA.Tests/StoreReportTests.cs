@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ALSARIA.Base.Goods_BLL;
+using ALSARIA.Entity;
+using ALSARIA.Enums;
+using ALSARIA.Store.Base_BLL;
+using ALSARIA.Store.Base_BLL.Models;
+using ALSARIA.Store.Report_BLL;
+using ALSARIA.Store.Report_BLL.Models.Automatic;
+using Xunit;
+
+namespace ALSARIA.Tests
+{
+    /// <summary>Store reports (issue 8): the goods kardex over store receipts and drafts.</summary>
+    [Collection("database")]
+    public class StoreReportTests
+    {
+        private static CurrentUserView StoreUser()
+        {
+            var user = new CurrentUserView
+            {
+                ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 10,
+                lstActivedSystem = new List<int> { (int)SystemsType.Hesabdari, (int)SystemsType.Store },
+                lstConfiguration = new List<ConfigurationView>(),
+                Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 }
+            };
+            ALSARIA.Static.UserStatic.CurrentUser = user;
+            return user;
+        }
+
+        private static int NewCaption(string name, NoeRadifProperties kind, int type)
+        {
+            using (var db = Global.GetDB())
+            {
+                var caption = new OtherProperty { ID = db.OtherProperties.Max(o => o.ID) + 1, Name = name, Title = name, Dom_ID = (int)kind, Dom_ID_Type = type };
+                caption.Code = caption.ID;
+                db.OtherProperties.Add(caption);
+                db.SaveChanges();
+                return caption.ID;
+            }
+        }
+
+        private static void Save(Func<StoreDocument, HesabdariDBDataContext, bool> add, int store, int caption, int kalId, int tarikh, double quantity, decimal price)
+        {
+            var doc = new StoreDocument
+            {
+                FC_ID = 1, Pro_ID_VahedMali = 1, Pro_ID_Anbar = store, Pro_ID_DocType = caption, Dom_ID_RowType = (int)StoreDocumentRowType.Manual,
+                Tarikh = tarikh, Saat = 1000, Description = "کاردکس آزمون",
+                StoreDocumentItems = new List<StoreDocumentItem>
+                {
+                    new StoreDocumentItem { Kal_ID = kalId, Pro_ID_Unit = 1, Dom_ID_Restoration = (int)KalaRestorationCodeType.UnUsed, Quantity = quantity, Price = price }
+                }
+            };
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(add(doc, db));
+                tx.Commit();
+            }
+        }
+
+        [Fact]
+        public void Goods_kardex_lists_a_receipt_and_a_draft_with_the_running_quantity_and_the_average_price()
+        {
+            var user = StoreUser();
+            int kalId, store;
+            using (var db = Global.GetDB())
+            {
+                var goods = new kala { Code = "8301", Name = "برنج ۸۳", Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true };
+                Assert.True(new KalaBll(user).Add(goods, null, null, db));
+                kalId = new KalaBll(user).GetByCode("8301", 1, db).ID;
+                var anbar = new OtherProperty { Name = "انبار ۸۳", Title = "انبار ۸۳", Dom_ID = (int)NoeRadifProperties.Anbar, Pro_ID_VahedMali = 1 };
+                Assert.True(new ALSARIA.Common_BLL.AnbarBll(user).Add(anbar, db));
+                store = anbar.ID;
+            }
+            int receipt = NewCaption("رسید خرید ۸۳", NoeRadifProperties.StoreReceiptCaption, (int)StoreReceiptType.PurchaseReceipt);
+            int draft = NewCaption("حواله فروش ۸۳", NoeRadifProperties.StoreDraftCaption, (int)StoreDraftType.SaleDraft);
+            Save(new ALSARIA.Store.Document_BLL.StoreDocumentReceptionBll(user).Add, store, receipt, kalId, 14050910, 10, 120000);
+            Save(new ALSARIA.Store.Document_BLL.StoreDocumentDraftBll(user).Add, store, draft, kalId, 14050912, 4, 0);
+
+            using (var db = Global.GetDB())
+            {
+                var config = new StoreConfigBll(user);
+                var before = config.GetConfig(db);
+                config.SetConfig(new StoreConfig { StoreType = StorePricingType.Automatic }, db);
+                try
+                {
+                    var filter = new StoreCardexFilterView { Fc_ID = 1, Anb_ID_From = store, Anb_ID_To = store, LstKala = new List<int> { kalId } };
+                    var rows = new KartexAnbarBll(user).GetList(filter, true, db);
+
+                    Assert.Equal(2, rows.Count);
+                    Assert.True(rows[0].IsEntry);
+                    Assert.Equal(10, rows[0].MeghdarMandeh);
+                    Assert.Equal(1200000m, rows[0].MablaghMandeh);
+                    Assert.False(rows[1].IsEntry);
+                    Assert.Equal(6, rows[1].MeghdarMandeh);
+                    Assert.Equal(120000m, rows[1].MablaghSadereh);
+                    Assert.Equal(720000m, rows[1].MablaghMandeh);
+                    Assert.Equal("انبار ۸۳", rows[1].Pro_Title_Anbar);
+                    Assert.Equal(6, new KartexAnbarBll(user).GetMojoodiKala(kalId, 1, 0, store, (int)KalaRestorationCodeType.UnUsed, 14051230, db));
+
+                    // the official kardex (store accounting prices the drafts later): the same movements, its own running quantity
+                    config.SetConfig(new StoreConfig { StoreType = StorePricingType.Official }, db);
+                    // as FrmKartexAnbarOfficial.RefreshDGTafsili reads it (the form itself stops in 050 ucGroohKalaProperty: a hidden resource name)
+                    var official = new ALSARIA.Store.Report_BLL.Official.KartexAnbarOfficialRialyBll(user).GetList(new StoreCardexFilterView { Fc_ID = 1, Anb_ID_From = store, Anb_ID_To = store, LstKala = new List<int> { kalId } }, db);
+                    Assert.Equal(new[] { 10.0, 6.0 }, official.Select(r => r.MeghdarMandeh));
+                    Assert.Equal(1200000m, official[0].MablaghJamVaredeh);
+                }
+                finally
+                {
+                    config.SetConfig(before, db);
+                }
+            }
+        }
+    }
+}
