@@ -18,7 +18,7 @@ namespace ALSARIA.UserControls
 
         void btnKeyboard_Click(object sender, System.EventArgs e)
         {
-            var f = new UserControls.Forms.frmNumbers();
+            var f = new ALSARIA.UserControls.Forms.frmNumbers();
             f.SetFrmAlign(f, this, Width);
             f.Init(txt.ValidationCheck, txt.Text.Trim());
             if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)

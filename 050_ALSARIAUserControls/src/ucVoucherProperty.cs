@@ -143,7 +143,7 @@ namespace ALSARIA.UserControls
                 if (query == null) return;
                 // Newest codes first, so the highest number heads the list.
                 query = query.OrderByDescending(p => p.Code).ToList();
-                var frmSearch = new UserControls.Forms.FrmSearch(ColumnList, query, "ID", "Code", "Title");
+                var frmSearch = new ALSARIA.UserControls.Forms.FrmSearch(ColumnList, query, "ID", "Code", "Title");
                 frmSearch.SetFrmAlign(frmSearch, this,(Width - LabelName.Width));
                 frmSearch.txtWidth = txtCode.Width;
 

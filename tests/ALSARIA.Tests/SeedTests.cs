@@ -51,7 +51,7 @@ namespace ALSARIA.Tests
                 try { types = typeof(ALSARIA.Controls.frmBase).Assembly.GetTypes(); }
                 catch (ReflectionTypeLoadException ex) { types = ex.Types.Where(t => t != null).ToArray(); }
                 var screens = types
-                    .Where(t => t.IsSubclassOf(typeof(ALSARIA.Controls.frmBase)) && !t.IsAbstract && !t.Name.StartsWith("frmBase", System.StringComparison.OrdinalIgnoreCase)).ToList();
+                    .Where(t => t.IsSubclassOf(typeof(ALSARIA.Controls.frmBase)) && !t.IsAbstract && !t.IsGenericTypeDefinition && !t.Name.StartsWith("frmBase", System.StringComparison.OrdinalIgnoreCase)).ToList();
                 Assert.NotEmpty(screens);
                 Assert.All(screens, t => Assert.Contains(places, p => p.FormPath == t.FullName && find.Invoke(null, new object[] { p.DllName, p.FormPath }) == (object)t));
             }
