@@ -1,3 +1,2 @@
 // Namespaces that the help forms name in their usings; no class of them is used.
 namespace ALSARIA.Properties { }
-namespace Cryptography.Utilities { }

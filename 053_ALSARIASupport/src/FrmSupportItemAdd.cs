@@ -448,7 +448,7 @@ namespace ALSARIA.Support
             this.drpSystem.Size = new System.Drawing.Size(194, 26);
             this.drpSystem.TabIndex = 2;
             this.drpSystem.Tag = "C";
-            this.drpSystem.ValueMember = "DomI";
+            this.drpSystem.ValueMember = "ID";
             // 
             // label3
             // 
@@ -505,7 +505,7 @@ namespace ALSARIA.Support
             this.drpType.Size = new System.Drawing.Size(194, 26);
             this.drpType.TabIndex = 1;
             this.drpType.Tag = "C";
-            this.drpType.ValueMember = "DomI";
+            this.drpType.ValueMember = "ID";
             // 
             // label2
             // 

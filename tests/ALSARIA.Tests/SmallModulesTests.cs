@@ -23,7 +23,7 @@ namespace ALSARIA.Tests
         {
             using (var db = Global.GetDB())
             {
-                var support = new Support { FC_ID = 1, Pro_ID_VahedMali = 1, Dom_ID_Type = 100, Tarikh = 14030105, Con_ID = 7701, Description = "چاپگر فاکتور کار نمی کند" };
+                var support = new ALSARIA.Entity.Support { FC_ID = 1, Pro_ID_VahedMali = 1, Dom_ID_Type = 100, Tarikh = 14030105, Con_ID = 7701, Description = "چاپگر فاکتور کار نمی کند" };
                 Assert.True(new SupportBll(Admin()).Add(support, db));
                 Assert.True(support.Mat_ID > 0);
 
