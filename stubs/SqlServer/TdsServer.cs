@@ -167,7 +167,7 @@ namespace SqlServerStandIn
             for (int i = 0; i < pw.Length; i++) { int b = d[po + i] ^ 0xA5; pw[i] = (byte)(((b & 0x0F) << 4) | (b >> 4)); }
             password = Encoding.Unicode.GetString(pw);
             database = Str(68);
-            if (string.IsNullOrEmpty(database) || database.Equals("master", StringComparison.OrdinalIgnoreCase)) database = "postgres";
+            if (string.IsNullOrEmpty(database)) database = "postgres";
             var w = new TdsWriter();
             try { Connect(database); }
             catch (Exception e)
@@ -191,9 +191,12 @@ namespace SqlServerStandIn
             return true;
         }
 
+        /// <summary>SQL Server's master database is the server's own PostgreSQL database.</summary>
+        static string PgDatabase(string db) => db.Equals("master", StringComparison.OrdinalIgnoreCase) ? "postgres" : db;
+
         void Connect(string db)
         {
-            if (db.Equals("master", StringComparison.OrdinalIgnoreCase)) db = "postgres";
+            db = PgDatabase(db);
             PgSetup.Ensure(db);
             var c = new NpgsqlConnection(PgSetup.ConnString(db, user, password, host));
             c.Open();
@@ -538,11 +541,10 @@ namespace SqlServerStandIn
             else Done(w, 0xFD, failed ? 0x02 : 0, 0, 0);
         }
 
-        /// <summary>Runs one PostgreSQL statement and writes its results; false when it failed.</summary>
         /// <summary>BACKUP DATABASE (pg_dump to the file) and RESTORE DATABASE (pg_restore of the file over the database).</summary>
         bool RunTool(TdsWriter w, string[] a, int doneToken)
         {
-            string db = a[1].Equals("master", StringComparison.OrdinalIgnoreCase) ? "postgres" : a[1], file = a[2];
+            string db = PgDatabase(a[1]), file = a[2];
             string args = a[0] == "backup"
                 ? $"-h {PgSetup.Host} -p {PgSetup.Port} -U {PgSetup.AdminUser} -Fc -f \"{file}\" \"{db}\""
                 : $"-h {PgSetup.Host} -p {PgSetup.Port} -U {PgSetup.AdminUser} --clean --if-exists --no-owner -d \"{db}\" \"{file}\"";
@@ -557,6 +559,7 @@ namespace SqlServerStandIn
             return false;
         }
 
+        /// <summary>Runs one PostgreSQL statement and writes its results; false when it failed.</summary>
         bool RunStatement(TdsWriter w, string statement, List<NpgsqlParameter> prms, Dictionary<string, string> names, int doneToken)
         {
             if (statement.StartsWith("\u0001")) return RunTool(w, statement.Substring(1).Split('\t'), doneToken);
