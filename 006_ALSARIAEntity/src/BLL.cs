@@ -7,7 +7,7 @@ using System.Linq.Expressions;
 
 namespace ALSARIA.Entity
 {
-    public class BLL
+    public partial class BLL
     {
         #region Properties
 

@@ -1,5 +1,5 @@
 namespace ALSARIA.Entity {
-    // Members of FarsiMessages that the accounting business layer (009, 068, 134, 156, 164) reads.
+    // Members of FarsiMessages that the accounting business layer (009, 068, 134, 156, 164) and 110 frmSanadAdd read.
     public partial class FarsiMessages {
 
         public static string CantEditReminderOfFirstPeriod {
@@ -99,5 +99,130 @@ namespace ALSARIA.Entity {
         public static string QMHBif8() { return default; }
         public static string QMHBiqw() { return default; }
         public static string QMHBiwP() { return default; }
+            public static string W3 {
+            get {
+                return ResourceManager.GetString("W3", resourceCulture);
+            }
+        }
+
+        public static string X6 {
+            get {
+                return ResourceManager.GetString("X6", resourceCulture);
+            }
+        }
+
+        public static string X11 {
+            get {
+                return ResourceManager.GetString("X11", resourceCulture);
+            }
+        }
+
+        public static string Y3 {
+            get {
+                return ResourceManager.GetString("Y3", resourceCulture);
+            }
+        }
+
+        public static string SubjectIsNull {
+            get {
+                return ResourceManager.GetString("SubjectIsNull", resourceCulture);
+            }
+        }
+
+        public static string D10 {
+            get {
+                return ResourceManager.GetString("D10", resourceCulture);
+            }
+        }
+
+        public static string Y7 {
+            get {
+                return ResourceManager.GetString("Y7", resourceCulture);
+            }
+        }
+
+        public static string Y11 {
+            get {
+                return ResourceManager.GetString("Y11", resourceCulture);
+            }
+        }
+
+        public static string FinanYearIsClose {
+            get {
+                return ResourceManager.GetString("FinanYearIsClose", resourceCulture);
+            }
+        }
+
+        public static string SanadKharejKonadeTekrari {
+            get {
+                return ResourceManager.GetString("SanadKharejKonadeTekrari", resourceCulture);
+            }
+        }
+
+        public static string TarazSanadYikTarafRaKamKardeyeEd {
+            get {
+                return ResourceManager.GetString("TarazSanadYikTarafRaKamKardeyeEd", resourceCulture);
+            }
+        }
+
+        public static string HesabMoinDarEokativaysAlzamiAst {
+            get {
+                return ResourceManager.GetString("HesabMoinDarEokativaysAlzamiAst", resourceCulture);
+            }
+        }
+
+        public static string E2 {
+            get {
+                return ResourceManager.GetString("E2", resourceCulture);
+            }
+        }
+
+        public static string E3 {
+            get {
+                return ResourceManager.GetString("E3", resourceCulture);
+            }
+        }
+
+        public static string SanadBedonCalaa {
+            get {
+                return ResourceManager.GetString("SanadBedonCalaa", resourceCulture);
+            }
+        }
+
+        public static string SanadKharejKarbarIstefadeShodeastQim {
+            get {
+                return ResourceManager.GetString("SanadKharejKarbarIstefadeShodeastQim", resourceCulture);
+            }
+        }
+
+        public static string E5 {
+            get {
+                return ResourceManager.GetString("E5", resourceCulture);
+            }
+        }
+
+        public static string Alert {
+            get {
+                return ResourceManager.GetString("Alert", resourceCulture);
+            }
+        }
+
+        public static string X4 {
+            get {
+                return ResourceManager.GetString("X4", resourceCulture);
+            }
+        }
+
+        public static string A01 {
+            get {
+                return ResourceManager.GetString("A01", resourceCulture);
+            }
+        }
+
+        public static string W2 {
+            get {
+                return ResourceManager.GetString("W2", resourceCulture);
+            }
+        }
     }
 }

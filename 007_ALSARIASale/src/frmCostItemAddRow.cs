@@ -15,6 +15,8 @@ using ALSARIA.Utility;
 using ALSARIA.EntityView;
 using ALSARIA.Entity;
 using ALSARIA.UserControls;
+using ALSARIA.Resource;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Sale
 {

@@ -12,6 +12,7 @@ using System.Collections.Generic;
 
 using System.Windows.Forms;
 using Types = ALSARIA.Utility.Types;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.PaymentGateway
 {
@@ -79,7 +80,7 @@ namespace ALSARIA.PaymentGateway
             toolbarButtons.Add(new ToolbarButton { Type = ButtonType.Payment, Click = btnPardakht_Click });
             toolbarButtons.Add(new ToolbarButton { Type = ButtonType.Link, Click = btnCopyLink_Click });
             toolbarButtons.Add(new ToolbarButton { Type = ButtonType.Show, Click = btnShow_Click,TitleCustome="مشاهده پرداختی ها" });
-            ucToolbar1.Init(toolbarButtons, ReadOnlyMode: false, UserPermistion: "");
+            ucToolbar1.Init(toolbarButtons);
 
             ucToolbar1.SetTitle(ButtonType.Payment, "پرداخت");
             ucToolbar1.SetTitle(ButtonType.Link, "آدرس پرداخت");

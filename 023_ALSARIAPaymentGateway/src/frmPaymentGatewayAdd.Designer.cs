@@ -172,7 +172,7 @@ namespace ALSARIA.PaymentGateway
             // cmb_DOM_ID_Kind
             // 
             this.tableLayoutPanel1.SetColumnSpan(this.cmb_DOM_ID_Kind, 2);
-            this.cmb_DOM_ID_Kind.DisplayMember = "";
+            this.cmb_DOM_ID_Kind.DisplayMember = "Title";
             this.cmb_DOM_ID_Kind.Dock = System.Windows.Forms.DockStyle.Fill;
             this.cmb_DOM_ID_Kind.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmb_DOM_ID_Kind.Font = new System.Drawing.Font("", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
@@ -182,7 +182,7 @@ namespace ALSARIA.PaymentGateway
             this.cmb_DOM_ID_Kind.Size = new System.Drawing.Size(404, 26);
             this.cmb_DOM_ID_Kind.TabIndex = 1;
             this.cmb_DOM_ID_Kind.Tag = "";
-            this.cmb_DOM_ID_Kind.ValueMember = "";
+            this.cmb_DOM_ID_Kind.ValueMember = "ID";
             this.cmb_DOM_ID_Kind.SelectedValueChanged += new System.EventHandler(this.cmb_NoeFaaliyat_SelectedIndexChanged);
             // 
             // tafsili_property
@@ -370,7 +370,7 @@ namespace ALSARIA.PaymentGateway
             // 
             // cmb_PRO_ID
             // 
-            this.cmb_PRO_ID.DisplayMember = "";
+            this.cmb_PRO_ID.DisplayMember = "Value";
             this.cmb_PRO_ID.Dock = System.Windows.Forms.DockStyle.Fill;
             this.cmb_PRO_ID.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmb_PRO_ID.Enabled = false;
@@ -381,7 +381,7 @@ namespace ALSARIA.PaymentGateway
             this.cmb_PRO_ID.Size = new System.Drawing.Size(204, 26);
             this.cmb_PRO_ID.TabIndex = 35;
             this.cmb_PRO_ID.Tag = "";
-            this.cmb_PRO_ID.ValueMember = "";
+            this.cmb_PRO_ID.ValueMember = "Key";
             this.cmb_PRO_ID.Visible = false;
             // 
             // chk_Pro_ID_Parent
@@ -401,7 +401,7 @@ namespace ALSARIA.PaymentGateway
             // cmb_PRO_ID_Parent
             // 
             this.tableLayoutPanel1.SetColumnSpan(this.cmb_PRO_ID_Parent, 2);
-            this.cmb_PRO_ID_Parent.DisplayMember = "";
+            this.cmb_PRO_ID_Parent.DisplayMember = "Title";
             this.cmb_PRO_ID_Parent.Dock = System.Windows.Forms.DockStyle.Fill;
             this.cmb_PRO_ID_Parent.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmb_PRO_ID_Parent.Enabled = false;
@@ -412,7 +412,7 @@ namespace ALSARIA.PaymentGateway
             this.cmb_PRO_ID_Parent.Size = new System.Drawing.Size(404, 26);
             this.cmb_PRO_ID_Parent.TabIndex = 35;
             this.cmb_PRO_ID_Parent.Tag = "";
-            this.cmb_PRO_ID_Parent.ValueMember = "";
+            this.cmb_PRO_ID_Parent.ValueMember = "ID";
             this.cmb_PRO_ID_Parent.Visible = false;
             // 
             // frmPaymentGatewayAdd

@@ -24,6 +24,12 @@ namespace ALSARIA.ReportGenerator_BLL
     {
         private ReportGeneratorDal Dal = null;
 
+        /// <summary>Report kinds as 157 ucFactorForoosh names them (the sales-invoice layouts).</summary>
+        public enum reportType
+        {
+            FactorForosh = ReportType.FactorForoosh,
+        }
+
         public ReportGeneratorBll(CurrentUserView currentUser)
             : base(currentUser)
         {

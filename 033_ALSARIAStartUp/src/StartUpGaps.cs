@@ -140,15 +140,3 @@ namespace HI.Notification
         }
     }
 }
-
-namespace ALSARIA.StartUp
-{
-    internal static class StringCompat
-    {
-        /// <summary>string.Split(string, StringSplitOptions) of .NET Core, which net48 lacks.</summary>
-        public static string[] Split(this string text, string separator, StringSplitOptions options)
-        {
-            return text.Split(new[] { separator }, options);
-        }
-    }
-}

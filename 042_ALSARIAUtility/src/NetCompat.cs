@@ -9,6 +9,11 @@ namespace ALSARIA.Utility
         {
             return s.Split(new[] { separator }, options);
         }
+
+        public static string[] Split(this string s, string separator, StringSplitOptions options)
+        {
+            return s.Split(new[] { separator }, options);
+        }
     }
 
     /// <summary>The int-based enum through which Types.ToShort unboxes any enum value.</summary>

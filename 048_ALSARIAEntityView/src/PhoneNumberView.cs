@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace ALSARIA.EntityView
 {
-    public class PhoneNumberView
+    public partial class PhoneNumberView
     {
         public int Code { get; set; }
 

@@ -14,6 +14,7 @@ using SSP1126.PcPos;
 using SSP1126.PcPos.BaseClasses;
 using SSP1126.PcPos.Infrastructure;
 using ALSARIA.Utility;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.PcPos
 {

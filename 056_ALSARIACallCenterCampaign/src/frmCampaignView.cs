@@ -12,6 +12,7 @@ namespace ALSARIA.CallCenter.Campaign
     using ALSARIA.Resource;
     using ALSARIA.Utility;
     using ALSARIA.Static;
+    using MessageForms = ALSARIA.Controls.MessageForms;
 
     public partial class frmCampaignView : frmBaseView
     {

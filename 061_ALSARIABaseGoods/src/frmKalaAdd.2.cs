@@ -411,7 +411,7 @@ namespace ALSARIA.Base.Goods
 
         private void btnEditProportion_Click(object sender, EventArgs e)
         {
-            frmSettings frm = new frmSettings(FarsiMessages.KalaProperty);
+            Form frm = new HIAssembly().LoadFormWithAssembly("ALSARIA.Base.SettingManagement", "ALSARIA.Base.SettingManagement.frmSettings", FarsiMessages.KalaProperty); if (frm == null) return;
             DialogResult result = frm.ShowDialog();
             if (result == System.Windows.Forms.DialogResult.OK)
             {

@@ -175,7 +175,7 @@ namespace ALSARIA.Base.Goods
             }
             using (var cnn = GetCnn())
             {
-                ddlDom_ID_RowType.DataSource = (new DomainBll(CurrentUser).GetByDom_ID(Enums.Enums.GroupTypeKala, cnn)).Where(s => s.Dom_ID != 2224).ToList();
+                ddlDom_ID_RowType.DataSource = (new DomainBll(CurrentUser).GetByDom_ID(global::ALSARIA.Enums.Enums.GroupTypeKala, cnn)).Where(s => s.Dom_ID != 2224).ToList();
             }
 
             if (id > 0)
@@ -299,21 +299,21 @@ namespace ALSARIA.Base.Goods
 
                 if (value.KalaProperties != null)
                 {
-                    this._kalaProperties = value.KalaProperties.Where(s => s.CSD_ID == Enums.KalaPropertyKey.Kalafani).ToList();
+                    this._kalaProperties = value.KalaProperties.Where(s => s.CSD_ID == global::ALSARIA.Enums.KalaPropertyKey.Kalafani).ToList();
                     if (value.Dom_ID_RowType == 2225 || value.Dom_ID_RowType == 2226)
                     {
-                        if (value.KalaProperties.Any(s => s.CSD_ID == Enums.KalaPropertyKey.TekrarDarPartoUzSim))
+                        if (value.KalaProperties.Any(s => s.CSD_ID == global::ALSARIA.Enums.KalaPropertyKey.TekrarDarPartoUzSim))
                         {
-                            txtCodeMelliBarcode.Text = value.KalaProperties.FirstOrDefault(s => s.CSD_ID == Enums.KalaPropertyKey.TekrarDarPartoUzSim).Value;
+                            txtCodeMelliBarcode.Text = value.KalaProperties.FirstOrDefault(s => s.CSD_ID == global::ALSARIA.Enums.KalaPropertyKey.TekrarDarPartoUzSim).Value;
                         }
                         else
                         {
                             txtCodeMelliBarcode.Text = string.Empty;
                         }
 
-                        if (value.KalaProperties.Any(s => s.CSD_ID == Enums.KalaPropertyKey.SakhtOptikalyn))
+                        if (value.KalaProperties.Any(s => s.CSD_ID == global::ALSARIA.Enums.KalaPropertyKey.SakhtOptikalyn))
                         {
-                            txtAlamatBarcode.Text = value.KalaProperties.FirstOrDefault(s => s.CSD_ID == Enums.KalaPropertyKey.SakhtOptikalyn).Percent.HasValue ? value.KalaProperties.FirstOrDefault(s => s.CSD_ID == Enums.KalaPropertyKey.SakhtOptikalyn).Percent.GetValueOrDefault().ToString("0.00") : null;
+                            txtAlamatBarcode.Text = value.KalaProperties.FirstOrDefault(s => s.CSD_ID == global::ALSARIA.Enums.KalaPropertyKey.SakhtOptikalyn).Percent.HasValue ? value.KalaProperties.FirstOrDefault(s => s.CSD_ID == global::ALSARIA.Enums.KalaPropertyKey.SakhtOptikalyn).Percent.GetValueOrDefault().ToString("0.00") : null;
                         }
                         else
                         {
@@ -372,7 +372,7 @@ namespace ALSARIA.Base.Goods
                     return;
                 }
 
-                this.lbBarcodes.Items.AddRange(barcodes.Select(s => s.BarCode1).ToArray());
+                this.lbBarcodes.Items.AddRange(barcodes.Select(s => s.Code).ToArray());
             }
             
         }
@@ -399,6 +399,311 @@ namespace ALSARIA.Base.Goods
             this.ucToolbarProperty.Button(ButtonType.Save).Enabled = (mahdoodiatNameIsAllowedView != null && mahdoodiatNameIsAllowedView.IsAllowed);
             mahdoodiatNameIsAllowedView = list.FirstOrDefault(s => s.Virayesh == true);
             this.ucToolbarProperty.Button(ButtonType.AddNew).Enabled = this.ucToolbarProperty.Button(ButtonType.AddNew).Visible = (mahdoodiatNameIsAllowedView != null && mahdoodiatNameIsAllowedView.IsAllowed);
+        }
+    }
+}
+
+namespace ALSARIA.Base.Goods
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Windows.Forms;
+    using ALSARIA.Base.Goods_BLL;
+    using ALSARIA.Controls;
+    using ALSARIA.Controls.MessageForms;
+    using ALSARIA.Entity;
+    using ALSARIA.UserControls;
+
+    // The designer part of frmKalaAdd (frmKalaAdd.Designer.cs builds another form): creates the controls declared
+    // above, lays them out in tabs, and names them as the pieces .2 and .4 reach them.
+    public partial class frmKalaAdd
+    {
+        private TabPage tpKalaInfo;
+        private sTextBox txtBarCode;
+        private sButton btnRemove;
+        private sTextBox txtDarsadSood1;
+        private sTextBox txtDarsadSood2;
+        private sTextBox txtDarsadSood3;
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.toolTip1 = new ToolTip(this.components);
+            this.grpKalaSabad = new GroupBox();
+            this.groupBox1 = new GroupBox();
+            this.txtTedadVahedBozorg = new sTextBox(); this.txtName = new sTextBox(); this.txtSharh = new sTextBox();
+            this.txtTedadVahedMotevaset = new sTextBox(); this.txtCodeMeli = new sTextBox(); this.txtGheymatForoosh1 = new sTextBox();
+            this.txtGheymatKharid3 = new sTextBox(); this.txtGheymatKharid2 = new sTextBox(); this.txtGheymatKharid1 = new sTextBox();
+            this.txtGheymatForoosh3 = new sTextBox(); this.txtGheymatForoosh2 = new sTextBox(); this.txtVeryImportance = new sTextBox();
+            this.txtDarsadMaliatArzeshAfzoodehKH = new sTextBox(); this.txtImportance = new sTextBox();
+            this.txtDarsadMaliatArzeshAfzoodehF = new sTextBox(); this.txtGheymatForoosh = new sTextBox(); this.txtDarsadVisitor = new sTextBox();
+            this.txtSaghfSefareshKala = new sTextBox(); this.txtDarsadSefareshKala = new sTextBox(); this.txtGheymatForoosheMoshtari = new sTextBox();
+            this.txtDarsadTakhfifMoshtari = new sTextBox(); this.txtTakhfifDarsad = new sTextBox(); this.txtTakhfifMablagh = new sTextBox();
+            this.txtEnglishName = new sTextBox(); this.txtTechShomare = new sTextBox(); this.txtCodeMelliBarcode = new sTextBox();
+            this.txtAlamatBarcode = new sTextBox(); this.txtBarCode = new sTextBox();
+            this.txtDarsadSood1 = new sTextBox(); this.txtDarsadSood2 = new sTextBox(); this.txtDarsadSood3 = new sTextBox();
+            this.txtControlMax_Min = new TextBox();
+            this.chkMohreEstandard = new sCheckBox(); this.chkTolidi = new sCheckBox(); this.chkIsActive = new sCheckBox();
+            this.chkTej = new sCheckBox(); this.chkSize = new sCheckBox(); this.chkSerial = new sCheckBox(); this.chkKalayeSangin = new sCheckBox();
+            this.ddlDom_ID_RowType = new sComboBox();
+            this.lbBarcodes = new sListBox();
+            this.btnUp = new sButton(); this.btnRemove = new sButton();
+            this.openFileDialogAttachment = new OpenFileDialog(); this.saveFileDialogAttachment = new SaveFileDialog();
+            this.tabPage1 = new sTabPage(); this.tpKalaInfo = new TabPage(); this.tbpageTakhfif = new TabPage(); this.tpRepairData = new TabPage(); this.tbNominalRoll = new TabPage();
+            this.lblGheymatFroosh3 = new Label(); this.lblVahedBozorg = new Label(); this.lblTedadVahedBozorg = new Label();
+            this.lblVahedMotevaset = new Label(); this.lblTedadVahedMotevaset = new Label(); this.lblVahedMali = new Label();
+            this.lblInsureFee = new Label(); this.lblWebServiceReadConfigFile = new Label(); this.lblCustomsDuties = new Label();
+            this.lblshaksenumber = new Label(); this.lblShaksername = new Label(); this.lblRefrenceCost = new Label();
+            this.lblVeryImportance = new Label(); this.lblImportance = new Label(); this.lblTakhfifDarsad = new Label();
+            this.lblDarsadMaliatArzeshAfzoodehF = new Label(); this.lblGheymatForoosh = new Label(); this.lblTechnicalCode = new Label();
+            this.lblDarsadSefareshKala = new Label(); this.lblDarsadVisitor = new Label(); this.lblTechShomare = new Label();
+            this.lblVahedFani = new Label(); this.lblCodeMelliToolTip = new Label(); this.lblAlamatToolTip = new Label();
+            this.llblGerooh = new LinkLabel();
+            this.tableLayoutPanel41 = new TableLayoutPanel(); this.tableLayoutPanel10 = new TableLayoutPanel(); this.tableLayoutPanel21 = new TableLayoutPanel();
+            this.tableLayoutPanel20 = new TableLayoutPanel(); this.tableLayoutPanel22 = new TableLayoutPanel(); this.tableLayoutPanel24 = new TableLayoutPanel();
+            this.tableLayoutPanel26 = new TableLayoutPanel(); this.tableLayoutPanel27 = new TableLayoutPanel(); this.tableLayoutPanel28 = new TableLayoutPanel();
+            this.tableLayoutPanel29 = new TableLayoutPanel(); this.tableLayoutPanel31 = new TableLayoutPanel(); this.tableLayoutPanel32 = new TableLayoutPanel();
+            this.tableLayoutPanel34 = new TableLayoutPanel(); this.tableLayoutPanel35 = new TableLayoutPanel(); this.tableLayoutPanel1 = new TableLayoutPanel();
+            this.tableLayoutPanel2 = new TableLayoutPanel(); this.tableLayoutPanel12 = new TableLayoutPanel(); this.tableLayoutPanel3 = new TableLayoutPanel();
+            this.tableLayoutPanel4 = new TableLayoutPanel(); this.tableLayoutPanel5 = new TableLayoutPanel(); this.tableLayoutPanel40 = new TableLayoutPanel();
+            this.ucAutoCodeProperty = new ucAutoCodeProperty();
+            this.ucGroohKala = new ucGroohKalaProperty();
+            this.ucRepairData1 = new ucControlData();
+            this.ucOrganizationProperty1 = new ucOrganizationProperty();
+            this.ucToolbarProperty = new ucToolbarProperty();
+            this.ucVahedPropertyDropDownList1 = new ucVahedPropertyDropDownList();
+            this.ucVahedPropertyDropDownList2 = new ucVahedPropertyDropDownList();
+            this.ucVahedPropertyDropDownList3 = new ucVahedPropertyDropDownList();
+            foreach (var field in typeof(frmKalaAdd).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public))
+            {
+                if (field.GetValue(this) is Control control && string.IsNullOrEmpty(control.Name))
+                    control.Name = field.Name;
+            }
+            this.SuspendLayout();
+
+            // goods info tab
+            this.ddlDom_ID_RowType.DisplayMember = "Title";
+            this.ddlDom_ID_RowType.ValueMember = "ID";
+            this.ddlDom_ID_RowType.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.chkIsActive.Text = "فعال"; this.chkIsActive.Checked = true;
+            this.chkMohreEstandard.Text = "مهر استاندارد"; this.chkTolidi.Text = "تولیدی";
+            this.chkSerial.Text = "سریال"; this.chkSize.Text = "سایز"; this.chkTej.Text = "رنگ"; this.chkKalayeSangin.Text = "کالای سنگین";
+            this.llblGerooh.Text = "گروه کالا";
+            var info = this.tableLayoutPanel1;
+            Grid(info);
+            Row(info, null, "نوع", this.ddlDom_ID_RowType);
+            Row(info, this.lblVahedMali, "واحد مالی", this.ucOrganizationProperty1);
+            Row(info, null, "کد", this.ucAutoCodeProperty);
+            Row(info, null, "نام", this.txtName);
+            Row(info, null, "نام لاتین", this.txtEnglishName);
+            Row(info, null, "گروه", this.ucGroohKala);
+            Row(info, this.lblTechnicalCode, "ایران کد", this.txtCodeMeli);
+            Row(info, this.lblTechShomare, "کد فنی", this.txtTechShomare);
+            Row(info, this.lblVahedFani, "واحد", this.ucVahedPropertyDropDownList1);
+            Row(info, this.lblVahedMotevaset, "واحد متوسط", this.ucVahedPropertyDropDownList3);
+            Row(info, this.lblTedadVahedMotevaset, "تعداد در واحد متوسط", this.txtTedadVahedMotevaset);
+            Row(info, this.lblVahedBozorg, "واحد بزرگ", this.ucVahedPropertyDropDownList2);
+            Row(info, this.lblTedadVahedBozorg, "تعداد در واحد بزرگ", this.txtTedadVahedBozorg);
+            Row(info, null, "شرح", this.txtSharh);
+            var flags = this.tableLayoutPanel3;
+            flags.AutoSize = true; flags.ColumnCount = 7; flags.RowCount = 1;
+            flags.Controls.AddRange(new Control[] { this.chkIsActive, this.chkMohreEstandard, this.chkTolidi, this.chkSerial, this.chkSize, this.chkTej, this.chkKalayeSangin });
+            Row(info, null, string.Empty, flags);
+            var barcodes = this.tableLayoutPanel4;
+            barcodes.AutoSize = true; barcodes.ColumnCount = 4; barcodes.RowCount = 1;
+            this.btnRemove.Text = "حذف"; this.btnUp.Text = "پیوست";
+            barcodes.Controls.AddRange(new Control[] { this.txtBarCode, this.btnRemove, this.lbBarcodes, this.btnUp });
+            Row(info, null, "بارکد", barcodes);
+            this.tpKalaInfo.Text = "اطلاعات کالا";
+            this.tpKalaInfo.Controls.Add(info);
+
+            // prices and discounts tab
+            var prices = this.tableLayoutPanel2;
+            Grid(prices);
+            Row(prices, null, "قیمت خرید ۱", this.txtGheymatKharid1);
+            Row(prices, null, "قیمت خرید ۲", this.txtGheymatKharid2);
+            Row(prices, null, "قیمت خرید ۳", this.txtGheymatKharid3);
+            Row(prices, null, "درصد سود ۱", this.txtDarsadSood1);
+            Row(prices, null, "درصد سود ۲", this.txtDarsadSood2);
+            Row(prices, null, "درصد سود ۳", this.txtDarsadSood3);
+            Row(prices, null, "قیمت فروش ۱", this.txtGheymatForoosh1);
+            Row(prices, null, "قیمت فروش ۲", this.txtGheymatForoosh2);
+            Row(prices, this.lblGheymatFroosh3, "قیمت فروش ۳", this.txtGheymatForoosh3);
+            Row(prices, this.lblGheymatForoosh, "قیمت مصرف کننده", this.txtGheymatForoosh);
+            Row(prices, this.lblTakhfifDarsad, "درصد تخفیف", this.txtTakhfifDarsad);
+            Row(prices, null, "مبلغ تخفیف", this.txtTakhfifMablagh);
+            Row(prices, this.lblDarsadMaliatArzeshAfzoodehF, "درصد ارزش افزوده فروش", this.txtDarsadMaliatArzeshAfzoodehF);
+            Row(prices, null, "درصد ارزش افزوده خرید", this.txtDarsadMaliatArzeshAfzoodehKH);
+            Row(prices, this.lblDarsadVisitor, "درصد ویزیتور", this.txtDarsadVisitor);
+            Row(prices, this.lblDarsadSefareshKala, "سقف سفارش", this.txtSaghfSefareshKala);
+            this.tbpageTakhfif.Text = "قیمت و تخفیف";
+            this.tbpageTakhfif.Controls.Add(prices);
+
+            // dynamic fields of the goods group
+            this.ucRepairData1.Dock = DockStyle.Fill;
+            this.tpRepairData.Text = "مشخصات";
+            this.tpRepairData.Controls.Add(this.ucRepairData1);
+
+            // package counts (bundle / set kinds)
+            var counts = this.tableLayoutPanel40;
+            Grid(counts);
+            Row(counts, this.lblCodeMelliToolTip, "تعداد در بسته", this.txtCodeMelliBarcode);
+            Row(counts, this.lblAlamatToolTip, "تعداد در مجموعه", this.txtAlamatBarcode);
+            this.groupBox1.Dock = DockStyle.Fill;
+            this.groupBox1.Controls.Add(counts);
+            this.tbNominalRoll.Text = "بسته بندی";
+            this.tbNominalRoll.Controls.Add(this.groupBox1);
+
+            this.tabPage1.Dock = DockStyle.Fill;
+            this.tabPage1.TabPages.AddRange(new TabPage[] { this.tpKalaInfo, this.tbpageTakhfif, this.tpRepairData, this.tbNominalRoll });
+            this.ucToolbarProperty.Dock = DockStyle.Top;
+
+            this.txtName.Leave += new EventHandler(this.CheckExistKala);
+            this.ucAutoCodeProperty.txtCode.Leave += new EventHandler(this.CheckDuplicateCode);
+            this.ucGroohKala.GroohKalaChanged += new ucGroohKalaProperty.delGroohKalaChanged(this.LoadGroupStructure);
+            this.txtBarCode.KeyDown += new KeyEventHandler(this.txtBarCode_KeyDown);
+            this.lbBarcodes.KeyDown += new KeyEventHandler(this.btnCodeGenerator_KeyDown);
+            this.btnRemove.Click += new EventHandler(this.btnRemove_Click);
+            this.btnUp.Click += new EventHandler(this.Attachment_Click);
+            this.txtDarsadSood1.Leave += new EventHandler(this.CalculateSalePrice);
+            this.txtDarsadSood2.Leave += new EventHandler(this.CalculateBuyPrice);
+            this.txtDarsadSood3.Leave += new EventHandler(this.CalculateSupportPrice);
+            this.txtTakhfifDarsad.KeyDown += new KeyEventHandler(this.DiscountPercent_KeyDown);
+            this.tabPage1.SelectedIndexChanged += new EventHandler(this.tabsMain_SelectedIndexChanged);
+            this.tabPage1.SelectedIndexChanged += new EventHandler(this.TabMain_SelectedIndexChanged);
+            this.KeyDown += new KeyEventHandler(this.frmKalaAdd_KeyDown);
+            this.Load += new EventHandler(this.SetInitialFocus);
+
+            this.KeyPreview = true;
+            this.RightToLeft = RightToLeft.Yes;
+            this.ClientSize = new System.Drawing.Size(760, 620);
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Name = "frmKalaAdd";
+            this.Controls.Add(this.tabPage1);
+            this.Controls.Add(this.ucToolbarProperty);
+            this.ResumeLayout(false);
+        }
+
+        private static void Grid(TableLayoutPanel tlp)
+        {
+            tlp.Dock = DockStyle.Fill;
+            tlp.AutoScroll = true;
+            tlp.ColumnCount = 2;
+            tlp.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 150F));
+            tlp.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+        }
+
+        private static void Row(TableLayoutPanel tlp, Label label, string caption, Control control)
+        {
+            label = label ?? new Label();
+            label.Text = caption;
+            label.AutoSize = true;
+            label.Anchor = AnchorStyles.Right;
+            control.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+            int row = tlp.RowCount++;
+            tlp.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            tlp.Controls.Add(label, 0, row);
+            tlp.Controls.Add(control, 1, row);
+        }
+
+        // The names the pieces .2 and .4 give the controls above.
+        private sComboBox JqNjUnansP { get { return ddlDom_ID_RowType; } }
+        private ucOrganizationProperty Qpgju3MoSO { get { return ucOrganizationProperty1; } }
+        private sTextBox BPVLI7WY7h { get { return txtName; } }
+        private ucVahedPropertyDropDownList WfPjfKFfkH { get { return ucVahedPropertyDropDownList1; } }
+        private ucVahedPropertyDropDownList kHYjEeFxUG { get { return ucVahedPropertyDropDownList3; } }
+        private sTextBox GJpLgAuKhd { get { return txtTedadVahedMotevaset; } }
+        private ucVahedPropertyDropDownList fFEjJaLH09 { get { return ucVahedPropertyDropDownList2; } }
+        private sTextBox pWoLxZbcWE { get { return txtTedadVahedBozorg; } }
+        private kala Sl7LNOeIWw { get { return _myObject; } set { _myObject = value; } }
+        private List<KalaProperty> nxOLoSEbYI { get { return _kalaProperties; } set { _kalaProperties = value; } }
+        private ucAutoCodeProperty Otjja47ACW { get { return ucAutoCodeProperty; } }
+        private sTextBox yNJLCgZZWy { get { return txtCodeMeli; } }
+        private sTextBox Ut6jecwYVf { get { return txtEnglishName; } }
+        private sCheckBox t5sLHtVsNB { get { return chkIsActive; } }
+        private sCheckBox iq0LunDkOp { get { return chkMohreEstandard; } }
+        private sTextBox ypYLZgTuh0 { get { return txtSharh; } }
+        private sCheckBox eqRLcEfwC1 { get { return chkTolidi; } }
+        private sTextBox muhLTjOEXI { get { return txtGheymatForoosh1; } }
+        private sTextBox bLhjjanRxq { get { return txtGheymatForoosh2; } }
+        private sTextBox QvDjXwNqLX { get { return txtGheymatForoosh3; } }
+        private sTextBox HxULzngMlT { get { return txtGheymatKharid1; } }
+        private sTextBox pjmLUZn2CN { get { return txtGheymatKharid2; } }
+        private sTextBox PZMLM8m7Pn { get { return txtGheymatKharid3; } }
+        private sTextBox wygjAKbVE7 { get { return txtGheymatForoosh; } }
+        private sTextBox KwnjBQltZ8 { get { return txtDarsadVisitor; } }
+        private sTextBox r8qjbS83Au { get { return txtSaghfSefareshKala; } }
+        private sCheckBox X75jtXdghj { get { return chkSerial; } }
+        private sCheckBox tfQjy9Ugjq { get { return chkSize; } }
+        private sCheckBox bJnj8qdPel { get { return chkTej; } }
+        private sCheckBox UkbjrcXHu2 { get { return chkKalayeSangin; } }
+        private sTextBox jHHjMYZmEt { get { return txtTechShomare; } }
+        private sTextBox QDsj1yXdK1 { get { return txtDarsadMaliatArzeshAfzoodehF; } }
+        private sTextBox z52j2OoN58 { get { return txtDarsadMaliatArzeshAfzoodehKH; } }
+        private sTextBox FskjHKaMuR { get { return txtTakhfifDarsad; } }
+        private sTextBox Nr7jFUlFaA { get { return txtTakhfifMablagh; } }
+        private sListBox qD4LyWQ0E6 { get { return lbBarcodes; } }
+        private sTextBox GFxLfsSbtC { get { return txtBarCode; } }
+        private sButton getLtaxXVU { get { return btnRemove; } }
+        private sTextBox Buv5qSZUKD { get { return txtCodeMelliBarcode; } }
+        private sTextBox Syb5v5ScLw { get { return txtAlamatBarcode; } }
+        private sTextBox MlljIIwUvk { get { return txtDarsadSood1; } }
+        private sTextBox TiIjYNo6kY { get { return txtDarsadSood2; } }
+        private sTextBox m2njG6HP2x { get { return txtDarsadSood3; } }
+        private sTabPage WGDLJkVvU3 { get { return tabPage1; } }
+        private TabPage OiWLEhIBLa { get { return tpKalaInfo; } }
+        private TabPage O4A54Pt4EF { get { return tbNominalRoll; } }
+        private ucToolbarProperty KQSjDS3Khj { get { return ucToolbarProperty; } }
+        private System.ComponentModel.IContainer HMPLBGpLvr { get { return components; } }
+        private bool B08LRdj52C { get { return isattachment; } }
+
+        /// <summary>Reloads the dynamic fields of the chosen goods group.</summary>
+        private void ReloadByProportion()
+        {
+            LoadGroupStructure();
+        }
+
+        private void tsbSave_Click(object sender, EventArgs e)
+        {
+            btnSubmit_Click(sender, e);
+        }
+
+        private void tsbExit_Click(object sender, EventArgs e)
+        {
+            btnCancel_Click(sender, e);
+        }
+
+        private void tsbAddNew_Click(object sender, EventArgs e)
+        {
+            _myObject = null;
+            ForEdit = false;
+            txtName.Clear();
+            txtEnglishName.Clear();
+            ucAutoCodeProperty.txtCode.Clear();
+            lbBarcodes.Items.Clear();
+            CheckMahdoodiat();
+            txtName.Focus();
+        }
+
+        private void tsbDelete_Click(object sender, EventArgs e)
+        {
+            if (!ForEdit || _myObject == null)
+                return;
+            if (YesNoMessage.ShowMessage(FarsiMessages.Soal, FarsiMessages.Soal) != DialogResult.Yes)
+                return;
+            try
+            {
+                using (var db = GetDb())
+                {
+                    new KalaBll(ALSARIA.Static.UserStatic.CurrentUser).Delete(_myObject.ID, db);
+                }
+                this.DialogResult = DialogResult.OK;
+                this.Close();
+            }
+            catch (Exception ex)
+            {
+                OkErrorMessage.ShowMessage(ex.Message);
+            }
         }
     }
 }

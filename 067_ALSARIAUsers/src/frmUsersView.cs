@@ -61,8 +61,8 @@ namespace ALSARIA.Users
             ucToolbar1.Init(buttons, true, "");
             // These lookups must come after ucToolbar1.Init, because the buttons only exist once
             // Init has built them. CheckMahdoodiat relies on both fields being set.
-            toolStripButton5 = ucToolbar1.Button("btnChangePass");
-            btnSetting = ucToolbar1.Button("btnSetting");
+            toolStripButton5 = ucToolbar1.Button("btnChangePass") as ToolStripButton;
+            btnSetting = ucToolbar1.Button("btnSetting") as ToolStripButton;
             sTextBox1.Text = CurrentUser.ClientCount.ToString();
             // This is set last because the ForSearch setter reaches into the Select button, which
             // only exists after ucToolbar1.Init.

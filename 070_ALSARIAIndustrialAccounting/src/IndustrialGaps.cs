@@ -12,3 +12,59 @@ namespace ALSARIA.IndustrialAccounting.MahalTolid
         public static string Edit { get { return default; } }
     }
 }
+
+namespace ALSARIA.IndustrialAccounting.uc
+{
+    // The caption strings of another version's resource classes (their resource data is missing):
+    // they give the default value.
+    internal static class ComResource
+    {
+        public static string ProductionCode { get { return default; } }
+        public static string MoreInformation { get { return default; } }
+        public static string Name { get { return default; } }
+        public static string Product { get { return default; } }
+        public static string ProductionCodeSearch { get { return default; } }
+    }
+
+    internal static class NorrenexResource
+    {
+        public static string ProductionCode { get { return default; } }
+    }
+
+    // The members of the formula list rows (IDCodeTitleView) that the search grid binds to.
+    internal static class CompareList
+    {
+        public const string code = "Code";
+        public const string Name = "Title";
+    }
+}
+
+namespace ALSARIA.IndustrialAccounting.Tolid
+{
+    // The strings of another version's resource class (its resource data is missing): they give the
+    // default value.
+    internal static class Resource
+    {
+        public static string Button_Formula { get { return default; } }
+        public static string Font_Name { get { return default; } }
+        public static string Label_Code { get { return default; } }
+        public static string Label_FinanceCycle { get { return default; } }
+        public static string Label_Formula { get { return default; } }
+        public static string Label_Organization { get { return default; } }
+        public static string Label_Sharh { get { return default; } }
+        public static string MessageCaption_Confirmation { get { return default; } }
+        public static string Message_AcceptCommodityAutoCode { get { return default; } }
+        public static string Message_EnterSharh { get { return default; } }
+        public static string Message_ProductCreateSuccessfull { get { return default; } }
+        public static string Message_SelectFinanceCycle { get { return default; } }
+        public static string Message_SelectOrganization { get { return default; } }
+        public static string Tag_LabelSharh { get { return default; } }
+        public static string Tag_TextBoxSharh { get { return default; } }
+        public static string Text_DefineProduct { get { return default; } }
+        public static string Text_EditProduct { get { return default; } }
+        public static string Text_TrackingCode { get { return default; } }
+        public static string Title_DefaultProductSetting { get { return default; } }
+        public static string WaterMark_Search { get { return default; } }
+        public static string WaterMark_Sharh { get { return default; } }
+    }
+}

@@ -1,5 +1,6 @@
 using ALSARIA.Controls;
 using ALSARIA.Controls.MessageForms;
+using MessageForms = ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;
 using ALSARIA.EntityView;
 using ALSARIA.Enums;

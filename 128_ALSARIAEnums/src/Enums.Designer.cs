@@ -261,7 +261,7 @@ namespace ALSARIA.Enums
         OnlineInvoice_Status = OnlineInvoiceStatus,
         OnlineInvoice_RowType = OnlineInvoiceRowType,
         OnlineInvoice_Action = OnlineInvoiceAction,
-        GroupTypeKala = 3129,
+        GroupTypeKala = KalaType,
         GuaranteeMarja = 3130,
         GuaranteeRahgiriStatus = 3131,
         GuaranteePeymanKari = 3132,

@@ -10,6 +10,8 @@ namespace ALSARIA.Enums
         No = NoeVaziat.No,
         /// <summary>OtherProperty.Dom_ID of the tax table rows (جدول مالیاتی), as FrmJadvalMaliatiAdd stamps them.</summary>
         jadvalMaliat = NoeRadifProperties.JadvalMaliatAnvaEzafatKsoorat,
+        /// <summary>Domain.Dom_ID of the POS providers (frmPosAdd's list).</summary>
+        Pos = Enums.PosCompanyType,
     }
 
     /// <summary>Permissions of the advance sheet forms (MosaedehBll); the ids of H_ASSISTANCE_SHEET.</summary>

@@ -111,7 +111,7 @@
 	        BargashtAzKharidKala = 3518,
 	        BargashtAzKharid = FactorBargashtAzKharid,
 	        DctKharid = 3519,
-	        Moshtari = 3520,
+	        Moshtari = FactorBargashtAzKharid,
 	        Kharid = FactorKharid,
 	        KharidCarwash = 3521,
 	        Decrease = 3522,

@@ -13,4 +13,11 @@ namespace ALSARIA.Enums
         MA_UserRoleAdd = 4292,
         MA_UserRoleUpdate = 4293,
     }
+    // The operations of the settings window (157 frmSettings, group OperationSystem.Mosharekat), named as
+    // its MahdoodiatNames look them up: saving, and showing the pages.
+    public enum Mosharekat
+    {
+        GuzineGheimatForosh = 9891,
+        GozineFormulNevisi = 9892,
+    }
 }

@@ -9,6 +9,7 @@ using ALSARIA.UserControls;
 using ALSARIA.Utility;
 using ALSARIA.ViewEntity;
 using System;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 using System.Collections.Generic;
 

@@ -1,54 +1,65 @@
 // The resource classes Messages and Labels that the phonebook forms (102) read and no file holds (their
 // .resx files are missing). Partial: each area adds the members its files read. Members read the
-// program's string resources by name (a missing entry reads as null, as in FarsiMessages).
+// program's string resources by name; a missing entry reads as an empty text (blank, as the images are).
 namespace ALSARIA.Resource
 {
+    internal static class ResourceText
+    {
+        public static string Get(string name)
+        {
+            return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString(name, ALSARIA.Entity.FarsiMessages.Culture) ?? string.Empty;
+        }
+    }
+
     public static partial class Messages
     {
-        public static string AddressHome { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("AddressHome", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string AddressJob { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("AddressJob", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string CMSPersonel_IsRepeat { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("CMSPersonel_IsRepeat", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string CMSPersonel_Reminder { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("CMSPersonel_Reminder", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string CMS_AccessToSendMessageForUsers { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("CMS_AccessToSendMessageForUsers", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string DeleteRecordQuestion { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("DeleteRecordQuestion", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string Mobile1 { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("Mobile1", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string Mobile2 { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("Mobile2", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string Mobile3 { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("Mobile3", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string Mobile4 { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("Mobile4", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string Mobile5 { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("Mobile5", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string PhonbookGirandeList { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("PhonbookGirandeList", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string Phonebooks_Title { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("Phonebooks_Title", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string Tel_Fax { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("Tel_Fax", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string Tel_Home { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("Tel_Home", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string Tel_Job1 { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("Tel_Job1", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string Tel_Job2 { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("Tel_Job2", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string Tel_Job3 { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("Tel_Job3", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string Tel_Other { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("Tel_Other", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string Teldakheli { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("Teldakheli", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string btnSearch_Title_Question { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("btnSearch_Title_Question", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmPhoneBookView_MsgCopyItemHasTaf { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmPhoneBookView_MsgCopyItemHasTaf", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmPhoneBookView_MsgDeleteItemdHasTaf { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmPhoneBookView_MsgDeleteItemdHasTaf", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmPhoneBook_SureToCopy { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmPhoneBook_SureToCopy", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmPhonebookAdd_James { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmPhonebookAdd_James", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmPhonebookView_ItemCount { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmPhonebookView_ItemCount", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmPhonebookView_MsgFirstChoiceItems { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmPhonebookView_MsgFirstChoiceItems", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmPhonebookView_Title { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmPhonebookView_Title", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmPhonebookView_btnSearch { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmPhonebookView_btnSearch", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmPhonebookView_grpFilter { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmPhonebookView_grpFilter", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmPhonebookView_lblName { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmPhonebookView_lblName", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmPhonebookView_lblStatus { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmPhonebookView_lblStatus", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmPhonebookView_lnkConfigGroup { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmPhonebookView_lnkConfigGroup", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmPhonebookView_rbAll { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmPhonebookView_rbAll", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmPhonebookView_rbTafsili { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmPhonebookView_rbTafsili", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmPhonebookView_txtMobileWaterMark { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmPhonebookView_txtMobileWaterMark", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmPhonebookView_txtNameWaterMark { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmPhonebookView_txtNameWaterMark", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmPhonebookView_txtPhoneNumberWaterMark { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmPhonebookView_txtPhoneNumberWaterMark", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmPhonebookView_txtTel_HomeWaterMark { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmPhonebookView_txtTel_HomeWaterMark", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmPhonebook_CopyToPersons { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmPhonebook_CopyToPersons", ALSARIA.Entity.FarsiMessages.Culture); } }
+        public static string AddressHome { get { return ResourceText.Get("AddressHome"); } }
+        public static string AddressJob { get { return ResourceText.Get("AddressJob"); } }
+        public static string CMSPersonel_IsRepeat { get { return ResourceText.Get("CMSPersonel_IsRepeat"); } }
+        public static string CMSPersonel_Reminder { get { return ResourceText.Get("CMSPersonel_Reminder"); } }
+        public static string CMS_AccessToSendMessageForUsers { get { return ResourceText.Get("CMS_AccessToSendMessageForUsers"); } }
+        public static string DeleteRecordQuestion { get { return ResourceText.Get("DeleteRecordQuestion"); } }
+        public static string Mobile1 { get { return ResourceText.Get("Mobile1"); } }
+        public static string Mobile2 { get { return ResourceText.Get("Mobile2"); } }
+        public static string Mobile3 { get { return ResourceText.Get("Mobile3"); } }
+        public static string Mobile4 { get { return ResourceText.Get("Mobile4"); } }
+        public static string Mobile5 { get { return ResourceText.Get("Mobile5"); } }
+        public static string PhonbookGirandeList { get { return ResourceText.Get("PhonbookGirandeList"); } }
+        public static string Phonebooks_Title { get { return ResourceText.Get("Phonebooks_Title"); } }
+        public static string Tel_Fax { get { return ResourceText.Get("Tel_Fax"); } }
+        public static string Tel_Home { get { return ResourceText.Get("Tel_Home"); } }
+        public static string Tel_Job1 { get { return ResourceText.Get("Tel_Job1"); } }
+        public static string Tel_Job2 { get { return ResourceText.Get("Tel_Job2"); } }
+        public static string Tel_Job3 { get { return ResourceText.Get("Tel_Job3"); } }
+        public static string Tel_Other { get { return ResourceText.Get("Tel_Other"); } }
+        public static string Teldakheli { get { return ResourceText.Get("Teldakheli"); } }
+        public static string btnSearch_Title_Question { get { return ResourceText.Get("btnSearch_Title_Question"); } }
+        public static string frmPhoneBookView_MsgCopyItemHasTaf { get { return ResourceText.Get("frmPhoneBookView_MsgCopyItemHasTaf"); } }
+        public static string frmPhoneBookView_MsgDeleteItemdHasTaf { get { return ResourceText.Get("frmPhoneBookView_MsgDeleteItemdHasTaf"); } }
+        public static string frmPhoneBook_SureToCopy { get { return ResourceText.Get("frmPhoneBook_SureToCopy"); } }
+        public static string frmPhonebookAdd_James { get { return ResourceText.Get("frmPhonebookAdd_James"); } }
+        public static string frmPhonebookView_ItemCount { get { return ResourceText.Get("frmPhonebookView_ItemCount"); } }
+        public static string frmPhonebookView_MsgFirstChoiceItems { get { return ResourceText.Get("frmPhonebookView_MsgFirstChoiceItems"); } }
+        public static string frmPhonebookView_Title { get { return ResourceText.Get("frmPhonebookView_Title"); } }
+        public static string frmPhonebookView_btnSearch { get { return ResourceText.Get("frmPhonebookView_btnSearch"); } }
+        public static string frmPhonebookView_grpFilter { get { return ResourceText.Get("frmPhonebookView_grpFilter"); } }
+        public static string frmPhonebookView_lblName { get { return ResourceText.Get("frmPhonebookView_lblName"); } }
+        public static string frmPhonebookView_lblStatus { get { return ResourceText.Get("frmPhonebookView_lblStatus"); } }
+        public static string frmPhonebookView_lnkConfigGroup { get { return ResourceText.Get("frmPhonebookView_lnkConfigGroup"); } }
+        public static string frmPhonebookView_rbAll { get { return ResourceText.Get("frmPhonebookView_rbAll"); } }
+        public static string frmPhonebookView_rbTafsili { get { return ResourceText.Get("frmPhonebookView_rbTafsili"); } }
+        public static string frmPhonebookView_txtMobileWaterMark { get { return ResourceText.Get("frmPhonebookView_txtMobileWaterMark"); } }
+        public static string frmPhonebookView_txtNameWaterMark { get { return ResourceText.Get("frmPhonebookView_txtNameWaterMark"); } }
+        public static string frmPhonebookView_txtPhoneNumberWaterMark { get { return ResourceText.Get("frmPhonebookView_txtPhoneNumberWaterMark"); } }
+        public static string frmPhonebookView_txtTel_HomeWaterMark { get { return ResourceText.Get("frmPhonebookView_txtTel_HomeWaterMark"); } }
+        public static string frmPhonebook_CopyToPersons { get { return ResourceText.Get("frmPhonebook_CopyToPersons"); } }
     }
 
     public static partial class Labels
     {
-        public static string Please_Choose_Group { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("Please_Choose_Group", ALSARIA.Entity.FarsiMessages.Culture); } }
+        public static string Please_Choose_Group { get { return ResourceText.Get("Please_Choose_Group"); } }
+        public static string Column_ID { get { return ResourceText.Get("Column_ID"); } }
+        public static string Type { get { return ResourceText.Get("Type"); } }
+        public static string Phone_Number { get { return ResourceText.Get("Phone_Number"); } }
     }
 }

@@ -8,6 +8,7 @@
  * Load having run first, because only Load creates smsSettings.
  */
 using ALSARIA.Controls;
+using ALSARIA.Entity;
 using ALSARIA.Controls.MessageForms;
 using ALSARIA.Enums;
 using ALSARIA.Static;

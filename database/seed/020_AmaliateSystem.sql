@@ -1146,6 +1146,11 @@ INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES
 (1742, N'GoldRemittanceViewKartable', N'GoldRemittanceViewKartable', 1735),
 (1744, N'GoldReportKartHesabDetail', N'GoldReportKartHesabDetail', 1743),
 (1745, N'GoldReportKartHesabMaster', N'GoldReportKartHesabMaster', 1743),
+(9851, N'Kala_Afzoodan', N'Kala_Afzoodan', 4187),
+(9852, N'Kala_Namayesh', N'Kala_Namayesh', 4187),
+(9853, N'Kala_Virayesh', N'Kala_Virayesh', 4187),
+(9891, N'GuzineGheimatForosh', N'GuzineGheimatForosh', 4254),
+(9892, N'GozineFormulNevisi', N'GozineFormulNevisi', 4254),
 (4292, N'MA_UserRoleAdd', N'MA_UserRoleAdd', 4291),
 (4293, N'MA_UserRoleUpdate', N'MA_UserRoleUpdate', 4291);
 GO

@@ -85,6 +85,13 @@ DO $$ BEGIN
     CREATE OPERATOR tsql.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = tsql.text_plus);
   END IF;
 END $$;
+-- number LIKE text: SQL Server reads the number as its text
+CREATE OR REPLACE FUNCTION tsql.number_like(a bigint, b text) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a::text LIKE b';
+DO $$ BEGIN
+  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '~~' AND oprleft = 'bigint'::regtype AND oprright = 'text'::regtype) THEN
+    CREATE OPERATOR tsql.~~ (LEFTARG = bigint, RIGHTARG = text, FUNCTION = tsql.number_like);
+  END IF;
+END $$;
 CREATE OR REPLACE FUNCTION tsql.isnull(a anycompatible, b anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS 'SELECT coalesce(a, b)';
 CREATE OR REPLACE FUNCTION tsql.isnull(a boolean, b integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT coalesce(a, b <> 0)';
 CREATE OR REPLACE FUNCTION tsql.isnull(a integer, b integer) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT coalesce(a, b)';

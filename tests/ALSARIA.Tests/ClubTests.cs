@@ -136,5 +136,45 @@ namespace ALSARIA.Tests
                 UserStatic.CurrentUser = user;
             }
         }
+
+        [Fact]
+        public void CustomerLevelIsSavedFromItsFormAndADuplicateCodeIsRefused()
+        {
+            var user = Admin();
+            var shown = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>()
+                    .Where(f => f is ALSARIA.Controls.MessageForms.OkInfoMessage || f is ALSARIA.Controls.MessageForms.OkErrorMessage).ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            // The menu row frmCustomerLevelAdd: code, title and purchase range, saved through CustomerLevelBll.
+            using (var frm = new ALSARIA.Trade.CustomerClub.BaseFolder.frmCustomerLevelAdd(false))
+            {
+                frm.Show();
+                var code = (ALSARIA.UserControls.ucAutoCodeProperty)frm.Controls.Find("ucAutoCode", true)[0];
+                code.chkAutoCode.Checked = false;
+                code.txtCode.Text = "17601";
+                frm.Controls.Find("txtTitle", true)[0].Text = "سطح 176";
+                frm.chkIsActive.Checked = true;
+                frm.ucToolbar.Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { "OkInfoMessage" }, shown);
+            using (var db = Global.GetDB())
+            {
+                var bll = new CustomerLevelBll(user);
+                var level = Assert.Single(bll.GetAllView(db), l => l.Code == 17601);
+                Assert.Equal("سطح 176", level.Title);
+                Assert.Equal(455, bll.GetByID(level.ID, db).Dom_ID_Status);
+                Assert.Throws<HiException>(() => bll.Add(new OtherProperty { Code = 17601, Title = "تکراری" }, db));
+            }
+        }
     }
 }

@@ -325,6 +325,32 @@ namespace ALSARIA.Tests
             }
         }
 
+        [Fact]
+        public void ACampaignIsAddedInItsFormAndListed()
+        {
+            Admin();
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (var frm = new frmCampaignAdd(false, 0))
+            {
+                frm.Show();
+                frm.Controls.Find("txtTitle", true)[0].Text = "کمپین فرم 16";
+                frm.Controls.Find("txtCallerIdNum", true)[0].Text = "1016";
+                ((NumericUpDown)frm.Controls.Find("numChannelCount", true)[0]).Value = 3;
+                FindControls<ucToolbarProperty>(frm).Single().Button(ButtonType.Save).PerformClick();
+                Assert.True(frm.Changed);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { nameof(OkInfoMessage) }, shown);
+            using (var frm = new frmCampaignView())
+            {
+                frm.Show();
+                frm.RefreshDG();
+                var rows = FindControls<ucGridJanusProperty>(frm).Single().GetDataRows<ALSARIA.CallCenter.Campaign_BLL.Models.CampaignView>();
+                Assert.Equal(3, rows.Single(r => r.Title == "کمپین فرم 16").ChannelCount);
+            }
+        }
+
         private static IEnumerable<T> FindControls<T>(Control parent) where T : Control
         {
             foreach (Control c in parent.Controls)

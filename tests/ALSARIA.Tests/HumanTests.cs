@@ -275,5 +275,51 @@ namespace ALSARIA.Tests
                 Assert.Throws<HiException>(() => new MazayaMorediBll(user).Add(new SalarySheet
                 { Code = 9521, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050306, Taf_ID = 9521, Price = 1, Dom_ID_Noe = (int)NoeBargehHoghoogh.EzafatMoredi }, db));
         }
+
+        [Fact]
+        public void AnAdvanceIsListedAndDeletedInItsForm()
+        {
+            var user = Admin();
+            Person(9551);
+            var sheet = new SalarySheet
+            {
+                Code = 9551, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050407, Taf_ID = 9551, Price = 3000000m,
+                Description = "مساعده تیر", Dom_ID_Noe = (int)NoeBargehHoghoogh.Mosaedeh
+            };
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(new MosaedehBll(user).Add(sheet, db));
+                tx.Commit();
+            }
+            var shown = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (o, e) =>
+            {
+                foreach (var msg in System.Windows.Forms.Application.OpenForms.OfType<ALSARIA.Controls.MessageForms.MessageFormBase>().ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.DialogResult = msg is ALSARIA.Controls.MessageForms.YesNoMessage ? System.Windows.Forms.DialogResult.Yes : System.Windows.Forms.DialogResult.OK;
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            // The list form (menu row FrmMosaedehView) shows the advance; Delete removes the selected one.
+            using (var view = new ALSARIA.Human.Salary.OperationFolder.MosaedehFolder.FrmMosaedehView())
+            {
+                view.Show();
+                var grid = Field<ALSARIA.UserControls.ucGridJanusProperty>(view, "GridMain");
+                var rows = grid.GetDataRows<ALSARIA.Human.Salary_BLL.Models.MosaedehView>();
+                var index = rows.FindIndex(r => r.ID == sheet.ID);
+                Assert.Equal(3000000m, rows[index].Mablagh);
+                grid.MoveToRowIndex(index);
+                Field<ALSARIA.UserControls.ucToolbarProperty>(view, "ToolbarMain").Button(ALSARIA.UserControls.ButtonType.Delete).PerformClick();
+                Assert.DoesNotContain(grid.GetDataRows<ALSARIA.Human.Salary_BLL.Models.MosaedehView>(), r => r.ID == sheet.ID);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { "YesNoMessage" }, shown);
+            using (var db = Global.GetDB())
+                Assert.False(db.SalarySheets.Any(x => x.ID == sheet.ID));
+        }
     }
 }

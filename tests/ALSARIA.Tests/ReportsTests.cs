@@ -210,5 +210,49 @@ namespace ALSARIA.Tests
                 timer.Stop();
             }
         }
-}
+
+        [Fact]
+        public void VisitorSalesSumTheSaleInvoicesOfTheVisitor()
+        {
+            var user = Admin();
+            const int tarikh = 14050501;
+            var bargeh = new Bargeh { Code = 10811, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = tarikh, Taf_ID_Moshtari = 7001, Taf_ID_Visitor = 7101, Sharh = "فاکتور 10811" };
+            var line = new BargehDetail { Kal_ID = 1, Tedad = 3, Meghdar1 = 1, Meghdar2 = 1, Mablagh = 50000, Dom_ID_Noe = (int)BargehDetailRowType.Kala, Pro_ID_Unit = 1, Title = "کالا 1" };
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(new FactorForooshBll(user).Add(bargeh, new List<BargehDetail> { line }, new List<DaryaftPardakht>(), null, db));
+                tx.Commit();
+            }
+            using (var db = Global.GetDB())
+            {
+                var row = Assert.Single(new VisitorSaleReportBll(user).GetAll(1, 1, tarikh, tarikh, 0, 0, 7101, db));
+                Assert.Equal(1, row.Kal_ID);
+                Assert.Equal(3, row.Tedad);
+                Assert.Equal(150000m, row.MablaghFinal);
+            }
+        }
+
+        [Fact]
+        public void TheTaxHistoryTreeShowsACorrectionUnderItsRecord()
+        {
+            Admin();
+            var main = new ALSARIA.Entity.BargehTax { ID = 910011, FC_ID = 1, Pro_ID_VahedMali = 1, Mat_ID_Bargeh = 910010, Serial = "T-10-1", DateTime = new System.DateTime(2026, 5, 1), Dom_ID_TaxSubjectType = (int)SubjectElectronicInvoicing.Main, Description = "" };
+            using (var db = Global.GetDB())
+            {
+                db.BargehTaxs.Add(main);
+                db.SaveChanges();
+                db.BargehTaxs.Add(new ALSARIA.Entity.BargehTax { ID = 910012, FC_ID = 1, Pro_ID_VahedMali = 1, Mat_ID_Bargeh = 910010, Serial = "T-10-2", DateTime = new System.DateTime(2026, 5, 2), BT_ID = main.ID, Dom_ID_TaxSubjectType = (int)SubjectElectronicInvoicing.Corrective, Description = "" });
+                db.SaveChanges();
+            }
+            using (var frm = new ALSARIA.Trade.BargehTax.OperationFolder.frmTaxTreeFlow(main.ID))
+            {
+                frm.Show();
+                Application.DoEvents();
+                Assert.Equal(new[] { "T-10-1", "T-10-2" }, frm.lst.Select(t => t.Inno).ToArray());
+                Assert.Equal(main.ID, frm.lst.Single(t => t.Inno == "T-10-2").Parent_ID);
+                Assert.Contains("Corrective", frm.lst.Single(t => t.Inno == "T-10-2").Title);
+            }
+        }
+    }
 }

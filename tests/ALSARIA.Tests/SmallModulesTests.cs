@@ -4,6 +4,10 @@ using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.Help_BLL;
 using ALSARIA.Support_BLL;
+using System.Windows.Forms;
+using ALSARIA.Controls.MessageForms;
+using ALSARIA.Static;
+using ALSARIA.UserControls;
 using Xunit;
 
 namespace ALSARIA.Tests
@@ -63,6 +67,70 @@ namespace ALSARIA.Tests
                 Assert.Contains("<h1>راهنما</h1>", html);
                 Assert.Contains("<strong>مهم</strong>", html);
             }
+        }
+
+        [Fact]
+        public void AGuildIsAddedInItsFormAndListed()
+        {
+            UserStatic.CurrentUser = Admin();
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (var frm = new ALSARIA.Help.frmGuildsAdd(false))
+            {
+                frm.Show();
+                frm.Controls.Find("txtTitle", true)[0].Text = "صنف پوشاک ۲۰";
+                frm.Controls.Find("txtName", true)[0].Text = "clothing20";
+                ((NumericUpDown)frm.Controls.Find("numPrice", true)[0]).Value = 500000;
+                frm.Controls.Find("txtDescription", true)[0].Text = "فعال";
+                frm.Controls.Find("txtBody", true)[0].Text = "## پوشاک";
+                ((ucToolbarProperty)frm.Controls.Find("toolbarProperty", true)[0]).Button(ButtonType.Save).PerformClick();
+                Assert.True(frm.Changed);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { nameof(OkInfoMessage) }, shown);
+            using (var cnn = new System.Data.SqlClient.SqlConnection(Global.connectionString))
+                Assert.Equal(500000m, new GuildsBll(Admin()).GetAllView(0, false, false, cnn).Single(g => g.Name == "clothing20").Price);
+        }
+
+        [Fact]
+        public void AProductVariantIsAddedInItsFormAndItsPriceRaised()
+        {
+            UserStatic.CurrentUser = Admin();
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (var frm = new ALSARIA.Help.frmProductDetailAdd(false))
+            {
+                frm.Show();
+                frm.Controls.Find("txtTitle", true)[0].Text = "نسخه طلایی ۲۰";
+                frm.Controls.Find("txtName", true)[0].Text = "gold20";
+                ((NumericUpDown)frm.Controls.Find("numPrice", true)[0]).Value = 1000;
+                ((ucToolbarProperty)frm.Controls.Find("toolbarProperty", true)[0]).Button(ButtonType.Save).PerformClick();
+                Assert.True(frm.Changed);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { nameof(OkInfoMessage) }, shown);
+            using (var db = Global.GetDB())
+            {
+                var bll = new ProductDetailBll(Admin());
+                int id = bll.GetAllView(0, db).Single(p => p.Name == "gold20").ID;
+                Assert.True(bll.IncreasePrice(new List<int> { id }, 10, db));
+                Assert.Equal(1100m, bll.GetAllView(0, db).Single(p => p.ID == id).Price);
+            }
+        }
+
+        private static System.Windows.Forms.Timer CloseMessages(List<string> shown)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in Application.OpenForms.OfType<Form>().Where(f => f is OkInfoMessage || f is OkErrorMessage).ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            return timer;
         }
     }
 }

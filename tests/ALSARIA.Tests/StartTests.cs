@@ -48,6 +48,64 @@ namespace ALSARIA.Tests
             return p;
         }
 
+        /// <summary>Runs xdotool on the given display and returns its output.</summary>
+        private static string XdoTool(string display, string args)
+        {
+            var psi = new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 };
+            psi.EnvironmentVariables["DISPLAY"] = display;
+            using (var p = Process.Start(psi))
+            {
+                string output = p.StandardOutput.ReadToEnd().Trim();
+                p.WaitForExit();
+                return output;
+            }
+        }
+
+        /// <summary>The X window showing the given text (a form's title or a control's text), or null after the tries.</summary>
+        private static string FindWindow(string display, string text, int tries)
+        {
+            for (int i = 0; i < tries; i++)
+            {
+                foreach (string id in XdoTool(display, "search --name .").Split('\n'))
+                    if (id.Length > 0 && XdoTool(display, "getwindowname " + id) == text)
+                        return id;
+                System.Threading.Thread.Sleep(500);
+            }
+            return null;
+        }
+
+        [Fact]
+        public void TheProgramStartsAndWithNoLicenceEndsAtTheActivationScreen()
+        {
+            // The program itself (ALSARIA.exe, Program.Main) on a display of its own, with a configuration file
+            // pointing at this test's database, which holds no licence.
+            const string display = ":97";
+            string config = Path.Combine(Path.GetTempPath(), "alsaria-start-test.json");
+            File.WriteAllText(config, Newtonsoft.Json.JsonConvert.SerializeObject(new { Cnn = fixture.ConnectionString, IsClient = false }));
+            string title;
+            using (var activation = new frmActivation2(fixture.ConnectionString))
+                title = activation.Text;
+            Process xvfb = Process.Start(new ProcessStartInfo("Xvfb", display + " -screen 0 1024x700x24") { UseShellExecute = false });
+            var start = new ProcessStartInfo("mono", $"\"{typeof(frmActivation2).Assembly.Location}\" \"{config}\"") { UseShellExecute = false };
+            start.EnvironmentVariables["DISPLAY"] = display;
+            System.Threading.Thread.Sleep(1000);
+            Process program = Process.Start(start);
+            try
+            {
+                // No licence in the database: the start says so, and its OK leads to the activation screen.
+                string ok = FindWindow(display, "تایید", 120);
+                Assert.NotNull(ok);
+                XdoTool(display, $"mousemove --window {ok} 5 5 click 1");
+                Assert.NotNull(FindWindow(display, title, 60));
+                Assert.False(program.HasExited);
+            }
+            finally
+            {
+                if (!program.HasExited) program.Kill();
+                xvfb.Kill();
+            }
+        }
+
         [Fact]
         public void TheActivationScreensRequestIsRefusedByTheLicenceServer()
         {
@@ -129,6 +187,25 @@ namespace ALSARIA.Tests
             }
         }
         [Fact]
+        public void ThePhonebookScreenListsASavedContact()
+        {
+            var admin = Admin();
+            admin.lstConfiguration = new List<ConfigurationView>();
+            ALSARIA.Static.UserStatic.CurrentUser = admin;
+            var contact = new Phonebook { Name = "Start Contact" };
+            using (var db = Global.GetDB())
+                Assert.True(new ALSARIA.Common_BLL.PhonebookBll(admin).Add(contact, new List<PhoneNumber>(), db));
+
+            using (var form = new ALSARIA.Common.PhonebookForms.frmPhonebookView(false))
+            {
+                form.Show();
+                form.RefreshDG();
+                var rows = Field<ALSARIA.UserControls.ucGridJanusProperty>(form, "grPhonebook").GetDataRows<ALSARIA.Common_BLL.Models.PhoneBookView>();
+                Assert.Contains(rows, row => row.ID == contact.ID && row.Name == "Start Contact");
+            }
+        }
+
+        [Fact]
         public void FrmBackupWritesABackupOfTheCompanyDatabaseThatRestoresIt()
         {
             ALSARIA.Static.UserStatic.CurrentUser = Admin();
@@ -145,6 +222,8 @@ namespace ALSARIA.Tests
             Assert.True(new ALSARIA.Common_DAL.BackupAndRestoreDal().Restore(file));
             using (var db = Global.GetDB())
                 Assert.NotEqual("after backup", db.Karbars.Single(k => k.ID == 1).Semat);
+            // Sessions opened before the restore stand on the objects it replaced: they are closed, as on a new start.
+            System.Data.SqlClient.SqlConnection.ClearAllPools();
         }
     }
 }

@@ -147,5 +147,28 @@ namespace ALSARIA.Tests
                 Assert.DoesNotContain(new PartnerBll(user).GetListView(1, 1, db), v => v.Code == 8805);
             }
         }
+
+        [Fact]
+        public void SaleAndRentCommissionFormulasAreSavedAndReadBack()
+        {
+            var user = Admin();
+            // frmSaleFormula / frmMortgageRentFormula (their editor is WPF): parameters to drag in, then Save.
+            using (var db = Global.GetDB())
+            {
+                var sale = new RealEstateSaleFormulaBll(user);
+                Assert.Equal(new[] { RealEstateSaleFormulaParameters.PriceSale, RealEstateSaleFormulaParameters.SaalJari }, sale.GetFormulParameters(db).Select(p => p.Name).ToArray());
+                Assert.True(sale.SetConfig("<PriceSale>*0.01", db));
+                Assert.True(sale.SetConfig("<PriceSale>*0.005", db));
+                var rent = new RealEstateRentFormulaBll(user);
+                Assert.Contains(rent.GetFormulParameters(db), p => p.Name == RealEstateAffidavitFormulaParameters.RentPrice && p.ID == 1932);
+                Assert.True(rent.SetConfig("<RentPrice>*0.25", db));
+            }
+            using (var db = Global.GetDB())
+            {
+                Assert.Equal("<PriceSale>*0.005", new RealEstateSaleFormulaBll(user).GetConfig(db).Value);
+                Assert.Equal("<RentPrice>*0.25", new RealEstateRentFormulaBll(user).GetConfig(db).Value);
+                Assert.Equal(1, db.Configurations.Count(c => c.Dom_ID == (int)ConfigurationType.RealStateSaleFormulaConfig));
+            }
+        }
     }
 }

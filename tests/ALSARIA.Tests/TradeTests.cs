@@ -264,5 +264,198 @@ namespace ALSARIA.Tests
                 Assert.Equal(0, offered.TedadBargashti);
             }
         }
+            [Fact]
+        public void SaleReturnTakesBackPartOfAnInvoiceLineAndNoMore()
+        {
+            var user = Admin();
+            int id = SaveSale(user, 7051, new List<BargehDetail> { Line(1, 5, 10000) }, new List<DaryaftPardakht>());
+            int bdId;
+            using (var db = Global.GetDB())
+                bdId = new FactorForooshBll(user).GetByID(id, db).BargehDetails.Single().ID;
+            var back = Invoice(7052);
+            var line = Line(1, 3, 10000);
+            line.BD_ID = bdId;
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(new FactorBargashtAzForooshBll(user).Add(back, new List<BargehDetail> { line }, new List<DaryaftPardakht>(), db));
+                tx.Commit();
+            }
+            using (var db = Global.GetDB())
+            {
+                var saved = new BargehBll(user, NoeBargeh.BargashtAzForoosh).GetByID(back.ID, db);
+                Assert.Equal((short)NoeBargeh.BargashtAzForoosh, saved.Dom_ID_Noe);
+                Assert.Equal(bdId, Assert.Single(saved.BargehDetails).BD_ID);
+                // Three of five are back: a second return of three is refused.
+                var more = Line(1, 3, 10000);
+                more.BD_ID = bdId;
+                Assert.Throws<HiException>(() => new FactorBargashtAzForooshBll(user).Add(Invoice(7053), new List<BargehDetail> { more }, null, db));
+            }
+        }
+
+        [Fact]
+        public void PurchaseReturnTakesBackPartOfAPurchaseLineAndNoMore()
+        {
+            var user = Admin();
+            var bought = Invoice(7061);
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(new FactorKharidBll(user).Add(bought, new List<BargehDetail> { Line(4, 10, 12000) }, new List<DaryaftPardakht>(), null, db));
+                tx.Commit();
+            }
+            int bdId;
+            using (var db = Global.GetDB())
+                bdId = new FactorKharidBll(user).GetByID(bought.ID, db).BargehDetails.Single().ID;
+            var back = Invoice(7062);
+            var line = Line(4, 4, 12000);
+            line.BD_ID = bdId;
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(new FactorBargashtAzKharidBll(user).Add(back, new List<BargehDetail> { line }, new List<DaryaftPardakht>(), db));
+                tx.Commit();
+            }
+            using (var db = Global.GetDB())
+            {
+                var saved = new BargehBll(user, NoeBargeh.BargashtAzKharid).GetByID(back.ID, db);
+                Assert.Equal((short)NoeBargeh.BargashtAzKharid, saved.Dom_ID_Noe);
+                Assert.Equal(4, Assert.Single(saved.BargehDetails).Tedad);
+                var more = Line(4, 7, 12000);
+                more.BD_ID = bdId;
+                Assert.Throws<HiException>(() => new FactorBargashtAzKharidBll(user).Add(Invoice(7063), new List<BargehDetail> { more }, null, db));
+            }
+        }
+            /// <summary>Closes the message boxes a form shows while a test drives it, and names them.</summary>
+        private static System.Windows.Forms.Timer CloseMessages(List<string> shown)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (o, e) =>
+            {
+                foreach (var msg in System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>()
+                    .Where(f => f is ALSARIA.Controls.MessageForms.OkInfoMessage || f is ALSARIA.Controls.MessageForms.OkErrorMessage).ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control =>
+            (T)parent.Controls.Find(name, true)[0];
+
+        [Fact]
+        public void AScaleIsDefinedInItsFormWithItsNetworkSettings()
+        {
+            var user = Admin();
+            user.lstActivedSystem.Add((int)SystemsType.ScalesManagement);
+            var shown = new List<string>();
+            using (CloseMessages(shown))
+            using (var frm = new ALSARIA.Trade.Scales.BaseFolder.frmScalesAdd(FormActionType.NewTemplate))
+            {
+                frm.Show();
+                Find<ALSARIA.Controls.sTextBox>(frm, "txtCode").Text = "7071";
+                Find<ALSARIA.Controls.sComboBox>(frm, "cmbScale").SelectedValue = (int)ScaleCompanyType.Calbevan;
+                Find<ALSARIA.Controls.sComboBox>(frm, "cmbScalesType").SelectedValue = (int)ScalesMediaType.Network;
+                Find<ALSARIA.Controls.sTextBox>(frm, "txtIP").Text = "8000";
+                Find<ALSARIA.Controls.sTextBox>(frm, "txtScalesIp").Text = "127.0.0.1";
+                Find<ALSARIA.UserControls.ucToolbarProperty>(frm, "ucToolbar").Button(ALSARIA.UserControls.ButtonType.Submit).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Empty(shown);
+            using (var db = Global.GetDB())
+            {
+                var scale = db.OtherProperties.AsNoTracking().Single(p => p.Dom_ID == (int)NoeRadifProperties.Scales && p.Code == 7071);
+                Assert.Equal((int)ScaleCompanyType.Calbevan, scale.Dom_ID_Detail);
+                Assert.Contains("127.0.0.1", scale.Value);
+                Assert.Contains(new ALSARIA.Trade.Scales_BLL.ScalesBll(user).GetAllView(db), v => v.ID == scale.ID && v.IsActive);
+            }
+        }
+
+        [Fact]
+        public void ACourierIsRecordedAndListedInTheCourierList()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 7081, Code = 7081, Title = "پیک ۷۰۸", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+            }
+            // Saved as frmPeikAdd saves it: the detail account only; the row takes its title.
+            var peyk = new OtherProperty { Taf_ID = 7081 };
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(new PeykBll(user).Add(peyk, db));
+                tx.Commit();
+            }
+            using (var frm = new ALSARIA.Sale.PeikFolder.frmPeikView(false))
+            {
+                frm.Show();
+                var rows = (IEnumerable<ALSARIA.Sale_BLL.Models.PeykView>)Find<ALSARIA.UserControls.ucGridJanusProperty>(frm, "ucGrid").DataSource;
+                var row = Assert.Single(rows, r => r.ID == peyk.ID);
+                Assert.Equal("پیک ۷۰۸", row.Taf_Title);
+            }
+            // A courier needs its detail account.
+            using (var db = Global.GetDB())
+                Assert.Throws<HiException>(() => new PeykBll(user).Add(new OtherProperty(), db));
+        }
+            [Fact]
+        public void UserCreditTariffsAddUpAndGiveTheLatestEndDate()
+        {
+            var user = Admin();
+            var bll = new ALSARIA.Trade.Tariff.TariffPriceBll(user);
+            using (var db = Global.GetDB())
+            {
+                Assert.True(bll.Add(new TariffPrice { Kar_ID = 1, Pro_ID_VahedMali = 7091, Tarikh = 14050101, ToDate = 14051229, Quantity = 100, Price = 500000 }, db));
+                Assert.True(bll.Add(new TariffPrice { Kar_ID = 1, Pro_ID_VahedMali = 7091, Tarikh = 14050601, ToDate = 14060530, Quantity = 50, Price = 250000 }, db));
+                Assert.Equal(150, bll.GetSumCreditOfUser(1, 7091, db));
+                Assert.Equal(14060530, bll.GetCreditCharjOfUser(1, 7091, db));
+                // A tariff with no quantity is refused.
+                Assert.Throws<HiException>(() => bll.Add(new TariffPrice { Kar_ID = 1, Pro_ID_VahedMali = 7091, Tarikh = 14050101, ToDate = 14051229, Price = 1 }, db));
+            }
+        }
+
+        [Fact]
+        public void AnApiKeyIsCreatedAndFoundByItsKey()
+        {
+            var user = Admin();
+            var bll = new ALSARIA.Trade.ApiManager_BLL.ApiKeyBll(user);
+            using (var db = Global.GetDB())
+            {
+                var key = new ApiKey { Key = "key-7095", Kar_ID = 1, ExpireDate = System.DateTime.Today.AddDays(30), MaxRequest = 1000, MaxRequestPerDay = 100 };
+                Assert.True(bll.Add(key, db));
+                var found = bll.GetByKey("key-7095", db);
+                Assert.Equal(key.ID, found.ID);
+                Assert.True(found.Mat_ID > 0);
+                Assert.Contains(bll.GetAll(db), k => k.Key == "key-7095");
+                // A key needs its text.
+                Assert.Throws<HiException>(() => bll.Add(new ApiKey { Kar_ID = 1, ExpireDate = System.DateTime.Today.AddDays(30) }, db));
+            }
+        }
+            [Fact]
+        public void InvoiceProfitDialogPricesEachLineAtItsPurchasePrice()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                db.kalas.Add(new kala { ID = 7111, Code = "7111", Name = "کالا ۷۱۱۱", Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true, GheymatKharid1 = 40000 });
+                db.SaveChanges();
+            }
+            var line = Line(7111, 3, 50000);
+            line.Dom_ID_Noe = (int)BargehDetailRowType.Goods;
+            int id = SaveSale(user, 7111, new List<BargehDetail> { line }, new List<DaryaftPardakht>());
+            using (var frm = new ALSARIA.Sale.FactorForoosh.frmSoodFactor(id, true))
+            {
+                frm.Show();
+                var rows = (IEnumerable<ALSARIA.Sale_BLL.Models.SoodFactor>)Find<ALSARIA.UserControls.ucGridJanusProperty>(frm, "ucGrid").DataSource;
+                var row = Assert.Single(rows);
+                Assert.Equal(150000m, row.JamKol);
+                Assert.Equal(40000m, row.MablaghMianginKharid);
+                Assert.Equal(30000m, row.Sood);
+            }
+        }
     }
 }

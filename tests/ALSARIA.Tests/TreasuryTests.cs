@@ -1,8 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using ALSARIA.Controls.MessageForms;
+using ALSARIA.UserControls;
 using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.PcPos;
+using ALSARIA.PaymentGateway_BLL;
 using ALSARIA.PcPos_BLL;
 using ALSARIA.PcPos_BLL.Models;
 using ALSARIA.Static;
@@ -47,6 +51,13 @@ namespace ALSARIA.Tests
                 Assert.Equal("بانک ملت ۱۱۱", row.Taf_Title);
                 var saved = bll.GetByID(device.ID, db);
                 Assert.Equal((int)NoeRadifProperties.PosBankList, saved.Dom_ID);
+                // the device list the menu opens (frmPosList) shows it
+                using (var list = new frmPosList())
+                {
+                    list.Show();
+                    var items = (List<PosModelView>)typeof(frmPosList).GetField("_items", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(list);
+                    Assert.Contains(items, p => p.POS_Code == device.ID && p.TerminalID == "T1101");
+                }
                 Assert.Equal("127.0.0.1", saved.Value.DeserializeObject<SamanKishModelView>().PosIP);
                 Assert.Throws<HiException>(() => bll.Add(new OtherProperty { ID = 0, Dom_ID_Detail = (int)PosCompanyType.SamanKish }, db));
                 Assert.True(bll.Delete(device.ID, db));
@@ -141,6 +152,90 @@ namespace ALSARIA.Tests
                 edit.Mablagh = 1;
                 Assert.False(bll.Update(edit, true, db));
                 Assert.False(bll.Add(new Aghsat { Taf_ID_Moshtari = 11401, Mablagh = 0 }, db));
+            }
+        }
+
+        /// <summary>Closes the message boxes a screen opens once they show, noting their kinds.</summary>
+        private static System.Windows.Forms.Timer CloseMessages(List<string> shown)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in Application.OpenForms.OfType<Form>().Where(f => f is OkInfoMessage || f is OkErrorMessage).ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void PaymentGatewayIsDefinedInItsFormAndListed()
+        {
+            var user = Admin();
+            user.lstActivedSystem = new List<int> { (int)SystemsType.PaymentGateway };
+            using (var db = Global.GetDB())
+                AddTafsilis(db, 11501);
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (var frm = new ALSARIA.PaymentGateway.frmPaymentGatewayAdd(FormActionType.Add))
+            {
+                frm.Show();
+                using (var db = Global.GetDB())
+                    ((ucTafsiliProperty)frm.Controls.Find("tafsili_property", true)[0]).MyTafsili = db.Tafsilis.Single(t => t.ID == 11501);
+                ((ComboBox)frm.Controls.Find("cmb_DOM_ID_Kind", true)[0]).SelectedValue = 2103;
+                frm.Controls.Find("txt_title", true)[0].Text = "درگاه زرین";
+                frm.Controls.Find("txt_name", true)[0].Text = "zarinpal115";
+                frm.Controls.Find("txt_Url", true)[0].Text = "http://127.0.0.1:18115/pg";
+                frm.Controls.Find("txt_PRO_Value_systemTitle", true)[0].Text = "zp";
+                ((ucToolbarProperty)frm.Controls.Find("toolbarProperty1", true)[0]).Button(ButtonType.Save).PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Empty(shown);
+            using (var list = new ALSARIA.PaymentGateway.frmPaymentGatewayList())
+            {
+                list.Show();
+                list.RefreshDG();
+                var grid = (ucGridJanusProperty)typeof(ALSARIA.PaymentGateway.frmPaymentGatewayList).GetField("ucgrd", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(list);
+                var row = ((List<PaymentGatewayView>)grid.DataSource).Single(g => g.Taf_ID == 11501);
+                Assert.Equal("درگاه زرین", row.Title);
+                Assert.True(row.IsActive);
+            }
+            // without the payment gateway module the BLL refuses a new gateway
+            user.lstActivedSystem = new List<int>();
+            using (var db = Global.GetDB())
+                Assert.ThrowsAny<System.Exception>(() => new PaymentGatewayBll(user).Add(new OtherProperty { Taf_ID = 11501, Dom_ID_Detail = 2103, Title = "x", Name = "x", Url = "x", SystemTitle = "x" }, db));
+        }
+
+        [Fact]
+        public void OnlineInvoiceForAnAmountIsSavedAsItsFormSavesIt()
+        {
+            var user = Admin();
+            user.lstActivedSystem = new List<int> { (int)SystemsType.PaymentGateway };
+            var bll = new OnlineInvoiceBll(user);
+            using (var db = Global.GetDB())
+            {
+                // frmOnlineInvoiceAdd.OKButtonClick (its item editor is a WPF control, which does not run under Mono):
+                // an amount source clears the slip and the items; the gateway "unlimited" is -1; no SMS
+                var invoice = new OnlineInvoice
+                {
+                    Dom_ID_RowType = (int)OnlineInvoice_RowType.Amount, Dom_ID_Action = (int)OnlineInvoiceAction.ConvertToSaleFactor,
+                    Dom_ID_Status = (int)OnlineInvoiceStatus.UnPayment, Serial = "OI-11601", ReturnUrl = "", Price = 250000, JsonItems = "",
+                    Pro_ID_Gateway = -1, Dom_ID_SendSms = (int)OnlineInvoice_SendSms.No, MobileNumber = "", AllowedGateways = ""
+                };
+                Assert.True(bll.Add(invoice, db));
+                var saved = db.OnlineInvoices.Single(o => o.Serial == "OI-11601");
+                Assert.Equal(250000m, saved.Price);
+                Assert.True(saved.Mat_ID > 0);
+                // a slip source needs a slip that stands in the database
+                Assert.Throws<HiException>(() => bll.Add(new OnlineInvoice
+                {
+                    Dom_ID_RowType = (int)OnlineInvoice_RowType.Bargeh, Dom_ID_Action = (int)OnlineInvoiceAction.ConvertToSaleFactor,
+                    Dom_ID_Status = (int)OnlineInvoiceStatus.UnPayment, Bar_ID = 99116, Dom_ID_SendSms = (int)OnlineInvoice_SendSms.No
+                }, db));
             }
         }
     }

@@ -21,7 +21,7 @@ using ALSARIA.Base.Goods_BLL;
 
 namespace ALSARIA.Sale.FactorForoosh
 {
-    public partial class FrmSoodFactorView : Controls.frmBaseView
+    public partial class FrmSoodFactorView : ALSARIA.Controls.frmBaseView
     {
         /// <summary>
         /// Retrive reads this field instead of the radio buttons, so the cost mode is fixed when
@@ -91,7 +91,7 @@ namespace ALSARIA.Sale.FactorForoosh
             // One of the two cost modes must be chosen, because Retrive has no third path.
             if (!rdbtnKharid.Checked && !rdbtnMoshtari.Checked)
             {
-                Controls.MessageForms.OkErrorMessage.ShowMessage(" نحوه گزارش گیری  را انتخاب نمائید.");
+                ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(" نحوه گزارش گیری  را انتخاب نمائید.");
                 return;
             }
             _IsMoshtari = rdbtnMoshtari.Checked;

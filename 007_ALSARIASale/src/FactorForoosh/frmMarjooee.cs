@@ -23,7 +23,6 @@ using System.Windows.Forms;
 using FastReport;
 using ALSARIA.ReportGenerator_BLL;
 using ALSARIA.Authentication_BLL;
-using ALSARIA.Common_BLL.EntityView;
 using System.IO;
 using Microsoft.EntityFrameworkCore.Storage;
 using System.Linq;

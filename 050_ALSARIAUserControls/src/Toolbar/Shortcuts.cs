@@ -6,5 +6,7 @@ namespace ALSARIA.UserControls
     {
         public const string F2 = "F2";
         public const string Esc = "Esc";
+        public const string shotrefresh = "F8";
+        public const string shotCancel = "Esc";
     }
 }

@@ -100,7 +100,7 @@ namespace ALSARIA.UserControls
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public List<ToolbarButton> ListButton { get; private set; } = new List<ToolbarButton>();
 
-        public void Init(List<ToolbarButton> listButton, bool hasLeft = true, string title = "")
+        public void Init(List<ToolbarButton> listButton, bool hasLeft = true, string title = "", bool ShowToolbarText = false)
         {
             toolStrip.Items.Clear();
             buttons.Clear();
@@ -113,6 +113,10 @@ namespace ALSARIA.UserControls
             }
             if (!string.IsNullOrEmpty(title))
                 toolStrip.Items.Add(new ToolStripLabel(title) { Alignment = ToolStripItemAlignment.Right });
+            // ShowToolbarText: every button shows its title beside its image.
+            if (ShowToolbarText)
+                foreach (ToolStripItem item in toolStrip.Items)
+                    item.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
             HookForm();
         }
 

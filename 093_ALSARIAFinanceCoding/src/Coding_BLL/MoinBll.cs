@@ -7,13 +7,13 @@ using System.Linq;
 
 namespace ALSARIA.Finance.Coding_BLL
 {
-    public class MoinBll : BLL
+    public class MoinBll : AccountItemBaseBll
     {
         public MoinBll(CurrentUserView currentUser) : base(currentUser)
         {
         }
 
-        public AccountItem GetByID(int id, HesabdariDBDataContext db)
+        public new AccountItem GetByID(int id, HesabdariDBDataContext db)
         {
             return db.AccountItems.FirstOrDefault(a => a.ID == id && a.Dom_ID_Level == (int)NoeAccountItem.Moin);
         }

@@ -16,6 +16,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ALSARIA.Enums;
+using PhoneNumberView = ALSARIA.Common_BLL.Models.PhoneNumberView;
 
 namespace ALSARIA.Common.PhonebookForms
 {

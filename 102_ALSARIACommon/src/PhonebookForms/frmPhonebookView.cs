@@ -31,6 +31,8 @@ using ALSARIA.Common.Excel_BLL;
 using ALSARIA.Common.Excel_BLL.Models;
 using ALSARIA.Authentication_BLL;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
+using PhoneNumberView = ALSARIA.Common_BLL.Models.PhoneNumberView;
 
 namespace ALSARIA.Common.PhonebookForms
 {
@@ -1245,7 +1247,7 @@ namespace ALSARIA.Common.PhonebookForms
             string Title = "";
 
             if (grPhonebook.CurrentRow() != null)
-                Title = grPhonebook.GetCurrentCode(HesabdariTable.PhoneBooks.Name._EnglishName);
+                Title = grPhonebook.GetCurrentCode(HesabdariTable.PhoneBooks.Name._EnglishName)?.ToString();
 
 
             YadAvariForms.frmReminderAdd frmReminderAdd =

@@ -191,6 +191,17 @@ namespace ALSARIA.Treasury_BLL
             return daryaftPardakhtDal.Delete("", id, db);
         }
 
+        /// <summary>Deletes a cash row (frmVajheNaghdDaryaftAdd/PardakhtAdd): as above, its cheque turnover checked too.</summary>
+        public bool Delete(int id, bool checkVoucher, NoeDetailDaryaftPardakht noeDetail, HesabdariDBDataContext db)
+            => Delete(id, checkVoucher, true, noeDetail, db);
+
+        /// <summary>The voucher that refers to a slip row (VoucherRefrenceID.DaryaftPardakht_ID), or null when none does.</summary>
+        public Voucher GetVoucher(int id, HesabdariDBDataContext db)
+            => (from r in db.VoucherRefrenceIDs
+                join vou in db.Vouchers on r.Vou_ID equals vou.ID
+                where r.DaryaftPardakht_ID == (int?)id
+                select vou).FirstOrDefault();
+
         /// <summary>Sets a cheque's state (DaryaftPardakht.Dom_ID_VaziatChek); the turnover row is GardesheChekBll's.</summary>
         public bool UpdateVaziatCheck(int id, VaziatChek vaziat, HesabdariDBDataContext db)
         {

@@ -6,6 +6,7 @@ namespace ResourceStrings
     {
         public static string EkkZTYX4vg(int id) { return default; }
         public static string GetString(int id) { return default; }
+        public static string J8t2rkorhi(int id) { return default; }
     }
 }
 

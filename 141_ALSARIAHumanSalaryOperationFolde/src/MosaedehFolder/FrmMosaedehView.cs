@@ -212,7 +212,7 @@ namespace ALSARIA.Human.Salary.OperationFolder.MosaedehFolder
         private void BtnEdit_Click(object btn, EventArgs e)
         {
 
-            // Edit needs a selected row; column 0 of the current row is read as the entry ID.
+            // Edit needs a selected row; the ID field of the current row is the entry ID.
             if (GridMain.CurrentRow() == null) return;
             FrmMosaedehAdd frm = new FrmMosaedehAdd(true);
             // The context is disposed before the dialog opens, so the edit form receives an object
@@ -220,7 +220,7 @@ namespace ALSARIA.Human.Salary.OperationFolder.MosaedehFolder
             using (var db = GetDb())
                 frm.MyObject =
                   new Salary_BLL.MosaedehBll(CurrentUser)
-                      .GetByID(Utility.Types.ToInt(GridMain.GetCurrentCode(0)), db);
+                      .GetByID(Utility.Types.ToInt(GridMain.GetCurrentCode("ID")), db);
 
             if (frm.ShowDialog() == DialogResult.OK) RefreshDG();
 
@@ -243,7 +243,7 @@ namespace ALSARIA.Human.Salary.OperationFolder.MosaedehFolder
                     var transaction = db.Database.BeginTransaction();
                     try
                     {
-                        if (bll.Delete(Utility.Types.ToInt(GridMain.GetCurrentCode(0)), db))
+                        if (bll.Delete(Utility.Types.ToInt(GridMain.GetCurrentCode("ID")), db))
                         {
                             transaction.Commit();
                             // The grid is reloaded only after a commit, so a failed delete leaves

@@ -24,6 +24,10 @@ namespace ALSARIA.PcPos_BLL
         {
             return dal.GetAllView(db);
         }
+        public List<PosInfoView> GetPosList(HesabdariDBDataContext db)
+        {
+            return dal.GetPosList(db);
+        }
         public new bool Add(OtherProperty entity, HesabdariDBDataContext db)
         {
             CheckFormFields(entity, db);

@@ -8,6 +8,8 @@ using ALSARIA.Static;
 using ALSARIA.UserControls;
 using ALSARIA.Common_BLL;
 using ALSARIA.Properties_BLL;
+using OtherPropertyBll = ALSARIA.Properties_BLL.OtherPropertyBll;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Trade.CustomerClub.BaseFolder.ScoringFolder
 {

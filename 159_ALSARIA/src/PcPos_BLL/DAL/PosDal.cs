@@ -29,5 +29,19 @@ namespace ALSARIA.PcPos_BLL.DAL
                 TerminalID = string.IsNullOrEmpty(a.Value) ? "" : (a.Value.DeserializeObject<SamanKishModelView>()?.TerminalID ?? ""),
             }).ToList();
         }
+
+        /// <summary>The devices a card payment may use: a device without a status counts as enabled.</summary>
+        public List<PosInfoView> GetPosList(HesabdariDBDataContext db)
+        {
+            int dom = (int)NoeRadifProperties.PosBankList;
+            var status = db.OtherProperties.Where(c => c.Dom_ID == dom).ToDictionary(c => c.ID, c => c.Dom_ID_Status);
+            return GetAllView(db).Select(a => new PosInfoView
+            {
+                ID = a.POS_Code,
+                Taf_Title = a.Taf_Title,
+                TerminalID = a.TerminalID,
+                IsActive = (status[a.POS_Code] ?? (int)StatusEnums.Enabled) == (int)StatusEnums.Enabled,
+            }).ToList();
+        }
     }
 }

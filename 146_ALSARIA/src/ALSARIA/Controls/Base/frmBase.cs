@@ -99,7 +99,7 @@ namespace ALSARIA.Controls
         {
         }
 
-        private readonly List<int> _lstInsertedId = new List<int>();
+        protected readonly List<int> _lstInsertedId = new List<int>();
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public List<int> LstInsertedId
         {

@@ -166,5 +166,11 @@ namespace ALSARIA.Controls.MessageForms
                 return f;
             });
         }
+
+        /// <summary>The icon is not shown: these message forms draw no icon.</summary>
+        public static DialogResult ShowMessage(string title, string message, MessageBoxIcon icon)
+        {
+            return ShowMessage(message, title);
+        }
     }
 }

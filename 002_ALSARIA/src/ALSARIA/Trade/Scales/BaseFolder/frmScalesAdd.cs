@@ -196,7 +196,7 @@ namespace ALSARIA.Trade.Scales.BaseFolder
             {
                 // Settings are stored in Value only for Calbevan. For any other maker, Value is not
                 // set on the new object.
-                _MyObject.Value = Common.Serialize(ucCalbevan.GetData());
+                _MyObject.Value = ALSARIA.Utility.Common.Serialize(ucCalbevan.GetData());
             }
 
             ScalesBll bl = new ScalesBll(CurrentUser);
@@ -407,7 +407,7 @@ namespace ALSARIA.Trade.Scales.BaseFolder
             // 
             // cmbScale
             // 
-            cmbScale.DisplayMember = "Dom_Name";
+            cmbScale.DisplayMember = "Title";
             cmbScale.Dock = System.Windows.Forms.DockStyle.Fill;
             cmbScale.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cmbScale.Font = new System.Drawing.Font("B Yekan", 11.25F);
@@ -417,7 +417,7 @@ namespace ALSARIA.Trade.Scales.BaseFolder
             cmbScale.Size = new System.Drawing.Size(338, 26);
             cmbScale.TabIndex = 26;
             cmbScale.Tag = "";
-            cmbScale.ValueMember = "Dom_Code";
+            cmbScale.ValueMember = "ID";
             cmbScale.SelectedValueChanged += new System.EventHandler(cmbScale_SelectedValueChanged);
             // 
             // gbScaleAmount

@@ -283,7 +283,7 @@ namespace ALSARIA.Trade.Scales.uc
             // 
             // cmbScalesType
             // 
-            this.cmbScalesType.DisplayMember = "";
+            this.cmbScalesType.DisplayMember = "Title";
             this.cmbScalesType.Dock = System.Windows.Forms.DockStyle.Fill;
             this.cmbScalesType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbScalesType.Font = new System.Drawing.Font("IranSans", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
@@ -293,7 +293,7 @@ namespace ALSARIA.Trade.Scales.uc
             this.cmbScalesType.Size = new System.Drawing.Size(252, 26);
             this.cmbScalesType.TabIndex = 25;
             this.cmbScalesType.Tag = "";
-            this.cmbScalesType.ValueMember = "";
+            this.cmbScalesType.ValueMember = "ID";
             this.cmbScalesType.SelectedValueChanged += new System.EventHandler(this.cmbMediaType_SelectedValueChanged);
             // 
             // ucCalbevan
