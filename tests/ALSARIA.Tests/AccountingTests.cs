@@ -28,6 +28,18 @@ namespace ALSARIA.Tests
             new SanadDetail { SerialNo = serial, AI_ID_Kol = kol, AI_ID_Moin = moin, Title = "ردیف " + serial, Debit = debit, Credit = credit };
 
         [Fact]
+        public void TheVoucherEntryScreenOpensFromItsMenuRow()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            ALSARIA.Static.UserStatic.CurrentUser.lstConfiguration = new List<ConfigurationView>();
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = hi.LoadFormWithAssembly("ALSARIA.Finance.CorporateAccounting", "ALSARIA.Finance.CorporateAccounting.frmSanadAdd", false);
+            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            using (form)
+                form.Show();
+        }
+
+        [Fact]
         public void BalancedVoucherIsSavedUnbalancedRefusedAndTrialBalanceShowsIt()
         {
             using (var db = Global.GetDB())
