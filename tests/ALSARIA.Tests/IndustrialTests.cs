@@ -27,6 +27,17 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void TheProductionFormulaScreenOpensFromItsMenuRow()
+        {
+            Admin();
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = hi.LoadFormWithAssembly("ALSARIA.IndustrialAccounting.FormulTolid", "ALSARIA.IndustrialAccounting.FormulTolid.FrmFormulAdd", false);
+            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            using (form)
+                form.Show();
+        }
+
+        [Fact]
         public void WorkshopIsListedAndADuplicateCodeIsRefused()
         {
             var user = Admin();
