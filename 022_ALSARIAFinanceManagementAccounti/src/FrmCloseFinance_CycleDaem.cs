@@ -9,6 +9,7 @@ using ALSARIA.UserControls;
 using ALSARIA.Authentication_BLL;
 using ALSARIA.Finance.ManagementAccounting_BLL;
 using ALSARIA.Finance.GeneralAccounting;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Finance_ManagementAccounting
 {

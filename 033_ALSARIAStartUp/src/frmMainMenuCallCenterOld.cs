@@ -76,7 +76,7 @@ public class frmMainMenuCallCenterOld : frmStartup
 
 
             ucToolbarProperty1.Init(forms, false);
-            ucToolbarProperty1.SetLayoutStyle(ToolStripLayoutStyle.Vertical);
+            ucToolbarProperty1.SetLayoutStyle(ToolStripLayoutStyle.VerticalStackWithOverflow);
             ucToolbarProperty1.SetImageScalingSize(new Size(36, 36));
             var exit = new List<ToolbarButton>();
 

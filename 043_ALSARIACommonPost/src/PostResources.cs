@@ -7,6 +7,8 @@ namespace ALSARIA.Resources
         internal static string BaseDataNull { get { return default; } }
         internal static string RefreshAfterRegister { get { return default; } }
         internal static string SureToDelete { get { return default; } }
+        internal static string ERROR_INVALID_DATE { get { return default; } }
+        internal static string ERROR_INVALID_TIME { get { return default; } }
     }
 
     internal static class Fields

@@ -31,7 +31,7 @@ namespace ALSARIA.Help
             {
                 // The markdown editor is configured from the stored news help config before any
                 // content is loaded.
-                var mdConfig = new HelpConfigBll(CurrentUser).GetConfig((long)Enums.mdConfigType.Help_News, db);
+                var mdConfig = new HelpConfigBll(CurrentUser).GetConfig((int)Enums.mdConfigType.Help_News, db);
                 ucMarkdowm1.Init(mdConfig);
             }
         }

@@ -195,7 +195,7 @@ public class ucTime : ucBase
 		return Types.ToInt(GetShortTime().ToString());
 	}
 
-	public void SetShortTime(short time)
+	public void SetShortTime(short time = 0)
 	{
 		Text = Types.ConvertShortTimeTotring(time);
 		// Clears both selections so neither field stays highlighted after its text is replaced.

@@ -474,9 +474,11 @@ namespace ALSARIA.Base.Goods
             this.ucVahedPropertyDropDownList1 = new ucVahedPropertyDropDownList();
             this.ucVahedPropertyDropDownList2 = new ucVahedPropertyDropDownList();
             this.ucVahedPropertyDropDownList3 = new ucVahedPropertyDropDownList();
+            this.ucVahedPropertyDropDownList2.AddBlankRow = true;
+            this.ucVahedPropertyDropDownList3.AddBlankRow = true;
             foreach (var field in typeof(frmKalaAdd).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public))
             {
-                if (field.GetValue(this) is Control control && string.IsNullOrEmpty(control.Name))
+                if (field.GetValue(this) is Control control)
                     control.Name = field.Name;
             }
             this.SuspendLayout();

@@ -245,7 +245,7 @@ namespace ALSARIA.Users
                 bool res = e.Result == null || (bool)e.Result;
                 if (res)
                 {
-                    frmActivation frm = new frmActivation();
+                    frmActivation2 frm = new frmActivation2(ALSARIA.Entity.Global.connectionString);
                     // Anything other than OK from the activation dialog ends the whole process.
                     // The splash only closes with OK when the dialog succeeds or when no dialog
                     // was needed.

@@ -41,30 +41,30 @@ namespace ALSARIA.IndustrialAccounting.uc
 
 namespace ALSARIA.IndustrialAccounting.Tolid
 {
-    // The strings of another version's resource class (its resource data is missing): they give the
-    // default value.
+    // The strings of another version's resource class (its resource data is missing): they give empty
+    // text, as the designer hands them to controls that refuse null.
     internal static class Resource
     {
-        public static string Button_Formula { get { return default; } }
-        public static string Font_Name { get { return default; } }
-        public static string Label_Code { get { return default; } }
-        public static string Label_FinanceCycle { get { return default; } }
-        public static string Label_Formula { get { return default; } }
-        public static string Label_Organization { get { return default; } }
-        public static string Label_Sharh { get { return default; } }
-        public static string MessageCaption_Confirmation { get { return default; } }
-        public static string Message_AcceptCommodityAutoCode { get { return default; } }
-        public static string Message_EnterSharh { get { return default; } }
-        public static string Message_ProductCreateSuccessfull { get { return default; } }
-        public static string Message_SelectFinanceCycle { get { return default; } }
-        public static string Message_SelectOrganization { get { return default; } }
-        public static string Tag_LabelSharh { get { return default; } }
-        public static string Tag_TextBoxSharh { get { return default; } }
-        public static string Text_DefineProduct { get { return default; } }
-        public static string Text_EditProduct { get { return default; } }
-        public static string Text_TrackingCode { get { return default; } }
-        public static string Title_DefaultProductSetting { get { return default; } }
-        public static string WaterMark_Search { get { return default; } }
-        public static string WaterMark_Sharh { get { return default; } }
+        public static string Button_Formula { get { return string.Empty; } }
+        public static string Font_Name { get { return string.Empty; } }
+        public static string Label_Code { get { return string.Empty; } }
+        public static string Label_FinanceCycle { get { return string.Empty; } }
+        public static string Label_Formula { get { return string.Empty; } }
+        public static string Label_Organization { get { return string.Empty; } }
+        public static string Label_Sharh { get { return string.Empty; } }
+        public static string MessageCaption_Confirmation { get { return string.Empty; } }
+        public static string Message_AcceptCommodityAutoCode { get { return string.Empty; } }
+        public static string Message_EnterSharh { get { return string.Empty; } }
+        public static string Message_ProductCreateSuccessfull { get { return string.Empty; } }
+        public static string Message_SelectFinanceCycle { get { return string.Empty; } }
+        public static string Message_SelectOrganization { get { return string.Empty; } }
+        public static string Tag_LabelSharh { get { return string.Empty; } }
+        public static string Tag_TextBoxSharh { get { return string.Empty; } }
+        public static string Text_DefineProduct { get { return string.Empty; } }
+        public static string Text_EditProduct { get { return string.Empty; } }
+        public static string Text_TrackingCode { get { return string.Empty; } }
+        public static string Title_DefaultProductSetting { get { return string.Empty; } }
+        public static string WaterMark_Search { get { return string.Empty; } }
+        public static string WaterMark_Sharh { get { return string.Empty; } }
     }
 }

@@ -102,7 +102,7 @@ namespace ALSARIA.Trade.CustomerClub_BLL
             }
             // The domain is forced on every save, so a medal can never be stored under another
             // domain whatever the caller sent.
-            entity.Dom_ID = (int?)ALSARIA.Enums.DomainAmounts.Medal;
+            entity.Dom_ID = (int)ALSARIA.Enums.DomainAmounts.Medal;
 
             dal.Add(entity, db);
 
@@ -133,7 +133,7 @@ namespace ALSARIA.Trade.CustomerClub_BLL
             if (entity.Code == 0)
                 entity.Code = dal.FindFreeCode(db);
 
-            entity.Dom_ID = (int?)ALSARIA.Enums.DomainAmounts.Medal;
+            entity.Dom_ID = (int)ALSARIA.Enums.DomainAmounts.Medal;
 
             dal.Update(entity, db);
 

@@ -26,10 +26,10 @@ namespace ALSARIA.Trade.CustomerClub_BLL {
             List<EntityView.IntializeGrid> Columns = new List<EntityView.IntializeGrid>();
             // The ID column uses its property name as its header as well; the others use localized
             // headers.
-            Columns.Add(new EntityView.IntializeGrid { NameEnglishCol = nameof(DBHistory.ID), NameFarsiCol = nameof(DBHistory.ID) });
-            Columns.Add(new EntityView.IntializeGrid { NameEnglishCol = nameof(DBHistory.Code), NameFarsiCol = Str.Code });
-            Columns.Add(new EntityView.IntializeGrid { NameEnglishCol = nameof(DBHistory.Title), NameFarsiCol = Str.Title });
-            Columns.Add(new EntityView.IntializeGrid { NameEnglishCol = nameof(DBHistory.Name), NameFarsiCol = Str.Dom_Name });
+            Columns.Add(new EntityView.IntializeGrid { NameEnglishCol = nameof(Models.TagView.ID), NameFarsiCol = nameof(Models.TagView.ID) });
+            Columns.Add(new EntityView.IntializeGrid { NameEnglishCol = nameof(Models.TagView.Code), NameFarsiCol = Str.Code });
+            Columns.Add(new EntityView.IntializeGrid { NameEnglishCol = nameof(Models.TagView.Title), NameFarsiCol = Str.Title });
+            Columns.Add(new EntityView.IntializeGrid { NameEnglishCol = nameof(Models.TagView.Dom_Detail_Title), NameFarsiCol = Str.Dom_Name });
             foreach (EntityView.IntializeGrid column in Columns)
                 column.Width = 100;
             return Columns;

@@ -19,9 +19,9 @@ namespace ALSARIA.Trade.CustomerClub_BLL {
         public List<EntityView.IntializeGrid> InitGrid() {
             List<EntityView.IntializeGrid> Columns = new List<EntityView.IntializeGrid>();
             // The code column is the only editable one and uses the Tafsilis column type.
-            Columns.Add(new EntityView.IntializeGrid { NameEnglishCol = nameof(Tafsili.TafsiliID), NameFarsiCol = Str.Code, CanEdit = true, ColumnType = ALSARIA.Enums.JanusColumnType.Tafsilis });
-            Columns.Add(new EntityView.IntializeGrid { NameEnglishCol = nameof(Tafsili.TafsiliTitle), NameFarsiCol = Str.Title });
-            Columns.Add(new EntityView.IntializeGrid { NameEnglishCol = nameof(Tafsili.TafsiliGeneralCode), NameFarsiCol = Framework.Str.MeliCode });
+            Columns.Add(new EntityView.IntializeGrid { NameEnglishCol = nameof(Models.WalletReportView.Taf_Code), NameFarsiCol = Str.Code, CanEdit = true, ColumnType = ALSARIA.Enums.JanusColumnType.Tafsilis });
+            Columns.Add(new EntityView.IntializeGrid { NameEnglishCol = nameof(Models.WalletReportView.Taf_Title), NameFarsiCol = Str.Title });
+            Columns.Add(new EntityView.IntializeGrid { NameEnglishCol = "TafsiliGeneralCode", NameFarsiCol = Framework.Str.MeliCode });
             // UpVote and DownVote are summed in the grid footer; Remind is only formatted, not
             // summed.
             Columns.Add(new EntityView.IntializeGrid { NameEnglishCol = nameof(Models.WalletReportView.UpVote), NameFarsiCol = Str.UpVote, SumCol = true });

@@ -64,7 +64,7 @@ namespace ALSARIA.WorkflowManagement
             List<ToolbarButton> buttons = new List<ToolbarButton>();
 
 
-            buttons.Add(new ToolbarButton(ButtonType.Refresh, new Action<object, EventArgs>(btnRefresh_Click)));
+            buttons.Add(new ToolbarButton() { Type = ButtonType.Refresh, Click = new Action<object, EventArgs>(btnRefresh_Click) });
             buttons.Add(new ToolbarButton()
             {
                 Type = ButtonType.btnEdit,
@@ -77,7 +77,7 @@ namespace ALSARIA.WorkflowManagement
 
             // Kept as a field so double-click and F2 can trigger the same button that Init created
             // under the name "Edit".
-            btnEdit = ucToolbar.Button("Edit");
+            btnEdit = ucToolbar.Button("Edit") as ToolStripButton;
 
             #endregion
 

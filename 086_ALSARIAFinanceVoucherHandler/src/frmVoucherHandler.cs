@@ -2,6 +2,7 @@ using ALSARIA.Controls;
 using ALSARIA.Entity;
 using ALSARIA.EntityView;
 using ALSARIA.Enums;
+using ALSARIA.Finance.VoucherHandler.Classes;
 using ALSARIA.UserControls;
 using ALSARIA.Utility;
 using ALSARIA.ViewEntity;
@@ -11,6 +12,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Finance.VoucherHandler
 {

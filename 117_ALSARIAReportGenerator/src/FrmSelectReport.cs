@@ -23,6 +23,11 @@ namespace ALSARIA.ReportGenerator
         /// <summary>The stored layout (attachment) the user chose; 0 until one is chosen.</summary>
         public int SelectedId { get; private set; }
 
+        /// <summary>Callers with no report settings (treasury slips, lists) pass only the type.</summary>
+        public FrmSelectReport(ReportType reportType) : this(reportType, null)
+        {
+        }
+
         public FrmSelectReport(ReportType reportType, ReportSettingModelView setting)
         {
             this.reportType = reportType;

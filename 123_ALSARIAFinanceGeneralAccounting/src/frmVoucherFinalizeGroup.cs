@@ -10,6 +10,7 @@ namespace ALSARIA.Finance.GeneralAccounting
     using ALSARIA.Controls;
     using ALSARIA.Controls.MessageForms;
     using ALSARIA.Entity;
+    using Shortcut = ALSARIA.UserControls.Shortcuts;
     using ALSARIA.Enums;
     using ALSARIA.EntityView;
     using ALSARIA.Finance.GeneralAccounting_BLL;

@@ -39,3 +39,15 @@ namespace ALSARIA.Enums
         Havaleh = NoeDetailDaryaftPardakht.Havale,
     }
 }
+
+namespace ALSARIA.Enums
+{
+    /// <summary>Kind of a popularity coupon's value (PopularityCoupon.Dom_ID) as frmDiscountCouponAdd reads it.</summary>
+    public enum CouponType
+    {
+        /// <summary>مبلغ</summary>
+        Meghdar = PopularitySettingCalculationType.Price,
+        /// <summary>درصد</summary>
+        Darsad = PopularitySettingCalculationType.Percent,
+    }
+}

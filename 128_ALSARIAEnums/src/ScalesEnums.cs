@@ -12,5 +12,8 @@ namespace ALSARIA.Enums
     {
         IsActive = 455,
         DisActive = 456,
+        // The same two states under the names 045 frmNewsAdd reads.
+        Active = IsActive,
+        Passive = DisActive,
     }
 }

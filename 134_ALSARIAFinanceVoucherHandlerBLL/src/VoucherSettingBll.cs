@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 namespace ALSARIA.Finance.VoucherHandler_BLL
 {
     public class VoucherSettingBll : BLL

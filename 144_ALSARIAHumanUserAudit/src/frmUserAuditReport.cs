@@ -33,7 +33,7 @@ namespace ALSARIA.Human.UserAudit
                 }
             };
 
-            ucToolbarProperty1.Init(toolbarButtons, true, center: "");
+            ucToolbarProperty1.Init(toolbarButtons, true, "");
             #endregion
 
             #region InitGrid

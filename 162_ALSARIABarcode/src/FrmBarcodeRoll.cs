@@ -21,7 +21,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using ALSARIA.UserControls.DatabasesTableLists;
 
 namespace ALSARIA.Barcode
 {
@@ -114,7 +113,7 @@ namespace ALSARIA.Barcode
 
             int _SelectedId = _FrmSelectReport.SelectedId;
 
-            var _FrmReportPreview = new FrmReportPreview(_SelectedId, p, "PrintModel");
+            var _FrmReportPreview = new FrmReportPreview(_SelectedId, p, "PrintModel", null);
             _FrmReportPreview.ShowDialog();
             return;
         }

@@ -34,6 +34,9 @@ lists = {}
 for le in ['Enums', 'EnumDomain', 'DomainCode'] + list(enums):
     for n, v, _ in enums.get(le, []):
         if n in enums and n != le and v >= 100: lists.setdefault(n, v)
+# A list whose only id stands below 100 (Enums.SystemsType = 1, the systems list the support forms read) keeps it.
+for n, v, _ in enums.get('Enums', []):
+    if n in enums and v > 0: lists.setdefault(n, v)
 # Lists whose ids stand below 100 too: the invoice kinds (NoeBargeh 28 sale invoice, 31 purchase invoice, ...).
 small_ids = {'NoeBargeh'}
 rows, seen = [], set()

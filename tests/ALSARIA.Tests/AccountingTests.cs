@@ -218,7 +218,7 @@ namespace ALSARIA.Tests
                 db.Bargehs.Add(slip);
                 db.SaveChanges();
                 barId = slip.ID;
-                var voucher = new Voucher { Code = 98301, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050320, Saat = 1200, Dom_ID_Vaziat = 162, Dom_ID_Noe = 1, Description = "سند 98301",
+                var voucher = new Voucher { ID = 98301, Code = 98301, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050320, Saat = 1200, Dom_ID_Vaziat = 162, Dom_ID_Noe = 1, Description = "سند 98301",
                     VoucherItems = new List<VoucherItem> { new VoucherItem { AI_ID_Kol = 1, SerialNo = 1, Debit = 70, Title = "بدهکار" }, new VoucherItem { AI_ID_Kol = 2, SerialNo = 2, Credit = 70, Title = "بستانکار" } } };
                 db.Vouchers.Add(voucher);
                 db.SaveChanges();
@@ -240,6 +240,53 @@ namespace ALSARIA.Tests
                 Assert.Equal("bar_id", row.Key.ToLowerInvariant());
                 Assert.Equal(barId, System.Convert.ToInt32(row.Value));
             }
+        }
+
+        /// <summary>
+        /// The voucher list opens from its menu row; a stored voucher opened in the voucher screen (as the list's
+        /// edit does) is saved with its new description and keeps its lines; a finalised one is refused.
+        /// </summary>
+        [Fact]
+        public void TheVoucherListOpensAndAVoucherIsEditedInTheVoucherScreen()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            ALSARIA.Static.UserStatic.CurrentUser.lstConfiguration = new List<ConfigurationView>();
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var list = hi.LoadFormWithAssembly("ALSARIA.Finance.GeneralAccounting", "ALSARIA.Finance.GeneralAccounting.frmVoucherView");
+            Assert.True(list != null, hi.LastOperationResult.FarsiMessage);
+            using (list)
+                list.Show();
+
+            var voucher = new Voucher { FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050322, Saat = 900, Dom_ID_Vaziat = 162, Dom_ID_Noe = 1, Dom_ID_Marja = (int)MarjaSanad.HesabdariOmoomi, Description = "سند 93301",
+                VoucherItems = new List<VoucherItem> { new VoucherItem { AI_ID_Kol = 1, SerialNo = 1, Debit = 250, Title = "بدهکار" }, new VoucherItem { AI_ID_Kol = 2, SerialNo = 2, Credit = 250, Title = "بستانکار" } } };
+            using (var db = Global.GetDB())
+                Assert.True(new VoucherBll(Admin()).Add(voucher, db));
+
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (var frm = new frmVoucherAdd(true, voucher.ID))
+            {
+                frm.Show();
+                frm.txtDescription.Text = "سند اصلاح شده 93301";
+                frm.ucToolbar.Button(ButtonType.Save).PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            using (var db = Global.GetDB())
+            {
+                Assert.Equal("سند اصلاح شده 93301", db.Vouchers.Single(v => v.ID == voucher.ID).Description);
+                Assert.Equal(2, db.VoucherItems.Count(i => i.Vou_ID == voucher.ID));
+                Assert.True(new VoucherBll(Admin()).Stamp(voucher.ID, db));
+            }
+            using (var frm = new frmVoucherAdd(true, voucher.ID))
+            {
+                frm.Show();
+                frm.txtDescription.Text = "پس از قطعی";
+                frm.ucToolbar.Button(ButtonType.Save).PerformClick();
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { nameof(OkErrorMessage) }, shown);
+            using (var db = Global.GetDB())
+                Assert.Equal("سند اصلاح شده 93301", db.Vouchers.Single(v => v.ID == voucher.ID).Description);
         }
     }
 }

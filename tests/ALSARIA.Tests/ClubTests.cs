@@ -176,5 +176,165 @@ namespace ALSARIA.Tests
                 Assert.Throws<HiException>(() => bll.Add(new OtherProperty { Code = 17601, Title = "تکراری" }, db));
             }
         }
+
+        [Fact]
+        public void TagIsSavedFromItsFormAndADuplicateCodeIsRefused()
+        {
+            var user = Admin();
+            var shown = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>()
+                    .Where(f => f is ALSARIA.Controls.MessageForms.OkInfoMessage || f is ALSARIA.Controls.MessageForms.OkErrorMessage).ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            // The menu row frmTagAdd: code, title and description, saved through TagBll as an OtherProperty of Dom_ID 1028.
+            using (var frm = new ALSARIA.Popularity.frmTagAdd(false))
+            {
+                frm.Show();
+                var code = (ALSARIA.UserControls.ucAutoCodeProperty)frm.Controls.Find("accId", true)[0];
+                code.chkAutoCode.Checked = false;
+                code.txtCode.Text = "17701";
+                frm.Controls.Find("txtName", true)[0].Text = "مشتری وفادار";
+                frm.ucToolbar.Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { "OkInfoMessage" }, shown);
+            using (var db = Global.GetDB())
+            {
+                var bll = new TagBll(user);
+                var tag = Assert.Single(bll.GetAllView(db), t => t.Code == 17701);
+                Assert.Equal("مشتری وفادار", tag.Title);
+                Assert.Throws<HiException>(() => bll.Add(new OtherProperty { Code = 17701, Title = "تکراری" }, db));
+            }
+        }
+
+        [Fact]
+        public void WalletReportSumsEachCustomersCreditsAndDebits()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 17801, Code = 17801, Title = "مشتری کیف پول", Pro_ID_VahedMali = 1 });
+                // Wallet rows (1688): two credits (1034) and a debit (1035); a score row (1687) stays out of the report.
+                db.PopularityVotes.AddRange(
+                    new PopularityVote { ID = 17801, Dom_ID_RowType = 1688, Dom_ID_VoteType = 1034, Taf_ID = 17801, Value = 150000, Tarikh = 14050301 },
+                    new PopularityVote { ID = 17802, Dom_ID_RowType = 1688, Dom_ID_VoteType = 1034, Taf_ID = 17801, Value = 50000, Tarikh = 14050302 },
+                    new PopularityVote { ID = 17803, Dom_ID_RowType = 1688, Dom_ID_VoteType = 1035, Taf_ID = 17801, Value = 40000, Tarikh = 14050303, Bar_ID = 17803 },
+                    new PopularityVote { ID = 17804, Dom_ID_RowType = 1687, Dom_ID_VoteType = 1036, Taf_ID = 17801, Value = 7, Tarikh = 14050303 });
+                db.SaveChanges();
+            }
+            using (var db = Global.GetDB())
+            {
+                var bll = new WalletReportBll(user);
+                var row = Assert.Single(bll.GetAllView(db), r => r.Taf_ID == 17801);
+                Assert.Equal(200000m, row.UpVote);
+                Assert.Equal(40000m, row.DownVote);
+                Assert.Equal(160000m, row.Remind);
+                // The invoice being edited (Bar_ID 17803) is left out of the wallet it may spend.
+                Assert.Equal(200000m, bll.GetWalletPrice(17801, 17803, db));
+            }
+        }
+
+        [Fact]
+        public void BirthdaysOfTheDayAreListedAndAnInvalidDateIsRefused()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Peoples.AddRange(
+                    new People { ID = 17901, Code = "17901", Name = "متولد ۲۹ اسفند", Mobile = "09120000179", BirthDate = 13701229 },
+                    new People { ID = 17902, Code = "17902", Name = "متولد ۲۸ اسفند", BirthDate = 13701228 });
+                db.SaveChanges();
+            }
+            using (var db = Global.GetDB())
+            {
+                // frmBirthdays lists the customers born on the day and month of its date, whatever the year.
+                var bll = new BirthdayBll(user);
+                var born = Assert.Single(bll.GetAllView(14031229, db), b => b.ID == 17901 || b.ID == 17902);
+                Assert.Equal(17901, born.ID);
+                Assert.Throws<HiException>(() => bll.GetAllView(14031345, db));
+            }
+        }
+
+        [Fact]
+        public void FavoriteNameIsSavedForItsCustomerFromItsForm()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 17951, Code = 17951, Title = "مشتری ۱۷۹۵", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+            }
+            var shown = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>()
+                    .Where(f => f is ALSARIA.Controls.MessageForms.OkInfoMessage || f is ALSARIA.Controls.MessageForms.OkErrorMessage).ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            // frmFavoriteList's add: the customer and the name marked for it, saved through FavoriteBll.
+            using (var frm = new ALSARIA.Trade.CustomerClub.OperationFolder.frmFavoriteAdd(false))
+            {
+                frm.Show();
+                using (var db = Global.GetDB())
+                    ((ALSARIA.UserControls.ucTafsiliProperty)frm.Controls.Find("ucTafsiliProperty", true)[0]).MyTafsili = db.Tafsilis.Single(t => t.ID == 17951);
+                frm.Controls.Find("txtTitle", true)[0].Text = "علی";
+                frm.ucToolbar.Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { "OkInfoMessage" }, shown);
+            using (var db = Global.GetDB())
+                Assert.Equal("علی", Assert.Single(new FavoriteBll(user).GetAllView(17951, db)).Value);
+        }
+
+        [Fact]
+        public void SaleScoringRuleIsSavedFromItsForm()
+        {
+            var user = Admin();
+            var shown = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>()
+                    .Where(f => f is ALSARIA.Controls.MessageForms.OkInfoMessage || f is ALSARIA.Controls.MessageForms.OkErrorMessage).ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            // frmSaleScoringAdd: purchase range, price and percent of a sale scoring rule, saved through SaleScoringBll.
+            using (var frm = new ALSARIA.Trade.CustomerClub.BaseFolder.ScoringFolder.frmSaleScoringAdd(false))
+            {
+                frm.Show();
+                frm.Controls.Find("PriceAz", true)[0].Text = "1779000";
+                frm.Controls.Find("PriceEla", true)[0].Text = "5000000";
+                frm.Controls.Find("Price", true)[0].Text = "100000";
+                frm.Controls.Find("Percent", true)[0].Text = "3";
+                frm.ucToolbar.Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { "OkInfoMessage" }, shown);
+            using (var db = Global.GetDB())
+            {
+                var rule = Assert.Single(db.OtherProperties.Where(o => o.Dom_ID == (int)NoeRadifProperties.SaleScoring && o.PriceAz == 1779000m).ToList());
+                Assert.Equal(5000000m, rule.PriceEla);
+                Assert.Equal(3, rule.Percent);
+            }
+        }
     }
 }

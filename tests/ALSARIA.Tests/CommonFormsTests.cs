@@ -4,6 +4,9 @@ using ALSARIA.Common_BLL;
 using ALSARIA.Entity;
 using ALSARIA.Enums;
 using Microsoft.EntityFrameworkCore;
+using System.Windows.Forms;
+using ALSARIA.Controls.MessageForms;
+using ALSARIA.UserControls;
 using Xunit;
 
 namespace ALSARIA.Tests
@@ -66,6 +69,59 @@ namespace ALSARIA.Tests
                 Assert.True(bll.Delete(saved.ID, db));
                 Assert.DoesNotContain(bll.GetAllView(db), f => f.ID == saved.ID);
             }
+        }
+            [Fact]
+        public void ADomainIsAddedInItsForm()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (var frm = new ALSARIA.Common.DomainFolder.frmDomainAdd(false, false))
+            {
+                frm.Show();
+                frm.Controls.Find("txtTitle", true)[0].Text = "نوع آزمایشی 74";
+                frm.Controls.Find("txtName", true)[0].Text = "TestKind74";
+                ((ucToolbarProperty)frm.Controls.Find("btnToolbarProperty", true)[0]).Button(ButtonType.Save).PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { nameof(OkInfoMessage) }, shown);
+            using (var db = Global.GetDB())
+                Assert.Equal("نوع آزمایشی 74", db.Domains.Single(d => d.Name == "TestKind74").Title);
+        }
+
+        [Fact]
+        public void TheCallerLookupFindsThePersonOfANumber()
+        {
+            var admin = Admin();
+            ALSARIA.Static.UserStatic.CurrentUser = admin;
+            var person = new People { Code = "7502", Name = "Caller Seventy-Five", Mobile = "09120007502", Pro_ID_VahedMali = 1 };
+            using (var db = Global.GetDB())
+            {
+                db.Peoples.Add(person);
+                db.SaveChanges();
+            }
+            using (var frm = new ALSARIA.Common.PhonebookForms.frmSearchPhone("Caller Seventy-Five"))
+            {
+                frm.Show();
+                ((Button)frm.Controls.Find("btnSearch", true)[0]).PerformClick();
+                Assert.Equal(person.ID, frm.MyPeople.ID);
+            }
+        }
+
+        private static System.Windows.Forms.Timer CloseMessages(List<string> shown)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in Application.OpenForms.OfType<Form>().Where(f => f is OkInfoMessage || f is OkErrorMessage).ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            return timer;
         }
     }
 }

@@ -53,6 +53,84 @@ namespace ALSARIA.Tests
             }
         }
 
+        [Fact]
+        public void Goods_is_defined_in_frmKalaAdd_opened_from_its_menu_row_and_saved_with_its_barcode()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            int unit = NewUnit("بسته ۷۱۱۰");
+            int group;
+            using (var db = Global.GetDB())
+            {
+                group = db.OtherProperties.Max(o => o.ID) + 1;
+                db.OtherProperties.Add(new OtherProperty { ID = group, Code = 7110, Name = "نوشیدنی ۷۱", Title = "نوشیدنی ۷۱", Dom_ID = (int)NoeRadifProperties.GroohKala, Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+            }
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            var hi = new HIAssembly();
+            var frm = hi.LoadFormWithAssembly("ALSARIA.Base.Goods", "ALSARIA.Base.Goods.frmKalaAdd", false);
+            Assert.True(frm != null, hi.LastOperationResult.FarsiMessage);
+            using (frm)
+            {
+                frm.Show();
+                var save = ((ucToolbarProperty)frm.Controls.Find("ucToolbarProperty", true)[0]).Button(ButtonType.Save);
+                save.PerformClick();
+                Assert.Equal(new[] { nameof(OkErrorMessage) }, shown);
+                var code = (ucAutoCodeProperty)frm.Controls.Find("ucAutoCodeProperty", true)[0];
+                code.chkAutoCode.Checked = false;
+                code.txtCode.Text = "7110";
+                frm.Controls.Find("txtName", true)[0].Text = "دوغ لیوانی";
+                ((ucGroohKalaProperty)frm.Controls.Find("ucGroohKala", true)[0]).MyGroohKala = new ALSARIA.Common_BLL.GroohKalaBll(Admin()).GetByID(group, Global.GetDB());
+                ((ucVahedPropertyDropDownList)frm.Controls.Find("ucVahedPropertyDropDownList1", true)[0]).SelectedValue = unit;
+                frm.Controls.Find("txtGheymatForoosh1", true)[0].Text = "45000";
+                ((sListBox)frm.Controls.Find("lbBarcodes", true)[0]).Items.Add("6260000071101");
+                save.PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { nameof(OkErrorMessage), nameof(OkInfoMessage) }, shown);
+            using (var db = Global.GetDB())
+            {
+                var bll = new KalaBll(Admin());
+                var saved = bll.GetByCode("7110", 1, db);
+                Assert.Equal("دوغ لیوانی", saved.Name);
+                Assert.Equal(group, saved.Pro_ID_Grooh);
+                Assert.Equal(unit, saved.Pro_ID_Vahed);
+                Assert.Equal(45000m, saved.GheymatForoosh1);
+                Assert.Equal(saved.ID, bll.GetKalaByBarCode("6260000071101", 1, db).ID);
+            }
+        }
+
+        [Fact]
+        public void Barcode_labels_of_a_goods_are_listed_in_FrmBarcodeRoll_opened_from_its_menu_row()
+        {
+            var user = Admin();
+            user.lstActivedSystem.Add((int)SystemsType.Barcode);
+            ALSARIA.Static.UserStatic.CurrentUser = user;
+            int id;
+            using (var db = Global.GetDB())
+            {
+                var goods = new kala { Code = "7111", Name = "شیر کاکائو", Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true };
+                Assert.True(new KalaBll(user).Add(goods, new List<BarCode> { new BarCode { Code = "6260000071118" } }, null, db));
+                id = goods.ID;
+            }
+            var hi = new HIAssembly();
+            var frm = hi.LoadFormWithAssembly("ALSARIA.Barcode", "ALSARIA.Barcode.FrmBarcodeRoll");
+            Assert.True(frm != null, hi.LastOperationResult.FarsiMessage);
+            using (frm)
+            {
+                frm.Show();
+                ((ucKalaProperty)frm.Controls.Find("ucKala", true)[0]).SetKala(id);
+                frm.Controls.Find("sTxtTedad", true)[0].Text = "3";
+                ((Button)frm.Controls.Find("btnAddKala", true)[0]).PerformClick();
+                var rows = (List<ALSARIA.Barcode_BLL.Models.BarcodePrint>)((ucGridJanusProperty)frm.Controls.Find("grdPrint", true)[0]).DataSource;
+                var row = Assert.Single(rows);
+                Assert.Equal("شیر کاکائو", row.NameKala);
+                Assert.Equal("6260000071118", row.Barcode);
+                Assert.Equal(3, row.Tedad);
+            }
+        }
+
         private static int NewGoods(string code, string name)
         {
             using (var db = Global.GetDB())

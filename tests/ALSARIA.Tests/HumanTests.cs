@@ -321,5 +321,107 @@ namespace ALSARIA.Tests
             using (var db = Global.GetDB())
                 Assert.False(db.SalarySheets.Any(x => x.ID == sheet.ID));
         }
+        [Fact]
+        public void ATaxTableIsListedAndDeletedInItsForm()
+        {
+            var user = Admin();
+            var header = new OtherProperty { Code = 9561, Name = "جدول حذفی" };
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(new JadvalMaliatiBll(user).Add(header, new List<OtherProperty> { new OtherProperty { PriceAz = 0, PriceEla = 1000, flag = true, Percent = 5 } }, db));
+                tx.Commit();
+            }
+            var shown = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (o, e) =>
+            {
+                foreach (var msg in System.Windows.Forms.Application.OpenForms.OfType<ALSARIA.Controls.MessageForms.MessageFormBase>().ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.DialogResult = msg is ALSARIA.Controls.MessageForms.YesNoMessage ? System.Windows.Forms.DialogResult.Yes : System.Windows.Forms.DialogResult.OK;
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            // The list form (menu row FrmJadvalMaliatiView) shows the table; Delete removes it with its brackets.
+            using (var view = new ALSARIA.Human.Salary.BaseFolder.FrmJadvalMaliatiView(false))
+            {
+                view.Show();
+                var grid = Field<ALSARIA.UserControls.ucGridJanusProperty>(view, "DG");
+                var rows = grid.GetDataRows<OtherProperty>();
+                var index = rows.FindIndex(r => r.ID == header.ID);
+                Assert.Equal("جدول حذفی", rows[index].Name);
+                grid.MoveToRowIndex(index);
+                Field<ALSARIA.UserControls.ucToolbarProperty>(view, "ucToolbarProperty1").Button(ALSARIA.UserControls.ButtonType.Delete).PerformClick();
+                Assert.DoesNotContain(grid.GetDataRows<OtherProperty>(), r => r.ID == header.ID);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { "YesNoMessage" }, shown);
+            using (var db = Global.GetDB())
+                Assert.False(db.OtherProperties.Any(x => x.ID == header.ID || x.Pro_ID == header.ID));
+        }
+
+        [Fact]
+        public void TheUserAuditFormListsAnAuditRowAndBrowsesItsValue()
+        {
+            var user = Admin();
+            int mpId;
+            using (var db = Global.GetDB())
+            {
+                var matter = new MatterBll(user).Add(1, 1, MatterType.Sale, db);
+                var property = new MatterProperty { Mat_ID = matter.ID, Dom_ID = (int)MatterPropertyRowType.EditHistory, Value = "{\"Price\":125000}", TarikhSabt = 14050606, SaatSabt = 700 };
+                Assert.True(new MatterPropertyBll(user).Add(property, db));
+                mpId = db.MatterProperties.Single(x => x.Mat_ID == matter.ID).ID;
+            }
+            // The report form (menu row frmUserAuditReport) lists the audit rows of sale matters of the user.
+            using (var frm = new ALSARIA.Human.UserAudit.frmUserAuditReport())
+            {
+                frm.Show();
+                var grid = Field<ALSARIA.UserControls.ucGridJanusProperty>(frm, "ucGridJanusProperty1");
+                Assert.Contains(grid.GetDataRows<UserAuditReportView>(), r => r.MP_ID == mpId && r.UserName == "کاربر اصلی");
+            }
+            // A double-click opens the audit row's browser: the members of its value.
+            using (var browser = new ALSARIA.Human.UserAudit.Sale.frmAuditBrowserMultiColumn(mpId))
+            {
+                browser.Show();
+                Assert.Contains(browser.Rows, r => r.DisplayMember == "Price" && r.ColumnValue1 == "125000");
+            }
+        }
+        [Fact]
+        public void AShiftChangeOfAPersonIsListedInItsForm()
+        {
+            var user = Admin();
+            Person(9571);
+            var shift = new Shift { Title = "شب کار", Dom_ID = 1, StartTime = 1320, EndTime = 360 };
+            var change = new TimeCardShiftChange { Dom_ID = 1720, Taf_ID = 9571, Tarikh = 14050710, Description = "جابجایی" };
+            using (var db = Global.GetDB())
+            {
+                Assert.True(new ShiftBll(user).Add(shift, db));
+                change.Shift_ID = shift.ID;
+                // Saved as frmTimeCardShiftChangeAdd saves it (its date box reads hidden format strings, so the form's own date reads 0 here).
+                Assert.True(new TimeCardShiftChangeBll(user).Add(change, db));
+                Assert.True(db.Matters.Any(m => m.ID == change.Mat_ID && m.Dom_ID_Type == (int)MatterType.TimeCardShiftChange));
+                // A change whose person does not exist is refused.
+                Assert.Throws<HiException>(() => new TimeCardShiftChangeBll(user).Add(new TimeCardShiftChange { Dom_ID = 1720, Taf_ID = 95719, Shift_ID = shift.ID, Tarikh = 14050710 }, db));
+            }
+            // The list form (menu row frmTimeCardShiftChangeList) loads the changes on a worker thread.
+            using (var view = new ALSARIA.TimeCard.TimeCardShiftChangeFolder.frmTimeCardShiftChangeList(false))
+            {
+                view.Show();
+                var grid = Field<ALSARIA.UserControls.ucGridJanusProperty>(view, "ucGridJanusProperty1");
+                var until = System.DateTime.Now.AddSeconds(10);
+                List<ALSARIA.TimeCard_BLL.Models.TimeCardShiftChangeView> rows = null;
+                while ((rows == null || !rows.Any(r => r.ID == change.ID)) && System.DateTime.Now < until)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                    rows = grid.GetDataRows<ALSARIA.TimeCard_BLL.Models.TimeCardShiftChangeView>();
+                }
+                var row = rows.Single(r => r.ID == change.ID);
+                Assert.Equal("شب کار", row.Shift_Title);
+                Assert.Equal("پرسنل 9571", row.Title);
+            }
+        }
     }
 }

@@ -38,6 +38,17 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void TheProductionEntryScreenOpensFromItsMenuRow()
+        {
+            Admin();
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = hi.LoadFormWithAssembly("ALSARIA.IndustrialAccounting.Tolid", "ALSARIA.IndustrialAccounting.Tolid.FrmTolidAdd", false);
+            Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
+            using (form)
+                form.Show();
+        }
+
+        [Fact]
         public void WorkshopIsListedAndADuplicateCodeIsRefused()
         {
             var user = Admin();

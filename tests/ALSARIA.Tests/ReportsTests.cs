@@ -254,5 +254,65 @@ namespace ALSARIA.Tests
                 Assert.Contains("Corrective", frm.lst.Single(t => t.Inno == "T-10-2").Title);
             }
         }
+
+        [Fact]
+        public void VisitorMonthlySalesSpreadTheVisitorsNetSaleOverTheMonths()
+        {
+            var user = Admin();
+            var sales = new[] { (Code: 10821, Tarikh: 14050705, Tedad: 2.0, Price: 30000m), (Code: 10822, Tarikh: 14050820, Tedad: 1.0, Price: 45000m) };
+            foreach (var s in sales)
+            {
+                var bargeh = new Bargeh { Code = s.Code, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = s.Tarikh, Taf_ID_Moshtari = 7001, Taf_ID_Visitor = 7102, Sharh = "فاکتور " + s.Code };
+                var line = new BargehDetail { Kal_ID = 1, Tedad = s.Tedad, Meghdar1 = 1, Meghdar2 = 1, Mablagh = s.Price, Dom_ID_Noe = (int)BargehDetailRowType.Kala, Pro_ID_Unit = 1, Title = "کالا 1" };
+                using (var db = Global.GetDB())
+                using (var tx = db.Database.BeginTransaction())
+                {
+                    Assert.True(new FactorForooshBll(user).Add(bargeh, new List<BargehDetail> { line }, new List<DaryaftPardakht>(), null, db));
+                    tx.Commit();
+                }
+            }
+            using (var db = Global.GetDB())
+            {
+                var row = Assert.Single(new VisitorMonthlySaleReportBll(user).GetAll(1, 1, 14050701, 14050831, 0, 0, 7102, false, 1, db));
+                Assert.Equal(60000m, row.Month07);
+                Assert.Equal(45000m, row.Month08);
+                Assert.Equal(105000m, row.MonthSum);
+                Assert.Equal(105000m, row.MablaghKhales);
+            }
+        }
+
+        [Fact]
+        public void TheJournalSumsTheVouchersOfTheDatesPerAccount()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Vouchers.Add(new Voucher { ID = 10831, Code = 10831, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14051129, Saat = 1200, Dom_ID_Vaziat = 162, Dom_ID_Noe = 1, Description = "سند 10831",
+                    VoucherItems = new List<VoucherItem> { new VoucherItem { AI_ID_Kol = 1, SerialNo = 1, Debit = 90, Title = "بدهکار" }, new VoucherItem { AI_ID_Kol = 2, SerialNo = 2, Credit = 90, Title = "بستانکار" } } });
+                db.SaveChanges();
+            }
+            using (var db = Global.GetDB())
+            {
+                var rows = new JournalBll(user).GetList(1, 14051129, 14051129, db);
+                Assert.Equal(90m, Assert.Single(rows, r => r.AI_ID_Kol == 1).Debtor);
+                Assert.Equal(90m, Assert.Single(rows, r => r.AI_ID_Kol == 2).Creditor);
+                // Without a fiscal cycle there is no list (the form shows the message).
+                Assert.Null(new JournalBll(user).GetList(0, 0, 0, db));
+            }
+        }
+
+        [Fact]
+        public void TheCombinedMonthlySaleAndVisitorMonthlyScreensOpenFromTheirMenuRows()
+        {
+            Admin();
+            var hi = new ALSARIA.Controls.HIAssembly();
+            foreach (var (ns, name) in new[] { ("ALSARIA.Sale.FactorForoosh.Reports", "ALSARIA.Sale.FactorForoosh.Reports.frmCombinedSaleReport"), ("ALSARIA.CommercialReport", "ALSARIA.CommercialReport.FrmVisitorMonthlySaleReport") })
+            {
+                var form = hi.LoadFormWithAssembly(ns, name);
+                Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
+                using (form)
+                    form.Show();
+            }
+        }
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using ALSARIA.Base.SettingManagement;
 using ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;
 using ALSARIA.Enums;
@@ -59,6 +60,23 @@ namespace ALSARIA.Tests
                 Assert.Equal(7301, saved.Code);
                 Assert.Equal(455, saved.Dom_ID_Status);
             }
+        }
+
+        [Fact]
+        public void ReceiptVoucherSettingIsSavedThroughTheSettingsWindow()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            using (var frm = new frmSettings(Tabs.FrmSettingHavalehDaryaft))
+            {
+                frm.Show();
+                var box = (CheckBox)frm.Controls.Find("chCheckSandogh", true).Single();
+                Assert.False(box.Checked);
+                box.Checked = true;
+                ((Button)frm.Controls.Find("btnFormul", true)[0]).PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            using (var db = Global.GetDB())
+                Assert.Equal("true", db.Settings.Single(s => s.Kar_ID == 1 && s.FormName == "HavalehDaryaft" && s.Name == "CheckSandogh").Value);
         }
     }
 }

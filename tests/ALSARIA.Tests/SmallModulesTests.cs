@@ -118,6 +118,17 @@ namespace ALSARIA.Tests
             }
         }
 
+        [Fact]
+        public void TheSupportActionFormOffersTheSystemsList()
+        {
+            UserStatic.CurrentUser = Admin();
+            using (var frm = new ALSARIA.Support.FrmSupportItemAdd(FormActionType.New))
+            {
+                var systems = (List<Domain>)frm.drpSystem.DataSource;
+                Assert.Contains(systems, d => d.ID == (int)SystemsType.Hesabdari);
+            }
+        }
+
         private static System.Windows.Forms.Timer CloseMessages(List<string> shown)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 200 };

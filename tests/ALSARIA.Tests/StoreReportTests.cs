@@ -115,3 +115,128 @@ namespace ALSARIA.Tests
         }
     }
 }
+
+namespace ALSARIA.Tests
+{
+    /// <summary>Store accounting (issue 8): store accounting documents (رسید و حواله انبار) and their screen.</summary>
+    [Collection("database")]
+    public class StoreAccountTests
+    {
+        [Fact]
+        public void A_store_accounting_document_is_saved_listed_in_frmStoreAccountView_and_deleted()
+        {
+            var user = new CurrentUserView
+            {
+                ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 10,
+                lstActivedSystem = new List<int> { (int)SystemsType.Hesabdari, (int)SystemsType.Store },
+                lstConfiguration = new List<ConfigurationView>(),
+                Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 }
+            };
+            ALSARIA.Static.UserStatic.CurrentUser = user;
+            var bll = new ALSARIA.Store.Account_BLL.StoreAccountBll(user);
+            var doc = new StoreDocumentAccount { FC_ID = 1, Pro_ID_VahedMali = 1, Code = 8601, ToDate = 14051005, Saat = 1200, Description = "حسابداری انبار ۸۶" };
+            using (var db = Global.GetDB())
+            {
+                var anbar = new OtherProperty { Name = "انبار ۸۶", Title = "انبار ۸۶", Dom_ID = (int)NoeRadifProperties.Anbar, Pro_ID_VahedMali = 1 };
+                Assert.True(new ALSARIA.Common_BLL.AnbarBll(user).Add(anbar, db));
+                doc.Pro_ID_Anbar = anbar.ID;
+                // as frmStoreAccountAdd.btnSave_Click saves it
+                using (var tx = db.Database.BeginTransaction())
+                {
+                    Assert.True(bll.Add(doc, db), bll.LastOperationResult.FarsiMessage);
+                    tx.Commit();
+                }
+                // the same code again in the year is refused
+                Assert.Throws<HiException>(() => bll.Add(new StoreDocumentAccount { FC_ID = 1, Pro_ID_VahedMali = 1, Pro_ID_Anbar = anbar.ID, Code = 8601, ToDate = 14051006, Saat = 1200 }, db));
+            }
+
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = hi.LoadFormWithAssembly("ALSARIA.Store.Account", "ALSARIA.Store.Account.frmStoreAccountView");
+            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            using (form)
+            {
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var grid = (ALSARIA.UserControls.ucGridJanusProperty)form.Controls.Find("grdStoreAccount", true)[0];
+                var rows = (List<ALSARIA.Store.Account_BLL.Models.StoreDocumentAccountView>)grid.DataSource;
+                var row = Assert.Single(rows, r => r.Code == 8601);
+                Assert.Equal("انبار ۸۶", row.Pro_Title_Anbar);
+                Assert.Equal(14051005, row.Tarikh);
+            }
+
+            using (var db = Global.GetDB())
+            {
+                Assert.True(bll.Delete(doc.ID, false, db));
+                Assert.False(db.StoreDocumentAccounts.Any(d => d.ID == doc.ID));
+            }
+        }
+        [Fact]
+        public void frmSortedDates_lists_the_store_dates_in_order_and_returns_the_picked_one()
+        {
+            var user = new CurrentUserView
+            {
+                ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 10,
+                lstActivedSystem = new List<int> { (int)SystemsType.Hesabdari, (int)SystemsType.Store },
+                lstConfiguration = new List<ConfigurationView>(),
+                Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 }
+            };
+            ALSARIA.Static.UserStatic.CurrentUser = user;
+            int store;
+            using (var db = Global.GetDB())
+            {
+                var anbar = new OtherProperty { Name = "انبار ۸۷", Title = "انبار ۸۷", Dom_ID = (int)NoeRadifProperties.Anbar, Pro_ID_VahedMali = 1 };
+                Assert.True(new ALSARIA.Common_BLL.AnbarBll(user).Add(anbar, db));
+                store = anbar.ID;
+                int id = db.StoreDocuments.Any() ? db.StoreDocuments.Max(d => d.ID) : 0;
+                foreach (var (tarikh, saat) in new[] { (14051110, 1500), (14051102, 900) })
+                    db.StoreDocuments.Add(new StoreDocument { ID = ++id, Code = 8700 + id, FC_ID = 1, Pro_ID_VahedMali = 1, Pro_ID_Anbar = store, Dom_ID_RowType = (int)StoreDocumentRowType.Manual,
+                        Tarikh = tarikh, Saat = saat, TarikhSaatKey = (long)tarikh * 10000 + saat, Description = "", Mat_ID = 1 });
+                db.SaveChanges();
+            }
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = hi.LoadFormWithAssembly("ALSARIA.Store.Account.Official", "ALSARIA.Store.Account.Official.frmSortedDates", 1, 1, store);
+            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            using (var frm = (ALSARIA.Store.Account.Official.frmSortedDates)form)
+            {
+                frm.Show();
+                var grid = (ALSARIA.UserControls.ucGridJanusProperty)frm.Controls.Find("grdprop", true)[0];
+                var rows = (List<ALSARIA.Store.Account.Dependency_BLL.Models.SortedDateView>)grid.DataSource;
+                Assert.Equal(new[] { 14051102, 14051110 }, rows.Select(r => r.Tarikh));
+                grid.MoveToRowIndex(1);
+                ((ALSARIA.UserControls.ucToolbarProperty)frm.Controls.Find("tlbprop", true)[0]).Button(ALSARIA.UserControls.ButtonType.Ok).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
+                Assert.Equal(14051110, frm.SelectedDate);
+                Assert.Equal(1500, frm.SelectedTime);
+            }
+        }
+        [Fact]
+        public void A_commercial_store_follow_up_is_saved_and_an_earlier_date_for_its_store_is_refused()
+        {
+            var user = new CurrentUserView
+            {
+                ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 10,
+                lstActivedSystem = new List<int> { (int)SystemsType.Hesabdari, (int)SystemsType.Store },
+                lstConfiguration = new List<ConfigurationView>(),
+                Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 }
+            };
+            ALSARIA.Static.UserStatic.CurrentUser = user;
+            var bll = new ALSARIA.Store.Account_BLL.Referential.CommercialStoreBll(user);
+            using (var db = Global.GetDB())
+            {
+                var anbar = new OtherProperty { Name = "انبار ۸۸", Title = "انبار ۸۸", Dom_ID = (int)NoeRadifProperties.Anbar, Pro_ID_VahedMali = 1 };
+                Assert.True(new ALSARIA.Common_BLL.AnbarBll(user).Add(anbar, db));
+                // as frmCommercialStoreAdd saves it
+                var follow = new CommercialStore { FC_ID = 1, Pro_ID_Anbar = anbar.ID, ToDate = 14051020, Description = "مرکز پردازش ۸۸" };
+                using (var tx = db.Database.BeginTransaction())
+                {
+                    Assert.True(bll.Add(follow, db), bll.LastOperationResult.FarsiMessage);
+                    tx.Commit();
+                }
+                var saved = bll.GetByID(follow.ID, db);
+                Assert.Equal(14051020, saved.ToDate);
+                Assert.Equal((int)VaziatBargeh.Normal, saved.Dom_ID_Status);
+                Assert.Throws<HiException>(() => bll.Add(new CommercialStore { FC_ID = 1, Pro_ID_Anbar = anbar.ID, ToDate = 14051010 }, db));
+            }
+        }
+    }
+}

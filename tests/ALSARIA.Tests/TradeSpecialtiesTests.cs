@@ -170,5 +170,35 @@ namespace ALSARIA.Tests
                 Assert.Equal(1, db.Configurations.Count(c => c.Dom_ID == (int)ConfigurationType.RealStateSaleFormulaConfig));
             }
         }
+
+        [Fact]
+        public void VisitorGoodsAreAllocatedAndListedOnTheAllocationForm()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 18301, Code = 18301, Title = "ویزیتور ۱۸۳", Dom_ID_Noe = (short)NoeHesab.Visitor, Pro_ID_VahedMali = 1 });
+                db.kalas.AddRange(
+                    new kala { ID = 18301, Code = "18301", Name = "شامپو", Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true, GheymatForoosh1 = 45000 },
+                    new kala { ID = 18302, Code = "18302", Name = "صابون", Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true });
+                db.SaveChanges();
+                // What the form's Add and "تخصیص" buttons save: the visitor's goods IDs as one TafsiliProperty of Dom_ID 1956.
+                Assert.True(new ALSARIA.TafsiliPack_BLL.TafsiliPropertyBll(user).Save(new TafsiliProperty { Taf_ID = 18301, Dom_ID = 1956, Value = "18301,18302" }, db));
+                Assert.True(new ALSARIA.TafsiliPack_BLL.TafsiliPropertyBll(user).Save(new TafsiliProperty { Taf_ID = 18301, Dom_ID = 1956, Value = "18301" }, db));
+            }
+            // The menu row frmAllocationGoods lists the visitors on load and the current visitor's goods once shown.
+            using (var frm = new ALSARIA.Trade.CapillaryDiffusion.frmAllocationGoods())
+            {
+                frm.Show();
+                var visitors = (ALSARIA.UserControls.ucGridJanusProperty)frm.Controls.Find("ucGridJanusProperty1", true)[0];
+                var goods = (ALSARIA.UserControls.ucGridJanusProperty)frm.Controls.Find("ucGridJanusProperty2", true)[0];
+                var rows = (List<ALSARIA.Trade.CapillaryDiffusion_BLL.Models.AllocationVisitorView>)visitors.DataSource;
+                visitors.DG.Row = rows.FindIndex(v => v.Taf_ID == 18301);
+                frm.RefresgDgKala();
+                var listed = Assert.Single((List<ALSARIA.Trade.CapillaryDiffusion_BLL.Models.AllocationGoodsView>)goods.DataSource);
+                Assert.Equal("شامپو", listed.Title);
+                Assert.Equal(45000m, listed.FactorSaleRate);
+            }
+        }
     }
 }

@@ -457,5 +457,27 @@ namespace ALSARIA.Tests
                 Assert.Equal(30000m, row.Sood);
             }
         }
+
+        [Fact]
+        public void InvoiceLineNamesAreLookedUpForTheDetailGrid()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                db.kalas.Add(new kala { ID = 7121, Code = "7121", Name = "کالا ۷۱۲۱", Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true });
+                db.SaveChanges();
+            }
+            var line = Line(7121, 1, 1000);
+            line.Dom_ID_Noe = (int)BargehDetailRowType.Goods;
+            var mapper = new ALSARIA.Trade.Base_BLL.Models.FactorDetailMapperView();
+            new ALSARIA.Trade.Base.GeneralMeyhod(user).FillDataMapper(mapper, new List<BargehDetail> { line });
+            var kala = Assert.Single(mapper.lstKala, k => k.ID == 7121);
+            Assert.Equal("7121", kala.Code);
+            Assert.Equal("کالا ۷۱۲۱", kala.Title);
+            Assert.Contains(mapper.lstDomain, d => d.ID == (int)BargehDetailRowType.Goods && d.Title == "Goods");
+            // A second fill fetches nothing twice.
+            new ALSARIA.Trade.Base.GeneralMeyhod(user).FillDataMapper(mapper, new List<BargehDetail> { line });
+            Assert.Single(mapper.lstKala, k => k.ID == 7121);
+        }
     }
 }

@@ -122,6 +122,42 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void TreasuryPickerOfTheEditButtonHandsBackASavedCashReceipt()
+        {
+            var user = Admin();
+            int id;
+            using (var db = Global.GetDB())
+            {
+                AddTafsilis(db, 11701, 11702);
+                var slip = new DaryaftPardakht
+                {
+                    Tarikh = 14030107, Saat = 1100, Mablagh = 1750000, Taf_ID_BedehKar = 11701, Taf_ID_BestanKar = 11702,
+                    Sharh = "دریافت ۱۱۷", Dom_ID_NoeDetail = (short)NoeDetailDaryaftPardakht.Kala,
+                    Dom_ID_NoeMaster = (short)NoeBargeh.Dashrayi, FC_ID = 1, Pro_ID_VahedMali = 1
+                };
+                Assert.True(new BargehDaryaftBll(user).Add(slip, NoeDetailDaryaftPardakht.Kala, db));
+                id = slip.ID;
+            }
+            // frmVajheNaghdDaryaftAdd's edit button opens this picker and loads the slip it hands back
+            using (var picker = new ALSARIA.Treasury.frmSelectTreasury(NoeBargehDaryaftPardakht.Daryaft, NoeDetailDaryaftPardakht.Kala))
+            {
+                picker.Show();
+                var toolbar = picker.Controls.OfType<ucToolbarProperty>().Single();
+                var shown = new List<string>();
+                using (CloseMessages(shown))
+                {
+                    toolbar.Button(ButtonType.Select).PerformClick();
+                    Application.DoEvents();
+                }
+                Assert.Equal(0, picker.SelectedId);
+                picker.SetDaryaftPardakht(id);
+                toolbar.Button(ButtonType.Select).PerformClick();
+                Assert.Equal(DialogResult.OK, picker.DialogResult);
+                Assert.Equal(id, picker.SelectedId);
+            }
+        }
+
+        [Fact]
         public void InstallmentPlanIsSavedOneRowPerInstallmentAndASettledOneIsNotEdited()
         {
             var user = Admin();
@@ -153,6 +189,100 @@ namespace ALSARIA.Tests
                 Assert.False(bll.Update(edit, true, db));
                 Assert.False(bll.Add(new Aghsat { Taf_ID_Moshtari = 11401, Mablagh = 0 }, db));
             }
+            // the installments screen opens and saves its plan through the BLL (one installment: its date box
+            // reads 0 here, the accepted ucDate limit, so no later dates are computed from it)
+            using (var frm = new ALSARIA.Treasury.Installment.frmAghsaatAdd(false, NoeAghsat.Daryafti))
+            {
+                frm.Show();
+                using (var db = Global.GetDB())
+                    ((ucTafsiliProperty)frm.Controls.Find("ucPersonSearch", true)[0]).MyTafsili = db.Tafsilis.Single(t => t.ID == 11401);
+                frm.Controls.Find("txtTedadGhest", true)[0].Text = "1";
+                frm.Controls.Find("txtFaseleZamani", true)[0].Text = "10";
+                frm.Controls.Find("txtMablagh", true)[0].Text = "400000";
+                frm.Controls.Find("txtSharh", true)[0].Text = "طرح 114";
+                using (var db = Global.GetDB())
+                    Assert.True(frm.SaveBargeh(db));
+            }
+            using (var db = Global.GetDB())
+                Assert.Equal(1, db.Aghsats.Count(c => c.Taf_ID_Moshtari == 11401 && c.Sharh.EndsWith("طرح 114") && c.Mablagh == 400000
+                                                      && c.Dom_ID_Noe == (short)NoeAghsat.Daryafti));
+        }
+
+        [Fact]
+        public void CodingSettingsScreenOpensFromItsMenuRowAndSavesTheLevelNames()
+        {
+            var user = Admin();
+            user.lstConfiguration = new List<ConfigurationView>();
+            var bll = new ALSARIA.Finance.Coding_BLL.CodingConfigBll(user);
+            ALSARIA.Finance.Coding_BLL.Models.CodingConfigurationView before;
+            using (var db = Global.GetDB())
+                before = bll.GetConfig(db);
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = hi.LoadFormWithAssembly("ALSARIA.Finance.Coding", "ALSARIA.Finance.Coding.frmConfiguration");
+            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            var shown = new List<string>();
+            using (form)
+            using (CloseMessages(shown))
+            {
+                form.Show();
+                form.Controls.Find("txtCaption1", true)[0].Text = "گروه 118";
+                ((ucToolbarProperty)form.Controls.Find("ucToolbarProperty", true)[0]).Button(ButtonType.Save).PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            using (var db = Global.GetDB())
+            {
+                var saved = bll.GetConfig(db);
+                Assert.Equal("گروه 118", saved.Level1_Name);
+                Assert.Equal(before.Level2_Len, saved.Level2_Len);
+                Assert.True(bll.SetConfig(before, db));
+            }
+        }
+
+        [Theory]
+        [InlineData("ALSARIA.Treasury.DaryaftForms", "frmVajheNaghdDaryaftAdd", "ucToolBar", ButtonType.New, "txtPrice", "شماره بارگه دریافت کالا وارد نشده است.")]
+        [InlineData("ALSARIA.Treasury.PardakhtForms", "frmVajheNaghdPardakhtAdd", "ucToolbar", ButtonType.Save, "txtPrice", "کد وجه نقد وارد نشده است.")]
+        [InlineData("ALSARIA.Treasury.HavaleyeHesabdariForms", "frmHavaleAdd", "toolbar", ButtonType.Approve, "txtMablagh", "کد تراکنش را وارد نکرده اید.")]
+        public void CashReceiptPaymentAndTransferScreensOpenFromTheirMenuRowsAndRefuseASlipWithoutANumber(string ns, string name, string toolbar, ButtonType save, string amountBox, string refusal)
+        {
+            Admin();
+            var hi = new ALSARIA.Controls.HIAssembly();
+            // the menu row's parameter: a new slip (forEdit false). A complete slip stops at the date box (the accepted
+            // ucDate limit: its Save reads the year from GetIntegerDate, 0 here); the BLL saves stand in the tests above.
+            var form = hi.LoadFormWithAssembly(ns, ns + "." + name, false);
+            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            var shown = new List<string>();
+            using (PersianNumbers())
+            using (form)
+            using (CloseMessages(shown))
+            {
+                form.Show();
+                var amount = (ALSARIA.Controls.sTextBox)form.Controls.Find(amountBox, true)[0];
+                amount.Text = "1250000";
+                Assert.Equal(1250000m, amount.DecimalValue);
+                ((ucToolbarProperty)form.Controls.Find(toolbar, true)[0]).Button(save).PerformClick();
+                Assert.Equal(refusal, ALSARIA.Controls.MessageForms.MessageFormBase.LastMessage);
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(new[] { "OkErrorMessage" }, shown);
+        }
+
+        /// <summary>The number format of a Persian Windows (decimal '٫', group '٬'), which the amount boxes' reformatting
+        /// expects (under the invariant culture their '.' to '/' round trip never settles); disposing restores the culture.</summary>
+        private static System.IDisposable PersianNumbers()
+        {
+            var before = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var culture = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
+            culture.NumberFormat.NumberDecimalSeparator = "\u066B";
+            culture.NumberFormat.NumberGroupSeparator = "\u066C";
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            return new Restore(() => System.Threading.Thread.CurrentThread.CurrentCulture = before);
+        }
+
+        private sealed class Restore : System.IDisposable
+        {
+            private readonly System.Action _undo;
+            public Restore(System.Action undo) { _undo = undo; }
+            public void Dispose() { _undo(); }
         }
 
         /// <summary>Closes the message boxes a screen opens once they show, noting their kinds.</summary>

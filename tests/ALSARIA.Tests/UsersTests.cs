@@ -154,6 +154,40 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void TheKartableScreenListsASentMatter()
+        {
+            var admin = Admin();
+            ALSARIA.Static.UserStatic.CurrentUser = admin;
+            Matter matter;
+            using (var db = Global.GetDB())
+            {
+                var tasks = new TaskBll(admin);
+                tasks.Add(new Task { ID = 821, Title = "فروش", Name = "Sell", Dom_ID_Type = (int)TaskType.Process, Dom_ID_Status = 455 }, db);
+                tasks.Add(new Task { ID = 822, Title = "ثبت", Name = "Register", Dom_ID_Type = (int)TaskType.Stage, Dom_ID_Status = 455 }, db);
+                tasks.Add(new Task { ID = 823, Title = "ارسال", Name = "Ship", Dom_ID_Type = (int)TaskType.Stage, Dom_ID_Status = 455 }, db);
+                new TaskDependencyBll(admin).Add(new TaskDependency { Tas_ID_Process = 821, Tas_ID_From = 822, Tas_ID_To = 823, Dom_ID_Status = 455, DllName = "" }, db);
+                matter = new MatterBll(admin).Add(1, 1, MatterType.R_USER, db);
+                Assert.True(new WorkFlowBll(admin).Send(new SendModelView { CurrentTask = 822, NextTask = 823, Tas_ID_Process = 821, Mat_ID = matter.ID, Kar_ID_Reciever = 1, ReferComment = "کارتابل" }, db));
+            }
+            var shown = new List<string>();
+            using (var frm = new ALSARIA.WorkflowManagement.FrmKartable())
+            {
+                frm.Show();
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var msg in Application.OpenForms.OfType<Form>().Where(f => f is OkErrorMessage).ToList()) { shown.Add(msg.GetType().Name); msg.Close(); }
+                };
+                timer.Start();
+                ((ucToolbarProperty)frm.Controls.Find("ucToolbar", true)[0]).Button(ButtonType.Refresh).PerformClick();
+                timer.Dispose();
+                var rows = (List<KartableView>)((ucGridJanusProperty)frm.Controls.Find("ucGrid", true)[0]).DataSource;
+                Assert.Contains(rows, r => r.Mat_ID == matter.ID);
+            }
+            Assert.Empty(shown);
+        }
+
+        [Fact]
         public void APendingReferralIsSentOnOnceAndThenRefused()
         {
             var admin = Admin();

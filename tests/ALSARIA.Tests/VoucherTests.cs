@@ -3,7 +3,12 @@ using System.Linq;
 using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.Finance.GeneralAccounting_BLL;
+using ALSARIA.Finance.VoucherHandler;
 using ALSARIA.Finance.VoucherHandler_BLL;
+using ALSARIA.Finance.VoucherHandler_BLL.Models;
+using ALSARIA.Finance.VoucherTemplate_BLL;
+using ALSARIA.Finance.VoucherTemplate_BLL.Models;
+using ALSARIA.UserControls;
 using ALSARIA.Static;
 using Xunit;
 
@@ -53,6 +58,72 @@ namespace ALSARIA.Tests
                 Assert.Equal(163, new VoucherBll(user).GetByID(vouId, db).Dom_ID_Vaziat);
                 Assert.True(new VoucherBll(user).Delete(vouId, db));
                 Assert.Null(new VoucherRefrenceIDBll(user).GetByCodeBargeh(barId, db));
+            }
+        }
+
+        /// <summary>
+        /// frmVocuherSettings, as the no-voucher screens open it for the records they ticked: the user picks the
+        /// organisation's template of the pattern and fills its parameter; the voucher it builds (accounts made from
+        /// the template's codes) is shown in frmVoucherHandler, whose save links it to the record.
+        /// </summary>
+        [Fact]
+        public void AVoucherIsIssuedFromATemplateForAProjectAdditionAndLinkedToIt()
+        {
+            var user = Admin();
+            int sfId;
+            using (var db = Global.GetDB())
+            {
+                db.Bargehs.Add(new Bargeh { ID = 93201, Code = 93201, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050321, Dom_ID_Noe = (short)NoeBargeh.AdditionProject, Sharh = "اضافه پروژه 93201" });
+                // the coding's default tafsili accounts (code of the default character) fill the lines' empty levels
+                foreach (var level in new[] { NoeAccountItem.Tafsili1, NoeAccountItem.Tafsili2, NoeAccountItem.Tafsili3, NoeAccountItem.Tafsili4 })
+                    if (!db.AccountItems.Any(a => a.Dom_ID_Level == (int)level && a.Code == "0000"))
+                        db.AccountItems.Add(new AccountItem { ID = 93210 + (int)level - (int)NoeAccountItem.Kol, Code = "0000", Title = "-", Dom_ID_Level = (int)level, Dom_ID_Status = 455 });
+                db.SaveChanges();
+                const string line = "SELECT '[?Sharh]' AS Vi_Title, '{0}' AS Acc_Code, '{1}' AS Acc_Title, CAST({2} AS DECIMAL(18,2)) AS Debit, CAST({3} AS DECIMAL(18,2)) AS Credit, CAST(ID AS BIGINT) AS Refrence_ID, 1285 AS Dom_ID_Marja FROM Bargeh WHERE ID IN ([?LSanadID])";
+                var format = new SanadFormat { Dom_ID = (int)SanadPatternType.AdditionProject, Dom_ID_RowType = (int)SanadFormatRowType.OrganizationTemplete, Dom_ID_Status = 455, Title = "الگوی اضافه پروژه 93201" };
+                Assert.True(new SanadFormatBll(user).Add(format, new List<SanadFormatDetail> { new SanadFormatDetail { Priority = 1, Dom_ID_Status = 455, Title = "سطرها",
+                    Body = string.Format(line, "Q1-01", "موجودی پروژه", 700, 0) + " UNION ALL " + string.Format(line, "Q2-01", "انبار", 0, 700) } },
+                    new List<UserParameter> { new UserParameter { Name = "Sharh", DefaultValue = "" } }, db));
+                sfId = format.ID;
+            }
+
+            var settings = new VocuherSettingParams { Marja = MarjaSanad.AdditionProject, PatternType = SanadPatternType.AdditionProject, NoeSanad = NoeSanad.Sanad_Hesabdari_Siman, FcId = 1, OrgId = 1, VoucherDate = 14050321,
+                LstVocuherSettingInfo = new List<VocuherSettingInfo> { new VocuherSettingInfo { ID = 93201, Tarikh = 14050321 } } };
+            Voucher shown = null;
+            using (var frm = new frmVocuherSettings(settings))
+            {
+                frm.Show();
+                frm.drpPattern.SelectedValue = sfId;
+                frm.Controls.Find("txtSharh", true)[0].Text = "اضافه پروژه 93201";
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    var handler = System.Windows.Forms.Application.OpenForms.OfType<frmVoucherHandler>().FirstOrDefault();
+                    if (handler == null) return;
+                    shown = handler.MyObject;
+                    handler.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                };
+                timer.Start();
+                ((ucToolbarProperty)frm.Controls.Find("ucToolbar", true)[0]).Button(ButtonType.Ok).PerformClick();
+                timer.Stop();
+            }
+            Assert.NotNull(shown);
+            Assert.Equal(2, shown.VoucherItems.Count);
+            Assert.Equal(700m, shown.VoucherItems.Sum(i => i.Debit));
+            Assert.All(shown.VoucherItems, i => Assert.Equal("اضافه پروژه 93201", i.Title));
+            using (var db = Global.GetDB())
+            {
+                var kol = db.AccountItems.Single(a => a.Code == "Q1" && a.Dom_ID_Level == (int)NoeAccountItem.Kol);
+                Assert.Equal(kol.ID, shown.VoucherItems[0].AI_ID_Kol);
+                Assert.Equal(db.AccountItems.Single(a => a.Code == "01" && a.AI_ID == kol.ID).ID, shown.VoucherItems[0].AI_ID_Moin);
+
+                using (var tx = db.Database.BeginTransaction())
+                {
+                    Assert.True(new VoucherHandler(user).SaveVoucher(shown, settings, db));
+                    tx.Commit();
+                }
+                Assert.Equal(shown.ID, new VoucherRefrenceIDBll(user).GetByCodeBargeh(93201, db).Vou_ID);
+                Assert.Equal(2, db.VoucherItems.Count(i => i.Vou_ID == shown.ID));
             }
         }
     }

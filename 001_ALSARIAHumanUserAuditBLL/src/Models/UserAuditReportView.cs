@@ -16,6 +16,12 @@ namespace ALSARIA.Human.UserAudit_BLL.Models
         public string Dom_Title_Type { get; set; }
         public string Dom_Title_Action { get; set; }
         public string User_Creator { get; set; }
+        /// <summary>The columns frmUserAuditReport shows: the creator's login, the action's title, the registration time.</summary>
+        public string UserName { get { return User_Creator; } }
+        public string EMP_Name { get; set; }
+        public string Act_Name { get { return Dom_Title_Action; } }
+        public string IPModified { get; set; }
+        public string ModifiedTime { get { return CreateDateTime; } }
         public string CreateDateTime
         {
             get

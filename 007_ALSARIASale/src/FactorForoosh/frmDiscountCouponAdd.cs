@@ -151,7 +151,7 @@ namespace ALSARIA.Sale.FactorForoosh
             myObject.Mablagh = txtMablaghTakhfif.DecimalValue;
             myObject.Taf_ID = lucTafsiliComboProperty.SelectedValue;
 
-            MessageForms.OkInfoMessage.ShowMessage();
+            ALSARIA.Controls.MessageForms.OkInfoMessage.ShowMessage();
             DialogResult = System.Windows.Forms.DialogResult.OK;
             Close();
         }

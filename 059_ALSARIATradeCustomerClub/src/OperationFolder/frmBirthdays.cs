@@ -163,7 +163,7 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
             tlb.Init(listButton: _listButton, hasLeft: true);
 
             var _birth = new BirthdayBll(currentUser: CurrentUser);
-            grdData.Initialize(grdCols: _birth.InitGrid());
+            grdData.Initialize(model: _birth.InitGrid());
             // This is set after Initialize, so the select-all checkbox shows on this screen and
             // raises CheckAllChanged.
             grdData.ShowLblSelectAll = true;
@@ -207,7 +207,7 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
             try
             {
                 using (var _db = GetDb())
-                    list = _birth.GetAllView(fromDate: txtBirthDayOfToday.GetIntegerDate(), db: _db);
+                    list = _birth.GetAllView(tarikh: txtBirthDayOfToday.GetIntegerDate(), db: _db);
             }
             catch (Exception ex)
             {
@@ -244,8 +244,8 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
             // using block.
             using (var _db = GetDb())
             {
-                var _sendSms = new frmSendCustomSms(referenceType: SmsReferenceType.Birthday, customerMobile: _people.GetByID(id: _customerId, db: _db).Mobile, text: _listKeyValue);
-                _sendSms.SetDialogStatteForm(runingTime: FormDialogState.Dialog);
+                var _sendSms = new frmSendCustomSms(refrenceType: SmsReferenceType.Birthday, mobileNumber: _people.GetByID(id: _customerId, db: _db).Mobile, lstParam: _listKeyValue);
+                _sendSms.SetDialogStatteForm(state: FormDialogState.Dialog);
                 _sendSms.ShowDialog();
             }
         }
@@ -260,7 +260,7 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
 
             if (_existSelected.Any() == false)
             {
-                OkErrorMessage.ShowMessage(message: Resources.ModlessMessage_PleaseselectAtLeastOneRecord);
+                OkErrorMessage.ShowMessage(message: ALSARIA.Resource.Resources.ModlessMessage_PleaseselectAtLeastOneRecord);
                 return;
             }
 
@@ -269,8 +269,8 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
             _list.Add(new KeyValue { Key = "BirthdayPersonName", Value = string.Join(",", _existSelected.Select(i => i.ID.ToString()).ToArray()) });
 
 
-            var _moarefi = new frmSendCustomGroupSms(referenceType: SmsReferenceType.Birthday, text: _list);
-            _moarefi.SetDialogStatteForm(runingTime: FormDialogState.Dialog);
+            var _moarefi = new frmSendCustomGroupSms(refrenceType: SmsReferenceType.Birthday, lstParam: _list);
+            _moarefi.SetDialogStatteForm(state: FormDialogState.Dialog);
 
             _moarefi.ShowDialog();
         }

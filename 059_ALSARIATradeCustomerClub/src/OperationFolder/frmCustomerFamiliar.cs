@@ -38,7 +38,8 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
             };
             ucToolbar.Init(toolbarButtonList);
 
-            ucProperty.Init(NoeRadifProperties.PropertyFamiliarity, showAddButton: true);
+            ucProperty.Init(NoeRadifProperties.PropertyFamiliarity, addBlankRow: false);
+            ucProperty.ShowAddButton = true;
 
             // Disabling the picker stops the user from moving the save to a different customer
             // than the caller passed.

@@ -115,7 +115,7 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
                 return;
             }
 
-            frmFavoriteAdd frmFavoriteAdd = new frmFavoriteAdd(isEdit: true, id: Types.ToInt(DG.GetCurrentCode(C96GastvQG1T5PFr5Q(89)))) { };
+            frmFavoriteAdd frmFavoriteAdd = new frmFavoriteAdd(forEdit: true, id: Types.ToInt(DG.GetCurrentCode(C96GastvQG1T5PFr5Q(89)))) { };
             frmFavoriteAdd.ShowDialog();
             // Same rule as adding: refresh on OK or on any change the dialog reports.
             if (frmFavoriteAdd.DialogResult == System.Windows.Forms.DialogResult.OK || frmFavoriteAdd.Changed)

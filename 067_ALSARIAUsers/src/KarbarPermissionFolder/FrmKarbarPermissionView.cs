@@ -62,10 +62,10 @@ namespace ALSARIA.Users.KarbarPermissionFolder
             ucGrid.DG.DoubleClick += DG_DoubleClick;
 
             var lstT = new List<ALSARIA.UserControls.ToolbarButton>();
-            lstT.Add(new ALSARIA.UserControls.ToolbarButton() { Type = ALSARIA.UserControls.ButtonType.Add, Click = btnAdd_Click, Shortcut = Resources.F2 });
-            lstT.Add(new ALSARIA.UserControls.ToolbarButton() { Type = ALSARIA.UserControls.ButtonType.Edit, Click = btnEdit_Click, Shortcut = Resources.F3 });
-            lstT.Add(new ALSARIA.UserControls.ToolbarButton() { Type = ALSARIA.UserControls.ButtonType.Delete, Click = btnDelete_Click, Shortcut = Resources.Del });
-            lstT.Add(new ALSARIA.UserControls.ToolbarButton() { Type = ALSARIA.UserControls.ButtonType.Refresh, Click = btnRefresh_Click, Shortcut = Resources.F5 });
+            lstT.Add(new ALSARIA.UserControls.ToolbarButton() { Type = ALSARIA.UserControls.ButtonType.Add, Click = btnAdd_Click, Shortcut = Keys.F2 });
+            lstT.Add(new ALSARIA.UserControls.ToolbarButton() { Type = ALSARIA.UserControls.ButtonType.Edit, Click = btnEdit_Click, Shortcut = Keys.F3 });
+            lstT.Add(new ALSARIA.UserControls.ToolbarButton() { Type = ALSARIA.UserControls.ButtonType.Delete, Click = btnDelete_Click, Shortcut = Keys.Delete });
+            lstT.Add(new ALSARIA.UserControls.ToolbarButton() { Type = ALSARIA.UserControls.ButtonType.Refresh, Click = btnRefresh_Click, Shortcut = Keys.F5 });
 
             ucToolbar.Init(lstT);
 

@@ -82,5 +82,20 @@ namespace ALSARIA.Trade.CustomerClub_BLL.Dal
         {
             return db.OtherProperties.FirstOrDefault(q => q.Code == code && q.Dom_ID == 1027);
         }
+
+        public List<Trade.CustomerClub_BLL.Models.MedalView> GetAllView(HesabdariDBDataContext db)
+        {
+            return db.OtherProperties.Where(q => q.Dom_ID == 1027).OrderBy(q => q.Code)
+                .Select(q => new Trade.CustomerClub_BLL.Models.MedalView
+                {
+                    ID = q.ID,
+                    Code = q.Code,
+                    Dom_Detail_Title = db.Domains.Where(d => d.ID == q.Dom_ID_Detail).Select(d => d.Title).FirstOrDefault(),
+                    Dom_Status_Title = db.Domains.Where(d => d.ID == q.Dom_ID_Status).Select(d => d.Title).FirstOrDefault(),
+                    Title = q.Title,
+                    IsTag = q.flag ?? false,
+                    Description = q.Description
+                }).ToList();
+        }
     }
 }

@@ -76,5 +76,19 @@ namespace ALSARIA.Trade.CustomerClub_BLL.Dal
         {
             return db.OtherProperties.FirstOrDefault(a => a.Code == code && a.Dom_ID == 1028);
         }
+        public System.Collections.Generic.List<Models.TagView> GetAllView(HesabdariDBDataContext db)
+        {
+            return db.OtherProperties.Where(a => a.Dom_ID == 1028).OrderBy(a => a.Code)
+                .Select(a => new Models.TagView
+                {
+                    ID = a.ID,
+                    Code = a.Code,
+                    Value = a.Value,
+                    Dom_Detail_Title = db.Domains.Where(d => d.ID == a.Dom_ID_Detail).Select(d => d.Title).FirstOrDefault(),
+                    Dom_Status_Title = db.Domains.Where(d => d.ID == a.Dom_ID_Status).Select(d => d.Title).FirstOrDefault(),
+                    Title = a.Title,
+                    Description = a.Description
+                }).ToList();
+        }
     }
 }

@@ -34,8 +34,9 @@ namespace ALSARIA.Trade.CustomerClub_BLL.Dal {
                     Taf_ID = g.Key.ID,
                     Taf_Code = g.Key.Code,
                     Taf_Title = g.Key.Title,
-                    UpVote = g.Where(a => a.Dom_ID_VoteType == (int)Enums.Domain.DomainValues.UpVote).Sum(a => a.Value),
-                    DownVote = g.Where(a => a.Dom_ID_VoteType == (int)Enums.Domain.DomainValues.DownVote).Sum(a => a.Value),
+                    // Conditional sums: EF Core 3.1 translates no filtered aggregate over a group.
+                    UpVote = g.Sum(a => a.Dom_ID_VoteType == (int)Enums.Domain.DomainValues.UpVote ? a.Value : 0),
+                    DownVote = g.Sum(a => a.Dom_ID_VoteType == (int)Enums.Domain.DomainValues.DownVote ? a.Value : 0),
                 };
             return q.ToList();
         }

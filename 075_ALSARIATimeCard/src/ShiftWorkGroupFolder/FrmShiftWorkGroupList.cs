@@ -25,6 +25,7 @@ using ALSARIA.Enums;
 using ALSARIA.Authentication_BLL;
 using ALSARIA.Controls.MessageForms;
 using EXPORT = ALSARIA.UserControls.ButtonType;
+using Shortcut = System.Windows.Forms.Shortcut;
 
 namespace ALSARIA.TimeCard.ShiftWorkGroupFolder
 {
@@ -477,7 +478,7 @@ namespace ALSARIA.TimeCard.ShiftWorkGroupFolder
             }
             else
             {
-                CurrentCode = ucGridProperty1.GetCurrentCode("Name");
+                CurrentCode = Convert.ToString(ucGridProperty1.GetCurrentCode("Name"));
                 CurrentID = Types.ToInt(ucGridProperty1.GetCurrentCode("ID"));
                 DialogResult = DialogResult.OK;
                 Close();

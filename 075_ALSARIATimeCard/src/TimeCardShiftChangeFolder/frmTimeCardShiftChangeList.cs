@@ -357,7 +357,7 @@ namespace ALSARIA.TimeCard.TimeCardShiftChangeFolder
             {
                 // CurrentCode holds the employee code, not the record ID. Callers read both values
                 // after the dialog returns OK.
-                CurrentCode = ucGridJanusProperty1.GetCurrentCode("EmployeeCode");
+                CurrentCode = Convert.ToString(ucGridJanusProperty1.GetCurrentCode("EmployeeCode"));
                 CurrentID = ucGridJanusProperty1.GetCurrentCode("ID").ToInt();
                 DialogResult = System.Windows.Forms.DialogResult.OK;
                 this.Close();

@@ -9,6 +9,8 @@ using ALSARIA.UserControls;
 using ALSARIA.Enums;
 using ALSARIA.Treasury_BLL;
 using ALSARIA.Utility;
+using ALSARIA.Resource;
+using ALSARIA.Common_BLL;
 
 namespace ALSARIA.Treasury.Controls
 {
@@ -53,7 +55,7 @@ namespace ALSARIA.Treasury.Controls
                 // Initialize is called before SelectedValue is assigned, so the lists exist when
                 // the current user's year and unit are selected.
                 ucFinance_CycleProperty1.Initialize();
-                ucFinance_CycleProperty1.DisplayMember = Finance_Cycle._Name;
+                ucFinance_CycleProperty1.DisplayMember = nameof(Finance_Cycle.Title);
                 ucOrganizationProperty1.Initialize();
                 ucFinance_CycleProperty1.SelectedValue = UserStatic.CurrentUser.Current.FC_ID;
                 ucOrganizationProperty1.SelectedValue = UserStatic.CurrentUser.Current.Pro_ID_VahedMali;

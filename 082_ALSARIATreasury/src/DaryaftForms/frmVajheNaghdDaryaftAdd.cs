@@ -27,6 +27,7 @@ using ALSARIA.Trade.Control;
 using ALSARIA.ReportGenerator;
 using ALSARIA.Common_BLL;
 using ALSARIA.Treasury_BLL;
+using ALSARIA.Trade.Base;
 using ALSARIA.Configuration_BLL;
 using ALSARIA.Resource;
 using Microsoft.EntityFrameworkCore;

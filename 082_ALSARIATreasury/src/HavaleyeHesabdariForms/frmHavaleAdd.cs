@@ -23,6 +23,7 @@ using ALSARIA.ReportGenerator_BLL;
 using ALSARIA.Sms;
 using ALSARIA.Static;
 using ALSARIA.Treasury_BLL;
+using ALSARIA.Trade.Base;
 using ALSARIA.UserControls;
 using ALSARIA.UserControls.Forms;
 using ALSARIA.Trade.Control;
@@ -101,7 +102,7 @@ namespace ALSARIA.Treasury.HavaleyeHesabdariForms
                     Click = btnCancel_Click,
                     Shortcut = "F11"
                 }
-            }, true, this.Tag.ToString());
+            }, true, this.Tag?.ToString());
             // The ForEdit override also sets the window title and shows or hides the attachment
             // button. It therefore has to run after toolbar.Init has created the buttons.
             this.ForEdit = forEdit;
@@ -618,7 +619,7 @@ namespace ALSARIA.Treasury.HavaleyeHesabdariForms
         /// </summary>
         void cmddConfig_Click(object sender, EventArgs e)
         {
-            var frm = new frmSettings(ConfigurationType.HesabdariTreasuryConfig_CYH22);
+            var frm = new frmSettings(Tabs.FrmSettingHavalehHesabdari);
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 if (YesNoMessage.ShowMessage("تنظیمات شما با موفقیت اعمال گردید. آیا مایل هستید مقادیر موجود مجدداً بارگذاری شوند؟", "پیام سیستم") == System.Windows.Forms.DialogResult.Yes)

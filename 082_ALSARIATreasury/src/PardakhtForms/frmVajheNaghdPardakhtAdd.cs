@@ -25,6 +25,7 @@ using ALSARIA.Resource;
 using ALSARIA.Sms;
 using ALSARIA.Static;
 using ALSARIA.Treasury_BLL;
+using ALSARIA.Trade.Base;
 using ALSARIA.UserControls;
 using ALSARIA.UserControls.Forms;
 using ALSARIA.UserControls_BLL.Models;

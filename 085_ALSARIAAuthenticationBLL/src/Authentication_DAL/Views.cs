@@ -4,6 +4,8 @@ namespace ALSARIA.EntityView
     public class MahdoodiatNameIsAllowedView
     {
         public int Dom_ID { get; set; }
+        /// <summary>The operation's id (its Dom_ID), as 141 FrmJadvalMaliatiView looks permissions up.</summary>
+        public int ID { get { return Dom_ID; } }
         public string Name { get; set; }
         public bool IsAllowed { get; set; }
         public bool IsExist { get; set; }

@@ -296,7 +296,7 @@ namespace ALSARIA.Common.Anbar
         {
             // CurrentCode receives the Name column, not a code. With no row selected, both values
             // are -1 and the dialog still closes with OK, so the caller must check for -1.
-            CurrentCode = ucGrid.CurrentRow() != null ? ucGrid.GetCurrentCode("Name") : "-1";
+            CurrentCode = ucGrid.CurrentRow() != null ? Convert.ToString(ucGrid.GetCurrentCode("Name")) : "-1";
             CurrentID = Types.ToInt(ucGrid.CurrentRow() != null ? ucGrid.GetCurrentCode("ID") : "-1");
             DialogResult = DialogResult.OK;
             Close();

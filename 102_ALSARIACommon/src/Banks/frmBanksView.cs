@@ -14,7 +14,7 @@ using ALSARIA.Common_BLL.Models;
 using ALSARIA.Controls.MessageForms;
 using ALSARIA.EntityView;
 using ALSARIA.Static;
-using ALSARIA.Configuration_BLL.BLL;
+using ALSARIA.Configuration_BLL;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -346,7 +346,7 @@ namespace ALSARIA.Common.Banks
                 {
                     // A failed query shows the error but does not stop the method; _Banks then
                     // keeps its earlier value.
-                    Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
+                    ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
                 }
             }
 

@@ -152,7 +152,7 @@ namespace ALSARIA.Common.CarFolder
             CarBll _bll = new CarBll(UserStatic.CurrentUser); //کاربر جاری به سازنده کلاس پاس داده شده است
             using (var db = GetDb())
             {
-                lstAll = _bll.GetAllView(dbTemp: db);
+                lstAll = _bll.GetAllView(null, db);
             }
             if (lstAll == null)
             {
@@ -177,7 +177,7 @@ namespace ALSARIA.Common.CarFolder
             List<CarView> list = null;
             using (var db = GetDb())
             {
-                list = _bll.GetAllView(lstIds, dbTemp: db);
+                list = _bll.GetAllView(lstIds, db);
             }
             if (list != null && list.Count > 0)
             {
@@ -250,7 +250,7 @@ namespace ALSARIA.Common.CarFolder
                 using (var db = GetDb())
                 {
                     //انتساب موجودیت انتخاب شده در گرید به فرم ویرایش
-                    frm.MyObject = _bll.GetByID(ucGrid1.GetCurrentCode("ID").ToInt(), dbTemp: db);
+                    frm.MyObject = _bll.GetByID(ucGrid1.GetCurrentCode("ID").ToInt(), db);
                 }
 
                 if (frm.ShowDialog() == DialogResult.OK) //اگر کاربر فرم را به درستی تکمیل کرده بود

@@ -9,6 +9,7 @@
 using System;
 using System.Windows.Forms;
 using ALSARIA.Controls;
+using MessageForms = ALSARIA.Controls.MessageForms;
 using System.Linq;
 using ALSARIA.Entity;
 using ALSARIA.TafsiliPack;

@@ -9,6 +9,7 @@
  */
 using ALSARIA.Common_BLL;
 using ALSARIA.Controls;
+using MessageForms = ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;
 using ALSARIA.Resource;
 using ALSARIA.Static;

@@ -182,7 +182,7 @@ namespace ALSARIA.Common.Tools
             // A title that is only whitespace counts as empty and blocks the save.
             if (this.tbTitle.Text.Trim().Length == 0)
             {
-                Controls.MessageForms.OkErrorMessage.ShowMessage("NoName");
+                ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage("NoName");
                 return;
             }
             // A value of zero or less is treated as no selection. The combo gets focus so the user
@@ -190,13 +190,13 @@ namespace ALSARIA.Common.Tools
             if (ComboBox_RowType.SelectedValue.ToInt() <= 0)
             {
                 ComboBox_RowType.Focus();
-                Controls.MessageForms.OkErrorMessage.ShowMessage("NoSelect");
+                ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage("NoSelect");
                 return;
             }
             if (ComboBox_Media.SelectedValue.ToInt() <= 0)
             {
                 ComboBox_Media.Focus();
-                Controls.MessageForms.OkErrorMessage.ShowMessage("NoSelect");
+                ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage("NoSelect");
                 return;
             }
             // Assigns the backing field, not the property, so the MyObject setter does not run and
@@ -269,10 +269,10 @@ namespace ALSARIA.Common.Tools
                     else
                     {
                         _transaction.Rollback();
-                        Controls.MessageForms.OkErrorMessage.ShowMessage(menuBll.LastOperationResult);
+                        ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(menuBll.LastOperationResult);
                     }
                 }
-                catch (Exception exc) { _transaction.Rollback(); Controls.MessageForms.OkErrorMessage.ShowMessage(exc.Message); return; }
+                catch (Exception exc) { _transaction.Rollback(); ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(exc.Message); return; }
             }
         }
         private void btnClose_Click(object sender, EventArgs e)

@@ -94,7 +94,7 @@ namespace ALSARIA.Common.Tools
 			get
 			{
 				if (ucGrid.CurrentRow() == null) return "";
-				return ucGrid.GetCurrentCode("Value");
+				return Convert.ToString(ucGrid.GetCurrentCode("Value"));
 			}
 		}
 
@@ -106,7 +106,7 @@ namespace ALSARIA.Common.Tools
 				return;
 			}
 
-			var name = ucGrid.GetCurrentCode("Value");
+			var name = Convert.ToString(ucGrid.GetCurrentCode("Value"));
 			picIcon.Image = Images.Png(name);
 		}
 

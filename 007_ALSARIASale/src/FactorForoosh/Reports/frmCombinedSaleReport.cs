@@ -68,7 +68,7 @@ namespace ALSARIA.Sale.FactorForoosh.Reports
                 }
                 catch (Exception ex)
                 {
-                    MessageForms.OkErrorMessage.ShowMessage(ex);
+                    ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
                 }
             }
 

@@ -4,7 +4,7 @@
  * calls RefreshDG, directly or through the Refresh toolbar button. RefreshDG reloads the list from
  * a new data context and puts the grid back on the row it was on. Deletes run inside an explicit
  * database transaction, which is committed only when the BLL reports success and rolled back on
- * failure or exception. Voucher actions read the row's ID or VoucherID column and pass it to
+ * failure or exception. Voucher actions read the row's ID or Vou_ID column and pass it to
  * base-form helpers. A pricing path shows a status-strip progress bar while a background thread
  * runs.
  */
@@ -347,7 +347,7 @@ namespace ALSARIA.Store.Account
         {
             if (grdStoreAccount.CurrentRow() == null)
                 return;
-            int sndID = Types.ToInt(grdStoreAccount.GetCurrentCode("VoucherID"));
+            int sndID = Types.ToInt(grdStoreAccount.GetCurrentCode("Vou_ID"));
             // A VoucherID of zero or less means no voucher is linked to this row.
             if (sndID <= 0)
             {
@@ -361,7 +361,7 @@ namespace ALSARIA.Store.Account
         {
             if (grdStoreAccount.CurrentRow() == null)
                 return;
-            int sndID = Types.ToInt(grdStoreAccount.GetCurrentCode("VoucherID"));
+            int sndID = Types.ToInt(grdStoreAccount.GetCurrentCode("Vou_ID"));
             if (sndID <= 0)
             {
                 OkErrorMessage.ShowMessage("در این ردیف سند قرار داده نشده است");

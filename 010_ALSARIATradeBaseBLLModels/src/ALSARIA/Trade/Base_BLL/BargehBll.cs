@@ -12,7 +12,7 @@ using System.Linq;
 
 namespace ALSARIA.Trade.Base_BLL
 {
-    public class BargehBll : BLL
+    public partial class BargehBll : BLL
     {
         protected NoeBargeh noeBargeh;
         private readonly BargehDal bargehDal;

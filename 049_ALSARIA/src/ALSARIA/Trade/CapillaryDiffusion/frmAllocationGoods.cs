@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using ALSARIA.Controls;
 using ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;

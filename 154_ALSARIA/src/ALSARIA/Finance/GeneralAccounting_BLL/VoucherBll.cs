@@ -11,7 +11,7 @@ using System.Linq;
 
 namespace ALSARIA.Finance.GeneralAccounting_BLL
 {
-    public class VoucherBll : BLL
+    public partial class VoucherBll : BLL
     {
         private readonly VoucherService Dal;
 

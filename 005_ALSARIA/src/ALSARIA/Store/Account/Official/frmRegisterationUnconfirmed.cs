@@ -16,6 +16,7 @@ using ALSARIA.Utility;
 using ALSARIA.Enums;
 using ALSARIA.UserControls;
 using Microsoft.EntityFrameworkCore.Storage;
+using Shortcut = System.Windows.Forms.Shortcut;
 
 namespace ALSARIA.Store.Account.Official;
 

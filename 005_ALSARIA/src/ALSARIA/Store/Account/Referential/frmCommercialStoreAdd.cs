@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using ALSARIA.UserControls;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Storage;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Store.Account.Referential
 {

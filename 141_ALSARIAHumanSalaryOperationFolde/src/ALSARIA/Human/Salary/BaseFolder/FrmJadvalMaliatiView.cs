@@ -206,7 +206,7 @@ namespace ALSARIA.Human.Salary.BaseFolder
             // unchanged.
             if (DG.CurrentRow() == null)
                 return;
-            CurrentCode = DG.CurrentRow() != null ? DG.GetCurrentCode(Columns.Code) : "";
+            CurrentCode = DG.CurrentRow() != null ? Convert.ToString(DG.GetCurrentCode(Columns.Code)) : "";
             CurrentID = DG.CurrentRow() != null ? DG.GetCurrentCode(Columns.ID).ToInt() : 0;
             // The caller reads CurrentCode and CurrentID after an OK result, so both are set
             // before closing.

@@ -1,0 +1,3 @@
+// Gaps of this folder: namespaces its files import that hold nothing in this build.
+namespace HI.DevelopmentCop { }
+namespace HI.FinanceShared { }

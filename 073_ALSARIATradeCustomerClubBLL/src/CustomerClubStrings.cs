@@ -1,0 +1,33 @@
+// The string resource classes Str / Framework.Str that TagBll and WalletReportBll read for grid headers and no
+// file holds (their .resx is missing). Members read the program's string resources by name (a missing entry
+// reads as null, as in FarsiMessages).
+namespace ALSARIA.Trade.CustomerClub_BLL
+{
+    internal static class Str
+    {
+        static string Get(string name) { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString(name, ALSARIA.Entity.FarsiMessages.Culture); }
+        public static string Code { get { return Get("Code"); } }
+        public static string Title { get { return Get("Title"); } }
+        public static string Dom_Name { get { return Get("Dom_Name"); } }
+        public static string UpVote { get { return Get("UpVote"); } }
+        public static string DownVote { get { return Get("DownVote"); } }
+        public static string Mande { get { return Get("Mande"); } }
+    }
+
+    internal static class Framework
+    {
+        internal static class Str
+        {
+            public static string MeliCode { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("MeliCode", ALSARIA.Entity.FarsiMessages.Culture); } }
+        }
+    }
+}
+
+namespace FarsiLibrary.Win.Globalization
+{
+    // The number format WalletReportBll gives its balance column (digit groups, up to two decimals).
+    public static class NumberFormatInfo
+    {
+        public const string PersianDecimalNumbersPlaceholder = "#,0.##";
+    }
+}
