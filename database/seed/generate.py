@@ -102,17 +102,30 @@ folders = sorted(set(forms.values()))
 rows = []
 for i, d in enumerate(folders, 1):
     title = re.sub(r'^\d+_(ALSARIA)?', '', d) or d
-    rows.append(f"({i}, NULL, {q(title)}, NULL, NULL, 1, 1, {i}, 1518)")   # MenuType.Folder
+    rows.append(f"({i}, NULL, {q(title)}, NULL, NULL, 1, 1, {i}, 1518, NULL)")   # MenuType.Folder
+# A form whose only constructors take one bool (forEdit) opens from the menu with the row's Parameter 'false:bool'.
+ctors = collections.defaultdict(set)
+for d in folders:
+    for root, _, fs in os.walk(d):
+        for f in fs:
+            if f.endswith('.cs'):
+                for m in re.finditer(r'\b(?:public|internal)\s+(\w+)\s*\(([^)]*)\)\s*(?::\s*(?:base|this)\s*\([^)]*\)\s*)?\{', open(os.path.join(root, f), encoding='utf-8-sig', errors='replace').read()):
+                    ctors[(d, m.group(1))].add(m.group(2).strip())
+def parameter(full, d):
+    lst = ctors.get((d, full.rsplit('.', 1)[-1]), set())
+    if not lst or '' in lst: return 'NULL'
+    return q('false:bool') if any(re.fullmatch(r'(?:bool|Boolean)\s+\w+(\s*=\s*\w+)?', c) for c in lst) else 'NULL'
 pid = 1000
 for d in folders:
     for k, (full, fd) in enumerate(sorted((f, x) for f, x in forms.items() if x == d), 1):
         pid += 1
         ns = full.rsplit('.', 1)[0] if '.' in full else 'ALSARIA'
-        rows.append(f"({pid}, {folders.index(d) + 1}, {q(full.rsplit('.', 1)[-1])}, {q(ns)}, {q(full)}, 1, 1, {k}, 1519)")   # MenuType.Menu
+        rows.append(f"({pid}, {folders.index(d) + 1}, {q(full.rsplit('.', 1)[-1])}, {q(ns)}, {q(full)}, 1, 1, {k}, 1519, {parameter(full, d)})")   # MenuType.Menu
 with open('database/seed/040_Places.sql', 'w') as o:
     o.write("-- The main menu: a parent row per folder holding screens (MenuType.Folder) and a row per form class of the tree\n"
             "-- that derives from Form/frmBase/frmBaseNew/frmBaseView (MenuType.Menu), DllName its namespace and FormPath its\n"
-            "-- full type name, as Controls.HIAssembly resolves them. Generated from the sources; titles are the class names.\n")
+            "-- full type name, as Controls.HIAssembly resolves them; Parameter 'false:bool' for a form with no parameterless\n"
+            "-- constructor and one taking one bool. Generated from the sources; titles are the class names.\n")
     for k in range(0, len(rows), 300):
-        o.write("INSERT INTO Places (ID, Place_ID, Title, DllName, FormPath, IsActive, Visible, Pririty, Dom_ID_RowType) VALUES\n" + ",\n".join(rows[k:k+300]) + ";\nGO\n")
+        o.write("INSERT INTO Places (ID, Place_ID, Title, DllName, FormPath, IsActive, Visible, Pririty, Dom_ID_RowType, Parameter) VALUES\n" + ",\n".join(rows[k:k+300]) + ";\nGO\n")
 print('places', len(rows))

@@ -54,6 +54,10 @@ namespace ALSARIA.Tests
                     .Where(t => t.IsSubclassOf(typeof(ALSARIA.Controls.frmBase)) && !t.IsAbstract && !t.IsGenericTypeDefinition && !t.Name.StartsWith("frmBase", System.StringComparison.OrdinalIgnoreCase)).ToList();
                 Assert.NotEmpty(screens);
                 Assert.All(screens, t => Assert.Contains(places, p => p.FormPath == t.FullName && find.Invoke(null, new object[] { p.DllName, p.FormPath }) == (object)t));
+                // a screen whose constructor wants one bool (forEdit) gets it from its row's Parameter, as the start parses it
+                var parameters = db.Places.Where(p => p.FormPath != null).ToDictionary(p => p.FormPath, p => p.Parameter);
+                Assert.All(screens.Where(t => t.GetConstructor(System.Type.EmptyTypes) == null && t.GetConstructor(new[] { typeof(bool) }) != null),
+                    t => Assert.Equal("false:bool", parameters[t.FullName]));
             }
         }
     }

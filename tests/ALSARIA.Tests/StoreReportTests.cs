@@ -210,6 +210,43 @@ namespace ALSARIA.Tests
             }
         }
         [Fact]
+        public void Unconfirmed_registrations_list_an_opening_stock_that_no_store_document_references()
+        {
+            var user = new CurrentUserView
+            {
+                ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 10,
+                lstActivedSystem = new List<int> { (int)SystemsType.Hesabdari, (int)SystemsType.Store },
+                lstConfiguration = new List<ConfigurationView>(),
+                Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 }
+            };
+            ALSARIA.Static.UserStatic.CurrentUser = user;
+            int store, kalId;
+            using (var db = Global.GetDB())
+            {
+                var anbar = new OtherProperty { Name = "انبار ۸۹", Title = "انبار ۸۹", Dom_ID = (int)NoeRadifProperties.Anbar, Pro_ID_VahedMali = 1 };
+                Assert.True(new ALSARIA.Common_BLL.AnbarBll(user).Add(anbar, db));
+                store = anbar.ID;
+                Assert.True(new KalaBll(user).Add(new kala { Code = "8901", Name = "برنج ۸۹", Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true }, null, null, db));
+                kalId = new KalaBll(user).GetByCode("8901", 1, db).ID;
+                Assert.True(new KalaDarAnbarBll(user).Add(new KalaDarAnbar
+                {
+                    Fc_ID = 1, Pro_ID_VahedMali = 1, Kal_ID = kalId, Pro_ID_Anbar = store, Tarikh = 14050105, Pro_ID_Unit = 1,
+                    Dom_ID_RestorationCode = (int)KalaRestorationCodeType.UnUsed, Dom_ID_RowType = (int)KalaDarAnbarRowType.Manual,
+                    Dom_ID_NatureRemind = 2122, MojoodiAvalDoreh = 12, GheymatAvalDoreh = 90000
+                }, db));
+                var bll = new ALSARIA.Store.Account_BLL.Official.RegisterationUnconfirmedBll(user);
+                // the count frmStoreAccountAdd shows on its button; the list as frmRegisterationUnconfirmed.Srch reads it (the form
+                // itself stops under Mono: its designer names its TableLayoutPanel's controls through hidden strings, Mono's layout keys on the name)
+                Assert.Equal(1, bll.GetListCount(1, store, 1, 14051230, 0, db));
+                var row = Assert.Single(bll.GetListView(1, store, 1, 14051230, db));
+                Assert.Equal(kalId, row.Kal_ID);
+                Assert.Equal(12, row.Quantity);
+                Assert.Equal(90000m, row.Price);
+                Assert.Equal(886, row.Dom_ID_StoreType);
+                Assert.Equal((int)StoreReceiptType.RequestSelfDemand, row.Dom_ID_DocumentType);
+            }
+        }
+        [Fact]
         public void A_commercial_store_follow_up_is_saved_and_an_earlier_date_for_its_store_is_refused()
         {
             var user = new CurrentUserView
