@@ -423,5 +423,34 @@ namespace ALSARIA.Tests
                 Assert.Equal("پرسنل 9571", row.Title);
             }
         }
+
+        [Fact]
+        public void AShiftWorkGroupIsSavedInItsFormOpenedFromItsMenuRow()
+        {
+            var user = Admin();
+            var shift = new Shift { Title = "عصر کار", Dom_ID = 1, StartTime = 840, EndTime = 1320 };
+            var group = new WorkGroup { Title = "گروه عصر", PeriodCirculation = 7, TarikhBase = 14050801 };
+            using (var db = Global.GetDB())
+            {
+                Assert.True(new ShiftBll(user).Add(shift, db));
+                Assert.True(new WorkGroupBll(user).Add(group, db));
+            }
+            // The menu row FrmShiftWorkGroupAdd opens the form; its pickers take the group and shift as a search does.
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var frm = hi.LoadFormWithAssembly("ALSARIA.TimeCard.ShiftWorkGroupFolder", "ALSARIA.TimeCard.ShiftWorkGroupFolder.FrmShiftWorkGroupAdd", false);
+            Assert.True(frm != null, hi.LastOperationResult?.FarsiMessage);
+            using (frm)
+            {
+                frm.Show();
+                using (var db = Global.GetDB())
+                    Field<ALSARIA.UserControls.ucWorkGroupProperty>(frm, "ucWorkGroup1").SetWorkGroup(group.ID, db);
+                Field<ALSARIA.UserControls.ucShiftProperty>(frm, "ucShift1").SetShift(shift.ID);
+                Field<ALSARIA.Controls.sTextBox>(frm, "txtPriority").Text = "2";
+                Field<ALSARIA.UserControls.ucToolbarProperty>(frm, "ucToolbar").Button(ALSARIA.UserControls.ButtonType.Accept).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
+            }
+            using (var db = Global.GetDB())
+                Assert.Equal(2, db.ShiftWorkGroups.Single(x => x.WG_ID == group.ID && x.Shi_ID == shift.ID).Priority);
+        }
     }
 }

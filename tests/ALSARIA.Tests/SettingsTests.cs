@@ -77,6 +77,13 @@ namespace ALSARIA.Tests
             }
             using (var db = Global.GetDB())
                 Assert.Equal("true", db.Settings.Single(s => s.Kar_ID == 1 && s.FormName == "HavalehDaryaft" && s.Name == "CheckSandogh").Value);
+            // The general, fiscal-year and user pages open too (each page stands under its Tabs key).
+            foreach (var key in new[] { Tabs.FrmSettingOmoomi, Tabs.FrmSettingSaalMali, Tabs.FrmSettingUserSettings })
+                using (var frm = new frmSettings(key))
+                {
+                    frm.Show();
+                    Assert.Single(frm.Controls.Find(key, true));
+                }
         }
     }
 }
