@@ -103,7 +103,8 @@ rows = []
 for i, d in enumerate(folders, 1):
     title = re.sub(r'^\d+_(ALSARIA)?', '', d) or d
     rows.append(f"({i}, NULL, {q(title)}, NULL, NULL, 1, 1, {i}, 1518, NULL)")   # MenuType.Folder
-# A form whose only constructors take one bool (forEdit) opens from the menu with the row's Parameter 'false:bool'.
+# A form whose only constructors take one bool (forEdit) opens from the menu with the row's Parameter 'false:bool';
+# one taking (bool forEdit, int id) opens as a new entry with 'false:bool;0:int'.
 ctors = collections.defaultdict(set)
 for d in folders:
     for root, _, fs in os.walk(d):
@@ -114,7 +115,8 @@ for d in folders:
 def parameter(full, d):
     lst = ctors.get((d, full.rsplit('.', 1)[-1]), set())
     if not lst or '' in lst: return 'NULL'
-    return q('false:bool') if any(re.fullmatch(r'(?:bool|Boolean)\s+\w+(\s*=\s*\w+)?', c) for c in lst) else 'NULL'
+    if any(re.fullmatch(r'(?:bool|Boolean)\s+\w+(\s*=\s*\w+)?', c) for c in lst): return q('false:bool')
+    return q('false:bool;0:int') if any(re.fullmatch(r'(?:bool|Boolean)\s+forEdit\s*,\s*int\s+id', c, re.I) for c in lst) else 'NULL'
 pid = 1000
 for d in folders:
     for k, (full, fd) in enumerate(sorted((f, x) for f, x in forms.items() if x == d), 1):
@@ -125,7 +127,8 @@ with open('database/seed/040_Places.sql', 'w') as o:
     o.write("-- The main menu: a parent row per folder holding screens (MenuType.Folder) and a row per form class of the tree\n"
             "-- that derives from Form/frmBase/frmBaseNew/frmBaseView (MenuType.Menu), DllName its namespace and FormPath its\n"
             "-- full type name, as Controls.HIAssembly resolves them; Parameter 'false:bool' for a form with no parameterless\n"
-            "-- constructor and one taking one bool. Generated from the sources; titles are the class names.\n")
+            "-- constructor and one taking one bool, 'false:bool;0:int' (a new entry) for one taking (forEdit, id).\n"
+            "-- Generated from the sources; titles are the class names.\n")
     for k in range(0, len(rows), 300):
         o.write("INSERT INTO Places (ID, Place_ID, Title, DllName, FormPath, IsActive, Visible, Pririty, Dom_ID_RowType, Parameter) VALUES\n" + ",\n".join(rows[k:k+300]) + ";\nGO\n")
 print('places', len(rows))

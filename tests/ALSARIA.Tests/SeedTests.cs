@@ -56,8 +56,13 @@ namespace ALSARIA.Tests
                 Assert.All(screens, t => Assert.Contains(places, p => p.FormPath == t.FullName && find.Invoke(null, new object[] { p.DllName, p.FormPath }) == (object)t));
                 // a screen whose constructor wants one bool (forEdit) gets it from its row's Parameter, as the start parses it
                 var parameters = db.Places.Where(p => p.FormPath != null).ToDictionary(p => p.FormPath, p => p.Parameter);
-                Assert.All(screens.Where(t => t.GetConstructor(System.Type.EmptyTypes) == null && t.GetConstructor(new[] { typeof(bool) }) != null),
+                var noDefault = screens.Where(t => t.GetConstructor(System.Type.EmptyTypes) == null).ToList();
+                Assert.All(noDefault.Where(t => t.GetConstructor(new[] { typeof(bool) }) != null),
                     t => Assert.Equal("false:bool", parameters[t.FullName]));
+                // and one that wants (forEdit, id) opens as a new entry
+                Assert.All(noDefault.Where(t => t.GetConstructor(new[] { typeof(bool) }) == null && t.GetConstructors().Any(c =>
+                        string.Join(",", c.GetParameters().Select(a => a.ParameterType.Name + " " + a.Name.ToLower())) == "Boolean foredit,Int32 id")),
+                    t => Assert.Equal("false:bool;0:int", parameters[t.FullName]));
             }
         }
     }
