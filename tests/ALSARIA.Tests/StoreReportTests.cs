@@ -235,8 +235,7 @@ namespace ALSARIA.Tests
                     Dom_ID_NatureRemind = 2122, MojoodiAvalDoreh = 12, GheymatAvalDoreh = 90000
                 }, db));
                 var bll = new ALSARIA.Store.Account_BLL.Official.RegisterationUnconfirmedBll(user);
-                // the count frmStoreAccountAdd shows on its button; the list as frmRegisterationUnconfirmed.Srch reads it (the form
-                // itself stops under Mono: its designer names its TableLayoutPanel's controls through hidden strings, Mono's layout keys on the name)
+                // the count frmStoreAccountAdd shows on its button; the list as frmRegisterationUnconfirmed.Srch reads it
                 Assert.Equal(1, bll.GetListCount(1, store, 1, 14051230, 0, db));
                 var row = Assert.Single(bll.GetListView(1, store, 1, 14051230, db));
                 Assert.Equal(kalId, row.Kal_ID);
@@ -244,6 +243,14 @@ namespace ALSARIA.Tests
                 Assert.Equal(90000m, row.Price);
                 Assert.Equal(886, row.Dom_ID_StoreType);
                 Assert.Equal((int)StoreReceiptType.RequestSelfDemand, row.Dom_ID_DocumentType);
+            }
+            // the screen, opened as frmStoreAccountAdd opens it, lists the movement when shown
+            using (var frm = new ALSARIA.Store.Account.Official.frmRegisterationUnconfirmed(1, 1, store, 14051230, 0))
+            {
+                frm.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var models = (System.Collections.IList)frm.GetType().GetField("_models", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
+                Assert.Equal(1, models.Count);
             }
         }
         [Fact]
