@@ -3,10 +3,8 @@ namespace ALSARIA.Trade.Base
 {
     internal static class Strings
     {
-        static string Get(string name) => ALSARIA.Entity.FarsiMessages.ResourceManager.GetString(name, ALSARIA.Entity.FarsiMessages.Culture);
-
-        internal static string AddMoslak => Get(nameof(AddMoslak));
-        internal static string EditMoslak => Get(nameof(EditMoslak));
-        internal static string EnterMoslak => Get(nameof(EnterMoslak));
+        internal static string AddMoslak => ALSARIA.Entity.FarsiMessages.GetLocalizedString(nameof(AddMoslak));
+        internal static string EditMoslak => ALSARIA.Entity.FarsiMessages.GetLocalizedString(nameof(EditMoslak));
+        internal static string EnterMoslak => ALSARIA.Entity.FarsiMessages.GetLocalizedString(nameof(EnterMoslak));
     }
 }

@@ -16,12 +16,11 @@ namespace ALSARIA.PaymentGateway
 
     internal static class gridItemHeaderLangEnum
     {
-        static string Get(string name) { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString(name, ALSARIA.Entity.FarsiMessages.Culture); }
-        public static string ComHeaderCode { get { return Get("ComHeaderCode"); } }
-        public static string ComHeaderName { get { return Get("ComHeaderName"); } }
-        public static string ItemNamefieldequiplGatewaytype { get { return Get("ItemNamefieldequiplGatewaytype"); } }
-        public static string ItemNamefieldequipl23 { get { return Get("ItemNamefieldequipl23"); } }
-        public static string ItemNamefieldequipl30 { get { return Get("ItemNamefieldequipl30"); } }
-        public static string TafsiliNameReport { get { return Get("TafsiliNameReport"); } }
+        public static string ComHeaderCode { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("ComHeaderCode"); } }
+        public static string ComHeaderName { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("ComHeaderName"); } }
+        public static string ItemNamefieldequiplGatewaytype { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("ItemNamefieldequiplGatewaytype"); } }
+        public static string ItemNamefieldequipl23 { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("ItemNamefieldequipl23"); } }
+        public static string ItemNamefieldequipl30 { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("ItemNamefieldequipl30"); } }
+        public static string TafsiliNameReport { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("TafsiliNameReport"); } }
     }
 }

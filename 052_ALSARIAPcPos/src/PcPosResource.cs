@@ -4,13 +4,12 @@ namespace ALSARIA.PcPos
 {
     internal static class PcPosResource
     {
-        static string Get(string name) { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString(name, ALSARIA.Entity.FarsiMessages.Culture); }
-        public static string DgHelp { get { return Get("DgHelp"); } }
-        public static string POS_Code { get { return Get("POS_Code"); } }
-        public static string POS_Name { get { return Get("POS_Name"); } }
-        public static string POS_serial { get { return Get("POS_serial"); } }
-        public static string POS_CalcAsOnline { get { return Get("POS_CalcAsOnline"); } }
-        public static string DeletePos { get { return Get("DeletePos"); } }
+        public static string DgHelp { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("DgHelp"); } }
+        public static string POS_Code { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("POS_Code"); } }
+        public static string POS_Name { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("POS_Name"); } }
+        public static string POS_serial { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("POS_serial"); } }
+        public static string POS_CalcAsOnline { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("POS_CalcAsOnline"); } }
+        public static string DeletePos { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("DeletePos"); } }
     }
 
     /// <summary>The JSON helper the PC-POS forms call as Common.Serialize (the namespace ALSARIA.Common would hide ALSARIA.Utility.Common).</summary>

@@ -5,20 +5,19 @@ namespace ALSARIA.Trade.CustomerClub_BLL
 {
     internal static class Str
     {
-        static string Get(string name) { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString(name, ALSARIA.Entity.FarsiMessages.Culture); }
-        public static string Code { get { return Get("Code"); } }
-        public static string Title { get { return Get("Title"); } }
-        public static string Dom_Name { get { return Get("Dom_Name"); } }
-        public static string UpVote { get { return Get("UpVote"); } }
-        public static string DownVote { get { return Get("DownVote"); } }
-        public static string Mande { get { return Get("Mande"); } }
+        public static string Code { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Code"); } }
+        public static string Title { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Title"); } }
+        public static string Dom_Name { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Dom_Name"); } }
+        public static string UpVote { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("UpVote"); } }
+        public static string DownVote { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("DownVote"); } }
+        public static string Mande { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Mande"); } }
     }
 
     internal static class Framework
     {
         internal static class Str
         {
-            public static string MeliCode { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("MeliCode", ALSARIA.Entity.FarsiMessages.Culture); } }
+            public static string MeliCode { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("MeliCode"); } }
         }
     }
 }

@@ -4,7 +4,6 @@ namespace ALSARIA.Finance.Coding
 {
     internal static class AppMsg
     {
-        private static string Get(string name) { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString(name, ALSARIA.Entity.FarsiMessages.Culture); }
-        internal static string FinanceCodingFormDefaultOperationErrorCauseHasVoucherExists { get { return Get("FinanceCodingFormDefaultOperationErrorCauseHasVoucherExists"); } }
+        internal static string FinanceCodingFormDefaultOperationErrorCauseHasVoucherExists { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("FinanceCodingFormDefaultOperationErrorCauseHasVoucherExists"); } }
     }
 }

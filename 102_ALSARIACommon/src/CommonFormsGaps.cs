@@ -4,41 +4,33 @@
 // compare with; ids are the Domain list ids of the seed.
 namespace ALSARIA.Common
 {
-    internal static class CommonText
-    {
-        public static string Get(string name)
-        {
-            return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString(name, ALSARIA.Entity.FarsiMessages.Culture) ?? string.Empty;
-        }
-    }
-
     /// <summary>Domain titles (FrmBranchAdd/View).</summary>
     public static class Domains
     {
-        public static string Branch { get { return CommonText.Get("Branch"); } }
+        public static string Branch { get { return ALSARIA.Resource.ResourceText.Get("Branch"); } }
     }
 
     /// <summary>Toolbar and question texts (frmGroohAshkhasView).</summary>
     public static class FaLang
     {
-        public static string ErsaleDaste { get { return CommonText.Get("ErsaleDaste"); } }
-        public static string AddToroot { get { return CommonText.Get("AddToroot"); } }
-        public static string Delete { get { return CommonText.Get("Delete"); } }
+        public static string ErsaleDaste { get { return ALSARIA.Resource.ResourceText.Get("ErsaleDaste"); } }
+        public static string AddToroot { get { return ALSARIA.Resource.ResourceText.Get("AddToroot"); } }
+        public static string Delete { get { return ALSARIA.Resource.ResourceText.Get("Delete"); } }
     }
 
     /// <summary>Titles and watermarks (frmGorooheHazinehaAdd).</summary>
     public static class TextMesseges
     {
-        public static string EditMessage { get { return CommonText.Get("EditMessage"); } }
-        public static string AddMessage { get { return CommonText.Get("AddMessage"); } }
-        public static string BedonShomare { get { return CommonText.Get("BedonShomare"); } }
-        public static string Shomare { get { return CommonText.Get("Shomare"); } }
+        public static string EditMessage { get { return ALSARIA.Resource.ResourceText.Get("EditMessage"); } }
+        public static string AddMessage { get { return ALSARIA.Resource.ResourceText.Get("AddMessage"); } }
+        public static string BedonShomare { get { return ALSARIA.Resource.ResourceText.Get("BedonShomare"); } }
+        public static string Shomare { get { return ALSARIA.Resource.ResourceText.Get("Shomare"); } }
     }
 
     /// <summary>The delete question (frmGorooheHazinehaView).</summary>
     public static class ConstMessage
     {
-        public static string Delete { get { return CommonText.Get("Delete"); } }
+        public static string Delete { get { return ALSARIA.Resource.ResourceText.Get("Delete"); } }
     }
 
     /// <summary>Permission names of the expense-group form (AmaliateSystem.Name under OperationSystem.GorooheHazineha).</summary>
@@ -80,7 +72,7 @@ namespace ALSARIA.Common
     /// <summary>The sample query the control-structure detail form starts its query editor with.</summary>
     public static class QueryHelp
     {
-        public static string Query { get { return CommonText.Get("Query"); } }
+        public static string Query { get { return ALSARIA.Resource.ResourceText.Get("Query"); } }
     }
 
     public static class MyEnums

@@ -5,32 +5,31 @@ namespace ALSARIA.Resource
 {
     public static partial class Messages
     {
-        public static string Delete { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("Delete", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string IlegalValue { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("IlegalValue", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string NameIsNull { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("NameIsNull", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string WarningForCreators { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("WarningForCreators", ALSARIA.Entity.FarsiMessages.Culture); } }
+        public static string Delete { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Delete"); } }
+        public static string IlegalValue { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("IlegalValue"); } }
+        public static string NameIsNull { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("NameIsNull"); } }
+        public static string WarningForCreators { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("WarningForCreators"); } }
     }
 
     public static class FieldsTranslation
     {
-        static string Get(string name) { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString(name, ALSARIA.Entity.FarsiMessages.Culture); }
-        public static string Bedone { get { return Get("Bedone"); } }
-        public static string Bedone_maliat { get { return Get("Bedone_maliat"); } }
-        public static string Code { get { return Get("Code"); } }
-        public static string Darsad { get { return Get("Darsad"); } }
-        public static string DarsadMaliat { get { return Get("DarsadMaliat"); } }
-        public static string DarsadMaliat2 { get { return Get("DarsadMaliat2"); } }
-        public static string Description { get { return Get("Description"); } }
-        public static string EditJadvalMaliat { get { return Get("EditJadvalMaliat"); } }
-        public static string JadvalMaliat { get { return Get("JadvalMaliat"); } }
-        public static string Mablagh { get { return Get("Mablagh"); } }
-        public static string MablaghAz { get { return Get("MablaghAz"); } }
-        public static string MablaghEla { get { return Get("MablaghEla"); } }
-        public static string MablaghMaliat { get { return Get("MablaghMaliat"); } }
-        public static string Name { get { return Get("Name"); } }
-        public static string NewJadvalMaliat { get { return Get("NewJadvalMaliat"); } }
-        public static string Sabt { get { return Get("Sabt"); } }
-        public static string Viraiesh { get { return Get("Viraiesh"); } }
-        public static string WarningForCodeField { get { return Get("WarningForCodeField"); } }
+        public static string Bedone { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Bedone"); } }
+        public static string Bedone_maliat { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Bedone_maliat"); } }
+        public static string Code { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Code"); } }
+        public static string Darsad { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Darsad"); } }
+        public static string DarsadMaliat { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("DarsadMaliat"); } }
+        public static string DarsadMaliat2 { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("DarsadMaliat2"); } }
+        public static string Description { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Description"); } }
+        public static string EditJadvalMaliat { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("EditJadvalMaliat"); } }
+        public static string JadvalMaliat { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("JadvalMaliat"); } }
+        public static string Mablagh { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Mablagh"); } }
+        public static string MablaghAz { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("MablaghAz"); } }
+        public static string MablaghEla { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("MablaghEla"); } }
+        public static string MablaghMaliat { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("MablaghMaliat"); } }
+        public static string Name { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Name"); } }
+        public static string NewJadvalMaliat { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("NewJadvalMaliat"); } }
+        public static string Sabt { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Sabt"); } }
+        public static string Viraiesh { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Viraiesh"); } }
+        public static string WarningForCodeField { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("WarningForCodeField"); } }
     }
 }

@@ -4,10 +4,9 @@ namespace ALSARIA.Sale.PeikFolder
 {
     internal static class Messages
     {
-        private static string Get(string name) { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString(name, ALSARIA.Entity.FarsiMessages.Culture); }
-        internal static string HasNotData { get { return Get("HasNotData"); } }
-        internal static string DeleteWarning { get { return Get("DeleteWarning"); } }
-        internal static string YesOrNo { get { return Get("YesOrNo"); } }
+        internal static string HasNotData { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("HasNotData"); } }
+        internal static string DeleteWarning { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("DeleteWarning"); } }
+        internal static string YesOrNo { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("YesOrNo"); } }
     }
 
     internal static class Fields

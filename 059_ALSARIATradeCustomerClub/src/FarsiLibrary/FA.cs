@@ -5,8 +5,8 @@ namespace FarsiLibrary.Resources
 {
     public static partial class FA
     {
-        public static string frmMahsool_OrBluePrint_Add { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmMahsool_OrBluePrint_Add", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string frmMahsool_OrBluePrint_Add_Edit { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("frmMahsool_OrBluePrint_Add_Edit", ALSARIA.Entity.FarsiMessages.Culture); } }
-        public static string lblHesabHasNotSelect { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("lblHesabHasNotSelect", ALSARIA.Entity.FarsiMessages.Culture); } }
+        public static string frmMahsool_OrBluePrint_Add { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("frmMahsool_OrBluePrint_Add"); } }
+        public static string frmMahsool_OrBluePrint_Add_Edit { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("frmMahsool_OrBluePrint_Add_Edit"); } }
+        public static string lblHesabHasNotSelect { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("lblHesabHasNotSelect"); } }
     }
 }

@@ -4,13 +4,12 @@ namespace ALSARIA.TimeCard.ShiftWorkGroupFolder
 {
     internal static class TitleMessage
     {
-        private static string Get(string name) { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString(name, ALSARIA.Entity.FarsiMessages.Culture); }
-        internal static string Adding { get { return Get("Adding"); } }
-        internal static string Editing { get { return Get("Editing"); } }
+        internal static string Adding { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Adding"); } }
+        internal static string Editing { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Editing"); } }
     }
 
     internal static class Messages
     {
-        internal static string DoYouWantToDeleteRecord { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("DoYouWantToDeleteRecord", ALSARIA.Entity.FarsiMessages.Culture); } }
+        internal static string DoYouWantToDeleteRecord { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("DoYouWantToDeleteRecord"); } }
     }
 }

@@ -4,12 +4,11 @@ namespace ALSARIA.Trade.Scales
 {
     internal static class Resource
     {
-        private static string Get(string name) { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString(name, ALSARIA.Entity.FarsiMessages.Culture); }
-        internal static string ScalesAdd { get { return Get("ScalesAdd"); } }
-        internal static string ScalesEdit { get { return Get("ScalesEdit"); } }
-        internal static string ScalesView { get { return Get("ScalesView"); } }
-        internal static string ScaleCompanyRequired { get { return Get("ScaleCompanyRequired"); } }
-        internal static string WrongActionType { get { return Get("WrongActionType"); } }
-        internal static string Production_Source_ScoreList { get { return Get("Production_Source_ScoreList"); } }
+        internal static string ScalesAdd { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("ScalesAdd"); } }
+        internal static string ScalesEdit { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("ScalesEdit"); } }
+        internal static string ScalesView { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("ScalesView"); } }
+        internal static string ScaleCompanyRequired { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("ScaleCompanyRequired"); } }
+        internal static string WrongActionType { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("WrongActionType"); } }
+        internal static string Production_Source_ScoreList { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Production_Source_ScoreList"); } }
     }
 }

@@ -14,7 +14,7 @@ namespace ALSARIA.Human.Salary.BaseFolder
     {
         public static string GetString(string name)
         {
-            return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString(name, ALSARIA.Entity.FarsiMessages.Culture);
+            return ALSARIA.Entity.FarsiMessages.GetLocalizedString(name);
         }
     }
 }
