@@ -1,5 +1,5 @@
 // Stand-ins for the outside servers the program calls, each on its own port of 127.0.0.1:
-// the Asterisk manager interface (AMI), the SMS web services, the payment gateways, the tax
+// the Asterisk manager interface (AMI), the mail (SMTP) server, the SMS web services, the payment gateways, the tax
 // system, the update server, the central web API and the licence/activation server.
 // Start: dotnet run --project stubs/LocalServers   (data folder: LOCALSERVERS_DATA, default ./data)
 using LocalServers;
@@ -26,8 +26,10 @@ FileServers.MapLicence(app, ports.Licence);
 
 var ami = new AmiServer(ports.Ami);
 ami.Start();
+new SmtpServer(ports.Smtp).Start();
+app.OnPort(ports.Sms).MapGet("/mails", () => Results.Json(SmtpServer.Received.ToArray()));
 
-Console.WriteLine($"AMI 127.0.0.1:{ports.Ami}  SMS :{ports.Sms}  payment :{ports.Payment}  tax :{ports.Tax}  " +
+Console.WriteLine($"AMI 127.0.0.1:{ports.Ami}  SMTP :{ports.Smtp}  SMS :{ports.Sms}  payment :{ports.Payment}  tax :{ports.Tax}  " +
                   $"update :{ports.Update}  central :{ports.Central}  licence :{ports.Licence}  data {dataDir}");
 app.Run();
 
@@ -39,6 +41,7 @@ namespace LocalServers
             int.TryParse(Environment.GetEnvironmentVariable("LOCALSERVERS_" + name + "_PORT"), out int p) ? p : fallback;
 
         public int Ami = Get("AMI", 5038);
+        public int Smtp = Get("SMTP", 2525);
         public int Sms = Get("SMS", 18081);
         public int Payment = Get("PAYMENT", 18082);
         public int Tax = Get("TAX", 18083);

@@ -209,6 +209,32 @@ namespace ALSARIA.Tests
             return timer;
         }
 
+        /// <summary>A mail server defined in its form is offered to group e-mail (whose text editor is WPF, which Mono does not run).</summary>
+        [Fact]
+        public void AMailServerIsAddedInItsFormAndOfferedForGroupEmail()
+        {
+            Admin();
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            string sender = "group-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@alsaria.local";
+            using (var frm = new ALSARIA.Sms.frmEmailServerAdd(false))
+            {
+                frm.Show();
+                // The designer names these boxes otherwise.
+                Control Box(string field) => (Control)frm.GetType().GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
+                Box("txtTitle").Text = "127.0.0.1";
+                Box("txtServerName").Text = "2525";
+                Box("txtEmail").Text = sender;
+                Box("txtPassword").Text = "mail-pass";
+                ((ucToolbarProperty)Box("ucToolbar1")).Button(ButtonType.Save).PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { nameof(OkInfoMessage) }, shown);
+            using (var db = Global.GetDB())
+                Assert.Contains(new MailServerBll(UserStatic.CurrentUser).GetAllServices(db), k => (string)k.Value == sender);
+        }
+
         [Fact]
         public void AnSmsProviderIsAddedInItsFormAndListed()
         {
