@@ -235,6 +235,25 @@ namespace ALSARIA.Tests
                 Assert.Contains(new MailServerBll(UserStatic.CurrentUser).GetAllServices(db), k => (string)k.Value == sender);
         }
 
+        /// <summary>The VoIP settings are kept (encrypted) for administrators only; the call records are read from asteriskcdrdb on the configured server.</summary>
+        [Fact]
+        public void VoipSettingsAreKeptForAdministratorsOnly()
+        {
+            var admin = Admin();
+            using (var db = Global.GetDB())
+            {
+                var setting = new VoipSetting { Voip_IP = "127.0.0.1", Ami_Port = 5038, MySql_Server = "127.0.0.1", MySql_DataBase = "cdr", MySql_UserName = "rep", MySql_Password = "pw" };
+                Assert.True(new VoipConfigBll(admin).SetConfig(setting, db));
+                Assert.True(new VoipConfigBll(admin).SetConfig(setting, db));
+                Assert.Equal(1, db.Configurations.Count(c => c.Dom_ID == (int)ConfigurationType.VoipSetting));
+                Assert.DoesNotContain("rep", db.Configurations.Single(c => c.Dom_ID == (int)ConfigurationType.VoipSetting).Value);
+                Assert.Equal(5038, new VoipConfigBll(admin).GetConfig(db).Ami_Port);
+                Assert.Equal("Data Source=127.0.0.1;Initial Catalog=asteriskcdrdb;User ID=rep;Password=pw;", new VoipConfigBll(admin).GetConnectionStringReports(db));
+                var clerk = new CurrentUserView { ID = 2, Name = "clerk", IsAdmin = false, Current = admin.Current };
+                Assert.Throws<HiException>(() => new VoipConfigBll(clerk).GetConfig(db));
+            }
+        }
+
         [Fact]
         public void AnSmsProviderIsAddedInItsFormAndListed()
         {
