@@ -254,6 +254,32 @@ namespace ALSARIA.Tests
             }
         }
 
+        /// <summary>A caller number is tied to a detail account in its form (the account fixed from outside) and listed with it; an empty number is refused.</summary>
+        [Fact]
+        public void ACallerNumberIsTiedToItsDetailAccountInItsForm()
+        {
+            Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 16401, Code = 16401, Title = "مشتری تماس ۱۶", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+            }
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            foreach (string number in new[] { "", " 09125550164 " })
+                using (var frm = new ALSARIA.CallCenter.Campaign.BaseFolder.frmTafsiliVoiceAdd(false))
+                {
+                    frm.Show();
+                    frm.SetTafsili(16401);
+                    frm.Controls.Find("txtCaller", true)[0].Text = number;
+                    ((ucToolbarProperty)frm.Controls.Find("ucToolbar", true)[0]).Button(ButtonType.Save).PerformClick();
+                }
+            timer.Dispose();
+            Assert.Equal(new[] { nameof(OkErrorMessage), nameof(OkInfoMessage) }, shown);
+            using (var db = Global.GetDB())
+                Assert.Equal("09125550164", new ALSARIA.CallCenter.Campaign_BLL.TafsiliVoiceBll(UserStatic.CurrentUser).GetAllView(16401, db).Single().Value);
+        }
+
         [Fact]
         public void AnSmsProviderIsAddedInItsFormAndListed()
         {
