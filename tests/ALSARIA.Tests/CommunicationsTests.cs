@@ -280,6 +280,34 @@ namespace ALSARIA.Tests
                 Assert.Equal("09125550164", new ALSARIA.CallCenter.Campaign_BLL.TafsiliVoiceBll(UserStatic.CurrentUser).GetAllView(16401, db).Single().Value);
         }
 
+        /// <summary>A number's call history is read from the phone system's call records (asteriskcdrdb, here on the same PostgreSQL server), calls from and to it alike.</summary>
+        [Fact]
+        public void ANumbersCallsAreReadFromThePhoneSystemsCallRecords()
+        {
+            var admin = Admin();
+            var p = Process.Start(new ProcessStartInfo("dotnet", $"\"{DatabaseFixture.Root}/stubs/SqlServer/bin/Release/net10.0/SqlServer.dll\" createdb asteriskcdrdb") { UseShellExecute = false });
+            p.WaitForExit();
+            using (var cdr = new System.Data.SqlClient.SqlConnection("Data Source=127.0.0.1,1433;Initial Catalog=asteriskcdrdb;User ID=sa;Password=sa"))
+            {
+                cdr.Open();
+                new System.Data.SqlClient.SqlCommand("DROP TABLE IF EXISTS cdr; CREATE TABLE cdr (calldate datetime, cnam varchar(80), cnum varchar(80), src varchar(80), dst varchar(80), duration int, billsec int, disposition varchar(45), recordingfile varchar(255))", cdr).ExecuteNonQuery();
+                foreach (var (src, dst) in new[] { ("09120001616", "201"), ("202", "09120001616"), ("09120009999", "201") })
+                {
+                    var insert = new System.Data.SqlClient.SqlCommand("INSERT INTO cdr VALUES (@d, 'c', @s, @s, @t, 30, 25, 'ANSWERED', NULL)", cdr);
+                    insert.Parameters.AddWithValue("@d", DateTime.Now);
+                    insert.Parameters.AddWithValue("@s", src);
+                    insert.Parameters.AddWithValue("@t", dst);
+                    insert.ExecuteNonQuery();
+                }
+            }
+            using (var db = Global.GetDB())
+            {
+                new VoipConfigBll(admin).SetConfig(new VoipSetting { MySql_Server = "127.0.0.1", MySql_DataBase = "cdr", MySql_UserName = "sa", MySql_Password = "sa" }, db);
+                var calls = new CrmReportBll(admin).GetAllCalls(new List<string> { "09120001616", " " }, db);
+                Assert.Equal(new[] { "09120001616>201", "202>09120001616" }, calls.Select(c => c.src + ">" + c.dst).OrderBy(c => c).ToArray());
+            }
+        }
+
         [Fact]
         public void AnSmsProviderIsAddedInItsFormAndListed()
         {
