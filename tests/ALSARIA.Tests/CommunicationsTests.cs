@@ -308,6 +308,35 @@ namespace ALSARIA.Tests
             }
         }
 
+        /// <summary>The extension dashboard logs in to the exchange named by the VoIP settings and shows a tile for a ringing extension.</summary>
+        [Fact]
+        public void TheDashboardShowsAnExtensionThatRings()
+        {
+            var admin = Admin();
+            var server = EnsureStandIns();
+            try
+            {
+                using (var db = Global.GetDB())
+                    new VoipConfigBll(admin).SetConfig(new VoipSetting { Voip_IP = "127.0.0.1", Ami_Port = 5038, Ami_UserName = "admin", Ami_Password = "amp" }, db);
+                using (var frm = new frmDashboard())
+                {
+                    frm.Show();
+                    var tiles = frm.Controls.OfType<ucMain>().Single().Controls.OfType<FlowLayoutPanel>().Single();
+                    var caller = new AsterNET.NetStandard.Manager.ManagerConnection("127.0.0.1", 5038, "admin", "amp");
+                    caller.Login();
+                    caller.SendAction(new AsterNET.NetStandard.Manager.Action.OriginateAction { Channel = "SIP/216", Context = "from-internal", Exten = "100", Priority = "1", CallerId = "216 <216>", Async = true });
+                    for (int i = 0; i < 60 && tiles.Controls.Count == 0; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                    }
+                    caller.Logoff();
+                    Assert.Equal(" / 216", tiles.Controls[0].Controls.Find("labelTitle", true)[0].Text);
+                }
+            }
+            finally { Stop(server); }
+        }
+
         [Fact]
         public void AnSmsProviderIsAddedInItsFormAndListed()
         {
