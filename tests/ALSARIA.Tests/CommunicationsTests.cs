@@ -337,6 +337,29 @@ namespace ALSARIA.Tests
             finally { Stop(server); }
         }
 
+        /// <summary>A voice file goes up to the exchange's folder over SFTP (Debian's openssh on 127.0.0.1:2222, user voip, started by .ci/run), the folder made when missing.</summary>
+        [Fact]
+        public void AVoiceFileIsUploadedToTheExchange()
+        {
+            var admin = Admin();
+            string folder = "sounds-" + Guid.NewGuid().ToString("N").Substring(0, 6), file = Path.Combine(Path.GetTempPath(), "greeting-16.wav");
+            File.WriteAllText(file, "RIFF voice");
+            using (var db = Global.GetDB())
+                new VoipConfigBll(admin).SetConfig(new VoipSetting { Voip_IP = "127.0.0.1", Ssh_Port = 2222, Ssh_UserName = "voip", Ssh_Password = "voip" }, db);
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (var frm = new frmUpload(folder))
+            {
+                frm.Show();
+                // As the Browse button leaves it after a file is chosen.
+                typeof(frmUpload).GetField("openFileDialog1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(frm, new OpenFileDialog { FileName = file });
+                ((ucToolbarProperty)frm.Controls.Find("ucToolbarProperty1", true)[0]).Button(ButtonType.Accept).PerformClick();
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { nameof(OkInfoMessage) }, shown);
+            Assert.Equal("RIFF voice", File.ReadAllText("/home/voip/" + folder + "/greeting-16.wav"));
+        }
+
         [Fact]
         public void AnSmsProviderIsAddedInItsFormAndListed()
         {
