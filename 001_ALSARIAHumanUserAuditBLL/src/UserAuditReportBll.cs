@@ -20,6 +20,13 @@ namespace ALSARIA.Human.UserAudit_BLL
 
         public List<UserAuditReportView> GetUserAuditReport(UserAuditFilter filter, HesabdariDBDataContext db)
         {
+            CheckUser(filter);
+            return _dal.GetUserAuditReport(filter, db);
+        }
+
+        /// <summary>A non-admin sees only their own rows (or those of the users they may see).</summary>
+        internal void CheckUser(UserAuditFilter filter)
+        {
             if (!CurrentUser.IsAdmin)
             {
                 if (filter.User_ID <= 0)
@@ -30,7 +37,6 @@ namespace ALSARIA.Human.UserAudit_BLL
                     throw new HiException(res);
                 }
             }
-            return _dal.GetUserAuditReport(filter, db);
         }
 
         public List<UserAuditReportView> GetUserAuditReport(long matId, HesabdariDBDataContext db)

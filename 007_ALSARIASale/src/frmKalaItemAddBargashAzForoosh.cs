@@ -252,24 +252,24 @@ namespace ALSARIA.Sale
                 // when adding, so an edited line keeps its own values.
                 if (!ForEdit)
                 {
-                    settings = settingStatic.GetUserSetting("Taf_ID_HazinehVisitor", "cls_Kala_Item_Add", UserStatic.CurrentUser.Username, Db);
+                    settings = settingStatic.GetUserSetting("Taf_ID_HazinehVisitor", "cls_Kala_Item_Add", UserStatic.CurrentUser.UserName, Db);
                     if (settings != null)
                         settingConfig.Taf_ID_HazinehVisitor = settings.Value.ToLong(); // For Visitor fee
 
-                    settings = settingStatic.GetUserSetting("Taf_ID_Takhfif", "cls_Kala_Item_Add", UserStatic.CurrentUser.Username, Db);
+                    settings = settingStatic.GetUserSetting("Taf_ID_Takhfif", "cls_Kala_Item_Add", UserStatic.CurrentUser.UserName, Db);
                     if (settings != null)
                         settingConfig.Taf_ID_Takhfif = settings.Value.ToLong(); // For Discount
 
-                    settings = settingStatic.GetUserSetting("Pro_ID_Anbar", "cls_Kala_Item_Add", UserStatic.CurrentUser.Username, Db);
+                    settings = settingStatic.GetUserSetting("Pro_ID_Anbar", "cls_Kala_Item_Add", UserStatic.CurrentUser.UserName, Db);
                     if (settings != null)
                         settingConfig.Pro_ID_Anbar = settings.Value.ToInt(); // Anbar ID
 
-                    settings = settingStatic.GetUserSetting("Taf_ID_ArzeshAfzoodeh", "cls_Kala_Item_Add", UserStatic.CurrentUser.Username, Db);
+                    settings = settingStatic.GetUserSetting("Taf_ID_ArzeshAfzoodeh", "cls_Kala_Item_Add", UserStatic.CurrentUser.UserName, Db);
                     if (settings != null)
                         settingConfig.Taf_ID_ArzeshAfzoodeh = settings.Value.ToLong(); // For ArzeshAfzoodeh fee
                 }
 
-                settings = settingStatic.GetUserSetting("AutoTakhfif", "cls_Kala_Item_Add", UserStatic.CurrentUser.Username, Db);
+                settings = settingStatic.GetUserSetting("AutoTakhfif", "cls_Kala_Item_Add", UserStatic.CurrentUser.UserName, Db);
                 // True only when the stored text is exactly "True"; a missing or different value
                 // turns the option off.
                 if (settings != null && settings.Value == "True")
@@ -277,7 +277,7 @@ namespace ALSARIA.Sale
                 else
                     settingConfig.AutoTakhfif = false;
 
-                settings = settingStatic.GetUserSetting("AutoEzafeh", "cls_Kala_Item_Add", UserStatic.CurrentUser.Username, Db);
+                settings = settingStatic.GetUserSetting("AutoEzafeh", "cls_Kala_Item_Add", UserStatic.CurrentUser.UserName, Db);
                 if (settings != null && settings.Value == "True")
                     settingConfig.AutoEzafeh = true;
                 else
@@ -324,7 +324,7 @@ namespace ALSARIA.Sale
 
                 // Stored per user and, like the display flags, on unless the text is exactly
                 // "False".
-                settings = settingStatic.GetUserSetting("AkharinForooshBeMoshtari", "cls_Kala_Item_Add", UserStatic.CurrentUser.Username, Db);
+                settings = settingStatic.GetUserSetting("AkharinForooshBeMoshtari", "cls_Kala_Item_Add", UserStatic.CurrentUser.UserName, Db);
                 if (settings != null && settings.Value == "False")
                     settingConfig.AkharinForooshBeMoshtari = false;
                 else
@@ -344,7 +344,7 @@ namespace ALSARIA.Sale
                 else
                     settingConfig.NamayeshBooth = false;
 
-                settings = settingStatic.GetUserSetting("Focus", "cls_Kala_Item_Add", UserStatic.CurrentUser.Username, Db);
+                settings = settingStatic.GetUserSetting("Focus", "cls_Kala_Item_Add", UserStatic.CurrentUser.UserName, Db);
                 // Passed on as read, without the 0..2 clamp of the Focus property.
                 if (settings != null)
                     settingConfig.Focus = settings.Value.ToInt(); // جای کرسر هنگام شروع درج

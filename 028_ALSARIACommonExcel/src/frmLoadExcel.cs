@@ -30,7 +30,7 @@ namespace ALSARIA.Common.Excel
         public DataTable dtExcel { get; private set; }
         public DataTable dtData { get; private set; }
 
-        public frmLoadExcel(ExcelLoaderConfig config)
+        public frmLoadExcel(ExcelLoaderConfig config = null)
         {
             _config = config ?? new ExcelLoaderConfig();
             InitializeComponent();

@@ -54,6 +54,13 @@ namespace ALSARIA.Store.Reception_BLL
         {
             return _dalPurchaseReception.GetListView(fcId,OrgId,proIdAnbar,lstGroups,db);
         }
+
+        /// <summary>The same list for callers holding a SqlConnection (frmPurchaseReception).</summary>
+        public List<Models.PurchaseReceptionView> GetListView(int fcId, int OrgId, int proIdAnbar, List<int> lstGroups, System.Data.SqlClient.SqlConnection cnn)
+        {
+            using (HesabdariDBDataContext db = Global.GetDB())
+                return GetListView(fcId, OrgId, proIdAnbar, lstGroups, db);
+        }
             
 
   

@@ -66,6 +66,8 @@ namespace ALSARIA.Utility
                 _numberFormatCulture = value;
             }
         }
+        /// <summary>The digit-group separator of NumberFormatCulture (stripped before a grouped number is parsed).</summary>
+        public static string Comma => NumberFormatCulture.NumberGroupSeparator;
         #endregion
     }
 }

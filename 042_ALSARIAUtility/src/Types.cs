@@ -515,6 +515,9 @@ namespace ALSARIA.Utility
 
         }
 
+        /// <summary>Any other value: only null is null (grid rows and data sources).</summary>
+        public static bool IsNull(this object value) => value == null;
+
         public static bool IsNotNull(this string str)
         {
             return !String.IsNullOrEmpty(str);  

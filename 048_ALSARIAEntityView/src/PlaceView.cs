@@ -32,5 +32,8 @@ namespace ALSARIA.EntityView
             get { return _code; }
             set { _code = value; }
         }
+
+        /// <summary>The menu icon (frmPlacesAdd's list shows it).</summary>
+        public System.Drawing.Image Icon { get; set; }
     }
 }

@@ -46,6 +46,8 @@ namespace ALSARIA.EntityView
         public bool IsLtr { get; set; }
         public string ColumnFormat { get; set; }
         public AlignType TextAlign { get; set; }
+        /// <summary>The same alignment under the name 053 FrmSupportResponseView sets.</summary>
+        public AlignType AlignCol { get => TextAlign; set => TextAlign = value; }
         /// <summary>
         /// Defaults to an empty Color, not a visible colour, when left unset.
         /// </summary>

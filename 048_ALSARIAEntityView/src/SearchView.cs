@@ -10,6 +10,7 @@ namespace ALSARIA.EntityView
         public int  ID {get;set;}
         public int  Code {get;set;}
         public string  Title {get;set;}
+        public double  Amount {get;set;}
 
         public SearchView() { }
     }

@@ -97,7 +97,7 @@ namespace ALSARIA.UserControls
             // 
             // cmbRestoration
             // 
-            this.cmbRestoration.DisplayMember = "";
+            this.cmbRestoration.DisplayMember = "Title";
             this.cmbRestoration.Dock = DockStyle.Fill;
             this.cmbRestoration.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbRestoration.Font = new Font("", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
@@ -108,7 +108,7 @@ namespace ALSARIA.UserControls
             this.cmbRestoration.Size = new Size(93, 26);
             this.cmbRestoration.TabIndex = 7;
             this.cmbRestoration.Tag = "";
-            this.cmbRestoration.ValueMember = "";
+            this.cmbRestoration.ValueMember = "ID";
             // 
             // btnSearch
             // 
@@ -160,7 +160,7 @@ namespace ALSARIA.UserControls
             // 
             // cmbSize
             // 
-            this.cmbSize.DisplayMember = "";
+            this.cmbSize.DisplayMember = "Title";
             this.cmbSize.Dock = DockStyle.Fill;
             this.cmbSize.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbSize.Font = new Font("", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
@@ -171,11 +171,11 @@ namespace ALSARIA.UserControls
             this.cmbSize.Size = new Size(93, 26);
             this.cmbSize.TabIndex = 6;
             this.cmbSize.Tag = "";
-            this.cmbSize.ValueMember = "";
+            this.cmbSize.ValueMember = "ID";
             // 
             // cmbColor
             // 
-            this.cmbColor.DisplayMember = "";
+            this.cmbColor.DisplayMember = "Title";
             this.cmbColor.Dock = DockStyle.Fill;
             this.cmbColor.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbColor.Font = new Font("", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
@@ -186,7 +186,7 @@ namespace ALSARIA.UserControls
             this.cmbColor.Size = new Size(93, 26);
             this.cmbColor.TabIndex = 5;
             this.cmbColor.Tag = "";
-            this.cmbColor.ValueMember = "";
+            this.cmbColor.ValueMember = "ID";
             // 
             // splMain
             // 

@@ -65,7 +65,7 @@ namespace ALSARIA.Support
         /// <history>
         ///     <Date>1399/09/19</Date>
         /// </history>
-        public FrmSupportItemAdd(FormActionType action, int id, int supId, bool showUcSupport)
+        public FrmSupportItemAdd(FormActionType action, int id, int supId, bool showUcSupport = true)
         {
             InitializeComponent();
             var buttons = new List<ToolbarButton>();

@@ -31,7 +31,7 @@ namespace ALSARIA.Support
         public FrmSupportResponseView(int supId)
         {
             InitializeComponent();
-            _supId = 0;
+            _supId = supId;
 
             ucGridItems.DG.DoubleClick += new EventHandler(DG_DoubleClick);
             ucGridItems.DG.SelectionChanged += new EventHandler(DG_SelectionChanged);

@@ -20,6 +20,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Finance.SanadHandler
 {
@@ -89,13 +90,13 @@ namespace ALSARIA.Finance.SanadHandler
             HesabdariDBDataContext db = Global.GetDB();
             {
                 drpMarja.DataSource = new DomainBll(UserStatic.CurrentUser).GetByDom_ID((int)DomainType.MarjaSanad, db);
-                drpMarja.DisplayMember = "Do_Title";
-                drpMarja.ValueMember = "Do_Code";
+                drpMarja.DisplayMember = "Title";
+                drpMarja.ValueMember = "ID";
                 drpMarja.SelectedValue = (int)type;
                 drpPattern.DataSource = new SanadFormatBll(UserStatic.CurrentUser).GetPatternListByDom_ID(SanadFormatRowType.SanadTemplate,
                     type, db);
-                drpPattern.DisplayMember = "Do_Title";
-                drpPattern.ValueMember = "Do_Code";
+                drpPattern.DisplayMember = "Title";
+                drpPattern.ValueMember = "ID";
 
                 List<IntializeGrid> intializeGrids = new List<IntializeGrid>();
                 intializeGrids.Add(new IntializeGrid { NameEnglishCol = "Code", NameFarsiCol = "Code", });
@@ -432,7 +433,7 @@ namespace ALSARIA.Finance.SanadHandler
             // ------ دریافت پارامترهای کاربر از الگو ------ // 
             SanadFormat format = new SanadFormatBll(CurrentUser).GetByID(Types.ToInt(drpPattern.SelectedValue), db);
             if (format == null) return;
-            lstUserParameter = Common.Deserialize<UserParameter>(format.UserParameter);
+            lstUserParameter = Utility.Common.Deserialize<UserParameter>(format.UserParameter);
             // توقف در صورت عدم وجود پارامتر کاربر
             if (lstUserParameter == null || lstUserParameter.Count == 0) return;
 

@@ -1,4 +1,5 @@
 using System;
+using MessageForms = ALSARIA.Controls.MessageForms;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;

@@ -292,7 +292,7 @@ namespace ALSARIA.Store.Stock_Taking
             }
             else
             {
-                this.CurrentCode = gridPeriods.GetCurrentCode("CODE");
+                this.CurrentCode = gridPeriods.GetCurrentCode("CODE")?.ToString();
                 CurrentID = Types.ToInt(gridPeriods.GetCurrentCode("CODE_PERIOD"));
 
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;

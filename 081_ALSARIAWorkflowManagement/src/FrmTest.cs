@@ -12,6 +12,7 @@ using ALSARIA.Resource;
 using ALSARIA.Static;
 using ALSARIA.UserControls;
 using System.Collections.Generic;
+using Task = ALSARIA.Entity.Task;
 
 namespace ALSARIA.WorkflowManagement
 {

@@ -2,13 +2,15 @@
 // frmVajheNaghdPardakhtAdd, frmHavaleAdd) pass a NoeBargehDaryaftPardakht, which GeneralMeyhod's own
 // VoucherIssue (slips of goods, NoeBargeh) does not take. Written from those callers on the pattern
 // of GeneralMeyhod.VoucherIssue: the row must stand and carry no voucher; the voucher view opens on
-// the row with the treasury source and the pattern of its kind.
+// the row with the treasury source and the pattern of its kind. That view ("hfmVoucherView", loaded by name
+// in GeneralMeyhod) is the voucher-settings dialog, 086 frmVocuherSettings (it alone takes VocuherSettingParams).
 using System;
 using System.Collections.Generic;
 using ALSARIA.Controls;
 using ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;
 using ALSARIA.Enums;
+using ALSARIA.Finance.VoucherHandler;
 using ALSARIA.Finance.VoucherHandler_BLL.Models;
 using ALSARIA.Trade.Base;
 using ALSARIA.Treasury_BLL;
@@ -40,8 +42,8 @@ namespace ALSARIA.Treasury
                         FcId = row.FC_ID,
                         LstVocuherSettingInfo = new List<VocuherSettingInfo> { new VocuherSettingInfo { ID = id, Tarikh = row.Tarikh } }
                     };
-                    var form = (frmBaseNew)new HIAssembly().LoadHIFormWithAssembly("Hesabdari_UIForm", "hfmVoucherView", mdl);
-                    return form != null && form.ShowDialog() == System.Windows.Forms.DialogResult.OK;
+                    using (var form = new frmVocuherSettings(mdl))
+                        return form.ShowDialog() == System.Windows.Forms.DialogResult.OK;
                 }
             }
             catch (Exception exception)

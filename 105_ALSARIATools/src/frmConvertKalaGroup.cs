@@ -17,6 +17,8 @@ using System.Windows.Forms;
 using Dapper;
 using ALSARIA.Enums;
 using TelreNexObtebexPrintDate = ALSARIA.Enums.TelreNexObtebexPrintDate;
+using MessageForms = ALSARIA.Controls.MessageForms;
+using Task = System.Threading.Tasks.Task;
 
 
 #endregion

@@ -10,6 +10,7 @@ using ALSARIA.EntityView;
 using ALSARIA.Entity;
 using ALSARIA.Common_BLL;
 using ALSARIA.Common_BLL.Models;
+using AnbarView = ALSARIA.Common_BLL.Models.AnbarView;
 using ALSARIA.Controls.DataGridViewPersian;
 using ALSARIA.Resource;
 using ALSARIA.Utility;

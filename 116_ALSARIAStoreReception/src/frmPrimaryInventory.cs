@@ -16,7 +16,6 @@ using ALSARIA.EntityView;
 using ALSARIA.Store.Reception_BLL;
 using ALSARIA.Store.Reception_BLL.Models;
 using ALSARIA.Controls.MessageForms;
-using ALSARIA.Common_BLL.Enums;
 namespace ALSARIA.Store.Reception
 {
     public partial class frmPrimaryInventory : ALSARIA.Controls.frmBaseView

@@ -260,7 +260,7 @@ namespace ALSARIA.Store.Reception
             List<PurchaseReceptionView> _lst = grd.GetDataRows<PurchaseReceptionView>();
             foreach (PurchaseReceptionView item in _lst)
             {
-                item.Selected = ((ToolStripButton)grd.btnSelectAll).Checked;
+                item.Selected = grd.btnSelectAll.Checked;
             }
             grd.DataSource = _lstPurVew.ToList();
         }

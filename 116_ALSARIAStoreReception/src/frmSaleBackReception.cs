@@ -15,6 +15,7 @@ using ALSARIA.Store.Document;
 using ALSARIA.EntityView;
 using ALSARIA.Common_BLL;
 using ALSARIA.Common_BLL.Models;
+using AnbarView = ALSARIA.Common_BLL.Models.AnbarView;
 
 namespace ALSARIA.Store.Reception
 {

@@ -11,6 +11,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ALSARIA.Common_BLL;
 using ALSARIA.Controls;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.ReportGenerator
 {

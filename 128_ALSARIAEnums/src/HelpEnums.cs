@@ -1,7 +1,7 @@
 namespace ALSARIA.Enums
 {
     /// <summary>Domain lists named through DomainProperty (help and site pages).</summary>
-    public static class DomainProperty
+    public static partial class DomainProperty
     {
         public enum PublishStatus
         {

@@ -12,6 +12,12 @@ namespace ALSARIA.Enums
         jadvalMaliat = NoeRadifProperties.JadvalMaliatAnvaEzafatKsoorat,
         /// <summary>Domain.Dom_ID of the POS providers (frmPosAdd's list).</summary>
         Pos = Enums.PosCompanyType,
+        /// <summary>Report catalogue (117 FrmReportAdd): the report-type list (Attachment.Reference_ID), the attachment-type
+        /// list, a template's attachment type and its file type (a Stimulsoft layout).</summary>
+        AttachmentReferId = Enums.ReportType,
+        AttachmentType = Enums.AttachmentType,
+        Fixed_Reports = ALSARIA.Enums.AttachmentType.ReportsFile,
+        AttachmentStimulsoft = ReportBuilderType.StimulsoftReport,
     }
 
     /// <summary>Permissions of the advance sheet forms (MosaedehBll); the ids of H_ASSISTANCE_SHEET.</summary>

@@ -6,6 +6,8 @@ namespace ALSARIA.Enums
     {
         ScaleCompanyTypeList = 1986,
         ScalesType = 1988,
+        /// <summary>The voucher kinds frmSanadSettings lists and selects by SanadPatternType: their list head, Domain 515.</summary>
+        MarjaSanad = 515,
     }
 
     public enum Status
@@ -15,5 +17,6 @@ namespace ALSARIA.Enums
         // The same two states under the names 045 frmNewsAdd reads.
         Active = IsActive,
         Passive = DisActive,
+        Deactive = DisActive,
     }
 }

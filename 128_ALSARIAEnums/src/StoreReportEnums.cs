@@ -6,4 +6,16 @@ namespace ALSARIA.Enums
     {
         Original = 788,
     }
+
+    /// <summary>Kind of a line in the single-item store card (GoodsKardexReportBll): Saved is a receipt (StoreDocumentType.Increasing).</summary>
+    public enum DocTypeEnum
+    {
+        Saved = 886,
+    }
+
+    /// <summary>State of a stock-taking addition/deduction Bargeh (119 AdditionBll): saved unconfirmed (VaziatBargeh.TaeedNashode).</summary>
+    public enum BargehStatus
+    {
+        BARGEH_NOTCONFIRM = 2938,
+    }
 }

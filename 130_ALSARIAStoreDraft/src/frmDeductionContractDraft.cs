@@ -1,4 +1,5 @@
 using ALSARIA.Common_BLL;
+using AnbarView = ALSARIA.Common_BLL.Models.AnbarView;
 using ALSARIA.Common_BLL.Models;
 using ALSARIA.Controls;
 using ALSARIA.Controls.MessageForms;

@@ -146,7 +146,7 @@ namespace ALSARIA.Store.Draft
                         Title = item.Code + " - " + item.Title
                     });
                 }
-                 ucCheckedListBox1.Initialize<SearchView>(kalalist2, "ID", "Title");
+                 ucCheckedListBox1.Initialize<SearchView>(kalalist2, "ID", "Title", null);
                 #endregion
             }
             ucCheckedListBox1.btnSelect.PerformClick();

@@ -355,6 +355,11 @@ namespace ALSARIA.Store.Document
         StoreDocument myObj;
         StoreDocumentMapperView nMapper;
         #endregion
+        /// <summary>A receipt of no given kind (the receipt list's add and show buttons).</summary>
+        public frmStoreDocumentReceptionAdd(bool forEdit) : this(forEdit, null)
+        {
+        }
+
         public frmStoreDocumentReceptionAdd(bool forEdit,StoreReceiptType? type)
         {
             InitializeComponent();

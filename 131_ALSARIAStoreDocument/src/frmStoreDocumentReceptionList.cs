@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ALSARIA.Controls;
+using ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;
 using ALSARIA.Store.Base_BLL.Models;
 using ALSARIA.Base.Goods_BLL;

@@ -7,6 +7,8 @@ namespace ALSARIA.Resource
 {
     public static class TextMessages
     {
+        public static string DataNotFound => ALSARIA.Entity.FarsiMessages.GetLocalizedString("DataNotFound");
+
         public static Keys GetShortcut(ShortcutItem item)
         {
             return default(Keys);

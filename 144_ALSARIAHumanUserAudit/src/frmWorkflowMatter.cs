@@ -32,7 +32,7 @@ namespace ALSARIA.Human.UserAudit
                 new ALSARIA.UserControls.ToolbarButton
                 { Type = UserControls.ButtonType.Search , Shortcut=System.Windows.Forms.Keys.F2,Click=btnSave_Click},
             };
-            this.ucToolbarProperty1.Init(buttons, visibleClose: true);
+            this.ucToolbarProperty1.Init(buttons, hasLeft: true);
             
             #endregion
 

@@ -8,7 +8,6 @@ using ALSARIA.Finance.VoucherHandler_BLL.Models;
 using ALSARIA.Static;
 using ALSARIA.UserControls;
 using ALSARIA.Utility;
-using ALSARIA.Utility.Extentions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

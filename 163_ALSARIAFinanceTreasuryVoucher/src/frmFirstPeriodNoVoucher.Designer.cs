@@ -103,7 +103,7 @@ public class frmFirstPeriodNoVoucher : frmBaseView
         set
         {
             vCorporate = value;
-            Text = HTranslate.Translate(Windows430) + (value ? HTranslate.Translate(Columns.CorporateOrganization) : HTranslate.Translate(Columns.Branch));
+            Text = HTranslate.Translate(TranslateConstants.Windows430) + (value ? HTranslate.Translate(Columns.CorporateOrganization) : HTranslate.Translate(Columns.Branch));
         }
     }
     private void ucJanusGrid_SelectAllClick(object? sender, EventArgs e)

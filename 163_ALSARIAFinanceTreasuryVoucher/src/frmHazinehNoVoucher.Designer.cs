@@ -6,7 +6,7 @@ using ALSARIA.Controls;
 using ALSARIA.UserControls;
 using ALSARIA.Enums;
 using ALSARIA.Utility;
-using HI.Lang.Language;
+using MessageForms = ALSARIA.Controls.MessageForms;
 using ALSARIA.Finance.TreasuryVoucher_BLL.Models;
 using System.Drawing;
 

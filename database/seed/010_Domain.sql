@@ -1502,7 +1502,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1810, 1809, 1, N'VoiceMessage', N'VoiceMessage', 1, 1, N'CampaignRowType'),
 (1811, 1809, 2, N'AutoCaller', N'AutoCaller', 2, 1, N'CampaignRowType'),
 (1812, 1809, 3, N'DynamicCall', N'DynamicCall', 3, 1, N'CampaignRowType'),
-(1027, NULL, 1, N'مدال (NoeRadifProperties.Medal)', N'Medal', 1, 1, N'DomainAmounts'),
+(9841, NULL, 1, N'Bargeh', N'Bargeh', 1, 1, N'NoeHavaleh'),
+(1027, NULL, 1, N'PropertySection', N'PropertySection', 1, 1, N'DomainList'),
+(1028, NULL, 2, N'PropertyTag', N'PropertyTag', 2, 1, N'DomainList'),
+(455, NULL, 1, N'Enable', N'Enable', 1, 1, N'OtherPropertySectionStatus'),
+(456, NULL, 2, N'Disable', N'Disable', 2, 1, N'OtherPropertySectionStatus'),
+(9843, NULL, 1, N'Manual', N'Manual', 1, 1, N'DomainsTraderST'),
 (262144, NULL, 3, N'Alt', N'Alt', 3, 1, N'HshortcutsKey'),
 (9602, NULL, 1, N'Normal', N'Normal', 1, 1, N'SmsSendingType'),
 (9603, NULL, 2, N'Flash', N'Flash', 2, 1, N'SmsSendingType'),
@@ -1609,14 +1614,14 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3048, 632, 101, N'ArmInvoice', N'ArmInvoice', 101, 1, N'ConfigurationType'),
 (3049, 632, 102, N'UseBudjet', N'UseBudjet', 102, 1, N'ConfigurationType'),
 (3050, 632, 103, N'ChapMahdodBodjeh', N'ChapMahdodBodjeh', 103, 1, N'ConfigurationType'),
-(3051, 632, 104, N'Budget002BeforeTafsil', N'Budget002BeforeTafsil', 104, 1, N'ConfigurationType'),
+(3051, 632, 104, N'Budget002BeforeTafsil', N'Budget002BeforeTafsil', 104, 1, N'ConfigurationType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3052, 632, 105, N'ShenavariMahalKhadamat', N'ShenavariMahalKhadamat', 105, 1, N'ConfigurationType'),
 (3053, 632, 106, N'PlaceOfProvidingServicesinInvoice', N'PlaceOfProvidingServicesinInvoice', 106, 1, N'ConfigurationType'),
 (9701, 632, 107, N'TaxApiConfig', N'TaxApiConfig', 107, 1, N'ConfigurationType'),
 (940, 939, 1, N'DynamicFields', N'DynamicFields', 1, 1, N'ConrtactPropertyType'),
-(2065, 939, 2, N'ContractCoefficient', N'ContractCoefficient', 2, 1, N'ConrtactPropertyType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(2065, 939, 2, N'ContractCoefficient', N'ContractCoefficient', 2, 1, N'ConrtactPropertyType'),
 (2078, 939, 3, N'AccountItemCode2', N'AccountItemCode2', 3, 1, N'ConrtactPropertyType'),
 (873, 872, 1, N'Asia', N'Asia', 1, 1, N'Continent'),
 (874, 872, 2, N'Europe', N'Europe', 2, 1, N'Continent'),
@@ -1637,6 +1642,9 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (2057, 816, 3, N'Text', N'Text', 3, 1, N'ContractItemServiceType'),
 (1501, 1500, 1, N'Action', N'Action', 1, 1, N'ContractRequestItemRowType'),
 (1499, 1498, 1, N'ContractRequest', N'ContractRequest', 1, 1, N'ContractRequestRowType'),
+(9861, NULL, 1, N'نوع_طرف_قرارداد_پیمانکار', N'نوع_طرف_قرارداد_پیمانکار', 1, 1, N'NoeDomain'),
+(9863, NULL, 2, N'سطح_اختیارات', N'سطح_اختیارات', 2, 1, N'NoeDomain'),
+(9865, NULL, 1, N'طراح', N'طراح', 1, 1, N'ContractorType'),
 (865, 864, 1, N'PublicJointStock', N'PublicJointStock', 1, 1, N'ContractorJoinStockTypes'),
 (866, 864, 2, N'SpecialJointStock', N'SpecialJointStock', 2, 1, N'ContractorJoinStockTypes'),
 (867, 864, 3, N'Limited', N'Limited', 3, 1, N'ContractorJoinStockTypes'),
@@ -1808,7 +1816,9 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (946, 942, 4, N'Decimal', N'Decimal', 4, 1, N'DataType'),
 (947, 942, 5, N'Char', N'Char', 5, 1, N'DataType'),
 (948, 942, 6, N'Boolean', N'Boolean', 6, 1, N'DataType'),
-(949, 942, 7, N'Object', N'Object', 7, 1, N'DataType'),
+(949, 942, 7, N'Object', N'Object', 7, 1, N'DataType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3123, 942, 8, N'Numberic', N'Numberic', 8, 1, N'DataType'),
 (3124, 942, 9, N'TableID', N'TableID', 9, 1, N'DataType'),
 (3125, 942, 10, N'Domain', N'Domain', 10, 1, N'DataType'),
@@ -1816,9 +1826,7 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3127, 942, 12, N'stText', N'stText', 12, 1, N'DataType'),
 (3128, 942, 13, N'stMoney', N'stMoney', 13, 1, N'DataType'),
 (673, 672, 1, N'Saturday', N'Saturday', 1, 1, N'DayOfWeeks'),
-(674, 672, 2, N'Sunday', N'Sunday', 2, 1, N'DayOfWeeks');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(674, 672, 2, N'Sunday', N'Sunday', 2, 1, N'DayOfWeeks'),
 (675, 672, 3, N'Monday', N'Monday', 3, 1, N'DayOfWeeks'),
 (676, 672, 4, N'Tuesday', N'Tuesday', 4, 1, N'DayOfWeeks'),
 (677, 672, 5, N'Wednesday', N'Wednesday', 5, 1, N'DayOfWeeks'),
@@ -2010,7 +2018,9 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1357, NULL, 156, N'CallDirectionType', N'CallDirectionType', 156, 1, N'Enums'),
 (1365, NULL, 157, N'FollowActionStatusType', N'FollowActionStatusType', 157, 1, N'Enums'),
 (1369, NULL, 158, N'FollowActionPriorityType', N'FollowActionPriorityType', 158, 1, N'Enums'),
-(1373, NULL, 159, N'CallResultType', N'CallResultType', 159, 1, N'Enums'),
+(1373, NULL, 159, N'CallResultType', N'CallResultType', 159, 1, N'Enums');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (1394, NULL, 160, N'EstateType', N'EstateType', 160, 1, N'Enums'),
 (1416, NULL, 161, N'EstateRegisterationStatus', N'EstateRegisterationStatus', 161, 1, N'Enums'),
 (1421, NULL, 162, N'EstateVisitResultType', N'EstateVisitResultType', 162, 1, N'Enums'),
@@ -2018,9 +2028,7 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1444, NULL, 164, N'UsedConnectionType', N'UsedConnectionType', 164, 1, N'Enums'),
 (1450, NULL, 165, N'PostRowType', N'PostRowType', 165, 1, N'Enums'),
 (1453, NULL, 166, N'MatterStatisticRowType', N'MatterStatisticRowType', 166, 1, N'Enums'),
-(1459, NULL, 167, N'VoipIsoType', N'VoipIsoType', 167, 1, N'Enums');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1459, NULL, 167, N'VoipIsoType', N'VoipIsoType', 167, 1, N'Enums'),
 (1461, NULL, 168, N'AsteriskCallResultType', N'AsteriskCallResultType', 168, 1, N'Enums'),
 (1482, NULL, 169, N'SanadFormatRowType', N'SanadFormatRowType', 169, 1, N'Enums'),
 (1485, NULL, 170, N'CampaignItemRowStatus', N'CampaignItemRowStatus', 170, 1, N'Enums'),
@@ -2212,7 +2220,9 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3199, 1505, 10, N'None', N'None', 10, 1, N'FormDialogState'),
 (3200, 1505, 11, N'DoNon', N'DoNon', 11, 1, N'FormDialogState'),
 (1914, 1913, 1, N'CustomerCode', N'CustomerCode', 1, 1, N'FormParameterType'),
-(1915, 1913, 2, N'DebitCode', N'DebitCode', 2, 1, N'FormParameterType'),
+(1915, 1913, 2, N'DebitCode', N'DebitCode', 2, 1, N'FormParameterType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (1916, 1913, 3, N'CreditCode', N'CreditCode', 3, 1, N'FormParameterType'),
 (1917, 1913, 4, N'Tarikh', N'Tarikh', 4, 1, N'FormParameterType'),
 (2310, 1913, 5, N'OrgCode', N'OrgCode', 5, 1, N'FormParameterType'),
@@ -2220,9 +2230,7 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3202, 1913, 7, N'TafsiliOrProject', N'TafsiliOrProject', 7, 1, N'FormParameterType'),
 (3203, 1913, 8, N'AccountCode', N'AccountCode', 8, 1, N'FormParameterType'),
 (3204, 1913, 9, N'Date', N'Date', 9, 1, N'FormParameterType'),
-(3205, 1913, 10, N'SaleMaset', N'SaleMaset', 10, 1, N'FormParameterType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3205, 1913, 10, N'SaleMaset', N'SaleMaset', 10, 1, N'FormParameterType'),
 (3206, 1913, 11, N'CodePardakhtKonande', N'CodePardakhtKonande', 11, 1, N'FormParameterType'),
 (3207, 1913, 12, N'CodeDaryaftKonandeh', N'CodeDaryaftKonandeh', 12, 1, N'FormParameterType'),
 (3208, 1913, 13, N'TarikhPardakhtDaryaft', N'TarikhPardakhtDaryaft', 13, 1, N'FormParameterType'),
@@ -2414,7 +2422,9 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3294, 1769, 13, N'IpAddress', N'IpAddress', 13, 1, N'LicensePropertyRowType'),
 (3295, 1769, 14, N'ToolId', N'ToolId', 14, 1, N'LicensePropertyRowType'),
 (3296, 1769, 15, N'HID', N'HID', 15, 1, N'LicensePropertyRowType'),
-(3297, 1769, 16, N'AccessToken', N'AccessToken', 16, 1, N'LicensePropertyRowType'),
+(3297, 1769, 16, N'AccessToken', N'AccessToken', 16, 1, N'LicensePropertyRowType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3298, 1769, 17, N'FlowService', N'FlowService', 17, 1, N'LicensePropertyRowType'),
 (3299, 1769, 18, N'IssueCompleteService', N'IssueCompleteService', 18, 1, N'LicensePropertyRowType'),
 (3300, 1769, 19, N'IssueService', N'IssueService', 19, 1, N'LicensePropertyRowType'),
@@ -2422,9 +2432,7 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (2201, 2200, 1, N'YearlyExtend', N'YearlyExtend', 1, 1, N'LicenseSupportType'),
 (2202, 2200, 2, N'InitialExtend', N'InitialExtend', 2, 1, N'LicenseSupportType'),
 (2203, 2200, 3, N'SaleExtend', N'SaleExtend', 3, 1, N'LicenseSupportType'),
-(2204, 2200, 4, N'DeadlineExtend', N'DeadlineExtend', 4, 1, N'LicenseSupportType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(2204, 2200, 4, N'DeadlineExtend', N'DeadlineExtend', 4, 1, N'LicenseSupportType'),
 (2205, 2200, 5, N'EmergencyExtend', N'EmergencyExtend', 5, 1, N'LicenseSupportType'),
 (2206, 2200, 6, N'OtherExtend', N'OtherExtend', 6, 1, N'LicenseSupportType'),
 (2207, 2200, 7, N'AgentExtend', N'AgentExtend', 7, 1, N'LicenseSupportType'),
@@ -2616,7 +2624,9 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1018, 535, 10, N'ContractExtendAndIncrease', N'ContractExtendAndIncrease', 10, 1, N'MatterType'),
 (1020, 535, 11, N'ContractRider', N'ContractRider', 11, 1, N'MatterType'),
 (1021, 535, 12, N'ContractFinished', N'ContractFinished', 12, 1, N'MatterType'),
-(1029, 535, 13, N'PopularityBadge', N'PopularityBadge', 13, 1, N'MatterType'),
+(1029, 535, 13, N'PopularityBadge', N'PopularityBadge', 13, 1, N'MatterType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (1040, 535, 14, N'Product', N'Product', 14, 1, N'MatterType'),
 (1083, 535, 15, N'Prescription', N'Prescription', 15, 1, N'MatterType'),
 (1128, 535, 16, N'ConvertGoods', N'ConvertGoods', 16, 1, N'MatterType'),
@@ -2624,9 +2634,7 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1204, 535, 18, N'SaleFactor', N'SaleFactor', 18, 1, N'MatterType'),
 (1205, 535, 19, N'SaleBackFactor', N'SaleBackFactor', 19, 1, N'MatterType'),
 (1206, 535, 20, N'PreSaleFactor', N'PreSaleFactor', 20, 1, N'MatterType'),
-(1207, 535, 21, N'PurchaseFactor', N'PurchaseFactor', 21, 1, N'MatterType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1207, 535, 21, N'PurchaseFactor', N'PurchaseFactor', 21, 1, N'MatterType'),
 (1208, 535, 22, N'PurchaseBackFactor', N'PurchaseBackFactor', 22, 1, N'MatterType'),
 (1209, 535, 23, N'PrePurchaseFactor', N'PrePurchaseFactor', 23, 1, N'MatterType'),
 (1210, 535, 24, N'TransferBetweenWarehouse', N'TransferBetweenWarehouse', 24, 1, N'MatterType'),
@@ -2818,7 +2826,9 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3422, 447, 11, N'omomi', N'omomi', 11, 1, N'NoeAccountItem'),
 (3423, 447, 12, N'BankAccounts', N'BankAccounts', 12, 1, N'NoeAccountItem'),
 (3424, 447, 13, N'Persons', N'Persons', 13, 1, N'NoeAccountItem'),
-(3425, 447, 14, N'Khardaar', N'Khardaar', 14, 1, N'NoeAccountItem'),
+(3425, 447, 14, N'Khardaar', N'Khardaar', 14, 1, N'NoeAccountItem');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3426, 447, 15, N'Level_1', N'Level_1', 15, 1, N'NoeAccountItem'),
 (3427, 447, 16, N'Level_2', N'Level_2', 16, 1, N'NoeAccountItem'),
 (3428, 447, 17, N'Level_3', N'Level_3', 17, 1, N'NoeAccountItem'),
@@ -2826,9 +2836,7 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3430, 447, 19, N'Level_5', N'Level_5', 19, 1, N'NoeAccountItem'),
 (3431, 447, 20, N'Level_6', N'Level_6', 20, 1, N'NoeAccountItem'),
 (3432, 447, 21, N'FaragirForosh', N'FaragirForosh', 21, 1, N'NoeAccountItem'),
-(3433, 447, 22, N'FaragirMosallam', N'FaragirMosallam', 22, 1, N'NoeAccountItem');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3433, 447, 22, N'FaragirMosallam', N'FaragirMosallam', 22, 1, N'NoeAccountItem'),
 (3434, 447, 23, N'Havale', N'Havale', 23, 1, N'NoeAccountItem'),
 (3435, 447, 24, N'Barname', N'Barname', 24, 1, N'NoeAccountItem'),
 (3436, 447, 25, N'Tanzim', N'Tanzim', 25, 1, N'NoeAccountItem'),
@@ -3020,7 +3028,9 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3587, 27, 174, N'MehrEghtesadCheque', N'MehrEghtesadCheque', 174, 1, N'NoeBargeh'),
 (3588, 27, 175, N'ShahrCheque', N'ShahrCheque', 175, 1, N'NoeBargeh'),
 (3589, 27, 176, N'SaderatCheque', N'SaderatCheque', 176, 1, N'NoeBargeh'),
-(3590, 27, 177, N'KeshavarziCheque', N'KeshavarziCheque', 177, 1, N'NoeBargeh'),
+(3590, 27, 177, N'KeshavarziCheque', N'KeshavarziCheque', 177, 1, N'NoeBargeh');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3591, 27, 178, N'EstateProForm', N'EstateProForm', 178, 1, N'NoeBargeh'),
 (3592, 37, 6, N'SaierPardakhtiha', N'SaierPardakhtiha', 6, 1, N'NoeBargehDaryaftPardakht'),
 (3593, 37, 7, N'Saier', N'Saier', 7, 1, N'NoeBargehDaryaftPardakht'),
@@ -3028,9 +3038,7 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3595, 37, 9, N'frmOperationPardakht', N'frmOperationPardakht', 9, 1, N'NoeBargehDaryaftPardakht'),
 (3596, 37, 10, N'PardakhtCheck', N'PardakhtCheck', 10, 1, N'NoeBargehDaryaftPardakht'),
 (3597, 37, 11, N'Tamin', N'Tamin', 11, 1, N'NoeBargehDaryaftPardakht'),
-(3598, 37, 12, N'Mostaghel', N'Mostaghel', 12, 1, N'NoeBargehDaryaftPardakht');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3598, 37, 12, N'Mostaghel', N'Mostaghel', 12, 1, N'NoeBargehDaryaftPardakht'),
 (3599, 37, 13, N'HavalehHesabdari', N'HavalehHesabdari', 13, 1, N'NoeBargehDaryaftPardakht'),
 (3600, 37, 14, N'SabtHesab', N'SabtHesab', 14, 1, N'NoeBargehDaryaftPardakht'),
 (3601, 37, 15, N'DaryaftException', N'DaryaftException', 15, 1, N'NoeBargehDaryaftPardakht'),
@@ -3222,7 +3230,9 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3730, 316, 34, N'Morakhasee', N'Morakhasee', 34, 1, N'NoeDetailMohasebehHoghoogh'),
 (3731, 316, 35, N'SayerAnvaeMorakhasy', N'SayerAnvaeMorakhasy', 35, 1, N'NoeDetailMohasebehHoghoogh'),
 (3732, 316, 36, N'Bdune_mozaya_paye', N'Bdune_mozaya_paye', 36, 1, N'NoeDetailMohasebehHoghoogh'),
-(3733, 316, 37, N'SayerAnvaeKarkerdForood', N'SayerAnvaeKarkerdForood', 37, 1, N'NoeDetailMohasebehHoghoogh'),
+(3733, 316, 37, N'SayerAnvaeKarkerdForood', N'SayerAnvaeKarkerdForood', 37, 1, N'NoeDetailMohasebehHoghoogh');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3734, 316, 38, N'AnvaeTaatil', N'AnvaeTaatil', 38, 1, N'NoeDetailMohasebehHoghoogh'),
 (3735, 316, 39, N'NobatKariyShabKari', N'NobatKariyShabKari', 39, 1, N'NoeDetailMohasebehHoghoogh'),
 (3736, 316, 40, N'HaghNobatkariShabKari', N'HaghNobatkariShabKari', 40, 1, N'NoeDetailMohasebehHoghoogh'),
@@ -3230,9 +3240,7 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (695, 694, 1, N'Global', N'Global', 1, 1, N'NoeEntranceExam'),
 (696, 694, 2, N'Free', N'Free', 2, 1, N'NoeEntranceExam'),
 (697, 694, 3, N'PayamNoor', N'PayamNoor', 3, 1, N'NoeEntranceExam'),
-(409, 408, 1, N'Mostaghim', N'Mostaghim', 1, 1, N'NoeEstelak');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(409, 408, 1, N'Mostaghim', N'Mostaghim', 1, 1, N'NoeEstelak'),
 (410, 408, 2, N'Nozooli', N'Nozooli', 2, 1, N'NoeEstelak'),
 (3738, 74, 4, N'Darramad', N'Darramad', 4, 1, N'NoeFarayand'),
 (3739, 74, 5, N'Hazineh', N'Hazineh', 5, 1, N'NoeFarayand'),
@@ -3424,7 +3432,9 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3882, 2897, 133, N'GivenChange', N'GivenChange', 133, 1, N'NoeHesab'),
 (3883, 2897, 134, N'BargehZinat', N'BargehZinat', 134, 1, N'NoeHesab'),
 (3884, 2897, 135, N'ReceiveCheque', N'ReceiveCheque', 135, 1, N'NoeHesab'),
-(3885, 2897, 136, N'CrediCard', N'CrediCard', 136, 1, N'NoeHesab'),
+(3885, 2897, 136, N'CrediCard', N'CrediCard', 136, 1, N'NoeHesab');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3886, 2897, 137, N'PurchaseGoldFromCustomer', N'PurchaseGoldFromCustomer', 137, 1, N'NoeHesab'),
 (3887, 2897, 138, N'BargehGold', N'BargehGold', 138, 1, N'NoeHesab'),
 (3888, 2897, 139, N'InprocessCheque', N'InprocessCheque', 139, 1, N'NoeHesab'),
@@ -3432,9 +3442,7 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3890, 2897, 141, N'Car', N'Car', 141, 1, N'NoeHesab'),
 (3891, 2897, 142, N'Hazineha', N'Hazineha', 142, 1, N'NoeHesab'),
 (3892, 2897, 143, N'Default', N'Default', 143, 1, N'NoeHesab'),
-(3893, 2897, 144, N'Mokhalefat', N'Mokhalefat', 144, 1, N'NoeHesab');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3893, 2897, 144, N'Mokhalefat', N'Mokhalefat', 144, 1, N'NoeHesab'),
 (3894, 2897, 145, N'BedeyatAshkhas', N'BedeyatAshkhas', 145, 1, N'NoeHesab'),
 (3895, 2897, 146, N'BestankaranTejari', N'BestankaranTejari', 146, 1, N'NoeHesab'),
 (3896, 2897, 147, N'HazineFrowshEjra', N'HazineFrowshEjra', 147, 1, N'NoeHesab'),
@@ -3626,7 +3634,9 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3998, 165, 70, N'GardeshChekZamaniDarPasKhor', N'GardeshChekZamaniDarPasKhor', 70, 1, N'NoeRadifPersonCard'),
 (3999, 165, 71, N'SanadArzeshdarForoshA_B', N'SanadArzeshdarForoshA_B', 71, 1, N'NoeRadifPersonCard'),
 (4000, 165, 72, N'SanadArzeshdarForoshA', N'SanadArzeshdarForoshA', 72, 1, N'NoeRadifPersonCard'),
-(4001, 165, 73, N'SanadArzeshdarMaliyatKhalesFoshA_B', N'SanadArzeshdarMaliyatKhalesFoshA_B', 73, 1, N'NoeRadifPersonCard'),
+(4001, 165, 73, N'SanadArzeshdarMaliyatKhalesFoshA_B', N'SanadArzeshdarMaliyatKhalesFoshA_B', 73, 1, N'NoeRadifPersonCard');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (4002, 165, 74, N'SanadArzeshdarMaliyatKhalesFoshA', N'SanadArzeshdarMaliyatKhalesFoshA', 74, 1, N'NoeRadifPersonCard'),
 (4003, 165, 75, N'SanadArzeshdarKharidA', N'SanadArzeshdarKharidA', 75, 1, N'NoeRadifPersonCard'),
 (4004, 165, 76, N'SanadArzeshdarKharidA_B', N'SanadArzeshdarKharidA_B', 76, 1, N'NoeRadifPersonCard'),
@@ -3634,9 +3644,7 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4006, 165, 78, N'SanadArzeshdarMaliyatKhalesKharidA_B', N'SanadArzeshdarMaliyatKhalesKharidA_B', 78, 1, N'NoeRadifPersonCard'),
 (4007, 165, 79, N'SanadArzeshdarForoshB', N'SanadArzeshdarForoshB', 79, 1, N'NoeRadifPersonCard'),
 (4008, 165, 80, N'SanadArzeshdarForoshB_A', N'SanadArzeshdarForoshB_A', 80, 1, N'NoeRadifPersonCard'),
-(4009, 165, 81, N'SanadArzeshdarMaliyatKhalesFoshB', N'SanadArzeshdarMaliyatKhalesFoshB', 81, 1, N'NoeRadifPersonCard');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4009, 165, 81, N'SanadArzeshdarMaliyatKhalesFoshB', N'SanadArzeshdarMaliyatKhalesFoshB', 81, 1, N'NoeRadifPersonCard'),
 (4010, 165, 82, N'SanadArzeshdarMaliyatKhalesFoshB_A', N'SanadArzeshdarMaliyatKhalesFoshB_A', 82, 1, N'NoeRadifPersonCard'),
 (4011, 165, 83, N'SanadArzeshdarKharidB', N'SanadArzeshdarKharidB', 83, 1, N'NoeRadifPersonCard'),
 (4012, 165, 84, N'SanadArzeshdarKharidB_A', N'SanadArzeshdarKharidB_A', 84, 1, N'NoeRadifPersonCard'),
@@ -3721,7 +3729,6 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (986, 443, 52, N'SoftwareAreaList', N'SoftwareAreaList', 52, 1, N'NoeRadifProperties'),
 (987, 443, 53, N'WindowsSoftwareSystemPossibility', N'WindowsSoftwareSystemPossibility', 53, 1, N'NoeRadifProperties'),
 (988, 443, 54, N'SoftwarePack', N'SoftwarePack', 54, 1, N'NoeRadifProperties'),
-(1028, 443, 56, N'PopularityTag', N'PopularityTag', 56, 1, N'NoeRadifProperties'),
 (1039, 443, 57, N'ScoreWeight', N'ScoreWeight', 57, 1, N'NoeRadifProperties'),
 (1067, 443, 58, N'Peyk', N'Peyk', 58, 1, N'NoeRadifProperties'),
 (1069, 443, 59, N'PrescriptionType', N'PrescriptionType', 59, 1, N'NoeRadifProperties'),
@@ -3829,16 +3836,16 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4070, 443, 161, N'SanadSubject', N'SanadSubject', 161, 1, N'NoeRadifProperties'),
 (4071, 443, 162, N'امتیاز_دهی_مشتری', N'امتیاز_دهی_مشتری', 162, 1, N'NoeRadifProperties'),
 (4072, 443, 163, N'خدمات_امتیاز_دهی_مشتری', N'خدمات_امتیاز_دهی_مشتری', 163, 1, N'NoeRadifProperties'),
-(4074, 443, 164, N'شهر', N'شهر', 164, 1, N'NoeRadifProperties'),
+(4074, 443, 164, N'شهر', N'شهر', 164, 1, N'NoeRadifProperties');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (4075, 443, 165, N'گروه_اشخاص', N'گروه_اشخاص', 165, 1, N'NoeRadifProperties'),
 (4076, 443, 166, N'CoefficientRate', N'CoefficientRate', 166, 1, N'NoeRadifProperties'),
 (4077, 443, 167, N'MaliBank', N'MaliBank', 167, 1, N'NoeRadifProperties'),
 (4078, 443, 168, N'BankAccounts', N'BankAccounts', 168, 1, N'NoeRadifProperties'),
 (4079, 443, 169, N'BankBranchs', N'BankBranchs', 169, 1, N'NoeRadifProperties'),
 (4080, 443, 170, N'BankAccountType', N'BankAccountType', 170, 1, N'NoeRadifProperties'),
-(4081, 443, 171, N'lstBrand', N'lstBrand', 171, 1, N'NoeRadifProperties');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4081, 443, 171, N'lstBrand', N'lstBrand', 171, 1, N'NoeRadifProperties'),
 (4082, 443, 172, N'lstManufacturingCountries', N'lstManufacturingCountries', 172, 1, N'NoeRadifProperties'),
 (4083, 443, 173, N'lstColors', N'lstColors', 173, 1, N'NoeRadifProperties'),
 (4084, 443, 174, N'lstBrake', N'lstBrake', 174, 1, N'NoeRadifProperties'),
@@ -3944,8 +3951,6 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (265, 263, 2, N'Tabdil', N'Tabdil', 2, 1, N'NoeTolid'),
 (406, 405, 1, N'Use', N'Use', 1, 1, N'NoeUseProductionKala'),
 (407, 405, 2, N'Prouduct', N'Prouduct', 2, 1, N'NoeUseProductionKala'),
-(455, 454, 1, N'Active', N'Active', 1, 1, N'NoeVaziat'),
-(456, 454, 2, N'DeActive', N'DeActive', 2, 1, N'NoeVaziat'),
 (503, 454, 3, N'Visible', N'Visible', 3, 1, N'NoeVaziat'),
 (504, 454, 4, N'UnVisible', N'UnVisible', 4, 1, N'NoeVaziat'),
 (505, 454, 5, N'AllItems', N'AllItems', 5, 1, N'NoeVaziat'),
@@ -4027,12 +4032,15 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (9730, NULL, 1, N'Repaire_Insert', N'Repaire_Insert', 1, 1, N'TaskId'),
 (9931, NULL, 1, N'Sales_Official', N'Sales_Official', 1, 1, N'eStoreDocument_RowType'),
 (9932, NULL, 2, N'Pricing_Official', N'Pricing_Official', 2, 1, N'eStoreDocument_RowType'),
+(9801, NULL, 2, N'KalaBargasht', N'KalaBargasht', 2, 1, N'BargehdDetailNoe'),
 (4801, NULL, 1, N'Width', N'Width', 1, 1, N'SettingType'),
 (4802, NULL, 2, N'Visible', N'Visible', 2, 1, N'SettingType'),
 (4803, NULL, 1, N'ModirAmel', N'ModirAmel', 1, 1, N'GroupSabtDomain'),
 (4804, NULL, 2, N'Sarparast', N'Sarparast', 2, 1, N'GroupSabtDomain'),
 (4805, NULL, 1, N'InputObject', N'InputObject', 1, 1, N'eDom'),
-(1000001, NULL, 1, N'CreatorOfMatter', N'CreatorOfMatter', 1, 1, N'EnumTask'),
+(1000001, NULL, 1, N'CreatorOfMatter', N'CreatorOfMatter', 1, 1, N'EnumTask');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (1000002, NULL, 2, N'Sender', N'Sender', 2, 1, N'EnumTask'),
 (4301, NULL, 1, N'Refer', N'Refer', 1, 1, N'EnumActionDoneType'),
 (4302, NULL, 2, N'Kartable', N'Kartable', 2, 1, N'EnumActionDoneType'),

@@ -116,7 +116,7 @@ def parameter(full, d):
     lst = ctors.get((d, full.rsplit('.', 1)[-1]), set())
     if not lst or '' in lst: return 'NULL'
     if any(re.fullmatch(r'(?:bool|Boolean)\s+\w+(\s*=\s*\w+)?', c) for c in lst): return q('false:bool')
-    return q('false:bool;0:int') if any(re.fullmatch(r'(?:bool|Boolean)\s+forEdit\s*,\s*int\s+id', c, re.I) for c in lst) else 'NULL'
+    return q('false:bool;0:int') if any(re.fullmatch(r'(?:bool|Boolean)\s+forEdit\s*,\s*int\s+id(\s*=\s*\w+)?', c, re.I) for c in lst) else 'NULL'
 pid = 1000
 for d in folders:
     for k, (full, fd) in enumerate(sorted((f, x) for f, x in forms.items() if x == d), 1):

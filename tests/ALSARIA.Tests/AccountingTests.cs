@@ -196,6 +196,48 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void TheTrialBalanceScreenOpensFromItsMenuRowAndListsTheCycleTurnover()
+        {
+            int fc = ReportData();
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            ALSARIA.Static.UserStatic.CurrentUser.lstConfiguration = new List<ConfigurationView>();
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = hi.LoadFormWithAssembly("ALSARIA.Finance.AccountingReport", "ALSARIA.Finance.AccountingReport.FrmTrialBalance");
+            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            T Inner<T>(object owner, string name) => (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+            using (form)
+            {
+                form.Show();
+                var levels = Inner<ALSARIA.Finance.Coding.uc.ucAccountLevels>(form, "ucAccountLevels1");
+                Inner<TextBox>(levels, "txtFilterKolAz").Text = "981";
+                Inner<TextBox>(levels, "txtFilterKolEla").Text = "982";
+                Inner<ucFinance_Cycle_CheckedListBox>(form, "ucFincance_Cycle_CheckedListBox").CheckedItemsInt = new List<int> { fc };
+                Inner<ucToolbarProperty>(form, "ucToolbarProperty1").Button(ButtonType.AcceptButton).PerformClick();
+                var rows = (List<TrialBalanceView>)Inner<ucGridJanusProperty>(form, "ucGridJanusProperty1").DataSource;
+                var cash = rows.Single(r => r.Acc_Code == "98101");
+                Assert.Equal((1300m, 0m), (cash.TDebit, cash.TCredit));
+                Assert.Equal(1300m, rows.Single(r => r.Acc_Code == "98201").TCredit);
+            }
+        }
+
+        [Fact]
+        public void TheMoinPickerOpensFromItsMenuRowAndListsEachMoinUnderItsKol()
+        {
+            ReportData();
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = hi.LoadFormWithAssembly("ALSARIA.Finance.Coding.AccountLevelControlForms", "ALSARIA.Finance.Coding.AccountLevelControlForms.frmAccountLevelMoin", false);
+            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            using (form)
+            {
+                form.Show();
+                var grid = (ucGridJanusProperty)form.GetType().GetField("DG", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                var moin = ((List<AccountLevelSearchView>)grid.DataSource).Single(m => m.ID == 98102);
+                Assert.Equal(("981-98101", "صندوق مرکزی"), (moin.Code, moin.Title));
+            }
+        }
+
+        [Fact]
         public void ProfitAndLossSumsTheTurnoverOfEachKolInTheDateRange()
         {
             int fc = ReportData();

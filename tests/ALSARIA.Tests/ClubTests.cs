@@ -336,5 +336,133 @@ namespace ALSARIA.Tests
                 Assert.Equal(3, rule.Percent);
             }
         }
+
+        [Fact]
+        public void CarwashServiceSheetIsSavedFromItsFormListedAndSettled()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.AddRange(new Tafsili { ID = 17561, Code = 17561, Title = "مشتری کارواش", Pro_ID_VahedMali = 1 },
+                    new Tafsili { ID = 17562, Code = 17562, Title = "شستشو", Pro_ID_VahedMali = 1 });
+                db.OtherProperties.AddRange(
+                    new OtherProperty { ID = 17561, Code = 17561, Name = "شستشو", Dom_ID = (int)NoeRadifProperties.ServiceList, Taf_ID = 17562, Price = 50000, Pro_ID_Unit = 1 },
+                    new OtherProperty { ID = 17562, Code = 17562, Name = "جایگاه ۱", Dom_ID = (int)NoeRadifProperties.CarwashStation });
+                db.SaveChanges();
+                // The service-line dialog offers the service by its tafsili account.
+                Assert.Contains(new BargehServiceBll(user).GetKhadamatList(db), k => k.ID == 17562 && k.Price == 50000);
+            }
+
+            int id;
+            using (var form = new ALSARIA.Trade.Carwash.frmServiceBargehAdd(false))
+            {
+                form.MyObject.Tarikh = 14050320;
+                form.SetStation(17562);
+                var customer = (ALSARIA.UserControls.ucTafsiliProperty)typeof(ALSARIA.Trade.Carwash.frmServiceBargehAdd)
+                    .GetField("ucMoshtari", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                customer.SetTafsili(17561);
+                form.Lines.Add(new BargehDetail { Taf_ID_Khadamat = 17562, Tedad = 2, Mablagh = 50000, Meghdar1 = 1, Meghdar2 = 1, Pro_ID_Unit = 1 });
+                Assert.True(form.Save());
+                id = form.MyObject.ID;
+            }
+
+            var bll = new BargehServiceBll(user);
+            using (var db = Global.GetDB())
+            {
+                var row = bll.GetListView(1, 1, 14050320, 14050320, db).Single(r => r.Fkbargeh == id);
+                Assert.Equal(100000m, row.Mablagh);
+                Assert.Equal("جایگاه ۱", row.StationName);
+                Assert.Contains(bll.GetListViewManagment(0, 0, db), r => r.ServiceStationCode == 17562 && r.Code == id);
+            }
+            // The sheet list (menu row frmServiceBargehView) shows it.
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var view = hi.LoadFormWithAssembly("ALSARIA.Trade.Carwash", "ALSARIA.Trade.Carwash.frmServiceBargehView"))
+            {
+                Assert.True(view != null, hi.LastOperationResult.FarsiMessage);
+                view.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var grid = (ALSARIA.UserControls.ucGridJanusProperty)view.GetType()
+                    .GetField("GridManager", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view);
+                Assert.Contains((IEnumerable<ALSARIA.Trade.Carwash_BLL.Models.BargehServiceView>)grid.DataSource, r => r.Fkbargeh == id);
+            }
+            using (var db = Global.GetDB())
+            {
+
+                Assert.True(bll.UpdateStatus(id, VaziatBargeh.Tasfieh, db));
+                // A settled sheet is settled once and no longer edited.
+                Assert.False(bll.UpdateStatus(id, VaziatBargeh.Tasfieh, db));
+                var sheet = bll.GetByID(id, db);
+                Assert.Throws<HiException>(() => bll.Update(sheet, sheet.BargehDetails.ToList(), db));
+            }
+        }
+
+        private static List<string> CloseMessages(System.Windows.Forms.Timer timer)
+        {
+            var shown = new List<string>();
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>()
+                    .Where(f => f is ALSARIA.Controls.MessageForms.OkInfoMessage || f is ALSARIA.Controls.MessageForms.OkErrorMessage).ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            return shown;
+        }
+
+        [Fact]
+        public void DiscountCouponIsSavedFromItsMenuRowAndADuplicateCodeIsRefused()
+        {
+            var user = Admin();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            var shown = CloseMessages(timer);
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var frm = hi.LoadFormWithAssembly("ALSARIA.Trade.CustomerClub.BaseFolder.CouponFolder", "ALSARIA.Trade.CustomerClub.BaseFolder.CouponFolder.frmDiscountCouponAdd", false, 0))
+            {
+                Assert.True(frm != null, hi.LastOperationResult.FarsiMessage);
+                frm.Show();
+                frm.Controls.Find("txtText", true)[0].Text = "CPN17701";
+                ((System.Windows.Forms.RadioButton)frm.Controls.Find("rdbPercent", true)[0]).Checked = true;
+                frm.Controls.Find("txtPercent", true)[0].Text = "15";
+                ((ALSARIA.UserControls.ucToolbarProperty)frm.Controls.Find("ucToolbar", true)[0]).Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { "OkInfoMessage" }, shown);
+            using (var db = Global.GetDB())
+            {
+                var coupon = db.PopularityCoupons.Single(c => c.Code == "CPN17701");
+                Assert.Equal(15m, coupon.Value);
+                Assert.Equal((int)PopularitySettingCalculationType.Percent, coupon.Dom_ID);
+                Assert.Throws<HiException>(() => new PopularityDiscountCouponBll(user).Add(new PopularityCoupon { Code = "CPN17701", Value = 1 }, db));
+            }
+        }
+
+        [Fact]
+        public void CustomerGuildIsSavedFromItsForm()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 17861, Code = 17861, Title = "مشتری صنف", Pro_ID_VahedMali = 1 });
+                db.OtherProperties.Add(new OtherProperty { ID = 17861, Code = 17861, Name = "صنف ۱۷۸", Title = "صنف ۱۷۸", Dom_ID = (int)NoeRadifProperties.Guild, Dom_ID_Status = 455 });
+                db.SaveChanges();
+            }
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            var shown = CloseMessages(timer);
+            using (var frm = new ALSARIA.Trade.CustomerClub.OperationFolder.frmCustomerGuilds(17861))
+            {
+                frm.Show();
+                ((ALSARIA.UserControls.ucGuildProperty)frm.Controls.Find("ucGuildProperty", true)[0]).SetGuild(17861);
+                ((ALSARIA.UserControls.ucToolbarProperty)frm.Controls.Find("ucToolbar", true)[0]).Button(ALSARIA.UserControls.ButtonType.SaveItem).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { "OkInfoMessage" }, shown);
+            using (var db = Global.GetDB())
+                Assert.Equal(17861, db.TafsiliProperties.Single(p => p.Taf_ID == 17861 && p.Dom_ID == (int)TafsiliPropertyType.Guild).Pro_ID);
+        }
     }
 }

@@ -109,6 +109,142 @@ namespace ALSARIA.Tests
             }
         }
 
+        [Fact]
+        public void AnAreaIsAddedInItsForm()
+        {
+            using (var frm = new ALSARIA.Common.InfoForms.frmAreaAdd(false, 1))
+                Assert.Empty(SaveInForm(frm, "Title", "منطقه آزمایشی 81"));
+            using (var db = Global.GetDB())
+                Assert.Equal(809, db.OtherProperties.Single(o => o.Title == "منطقه آزمایشی 81").Dom_ID);
+        }
+
+        [Fact]
+        public void AGuildIsAddedInItsForm()
+        {
+            using (var frm = new ALSARIA.Common.InfoForms.frmGuildAdd(false))
+                Assert.Empty(SaveInForm(frm, "Name", "صنف آزمایشی 82"));
+            using (var db = Global.GetDB())
+                Assert.Equal(810, db.OtherProperties.Single(o => o.Name == "صنف آزمایشی 82").Dom_ID);
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var view = hi.LoadFormWithAssembly("ALSARIA.Common.InfoForms", "ALSARIA.Common.InfoForms.frmGuildView", false))
+            {
+                Assert.True(view != null, hi.LastOperationResult.FarsiMessage);
+                view.Show();
+                var rows = (List<OtherProperty>)((ucGridJanusProperty)view.Controls.Find("ucGrid", true)[0]).DataSource;
+                Assert.Contains(rows, o => o.Name == "صنف آزمایشی 82");
+            }
+        }
+
+        [Fact]
+        public void AFinancialUnitIsAddedInItsFormWithinTheLicencedCount()
+        {
+            var admin = Admin();
+            admin.OrganizationCount = 50;
+            admin.lstActivedSystem.Add((int)SystemsType.ManagmentOrganization);
+            using (var frm = new ALSARIA.Common.InfoForms.FrmVahedMaliAdd(false))
+                Assert.Empty(SaveInForm(frm, admin, "Title", "واحد مالی آزمایشی 83"));
+            using (var db = Global.GetDB())
+                Assert.Equal(444, db.OtherProperties.Single(o => o.Title == "واحد مالی آزمایشی 83").Dom_ID);
+            // The list screen, opened as its menu row names it, shows the new unit.
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var view = hi.LoadFormWithAssembly("ALSARIA.Common.InfoForms", "ALSARIA.Common.InfoForms.FrmVahedMaliView"))
+            {
+                Assert.True(view != null, hi.LastOperationResult.FarsiMessage);
+                view.Show();
+                var rows = (List<OtherProperty>)((ucGridJanusProperty)view.Controls.Find("grdMain", true)[0]).DataSource;
+                Assert.Contains(rows, o => o.Title == "واحد مالی آزمایشی 83");
+            }
+        }
+
+        [Fact]
+        public void AMeasurementUnitIsAddedInItsForm()
+        {
+            using (var frm = new ALSARIA.Common.PacksAndUnits.frmUnitsAdd(false))
+                Assert.Empty(SaveInForm(frm, "Name", "واحد آزمایشی 84"));
+            using (var db = Global.GetDB())
+                Assert.Contains(new VahedBll(Admin()).GetAll(db), v => v.Name == "واحد آزمایشی 84");
+        }
+
+        [Fact]
+        public void AnApiServiceIsAddedInItsForm()
+        {
+            using (var frm = new ALSARIA.Common.ApiServiceFolder.frmApiServiceAdd(false))
+                Assert.Empty(SaveInForm(frm, "Name", "Api85", "ClassName", "Tools.Sms", "MethodName", "Send"));
+            using (var db = Global.GetDB())
+                Assert.Equal("Send", db.ApiServices.Single(a => a.Name == "Api85").MethodName);
+        }
+
+        [Fact]
+        public void AConfigurationRecordIsAddedInItsForm()
+        {
+            using (var frm = new ALSARIA.Common.ConfigurationForms.FrmConfigurationAdd())
+                Assert.Empty(SaveInForm(frm, "Dom_ID", "86086", "Value", "v86"));
+            using (var db = Global.GetDB())
+                Assert.Equal("v86", db.Configurations.Single(c => c.Dom_ID == 86086).Value);
+        }
+
+        [Fact]
+        public void AReportTemplateIsAddedToTheCatalogueInItsForm()
+        {
+            var admin = Admin();
+            admin.lstActivedSystem.Add((int)SystemsType.ReportGenerator);
+            ALSARIA.Static.UserStatic.CurrentUser = admin;
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (var frm = new ALSARIA.ReportGenerator.FrmReportAdd(false))
+            {
+                frm.Show();
+                frm.Controls.Find("txtTitle", true)[0].Text = "قالب فاکتور 87";
+                ((ucToolbarProperty)frm.Controls.Find("toolbarProperty", true)[0]).Button(ButtonType.Save).PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { nameof(OkInfoMessage) }, shown);
+            using (var db = Global.GetDB())
+            {
+                var att = db.Attachments.Single(a => a.Title == "قالب فاکتور 87");
+                Assert.Equal((int)ReportBuilderType.StimulsoftReport, att.Dom_ID_FileType);
+                Assert.Contains(new ALSARIA.ReportGenerator_BLL.ReportGeneratorBll(admin).GetAllView((ReportType)att.Reference_ID, db), v => v.ID == att.ID);
+            }
+        }
+
+        [Fact]
+        public void TheResponsesScreenListsTheResponsesOfItsCase()
+        {
+            var admin = Admin();
+            ALSARIA.Static.UserStatic.CurrentUser = admin;
+            var support = new ALSARIA.Entity.Support { FC_ID = 1, Pro_ID_VahedMali = 1, Dom_ID_Type = 100, Tarikh = 14030205, Con_ID = 8801, Description = "پرونده 88" };
+            using (var db = Global.GetDB())
+            {
+                Assert.True(new ALSARIA.Support_BLL.SupportBll(admin).Add(support, db));
+                Assert.True(new ALSARIA.Support_BLL.SupportItemBll(admin).Add(new SupportItem { Sup_ID = support.ID, Dom_ID_Type = 100, Dom_ID_System = 101, Tarikh = 14030206, DoneTime = 20, EmployerTime = 5, Response = "پاسخ 88" }, db));
+            }
+            using (var frm = new ALSARIA.Support.FrmSupportResponseView(support.ID))
+            {
+                frm.Show();
+                var rows = (List<ALSARIA.Support_BLL.models.SupportItemView>)((ucGridJanusProperty)frm.Controls.Find("ucGridItems", true)[0]).DataSource;
+                Assert.Equal("پاسخ 88", Assert.Single(rows).Response);
+            }
+        }
+
+        /// <summary>Fills the add form's text boxes and clicks its OK button, as the view form's Add does; returns the messages shown.</summary>
+        private static List<string> SaveInForm(Form frm, params string[] fields) => SaveInForm(frm, Admin(), fields);
+
+        private static List<string> SaveInForm(Form frm, CurrentUserView user, params string[] fields)
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = user;
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            frm.Show();
+            for (int i = 0; i < fields.Length; i += 2)
+                frm.Controls.Find("txt" + fields[i], true)[0].Text = fields[i + 1];
+            ((ucToolbarProperty)frm.Controls.Find("ucToolbar", true)[0]).Button(ButtonType.Ok).PerformClick();
+            Application.DoEvents();
+            timer.Dispose();
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            return shown;
+        }
+
         private static System.Windows.Forms.Timer CloseMessages(List<string> shown)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 200 };

@@ -441,5 +441,174 @@ namespace ALSARIA.Tests
                 Assert.Equal(30, new KalaBll(user).GetMojoodiKala(1, kalId, store, 0, db));
             }
         }
+            #region Store receipts and drafts from pending sources (Purchase7)
+        /// <summary>Goods in a goods group of its own, so the source lists' group filter (all groups ticked) keeps it.</summary>
+        private static int NewGroupedGoods(string code, string name)
+        {
+            using (var db = Global.GetDB())
+            {
+                var group = new OtherProperty { ID = db.OtherProperties.Max(o => o.ID) + 1, Code = int.Parse(code), Name = "گروه " + name, Title = "گروه " + name, Dom_ID = (int)NoeRadifProperties.GroohKala, Pro_ID_VahedMali = 1 };
+                db.OtherProperties.Add(group);
+                db.SaveChanges();
+                var goods = new kala { Code = code, Name = name, Pro_ID_Vahed = 1, Pro_ID_Grooh = group.ID, Pro_ID_VahedMali = 1, IsActive = true };
+                Assert.True(new KalaBll(Admin()).Add(goods, null, null, db));
+                return new KalaBll(Admin()).GetByCode(code, 1, db).ID;
+            }
+        }
+
+        /// <summary>Opens a source list from its menu row, picks year, organisation and store, ticks its one pending line and
+        /// presses the button that builds the store document; returns the document the opened store document form received.</summary>
+        private static StoreDocument TakePendingLine<TDoc>(string formPath, string cycle, string org, string store, string grid, string toolbarName, string button, int storeId, int lineId)
+            where TDoc : Form
+        {
+            var shown = new List<string>();
+            var messages = CloseMessages(shown);
+            StoreDocument offered = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var doc = Application.OpenForms.OfType<TDoc>().FirstOrDefault();
+                if (doc == null) return;
+                offered = (StoreDocument)doc.GetType().GetProperty("MyObject").GetValue(doc);
+                doc.Close();
+            };
+            var hi = new HIAssembly();
+            var frm = hi.LoadFormWithAssembly(formPath.Substring(0, formPath.LastIndexOf('.')), formPath);
+            Assert.True(frm != null, hi.LastOperationResult.FarsiMessage);
+            using (frm)
+            {
+                frm.Show();
+                ((ucFinance_CycleProperty)frm.Controls.Find(cycle, true)[0]).SelectedValue = 1;
+                ((ucOrganizationProperty)frm.Controls.Find(org, true)[0]).SelectedValue = 1;
+                ((ComboBox)frm.Controls.Find(store, true)[0]).SelectedValue = storeId;
+                var toolbar = (ucToolbarProperty)frm.Controls.Find(toolbarName, true)[0];
+                toolbar.Button(ButtonType.Refresh).PerformClick();
+                var rows = ((System.Collections.IEnumerable)((ucGridJanusProperty)frm.Controls.Find(grid, true)[0]).DataSource)
+                    .Cast<ALSARIA.Store.Reception_BLL.Models.StoreSourceItemView>().ToList();
+                var row = Assert.Single(rows);
+                Assert.Equal(lineId, row.ID);
+                row.Selected = true;
+                timer.Start();
+                toolbar.Button(button).PerformClick();
+            }
+            timer.Dispose();
+            messages.Dispose();
+            Assert.Empty(shown);
+            Assert.NotNull(offered);
+            return offered;
+        }
+
+        /// <summary>An invoice of the given kind with one (unused) line of the goods in the store.</summary>
+        private static int NewSourceLine(int barId, short noe, int kalId, int unit, int store, double quantity, decimal price)
+        {
+            using (var db = Global.GetDB())
+            {
+                db.Bargehs.Add(new Bargeh { ID = barId, Code = barId % 10000, Dom_ID_Noe = noe, Tarikh = 14050916, Saat = 1000, Kar_ID = 1, FC_ID = 1, Pro_ID_VahedMali = 1, Mat_ID = 1 });
+                var line = new BargehDetail { Bar_ID = barId, Kal_ID = kalId, Tedad = quantity, Mablagh = price, Pro_ID_Unit = unit, Pro_ID_Anbar = store, Dom_ID_Restoration = (int)KalaRestorationCodeType.UnUsed };
+                db.BargehDetails.Add(line);
+                db.SaveChanges();
+                return line.ID;
+            }
+        }
+
+        [Fact]
+        public void Purchase_invoice_line_becomes_a_store_receipt_from_frmPurchaseReception_opened_from_its_menu_row()
+        {
+            var user = Admin();
+            user.lstActivedSystem.Add((int)SystemsType.Store);
+            ALSARIA.Static.UserStatic.CurrentUser = user;
+            int kalId = NewGroupedGoods("7121", "نخود ۷۱");
+            var (store, caption) = StoreAndCaption(user, "انبار ۷۱۲۱", NoeRadifProperties.StoreReceiptCaption, (int)StoreReceiptType.PurchaseReceipt);
+            int lineId = NewSourceLine(712101, (short)NoeBargeh.FactorKharid, kalId, NewUnit("کیسه ۷۱۲۱"), store, 12, 98000);
+
+            var doc = TakePendingLine<frmStoreDocumentReceptionAdd>("ALSARIA.Store.Reception.frmPurchaseReception",
+                "cboFinancialYear", "cboOrganization", "cboWarehouse", "grd", "tbrToolBar", "btnExcel", store, lineId);
+            Assert.Equal(store, doc.Pro_ID_Anbar);
+            var item = Assert.Single(doc.StoreDocumentItems);
+            Assert.Equal(12, item.Quantity);
+            Assert.Equal(lineId, Assert.Single(item.StoreDocumentItemRefrenceIDs).BD_ID);
+
+            // saved as the receipt form's save button does (its date is set through the entity)
+            doc.Pro_ID_DocType = caption;
+            Save(new ALSARIA.Store.Document_BLL.StoreDocumentReceptionBll(user).Add, doc);
+            using (var db = Global.GetDB())
+            {
+                Assert.Empty(new ALSARIA.Store.Reception_BLL.PurchaseReceptionBll(user).GetListView(1, 1, store, new List<int>(), db));
+                Assert.Equal(12, new KalaBll(user).GetMojoodiKala(1, kalId, store, 0, db));
+            }
+        }
+
+        [Fact]
+        public void Purchase_return_line_is_offered_as_a_store_draft_from_frmPurchaseBackDraft_opened_from_its_menu_row()
+        {
+            var user = Admin();
+            user.lstActivedSystem.Add((int)SystemsType.Store);
+            ALSARIA.Static.UserStatic.CurrentUser = user;
+            int kalId = NewGroupedGoods("7122", "ماش ۷۱");
+            var (store, _) = StoreAndCaption(user, "انبار ۷۱۲۲", NoeRadifProperties.StoreDraftCaption, (int)StoreDraftType.PurchaseBack);
+            int lineId = NewSourceLine(712201, (short)NoeBargeh.FactorBargashtAzKharid, kalId, NewUnit("کیسه ۷۱۲۲"), store, 4, 51000);
+
+            var doc = TakePendingLine<frmStoreDocumentDraftAdd>("ALSARIA.Store.Draft.frmPurchaseBackDraft",
+                "ucFinance_Cycle1", "ucOrganization1", "cmbAnbar", "Grid", "ucToolbarProperty1", "btnAdd", store, lineId);
+            Assert.Equal(store, doc.Pro_ID_Anbar);
+            var item = Assert.Single(doc.StoreDocumentItems);
+            Assert.Equal(kalId, item.Kal_ID);
+            Assert.Equal(4, item.Quantity);
+            Assert.Equal(lineId, Assert.Single(item.StoreDocumentItemRefrenceIDs).BD_ID);
+        }
+        [Fact]
+        public void Serial_ledger_of_a_goods_counts_its_serials_in_and_out_in_frmKalaSerialKartexReport_opened_from_its_menu_row()
+        {
+            var user = Admin();
+            ALSARIA.Static.UserStatic.CurrentUser = user;
+            int kalId = NewGoods("7123", "گوشی ۷۱");
+            using (var db = Global.GetDB())
+            {
+                var serials = new[] { "SN-7123-1", "SN-7123-2" }.Select(x => new KalaSerial { Kal_ID = kalId, Serial = x, Dom_ID_Status = (int)SerialStatus.Create }).ToList();
+                serials.ForEach(x => Assert.True(new KalaSerialBll(user).Add(x, db)));
+                foreach (var (barId, noe) in new[] { (712301, NoeBargeh.FactorKharid), (712302, NoeBargeh.FactorForoosh) })
+                {
+                    db.Bargehs.Add(new Bargeh { ID = barId, Code = barId % 10000, Dom_ID_Noe = (short)noe, Tarikh = 14050917, Saat = 900, Kar_ID = 1, FC_ID = 1, Pro_ID_VahedMali = 1, Mat_ID = 1 });
+                    var line = new BargehDetail { Bar_ID = barId, Kal_ID = kalId, Tedad = 1, Mablagh = 100, Pro_ID_Unit = 1 };
+                    db.BargehDetails.Add(line);
+                    db.SaveChanges();
+                    db.BargehDetailProperties.Add(new BargehDetailProperty { BD_ID = line.ID, KS_ID = serials[0].ID });
+                    db.SaveChanges();
+                }
+            }
+            var hi = new HIAssembly();
+            var frm = hi.LoadFormWithAssembly("ALSARIA.Common.GoodsSerial", "ALSARIA.Common.GoodsSerial.frmKalaSerialKartexReport");
+            Assert.True(frm != null, hi.LastOperationResult.FarsiMessage);
+            using (frm)
+            {
+                frm.Show();
+                var rows = (List<ALSARIA.Common.GoodsSerial_BLL.Models.KalaSerialKardexReportView>)((ucGridJanusProperty)frm.Controls.Find("ucGridList", true)[0]).DataSource;
+                var row = Assert.Single(rows, r => r.Kal_ID == kalId);
+                Assert.Equal("گوشی ۷۱", row.Kal_Title);
+                Assert.Equal((2, 1, 1, 0), (row.Count, row.Plus, row.Minus, row.Remind));
+            }
+        }
+        [Fact]
+        public void Store_receipt_is_listed_in_frmStoreDocumentReceptionList_opened_from_its_menu_row()
+        {
+            var user = Admin();
+            user.lstActivedSystem.Add((int)SystemsType.Store);
+            ALSARIA.Static.UserStatic.CurrentUser = user;
+            int kalId = NewGoods("7124", "برنج ۷۱");
+            var (store, caption) = StoreAndCaption(user, "انبار ۷۱۲۴", NoeRadifProperties.StoreReceiptCaption, (int)StoreReceiptType.PurchaseReceipt);
+            int id = Save(new ALSARIA.Store.Document_BLL.StoreDocumentReceptionBll(user).Add, NewDocument(store, caption, kalId, NewUnit("کیسه ۷۱۲۴"), 8));
+            var hi = new HIAssembly();
+            var frm = hi.LoadFormWithAssembly("ALSARIA.Store.Document", "ALSARIA.Store.Document.frmStoreDocumentReceptionList");
+            Assert.True(frm != null, hi.LastOperationResult.FarsiMessage);
+            using (frm)
+            {
+                frm.Show();
+                ((ComboBox)frm.Controls.Find("cmbAnbar", true)[0]).SelectedValue = store;
+                ((ucToolbarProperty)frm.Controls.Find("ucToolbar", true)[0]).Button(ButtonType.btnReloadData).PerformClick();
+                var rows = (List<ALSARIA.Store.Document_BLL.Models.StoreDocumentReceptionView>)((ucGridJanusProperty)frm.Controls.Find("ucGrid", true)[0]).DataSource;
+                Assert.Equal(id, Assert.Single(rows).ID);
+            }
+        }
+        #endregion
     }
 }

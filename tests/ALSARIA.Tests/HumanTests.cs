@@ -452,5 +452,188 @@ namespace ALSARIA.Tests
             using (var db = Global.GetDB())
                 Assert.Equal(2, db.ShiftWorkGroups.Single(x => x.WG_ID == group.ID && x.Shi_ID == shift.ID).Priority);
         }
+
+        [Fact]
+        public void TheSaleAuditScreensShowAnEditAndADeletionOfASale()
+        {
+            var user = Admin();
+            long matId;
+            using (var db = Global.GetDB())
+            {
+                matId = new MatterBll(user).Add(1, 1, MatterType.Sale, db).ID;
+                Assert.True(new MatterPropertyBll(user).Add(new MatterProperty { Mat_ID = matId, Dom_ID = (int)MatterPropertyRowType.EditHistory, Value = "{\"Sharh\":\"old\"}", Description = "{\"Sharh\":\"new\"}" }, db));
+                Assert.True(new MatterPropertyBll(user).Add(new MatterProperty { Mat_ID = matId, Dom_ID = (int)MatterPropertyRowType.DeleteHistory, Value = "{\"Code\":7,\"PriceKhales\":250000}" }, db));
+            }
+            // The edited-sale and deleted-sale reports list today's logs of the user's sale matters.
+            using (var frm = new ALSARIA.Human.UserAudit.Sale.frmEditSaleAuditReport())
+            {
+                frm.Show();
+                var rows = Field<ALSARIA.UserControls.ucGridJanusProperty>(frm, "ucGridJanusProperty").GetDataRows<EditSaleAuditView>();
+                Assert.Contains(rows, r => r.Mat_ID == matId && r.NewValue == "{\"Sharh\":\"new\"}");
+            }
+            using (var frm = new ALSARIA.Human.UserAudit.Sale.frmDeleteSaleAuditReport())
+            {
+                frm.Show();
+                var rows = Field<ALSARIA.UserControls.ucGridJanusProperty>(frm, "dgMaster").GetDataRows<DeleteSaleAuditView>();
+                Assert.Contains(rows, r => r.Mat_ID == matId && r.Bar_Code == 7 && r.Bar_PriceKhales == 250000);
+            }
+            // The matter's audit tree has both logs; the old/new browser lays the edit side by side, titled by DisplayName.
+            using (var tree = new ALSARIA.Human.UserAudit.frmWorkflowMatter(matId))
+            {
+                tree.Show();
+                Assert.Equal(2, Field<System.Windows.Forms.TreeView>(tree, "treeView1").Nodes.Count);
+            }
+            using (var diff = new ALSARIA.Human.UserAudit.Sale.frmAuditBrowserMultiColumnDetail("[{\"Sharh\":\"old\"}]", "[{\"Sharh\":\"new\"}]", "", BrowserDetailTableType.DaryaftPardakht, true))
+            {
+                diff.Show();
+                var rows = Field<ALSARIA.UserControls.ucGridJanusProperty>(diff, "ucGridJanus").GetDataRows<AuditBrowsView>();
+                Assert.Contains(rows, r => r.DisplayMember == "توضیحات" && r.ColumnValue1 == "old" && r.ColumnValue2 == "new");
+            }
+        }
+
+        [Fact]
+        public void AnAttendanceDeviceIsAddedInItsFormAndListedInItsMenuScreen()
+        {
+            Admin();
+            using (var add = new ALSARIA.TimeCard.BaseFolder.DeviceFolder.frmDeviceAdd(false))
+            {
+                add.Show();
+                Field<System.Windows.Forms.TextBox>(add, "txtTitle").Text = "ساعت درب شرقی";
+                Field<System.Windows.Forms.ComboBox>(add, "cmbType").SelectedValue = 1959;
+                Field<System.Windows.Forms.ComboBox>(add, "cmbConnectionType").SelectedValue = 1961;
+                Field<System.Windows.Forms.TextBox>(add, "txtIP").Text = "127.0.0.1";
+                Field<System.Windows.Forms.TextBox>(add, "txtPort").Text = "4370";
+                Field<System.Windows.Forms.TextBox>(add, "txtDeviceNumber").Text = "1";
+                Field<ALSARIA.UserControls.ucToolbarProperty>(add, "ucToolbar").Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, add.DialogResult);
+            }
+            // The menu row frmDeviceView lists the device.
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var frm = hi.LoadFormWithAssembly("ALSARIA.TimeCard.BaseFolder.DeviceFolder", "ALSARIA.TimeCard.BaseFolder.DeviceFolder.frmDeviceView", false);
+            Assert.True(frm != null, hi.LastOperationResult?.FarsiMessage);
+            using (frm)
+            {
+                frm.Show();
+                var rows = Field<ALSARIA.UserControls.ucGridJanusProperty>(frm, "ucDG").GetDataRows<ALSARIA.TimeCard_BLL.Models.AttendanceDeviceView>();
+                Assert.Contains(rows, r => r.Title == "ساعت درب شرقی");
+            }
+        }
+
+        [Fact]
+        public void AMonthlyTimeCardIsReadFromTheAttendanceRecordsAndListed()
+        {
+            var user = Admin();
+            Person(9581);
+            int cardId;
+            using (var db = Global.GetDB())
+            {
+                Assert.True(new PersenelEnterExitBll(user).Add(new List<PersenelEnterExit>
+                {
+                    new PersenelEnterExit { Taf_ID = 9581, Dom_ID = 1, Tarikh = 14050102, Saat = 480 },
+                    new PersenelEnterExit { Taf_ID = 9581, Dom_ID = 1, Tarikh = 14050102, Saat = 960 },
+                    new PersenelEnterExit { Taf_ID = 9581, Dom_ID = 1, Tarikh = 14050103, Saat = 485 }
+                }, db));
+                // The add form's "calculate" reads the month (Farvardin 1405) from the attendance records, then saves the card.
+                var bll = new SalaryTimecardBll(user);
+                var card = bll.ReadDataFromTimecard(1, 1097, 9581, db);
+                Assert.Equal(2, card.WorkDay);
+                Assert.True(bll.Add(card, true, db));
+                cardId = card.ID;
+                Assert.Equal(3, db.SalaryTimecardRelations.Count(r => r.ST_ID == cardId));
+                // A second card of the same person and month is refused.
+                Assert.False(bll.Add(new SalaryTimecard { FC_ID = 1, Dom_ID_Month = 1097, Taf_ID = 9581 }, false, db));
+            }
+            // The menu row frmSalaryTimecardList lists the card of the month picked.
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var frm = hi.LoadFormWithAssembly("ALSARIA.Human.Salary.OperationFolder.SalaryTimecardFolder", "ALSARIA.Human.Salary.OperationFolder.SalaryTimecardFolder.frmSalaryTimecardList");
+            Assert.True(frm != null, hi.LastOperationResult?.FarsiMessage);
+            using (frm)
+            {
+                frm.Show();
+                Field<System.Windows.Forms.ComboBox>(frm, "ssc_ddlMonth").SelectedValue = 1097;
+                ((ALSARIA.Controls.frmBaseView)frm).RefreshDG();
+                var rows = Field<ALSARIA.UserControls.ucGridJanusProperty>(frm, "ssc_dgvSalaryTimecard").GetDataRows<Human.Salary_BLL.Models.SalaryTimecardView>();
+                Assert.Contains(rows, r => r.ID == cardId && r.Taf_Title == "پرسنل 9581" && r.WorkDay == 2);
+            }
+        }
+
+        [Fact]
+        public void AOneOffDeductionIsSavedAndShownOnThePersonsMonthlyTimeCard()
+        {
+            var user = Admin();
+            Person(9591);
+            var sheet = new SalarySheet { FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050215, Taf_ID = 9591, Price = 1500000, Description = "کسر موردی" };
+            var card = new SalaryTimecard { FC_ID = 1, Dom_ID_Month = 1098, Taf_ID = 9591, WorkDay = 30 };
+            using (var db = Global.GetDB())
+            {
+                // Saved as FrmKosooratMorediAdd saves it (its date box reads hidden format strings, so the form's own date reads 0 here).
+                Assert.True(new KosooratMorediBll(user).Add(sheet, db));
+                Assert.Equal((int)NoeBargehHoghoogh.KosooratMoredi, db.SalarySheets.Single(x => x.ID == sheet.ID).Dom_ID_Noe);
+                // A sheet dated outside the fiscal year is refused.
+                Assert.Throws<HiException>(() => new KosooratMorediBll(user).Add(new SalarySheet { FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14040215, Taf_ID = 9591, Price = 1 }, db));
+                Assert.True(new SalaryTimecardBll(user).Add(card, false, db));
+            }
+            // The monthly time card form, opened to edit the person's card, lists the deduction.
+            using (var frm = new ALSARIA.Human.Salary.OperationFolder.SalaryTimecardFolder.frmSalaryTimecardAdd(true))
+            {
+                frm.Show();
+                using (var db = Global.GetDB())
+                    frm.MyObject = new SalaryTimecardBll(user).GetByID(card.ID, db);
+                var grid = typeof(ALSARIA.Human.Salary.OperationFolder.SalaryTimecardFolder.frmSalaryTimecardAdd_Backup).GetField("grdKosooratMoredi", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(frm);
+                var rows = ((ALSARIA.UserControls.ucGridJanusProperty)grid).GetDataRows<Human.Salary_BLL.Models.KosooratMorediView>();
+                Assert.Contains(rows, r => r.ID == sheet.ID && r.Mablagh == 1500000);
+            }
+        }
+
+        [Fact]
+        public void AnEmploymentTypeIsAddedInItsFormAndListedInItsMenuScreen()
+        {
+            Admin();
+            using (var add = new ALSARIA.Human.Prescription.BaseFolder.frmEmploymentTypeAdd(false))
+            {
+                add.Show();
+                Field<System.Windows.Forms.TextBox>(add, "txtTitle").Text = "قراردادی موقت";
+                Field<ALSARIA.UserControls.ucToolbarProperty>(add, "ucToolbar").Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, add.DialogResult);
+            }
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var frm = hi.LoadFormWithAssembly("ALSARIA.Human.Prescription.BaseFolder", "ALSARIA.Human.Prescription.BaseFolder.frmEmploymentTypeView", false);
+            Assert.True(frm != null, hi.LastOperationResult?.FarsiMessage);
+            using (frm)
+            {
+                frm.Show();
+                var rows = Field<ALSARIA.UserControls.ucGridJanusProperty>(frm, "ucGridJanusProperty1").GetDataRows<OtherProperty>();
+                Assert.Contains(rows, r => r.Title == "قراردادی موقت" && r.Dom_ID == (int)NoeRadifProperties.EmploymentType);
+            }
+        }
+
+        [Fact]
+        public void ThePersonnelTimeCardReportPairsTheDaysEntriesAndExits()
+        {
+            var user = Admin();
+            Person(9601);
+            using (var db = Global.GetDB())
+            {
+                Assert.True(new PersenelEnterExitBll(user).Add(new List<PersenelEnterExit>
+                {
+                    new PersenelEnterExit { Taf_ID = 9601, Dom_ID = 1, Tarikh = 14050405, Saat = 480 },
+                    new PersenelEnterExit { Taf_ID = 9601, Dom_ID = 1, Tarikh = 14050405, Saat = 960 },
+                    new PersenelEnterExit { Taf_ID = 9601, Dom_ID = 1, Tarikh = 14050406, Saat = 490 }
+                }, db));
+                // As the report form loads it (its date boxes read hidden format strings, so the range is given here).
+                var rows = new GozareshTimeCardPerseneliBll(user).GetAllView(14050401, 14050431, 9601, true, db);
+                Assert.Equal(2, rows.Count);
+                Assert.Equal(480, rows[0].SumPresence);
+                Assert.Equal(0, rows[0].InComplete);
+                Assert.Equal(1, rows[1].InComplete);
+                Assert.Equal(960, new GozareshTimeCardPerseneliBll(user).GetByInfo(9601, 14050405, rows[0].Exit1, db).Saat);
+            }
+            // The menu row FrmGozareshTimeCardPerseneli opens the report.
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var frm = hi.LoadFormWithAssembly("ALSARIA.TimeCard.Gozaresh", "ALSARIA.TimeCard.Gozaresh.FrmGozareshTimeCardPerseneli");
+            Assert.True(frm != null, hi.LastOperationResult?.FarsiMessage);
+            using (frm)
+                frm.Show();
+        }
     }
 }

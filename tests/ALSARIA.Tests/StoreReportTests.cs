@@ -60,6 +60,161 @@ namespace ALSARIA.Tests
             }
         }
 
+        private static (int kalId, int store) GoodsInStore(CurrentUserView user, string code, string store)
+        {
+            using (var db = Global.GetDB())
+            {
+                Assert.True(new KalaBll(user).Add(new kala { Code = code, Name = "کالای " + code, Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true }, null, null, db));
+                var anbar = new OtherProperty { Name = store, Title = store, Dom_ID = (int)NoeRadifProperties.Anbar, Pro_ID_VahedMali = 1 };
+                Assert.True(new ALSARIA.Common_BLL.AnbarBll(user).Add(anbar, db));
+                return (new KalaBll(user).GetByCode(code, 1, db).ID, anbar.ID);
+            }
+        }
+
+        [Fact]
+        public void Receipt_and_draft_rial_reports_list_the_priced_lines_of_a_store()
+        {
+            var user = StoreUser();
+            var (kalId, store) = GoodsInStore(user, "8311", "انبار ۸۳۱");
+            Save(new ALSARIA.Store.Document_BLL.StoreDocumentReceptionBll(user).Add, store, NewCaption("رسید ۸۳۱", NoeRadifProperties.StoreReceiptCaption, (int)StoreReceiptType.PurchaseReceipt), kalId, 14050915, 5, 40000);
+            Save(new ALSARIA.Store.Document_BLL.StoreDocumentDraftBll(user).Add, store, NewCaption("حواله ۸۳۱", NoeRadifProperties.StoreDraftCaption, (int)StoreDraftType.SaleDraft), kalId, 14050916, 2, 40000);
+            using (var db = Global.GetDB())
+            {
+                // the draft report, as frmDraftRialyReport.RefreshDG reads it for one store and goods
+                var draft = Assert.Single(new ALSARIA.Store.Report_BLL.Official.DraftRialyBll(user).GetListView(1, null, new List<int> { store }, 0, 0, null, 0, 0, new List<int> { kalId }, null, 0, 0, null, 0, 0, null, db));
+                Assert.Equal(2, draft.Quantity);
+                Assert.Equal(80000m, draft.SumPrice);
+                Assert.Equal("انبار ۸۳۱", draft.Pro_Title_Anbar);
+            }
+            // the receipt report from its menu row, refreshed with the filter's stores all ticked
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = hi.LoadFormWithAssembly("ALSARIA.Store.Report.Official", "ALSARIA.Store.Report.Official.frmReceptionRialyReport");
+            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            using (var frm = (ALSARIA.Controls.frmBaseView)form)
+            {
+                frm.Show();
+                ((ALSARIA.UserControls.ucFinance_CycleProperty)frm.Controls.Find("ucFinance_CycleProperty1", true)[0]).SelectedValue = 1;
+                frm.RefreshDG();
+                var rows = (List<ALSARIA.Store.Report_BLL.Models.Official.ReceptionRialyReportView>)((ALSARIA.UserControls.ucGridJanusProperty)frm.Controls.Find("ucGridJanusProperty1", true)[0]).DataSource;
+                var receipt = Assert.Single(rows, r => r.Kal_ID == kalId);
+                Assert.Equal(5, receipt.Quantity);
+                Assert.Equal(200000m, receipt.SumPrice);
+            }
+        }
+
+        [Fact]
+        public void The_single_goods_store_card_runs_the_balance_over_receipts_and_drafts()
+        {
+            var user = StoreUser();
+            var (kalId, store) = GoodsInStore(user, "8321", "انبار ۸۳۲");
+            Save(new ALSARIA.Store.Document_BLL.StoreDocumentReceptionBll(user).Add, store, NewCaption("رسید ۸۳۲", NoeRadifProperties.StoreReceiptCaption, (int)StoreReceiptType.PurchaseReceipt), kalId, 14050920, 8, 50000);
+            Save(new ALSARIA.Store.Document_BLL.StoreDocumentDraftBll(user).Add, store, NewCaption("حواله ۸۳۲", NoeRadifProperties.StoreDraftCaption, (int)StoreDraftType.SaleDraft), kalId, 14050921, 3, 50000);
+            var bll = new ALSARIA.Store.Report_BLL.Official.GoodsKardexReportBll(user);
+            using (var db = Global.GetDB())
+            {
+                // as frmGoodsKardexReport.RefreshDG reads it (year, goods, restoration, up to a date)
+                var rows = bll.GetListView(1, kalId, (int)KalaRestorationCodeType.UnUsed, 14051230, db);
+                Assert.Equal(new[] { 8.0, 5.0 }, rows.Select(r => r.QuantityRemind));
+                Assert.Equal(new[] { 400000m, 250000m }, rows.Select(r => r.PriceRemind));
+                Assert.Equal("حواله ۸۳۲", rows[1].TypeDocFarsi);
+                // a goods must be chosen
+                Assert.Throws<HiException>(() => bll.GetListView(1, 0, (int)KalaRestorationCodeType.UnUsed, 14051230, db));
+            }
+        }
+
+        [Fact]
+        public void Official_pricing_prices_the_free_store_lines_with_the_drafts_at_the_moving_average()
+        {
+            var user = StoreUser();
+            var (kalId, store) = GoodsInStore(user, "8331", "انبار ۸۳۳");
+            int receipt = NewCaption("رسید ۸۳۳", NoeRadifProperties.StoreReceiptCaption, (int)StoreReceiptType.PurchaseReceipt);
+            Save(new ALSARIA.Store.Document_BLL.StoreDocumentReceptionBll(user).Add, store, receipt, kalId, 14050805, 10, 100000);
+            Save(new ALSARIA.Store.Document_BLL.StoreDocumentReceptionBll(user).Add, store, receipt, kalId, 14050806, 10, 200000);
+            Save(new ALSARIA.Store.Document_BLL.StoreDocumentDraftBll(user).Add, store, NewCaption("حواله ۸۳۳", NoeRadifProperties.StoreDraftCaption, (int)StoreDraftType.SaleDraft), kalId, 14050807, 5, 0);
+            var sda = new StoreDocumentAccount { FC_ID = 1, Pro_ID_VahedMali = 1, Pro_ID_Anbar = store, Code = 8331, ToDate = 14050810, Saat = 1200, Description = "قیمت گذاری ۸۳۳" };
+            using (var db = Global.GetDB())
+            {
+                using (var tx = db.Database.BeginTransaction())
+                {
+                    Assert.True(new ALSARIA.Store.Account_BLL.StoreAccountBll(user).Add(sda, db));
+                    tx.Commit();
+                }
+                // as frmFreeGoodsForKartexAnbarOfficial's pricing button runs it
+                Assert.True(new ALSARIA.Store.Account_BLL.Official.PricingStoreOfficialBll(user).StartPricingStore(sda.ID, db).Result);
+                var prices = db.StoreDocumentAccountItems.Where(i => i.SDA_ID == sda.ID).OrderBy(i => i.ID).Select(i => i.Price).ToList();
+                Assert.Equal(new[] { 100000m, 200000m, 150000m }, prices);
+            }
+        }
+
+        [Fact]
+        public void Receipt_and_issue_summary_sums_the_purchase_receipts_and_sale_drafts_of_a_goods()
+        {
+            var user = StoreUser();
+            var (kalId, store) = GoodsInStore(user, "8341", "انبار ۸۳۴");
+            Save(new ALSARIA.Store.Document_BLL.StoreDocumentReceptionBll(user).Add, store, NewCaption("رسید ۸۳۴", NoeRadifProperties.StoreReceiptCaption, (int)StoreReceiptType.PurchaseReceipt), kalId, 14050925, 6, 30000);
+            Save(new ALSARIA.Store.Document_BLL.StoreDocumentDraftBll(user).Add, store, NewCaption("حواله ۸۳۴", NoeRadifProperties.StoreDraftCaption, (int)StoreDraftType.SaleDraft), kalId, 14050926, 4, 30000);
+            using (var db = Global.GetDB())
+            {
+                // as frmVaredehSaderehReport.RefreshDG reads it for the filter's stores and goods
+                var row = Assert.Single(new ALSARIA.Store.Report_BLL.Official.VaredehSaderehReportBll(user).GetListView(1, null, new List<int> { store }, 0, 0, null, 0, 0, new List<int> { kalId }, null, 0, 0, null, 0, 0, null, db));
+                Assert.Equal(180000m, row.PurchaseReceipt);
+                Assert.Equal(120000m, row.SaleDraft);
+                Assert.Equal(60000m, row.Remind);
+            }
+        }
+
+        [Fact]
+        public void An_opening_stock_row_that_a_store_receipt_refers_to_cannot_be_deleted()
+        {
+            var user = StoreUser();
+            var (kalId, store) = GoodsInStore(user, "8351", "انبار ۸۳۵");
+            var kda = new KalaDarAnbar
+            {
+                Fc_ID = 1, Pro_ID_VahedMali = 1, Kal_ID = kalId, Pro_ID_Anbar = store, Tarikh = 14050105, Pro_ID_Unit = 1,
+                Dom_ID_RestorationCode = (int)KalaRestorationCodeType.UnUsed, Dom_ID_RowType = (int)KalaDarAnbarRowType.Manual,
+                Dom_ID_NatureRemind = 2122, MojoodiAvalDoreh = 7, GheymatAvalDoreh = 10000
+            };
+            using (var db = Global.GetDB())
+                Assert.True(new KalaDarAnbarBll(user).Add(kda, db));
+            // the opening stock received into the store, as frmPrimaryInventory's receipt refers to it
+            var doc = new StoreDocument
+            {
+                FC_ID = 1, Pro_ID_VahedMali = 1, Pro_ID_Anbar = store, Dom_ID_RowType = (int)StoreDocumentRowType.Manual, Tarikh = 14050106, Saat = 900, Description = "",
+                Pro_ID_DocType = NewCaption("رسید اول دوره ۸۳۵", NoeRadifProperties.StoreReceiptCaption, (int)StoreReceiptType.PrimaryInventory),
+                StoreDocumentItems = new List<StoreDocumentItem> { new StoreDocumentItem { Kal_ID = kalId, Pro_ID_Unit = 1, Dom_ID_Restoration = (int)KalaRestorationCodeType.UnUsed, Quantity = 7, Price = 10000,
+                    StoreDocumentItemRefrenceIDs = new List<StoreDocumentItemRefrenceID> { new StoreDocumentItemRefrenceID { KDA_ID = kda.ID } } } }
+            };
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(new ALSARIA.Store.Document_BLL.StoreDocumentReceptionBll(user).Add(doc, db));
+                tx.Commit();
+            }
+            using (var db = Global.GetDB())
+            {
+                // the stock-row delete (047 KalaDarAnbarBll) asks 106's check, which names the store document
+                Assert.Throws<HiException>(() => new ALSARIA.Store.Account.Dependency_BLL.StoreAccountOfficialBll(user).CheckByKalaDarAnbar_ID(kda.ID, db));
+                Assert.Throws<HiException>(() => new KalaDarAnbarBll(user).Delete(kda.ID, db));
+                Assert.True(db.KalaDarAnbars.Any(k => k.ID == kda.ID));
+            }
+        }
+
+        [Fact]
+        public void Official_quantity_kardex_runs_the_stock_of_a_goods_in_its_store()
+        {
+            var user = StoreUser();
+            var (kalId, store) = GoodsInStore(user, "8361", "انبار ۸۳۶");
+            Save(new ALSARIA.Store.Document_BLL.StoreDocumentReceptionBll(user).Add, store, NewCaption("رسید ۸۳۶", NoeRadifProperties.StoreReceiptCaption, (int)StoreReceiptType.PurchaseReceipt), kalId, 14051001, 9, 20000);
+            Save(new ALSARIA.Store.Document_BLL.StoreDocumentDraftBll(user).Add, store, NewCaption("حواله ۸۳۶", NoeRadifProperties.StoreDraftCaption, (int)StoreDraftType.SaleDraft), kalId, 14051002, 4, 0);
+            using (var db = Global.GetDB())
+            {
+                // as FrmKartexAnbarOfficialQuantity.RefreshDG reads it
+                var rows = new ALSARIA.Store.Report_BLL.Official.KartexAnbarOfficialQuantityBll(user).GetList(new StoreCardexFilterView { Fc_ID = 1, Anb_ID_From = store, Anb_ID_To = store, LstKala = new List<int> { kalId } }, db);
+                Assert.Equal(new[] { 9.0, 5.0 }, rows.Select(r => r.MeghdarMandeh));
+                Assert.Equal(4, rows[1].MeghdarSadereh);
+            }
+        }
+
         [Fact]
         public void Goods_kardex_lists_a_receipt_and_a_draft_with_the_running_quantity_and_the_average_price()
         {
@@ -280,6 +435,50 @@ namespace ALSARIA.Tests
                 Assert.Equal(14051020, saved.ToDate);
                 Assert.Equal((int)VaziatBargeh.Normal, saved.Dom_ID_Status);
                 Assert.Throws<HiException>(() => bll.Add(new CommercialStore { FC_ID = 1, Pro_ID_Anbar = anbar.ID, ToDate = 14051010 }, db));
+            }
+        }
+        [Fact]
+        public void Trusted_goods_report_shows_what_was_received_on_trust()
+        {
+            var user = new CurrentUserView
+            {
+                ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 10,
+                lstActivedSystem = new List<int> { (int)SystemsType.Store, (int)SystemsType.TrustedGoods },
+                lstConfiguration = new List<ConfigurationView>(),
+                Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 }
+            };
+            ALSARIA.Static.UserStatic.CurrentUser = user;
+            const int day = 14050811;
+            var receipt = new Bargeh { FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = day, Taf_ID_Moshtari = 7001, Sharh = "رسید امانی ۸۱۱",
+                                       Dom_ID_Noe = (short)NoeBargeh.TR_RECEIVED_TRUSTED_GOODS };
+            var line = new BargehDetail { Kal_ID = 1, Tedad = 4, Meghdar1 = 1, Meghdar2 = 1, Mablagh = 40000, Pro_ID_Anbar = 1, Pro_ID_Unit = 1,
+                                          Dom_ID_Noe = (int)BargehDetailRowType.KharidKala, Title = "کالا 1" };
+            using (var db = Global.GetDB())
+            {
+                Assert.True(new ALSARIA.TrustedGoods_BLL.TrustedGoodsDaryaftiBll(user).Add(receipt, new List<BargehDetail> { line }, db));
+                // as frmTrustedGoodsReport's search asks for it (Increase: goods received on trust)
+                var rows = new ALSARIA.TrustedGoods_BLL.TrustedGoodsReportBll(user).GetListView(new List<int> { 1 }, new List<int> { 1 }, day, day, NoeBargeh.Increase, db);
+                var row = Assert.Single(rows);
+                Assert.Equal(1, row.Kal_ID);
+                Assert.Equal(4, row.Count);
+                Assert.Equal(40000m, row.Price);
+                Assert.Equal(4, row.CountRemind);
+                Assert.Empty(new ALSARIA.TrustedGoods_BLL.TrustedGoodsReportBll(user).GetListView(new List<int> { 1 }, new List<int> { 1 }, day, day, NoeBargeh.Decrease, db));
+            }
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = hi.LoadFormWithAssembly("ALSARIA.TrustedGoods.ReportFolder", "ALSARIA.TrustedGoods.ReportFolder.frmTrustedGoodsReport");
+            Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
+            using (form)
+            {
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                ((System.Windows.Forms.RadioButton)form.GetType().GetField("rbset2", flags).GetValue(form)).Checked = true;   // Increase
+                ((ALSARIA.Controls.frmBaseView)form).RefreshDG();
+                var f = form.GetType().GetField("lst", flags);
+                for (int i = 0; i < 100 && f.GetValue(form) == null; i++) { System.Threading.Thread.Sleep(100); System.Windows.Forms.Application.DoEvents(); }
+                var shown = (List<ALSARIA.TrustedGoods_BLL.Models.TrustedGoodsReport>)f.GetValue(form);
+                Assert.Contains(shown, r => r.Kal_ID == 1 && r.Count >= 4);
             }
         }
     }

@@ -200,5 +200,52 @@ namespace ALSARIA.Tests
                 Assert.Equal(45000m, listed.FactorSaleRate);
             }
         }
+
+        [Fact]
+        public void ContractorCompanyIsSavedListedFromItsMenuRowAndADuplicateCodeIsRefused()
+        {
+            var user = Admin();
+            var bll = new CompanyBll(user);
+            using (var db = Global.GetDB())
+            {
+                Assert.True(bll.Add(new Company { Code = "C18101", Name = "پیمانکار ۱۸۱", Title = "پیمانکار ۱۸۱", Dom_ID_Status = (int)CompanyStatus.فعال }, db));
+                Assert.Throws<HiException>(() => bll.Add(new Company { Code = "C18101", Name = "تکراری" }, db));
+            }
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var frm = hi.LoadFormWithAssembly("ALSARIA.Trade.Contractor.BaseFolder", "ALSARIA.Trade.Contractor.BaseFolder.frmCompanyList", false))
+            {
+                Assert.True(frm != null, hi.LastOperationResult.FarsiMessage);
+                frm.Show();
+                frm.GetType().GetMethod("_Load", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, System.Type.EmptyTypes, null).Invoke(frm, null);
+                var grid = (ALSARIA.UserControls.ucGridJanusProperty)frm.Controls.Find("dg", true)[0];
+                Assert.Contains((IEnumerable<ALSARIA.Company_BLL.Models.CompanyView>)grid.DataSource, c => c.Code == "C18101" && c.IsActive);
+            }
+        }
+
+        [Fact]
+        public void BoothAccountCardSumsTheBoothsSalesLessReturns()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Booths.Add(new Booth { ID = 18401, Code = 18401, Title = "غرفه ۱۸۴", Name = "غرفه ۱۸۴" });
+                db.Bargehs.AddRange(
+                    new Bargeh { ID = 18401, Code = 18401, Dom_ID_Noe = (short)NoeBargeh.FactorForoosh, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050320, Kar_ID = 1,
+                        BargehDetails = new List<BargehDetail> { new BargehDetail { Booth_ID = 18401, Tedad = 2, Mablagh = 30000, Meghdar1 = 1, Meghdar2 = 1, Pro_ID_Unit = 1, Dom_ID_Noe = 666 } } },
+                    new Bargeh { ID = 18402, Code = 18402, Dom_ID_Noe = (short)NoeBargeh.FactorBargashtAzForoosh, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050321, Kar_ID = 1,
+                        BargehDetails = new List<BargehDetail> { new BargehDetail { Booth_ID = 18401, Tedad = 1, Mablagh = 30000, Meghdar1 = 1, Meghdar2 = 1, Pro_ID_Unit = 1, Dom_ID_Noe = 666 } } });
+                db.SaveChanges();
+                var row = new ALSARIA.Trade.Booth_BLL.BoothKartHesabMasterBll(user).GetAllView(new List<int> { 1 }, new List<int> { 1 }, 0, 200000000, db).Single(r => r.Booth_ID == 18401);
+                Assert.Equal(30000m, row.MablaghForoosh);
+                Assert.Equal(30000m, row.Mande);
+            }
+            // The report's menu row opens it.
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var frm = hi.LoadFormWithAssembly("ALSARIA.Trade.Booth.Reports", "ALSARIA.Trade.Booth.Reports.frmBoothKartHesabMaster"))
+            {
+                Assert.True(frm != null, hi.LastOperationResult.FarsiMessage);
+                frm.Show();
+            }
+        }
     }
 }

@@ -479,5 +479,59 @@ namespace ALSARIA.Tests
             new ALSARIA.Trade.Base.GeneralMeyhod(user).FillDataMapper(mapper, new List<BargehDetail> { line });
             Assert.Single(mapper.lstKala, k => k.ID == 7121);
         }
+
+        [Fact]
+        public void AGoodsLineIsEnteredInTheSaleLineEditorAtTheGoodsSalePrice()
+        {
+            Admin();
+            using (var db = Global.GetDB())
+            {
+                db.OtherProperties.Add(new OtherProperty { ID = 7131, Dom_ID = (int)NoeRadifProperties.TarifAnbar, Code = 7131, Title = "انبار ۷۱۳۱", Pro_ID_VahedMali = 1 });
+                db.kalas.Add(new kala { ID = 7131, Code = "7131", Name = "کالا ۷۱۳۱", Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true, GheymatForoosh1 = 25000 });
+                db.SaveChanges();
+            }
+            var shown = new List<string>();
+            using (CloseMessages(shown))
+            using (var frm = new ALSARIA.Sale.frmKalaItemAddForoosh(false, 0))
+            {
+                frm.Show();
+                Find<ALSARIA.UserControls.ucAnbar_DropDownList>(frm, "txtNoeVazn").SelectedValue = 7131;
+                Find<ALSARIA.UserControls.ucKalaProperty>(frm, "ucKala1").SetKala(7131);
+                Find<ALSARIA.UserControls.ucTextBox>(frm, "txtTedad").txt.Text = "4";
+                Find<ALSARIA.UserControls.ucToolbarProperty>(frm, "ucToolbarProperty1").Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
+                var line = frm.MyObject;
+                Assert.Equal(7131, line.Kal_ID);
+                Assert.Equal(7131, line.Pro_ID_Anbar);
+                Assert.Equal(4d, line.Tedad);
+                Assert.Equal(25000m, line.Mablagh);
+                Assert.Equal((int)BargehdDetailNoe.Kala, line.Dom_ID_Noe);
+            }
+            Assert.Empty(shown);
+        }
+
+        [Fact]
+        public void TheClubWalletPaysPartOfAnInvoiceUpToItsBalance()
+        {
+            Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 7141, Code = 7141, Title = "مشتری ۷۱۴۱", Pro_ID_VahedMali = 1 });
+                db.PopularityVotes.Add(new PopularityVote { ID = 7141, Dom_ID_RowType = 1688, Dom_ID_VoteType = 1034, Taf_ID = 7141, Value = 60000, Tarikh = Tarikh });
+                db.SaveChanges();
+            }
+            List<BargehProperty> raised = null;
+            using (var frm = new ALSARIA.Sale.FactorForoosh.frmCustomerClub(7141, 0, 100000, Tarikh))
+            {
+                frm.OnBargehPropertyChanged += l => raised = l;
+                frm.Show();
+                Find<ALSARIA.Controls.sTextBox>(frm, "txtMablagh").Text = "80000";
+                Find<ALSARIA.Sale.FactorForoosh.ucWallet>(frm, "ucWallet1").ApplyMablagh();
+                var row = Assert.Single(raised);
+                Assert.Equal((int)BargehPropertyType.Wallet, row.Dom_ID_Type);
+                Assert.Equal(60000m, row.Mablagh);
+                Assert.Same(raised, frm.lstProperty);
+            }
+        }
     }
 }

@@ -368,5 +368,181 @@ namespace ALSARIA.Tests
                 }, db));
             }
         }
+
+        [Fact]
+        public void OpeningBalanceOfADetailAccountIsSavedAndListedInItsScreen()
+        {
+            var user = Admin();
+            var bll = new ALSARIA.Common_BLL.TafsiliRemindBll(user);
+            int id;
+            using (var db = Global.GetDB())
+            {
+                AddTafsilis(db, 12101);
+                // frmTafsiliRemindAdd.Submit: year, unit, account, date, amount, nature (debit 799), manual row (802), first period (2122)
+                var remind = new TafsiliRemind { FC_ID = 1, Pro_ID_VahedMali = 1, Taf_ID = 12101, Tarikh = 14050101, Price = 4500000, Dom_ID_Nature = 799, Dom_ID_RowType = 802, Dom_ID_NatureRemind = 2122 };
+                Assert.True(bll.Add(remind, db));
+                id = remind.ID;
+                // a date outside the fiscal year is refused
+                Assert.Throws<HiException>(() => bll.Add(new TafsiliRemind { FC_ID = 1, Pro_ID_VahedMali = 1, Taf_ID = 12101, Tarikh = 14040101, Price = 1, Dom_ID_Nature = 799, Dom_ID_RowType = 802, Dom_ID_NatureRemind = 2122 }, db));
+            }
+            // the screen the menu row (and frmBanksView) opens lists it for the account
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = hi.LoadFormWithAssembly("ALSARIA.TafsiliPack.RemindFolder", "ALSARIA.TafsiliPack.RemindFolder.frmTafsiliRemindView", 12101L, false);
+            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            using (form)
+            {
+                form.Show();
+                var grid = (ucGridJanusProperty)form.Controls.Find("ucGridView", true)[0];
+                grid.DataSource = null;
+                ((ALSARIA.Controls.frmBaseView)form).RefreshDG();
+                for (int i = 0; i < 100 && grid.DataSource == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                var row = ((List<ALSARIA.TafsiliPack_BLL.Models.TafsiliRemindView>)grid.DataSource).Single(r => r.ID == id);
+                Assert.Equal(4500000m, row.Price);
+                Assert.Equal("حساب 12101", row.Taf_Title);
+                Assert.Equal("Debit", row.NatureString);
+            }
+        }
+
+        [Fact]
+        public void CashPaymentOfAStationBillIsSavedFromItsForm()
+        {
+            Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 12201, Code = 12201, Title = "صندوق ۱۲۲", Pro_ID_VahedMali = 1, Dom_ID_Noe = (short)NoeHesab.Sandogh });
+                db.Bargehs.Add(new Bargeh { ID = 12202, Code = 12202, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050210, Dom_ID_Noe = (short)NoeBargeh.Dashrayi, Sharh = "برگه بار 12202" });
+                db.SaveChanges();
+            }
+            var shown = new List<string>();
+            using (PersianNumbers())
+            using (CloseMessages(shown))
+            using (var frm = new ALSARIA.Trade.Club.OperationFolder.frmPriceNaghdAdd(12202))
+            {
+                frm.Show();
+                frm.SelectedSandoogh = 12201;
+                frm.SelectedPrice = 350000;
+                frm.Controls.OfType<ucToolbarProperty>().Single().Button(ButtonType.SaveAndNew).PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            using (var db = Global.GetDB())
+            {
+                var bill = db.Bargehs.Single(b => b.ID == 12202);
+                Assert.Equal(350000m, bill.MablaghSandoogh);
+                Assert.Equal(12201L, bill.Taf_ID_Sandoogh);
+            }
+        }
+
+        [Fact]
+        public void ReceivedChequeWithoutVoucherIsListedForAVoucherUntilOneNamesIt()
+        {
+            var user = Admin();
+            var bll = new ALSARIA.Finance.TreasuryVoucher_BLL.ChequeDaryaftiNoVoucherBll(user);
+            using (var db = Global.GetDB())
+            {
+                AddTafsilis(db, 12301, 12302);
+                db.DaryaftPardakhts.Add(new DaryaftPardakht { ID = 12303, Code = 12303, Dom_ID_NoeMaster = (short)NoeBargehDaryaftPardakht.Daryaft, Dom_ID_NoeDetail = (short)NoeDetailDaryaftPardakht.Chek,
+                    Tarikh = 14050115, Mablagh = 3200000, ShomarehSanad = "CH-123", NameBank = "ملت", Taf_ID_BedehKar = 12301, Taf_ID_BestanKar = 12302, Kar_ID = 1, FC_ID = 1, Pro_ID_VahedMali = 1, Sharh = "چک 12303" });
+                db.SaveChanges();
+            }
+            // its screen, opened from its menu row, lists it
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var form = hi.LoadFormWithAssembly("ALSARIA.Finance.TreasuryVoucher", "ALSARIA.Finance.TreasuryVoucher.frmChequeDaryaftiNoVoucher"))
+            {
+                Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+                form.Show();
+                Application.DoEvents();
+                form.Controls.OfType<ucToolbarProperty>().Single().Button(ButtonType.ShowGrid).PerformClick();
+                var grid = (ucGridJanusProperty)form.Controls.Find("ucGridJanusProperty2", true)[0];
+                var row = ((List<ALSARIA.Finance.TreasuryVoucher_BLL.Models.ChequeNoVoucherModelView>)grid.DataSource).Single(r => r.ID == 12303);
+                Assert.Equal("CH-123", row.Serial);
+                Assert.Equal(3200000m, row.MablaghFi);
+            }
+            using (var db = Global.GetDB())
+            {
+                Assert.DoesNotContain(new ALSARIA.Finance.TreasuryVoucher_BLL.ChequePardakhtiNoVoucherBll(user).GetAllNoAccount(false, 1, 1, 0, 0, db), r => r.ID == 12303);
+                var voucher = new Voucher { FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050115, Saat = 1200, Dom_ID_Vaziat = 162, Dom_ID_Noe = 1, Dom_ID_Marja = (int)MarjaSanad.KhazaneDari, Description = "سند چک 12303",
+                    VoucherItems = new List<VoucherItem> { new VoucherItem { AI_ID_Kol = 1, SerialNo = 1, Debit = 3200000, Title = "بدهکار" }, new VoucherItem { AI_ID_Kol = 2, SerialNo = 2, Credit = 3200000, Title = "بستانکار" } } };
+                using (var tx = db.Database.BeginTransaction())
+                {
+                    Assert.True(new ALSARIA.Finance.VoucherHandler_BLL.VoucherRefrenceIdBll(user).AddSanad_DaryaftPardakht(voucher, new List<int> { 12303 }, db));
+                    tx.Commit();
+                }
+                Assert.DoesNotContain(bll.GetAllNoAccount(false, 1, 1, 0, 0, db), r => r.ID == 12303);
+            }
+        }
+
+        [Fact]
+        public void DetailBalanceCarriedToTheNextYearIsSavedAsAnAutomaticRowThatIsNotEdited()
+        {
+            var user = Admin();
+            // its screen opens from its menu row
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var form = hi.LoadFormWithAssembly("ALSARIA.TafsiliPack.ManagementFolder", "ALSARIA.TafsiliPack.ManagementFolder.frmManagementAccountTafsiliInsert"))
+                Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            using (var db = Global.GetDB())
+            {
+                AddTafsilis(db, 12401);
+                // frmManagementAccountTafsiliInsert.InsertRecords: a credit remainder, dated at the target year's start, carried by the system (803, account transfer 2123)
+                var carried = new TafsiliRemind { FC_ID = 1, Pro_ID_VahedMali = 1, Taf_ID = 12401, Tarikh = 14050101, Price = 600000, Dom_ID_Nature = 800, Dom_ID_RowType = 803, Dom_ID_NatureRemind = 2123 };
+                Assert.True(new ALSARIA.TafsiliPack_BLL.ManagementAccountTafsiliBll(user).Add(new List<TafsiliRemind> { carried }, db));
+                var bll = new ALSARIA.Common_BLL.TafsiliRemindBll(user);
+                Assert.True(bll.IsAutomatic(carried.ID, db));
+                Assert.Equal(600000m, bll.GetAllView(carried.ID, db).Single().Price);
+                Assert.Throws<HiException>(() => bll.Update(carried, db));
+            }
+        }
+
+        [Fact]
+        public void VoucherOfACashPaymentOpensTheVoucherSettingsOfItsSlip()
+        {
+            var user = Admin();
+            int id;
+            using (var db = Global.GetDB())
+            {
+                AddTafsilis(db, 12501, 12502);
+                var slip = new DaryaftPardakht { Tarikh = 14050120, Saat = 900, Mablagh = 450000, Taf_ID_BedehKar = 12501, Taf_ID_BestanKar = 12502, Sharh = "پرداخت نقدی 125",
+                    Dom_ID_NoeDetail = (short)NoeDetailDaryaftPardakht.VajheNaqd, Dom_ID_NoeMaster = (short)NoeBargehDaryaftPardakht.VajheNaqd, FC_ID = 1, Pro_ID_VahedMali = 1 };
+                Assert.True(new BargehPardakhtBll(user).Add(slip, NoeDetailDaryaftPardakht.VajheNaqd, db));
+                id = slip.ID;
+            }
+            // frmVajheNaghdPardakhtAdd's voucher button: the voucher view ("hfmVoucherView") is the voucher-settings dialog
+            string opened = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<ALSARIA.Finance.VoucherHandler.frmVocuherSettings>().FirstOrDefault();
+                if (dialog == null) return;
+                opened = dialog.Text ?? string.Empty;
+                dialog.DialogResult = DialogResult.Cancel;
+            };
+            timer.Start();
+            Assert.False(ALSARIA.Treasury.TreasuryVoucherIssue.VoucherIssue(new ALSARIA.Trade.Base.GeneralMeyhod(user), id, NoeBargehDaryaftPardakht.PardakhtVajheNaqd));
+            timer.Dispose();
+            Assert.NotNull(opened);
+        }
+
+        [Fact]
+        public void TaxInvoiceShippedGoodsLineIsEditedInItsFormAndRefusedWithoutACode()
+        {
+            Admin();
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = (ALSARIA.Trade.BargehTax.OperationFolder.frmTaxGoodsAdd)hi.LoadFormWithAssembly("ALSARIA.Trade.BargehTax.OperationFolder", "ALSARIA.Trade.BargehTax.OperationFolder.frmTaxGoodsAdd", false);
+            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            var shown = new List<string>();
+            using (form)
+            using (CloseMessages(shown))
+            {
+                form.Show();
+                var save = form.Controls.OfType<ucToolbarProperty>().Single().Button(ButtonType.Save);
+                form.Controls.Find("txtNameKala", true)[0].Text = "کالای حمل 126";
+                save.PerformClick();
+                Assert.Equal("کد کالا را وارد نمایید", ALSARIA.Controls.MessageForms.MessageFormBase.LastMessage);
+                form.Controls.Find("txtCodeKala", true)[0].Text = " 2720000126 ";
+                save.PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("2720000126", form.MyObject.sgid);
+                Assert.Equal("کالای حمل 126", form.MyObject.sgt);
+            }
+        }
     }
 }

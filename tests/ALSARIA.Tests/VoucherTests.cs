@@ -126,5 +126,53 @@ namespace ALSARIA.Tests
                 Assert.Equal(2, db.VoucherItems.Count(i => i.Vou_ID == shown.ID));
             }
         }
+            /// <summary>
+        /// frmSanadSettings, as the corporate no-voucher screens open it: the template's query (its user parameter
+        /// filled in) gives the lines, whose kol/moin codes are resolved to accounts; the voucher goes to frmSanadHandler.
+        /// </summary>
+        [Fact]
+        public void ACorporateVoucherIsBuiltFromATemplateInTheVoucherSettingsScreen()
+        {
+            var user = Admin();
+            int sfId;
+            using (var db = Global.GetDB())
+            {
+                db.AccountItems.AddRange(
+                    new AccountItem { ID = 93301, Code = "933", Title = "بانک", Dom_ID_Level = (int)NoeAccountItem.Kol, Dom_ID_Status = 455 },
+                    new AccountItem { ID = 93302, Code = "93301", Title = "بانک ملی", AI_ID = 93301, Dom_ID_Level = (int)NoeAccountItem.Moin },
+                    new AccountItem { ID = 93303, Code = "934", Title = "پیمانکاران", Dom_ID_Level = (int)NoeAccountItem.Kol, Dom_ID_Status = 455 },
+                    new AccountItem { ID = 93304, Code = "93401", Title = "پیمانکار الف", AI_ID = 93303, Dom_ID_Level = (int)NoeAccountItem.Moin });
+                db.SaveChanges();
+                const string line = "SELECT N'[?Sharh]' AS Vi_Title, '{0}' AS AI_Code_Kol, '{1}' AS AI_Code_Moin, CAST({2} AS DECIMAL(18,2)) AS Debit, CAST({3} AS DECIMAL(18,2)) AS Credit, CAST(ID AS BIGINT) AS Refrence_ID FROM AccountItem WHERE ID IN ([?LSanadID])";
+                var format = new SanadFormat { Dom_ID = (int)SanadPatternType.ContractCorporate, Dom_ID_RowType = (int)SanadFormatRowType.SanadTemplate, Dom_ID_Status = 455, Title = "الگوی سند 93301" };
+                Assert.True(new SanadFormatBll(user).Add(format, new List<SanadFormatDetail> { new SanadFormatDetail { Priority = 1, Dom_ID_Status = 455, Title = "سطرها",
+                    Body = string.Format(line, "933", "93301", 250, 0) + " UNION ALL " + string.Format(line, "934", "93401", 0, 250) } },
+                    new List<UserParameter> { new UserParameter { Name = "Sharh", Title = "شرح", Dom_ID_Control = (int)ControlType.TextBox, DefaultValue = "صورت وضعیت 93301" } }, db));
+                sfId = format.ID;
+            }
+
+            Sanad shown = null;
+            using (var frm = new ALSARIA.Finance.SanadHandler.frmSanadSettings(MarjaSanad._03_Hesab_Bargeh, SanadPatternType.ContractCorporate, new List<int> { 93301 }))
+            {
+                frm.Show();
+                var pattern = (System.Windows.Forms.ComboBox)frm.Controls.Find("drpPattern", true)[0];
+                pattern.SelectedIndex = -1;
+                pattern.SelectedValue = sfId;
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    var handler = System.Windows.Forms.Application.OpenForms.OfType<ALSARIA.Finance.SanadHandler.frmSanadHandler>().FirstOrDefault();
+                    if (handler == null) return;
+                    shown = handler.MyObject;
+                    handler.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                };
+                timer.Start();
+                ((ucToolbarProperty)frm.Controls.Find("ucToolbar", true)[0]).Button(ButtonType.Ok).PerformClick();
+                timer.Stop();
+            }
+            Assert.NotNull(shown);
+            Assert.Equal(new[] { (93301, 93302, 250m), (93303, 93304, 0m) }, shown.SanadDetails.Select(d => (d.AI_ID_Kol, d.AI_ID_Moin, d.Debit)));
+            Assert.All(shown.SanadDetails, d => Assert.Equal("صورت وضعیت 93301", d.Title));
+        }
     }
 }

@@ -28,6 +28,11 @@ namespace ALSARIA.Human.UserAudit_BLL.Models
         /// assigned.
         /// </summary>
         public string User_Creator { get; set; } = null!;
+        /// <summary>The columns frmEditSaleAuditReport shows: the audit row, the action, its time and the button that browses the old value.</summary>
+        public int ID { get { return MP_ID; } }
+        public string OperationTypeText { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Edit"); } }
+        public string DateTime { get { return CreateDateTime; } }
+        public string BeforeEdit { get { return "..."; } }
 
     }
 }

@@ -51,7 +51,7 @@ namespace ALSARIA.Sale.PishFactorForoosh
             userHasExteraAccess = false;
             isolationLevel = IsolationLevel.ReadUncommitted;
             tableObj = new TableObject();
-            report = new Report();
+            report = new FastReport.Report();
 
             InitializeComponent();
 
@@ -306,7 +306,7 @@ namespace ALSARIA.Sale.PishFactorForoosh
         /// </summary>
         IsolationLevel isolationLevel;
         TableObject tableObj = null;
-        Report report = null;
+        FastReport.Report report = null;
 
         private string sharhFactor;
         private bool editExtera;

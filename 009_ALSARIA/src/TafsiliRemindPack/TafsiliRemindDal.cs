@@ -49,6 +49,27 @@ namespace TafsiliRemindPack
         {
             return db.TafsiliReminds.Where(p => p.ID == id).FirstOrDefault();
         }
+        /// <summary>The opening balances of a year, unit and detail account (0: any), or the one row of id (id &gt; 0), with their titles.</summary>
+        public List<ALSARIA.TafsiliPack_BLL.Models.TafsiliRemindView> GetAllView(int fcId, int proId, long tafId, int id, HesabdariDBDataContext db)
+        {
+            var q = db.TafsiliReminds.Where(r => (id <= 0 || r.ID == id) && (fcId <= 0 || r.FC_ID == fcId) && (proId <= 0 || r.Pro_ID_VahedMali == proId) && (tafId <= 0 || r.Taf_ID == tafId));
+            return (from r in q
+                    join t in db.Tafsilis on r.Taf_ID equals t.ID
+                    join c in db.Finance_Cycles on r.FC_ID equals c.ID into cs from c in cs.DefaultIfEmpty()
+                    join o in db.OtherProperties on r.Pro_ID_VahedMali equals o.ID into os from o in os.DefaultIfEmpty()
+                    join tt in db.Domains on (int)t.Dom_ID_Noe equals tt.ID into tts from tt in tts.DefaultIfEmpty()
+                    join n in db.Domains on r.Dom_ID_Nature equals n.ID into ns from n in ns.DefaultIfEmpty()
+                    join rt in db.Domains on r.Dom_ID_RowType equals rt.ID into rts from rt in rts.DefaultIfEmpty()
+                    join nr in db.Domains on r.Dom_ID_NatureRemind equals nr.ID into nrs from nr in nrs.DefaultIfEmpty()
+                    join v in db.Domains on r.Dom_ID_Vaziat equals v.ID into vs from v in vs.DefaultIfEmpty()
+                    orderby r.ID
+                    select new ALSARIA.TafsiliPack_BLL.Models.TafsiliRemindView
+                    {
+                        ID = r.ID, Fc_Code = c.Code.ToString(), Pro_ID_VahehMali_Title = o.Title, Taf_Code = t.Code.ToString(), Taf_Title = t.Title,
+                        Taf_Type_Title = tt.Title, Tarikh = r.Tarikh, Price = r.Price, NatureString = n.Title, RowTypeString = rt.Title,
+                        Dom_Title_NatureRemind = nr.Title, Dom_Title_Vaziat = v.Title
+                    }).ToList();
+        }
         public bool IsRemindRowTypeValid(int id, HesabdariDBDataContext db)
         {
             return db.TafsiliReminds.Where(p => p.ID == id).FirstOrDefault().Dom_ID_RowType == 803;

@@ -35,7 +35,7 @@ namespace AttendanceDevices
 				                    SELECT TOP (1) ID 
 				                    FROM [Useful].[Tbl_Domain]
 				                    WHERE ([Tbl_Domain].[ID] = t1.Dom_ID_ConnectionType))
-	                 WHERE Tbl_Domain.DeleteFlag = 0) AS t2
+	                 AND Tbl_Domain.DeleteFlag = 0) AS t2
                     WHERE      
 	                    (1 = 1) 
 	                    AND (t2.Code = {(int)ALSARIA.Enums.AttendanceDeviceConnectionType.RJ45}) 

@@ -109,7 +109,7 @@ namespace ALSARIA.TafsiliPack.RemindFolder
                     ucUnit.drp.SelectedValue = value.Pro_ID_VahedMali;
                     ucTafsili.SetTafsili(value.Taf_ID);
                     DtpDate.SetIntegerDate(value.Tarikh);
-                    txtPrice.Text = Types.ToString(value.Price, isMoney: true);
+                    txtPrice.Text = Types.ToString(value.Price, true);
                     mhNatureID.SelectedValue = value.Dom_ID_Nature;
                     udRowTypuID.SelectedValue = value.Dom_ID_RowType;
                     NatureRemind.SelectedValue = value.Dom_ID_NatureRemind;

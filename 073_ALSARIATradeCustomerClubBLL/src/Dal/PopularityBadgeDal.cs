@@ -13,7 +13,7 @@ using ALSARIA.Enums;
 
 namespace ALSARIA.Trade.CustomerClub_BLL.Dal
 {
-    public class PopularityBadgeDal
+    public partial class PopularityBadgeDal
     {
         public void Add(PopularityBadge entity, HesabdariDBDataContext db)
         {

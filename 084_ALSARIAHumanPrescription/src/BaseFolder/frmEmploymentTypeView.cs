@@ -272,7 +272,7 @@ new IntializeGrid(){NameEnglishCol="Code",NameFarsiCol="کد",SumCol=false}
             }
             // CurrentCode and CurrentID are assigned before DialogResult is set, so both already
             // hold the chosen row when ShowDialog returns OK.
-            CurrentCode = ucGridJanusProperty1.CurrentRow() != null ? ucGridJanusProperty1.GetCurrentCode("Code") : "";
+            CurrentCode = ucGridJanusProperty1.CurrentRow() != null ? ucGridJanusProperty1.GetCurrentCode("Code")?.ToString() : "";
             CurrentID = ucGridJanusProperty1.CurrentRow() != null ? Types.ToInt(ucGridJanusProperty1.GetCurrentCode("ID")) : 0;
             // Setting DialogResult to OK marks this as a successful pick, unlike the Cancel set by
             // Escape.

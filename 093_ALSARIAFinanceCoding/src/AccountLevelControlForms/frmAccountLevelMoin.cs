@@ -12,6 +12,7 @@ using ALSARIA.Enums;
 using ALSARIA.Static;
 using ALSARIA.Finance.Coding_BLL.Models;
 using ALSARIA.Common_BLL.Finance;
+using ALSARIA.Resource;
 
 namespace ALSARIA.Finance.Coding.AccountLevelControlForms
 {
@@ -19,7 +20,7 @@ namespace ALSARIA.Finance.Coding.AccountLevelControlForms
     {
         private bool multiSelect;        
         List<AccountLevelSearchView> _lstSelectedObjects;
-        List<AccountLevelSearchView> lstData;
+        protected List<AccountLevelSearchView> lstData;
         public frmAccountLevelMoin(bool multiSelect)
         {
             InitializeComponent();            
@@ -45,6 +46,13 @@ namespace ALSARIA.Finance.Coding.AccountLevelControlForms
         void IntializeGrid()
         {
             List<IntializeGrid> initializes = new List<IntializeGrid>();
+            initializes.Add(new IntializeGrid()
+            {
+                NameEnglishCol = nameof(AccountLevelSearchView.Selected),
+                NameFarsiCol = nameof(AccountLevelSearchView.Selected),
+                ColumnType = JanusColumnType.CheckBoxColumn,
+                CanEdit = true
+            });
             initializes.Add(new IntializeGrid()
             {
                 NameEnglishCol = nameof(AccountLevelSearchView.Code),
@@ -167,7 +175,7 @@ namespace ALSARIA.Finance.Coding.AccountLevelControlForms
         }
 
         private TableLayoutPanel tableLayoutPanel1;
-        private ucGridJanusProperty DG;
+        protected ucGridJanusProperty DG;
         private ucToolbarProperty ucToolbarProperty1;
 
         private void InitializeComponent()

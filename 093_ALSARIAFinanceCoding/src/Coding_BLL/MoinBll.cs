@@ -18,6 +18,12 @@ namespace ALSARIA.Finance.Coding_BLL
             return db.AccountItems.FirstOrDefault(a => a.ID == id && a.Dom_ID_Level == (int)NoeAccountItem.Moin);
         }
 
+        /// <summary>The moin of the given code under the kol kolId.</summary>
+        public AccountItem GetByCode(string code, int kolId, HesabdariDBDataContext db)
+        {
+            return db.AccountItems.FirstOrDefault(a => a.Code == code && a.AI_ID == kolId && a.Dom_ID_Level == (int)NoeAccountItem.Moin);
+        }
+
         public List<AccountItem> GetAll(HesabdariDBDataContext db)
         {
             return GetAll(false, db);

@@ -118,7 +118,7 @@ namespace ALSARIA.Common.InfoForms
                                    }
                            };
             // The search button is shown with an empty title.
-            tlbMain.Init(list, isSearchBtnVisible: true,searchTitle:"" );
+            tlbMain.Init(list, true, "");
         }
 
         /// <summary>

@@ -49,10 +49,10 @@ namespace ALSARIA.Common.PacksAndUnits
             // Each action is wired once here, and every other trigger calls PerformClick on these
             // buttons instead of calling the handlers directly.
             List<ToolbarButton> toolbarButtons = new System.Collections.Generic.List<ToolbarButton>();
-            toolbarButtons.Add(new ToolbarButton() { Type = ButtonType.Add, Click = new Action<object, EventArgs>(btnAdd_Click), Shortcut = ALSARIA.Enums.Shortcut.F1 });
-            toolbarButtons.Add(new ToolbarButton() { Type = ButtonType.Update, Click = new Action<object, EventArgs>(btnUpdate_Click), Shortcut = ALSARIA.Enums.Shortcut.Ctrlu });
-            toolbarButtons.Add(new ToolbarButton() { Type = ButtonType.Delete, Click = new Action<object, EventArgs>(btnDelete_Click), Shortcut = ALSARIA.Enums.Shortcut.Ctrld });
-            toolbarButtons.Add(new ToolbarButton() { Type = ButtonType.Refresh, Click = new Action<object, EventArgs>(btnRefresh_Click), Shortcut = ALSARIA.Enums.Shortcut.Ctrlr });
+            toolbarButtons.Add(new ToolbarButton() { Type = ButtonType.Add, Click = new Action<object, EventArgs>(btnAdd_Click), Shortcut = System.Windows.Forms.Shortcut.F1 });
+            toolbarButtons.Add(new ToolbarButton() { Type = ButtonType.Update, Click = new Action<object, EventArgs>(btnUpdate_Click), Shortcut = System.Windows.Forms.Shortcut.CtrlU });
+            toolbarButtons.Add(new ToolbarButton() { Type = ButtonType.Delete, Click = new Action<object, EventArgs>(btnDelete_Click), Shortcut = System.Windows.Forms.Shortcut.CtrlD });
+            toolbarButtons.Add(new ToolbarButton() { Type = ButtonType.Refresh, Click = new Action<object, EventArgs>(btnRefresh_Click), Shortcut = System.Windows.Forms.Shortcut.CtrlR });
             toolbarButtons.Add(new ToolbarButton() { Type = ButtonType.Ok, Click = new Action<object, EventArgs>(btnOk_Click) });
             ucToolbar1.Init(toolbarButtons, true);
             #endregion

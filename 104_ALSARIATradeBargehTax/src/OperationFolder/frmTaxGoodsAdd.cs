@@ -9,10 +9,8 @@ using ALSARIA.Utility;
 using ALSARIA.Controls;
 using ALSARIA.Enums;
 using ALSARIA.Entity;
-using ALSARIA.UserControls.ucDocumentImages;
 using ALSARIA.UserControls.Forms;
 using ALSARIA.Properties_BLL;
-using ALSARIA.Common.BLL;
 
 namespace ALSARIA.Trade.BargehTax.OperationFolder
 {

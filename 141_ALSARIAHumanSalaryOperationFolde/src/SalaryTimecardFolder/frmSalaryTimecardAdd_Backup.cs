@@ -8,6 +8,7 @@ using ALSARIA.Human.Salary_BLL.Models;
 using ALSARIA.Resource;
 using ALSARIA.UserControls;
 using ALSARIA.Utility;
+using MessageForms = ALSARIA.Controls.MessageForms;
 using System;
 using System.Collections.Generic;
 using System.Linq;

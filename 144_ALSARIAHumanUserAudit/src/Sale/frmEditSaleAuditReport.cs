@@ -16,6 +16,7 @@ using System.Windows.Forms;
 using ALSARIA.Entity;
 using ALSARIA.Human.UserAudit_BLL;
 using ALSARIA.Human.UserAudit_BLL.Models;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Human.UserAudit.Sale
 {

@@ -6,5 +6,6 @@ namespace ALSARIA.Trade.Carwash_BLL.Models
         public int ID { get; set; }
         public string Title { get; set; }
         public decimal Price { get; set; }
+        public string Value => Title;
     }
 }

@@ -23,6 +23,39 @@ namespace ALSARIA.Store.Report_BLL.Dal.Official
 {
     public class StoreKardexReportDal
     {
+        /// <summary>
+        /// Lines of one goods and restoration in the store receipts (caption Dom_ID 889) and drafts (888) of a fiscal year up
+        /// to a date; Price_SDAI is the store accounting price of the line (its latest), else the line's own price.
+        /// </summary>
+        public List<StoreKardexReportView> GetListView(int fcId, int kalId, int domIdRestoration, int tarikhEla, HesabdariDBDataContext db)
+        {
+            var rows = (from sd in db.StoreDocuments
+                        join sdi in db.StoreDocumentItems on sd.ID equals sdi.SD_ID
+                        join cap in db.OtherProperties on sd.Pro_ID_DocType equals cap.ID
+                        join anbar in db.OtherProperties on sd.Pro_ID_Anbar equals anbar.ID
+                        join unit in db.OtherProperties on sdi.Pro_ID_Unit equals unit.ID into units
+                        from unit in units.DefaultIfEmpty()
+                        where sd.FC_ID == fcId && sdi.Kal_ID == kalId && sdi.Dom_ID_Restoration == domIdRestoration && sd.Tarikh <= tarikhEla
+                           && (cap.Dom_ID == 888 || cap.Dom_ID == 889)
+                        select new { sdi.ID, sd.Code, sd.Tarikh, sd.Saat, CapDom = cap.Dom_ID, Cap = cap.Name, AnbarCode = anbar.Code, Unit = unit.Name, sdi.Quantity, sdi.Price }).ToList();
+            var ids = rows.Select(r => r.ID).ToList();
+            var priced = (from a in db.StoreDocumentAccountItems
+                          join b in db.StoreDocumentAccounts on a.SDA_ID equals b.ID
+                          where ids.Contains(a.SDI_ID)
+                          select new { a.SDI_ID, a.ID, a.Price, b.Code }).ToList()
+                         .GroupBy(a => a.SDI_ID).ToDictionary(g => g.Key, g => g.OrderByDescending(a => a.ID).First());
+            return rows.Select(r =>
+            {
+                priced.TryGetValue(r.ID, out var p);
+                return new StoreKardexReportView
+                {
+                    Dom_ID_DocType = r.CapDom == 889 ? StoreDocumentType.Increasing : StoreDocumentType.Decreasing,
+                    Pro_Title_SD_Type = r.Cap, TypeDocFarsi = r.Cap, SD_Code = r.Code, DocNum = r.Code, SDA_Code = p?.Code ?? 0,
+                    Pro_CodeAnbar = r.AnbarCode, Tarikh = r.Tarikh, Saat = r.Saat, Pro_Title_Unit = r.Unit, Quantity = r.Quantity,
+                    Price_SDAI = p?.Price ?? r.Price
+                };
+            }).ToList();
+        }
     }
 
     public class StoreRialFlowReportDal

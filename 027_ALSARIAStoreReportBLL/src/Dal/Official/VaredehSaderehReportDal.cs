@@ -34,13 +34,13 @@ namespace ALSARIA.Store.Report_BLL.Dal.Official
             HesabdariDBDataContext db)
         {
             string sql = @"EXEC [sp_S_ReportVaredehSaderehBeforVahedChartFile]
-                               @FCID =" + fcId.ToString() + ",@ProIDVahedMali =" + strProIdVahedMali +
-                ",@ProIDAnbar =" + strProIdAnbar +
-                ",@ProIDGroupKala =" + strProIdGroupKala +
-                ",@Kal_IDs =" + strKal_Ids + ",@Domid_Restoration =" + strDomIdRestoration +
-                ",@CodeAz =" + codeAz.ToString() + ",@CodeEla =" + codeEla.ToString() +
+                               @FCID =" + fcId.ToString() + ",@ProIDVahedMali ='" + strProIdVahedMali +
+                "',@ProIDAnbar ='" + strProIdAnbar +
+                "',@ProIDGroupKala ='" + strProIdGroupKala +
+                "',@Kal_IDs ='" + strKal_Ids + "',@Domid_Restoration ='" + strDomIdRestoration +
+                "',@CodeAz =" + codeAz.ToString() + ",@CodeEla =" + codeEla.ToString() +
                 ",@TarikhAz =" + tarikhAz.ToString() + ",@TarikhEla=" + tarikhEla.ToString() +
-                ",@Tarikhs=" + strTarikhs;
+                ",@Tarikhs='" + strTarikhs + "'";
             var list = db.ExecuteQuery<F_S_GetDraftReceipt>(sql);
             var anbars = db.OtherProperties;
             var kalas = db.kalas;
@@ -70,20 +70,20 @@ namespace ALSARIA.Store.Report_BLL.Dal.Official
                                     Pro_Title_Unit = grp.Key.Pro_Title_unit,
                                     Dom_ID_Restoration = grp.Key.Dom_ID_Restoration,
                                     Dom_Title_Restoration = grp.Key.Dom_Title_Restoration,
-                                    PrimaryInventory = grp.Sum(x => x.Quantity * x.PrimaryInventory),
-                                    PurchaseReceipt = grp.Sum(x => x.Quantity * x.PurchaseReceipt),
-                                    TransferReceipt = grp.Sum(x => x.Quantity * x.TransferReceipt),
-                                    ProductionWasteReceipt = grp.Sum(x => x.Quantity * x.ProductionWasteReceipt),
-                                    ProductionReceipt = grp.Sum(x => x.Quantity * x.ProductionReceipt),
-                                    SaleBackReceipt = grp.Sum(x => x.Quantity * x.SaleBackReceipt),
-                                    SaleDraft = grp.Sum(x => x.Quantity * x.SaleDraft),
-                                    TransferDraft = grp.Sum(x => x.Quantity * x.TransferDraft),
-                                    ProductDraft = grp.Sum(x => x.Quantity * x.ProductDraft),
-                                    PossessionDraft = grp.Sum(x => x.Quantity * x.PossessionDraft),
-                                    PurchaseBackDraft = grp.Sum(x => x.Quantity * x.PurchaseBackDraft),
-                                    SumReceipt = grp.Sum(x => x.Quantity * x.SumReceipt),
-                                    SumDraft = grp.Sum(x => x.Quantity * x.SumDraft),
-                                    Remind = grp.Sum(x => x.Quantity * x.Remind).GetValueOrDefault(),
+                                    PrimaryInventory = grp.Sum(x => (decimal)x.Quantity * x.PrimaryInventory),
+                                    PurchaseReceipt = grp.Sum(x => (decimal)x.Quantity * x.PurchaseReceipt),
+                                    TransferReceipt = grp.Sum(x => (decimal)x.Quantity * x.TransferReceipt),
+                                    ProductionWasteReceipt = grp.Sum(x => (decimal)x.Quantity * x.ProductionWasteReceipt),
+                                    ProductionReceipt = grp.Sum(x => (decimal)x.Quantity * x.ProductionReceipt),
+                                    SaleBackReceipt = grp.Sum(x => (decimal)x.Quantity * x.SaleBackReceipt),
+                                    SaleDraft = grp.Sum(x => (decimal)x.Quantity * x.SaleDraft),
+                                    TransferDraft = grp.Sum(x => (decimal)x.Quantity * x.TransferDraft),
+                                    ProductDraft = grp.Sum(x => (decimal)x.Quantity * x.ProductDraft),
+                                    PossessionDraft = grp.Sum(x => (decimal)x.Quantity * x.PossessionDraft),
+                                    PurchaseBackDraft = grp.Sum(x => (decimal)x.Quantity * x.PurchaseBackDraft),
+                                    SumReceipt = grp.Sum(x => (decimal)x.Quantity * x.SumReceipt),
+                                    SumDraft = grp.Sum(x => (decimal)x.Quantity * x.SumDraft),
+                                    Remind = grp.Sum(x => (decimal)x.Quantity * x.Remind).GetValueOrDefault(),
 
 
                                 });

@@ -16,6 +16,12 @@ public class StoreKardexReportView
 
     public int SD_Code { get; set; }
 
+    /// <summary>Caption of the store document (its receipt or draft type), as the card shows it.</summary>
+    public string TypeDocFarsi { get; set; }
+
+    /// <summary>Number of the store document, as the card shows it.</summary>
+    public int DocNum { get; set; }
+
     public int SDA_Code { get; set; }
 
     public int Pro_CodeAnbar { get; set; }

@@ -200,7 +200,7 @@ namespace ALSARIA.TimeCard.BaseFolder.DeviceFolder
                 return;
             }
 
-            if (Controls.MessageForms.YesNoMessage.ShowMessage("حذف گروه مورد نظر؟") == System.Windows.Forms.DialogResult.Yes)
+            if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage("حذف گروه مورد نظر؟") == System.Windows.Forms.DialogResult.Yes)
             {
                 var bll = new AttendanceDeviceBll(UserStatic.CurrentUser);
                 using (var db = GetDb())
@@ -302,7 +302,7 @@ namespace ALSARIA.TimeCard.BaseFolder.DeviceFolder
                 return;
             }
 
-            CurrentCode = ucDG.CurrentRow() != null ? ucDG.GetCurrentCode("Title")
+            CurrentCode = ucDG.CurrentRow() != null ? ucDG.GetCurrentCode("Title")?.ToString()
             : TimeCard_BLL.E_TimeCardMessage.NoDataInGrid.GetEnumDescription().ToString();
 
             CurrentID = ucDG.CurrentRow() != null ? ucDG.GetCurrentCode("ID").ToInt() : 0;

@@ -18,6 +18,18 @@ namespace ALSARIA.StoreRequest_BLL.DAL
         }
         #endregion
 
+        /// <summary>The addition documents (Bargeh 791) of the given fiscal years (all years when the list is empty) in a date range, bounds inclusive.</summary>
+        public List<StoreAdditionView> GetAllView(List<int> lstFc_IDs, int sDate, int eDate, HesabdariDBDataContext db)
+        {
+            var fcs = lstFc_IDs ?? new List<int>();
+            return db.Bargehs.Where(b => b.Dom_ID_Noe == 791 && b.Tarikh >= sDate && b.Tarikh <= eDate && (fcs.Count == 0 || fcs.Contains(b.FC_ID)))
+                .Select(b => new StoreAdditionView
+                {
+                    ID = b.ID, Code = b.Code, CodeKarbar = b.Kar_ID, Taf_ID = b.Taf_ID_Moshtari ?? 0, Taf_Name = string.Empty,
+                    SaatSabt = b.SaatSabt ?? 0, Sharh = b.Sharh, Tarikh = b.Tarikh, TarikhSabt = b.TarikhSabt ?? 0,
+                }).ToList();
+        }
+
         public List<StoreAdditionView> GetAllViewAkhzSanad(int sDate , int eDate,HesabdariDBDataContext db)
         {
 

@@ -9,6 +9,7 @@ using ALSARIA.Resource;
 using ALSARIA.Static;
 using ALSARIA.Store.Base_BLL.Models;
 using ALSARIA.Utility;
+using ALSARIA.UserControls.Forms;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -75,7 +76,7 @@ namespace ALSARIA.Store.Base.Controls
                     }).ToList();
                 // Every item is built with Selected = true, and the select button is clicked to
                 // apply it, so all restorations start checked.
-                this.clbRestoration.Initialize(lstRestorations);
+                this.clbRestoration.Initialize(lstRestorations, "ID", "Title", "Selected");
                 this.clbRestoration.btnSelect.PerformClick();
 
                 List<SearchView> lstAnbars = new AnbarBll(UserStatic.CurrentUser)
@@ -87,7 +88,7 @@ namespace ALSARIA.Store.Base.Controls
                         Title = d.Name,
                     }).ToList();
                 // As with restorations, all warehouses start checked.
-                this.clbStore.Initialize(lstAnbars);
+                this.clbStore.Initialize(lstAnbars, "ID", "Title", "Selected");
                 this.clbStore.btnSelect.PerformClick();
 
             }

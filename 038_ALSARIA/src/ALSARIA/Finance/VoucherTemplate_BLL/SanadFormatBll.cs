@@ -59,6 +59,12 @@ namespace ALSARIA.Finance.VoucherTemplate_BLL
             return Dal.GetByID(id, db);
         }
 
+        /// <summary>Stores the template's user parameters (with their new default values).</summary>
+        public bool UpdateUserParameter(int id, List<UserParameter> userParameters, HesabdariDBDataContext db)
+        {
+            return Dal.UpdateUserParameter(id, (userParameters ?? new List<UserParameter>()).Serialize(), db);
+        }
+
         public SanadFormat GetByGuid(string guid, HesabdariDBDataContext db)
         {
             return db.SanadFormats.FirstOrDefault(x => x.Guid == guid);

@@ -525,9 +525,9 @@ namespace ALSARIA.Trade.Carwash
                 moshTel = bll.GetTelMoshtari(fkBargeh: fkBargeh, db: db);
             }
 
-            var frm = new frmSendCustomSms(smsRefrenceType: SmsReferenceType.Bargeh_Service,
+            var frm = new frmSendCustomSms(refrenceType: SmsReferenceType.Bargeh_Service,
                 mobileNumber: moshTel,
-                replaceParameter: parameterSms);
+                lstParam: parameterSms);
             frm.ShowDialog();
         }
         #endregion

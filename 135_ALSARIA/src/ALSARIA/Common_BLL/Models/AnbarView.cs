@@ -15,5 +15,8 @@ namespace ALSARIA.Common_BLL.Models
 
 
         public bool IsActive { get; set; }
+
+        /// <summary>Code and name, as the store pickers show them (116 frmSaleBackReception).</summary>
+        public string EntityCodeTitle => Code + " - " + Name;
     }
 }

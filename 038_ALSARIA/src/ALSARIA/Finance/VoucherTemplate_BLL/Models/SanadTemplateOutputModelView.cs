@@ -14,11 +14,11 @@ namespace ALSARIA.Finance.VoucherTemplate_BLL.Models
         public int AI_ID_Moin { get; set; }
         public string AI_Code_Moin { get; set; }
         public string AI_Title_Moin { get; set; }
-        public int Taf1_ID { get; set; }
-        public string Taf1_Code { get; set; }
+        public long Taf1_ID { get; set; }
+        public long Taf1_Code { get; set; }
         public string Taf1_Title { get; set; }
-        public int Taf2_ID { get; set; }
-        public string Taf2_Code { get; set; }
+        public long Taf2_ID { get; set; }
+        public long Taf2_Code { get; set; }
         public string Taf2_Title { get; set; }
         public decimal Debit { get; set; }
         public decimal Credit { get; set; }

@@ -100,7 +100,7 @@ namespace ALSARIA.Store.Document_BLL.Dal
             var docs = db.StoreDocuments.AsNoTracking()
                 .Where(e => captionIds.Contains(e.Pro_ID_DocType) && (fcId == 0 || e.FC_ID == fcId) && (OrgId == 0 || e.Pro_ID_VahedMali == OrgId)
                             && (proIdAnbar == 0 || e.Pro_ID_Anbar == proIdAnbar) && (proIdDocType == 0 || e.Pro_ID_DocType == proIdDocType)
-                            && (domIdRowType == 0 || e.Dom_ID_RowType == domIdRowType)
+                            && (domIdRowType <= 0 || e.Dom_ID_RowType == domIdRowType)
                             && (sDate == 0 || e.Tarikh >= sDate) && (eDate == 0 || e.Tarikh <= eDate))
                 .OrderBy(e => e.TarikhSaatKey).ThenBy(e => e.Code).ToList();
             var proIds = docs.SelectMany(d => new[] { d.Pro_ID_VahedMali, d.Pro_ID_Anbar, d.Pro_ID_DocType }).Distinct().ToList();

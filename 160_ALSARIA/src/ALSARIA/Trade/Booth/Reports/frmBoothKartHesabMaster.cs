@@ -220,10 +220,10 @@ namespace ALSARIA.Trade.Booth.Reports
                     }
                 }
             }
-            if (e.KeyCode == Keys.P && Control.ModifierKeys == Keys.Control)
+            if (e.KeyCode == Keys.P && System.Windows.Forms.Control.ModifierKeys == Keys.Control)
             {
             }
-            if (e.KeyCode == Keys.E && Control.ModifierKeys == Keys.Control)
+            if (e.KeyCode == Keys.E && System.Windows.Forms.Control.ModifierKeys == Keys.Control)
             {
             }
             if (e.Control && e.KeyCode == Keys.C)

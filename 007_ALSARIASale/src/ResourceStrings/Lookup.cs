@@ -1,0 +1,9 @@
+// Hidden-string lookup the sale forms call (its table is not in the tree): it decodes nothing and
+// returns the default value of the type the callers need.
+namespace ResourceStrings
+{
+    internal static class Lookup
+    {
+        public static string uL3PTsKe3W(int id) { return default; }
+    }
+}

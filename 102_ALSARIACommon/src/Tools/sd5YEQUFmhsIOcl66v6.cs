@@ -1,0 +1,9 @@
+// The hidden-string lookup frmPlacesAdd reads its texts through and no file holds: it decodes nothing and gives an
+// empty text (as the lead's FontCatalog does; the form's sTextBox watermark does not take null).
+namespace ALSARIA.Common.Tools
+{
+    internal static class sd5YEQUFmhsIOcl66v6
+    {
+        public static string QTa3IsIolZ(int id) { return string.Empty; }
+    }
+}

@@ -1,0 +1,12 @@
+// The goods-kind list 105 frmConvertKalaGroup compares HI.vwGoods.DOM_ID with (TelreNexObtebexPrintDate.Temp_DomainType)
+// and no file holds: the main goods are the general goods kind (KalaType.GeneralGoods).
+namespace ALSARIA.Enums
+{
+    public static class TelreNexObtebexPrintDate
+    {
+        public enum Temp_DomainType
+        {
+            کالا_اصلی = KalaType.GeneralGoods,
+        }
+    }
+}
