@@ -91,7 +91,7 @@ namespace ALSARIA.Finance.AccountingReport
                 return;
             }
 
-            int code = ucGridJanus1.GetCurrentCode("Debitor_ID").ToInt();
+            int code = ucGridJanus1.GetCurrentCode("Vou_ID").ToInt();
             if(code <= 0)
                     return;
 
@@ -109,14 +109,14 @@ namespace ALSARIA.Finance.AccountingReport
             if (e.Row.DataRow == null)
                 return;
 
-            if (e.Row.Cells["Debitor"].FormatStyle == null)
-                e.Row.Cells["Debitor"].FormatStyle = new GridEXFormatStyle();
+            if (e.Row.Cells["Debit"].FormatStyle == null)
+                e.Row.Cells["Debit"].FormatStyle = new GridEXFormatStyle();
 
-            if (e.Row.Cells["Creditor"].FormatStyle == null)
-                e.Row.Cells["Creditor"].FormatStyle = new GridEXFormatStyle();
+            if (e.Row.Cells["Credit"].FormatStyle == null)
+                e.Row.Cells["Credit"].FormatStyle = new GridEXFormatStyle();
 
-            if (e.Row.Cells["JamManfi"].FormatStyle == null)
-                e.Row.Cells["JamManfi"].FormatStyle = new GridEXFormatStyle();
+            if (e.Row.Cells["Remind"].FormatStyle == null)
+                e.Row.Cells["Remind"].FormatStyle = new GridEXFormatStyle();
 
 
             var row = (AccountTurnoverView)e.Row.DataRow;
@@ -124,17 +124,17 @@ namespace ALSARIA.Finance.AccountingReport
 
             if (row.Nature.StartsWith("بس"))
             {
-                var format = e.Row.Cells["Debitor"].FormatStyle;
-                var format2 = e.Row.Cells["Creditor"].FormatStyle;
+                var format = e.Row.Cells["Debit"].FormatStyle;
+                var format2 = e.Row.Cells["Credit"].FormatStyle;
          
-                e.Row.Cells["JamManfi"].FormatStyle.ForeColor = format2.ForeColor = format.ForeColor = Color.Red;
+                e.Row.Cells["Remind"].FormatStyle.ForeColor = format2.ForeColor = format.ForeColor = Color.Red;
             }
 
             if (row.Nature.StartsWith("بد"))
             {
-                var format = e.Row.Cells["Debitor"].FormatStyle;
-                var format2 = e.Row.Cells["Creditor"].FormatStyle;
-                e.Row.Cells["JamManfi"].FormatStyle.ForeColor = format2.ForeColor = format.ForeColor = Color.Green;
+                var format = e.Row.Cells["Debit"].FormatStyle;
+                var format2 = e.Row.Cells["Credit"].FormatStyle;
+                e.Row.Cells["Remind"].FormatStyle.ForeColor = format2.ForeColor = format.ForeColor = Color.Green;
             }
         }
 
@@ -204,7 +204,7 @@ namespace ALSARIA.Finance.AccountingReport
         {
             if (!FormShown)
                 return;
-            ucAccountItem1.Initialize((NoeAccountItem)ucLevelHesab1.drp.SelectedValue.ToInt());
+            ucAccountItem1.Initialize((NoeAccountItem)ucLevelHesab1.drp.SelectedValue.ToInt(), NoeHesab.All, false);
             ucAccountItem1.MyAccountItem = null;
 
             ucGridJanus1.DataSource = _dataSource = null;

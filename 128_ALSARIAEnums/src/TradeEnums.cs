@@ -42,6 +42,7 @@ namespace ALSARIA.Enums
     public enum TafsiliType
     {
         HesabhayeVojuheiDaryaftiPardakhti = NoeHesab.CashBoxAndBank,
+        Khadamat = NoeHesab.Khadamat,
     }
 
     /// <summary>Detail-account kind of an expense slip's account.</summary>

@@ -2603,6 +2603,7 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3364, 1001, 5, N'Turnbacked', N'Turnbacked', 5, 1, N'MatterStatusType'),
 (3365, 1001, 6, N'Refered', N'Refered', 6, 1, N'MatterStatusType'),
 (3366, 1001, 7, N'Canceled', N'Canceled', 7, 1, N'MatterStatusType'),
+(9301, NULL, 1, N'OnvaneDaramadVaHazineh', N'OnvaneDaramadVaHazineh', 1, 1, N'OtherPropertyType'),
 (4951, NULL, 1, N'Bargeh', N'Bargeh', 1, 1, N'HesabdariTable_ID'),
 (507, NULL, 1, N'HasItem', N'HasItem', 1, 1, N'NoeCalaMoshakhase'),
 (9610, NULL, 1, N'Publish', N'Publish', 1, 1, N'PublishStatus'),
@@ -2623,10 +2624,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1017, 535, 9, N'ContractExtend', N'ContractExtend', 9, 1, N'MatterType'),
 (1018, 535, 10, N'ContractExtendAndIncrease', N'ContractExtendAndIncrease', 10, 1, N'MatterType'),
 (1020, 535, 11, N'ContractRider', N'ContractRider', 11, 1, N'MatterType'),
-(1021, 535, 12, N'ContractFinished', N'ContractFinished', 12, 1, N'MatterType'),
-(1029, 535, 13, N'PopularityBadge', N'PopularityBadge', 13, 1, N'MatterType');
+(1021, 535, 12, N'ContractFinished', N'ContractFinished', 12, 1, N'MatterType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1029, 535, 13, N'PopularityBadge', N'PopularityBadge', 13, 1, N'MatterType'),
 (1040, 535, 14, N'Product', N'Product', 14, 1, N'MatterType'),
 (1083, 535, 15, N'Prescription', N'Prescription', 15, 1, N'MatterType'),
 (1128, 535, 16, N'ConvertGoods', N'ConvertGoods', 16, 1, N'MatterType'),
@@ -2825,10 +2826,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3421, 447, 10, N'Character', N'Character', 10, 1, N'NoeAccountItem'),
 (3422, 447, 11, N'omomi', N'omomi', 11, 1, N'NoeAccountItem'),
 (3423, 447, 12, N'BankAccounts', N'BankAccounts', 12, 1, N'NoeAccountItem'),
-(3424, 447, 13, N'Persons', N'Persons', 13, 1, N'NoeAccountItem'),
-(3425, 447, 14, N'Khardaar', N'Khardaar', 14, 1, N'NoeAccountItem');
+(3424, 447, 13, N'Persons', N'Persons', 13, 1, N'NoeAccountItem');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3425, 447, 14, N'Khardaar', N'Khardaar', 14, 1, N'NoeAccountItem'),
 (3426, 447, 15, N'Level_1', N'Level_1', 15, 1, N'NoeAccountItem'),
 (3427, 447, 16, N'Level_2', N'Level_2', 16, 1, N'NoeAccountItem'),
 (3428, 447, 17, N'Level_3', N'Level_3', 17, 1, N'NoeAccountItem'),
@@ -3027,10 +3028,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3586, 27, 173, N'MaskaniCheque', N'MaskaniCheque', 173, 1, N'NoeBargeh'),
 (3587, 27, 174, N'MehrEghtesadCheque', N'MehrEghtesadCheque', 174, 1, N'NoeBargeh'),
 (3588, 27, 175, N'ShahrCheque', N'ShahrCheque', 175, 1, N'NoeBargeh'),
-(3589, 27, 176, N'SaderatCheque', N'SaderatCheque', 176, 1, N'NoeBargeh'),
-(3590, 27, 177, N'KeshavarziCheque', N'KeshavarziCheque', 177, 1, N'NoeBargeh');
+(3589, 27, 176, N'SaderatCheque', N'SaderatCheque', 176, 1, N'NoeBargeh');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3590, 27, 177, N'KeshavarziCheque', N'KeshavarziCheque', 177, 1, N'NoeBargeh'),
 (3591, 27, 178, N'EstateProForm', N'EstateProForm', 178, 1, N'NoeBargeh'),
 (3592, 37, 6, N'SaierPardakhtiha', N'SaierPardakhtiha', 6, 1, N'NoeBargehDaryaftPardakht'),
 (3593, 37, 7, N'Saier', N'Saier', 7, 1, N'NoeBargehDaryaftPardakht'),
@@ -3229,10 +3230,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3729, 316, 33, N'Forood', N'Forood', 33, 1, N'NoeDetailMohasebehHoghoogh'),
 (3730, 316, 34, N'Morakhasee', N'Morakhasee', 34, 1, N'NoeDetailMohasebehHoghoogh'),
 (3731, 316, 35, N'SayerAnvaeMorakhasy', N'SayerAnvaeMorakhasy', 35, 1, N'NoeDetailMohasebehHoghoogh'),
-(3732, 316, 36, N'Bdune_mozaya_paye', N'Bdune_mozaya_paye', 36, 1, N'NoeDetailMohasebehHoghoogh'),
-(3733, 316, 37, N'SayerAnvaeKarkerdForood', N'SayerAnvaeKarkerdForood', 37, 1, N'NoeDetailMohasebehHoghoogh');
+(3732, 316, 36, N'Bdune_mozaya_paye', N'Bdune_mozaya_paye', 36, 1, N'NoeDetailMohasebehHoghoogh');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3733, 316, 37, N'SayerAnvaeKarkerdForood', N'SayerAnvaeKarkerdForood', 37, 1, N'NoeDetailMohasebehHoghoogh'),
 (3734, 316, 38, N'AnvaeTaatil', N'AnvaeTaatil', 38, 1, N'NoeDetailMohasebehHoghoogh'),
 (3735, 316, 39, N'NobatKariyShabKari', N'NobatKariyShabKari', 39, 1, N'NoeDetailMohasebehHoghoogh'),
 (3736, 316, 40, N'HaghNobatkariShabKari', N'HaghNobatkariShabKari', 40, 1, N'NoeDetailMohasebehHoghoogh'),
@@ -3431,10 +3432,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3881, 2897, 132, N'ReceiveChange', N'ReceiveChange', 132, 1, N'NoeHesab'),
 (3882, 2897, 133, N'GivenChange', N'GivenChange', 133, 1, N'NoeHesab'),
 (3883, 2897, 134, N'BargehZinat', N'BargehZinat', 134, 1, N'NoeHesab'),
-(3884, 2897, 135, N'ReceiveCheque', N'ReceiveCheque', 135, 1, N'NoeHesab'),
-(3885, 2897, 136, N'CrediCard', N'CrediCard', 136, 1, N'NoeHesab');
+(3884, 2897, 135, N'ReceiveCheque', N'ReceiveCheque', 135, 1, N'NoeHesab');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3885, 2897, 136, N'CrediCard', N'CrediCard', 136, 1, N'NoeHesab'),
 (3886, 2897, 137, N'PurchaseGoldFromCustomer', N'PurchaseGoldFromCustomer', 137, 1, N'NoeHesab'),
 (3887, 2897, 138, N'BargehGold', N'BargehGold', 138, 1, N'NoeHesab'),
 (3888, 2897, 139, N'InprocessCheque', N'InprocessCheque', 139, 1, N'NoeHesab'),
@@ -3633,10 +3634,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3997, 165, 69, N'ChekPardakhtiZamaniDaryafti', N'ChekPardakhtiZamaniDaryafti', 69, 1, N'NoeRadifPersonCard'),
 (3998, 165, 70, N'GardeshChekZamaniDarPasKhor', N'GardeshChekZamaniDarPasKhor', 70, 1, N'NoeRadifPersonCard'),
 (3999, 165, 71, N'SanadArzeshdarForoshA_B', N'SanadArzeshdarForoshA_B', 71, 1, N'NoeRadifPersonCard'),
-(4000, 165, 72, N'SanadArzeshdarForoshA', N'SanadArzeshdarForoshA', 72, 1, N'NoeRadifPersonCard'),
-(4001, 165, 73, N'SanadArzeshdarMaliyatKhalesFoshA_B', N'SanadArzeshdarMaliyatKhalesFoshA_B', 73, 1, N'NoeRadifPersonCard');
+(4000, 165, 72, N'SanadArzeshdarForoshA', N'SanadArzeshdarForoshA', 72, 1, N'NoeRadifPersonCard');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4001, 165, 73, N'SanadArzeshdarMaliyatKhalesFoshA_B', N'SanadArzeshdarMaliyatKhalesFoshA_B', 73, 1, N'NoeRadifPersonCard'),
 (4002, 165, 74, N'SanadArzeshdarMaliyatKhalesFoshA', N'SanadArzeshdarMaliyatKhalesFoshA', 74, 1, N'NoeRadifPersonCard'),
 (4003, 165, 75, N'SanadArzeshdarKharidA', N'SanadArzeshdarKharidA', 75, 1, N'NoeRadifPersonCard'),
 (4004, 165, 76, N'SanadArzeshdarKharidA_B', N'SanadArzeshdarKharidA_B', 76, 1, N'NoeRadifPersonCard'),
@@ -3835,10 +3836,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4069, 443, 160, N'PRAnbarKala', N'PRAnbarKala', 160, 1, N'NoeRadifProperties'),
 (4070, 443, 161, N'SanadSubject', N'SanadSubject', 161, 1, N'NoeRadifProperties'),
 (4071, 443, 162, N'امتیاز_دهی_مشتری', N'امتیاز_دهی_مشتری', 162, 1, N'NoeRadifProperties'),
-(4072, 443, 163, N'خدمات_امتیاز_دهی_مشتری', N'خدمات_امتیاز_دهی_مشتری', 163, 1, N'NoeRadifProperties'),
-(4074, 443, 164, N'شهر', N'شهر', 164, 1, N'NoeRadifProperties');
+(4072, 443, 163, N'خدمات_امتیاز_دهی_مشتری', N'خدمات_امتیاز_دهی_مشتری', 163, 1, N'NoeRadifProperties');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4074, 443, 164, N'شهر', N'شهر', 164, 1, N'NoeRadifProperties'),
 (4075, 443, 165, N'گروه_اشخاص', N'گروه_اشخاص', 165, 1, N'NoeRadifProperties'),
 (4076, 443, 166, N'CoefficientRate', N'CoefficientRate', 166, 1, N'NoeRadifProperties'),
 (4077, 443, 167, N'MaliBank', N'MaliBank', 167, 1, N'NoeRadifProperties'),
@@ -4037,10 +4038,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4802, NULL, 2, N'Visible', N'Visible', 2, 1, N'SettingType'),
 (4803, NULL, 1, N'ModirAmel', N'ModirAmel', 1, 1, N'GroupSabtDomain'),
 (4804, NULL, 2, N'Sarparast', N'Sarparast', 2, 1, N'GroupSabtDomain'),
-(4805, NULL, 1, N'InputObject', N'InputObject', 1, 1, N'eDom'),
-(1000001, NULL, 1, N'CreatorOfMatter', N'CreatorOfMatter', 1, 1, N'EnumTask');
+(4805, NULL, 1, N'InputObject', N'InputObject', 1, 1, N'eDom');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1000001, NULL, 1, N'CreatorOfMatter', N'CreatorOfMatter', 1, 1, N'EnumTask'),
 (1000002, NULL, 2, N'Sender', N'Sender', 2, 1, N'EnumTask'),
 (4301, NULL, 1, N'Refer', N'Refer', 1, 1, N'EnumActionDoneType'),
 (4302, NULL, 2, N'Kartable', N'Kartable', 2, 1, N'EnumActionDoneType'),

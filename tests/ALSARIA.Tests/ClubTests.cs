@@ -464,5 +464,78 @@ namespace ALSARIA.Tests
             using (var db = Global.GetDB())
                 Assert.Equal(17861, db.TafsiliProperties.Single(p => p.Taf_ID == 17861 && p.Dom_ID == (int)TafsiliPropertyType.Guild).Pro_ID);
         }
+
+        [Fact]
+        public void PopularityBadgeIsListedOnItsMenuRowAndRemovedFromIt()
+        {
+            var user = Admin();
+            int id;
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 17971, Code = 17971, Title = "مشتری بادج", Pro_ID_VahedMali = 1 });
+                db.OtherProperties.Add(new OtherProperty { ID = 17971, Code = 17971, Name = "مدال ۱۷۹", Title = "مدال ۱۷۹", Dom_ID = (int)DomainList.PropertySection, Dom_ID_Status = (int)OtherPropertySectionStatus.Enable });
+                db.SaveChanges();
+                // frmPopularityBadgeAdd's save (its date box packs no date here, see README).
+                var badge = new PopularityBadge { Taf_ID = 17971, Pro_ID_Badge = 17971, Tarikh = 14050410, Description = "بادج ۱۷۹۷" };
+                Assert.True(new PopularityBadgeBll(user).Add(badge, db));
+                id = badge.ID;
+            }
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in System.Windows.Forms.Application.OpenForms.OfType<ALSARIA.Controls.MessageForms.YesNoMessage>().ToList())
+                {
+                    msg.DialogResult = System.Windows.Forms.DialogResult.Yes;
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var frm = hi.LoadFormWithAssembly("ALSARIA.Trade.CustomerClub.OperationFolder", "ALSARIA.Trade.CustomerClub.OperationFolder.frmPopularityBadgeView", false))
+            {
+                Assert.True(frm != null, hi.LastOperationResult.FarsiMessage);
+                frm.Show();
+                var grid = (ALSARIA.UserControls.ucGridJanusProperty)frm.Controls.Find("grdBadges", true)[0];
+                var rows = (List<ALSARIA.Trade.CustomerClub_BLL.Models.PopularityBadgeView>)grid.DataSource;
+                Assert.Contains(rows, r => r.ID == id && r.FullName == "مشتری بادج" && r.Pro_Title_Badge == "مدال ۱۷۹");
+                Assert.True(grid.DG.MoveTo((object)rows.Single(r => r.ID == id)));
+                ((ALSARIA.UserControls.ucToolbarProperty)frm.Controls.Find("tlb", true)[0]).Button(ALSARIA.UserControls.ButtonType.Remove).PerformClick();
+            }
+            timer.Dispose();
+            using (var db = Global.GetDB())
+                Assert.False(db.PopularityBadges.Any(b => b.ID == id));
+        }
+
+        [Fact]
+        public void GoodsScoringIsSavedFromItsFormAndListedOnItsMenuRow()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                db.kalas.Add(new kala { ID = 17981, Code = "17981", Name = "کالا ۱۷۹۸", Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true });
+                db.SaveChanges();
+            }
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            var shown = CloseMessages(timer);
+            // frmGoodsScoringList's new: the goods and its score, saved through GoodsScoringBll.
+            using (var frm = new ALSARIA.Trade.CustomerClub.BaseFolder.ScoringFolder.frmGoodsScoringAdd(false))
+            {
+                frm.Show();
+                ((ALSARIA.UserControls.ucKalaProperty)frm.Controls.Find("ucKala", true)[0]).SetKala(17981);
+                frm.Controls.Find("txtScore", true)[0].Text = "12";
+                frm.ucToolbar.Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { "OkInfoMessage" }, shown);
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var frm = hi.LoadFormWithAssembly("ALSARIA.Trade.CustomerClub.BaseFolder.ScoringFolder", "ALSARIA.Trade.CustomerClub.BaseFolder.ScoringFolder.frmGoodsScoringList", false))
+            {
+                Assert.True(frm != null, hi.LastOperationResult.FarsiMessage);
+                frm.Show();
+                var rows = (List<ALSARIA.Trade.CustomerClub_BLL.Models.GoodsScoringView>)((ALSARIA.UserControls.ucGridJanusProperty)frm.Controls.Find("janusProperty", true)[0]).DataSource;
+                Assert.Contains(rows, r => r.Kal_Title == "کالا ۱۷۹۸" && r.Score == 12);
+            }
+        }
     }
 }

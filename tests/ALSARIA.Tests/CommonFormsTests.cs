@@ -12,7 +12,7 @@ using Xunit;
 namespace ALSARIA.Tests
 {
     /// <summary>The save and delete jobs of the common-data screens (102), through the BLL each screen calls:
-    /// the warehouse, bank-account and person add forms still wait for folders outside the build.</summary>
+    /// the warehouse and person add forms still wait for folders outside the build.</summary>
     [Collection("database")]
     public class CommonFormsTests
     {
@@ -224,6 +224,41 @@ namespace ALSARIA.Tests
                 frm.Show();
                 var rows = (List<ALSARIA.Support_BLL.models.SupportItemView>)((ucGridJanusProperty)frm.Controls.Find("ucGridItems", true)[0]).DataSource;
                 Assert.Equal("پاسخ 88", Assert.Single(rows).Response);
+            }
+        }
+
+        [Fact]
+        public void ABankAccountIsAddedInItsForm()
+        {
+            var admin = Admin();
+            ALSARIA.Static.UserStatic.CurrentUser = admin;
+            var bank = new OtherProperty { ID = 920201, Code = 9201, Title = "بانک 92", Dom_ID = (int)NoeRadifProperties.BankAccounts };
+            var branch = new OtherProperty { ID = 920202, Code = 9202, Title = "شعبه 92", Dom_ID = (int)NoeRadifProperties.BankBranchs };
+            using (var db = Global.GetDB())
+            {
+                db.OtherProperties.AddRange(bank, branch);
+                db.Domains.Add(new Domain { ID = 920301, Dom_ID = (int)NoeRadifProperties.BankAccountType, Code = 1, Title = "جاری 92", Name = "Jari92", Priority = 1, IsActive = true });
+                db.SaveChanges();
+            }
+            using (var frm = new ALSARIA.Common.Banks.frmBanksAdd(false))
+            {
+                var no = new System.Windows.Forms.Timer { Interval = 200 };
+                no.Tick += (s, e) => { foreach (var m in Application.OpenForms.OfType<YesNoMessage>().ToList()) { m.DialogResult = DialogResult.No; m.Close(); } };
+                no.Start();
+                frm.Shown += (s, e) =>
+                {
+                    ((ComboBox)frm.Controls.Find("cmbBank", true)[0]).SelectedValue = bank.ID;
+                    ((ComboBox)frm.Controls.Find("cmbBranch", true)[0]).SelectedValue = branch.ID;
+                    ((ComboBox)frm.Controls.Find("cmbAccountType", true)[0]).SelectedValue = 920301;
+                };
+                SaveInForm(frm, admin, "AccountNumber", "9200-77");
+                no.Dispose();
+            }
+            using (var db = Global.GetDB())
+            {
+                var saved = db.BankAccounts.Single(b => b.AccountNumber == "9200-77");
+                Assert.Equal(bank.ID, saved.Pro_ID_Bank);
+                Assert.Equal("بانک 92-شعبه 92-9200-77", db.Tafsilis.Single(t => t.ID == saved.Taf_ID).Title);
             }
         }
 

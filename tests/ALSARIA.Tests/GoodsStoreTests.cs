@@ -610,5 +610,33 @@ namespace ALSARIA.Tests
             }
         }
         #endregion
+
+        [Fact]
+        public void A_goods_line_is_entered_in_the_purchase_line_editor_frmKalaItemAddKharid()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            int kalId = NewGoods("7191", "شکر ۷۱۹۱");
+            using (var db = Global.GetDB())
+            {
+                db.OtherProperties.Add(new OtherProperty { ID = 7191, Dom_ID = (int)NoeRadifProperties.TarifAnbar, Code = 7191, Title = "انبار ۷۱۹۱", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+            }
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (var frm = new ALSARIA.Purchase.FactorKharid.frmKalaItemAddKharid(false, 0))
+            {
+                frm.Show();
+                ((ucAnbar_DropDownList)frm.Controls.Find("txtNoeVazn", true)[0]).SelectedValue = 7191;
+                ((ucKalaProperty)frm.Controls.Find("ucKala1", true)[0]).SetKala(kalId);
+                ((ucTextBox)frm.Controls.Find("txtTedad", true)[0]).txt.Text = "6";
+                ((ucTextBoxDropDownProperty)frm.Controls.Find("txtMablagh", true)[0]).txt.Text = "42000";
+                ((ucToolbarProperty)frm.Controls.Find("ucToolbarProperty1", true)[0]).Button(ButtonType.Ok).PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                var line = frm.MyObject;
+                Assert.Equal((kalId, 7191, 6d, 42000m), (line.Kal_ID.GetValueOrDefault(), line.Pro_ID_Anbar.GetValueOrDefault(), line.Tedad, line.Mablagh));
+            }
+            timer.Stop();
+            Assert.Empty(shown);
+        }
     }
 }

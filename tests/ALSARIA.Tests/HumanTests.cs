@@ -635,5 +635,47 @@ namespace ALSARIA.Tests
             using (frm)
                 frm.Show();
         }
+
+        [Fact]
+        public void AWorkCalendarIsAddedInItsFormItsDaysBuiltAndListedInItsMenuScreen()
+        {
+            var user = Admin();
+            user.Current.Year = 1409;
+            using (var add = new ALSARIA.TimeCard.Taghvims.FrmTaghvimAdd(false))
+            {
+                add.Show();
+                Field<System.Windows.Forms.TextBox>(add, "txtCode").Text = "9701";
+                Field<System.Windows.Forms.TextBox>(add, "txtTitle").Text = "تقویم کارگاه";
+                Field<ALSARIA.UserControls.ucToolbarProperty>(add, "ucToolbar").Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, add.DialogResult);
+            }
+            using (var db = Global.GetDB())
+            {
+                var cal = db.Calendars.Single(c => c.Code == 9701);
+                // As the view's rebuild button does it, after its Yes/No question.
+                var bll = new TaghvimDetailBll(user);
+                using (var tx = db.Database.BeginTransaction())
+                {
+                    Assert.True(bll.DeleteByCal_ID(db, cal.ID) && bll.CalcCalendar(cal.ID, db));
+                    tx.Commit();
+                }
+                var days = db.CalendarDetails.Where(d => d.Cal_ID == cal.ID).ToList();
+                Assert.Equal(365, days.Count);
+                Assert.All(days.Where(d => d.IsWeeklyHoliday), d => Assert.Equal(679, d.Dom_ID_Day));
+            }
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var frm = hi.LoadFormWithAssembly("ALSARIA.TimeCard.Taghvims", "ALSARIA.TimeCard.Taghvims.FrmTaghvimView", false);
+            Assert.True(frm != null, hi.LastOperationResult?.FarsiMessage);
+            using (frm)
+            {
+                frm.Show();
+                var grid = Field<ALSARIA.UserControls.ucGridJanusProperty>(frm, "gridList");
+                for (int i = 0; i < 50 && grid.DataSource == null; i++) { System.Threading.Thread.Sleep(100); System.Windows.Forms.Application.DoEvents(); }
+                Assert.Contains(grid.GetDataRows<Calendar>(), r => r.Code == 9701);
+            }
+            // The menu row of a single day's entry opens too.
+            using (var day = hi.LoadFormWithAssembly("ALSARIA.TimeCard.Taghvims", "ALSARIA.TimeCard.Taghvims.FrmTaghvimDetailAdd", false))
+                day.Show();
+        }
     }
 }

@@ -154,5 +154,31 @@ namespace ALSARIA.Tests
                 Assert.False(new RepairBll(user).HasSaleFactor(repair.ID, db));
             }
         }
+
+        [Fact]
+        public void GoodsConversionIsSavedWithItsRowsAndOnceFinalizedIsNotDeleted()
+        {
+            var user = Admin();
+            var item = new ConvertGood { FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050321, Taf_ID = 7501, Description = "تبدیل ۷۵۰۱" };
+            var masrafi = new List<IndustrialAccounting_BLL.Models.TabdilKalaView> { new IndustrialAccounting_BLL.Models.TabdilKalaView { Kal_ID = 7502, Anb_ID = 7503, Tedad = 4m, Price = 1000m } };
+            var tolidi = new List<IndustrialAccounting_BLL.Models.TabdilKalaView> { new IndustrialAccounting_BLL.Models.TabdilKalaView { Kal_ID = 7504, Anb_ID = 7503, Tedad = 8m, Percentage = 100 } };
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(new TabdilBll(user).Add(item, masrafi, tolidi, db));
+                tx.Commit();
+            }
+            using (var db = Global.GetDB())
+            {
+                var bll = new TabdilBll(user);
+                var saved = bll.GetByID(item.ID, db);
+                Assert.True(saved.Code > 0 && saved.Mat_ID > 0);
+                Assert.Equal(new[] { (int)NoeFormulDetail.KalaMasrafi, (int)NoeFormulDetail.KalaTolidi }, saved.ConvertGoodDetails.OrderBy(d => d.Kal_ID).Select(d => d.Dom_ID_Noe).ToArray());
+                Assert.Single(bll.GetListView(1, 1, db), v => v.ID == item.ID);
+
+                Assert.True(bll.Finalize(item.ID, db));
+                Assert.False(bll.Delete(item.ID, db));
+            }
+        }
     }
 }

@@ -314,5 +314,31 @@ namespace ALSARIA.Tests
                     form.Show();
             }
         }
+
+        [Fact]
+        public void TheAccountTurnoverScreenOpensAndListsTheVoucherLinesOfAnAccountWithTheRemainder()
+        {
+            var user = Admin();
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = hi.LoadFormWithAssembly("ALSARIA.Finance.AccountingReport", "ALSARIA.Finance.AccountingReport.frmAccountTurnover");
+            Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
+            using (form)
+                form.Show();
+            using (var db = Global.GetDB())
+            {
+                db.Vouchers.Add(new Voucher { ID = 10841, Code = 10841, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14051201, Saat = 1200, Dom_ID_Vaziat = 162, Dom_ID_Noe = 1, Description = "سند 10841",
+                    VoucherItems = new List<VoucherItem> { new VoucherItem { AI_ID_Kol = 1, AI_ID_Taf1 = 10841, SerialNo = 1, Debit = 70, Title = "بدهکار" }, new VoucherItem { AI_ID_Kol = 2, SerialNo = 2, Credit = 70, Title = "بستانکار" } } });
+                db.Vouchers.Add(new Voucher { ID = 10842, Code = 10842, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14051202, Saat = 1200, Dom_ID_Vaziat = 162, Dom_ID_Noe = 1, Description = "سند 10842",
+                    VoucherItems = new List<VoucherItem> { new VoucherItem { AI_ID_Kol = 2, SerialNo = 1, Debit = 100, Title = "بدهکار" }, new VoucherItem { AI_ID_Kol = 1, AI_ID_Taf1 = 10841, SerialNo = 2, Credit = 100, Title = "بستانکار" } } });
+                db.SaveChanges();
+            }
+            using (var cnn = Global.GetSqlConnection())
+            {
+                var rows = new ALSARIA.Finance.AccountingReport_BLL.AccountTurnoverBll(user).GetList(1, null, 14051201, 14051231, NoeAccountItem.Tafsili1, 10841, cnn);
+                Assert.Equal(new[] { 10841, 10842 }, rows.Select(r => r.Vou_Code).ToArray());
+                Assert.Equal(30m, rows[1].Remind);
+                Assert.StartsWith("بس", rows[1].Nature);
+            }
+        }
     }
 }

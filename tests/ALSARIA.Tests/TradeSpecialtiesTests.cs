@@ -247,5 +247,43 @@ namespace ALSARIA.Tests
                 frm.Show();
             }
         }
+
+        [Fact]
+        public void ContractItemIsSavedFromItsFormUnderItsContractsMatter()
+        {
+            var user = Admin();
+            var contract = new Contract { Code = 8804, Title = "قرارداد ۸۸۰۴", Tarikh = 14050320, StartDate = 14050401, EndDate = 14051229, Taf_ID = 1, Dom_ID_Status = 507, Price = 1000000m };
+            using (var db = Global.GetDB())
+                Assert.True(new ContractBll(user).Add(contract, db));
+            var shown = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>()
+                             .Where(f => f is ALSARIA.Controls.MessageForms.OkInfoMessage || f is ALSARIA.Controls.MessageForms.OkErrorMessage).ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var frm = (ALSARIA.Trade.Contractor.OperationFolder.frmContractItemAdd)hi.LoadFormWithAssembly("ALSARIA.Trade.Contractor.OperationFolder", "ALSARIA.Trade.Contractor.OperationFolder.frmContractItemAdd", false))
+            {
+                frm.Show();
+                frm.SetContract = contract.ID;
+                frm.Controls.Find("txTitle", true)[0].Text = "بند 8804";
+                frm.Controls.Find("txtItemQuantity", true)[0].Text = "2";
+                frm.Controls.Find("txtPrice", true)[0].Text = "1500";
+                frm.ucToolbar.Button(ALSARIA.UserControls.ButtonType.Ok).PerformClick();
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { "OkInfoMessage" }, shown);
+            using (var db = Global.GetDB())
+            {
+                var item = Assert.Single(db.ContractItems.Where(i => i.Con_ID == contract.ID).ToList());
+                Assert.Equal(("بند 8804", 2d, 1500m, (int)ContractService.Bandi, contract.Mat_ID), (item.Title, item.Quantity, item.Price, item.Dom_ID_Service, item.Mat_ID));
+            }
+        }
     }
 }

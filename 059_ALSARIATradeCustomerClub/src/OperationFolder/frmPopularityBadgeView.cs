@@ -104,7 +104,7 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
         {
             if (grdBadges.CurrentRow() == null)
                 return;
-            frmPopularityBadgeAdd frm = new(true, grdBadges.GetCurrentCode("colCode").ToInt());
+            frmPopularityBadgeAdd frm = new(true, grdBadges.GetCurrentCode("ID").ToInt());
             if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
                 RefreshDG();
         }
@@ -118,7 +118,7 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
             PopularityBadgeBll bll = new(CurrentUser);
             // The code is read from the current row after confirmation. The earlier null check
             // guarantees a row exists.
-            int code = grdBadges.GetCurrentCode("colCode").ToInt();
+            int code = grdBadges.GetCurrentCode("ID").ToInt();
             using var dbContext = GetDb();
             // Delete runs inside this transaction so that all of its work on this context is
             // committed or rolled back together.

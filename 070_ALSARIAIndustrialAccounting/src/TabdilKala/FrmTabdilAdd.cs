@@ -228,7 +228,7 @@ namespace ALSARIA.IndustrialAccounting.TabdilKala
                     ucAutoCodeProperty2.txtCode.Clear();
                     dateTimePicker1.dtTarikh.SetIntegerDate(PersianNowDate.NowInt());
                     dateTimePicker1.txtSaat.SetShortTime(PersianNowDate.NowTimeInt());
-                    ucTafsiliProperty1.SetTafsili();
+                    ucTafsiliProperty1.SetTafsili(null);
                     txtDec.Clear();
                     txtPrice.Clear();
                     FilesDelAll.Clear();
@@ -300,9 +300,11 @@ namespace ALSARIA.IndustrialAccounting.TabdilKala
                             switch ((NoeFormulDetail)item.Dom_ID_Noe)
                             {
                                 case NoeFormulDetail.ConvertGood:
+                                case NoeFormulDetail.KalaMasrafi:
                                     lstTabdilKalaFaktor.Add(row);
                                     break;
                                 case NoeFormulDetail.Konesh:
+                                case NoeFormulDetail.KalaTolidi:
                                     lstTabdilKalaNegah.Add(row);
                                     break;
                             }

@@ -20,6 +20,7 @@ namespace ALSARIA.IndustrialAccounting_BLL.Models
         public decimal Price { get; set; }
         public decimal Sum { get; set; }
         public string Description { get; set; }
+        public double Percentage { get; set; }
         /// <summary>
         /// Kept as a string, not System.Guid, so any text value is accepted.
         /// </summary>

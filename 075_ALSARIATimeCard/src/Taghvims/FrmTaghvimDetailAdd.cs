@@ -105,7 +105,7 @@ namespace ALSARIA.TimeCard.Taghvims
                 }
             };
 
-            _btnReport.Init(toolbarButtons, loadDefaultButtons: true, help: "");
+            _btnReport.Init(toolbarButtons, true, "");
             ForEdit = forEdit;
         }
 
@@ -175,7 +175,7 @@ namespace ALSARIA.TimeCard.Taghvims
             // Stores a fixed Dom_ID_Day for the weekday of the entered date. For example, a date
             // that falls on a Saturday gets 673. If no case matches, the property keeps its
             // default value.
-            switch (PersianNowDate.GetDayOfWeek(ucDate1.GetIntegerDate(false)))
+            switch (ucDate1.GetIntegerDate(false).CastToGregorianDate().DayOfWeek)
             {
                 case DayOfWeek.Friday:
                     _myObject.Dom_ID_Day = 679;

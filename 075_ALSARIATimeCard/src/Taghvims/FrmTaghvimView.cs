@@ -79,7 +79,7 @@ namespace ALSARIA.TimeCard.Taghvims
             // Buttons must exist before they can be fetched by name or type below.
             toolbarForm.Init(lst, true, "");
 
-            this.btnSetDefault = toolbarForm.Button(Language.SetDefault);
+            this.btnSetDefault = toolbarForm.Button(Language.SetDefault) as ToolStripButton;
            List<IntializeGrid> lstGrid = new List<IntializeGrid>()
             {
                 new EntityView.IntializeGrid(){ NameEnglishCol="Name", NameFarsiCol=Language.Title },
@@ -429,7 +429,7 @@ namespace ALSARIA.TimeCard.Taghvims
             }
             else
             {
-                this.CurrentCode = gridList.GetCurrentCode("Name");
+                this.CurrentCode = gridList.GetCurrentCode("Name")?.ToString();
                 this.CurrentID = gridList.GetCurrentCode("ID").ToInt();
                 DialogResult = DialogResult.OK;
                 Close();

@@ -69,7 +69,7 @@ namespace ALSARIA.Trade.Contractor.OperationFolder
                 dtTarikh.SetIntegerDate(Utility.PersianNowDate.NowInt());
                 using (var db = GetDb())
                 {
-                    ucRepairData1.LoadDynamicControl(useLogin: false, db);
+                    ucRepairData1.LoadDynamicControl(false, db);
                 }
             }
         }

@@ -338,7 +338,7 @@ namespace ALSARIA.Trade.Contractor.OperationFolder
             using (var db = Global.GetDB())
             {
 
-                var opBll = new OtherPropertyBll(CurrentUser, Enums.NoeRadifProperties.Service);
+                var opBll = new Common_BLL.OtherPropertyBll(CurrentUser, Enums.NoeRadifProperties.Service);
                 OtherProperty s = opBll.GetByTaf_ID(ucTaf.MyTafsili.ID, db);
 
 

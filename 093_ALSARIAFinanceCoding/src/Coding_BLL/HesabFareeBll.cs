@@ -3,6 +3,7 @@
 using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.Finance.Coding_BLL.Models;
+using ALSARIA.Utility;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -12,6 +13,20 @@ namespace ALSARIA.Finance.Coding_BLL
     {
         public HesabFareeBll(CurrentUserView currentUser) : base(currentUser)
         {
+        }
+
+        /// <summary>Saves a new item of a level under parent (null: the item's own AI_ID), with the next free ID; true when saved.</summary>
+        public bool Add(AccountItem entity, int? parentId, HesabdariDBDataContext db)
+        {
+            entity.ID = (db.AccountItems.Max(a => (int?)a.ID) ?? 0) + 1;
+            if (parentId != null)
+                entity.AI_ID = parentId;
+            entity.Dom_ID_Status = entity.Dom_ID_Status ?? KolBll.ActiveStatus;
+            entity.CodeKarbar = CurrentUser.ID;
+            entity.TarikhSabt = PersianNowDate.NowInt();
+            entity.SaatSabt = (short)PersianNowDate.NowTimeInt();
+            db.AccountItems.Add(entity);
+            return db.SaveChanges() > 0;
         }
 
         public List<HesabFreeView> GetAllView(NoeAccountItem level, int parentId, HesabdariDBDataContext db)

@@ -1144,6 +1144,8 @@ namespace ALSARIA.Common.Banks
             cmbBank.FormattingEnabled = true;
             cmbBank.Location = new Point(3, 35);
             cmbBank.Name = "cmbBank";
+            cmbBank.DisplayMember = "Title";
+            cmbBank.ValueMember = "ID";
             cmbBank.Size = new Size(264, 26);
             cmbBank.TabIndex = 20;
             // 
@@ -1199,6 +1201,8 @@ namespace ALSARIA.Common.Banks
             cmbAccountType.FormattingEnabled = true;
             cmbAccountType.Location = new Point(401, 67);
             cmbAccountType.Name = "cmbAccountType";
+            cmbAccountType.DisplayMember = "Title";
+            cmbAccountType.ValueMember = "ID";
             cmbAccountType.Size = new Size(264, 26);
             cmbAccountType.TabIndex = 20;
             // 
@@ -1337,6 +1341,8 @@ namespace ALSARIA.Common.Banks
             cmbBranch.FormattingEnabled = true;
             cmbBranch.Location = new Point(3, 67);
             cmbBranch.Name = "cmbBranch";
+            cmbBranch.DisplayMember = "Title";
+            cmbBranch.ValueMember = "ID";
             cmbBranch.Size = new Size(264, 26);
             cmbBranch.TabIndex = 20;
             // 

@@ -9,6 +9,7 @@ using ALSARIA.Trade.CustomerClub_BLL;
 using ALSARIA.Trade.CustomerClub_BLL.Models;
 using ALSARIA.UserControls;
 using ALSARIA.Utility;
+using Shortcut = System.Windows.Forms.Shortcut;
 
 namespace ALSARIA.Trade.CustomerClub.BaseFolder.ScoringFolder
 {
@@ -94,7 +95,7 @@ namespace ALSARIA.Trade.CustomerClub.BaseFolder.ScoringFolder
             {
                 return;
             }
-            var form = new frmGoodsScoringAdd(true, janusProperty.GetCurrentCode("Col_Code").ToInt());
+            var form = new frmGoodsScoringAdd(true, janusProperty.GetCurrentCode("ID").ToInt());
             if (form.ShowDialog() == DialogResult.OK || form.Changed)
             {
                 RefreshDG();
@@ -113,9 +114,9 @@ namespace ALSARIA.Trade.CustomerClub.BaseFolder.ScoringFolder
                 return;
             }
             var bll = new GoodsScoringBll(CurrentUser);
-            // The key is taken from the Col_Code cell of the selected row as an integer. The same
+            // The key is taken from the ID cell of the selected row as an integer. The same
             // key is used for editing.
-            var code = janusProperty.GetCurrentCode("Col_Code").ToInt();
+            var code = janusProperty.GetCurrentCode("ID").ToInt();
             using (var db = GetDb())
             {
                 // Delete runs on the same context that owns this transaction. The change is

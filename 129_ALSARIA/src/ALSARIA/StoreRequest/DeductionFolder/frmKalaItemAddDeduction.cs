@@ -118,7 +118,7 @@ namespace ALSARIA.StoreRequest.DeductionFolder
                 return;
 
             this.Changed = true;
-            this.DialogResult = DialogResult.OK;
+            this.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();
 
         }

@@ -17,4 +17,10 @@ public class StoreDocumentItemBll : BLL
     {
         return db.StoreDocumentItems.FirstOrDefault(e => e.ID == id);
     }
+
+    /// <summary>The store document line that took this goods conversion line (070 FrmTabdilAdd), or null.</summary>
+    public StoreDocumentItem GetByConvertGoodsDetail_ID(int cgiId, HesabdariDBDataContext db)
+    {
+        return db.StoreDocumentItemRefrenceIDs.Where(r => r.CGI_ID == cgiId).Select(r => r.StoreDocumentItem).FirstOrDefault();
+    }
 }
