@@ -2,6 +2,10 @@
 # Builds the program and its tests, then runs the tests under Mono (and Xvfb for the screens).
 set -euo pipefail
 cd "$(dirname "$0")/.."
+# Each test class makes a fresh database (t_*, w_*); drop those that earlier runs left behind.
+for db in $(psql -h 127.0.0.1 -U postgres -d postgres -qAt -c "SELECT datname FROM pg_database WHERE datname ~ '^[tw]_[0-9a-f]{12}$'" 2>/dev/null); do
+  psql -h 127.0.0.1 -U postgres -d postgres -qAt -c "DROP DATABASE IF EXISTS \"$db\"" >/dev/null || true
+done
 dotnet build tests/ALSARIA.Tests/ALSARIA.Tests.csproj -nologo -v q -clp:ErrorsOnly
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 export MONO_IOMAP=all

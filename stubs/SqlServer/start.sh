@@ -26,7 +26,8 @@ if ! up "$PGPORT"; then
     [ "$(id -u)" = 0 ] && chown postgres:postgres "$PGDATA"
     as_pg "$PGBIN/initdb" -D "$PGDATA" -U postgres --auth=trust -E UTF8 --locale=C.UTF-8 >/dev/null
   fi
-  as_pg "$PGBIN/pg_ctl" -D "$PGDATA" -l "$PGDATA/server.log" -w \
+  # -t 900: after an unclean stop PostgreSQL first syncs the whole data folder, which can take minutes.
+  as_pg "$PGBIN/pg_ctl" -D "$PGDATA" -l "$PGDATA/server.log" -w -t 900 \
     -o "-c listen_addresses=127.0.0.1 -p $PGPORT -k /tmp -c max_connections=200" start >/dev/null
 fi
 # The program logs in as sa: a superuser role (trust authentication, so any password passes).
