@@ -15,10 +15,71 @@ namespace ALSARIA.Store.Base_BLL
     public abstract class StoreDocumentCaptionBll : BLL
     {
         private readonly int _domId;
+        private readonly int _typeListId;
 
-        protected StoreDocumentCaptionBll(CurrentUserView currentUser, NoeRadifProperties kind) : base(currentUser)
+        protected StoreDocumentCaptionBll(CurrentUserView currentUser, NoeRadifProperties kind, int typeListId) : base(currentUser)
         {
             _domId = (int)kind;
+            _typeListId = typeListId;
+        }
+
+        /// <summary>
+        /// The document types a caption may stand for (the Domain list of StoreDraftType or StoreReceiptType).
+        /// </summary>
+        public List<Domain> GetTypes(HesabdariDBDataContext db)
+        {
+            return db.Domains.AsNoTracking().Where(d => d.Dom_ID == _typeListId).OrderBy(d => d.ID).ToList();
+        }
+
+        public OtherProperty GetByCode(int code, HesabdariDBDataContext db)
+        {
+            return db.OtherProperties.AsNoTracking().FirstOrDefault(o => o.Dom_ID == _domId && o.Code == code);
+        }
+
+        /// <summary>
+        /// Adds the caption (ID 0: a free ID, code 0: the next code) or updates the one of its ID; refuses an empty
+        /// title and a code another caption of this kind has.
+        /// </summary>
+        public bool Save(OtherProperty caption, HesabdariDBDataContext db)
+        {
+            if (string.IsNullOrWhiteSpace(caption.Title))
+            {
+                res.FarsiMessage = FarsiMessages.AlrifenVaredNashode;
+                return false;
+            }
+            var mine = db.OtherProperties.Where(o => o.Dom_ID == _domId);
+            if (caption.Code == 0)
+                caption.Code = mine.Any() ? mine.Max(o => o.Code) + 1 : 1;
+            if (mine.Any(o => o.Code == caption.Code && o.ID != caption.ID))
+            {
+                res.FarsiMessage = FarsiMessages.CodeTekrariAst;
+                return false;
+            }
+            caption.Dom_ID = _domId;
+            caption.Name = caption.Title;
+            if (caption.ID == 0)
+            {
+                caption.ID = db.OtherProperties.Any() ? db.OtherProperties.Max(o => o.ID) + 1 : 1;
+                caption.CodeKarbar = CurrentUser.ID;
+                caption.Pro_ID_VahedMali = CurrentUser.Current?.Pro_ID_VahedMali;
+                db.OtherProperties.Add(caption);
+            }
+            else
+            {
+                var row = db.OtherProperties.FirstOrDefault(o => o.ID == caption.ID && o.Dom_ID == _domId);
+                if (row == null)
+                {
+                    res.FarsiMessage = FarsiMessages.NoRecordFound;
+                    return false;
+                }
+                row.Code = caption.Code;
+                row.Name = row.Title = caption.Title;
+                row.Dom_ID_Type = caption.Dom_ID_Type;
+                row.Description = caption.Description;
+            }
+            db.SaveChanges();
+            res.FarsiMessage = FarsiMessages.RecordUpdated;
+            return true;
         }
 
         public List<IntializeGrid> InitGrid()
@@ -66,7 +127,7 @@ namespace ALSARIA.Store.Base_BLL
 
     public class StoreReceiptCaptionBll : StoreDocumentCaptionBll
     {
-        public StoreReceiptCaptionBll(CurrentUserView currentUser) : base(currentUser, NoeRadifProperties.StoreReceiptCaption)
+        public StoreReceiptCaptionBll(CurrentUserView currentUser) : base(currentUser, NoeRadifProperties.StoreReceiptCaption, 895)
         {
         }
 
@@ -82,7 +143,7 @@ namespace ALSARIA.Store.Base_BLL
 
     public class StoreDraftCaptionBll : StoreDocumentCaptionBll
     {
-        public StoreDraftCaptionBll(CurrentUserView currentUser) : base(currentUser, NoeRadifProperties.StoreDraftCaption)
+        public StoreDraftCaptionBll(CurrentUserView currentUser) : base(currentUser, NoeRadifProperties.StoreDraftCaption, 890)
         {
         }
 

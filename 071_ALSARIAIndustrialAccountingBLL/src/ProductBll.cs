@@ -115,6 +115,17 @@ namespace ALSARIA.IndustrialAccounting_BLL
             return _dal.FinalizeBack(id, db);
         }
 
+        /// <summary>Changes the production's description (frmChangeDescription of the production list).</summary>
+        public bool UpdateDescription(int id, string description, HesabdariDBDataContext db)
+        {
+            if (_dal.GetByID(id, db) == null)
+            {
+                res.FarsiMessage = FarsiMessages.NoRecordFound;
+                return false;
+            }
+            return _dal.UpdateDescription(id, description, db);
+        }
+
         public int FindFreeCode(HesabdariDBDataContext db)
         {
             return _dal.FindFreeCode(Type, db);
@@ -141,6 +152,8 @@ namespace ALSARIA.IndustrialAccounting_BLL
             var details = db.ProductDetails.Where(d => ids.Contains(d.Prod_ID)).ToList();
             var statusIds = products.Select(p => p.Dom_ID_Vaziat).Distinct().ToList();
             var titles = db.Domains.Where(d => statusIds.Contains(d.ID)).ToDictionary(d => d.ID, d => d.Title);
+            var matIds = products.Select(p => p.Mat_ID).ToList();
+            var users = db.Matters.Where(m => matIds.Contains(m.ID)).ToDictionary(m => m.ID, m => m.CodeKarbar);
             return products.Select(p =>
             {
                 var rows = details.Where(d => d.Prod_ID == p.ID).ToList();
@@ -150,6 +163,7 @@ namespace ALSARIA.IndustrialAccounting_BLL
                     Code = p.Code,
                     Vaziat = p.Dom_ID_Vaziat,
                     VaziatString = titles.TryGetValue(p.Dom_ID_Vaziat, out string t) ? t : null,
+                    CodeKarbar = users.TryGetValue(p.Mat_ID, out int k) ? k : 0,
                     TedadKalaErsalShodeh = rows.Where(d => d.Dom_ID_Noe == (int)DType.AnbarErsalKalaID).Sum(d => d.Tedad ?? 0),
                     MablaghDastmozd = rows.Where(d => d.Dom_ID_Noe == (int)DType.TolidDastmozdRow).Sum(d => d.Price ?? 0),
                     MablaghSarbar = rows.Where(d => d.Dom_ID_Noe == (int)DType.TolidHazinehSarbarRow).Sum(d => d.Price ?? 0),

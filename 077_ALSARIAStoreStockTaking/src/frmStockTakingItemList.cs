@@ -723,7 +723,7 @@ namespace ALSARIA.Store.Stock_Taking
                 CurrentID = 0;
                 return;
             }
-            CurrentCode = dataGridView1.GetCurrentCode("Kal_Code");
+            CurrentCode = dataGridView1.GetCurrentCode("Kal_Code")?.ToString();
             CurrentID = dataGridView1.GetCurrentCode("ID").ToInt();
             DialogResult = DialogResult.OK;
             Close();

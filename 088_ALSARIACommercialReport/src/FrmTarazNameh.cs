@@ -1,5 +1,6 @@
 using System;
 using ALSARIA.Controls;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.CommercialReport
 {

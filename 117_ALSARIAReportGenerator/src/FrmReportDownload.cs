@@ -174,7 +174,7 @@ namespace ALSARIA.ReportGenerator
                     OkErrorMessage.ShowMessage("خطا در فراخوانی فایل های وب سرویس "+ "   کد خطا: "+ ((int)response.StatusCode).ToString(), result);
                     return false;
                 }
-                _reportJsonFiles = Common.Deserialize<ReportJsonFile>(result);
+                _reportJsonFiles = Utility.Common.Deserialize<ReportJsonFile>(result);
 
                 // A null result is treated as an empty list, so LoadGridData shows the "nothing
                 // found" message instead of failing on Count.

@@ -20,7 +20,7 @@ using Microsoft.EntityFrameworkCore.Storage;
 
 namespace ALSARIA.ReportGenerator;
 
-public class FrmReportGeneratorList : frmBaseView
+public partial class FrmReportGeneratorList : frmBaseView
 {
     private ContextMenuStrip treeContextMenu;
 
@@ -225,7 +225,7 @@ public class FrmReportGeneratorList : frmBaseView
 
     private void toolAdd_Click(object sender, EventArgs e)
     {
-        FrmReportAdd frmReportAdd = new FrmReportAdd(isEdit: false);
+        FrmReportAdd frmReportAdd = new FrmReportAdd(forEdit: false);
         // Adding needs a category (level 1). The category is preselected and locked so the new
         // report is filed under it.
         if (GetLevelTree() != 1)
@@ -255,7 +255,7 @@ public class FrmReportGeneratorList : frmBaseView
         {
             return;
         }
-        FrmReportAdd frmReportAdd = new FrmReportAdd(isEdit: true);
+        FrmReportAdd frmReportAdd = new FrmReportAdd(forEdit: true);
         ReportGeneratorBll blReport = new ReportGeneratorBll(UserStatic.CurrentUser);
         using (HesabdariDBDataContext db = GetDb())
         {
@@ -319,7 +319,7 @@ public class FrmReportGeneratorList : frmBaseView
     {
         ucRepairData1.lstStruct = new List<ControlStructureDetail>();
         using HesabdariDBDataContext db = GetDb();
-        ucRepairData1.LoadDynamicControl(delete: false, db);
+        ucRepairData1.LoadDynamicControl(false, db);
     }
 
     private void toolBtnSearch_Click(object sender, EventArgs e)
@@ -555,7 +555,7 @@ public class FrmReportGeneratorList : frmBaseView
         }
         using HesabdariDBDataContext db = GetDb();
         ucRepairData1.lstStruct = new ReportGeneratorBll(base.CurrentUser).GetParameters(num, db);
-        ucRepairData1.LoadDynamicControl(delete: false, db);
+        ucRepairData1.LoadDynamicControl(false, db);
     }
 
     public int GetLevelTree()

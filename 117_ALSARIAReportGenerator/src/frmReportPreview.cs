@@ -94,7 +94,7 @@ namespace ALSARIA.ReportGenerator
                 SetReport(attId, null, "", setting.LstParam, setting.DisableDynamicParameter);
         }
 
-        public FrmReportPreview(int attId, IEnumerable lstData, string dataSourceName, Dictionary<string, dynamic> lstParam)
+        public FrmReportPreview(int attId, IEnumerable lstData, string dataSourceName, Dictionary<string, dynamic> lstParam = null)
         {
             InitializeComponent();
             Initialize();

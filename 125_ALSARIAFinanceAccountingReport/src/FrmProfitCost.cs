@@ -161,7 +161,7 @@ namespace ALSARIA.Finance.AccountingReport
                         var model = new SoodZian();
                         model.Debit = q.Sum(a => a.Debit);
                         model.Credit = q.Sum(a => a.Credit);
-                        model.Kot_Title = BllGroup.GetByID(q.Key.Gorooh_ID, db).Title;
+                        model.Kot_Title = BllGroup.GetByID(q.Key.Gorooh_ID, db)?.Title;
                         lstview.Add(model);
                     }
 

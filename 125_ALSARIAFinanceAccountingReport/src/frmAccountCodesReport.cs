@@ -173,8 +173,8 @@ namespace ALSARIA.Finance.AccountingReport
             }
 
             int rowaccountid = Types.ToInt(this.oDG_AccCodeReport.GetCurrentCode("colAI_ID"));
-            string code      = this.oDG_AccCodeReport.GetCurrentCode("Row_AI_Code");
-            string title     = this.oDG_AccCodeReport.GetCurrentCode("Row_AI_Title");
+            string code      = this.oDG_AccCodeReport.GetCurrentCode("Row_AI_Code")?.ToString();
+            string title     = this.oDG_AccCodeReport.GetCurrentCode("Row_AI_Title")?.ToString();
 
             if (rowaccountid > 0)
             {

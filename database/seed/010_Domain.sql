@@ -1508,6 +1508,9 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (455, NULL, 1, N'Enable', N'Enable', 1, 1, N'OtherPropertySectionStatus'),
 (456, NULL, 2, N'Disable', N'Disable', 2, 1, N'OtherPropertySectionStatus'),
 (9843, NULL, 1, N'Manual', N'Manual', 1, 1, N'DomainsTraderST'),
+(98801, NULL, 1, N'HazinehJanebi_Ezafeh', N'HazinehJanebi_Ezafeh', 1, 1, N'DaryaftPardakht_NoeMaster'),
+(98802, NULL, 2, N'HazinehJanebi_Kasr', N'HazinehJanebi_Kasr', 2, 1, N'DaryaftPardakht_NoeMaster'),
+(98807, NULL, 1, N'TypeTadoinPishfarz', N'TypeTadoinPishfarz', 1, 1, N'DomainHint'),
 (262144, NULL, 3, N'Alt', N'Alt', 3, 1, N'HshortcutsKey'),
 (9602, NULL, 1, N'Normal', N'Normal', 1, 1, N'SmsSendingType'),
 (9603, NULL, 2, N'Flash', N'Flash', 2, 1, N'SmsSendingType'),
@@ -1611,12 +1614,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3045, 632, 98, N'PorteNevisi', N'PorteNevisi', 98, 1, N'ConfigurationType'),
 (3046, 632, 99, N'NamayeshHesabInvoice', N'NamayeshHesabInvoice', 99, 1, N'ConfigurationType'),
 (3047, 632, 100, N'NamayeshMoshakhasatInvoice', N'NamayeshMoshakhasatInvoice', 100, 1, N'ConfigurationType'),
-(3048, 632, 101, N'ArmInvoice', N'ArmInvoice', 101, 1, N'ConfigurationType'),
-(3049, 632, 102, N'UseBudjet', N'UseBudjet', 102, 1, N'ConfigurationType'),
-(3050, 632, 103, N'ChapMahdodBodjeh', N'ChapMahdodBodjeh', 103, 1, N'ConfigurationType'),
-(3051, 632, 104, N'Budget002BeforeTafsil', N'Budget002BeforeTafsil', 104, 1, N'ConfigurationType');
+(3048, 632, 101, N'ArmInvoice', N'ArmInvoice', 101, 1, N'ConfigurationType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3049, 632, 102, N'UseBudjet', N'UseBudjet', 102, 1, N'ConfigurationType'),
+(3050, 632, 103, N'ChapMahdodBodjeh', N'ChapMahdodBodjeh', 103, 1, N'ConfigurationType'),
+(3051, 632, 104, N'Budget002BeforeTafsil', N'Budget002BeforeTafsil', 104, 1, N'ConfigurationType'),
 (3052, 632, 105, N'ShenavariMahalKhadamat', N'ShenavariMahalKhadamat', 105, 1, N'ConfigurationType'),
 (3053, 632, 106, N'PlaceOfProvidingServicesinInvoice', N'PlaceOfProvidingServicesinInvoice', 106, 1, N'ConfigurationType'),
 (9701, 632, 107, N'TaxApiConfig', N'TaxApiConfig', 107, 1, N'ConfigurationType'),
@@ -1813,12 +1816,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (943, 942, 1, N'String', N'String', 1, 1, N'DataType'),
 (944, 942, 2, N'Int', N'Int', 2, 1, N'DataType'),
 (945, 942, 3, N'Double', N'Double', 3, 1, N'DataType'),
-(946, 942, 4, N'Decimal', N'Decimal', 4, 1, N'DataType'),
-(947, 942, 5, N'Char', N'Char', 5, 1, N'DataType'),
-(948, 942, 6, N'Boolean', N'Boolean', 6, 1, N'DataType'),
-(949, 942, 7, N'Object', N'Object', 7, 1, N'DataType');
+(946, 942, 4, N'Decimal', N'Decimal', 4, 1, N'DataType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(947, 942, 5, N'Char', N'Char', 5, 1, N'DataType'),
+(948, 942, 6, N'Boolean', N'Boolean', 6, 1, N'DataType'),
+(949, 942, 7, N'Object', N'Object', 7, 1, N'DataType'),
 (3123, 942, 8, N'Numberic', N'Numberic', 8, 1, N'DataType'),
 (3124, 942, 9, N'TableID', N'TableID', 9, 1, N'DataType'),
 (3125, 942, 10, N'Domain', N'Domain', 10, 1, N'DataType'),
@@ -2015,12 +2018,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1338, NULL, 153, N'OperatingSystemType', N'OperatingSystemType', 153, 1, N'Enums'),
 (1344, NULL, 154, N'CpuPlatformTargetType', N'CpuPlatformTargetType', 154, 1, N'Enums'),
 (1350, NULL, 155, N'FollowActionRowType', N'FollowActionRowType', 155, 1, N'Enums'),
-(1357, NULL, 156, N'CallDirectionType', N'CallDirectionType', 156, 1, N'Enums'),
-(1365, NULL, 157, N'FollowActionStatusType', N'FollowActionStatusType', 157, 1, N'Enums'),
-(1369, NULL, 158, N'FollowActionPriorityType', N'FollowActionPriorityType', 158, 1, N'Enums'),
-(1373, NULL, 159, N'CallResultType', N'CallResultType', 159, 1, N'Enums');
+(1357, NULL, 156, N'CallDirectionType', N'CallDirectionType', 156, 1, N'Enums');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1365, NULL, 157, N'FollowActionStatusType', N'FollowActionStatusType', 157, 1, N'Enums'),
+(1369, NULL, 158, N'FollowActionPriorityType', N'FollowActionPriorityType', 158, 1, N'Enums'),
+(1373, NULL, 159, N'CallResultType', N'CallResultType', 159, 1, N'Enums'),
 (1394, NULL, 160, N'EstateType', N'EstateType', 160, 1, N'Enums'),
 (1416, NULL, 161, N'EstateRegisterationStatus', N'EstateRegisterationStatus', 161, 1, N'Enums'),
 (1421, NULL, 162, N'EstateVisitResultType', N'EstateVisitResultType', 162, 1, N'Enums'),
@@ -2217,12 +2220,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3196, 1505, 7, N'New', N'New', 7, 1, N'FormDialogState'),
 (3197, 1505, 8, N'Normal', N'Normal', 8, 1, N'FormDialogState'),
 (3198, 1505, 9, N'OkVisible', N'OkVisible', 9, 1, N'FormDialogState'),
-(3199, 1505, 10, N'None', N'None', 10, 1, N'FormDialogState'),
-(3200, 1505, 11, N'DoNon', N'DoNon', 11, 1, N'FormDialogState'),
-(1914, 1913, 1, N'CustomerCode', N'CustomerCode', 1, 1, N'FormParameterType'),
-(1915, 1913, 2, N'DebitCode', N'DebitCode', 2, 1, N'FormParameterType');
+(3199, 1505, 10, N'None', N'None', 10, 1, N'FormDialogState');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3200, 1505, 11, N'DoNon', N'DoNon', 11, 1, N'FormDialogState'),
+(1914, 1913, 1, N'CustomerCode', N'CustomerCode', 1, 1, N'FormParameterType'),
+(1915, 1913, 2, N'DebitCode', N'DebitCode', 2, 1, N'FormParameterType'),
 (1916, 1913, 3, N'CreditCode', N'CreditCode', 3, 1, N'FormParameterType'),
 (1917, 1913, 4, N'Tarikh', N'Tarikh', 4, 1, N'FormParameterType'),
 (2310, 1913, 5, N'OrgCode', N'OrgCode', 5, 1, N'FormParameterType'),
@@ -2419,12 +2422,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1991, 1769, 10, N'Ban', N'Ban', 10, 1, N'LicensePropertyRowType'),
 (2107, 1769, 11, N'ForceLicenseSync', N'ForceLicenseSync', 11, 1, N'LicensePropertyRowType'),
 (3293, 1769, 12, N'Synch', N'Synch', 12, 1, N'LicensePropertyRowType'),
-(3294, 1769, 13, N'IpAddress', N'IpAddress', 13, 1, N'LicensePropertyRowType'),
-(3295, 1769, 14, N'ToolId', N'ToolId', 14, 1, N'LicensePropertyRowType'),
-(3296, 1769, 15, N'HID', N'HID', 15, 1, N'LicensePropertyRowType'),
-(3297, 1769, 16, N'AccessToken', N'AccessToken', 16, 1, N'LicensePropertyRowType');
+(3294, 1769, 13, N'IpAddress', N'IpAddress', 13, 1, N'LicensePropertyRowType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3295, 1769, 14, N'ToolId', N'ToolId', 14, 1, N'LicensePropertyRowType'),
+(3296, 1769, 15, N'HID', N'HID', 15, 1, N'LicensePropertyRowType'),
+(3297, 1769, 16, N'AccessToken', N'AccessToken', 16, 1, N'LicensePropertyRowType'),
 (3298, 1769, 17, N'FlowService', N'FlowService', 17, 1, N'LicensePropertyRowType'),
 (3299, 1769, 18, N'IssueCompleteService', N'IssueCompleteService', 18, 1, N'LicensePropertyRowType'),
 (3300, 1769, 19, N'IssueService', N'IssueService', 19, 1, N'LicensePropertyRowType'),
@@ -2621,12 +2624,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (826, 535, 6, N'Support', N'Support', 6, 1, N'MatterType'),
 (860, 535, 7, N'CompanyRegisteration', N'CompanyRegisteration', 7, 1, N'MatterType'),
 (899, 535, 8, N'StoreDocument_Receipt_PrimaryInventory', N'StoreDocument_Receipt_PrimaryInventory', 8, 1, N'MatterType'),
-(1017, 535, 9, N'ContractExtend', N'ContractExtend', 9, 1, N'MatterType'),
-(1018, 535, 10, N'ContractExtendAndIncrease', N'ContractExtendAndIncrease', 10, 1, N'MatterType'),
-(1020, 535, 11, N'ContractRider', N'ContractRider', 11, 1, N'MatterType'),
-(1021, 535, 12, N'ContractFinished', N'ContractFinished', 12, 1, N'MatterType');
+(1017, 535, 9, N'ContractExtend', N'ContractExtend', 9, 1, N'MatterType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1018, 535, 10, N'ContractExtendAndIncrease', N'ContractExtendAndIncrease', 10, 1, N'MatterType'),
+(1020, 535, 11, N'ContractRider', N'ContractRider', 11, 1, N'MatterType'),
+(1021, 535, 12, N'ContractFinished', N'ContractFinished', 12, 1, N'MatterType'),
 (1029, 535, 13, N'PopularityBadge', N'PopularityBadge', 13, 1, N'MatterType'),
 (1040, 535, 14, N'Product', N'Product', 14, 1, N'MatterType'),
 (1083, 535, 15, N'Prescription', N'Prescription', 15, 1, N'MatterType'),
@@ -2823,12 +2826,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3418, 447, 7, N'Customer', N'Customer', 7, 1, N'NoeAccountItem'),
 (3419, 447, 8, N'Personnel', N'Personnel', 8, 1, N'NoeAccountItem'),
 (3420, 447, 9, N'اشخاص', N'اشخاص', 9, 1, N'NoeAccountItem'),
-(3421, 447, 10, N'Character', N'Character', 10, 1, N'NoeAccountItem'),
-(3422, 447, 11, N'omomi', N'omomi', 11, 1, N'NoeAccountItem'),
-(3423, 447, 12, N'BankAccounts', N'BankAccounts', 12, 1, N'NoeAccountItem'),
-(3424, 447, 13, N'Persons', N'Persons', 13, 1, N'NoeAccountItem');
+(3421, 447, 10, N'Character', N'Character', 10, 1, N'NoeAccountItem');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3422, 447, 11, N'omomi', N'omomi', 11, 1, N'NoeAccountItem'),
+(3423, 447, 12, N'BankAccounts', N'BankAccounts', 12, 1, N'NoeAccountItem'),
+(3424, 447, 13, N'Persons', N'Persons', 13, 1, N'NoeAccountItem'),
 (3425, 447, 14, N'Khardaar', N'Khardaar', 14, 1, N'NoeAccountItem'),
 (3426, 447, 15, N'Level_1', N'Level_1', 15, 1, N'NoeAccountItem'),
 (3427, 447, 16, N'Level_2', N'Level_2', 16, 1, N'NoeAccountItem'),
@@ -3025,12 +3028,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3583, 27, 170, N'MelliCheque', N'MelliCheque', 170, 1, N'NoeBargeh'),
 (3584, 27, 171, N'TejaratCheque', N'TejaratCheque', 171, 1, N'NoeBargeh'),
 (3585, 27, 172, N'RefahCheque', N'RefahCheque', 172, 1, N'NoeBargeh'),
-(3586, 27, 173, N'MaskaniCheque', N'MaskaniCheque', 173, 1, N'NoeBargeh'),
-(3587, 27, 174, N'MehrEghtesadCheque', N'MehrEghtesadCheque', 174, 1, N'NoeBargeh'),
-(3588, 27, 175, N'ShahrCheque', N'ShahrCheque', 175, 1, N'NoeBargeh'),
-(3589, 27, 176, N'SaderatCheque', N'SaderatCheque', 176, 1, N'NoeBargeh');
+(3586, 27, 173, N'MaskaniCheque', N'MaskaniCheque', 173, 1, N'NoeBargeh');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3587, 27, 174, N'MehrEghtesadCheque', N'MehrEghtesadCheque', 174, 1, N'NoeBargeh'),
+(3588, 27, 175, N'ShahrCheque', N'ShahrCheque', 175, 1, N'NoeBargeh'),
+(3589, 27, 176, N'SaderatCheque', N'SaderatCheque', 176, 1, N'NoeBargeh'),
 (3590, 27, 177, N'KeshavarziCheque', N'KeshavarziCheque', 177, 1, N'NoeBargeh'),
 (3591, 27, 178, N'EstateProForm', N'EstateProForm', 178, 1, N'NoeBargeh'),
 (3592, 37, 6, N'SaierPardakhtiha', N'SaierPardakhtiha', 6, 1, N'NoeBargehDaryaftPardakht'),
@@ -3227,12 +3230,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3726, 316, 30, N'YoloMaliyat', N'YoloMaliyat', 30, 1, N'NoeDetailMohasebehHoghoogh'),
 (3727, 316, 31, N'Maliyat', N'Maliyat', 31, 1, N'NoeDetailMohasebehHoghoogh'),
 (3728, 316, 32, N'Mamooriat', N'Mamooriat', 32, 1, N'NoeDetailMohasebehHoghoogh'),
-(3729, 316, 33, N'Forood', N'Forood', 33, 1, N'NoeDetailMohasebehHoghoogh'),
-(3730, 316, 34, N'Morakhasee', N'Morakhasee', 34, 1, N'NoeDetailMohasebehHoghoogh'),
-(3731, 316, 35, N'SayerAnvaeMorakhasy', N'SayerAnvaeMorakhasy', 35, 1, N'NoeDetailMohasebehHoghoogh'),
-(3732, 316, 36, N'Bdune_mozaya_paye', N'Bdune_mozaya_paye', 36, 1, N'NoeDetailMohasebehHoghoogh');
+(3729, 316, 33, N'Forood', N'Forood', 33, 1, N'NoeDetailMohasebehHoghoogh');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3730, 316, 34, N'Morakhasee', N'Morakhasee', 34, 1, N'NoeDetailMohasebehHoghoogh'),
+(3731, 316, 35, N'SayerAnvaeMorakhasy', N'SayerAnvaeMorakhasy', 35, 1, N'NoeDetailMohasebehHoghoogh'),
+(3732, 316, 36, N'Bdune_mozaya_paye', N'Bdune_mozaya_paye', 36, 1, N'NoeDetailMohasebehHoghoogh'),
 (3733, 316, 37, N'SayerAnvaeKarkerdForood', N'SayerAnvaeKarkerdForood', 37, 1, N'NoeDetailMohasebehHoghoogh'),
 (3734, 316, 38, N'AnvaeTaatil', N'AnvaeTaatil', 38, 1, N'NoeDetailMohasebehHoghoogh'),
 (3735, 316, 39, N'NobatKariyShabKari', N'NobatKariyShabKari', 39, 1, N'NoeDetailMohasebehHoghoogh'),
@@ -3429,12 +3432,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3878, 2897, 129, N'ListChange', N'ListChange', 129, 1, N'NoeHesab'),
 (3879, 2897, 130, N'Pol', N'Pol', 130, 1, N'NoeHesab'),
 (3880, 2897, 131, N'Gold', N'Gold', 131, 1, N'NoeHesab'),
-(3881, 2897, 132, N'ReceiveChange', N'ReceiveChange', 132, 1, N'NoeHesab'),
-(3882, 2897, 133, N'GivenChange', N'GivenChange', 133, 1, N'NoeHesab'),
-(3883, 2897, 134, N'BargehZinat', N'BargehZinat', 134, 1, N'NoeHesab'),
-(3884, 2897, 135, N'ReceiveCheque', N'ReceiveCheque', 135, 1, N'NoeHesab');
+(3881, 2897, 132, N'ReceiveChange', N'ReceiveChange', 132, 1, N'NoeHesab');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3882, 2897, 133, N'GivenChange', N'GivenChange', 133, 1, N'NoeHesab'),
+(3883, 2897, 134, N'BargehZinat', N'BargehZinat', 134, 1, N'NoeHesab'),
+(3884, 2897, 135, N'ReceiveCheque', N'ReceiveCheque', 135, 1, N'NoeHesab'),
 (3885, 2897, 136, N'CrediCard', N'CrediCard', 136, 1, N'NoeHesab'),
 (3886, 2897, 137, N'PurchaseGoldFromCustomer', N'PurchaseGoldFromCustomer', 137, 1, N'NoeHesab'),
 (3887, 2897, 138, N'BargehGold', N'BargehGold', 138, 1, N'NoeHesab'),
@@ -3631,12 +3634,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3994, 165, 66, N'PayanCheqeSoodatdarPardakhti', N'PayanCheqeSoodatdarPardakhti', 66, 1, N'NoeRadifPersonCard'),
 (3995, 165, 67, N'GardeshMoshtaraZaman_ModdatDarPasKhor', N'GardeshMoshtaraZaman_ModdatDarPasKhor', 67, 1, N'NoeRadifPersonCard'),
 (3996, 165, 68, N'ChekPasKhorZamaniDaryafti', N'ChekPasKhorZamaniDaryafti', 68, 1, N'NoeRadifPersonCard'),
-(3997, 165, 69, N'ChekPardakhtiZamaniDaryafti', N'ChekPardakhtiZamaniDaryafti', 69, 1, N'NoeRadifPersonCard'),
-(3998, 165, 70, N'GardeshChekZamaniDarPasKhor', N'GardeshChekZamaniDarPasKhor', 70, 1, N'NoeRadifPersonCard'),
-(3999, 165, 71, N'SanadArzeshdarForoshA_B', N'SanadArzeshdarForoshA_B', 71, 1, N'NoeRadifPersonCard'),
-(4000, 165, 72, N'SanadArzeshdarForoshA', N'SanadArzeshdarForoshA', 72, 1, N'NoeRadifPersonCard');
+(3997, 165, 69, N'ChekPardakhtiZamaniDaryafti', N'ChekPardakhtiZamaniDaryafti', 69, 1, N'NoeRadifPersonCard');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3998, 165, 70, N'GardeshChekZamaniDarPasKhor', N'GardeshChekZamaniDarPasKhor', 70, 1, N'NoeRadifPersonCard'),
+(3999, 165, 71, N'SanadArzeshdarForoshA_B', N'SanadArzeshdarForoshA_B', 71, 1, N'NoeRadifPersonCard'),
+(4000, 165, 72, N'SanadArzeshdarForoshA', N'SanadArzeshdarForoshA', 72, 1, N'NoeRadifPersonCard'),
 (4001, 165, 73, N'SanadArzeshdarMaliyatKhalesFoshA_B', N'SanadArzeshdarMaliyatKhalesFoshA_B', 73, 1, N'NoeRadifPersonCard'),
 (4002, 165, 74, N'SanadArzeshdarMaliyatKhalesFoshA', N'SanadArzeshdarMaliyatKhalesFoshA', 74, 1, N'NoeRadifPersonCard'),
 (4003, 165, 75, N'SanadArzeshdarKharidA', N'SanadArzeshdarKharidA', 75, 1, N'NoeRadifPersonCard'),
@@ -3833,12 +3836,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4066, 443, 157, N'PropertyFamiliarity', N'PropertyFamiliarity', 157, 1, N'NoeRadifProperties'),
 (4067, 443, 158, N'Trade_CustomerClub_Familiar', N'Trade_CustomerClub_Familiar', 158, 1, N'NoeRadifProperties'),
 (4068, 443, 159, N'Trade_CustomerClub_Guilds', N'Trade_CustomerClub_Guilds', 159, 1, N'NoeRadifProperties'),
-(4069, 443, 160, N'PRAnbarKala', N'PRAnbarKala', 160, 1, N'NoeRadifProperties'),
-(4070, 443, 161, N'SanadSubject', N'SanadSubject', 161, 1, N'NoeRadifProperties'),
-(4071, 443, 162, N'امتیاز_دهی_مشتری', N'امتیاز_دهی_مشتری', 162, 1, N'NoeRadifProperties'),
-(4072, 443, 163, N'خدمات_امتیاز_دهی_مشتری', N'خدمات_امتیاز_دهی_مشتری', 163, 1, N'NoeRadifProperties');
+(4069, 443, 160, N'PRAnbarKala', N'PRAnbarKala', 160, 1, N'NoeRadifProperties');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4070, 443, 161, N'SanadSubject', N'SanadSubject', 161, 1, N'NoeRadifProperties'),
+(4071, 443, 162, N'امتیاز_دهی_مشتری', N'امتیاز_دهی_مشتری', 162, 1, N'NoeRadifProperties'),
+(4072, 443, 163, N'خدمات_امتیاز_دهی_مشتری', N'خدمات_امتیاز_دهی_مشتری', 163, 1, N'NoeRadifProperties'),
 (4074, 443, 164, N'شهر', N'شهر', 164, 1, N'NoeRadifProperties'),
 (4075, 443, 165, N'گروه_اشخاص', N'گروه_اشخاص', 165, 1, N'NoeRadifProperties'),
 (4076, 443, 166, N'CoefficientRate', N'CoefficientRate', 166, 1, N'NoeRadifProperties'),
@@ -4033,14 +4036,17 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (9730, NULL, 1, N'Repaire_Insert', N'Repaire_Insert', 1, 1, N'TaskId'),
 (9931, NULL, 1, N'Sales_Official', N'Sales_Official', 1, 1, N'eStoreDocument_RowType'),
 (9932, NULL, 2, N'Pricing_Official', N'Pricing_Official', 2, 1, N'eStoreDocument_RowType'),
+(9893, NULL, 1, N'AutomaticallyAdd', N'AutomaticallyAdd', 1, 1, N'TR_STATUS'),
 (9801, NULL, 2, N'KalaBargasht', N'KalaBargasht', 2, 1, N'BargehdDetailNoe'),
+(98301, NULL, 1, N'تعریف_رسید_دریافت_امانی', N'تعریف_رسید_دریافت_امانی', 1, 1, N'MahdoodiatNameIsTag');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(98302, NULL, 2, N'ویرایش_رسید_دریافت_امانی', N'ویرایش_رسید_دریافت_امانی', 2, 1, N'MahdoodiatNameIsTag'),
 (4801, NULL, 1, N'Width', N'Width', 1, 1, N'SettingType'),
 (4802, NULL, 2, N'Visible', N'Visible', 2, 1, N'SettingType'),
 (4803, NULL, 1, N'ModirAmel', N'ModirAmel', 1, 1, N'GroupSabtDomain'),
 (4804, NULL, 2, N'Sarparast', N'Sarparast', 2, 1, N'GroupSabtDomain'),
-(4805, NULL, 1, N'InputObject', N'InputObject', 1, 1, N'eDom');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4805, NULL, 1, N'InputObject', N'InputObject', 1, 1, N'eDom'),
 (1000001, NULL, 1, N'CreatorOfMatter', N'CreatorOfMatter', 1, 1, N'EnumTask'),
 (1000002, NULL, 2, N'Sender', N'Sender', 2, 1, N'EnumTask'),
 (4301, NULL, 1, N'Refer', N'Refer', 1, 1, N'EnumActionDoneType'),

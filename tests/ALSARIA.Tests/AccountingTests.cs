@@ -5,6 +5,7 @@ using ALSARIA.Enums;
 using ALSARIA.Controls.MessageForms;
 using ALSARIA.EntityView;
 using ALSARIA.Finance.AccountingReport_BLL;
+using ALSARIA.Finance.AccountingReport_BLL.Models;
 using ALSARIA.Finance.CorporateAccounting_BLL;
 using ALSARIA.Finance.GeneralAccounting;
 using ALSARIA.Finance.GeneralAccounting_BLL;
@@ -329,6 +330,89 @@ namespace ALSARIA.Tests
             Assert.Equal(new[] { nameof(OkErrorMessage) }, shown);
             using (var db = Global.GetDB())
                 Assert.Equal("سند اصلاح شده 93301", db.Vouchers.Single(v => v.ID == voucher.ID).Description);
+        }
+
+        /// <summary>
+        /// The profit and loss screen opens from its menu row on the user's fiscal year and, grouped by account
+        /// group (its default), lists each group's turnover.
+        /// </summary>
+        [Fact]
+        public void TheProfitAndLossScreenOpensFromItsMenuRowAndSumsEachAccountGroup()
+        {
+            const int fc = 98320;
+            using (var db = Global.GetDB())
+            {
+                db.GroohAccountMalis.AddRange(new GroohAccountMali { ID = 98321, Code = "1", Title = "دارایی جاری" }, new GroohAccountMali { ID = 98322, Code = "6", Title = "درآمدها" });
+                db.AccountItems.AddRange(
+                    new AccountItem { ID = 98321, Code = "983", Title = "بانک", Dom_ID_Level = (int)NoeAccountItem.Kol, Gro_Hesab_ID = 98321 },
+                    new AccountItem { ID = 98322, Code = "98301", Title = "بانک ملی", AI_ID = 98321, Dom_ID_Level = (int)NoeAccountItem.Moin },
+                    new AccountItem { ID = 98323, Code = "984", Title = "فروش", Dom_ID_Level = (int)NoeAccountItem.Kol, Gro_Hesab_ID = 98322 },
+                    new AccountItem { ID = 98324, Code = "98401", Title = "فروش کالا", AI_ID = 98323, Dom_ID_Level = (int)NoeAccountItem.Moin });
+                db.Finance_Cycles.Add(new Finance_Cycle { ID = fc, Code = fc, Title = "1404", TarikhAz = 14040101, TarikhEla = 14041229, Serial = 1404, Dom_ID_Visible = (int)E_Visible.True });
+                db.SaveChanges();
+                var sanad = new Sanad { FC_ID = fc, Pro_ID_VahedMali = 1, Tarikh = 14040110, Title = "فروش نقدی", Dom_ID_Vaziat = 162,
+                    SanadDetails = new List<SanadDetail> { Row(1, 98321, 98322, 700, 0), Row(2, 98323, 98324, 0, 700) } };
+                Assert.True(new SanadBll(Admin()).Add(sanad, db));
+            }
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            ALSARIA.Static.UserStatic.CurrentUser.Current.FC_ID = fc;
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = hi.LoadFormWithAssembly("ALSARIA.Finance.AccountingReport", "ALSARIA.Finance.AccountingReport.FrmProfitCost");
+            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (form)
+            {
+                form.Show();
+                timer.Dispose();
+                Assert.Empty(shown);
+                var rows = (List<SoodZian>)((ucGridJanusProperty)form.Controls.Find("ugrdData", true)[0]).DataSource;
+                Assert.Equal(700m, rows.Single(r => r.Kot_Title == "دارایی جاری").Debit);
+                Assert.Equal(700m, rows.Single(r => r.Kot_Title == "درآمدها").Credit);
+            }
+        }
+
+        /// <summary>
+        /// The account codes report opens from its menu row on the user's fiscal year, lists the kols with their
+        /// turnover and remainder, and a kol opened (as its double-click does) lists its moins.
+        /// </summary>
+        [Fact]
+        public void TheAccountCodesReportListsEachKolAndOpensItsMoins()
+        {
+            const int fc = 98330;
+            using (var db = Global.GetDB())
+            {
+                db.AccountItems.AddRange(
+                    new AccountItem { ID = 98331, Code = "985", Title = "صندوق", Dom_ID_Level = (int)NoeAccountItem.Kol },
+                    new AccountItem { ID = 98332, Code = "98501", Title = "صندوق شعبه", AI_ID = 98331, Dom_ID_Level = (int)NoeAccountItem.Moin },
+                    new AccountItem { ID = 98333, Code = "986", Title = "سرمایه", Dom_ID_Level = (int)NoeAccountItem.Kol });
+                db.Finance_Cycles.Add(new Finance_Cycle { ID = fc, Code = fc, Title = "1405", TarikhAz = 14050101, TarikhEla = 14051229, Serial = 1405, Dom_ID_Visible = (int)E_Visible.True });
+                db.SaveChanges();
+                foreach (var amount in new[] { 400m, 150m })
+                    Assert.True(new VoucherBll(Admin()).Add(new Voucher { FC_ID = fc, Pro_ID_VahedMali = 1, Tarikh = 14050110, Saat = 900, Dom_ID_Vaziat = 162, Dom_ID_Noe = 1, Description = "آورده",
+                        VoucherItems = new List<VoucherItem> { new VoucherItem { AI_ID_Kol = 98331, AI_ID_Moin = 98332, SerialNo = 1, Debit = amount, Title = "بدهکار" }, new VoucherItem { AI_ID_Kol = 98333, SerialNo = 2, Credit = amount, Title = "بستانکار" } } }, db));
+            }
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            ALSARIA.Static.UserStatic.CurrentUser.Current.FC_ID = fc;
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = hi.LoadFormWithAssembly("ALSARIA.Finance.AccountingReport", "ALSARIA.Finance.AccountingReport.frmAccountCodesReport");
+            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            using (form)
+            {
+                form.Show();
+                var grid = (ucGridJanusProperty)form.Controls.Find("oDG_AccCodeReport", true)[0];
+                var shown = new List<string>();
+                var timer = CloseMessages(shown);
+                ((ucToolbarProperty)form.Controls.Find("uCToolbar", true)[0]).Button(ButtonType.Refresh).PerformClick();
+                timer.Dispose();
+                Assert.Empty(shown);
+                var rows = (List<AccountCodesReportView>)grid.DataSource;
+                Assert.Equal((550m, 0m, 550m, "بدهکار"), rows.Where(r => r.AI_ID == 98331).Select(r => (r.Debit, r.Credit, r.RemindDebit, r.Nature)).Single());
+                Assert.Equal(550m, rows.Single(r => r.AI_ID == 98333).RemindCredit);
+                form.GetType().GetMethod("LoadNextGrid", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { 98331, "985", "صندوق" });
+                var moin = ((List<AccountCodesReportView>)grid.DataSource).Single();
+                Assert.Equal((98332, 550m), (moin.AI_ID, moin.Debit));
+            }
         }
     }
 }

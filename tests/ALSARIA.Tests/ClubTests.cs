@@ -537,5 +537,66 @@ namespace ALSARIA.Tests
                 Assert.Contains(rows, r => r.Kal_Title == "کالا ۱۷۹۸" && r.Score == 12);
             }
         }
+        [Fact]
+        public void PurchaseCouponIsSavedFromItsMenuRowAndADuplicateCodeIsRefused()
+        {
+            var user = Admin();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            var shown = CloseMessages(timer);
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var frm = hi.LoadFormWithAssembly("ALSARIA.Trade.CustomerClub.BaseFolder.CouponFolder", "ALSARIA.Trade.CustomerClub.BaseFolder.CouponFolder.frmPurchaseCouponAdd", false, 0))
+            {
+                Assert.True(frm != null, hi.LastOperationResult.FarsiMessage);
+                frm.Show();
+                frm.Controls.Find("txtCode", true)[0].Text = "PCP18601";
+                frm.Controls.Find("txtValue", true)[0].Text = "50000";
+                ((ALSARIA.UserControls.ucToolbarProperty)frm.Controls.Find("ucToolbar", true)[0]).Button(ALSARIA.UserControls.ButtonType.OK).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { "OkInfoMessage" }, shown);
+            using (var db = Global.GetDB())
+            {
+                var coupon = db.PopularityCoupons.Single(c => c.Code == "PCP18601");
+                Assert.Equal((50000m, (int)PopularitySettingCalculationType.Price, (int)PopularityCouponRowType.PurchaseCoupon), (coupon.Value, coupon.Dom_ID, coupon.Dom_ID_RowType));
+                Assert.True(coupon.Mat_ID > 0);
+                Assert.Throws<HiException>(() => new PopularityPurchaseCouponBll(user).Add(new PopularityCoupon { Code = "PCP18601", Value = 1 }, db));
+            }
+        }
+
+        [Fact]
+        public void PopularityVoteIsSavedFromItsMenuRowAndListed()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 18611, Code = 18611, Title = "مشتری رای ۱۸۶", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+            }
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            var shown = CloseMessages(timer);
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var frm = hi.LoadFormWithAssembly("ALSARIA.Trade.CustomerClub.OperationFolder", "ALSARIA.Trade.CustomerClub.OperationFolder.frmPopularityVoteAdd", false, 0))
+            {
+                Assert.True(frm != null, hi.LastOperationResult.FarsiMessage);
+                frm.Show();
+                ((System.Windows.Forms.ComboBox)frm.Controls.Find("cmbDom_ID", true)[0]).SelectedValue = (int)PopularityVoteReferencesType.NoReference;
+                ((ALSARIA.UserControls.ucTafsiliProperty)frm.Controls.Find("ucTafsili", true)[0]).SetTafsili(18611);
+                frm.Controls.Find("txtValue", true)[0].Text = "7";
+                ((ALSARIA.UserControls.ucToolbarProperty)frm.Controls.Find("ucToolbar", true)[0]).Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { "OkInfoMessage" }, shown);
+            // The vote list (its menu row) shows it with its customer.
+            using (var list = hi.LoadFormWithAssembly("ALSARIA.Trade.CustomerClub.OperationFolder", "ALSARIA.Trade.CustomerClub.OperationFolder.frmPopularityVoteView", false))
+            {
+                Assert.True(list != null, hi.LastOperationResult.FarsiMessage);
+                list.Show();
+                var grid = (ALSARIA.UserControls.ucGridJanusProperty)list.Controls.Find("ucGrid", true)[0];
+                var row = Assert.Single((IEnumerable<ALSARIA.Trade.CustomerClub_BLL.Models.PopularityVoteView>)grid.DataSource, v => v.Taf_ID == 18611);
+                Assert.Equal((7m, (int)PopularityVoteType.UpVote, "مشتری رای ۱۸۶"), (row.Value, row.Dom_ID_VoteType, row.User_Title));
+            }
+        }
     }
 }

@@ -612,6 +612,130 @@ namespace ALSARIA.Tests
         #endregion
 
         [Fact]
+        public void Store_draft_caption_is_added_in_frmStoreDraftCaptionAdd_and_listed_in_frmStoreDraftCaptionView_opened_from_its_menu_row()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (var add = new ALSARIA.Store.Base.Forms.frmStoreDraftCaptionAdd(false, 0))
+            {
+                add.Show();
+                var save = ((ucToolbarProperty)add.Controls.Find("tb", true)[0]).Button(ButtonType.Save);
+                save.PerformClick();
+                Assert.Equal(new[] { nameof(OkErrorMessage) }, shown);
+                add.Controls.Find("txtCode", true)[0].Text = "71250";
+                add.Controls.Find("txtTitle", true)[0].Text = "حواله کسورات ۷۱";
+                ((ComboBox)add.Controls.Find("cmbType", true)[0]).SelectedValue = (int)StoreDraftType.DeductionsDraft;
+                save.PerformClick();
+                Assert.Equal(DialogResult.OK, add.DialogResult);
+            }
+            timer.Dispose();
+            var hi = new HIAssembly();
+            var frm = hi.LoadFormWithAssembly("ALSARIA.Store.Base.Forms", "ALSARIA.Store.Base.Forms.frmStoreDraftCaptionView", false);
+            Assert.True(frm != null, hi.LastOperationResult.FarsiMessage);
+            using (frm)
+            {
+                frm.Show();
+                var rows = (List<ALSARIA.Store.Base_BLL.Models.StoreDraftCaptionView>)((ucGridJanusProperty)frm.Controls.Find("ucGridHeding", true)[0]).DataSource;
+                var row = Assert.Single(rows, r => r.Code == 71250);
+                Assert.Equal(("حواله کسورات ۷۱", (int?)StoreDraftType.DeductionsDraft), (row.Title, row.Dom_ID_Type));
+            }
+        }
+
+        [Fact]
+        public void Opening_stock_is_listed_in_frmKalaDarAnbarView_opened_from_its_menu_row()
+        {
+            var user = Admin();
+            user.lstActivedSystem.Add((int)SystemsType.Store);
+            ALSARIA.Static.UserStatic.CurrentUser = user;
+            int kalId = NewGoods("7126", "عدس ۷۱");
+            var (store, _) = StoreAndCaption(user, "انبار ۷۱۲۶", NoeRadifProperties.StoreReceiptCaption, (int)StoreReceiptType.PrimaryInventory);
+            using (var db = Global.GetDB())
+                Assert.True(new KalaDarAnbarBll(user).Add(new KalaDarAnbar
+                {
+                    Fc_ID = 1, Pro_ID_VahedMali = 1, Kal_ID = kalId, Pro_ID_Anbar = store, Tarikh = 14050106,
+                    Dom_ID_RestorationCode = (int)KalaRestorationCodeType.UnUsed, Pro_ID_Unit = 1,
+                    Dom_ID_RowType = (int)KalaDarAnbarRowType.Manual, Dom_ID_NatureRemind = (int)NatureOfRemind.FirstPeriod,
+                    MojoodiAvalDoreh = 15, GheymatAvalDoreh = 80000
+                }, db));
+            var hi = new HIAssembly();
+            var frm = hi.LoadFormWithAssembly("ALSARIA.Base.Goods", "ALSARIA.Base.Goods.frmKalaDarAnbarView", false);
+            Assert.True(frm != null, hi.LastOperationResult.FarsiMessage);
+            using (frm)
+            {
+                frm.Show();
+                var grid = (ucGridJanusProperty)frm.Controls.Find("ucGridJanusProperty", true)[0];
+                for (int i = 0; i < 100 && grid.DataSource == null; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                }
+                var row = Assert.Single((List<ALSARIA.Base.Goods_BLL.Models.KalaDarAnbarView>)grid.DataSource, r => r.Kal_ID == kalId);
+                Assert.Equal((15d, 1200000m), (row.MojoodiAvalDoreh, row.SumPrice));
+            }
+        }
+
+        [Fact]
+        public void Stock_taking_surplus_of_frmStockTakingItemList_opened_from_its_menu_row_is_saved_in_FrmAdditionAdd()
+        {
+            var user = Admin();
+            user.lstActivedSystem.Add((int)SystemsType.Store);
+            ALSARIA.Static.UserStatic.CurrentUser = user;
+            int kalId = NewGoods("7127", "لوبیا ۷۱");
+            var (store, _) = StoreAndCaption(user, "انبار ۷۱۲۷", NoeRadifProperties.StoreReceiptCaption, (int)StoreReceiptType.PrimaryInventory);
+            var st = new StockTaking { FC_ID = 1, Pro_ID_VahedMali = 1, Pro_ID_Anbar = store, Title = "انبارگردانی ۷۱۲۷", FromDate = 14050101, ToDate = 14050110 };
+            using (var db = Global.GetDB())
+            {
+                Assert.True(new KalaDarAnbarBll(user).Add(new KalaDarAnbar
+                {
+                    Fc_ID = 1, Pro_ID_VahedMali = 1, Kal_ID = kalId, Pro_ID_Anbar = store, Tarikh = 14050101,
+                    Dom_ID_RestorationCode = (int)KalaRestorationCodeType.UnUsed, Pro_ID_Unit = 1,
+                    Dom_ID_RowType = (int)KalaDarAnbarRowType.Manual, Dom_ID_NatureRemind = (int)NatureOfRemind.FirstPeriod,
+                    MojoodiAvalDoreh = 2, GheymatAvalDoreh = 1000
+                }, db));
+                Assert.True(new ALSARIA.Store.Stock_TakingBll.StockTakingBll(user).Add(st, db));
+                Assert.True(new ALSARIA.Store.Stock_TakingBll.StockTakingItemBll(user).Add(new StockTakingItem { ST_ID = st.ID, Kal_ID = kalId, Pro_ID_Vahed = 1, Qunatity = 5 }, db));
+            }
+            var items = new List<ALSARIA.Store.Stock_TakingBll.Models.StockTakingItemView>();
+            var hi = new HIAssembly();
+            using (var frm = hi.LoadFormWithAssembly("ALSARIA.Store.Stock_Taking", "ALSARIA.Store.Stock_Taking.frmStockTakingItemList"))
+            {
+                frm.Show();
+                ((ComboBox)frm.Controls.Find("cmbGheymatForush", true)[0]).SelectedValue = st.ID;
+                var grid = (ucGridJanusProperty)frm.Controls.Find("ucGridGheymatForush", true)[0];
+                for (int i = 0; i < 100 && items.Count == 0; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                    items = grid.DataSource as List<ALSARIA.Store.Stock_TakingBll.Models.StockTakingItemView> ?? items;
+                }
+            }
+            Assert.Equal(3, Assert.Single(items).Additions);
+            Bargeh slip;
+            using (var db = Global.GetDB())
+                slip = new ALSARIA.Store.Stock_TakingBll.StockTakingItemBll(user).createObject(st.ID, items, true, db);   // as the list's surplus button does
+            Assert.Equal(3d, Assert.Single(slip.BargehDetails).Tedad);
+            slip.BargehDetails.Single().Mablagh = 1000;   // createObject's kardex lookup (GetListGroup by GoodGroup) prices nothing here
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (var add = new ALSARIA.StoreRequest.AdditionFolder.FrmAdditionAdd(false) { MyObject = slip })
+            {
+                add.Show();
+                add.MyObject.Tarikh = 14050110;
+                ((ucToolbarProperty)add.Controls.Find("tb", true)[0]).Button(ButtonType.Save).PerformClick();
+                Assert.Equal(DialogResult.OK, add.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Empty(shown);
+            using (var db = Global.GetDB())
+            {
+                var line = db.BargehDetails.Single(d => d.Kal_ID == kalId);
+                Assert.Equal((short)NoeBargeh.Addition, db.Bargehs.Single(b => b.ID == line.Bar_ID).Dom_ID_Noe);
+                Assert.Equal((3d, store, 1000m), (line.Tedad, line.Pro_ID_Anbar.GetValueOrDefault(), line.Mablagh));
+            }
+        }
+
+        [Fact]
         public void A_goods_line_is_entered_in_the_purchase_line_editor_frmKalaItemAddKharid()
         {
             ALSARIA.Static.UserStatic.CurrentUser = Admin();

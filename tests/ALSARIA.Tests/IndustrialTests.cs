@@ -180,5 +180,142 @@ namespace ALSARIA.Tests
                 Assert.False(bll.Delete(item.ID, db));
             }
         }
+
+        /// <summary>A floating production of the tests (type floatc, registered) with one goods row for its pickers.</summary>
+        private static Product Production(CurrentUserView user, int kalaId, string sharh)
+        {
+            var product = new Product { FC_ID = 1, Pro_ID_VahedMali = 1, Dom_ID_Vaziat = (int)ProductStatus.Registered, Sharh = sharh };
+            using (var db = Global.GetDB())
+            {
+                if (!db.kalas.Any(k => k.ID == kalaId))
+                    db.kalas.Add(new kala { ID = kalaId, Code = kalaId.ToString(), Name = "کالا " + kalaId, Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true });
+                db.SaveChanges();
+                Assert.True(new ProductFloatBll(user).Add(product, new List<ProductDetail>(), db));
+            }
+            return product;
+        }
+
+        [Fact]
+        public void TheProductionListShowsAProductionAndTheGoodsItYieldsArePostedFromIt()
+        {
+            var user = Admin();
+            var product = Production(user, 7601, "تولید ۷۶۰۱");
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = (ALSARIA.Controls.frmBase)hi.LoadFormWithAssembly("ALSARIA.IndustrialAccounting.Tolid", "ALSARIA.IndustrialAccounting.Tolid.FrmTolidView", false);
+            Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
+            using (form)
+            {
+                form.Show();
+                var grid = (ALSARIA.UserControls.ucGridJanusProperty)form.Controls.Find("gridEX1", true)[0];
+                Assert.Single((List<IndustrialAccounting_BLL.Models.TolidView>)grid.DataSource, v => v.ID == product.ID);
+
+                // The production receipt button of the list opens the receipt form on the production.
+                using (var receipt = new IndustrialAccounting.ResidTolid.FrmResidTolidAdd(false, product.ID))
+                {
+                    receipt.Show();
+                    Assert.Equal(product.ID, receipt.MyTolid.ID);
+                    receipt.ucKala.SetKala(7601);
+                    receipt.txtTedad.Text = "12";
+                    receipt.txtPrice.Text = "3000";
+                    receipt.ucToolbar.Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+                    Assert.Equal(System.Windows.Forms.DialogResult.OK, receipt.DialogResult);
+                }
+                form.RefreshDG();
+                Assert.Equal(12m, ((List<IndustrialAccounting_BLL.Models.TolidView>)grid.DataSource).Single(v => v.ID == product.ID).TedadKalaTolidShodeh);
+            }
+            using (var db = Global.GetDB())
+                Assert.Single(new ResidTolidBll(user).GetListView(db), r => r.Prod_ID == product.ID && r.CodeKala == "7601" && r.Sum == 36000m);
+        }
+
+        [Fact]
+        public void RawMaterialSentToAProductionShowsOnItsProductionCard()
+        {
+            var user = Admin();
+            var product = Production(user, 7611, "تولید ۷۶۱۱");
+            using (var db = Global.GetDB())
+            {
+                var bll = new ErsalMavadAvaliehBll(user);
+                // Nothing is sent without goods or a quantity.
+                Assert.False(bll.Add(new ProductDetail { Prod_ID = product.ID, Tedad = 4m }, db));
+                Assert.True(bll.Add(new ProductDetail { Prod_ID = product.ID, Kal_ID = 7611, Tedad = 4m, Price = 2500m, Tarikh = 14050322 }, db));
+            }
+            using (var card = new IndustrialAccounting.Report.FrmKartTolid(product.ID, true))
+            {
+                card.Show();
+                var info = (IndustrialAccounting.uc.ucTolidInfo)card.Controls.Find("ucTolidInfo1", true)[0];
+                var rows = (System.Windows.Forms.DataGridView)info.tabMasrafi.Controls[0];
+                Assert.Equal(1, rows.Rows.Count);
+                Assert.Equal(4m, rows.Rows[0].Cells["Tedad"].Value);
+            }
+        }
+
+        [Fact]
+        public void AWageIsPostedToAProductionAndListedForItsYear()
+        {
+            var user = Admin();
+            var product = Production(user, 7621, "تولید ۷۶۲۱");
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 7622, Code = 7622, Title = "کارگر ۷۶۲۲", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+                Assert.True(new EmalDastmozdBll(user).Add(new ProductDetail { Prod_ID = product.ID, Taf_ID = 7622, Tedad = 8m, Price = 150000m, Tarikh = 14050323 }, db));
+            }
+            using (var db = Global.GetDB())
+            {
+                var row = Assert.Single(new EmalDastmozdBll(user).GetListView(1, 1, 14050323, 14050323, db), v => v.Prod_ID == product.ID);
+                Assert.Equal("کارگر ۷۶۲۲", row.Taf_Title);
+                Assert.Equal(1200000m, row.MablaghJam);
+                Assert.Empty(new EmalDastmozdBll(user).GetListView(1, 1, 14050324, 0, db).Where(v => v.Prod_ID == product.ID));
+            }
+        }
+
+        [Fact]
+        public void TheWorkshopGoodsReportShowsTheMaterialSentInAndTheGoodsProducedOutOfAProduction()
+        {
+            var user = Admin();
+            var product = Production(user, 7631, "تولید ۷۶۳۱");
+            using (var db = Global.GetDB())
+            {
+                Assert.True(new ErsalMavadAvaliehBll(user).Add(new ProductDetail { Prod_ID = product.ID, Kal_ID = 7631, Tedad = 6m, Price = 100m, Tarikh = 14050325 }, db));
+                Assert.True(new ResidTolidBll(user).Add(new ProductDetail { Prod_ID = product.ID, Kal_ID = 7631, Tedad = 2m, Price = 400m, Tarikh = 14050326 }, db));
+            }
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = (System.Windows.Forms.Form)hi.LoadFormWithAssembly("ALSARIA.IndustrialAccounting.Report", "ALSARIA.IndustrialAccounting.Report.FrmVoroodKhoroojKalaTolid");
+            Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
+            using (form)
+            {
+                form.Show();
+                ((System.Windows.Forms.CheckBox)form.Controls.Find("chbTolid", true)[0]).Checked = true;
+                ((IndustrialAccounting.uc.ucTolidProperty)form.Controls.Find("ucTolid", true)[0]).SetTolid(product.ID);
+                ((ALSARIA.UserControls.ucToolbarProperty)form.Controls.Find("ToolbarBtn", true)[0]).Button(ALSARIA.UserControls.ButtonType.btnSearch).PerformClick();
+                var rows = (List<GozareshVoroodKhoroojKalaTolidView>)((ALSARIA.UserControls.ucGridJanusProperty)form.Controls.Find("UGV", true)[0]).DataSource;
+                Assert.Equal(new[] { 6m, 0m }, rows.Select(r => r.Voroodi).ToArray());
+                Assert.Equal(new[] { 0m, 2m }, rows.Select(r => r.Khorooji).ToArray());
+            }
+        }
+
+        [Fact]
+        public void AnOverheadPostedToAProductionIsListedInTheOverheadScreen()
+        {
+            var user = Admin();
+            var product = Production(user, 7641, "تولید ۷۶۴۱");
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 7642, Code = 7642, Title = "هزینه برق ۷۶۴۲", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+                Assert.True(new EmalSarbarBll(user).Add(new ProductDetail { Prod_ID = product.ID, Taf_ID = 7642, Tedad = 1m, Price = 90000m, Tarikh = 14050327 }, db));
+            }
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = (System.Windows.Forms.Form)hi.LoadFormWithAssembly("ALSARIA.IndustrialAccounting.Sarbar", "ALSARIA.IndustrialAccounting.Sarbar.FrmEmalSarbarView", false);
+            Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
+            using (form)
+            {
+                form.Show();
+                var rows = (List<IndustrialAccounting_BLL.Models.SarbarView>)((ALSARIA.UserControls.ucGridJanusProperty)form.Controls.Find("ucGridJanusProperty1", true)[0]).DataSource;
+                var row = Assert.Single(rows, r => r.Prod_ID == product.ID);
+                Assert.Equal("هزینه برق ۷۶۴۲", row.NameTafsili);
+                Assert.Equal(90000m, row.MablaghJam);
+            }
+        }
     }
 }

@@ -340,5 +340,115 @@ namespace ALSARIA.Tests
                 Assert.StartsWith("بس", rows[1].Nature);
             }
         }
+
+        [Fact]
+        public void TheBalanceSheetOpensFromItsMenuRowAndShowsTheBankAndCreditorBalances()
+        {
+            var user = Admin();
+            // A fiscal year of its own, so the other tests' vouchers stay out of the balances.
+            user.Current.FC_ID = 10851;
+            using (var db = Global.GetDB())
+            {
+                db.AccountItems.Add(new AccountItem { ID = 10851, Code = "10851", Title = "بانک 10851", Dom_ID_Level = 3, Dom_ID_TafsiliType = (int)AccountTafsiliType.Bank });
+                db.AccountItems.Add(new AccountItem { ID = 10852, Code = "10852", Title = "شخص 10852", Dom_ID_Level = 3, Dom_ID_TafsiliType = (int)AccountTafsiliType.Person });
+                db.Vouchers.Add(new Voucher { ID = 10851, Code = 10851, FC_ID = 10851, Pro_ID_VahedMali = 1, Tarikh = 14051210, Saat = 1200, Dom_ID_Vaziat = 162, Dom_ID_Noe = (int)NoeSanad.TeyDoreh, Description = "سند 10851",
+                    VoucherItems = new List<VoucherItem> { new VoucherItem { AI_ID_Kol = 1, AI_ID_Taf1 = 10851, SerialNo = 1, Debit = 500, Title = "بانک" }, new VoucherItem { AI_ID_Kol = 2, AI_ID_Taf1 = 10852, SerialNo = 2, Credit = 500, Title = "شخص" } } });
+                db.SaveChanges();
+            }
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            try
+            {
+                var hi = new ALSARIA.Controls.HIAssembly();
+                var form = hi.LoadFormWithAssembly("ALSARIA.CommercialReport", "ALSARIA.CommercialReport.FrmTarazNameh", false);
+                Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
+                using (form)
+                {
+                    form.Show();
+                    Assert.Equal(500m, ((ALSARIA.Controls.sTextBox)form.Controls.Find("txtMojoodiBankHa", true)[0]).DecimalValue);
+                    Assert.Equal(500m, ((ALSARIA.Controls.sTextBox)form.Controls.Find("txtMojoodiBestankaran", true)[0]).DecimalValue);
+                    Assert.Empty(shown);
+                }
+            }
+            finally
+            {
+                timer.Stop();
+            }
+        }
+
+        [Fact]
+        public void ProducersSalesListTheGoodsBoughtFromTheProducerWithWhatWasSold()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 10861, Code = 10861, Title = "تولیدکننده 10861", Pro_ID_VahedMali = 1 });
+                db.kalas.Add(new kala { ID = 10861, Code = "10861", Name = "کالا 10861", Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true });
+                db.Bargehs.Add(new Bargeh { ID = 10861, Code = 10861, Dom_ID_Noe = (short)NoeBargeh.FactorKharid, Taf_ID_Moshtari = 10861, Tarikh = 14051001, Saat = 900, Kar_ID = 1, FC_ID = 1, Pro_ID_VahedMali = 1, Mat_ID = 1 });
+                db.Bargehs.Add(new Bargeh { ID = 10862, Code = 10862, Dom_ID_Noe = (short)NoeBargeh.FactorForoosh, Taf_ID_Moshtari = 7001, Tarikh = 14051002, Saat = 900, Kar_ID = 1, FC_ID = 1, Pro_ID_VahedMali = 1, Mat_ID = 1 });
+                db.BargehDetails.Add(new BargehDetail { Bar_ID = 10861, Kal_ID = 10861, Tedad = 40, Meghdar1 = 1, Meghdar2 = 1, Mablagh = 1000, Pro_ID_Unit = 1 });
+                db.BargehDetails.Add(new BargehDetail { Bar_ID = 10862, Kal_ID = 10861, Tedad = 15, Meghdar1 = 1, Meghdar2 = 1, Mablagh = 1500, Pro_ID_Unit = 1 });
+                db.SaveChanges();
+            }
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = hi.LoadFormWithAssembly("ALSARIA.CommercialReport", "ALSARIA.CommercialReport.FrmGozareshForooshTolidKonandegan");
+            Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
+            using (form)
+            {
+                form.Show();
+                ((ucFinance_CycleProperty)form.Controls.Find("ucFinanceCycle", true)[0]).SelectedValue = 1;
+                ((ucOrganizationProperty)form.Controls.Find("ucOrganization", true)[0]).SelectedValue = 1;
+                using (var db = Global.GetDB())
+                    ((ucTafsiliProperty)form.Controls.Find("ucTafsili", true)[0]).MyTafsili = db.Tafsilis.Single(t => t.ID == 10861);
+                ((ALSARIA.CommercialReport.FrmGozareshForooshTolidKonandegan)form).RefreshDG();
+                var rows = (List<ALSARIA.EntityView.GozareshForooshTolidKonandeganView>)((ucGridJanusProperty)form.Controls.Find("ucGrid", true)[0]).DataSource;
+                var row = Assert.Single(rows);
+                Assert.Equal("کالا 10861", row.Kal_Name);
+                Assert.Equal(40m, row.Kharid);
+                Assert.Equal(15m, row.Foroosh);
+                Assert.Equal(25m, row.Mandeh);
+            }
+        }
+
+        [Fact]
+        public void ProfitAndLossOpensFromItsMenuRowAndSumsSalesAndTheStockLeft()
+        {
+            var user = Admin();
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            try
+            {
+                var hi = new ALSARIA.Controls.HIAssembly();
+                var form = hi.LoadFormWithAssembly("ALSARIA.CommercialReport", "ALSARIA.CommercialReport.FrmSoodZian_Old");
+                Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
+                using (form)
+                {
+                    // The form reports on its first showing, on a worker thread.
+                    form.Show();
+                    var bar = (ALSARIA.Controls.MProgressBar)form.Controls.Find("progressBar", true)[0];
+                    for (int i = 0; i < 100 && bar.Visible; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                    Assert.False(bar.Visible);
+                    Assert.Empty(shown);
+                }
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            // The figures as the form reads them, on a fiscal cycle of the test's own.
+            using (var db = Global.GetDB())
+            {
+                db.Bargehs.Add(new Bargeh { ID = 10871, Code = 10871, Dom_ID_Noe = (short)NoeBargeh.FactorKharid, Taf_ID_Moshtari = 7001, Tarikh = 14051101, Saat = 900, Kar_ID = 1, FC_ID = 10871, Pro_ID_VahedMali = 1, Mat_ID = 1 });
+                db.Bargehs.Add(new Bargeh { ID = 10872, Code = 10872, Dom_ID_Noe = (short)NoeBargeh.FactorForoosh, Taf_ID_Moshtari = 7001, Tarikh = 14051102, Saat = 900, Kar_ID = 1, FC_ID = 10871, Pro_ID_VahedMali = 1, Mat_ID = 1 });
+                db.BargehDetails.Add(new BargehDetail { Bar_ID = 10871, Kal_ID = 10871, Tedad = 3, Meghdar1 = 1, Meghdar2 = 1, Mablagh = 600, Pro_ID_Unit = 1 });
+                db.BargehDetails.Add(new BargehDetail { Bar_ID = 10872, Kal_ID = 10871, Tedad = 2, Meghdar1 = 1, Meghdar2 = 1, Mablagh = 1000, Pro_ID_Unit = 1 });
+                db.SaveChanges();
+                var bll = new GozareshSoodZianBll(user);
+                Assert.True(bll.UserAllowedSoodZian(true, db));
+                Assert.Equal(2000m, bll.GetAllFactorForoosh(10871, 1, 0, 0, db));
+                Assert.Equal(1800m, bll.GetAllFactorKharid(10871, 1, 0, 0, db));
+                Assert.Equal(600m, bll.GetAllMojoodyPayanDoreh(10871, 1, 0, 0, db));
+            }
+        }
     }
 }

@@ -481,5 +481,56 @@ namespace ALSARIA.Tests
                 Assert.Contains(shown, r => r.Kal_ID == 1 && r.Count >= 4);
             }
         }
+
+        [Fact]
+        public void A_trusted_goods_receipt_opens_in_its_screen_with_its_lines_and_prints()
+        {
+            var user = new CurrentUserView
+            {
+                ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 10,
+                lstActivedSystem = new List<int> { (int)SystemsType.Store, (int)SystemsType.TrustedGoods },
+                lstConfiguration = new List<ConfigurationView>(),
+                Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 }
+            };
+            ALSARIA.Static.UserStatic.CurrentUser = user;
+            int kalId, store;
+            using (var db = Global.GetDB())
+            {
+                Assert.True(new KalaBll(user).Add(new kala { Code = "8131", Name = "کالای ۸۱۳", Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true }, null, null, db));
+                kalId = new KalaBll(user).GetByCode("8131", 1, db).ID;
+                var anbar = new OtherProperty { Name = "انبار امانی ۸۱۳", Title = "انبار امانی ۸۱۳", Dom_ID = (int)NoeRadifProperties.Anbar, Pro_ID_VahedMali = 1 };
+                Assert.True(new ALSARIA.Common_BLL.AnbarBll(user).Add(anbar, db));
+                store = anbar.ID;
+            }
+            var receipt = new Bargeh { FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050813, Taf_ID_Moshtari = 7001, Sharh = "رسید امانی 813",
+                                       Dom_ID_Noe = (short)NoeBargeh.TR_RECEIVED_TRUSTED_GOODS };
+            var line = new BargehDetail { Kal_ID = kalId, Tedad = 2, Meghdar1 = 1, Meghdar2 = 1, Mablagh = 25000, Pro_ID_Anbar = store, Pro_ID_Unit = 1,
+                                          Dom_ID_Noe = (int)BargehDetailRowType.KharidKala, Title = "کالا 1" };
+            using (var db = Global.GetDB())
+                Assert.True(new ALSARIA.TrustedGoods_BLL.TrustedGoodsDaryaftiBll(user).Add(receipt, new List<BargehDetail> { line }, db));
+            // the menu's screen (Place frmTrustedGoodsDaryaftiAdd), opened on the saved receipt as its edit constructor does
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = hi.LoadFormWithAssembly("ALSARIA.TrustedGoods.TrustedGoodsDaryaftiFolder", "ALSARIA.TrustedGoods.TrustedGoodsDaryaftiFolder.frmTrustedGoodsDaryaftiAdd", true, receipt.ID);
+            Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
+            using (form)
+            {
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var shown = (List<ALSARIA.TrustedGoods_BLL.Models.TrustedGoodsDetailView>)form.GetType()
+                    .GetField("lsModel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                var row = Assert.Single(shown);
+                Assert.Equal("کالای ۸۱۳", row.Kal_Title);
+                Assert.Equal(2, row.Tedad);
+                Assert.Equal(50000m, row.SumPrice);
+                Assert.Equal("رسید امانی 813", form.Controls.Find("txtTozih", true)[0].Text);
+            }
+            // its print button's data (the report data source "Sdr")
+            using (var db = Global.GetDB())
+            {
+                var print = Assert.Single(new ALSARIA.TrustedGoods_BLL.TrustedGoodsPardakhtiBll(user).Print(receipt.ID, db));
+                Assert.Equal(receipt.Code, print.Code);
+                Assert.Equal(50000m, Assert.Single(print.Items).SumPrice);
+            }
+        }
     }
 }

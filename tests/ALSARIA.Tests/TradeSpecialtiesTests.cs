@@ -285,5 +285,116 @@ namespace ALSARIA.Tests
                 Assert.Equal(("بند 8804", 2d, 1500m, (int)ContractService.Bandi, contract.Mat_ID), (item.Title, item.Quantity, item.Price, item.Dom_ID_Service, item.Mat_ID));
             }
         }
+        [Fact]
+        public void ContractTypeIsSavedFromItsFormAndListedOnItsMenuRow()
+        {
+            var user = Admin();
+            var shown = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in System.Windows.Forms.Application.OpenForms.OfType<ALSARIA.Controls.MessageForms.OkInfoMessage>().ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            // The list's Add button opens this dialog.
+            using (var frm = new ALSARIA.Trade.Contractor.BaseFolder.frmContractTypeAdd(false, 0))
+            {
+                frm.Show();
+                ((ALSARIA.UserControls.ucAutoCodeProperty)frm.Controls.Find("ucAutoCode", true)[0]).txtCode.Text = "18501";
+                frm.Controls.Find("txtTitle", true)[0].Text = "نوع 185";
+                ((ALSARIA.UserControls.ucToolbarProperty)frm.Controls.Find("ucToolbar", true)[0]).Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { "OkInfoMessage" }, shown);
+            using (var db = Global.GetDB())
+                Assert.Throws<HiException>(() => new ContractTypeBll(user).Add(new OtherProperty { Code = 18501, Title = "تکراری" }, db));
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var list = hi.LoadFormWithAssembly("ALSARIA.Trade.Contractor.BaseFolder", "ALSARIA.Trade.Contractor.BaseFolder.frmContractTypeView", false))
+            {
+                Assert.True(list != null, hi.LastOperationResult.FarsiMessage);
+                list.Show();
+                var grid = (ALSARIA.UserControls.ucGridJanusProperty)list.Controls.Find("grid", true)[0];
+                Assert.Equal("نوع 185", Assert.Single((IEnumerable<ALSARIA.Company_BLL.Models.ContractTypeView>)grid.DataSource, t => t.Code == 18501).Title);
+            }
+        }
+        [Fact]
+        public void ContractExtensionIsSavedFromItsMenuRowAsAHistoryHeader()
+        {
+            var user = Admin();
+            var contract = new Contract { Code = 8805, Title = "قرارداد ۸۸۰۵", Tarikh = 14050320, StartDate = 14050401, EndDate = 14051229, Taf_ID = 1, Dom_ID_Status = 507, Price = 1000000m };
+            using (var db = Global.GetDB())
+                Assert.True(new ContractBll(user).Add(contract, db));
+            var shown = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>()
+                             .Where(f => f is ALSARIA.Controls.MessageForms.OkInfoMessage || f is ALSARIA.Controls.MessageForms.OkErrorMessage).ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var frm = (ALSARIA.Trade.Contractor.OperationFolder.frmContractExtend)hi.LoadFormWithAssembly("ALSARIA.Trade.Contractor.OperationFolder", "ALSARIA.Trade.Contractor.OperationFolder.frmContractExtend", false))
+            {
+                frm.Show();
+                ((ucContractProperty)frm.Controls.Find("ucContractProperty1", true)[0]).SetContract(contract.ID);
+                ((ALSARIA.UserControls.ucDate)frm.Controls.Find("dtTarikhFrom", true)[0]).SetIntegerDate(14060101);
+                ((ALSARIA.UserControls.ucDate)frm.Controls.Find("dtTarikhTo", true)[0]).SetIntegerDate(14061229);
+                frm.ucToolbar.Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { "OkInfoMessage" }, shown);
+            using (var db = Global.GetDB())
+            {
+                var row = Assert.Single(db.ContractHistories.Where(h => h.Con_ID == contract.ID).ToList());
+                Assert.Equal(((int)ContractHistoryActionType.Extend, (int)ContractHistoryRowType.HeaderHistory, (long?)contract.Mat_ID), (row.Dom_ID_ActionType, row.Dom_ID_RowType, row.Mat_ID));
+            }
+        }
+        [Fact]
+        public void ProjectPhaseIsSavedFromItsFormListedOnItsMenuRowAndADuplicateCodeIsRefused()
+        {
+            var user = Admin();
+            var shown = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in System.Windows.Forms.Application.OpenForms.OfType<ALSARIA.Controls.MessageForms.OkInfoMessage>().ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            // The list's New button opens this dialog.
+            using (var frm = new ALSARIA.Trade.Project.BaseFolder.frmPhaseAdd(false, 0))
+            {
+                frm.Show();
+                ((ALSARIA.UserControls.ucAutoCodeProperty)frm.Controls.Find("ucAutoCode", true)[0]).txtCode.Text = "18701";
+                frm.Controls.Find("txtTitle", true)[0].Text = "فاز 187";
+                ((ALSARIA.UserControls.ucToolbarProperty)frm.Controls.Find("ucToolbar", true)[0]).Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { "OkInfoMessage" }, shown);
+            using (var db = Global.GetDB())
+                Assert.Throws<HiException>(() => new ALSARIA.Trade.Project_BLL.PhaseBll(user).Add(new OtherProperty { Code = 18701, Title = "تکراری" }, db));
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var list = hi.LoadFormWithAssembly("ALSARIA.Trade.Project.BaseFolder", "ALSARIA.Trade.Project.BaseFolder.frmPhaseList", false))
+            {
+                Assert.True(list != null, hi.LastOperationResult.FarsiMessage);
+                list.Show();
+                var grid = (ALSARIA.UserControls.ucGridJanusProperty)list.Controls.Find("ucGrid", true)[0];
+                var phase = Assert.Single((IEnumerable<OtherProperty>)grid.DataSource, t => t.Code == 18701);
+                Assert.Equal(("فاز 187", (int)NoeRadifProperties.ProjectPhase), (phase.Title, phase.Dom_ID));
+            }
+        }
     }
 }

@@ -533,5 +533,37 @@ namespace ALSARIA.Tests
                 Assert.Same(raised, frm.lstProperty);
             }
         }
+
+        [Fact]
+        public void APreInvoiceIsRecordedInItsFormAndLoadedWithItsTotals()
+        {
+            Admin();
+            using (var db = Global.GetDB())
+            {
+                db.kalas.Add(new kala { ID = 7151, Code = "7151", Name = "کالا ۷۱۵۱", Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true });
+                db.SaveChanges();
+            }
+            var shown = new List<string>();
+            var pish = Invoice(7151);
+            pish.BargehDetails = new List<BargehDetail> { Line(7151, 2, 30000), Line(7151, 1, 10000) };
+            using (CloseMessages(shown))
+            using (var frm = new ALSARIA.Sale.PishFactorForoosh.frmPishFactorForooshAdd(false))
+            {
+                frm.Show();
+                frm.MyObject = pish;
+                Assert.Equal(70000m, Find<ALSARIA.Controls.sTextBox>(frm, "txtMablaghKol").DecimalValue);
+                Find<ALSARIA.Controls.sButton>(frm, "btnSaveFactor").PerformClick();
+            }
+            Assert.Equal(new[] { "OkInfoMessage" }, shown);
+            using (var frm = new ALSARIA.Sale.PishFactorForoosh.frmPishFactorForooshAdd(true, pish.ID))
+            {
+                frm.Show();
+                Assert.Equal((short)NoeBargeh.PishFactorForoosh, frm.MyObject.Dom_ID_Noe);
+                var rows = (IEnumerable<ALSARIA.Sale_BLL.Models.FactorForooshDetailView>)Find<ALSARIA.UserControls.ucGridJanusProperty>(frm, "ucGridJanusProperty1").DataSource;
+                Assert.Equal(new[] { "7151", "7151" }, rows.Select(r => r.Cmb_Code_Kala));
+                Assert.Equal(70000m, Find<ALSARIA.Controls.sTextBox>(frm, "txtMablaghKol").DecimalValue);
+                Assert.False(Find<ALSARIA.Controls.sButton>(frm, "btnSaveFactor").Enabled);
+            }
+        }
     }
 }

@@ -17,6 +17,7 @@ using FastReport.Table;
 using ALSARIA.Base.Goods_BLL;
 using ALSARIA.Common_BLL;
 using ALSARIA.Controls;
+using ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.EntityView;
@@ -54,6 +55,7 @@ namespace ALSARIA.Sale.PishFactorForoosh
             report = new FastReport.Report();
 
             InitializeComponent();
+            InitializeCodeControls();
 
             lstBargehDetail = new List<BargehDetail>();
             lstDaryaftPardakht = new List<DaryaftPardakht>();
@@ -322,8 +324,6 @@ namespace ALSARIA.Sale.PishFactorForoosh
         private Tafsili primaryTafsili;
         private Tafsili secondaryTafsili;
 
-        private System.ComponentModel.IContainer components = null;
-        private ContextMenuStrip contextMenuStrip1;
         private ToolStripMenuItem toolStripMenuItem1;
         private ToolStripMenuItem toolStripMenuItem2;
         private sPanelKeys sPanelKeys1;
@@ -335,76 +335,48 @@ namespace ALSARIA.Sale.PishFactorForoosh
         private sButton sButton6;
         private sButton sButton7;
         private sTabPage tabMain;
-        private TabPage tabPage1;
-        private TabPage tabPage2;
-        private TableLayoutPanel tableLayoutPanel1;
-        private ucGridJanusProperty ucGridJanusProperty1;
         private GroupBox groupBox1;
-        private TableLayoutPanel tableLayoutPanel2;
-        private Label label1;
-        private Label label2;
         private sTextBox txtHazineSandogh;
         private Label lblTasviyeh;
-        private TableLayoutPanel tableLayoutPanel3;
         private sTextBox txtMablaghTakhfif;
-        private Label label3;
         private sTextBox txtDarsadTakhfif;
         private Label label4;
-        private Label label5;
         private sTextBox sTextBox1;
-        private TableLayoutPanel tableLayoutPanel4;
-        private Label label6;
         private sTextBox txtDarsadEzafeh;
         private sTextBox txtMablaghEzafeh;
         private Label lbl_eslahat;
         private sCheckBox chkEslahat;
         private sTextBox txtEslahat;
-        private Label label7;
         private sTextBox txtMablaghKol;
         private sTextBox txtTasviyeh;
         private sTextBox txtMablaghTakhfifAghlam;
         private Label label8;
         private sTextBox txtDaryaftPardakhtCash;
         private sTextBox txtHazinelMain;
-        private Label label9;
         private sTextBox txtMablagh;
         private sTextBox txtMablaghBadEzafeh;
-        private Label label10;
         private sTextBox txtMablaghBadTafsilat;
         private Label label11;
         private ucDateTime ucDateTime1;
-        private TableLayoutPanel tableLayoutPanel5;
         private sButton sButton8;
         private sButton sButton9;
         private sButton sButton10;
         private sButton sButton11;
         private sButton sButton12;
-        private TableLayoutPanel tableLayoutPanel6;
         private sCheckBox Chk_Visitor;
-        private TableLayoutPanel tableLayoutPanel7;
         private ucTafsiliProperty ucTfzlHesabhayeVisitor;
         private sTextBox txtMablaghVisitor;
         private sTextBox txtDarsadVisitor;
-        private TableLayoutPanel tableLayoutPanel8;
-        private Label label12;
         private sTextBox sTextBox2;
         private ucTafsiliProperty ucTafsili1;
-        private TableLayoutPanel tableLayoutPanel9;
-        private Label label13;
         private sTextBox txtTavasot;
-        private ucAutoCodeProperty ucAutoCodeProperty1;
-        private Label label14;
-        private TableLayoutPanel tableLayoutPanel10;
-        private Label label15;
         private sTextBox txtSharh;
-        private TableLayoutPanel tableLayoutPanel11;
         private ucTafsiliProperty ucTfzlHesabhayeSandoogh;
         private ucTafsiliProperty ucTfzlHesabhayehAfrad1;
         private ucTafsiliProperty ucTafsiliTakhfif;
         private ucTafsiliProperty ucTafsiliEzafeh;
         private TableLayoutPanel tableLayoutPanel12;
         private sTextBox sTextBox3;
-        private Label label16;
         private ucOrganizationProperty ucOrganization2;
         private ucTrackingCode ucTrackingCode1;
         private sButton sButton13;
@@ -530,5 +502,207 @@ namespace ALSARIA.Sale.PishFactorForoosh
         }
 
         #endregion
+    }
+}
+
+namespace ALSARIA.Sale.PishFactorForoosh
+{
+    // The join of this piece with the designer part (frmPishFactorForooshAdd.Designer.cs): creates the controls
+    // this piece names that the designer does not lay out, and holds the grid fill and the handlers the designer
+    // wires, written from their callers.
+    public partial class frmPishFactorForooshAdd
+    {
+        /// <summary>The header, payment and total boxes of .3, in one panel under the grid (plainest layout).</summary>
+        private void InitializeCodeControls()
+        {
+            var panel = new FlowLayoutPanel { Name = "flpHeader", Dock = DockStyle.Bottom, AutoSize = true, RightToLeft = RightToLeft.Yes };
+            T Add<T>(T c, string name) where T : Control
+            {
+                c.Name = name;
+                panel.Controls.Add(c);
+                return c;
+            }
+            ucDateTime1 = Add(new ucDateTime(), "ucDateTime1");
+            ucTafsili1 = Add(new ucTafsiliProperty(), "ucTafsili1");
+            txtTavasot = Add(new sTextBox(), "txtTavasot");
+            txtSharh = Add(new sTextBox(), "txtSharh");
+            ucOrganization2 = Add(new ucOrganizationProperty(), "ucOrganization2");
+            ucTrackingCode1 = Add(new ucTrackingCode(), "ucTrackingCode1");
+            Chk_Visitor = Add(new sCheckBox(), "Chk_Visitor");
+            ucTfzlHesabhayeVisitor = Add(new ucTafsiliProperty(), "ucTfzlHesabhayeVisitor");
+            ucTfzlHesabhayehAfrad1 = Add(new ucTafsiliProperty(), "ucTfzlHesabhayehAfrad1");
+            txtMablaghVisitor = Add(new sTextBox(), "txtMablaghVisitor");
+            txtDarsadVisitor = Add(new sTextBox(), "txtDarsadVisitor");
+            ucTafsiliTakhfif = Add(new ucTafsiliProperty(), "ucTafsiliTakhfif");
+            txtMablaghTakhfif = Add(new sTextBox(), "txtMablaghTakhfif");
+            txtDarsadTakhfif = Add(new sTextBox(), "txtDarsadTakhfif");
+            ucTafsiliEzafeh = Add(new ucTafsiliProperty(), "ucTafsiliEzafeh");
+            txtMablaghEzafeh = Add(new sTextBox(), "txtMablaghEzafeh");
+            txtDarsadEzafeh = Add(new sTextBox(), "txtDarsadEzafeh");
+            ucTfzlHesabhayeSandoogh = Add(new ucTafsiliProperty(), "ucTfzlHesabhayeSandoogh");
+            txtHazineSandogh = Add(new sTextBox(), "txtHazineSandogh");
+            txtDaryaftPardakhtCash = Add(new sTextBox { ReadOnly = true }, "txtDaryaftPardakhtCash");
+            txtHazinelMain = Add(new sTextBox { ReadOnly = true }, "txtHazinelMain");
+            txtMablagh = Add(new sTextBox { ReadOnly = true }, "txtMablagh");
+            txtMablaghTakhfifAghlam = Add(new sTextBox { ReadOnly = true }, "txtMablaghTakhfifAghlam");
+            txtMablaghBadTafsilat = Add(new sTextBox { ReadOnly = true }, "txtMablaghBadTafsilat");
+            txtMablaghBadEzafeh = Add(new sTextBox { ReadOnly = true }, "txtMablaghBadEzafeh");
+            txtMablaghKol = Add(new sTextBox { ReadOnly = true }, "txtMablaghKol");
+            chkEslahat = Add(new sCheckBox(), "chkEslahat");
+            lbl_eslahat = Add(new Label { AutoSize = true }, "lbl_eslahat");
+            txtEslahat = Add(new sTextBox(), "txtEslahat");
+            txtTasviyeh = Add(new sTextBox { ReadOnly = true }, "txtTasviyeh");
+            lblTasviyeh = Add(new Label { AutoSize = true }, "lblTasviyeh");
+            tabPage1.Controls.Add(panel);
+        }
+
+        /// <summary>Builds the grid rows of the lines (goods code and name looked up once) and recomputes the totals.</summary>
+        private void FillGridFacotr()
+        {
+            var kalaIds = BargehDetailList.Where(d => d.Kal_ID.HasValue).Select(d => d.Kal_ID.Value).ToList();
+            FactorDetailMapperView mapper;
+            using (SqlConnection cnn = GetCnn())
+            {
+                mapper = new BargehBll(UserStatic.CurrentUser, NoeBargeh.PishFactorForoosh)
+                    .LoadFactorDetailViewData(kalaIds, null, null, null, cnn);
+            }
+            lstFactorDetailMapperView = BargehDetailList
+                .Select(d => new FactorForooshDetailView(d, mapper.lstKala.FirstOrDefault(k => k.ID == d.Kal_ID))).ToList();
+            ucGridJanusProperty1.DataSource = lstFactorDetailMapperView;
+            ResetState();
+        }
+
+        private void frmPishFactorForooshAdd_Load(object sender, EventArgs e)
+        {
+            // PishFactorForooshBll only adds: an opened pre-invoice is shown, not saved again.
+            btnSaveFactor.Enabled = !ForEdit;
+            if (lstFactorDetailMapperView == null)
+            {
+                FillGridFacotr();
+            }
+        }
+
+        /// <summary>The header of the controls, the lines and the payments, saved as a new pre-invoice.</summary>
+        private void btnSaveFactor_Click(object sender, EventArgs e)
+        {
+            Bargeh entity = myObject ?? new Bargeh();
+            entity.FC_ID = UserStatic.CurrentUser.Current.FC_ID;
+            entity.Pro_ID_VahedMali = Types.ToInt(ucOrganization2.SelectedValue ?? UserStatic.CurrentUser.Current.Pro_ID_VahedMali);
+            entity.Code = Types.ToInt(ucAutoCodeProperty1.txtCode.Text);
+            int tarikh = ucDateTime1.dtTarikh.GetIntegerDate();
+            if (tarikh != 0)
+            {
+                entity.Tarikh = tarikh;
+            }
+            entity.Saat = ucDateTime1.txtSaat.GetShortTime();
+            entity.Taf_ID_Moshtari = ucTafsili1.MyTafsili?.ID ?? entity.Taf_ID_Moshtari;
+            entity.Tavasot = txtTavasot.Text;
+            entity.Sharh = txtSharh.Text;
+            entity.Mat_ID = ucTrackingCode1.Mat_ID;
+            entity.DaryaftPardakhts = lstDaryaftPardakht;
+            try
+            {
+                var bll = new PishFactorForooshBll(UserStatic.CurrentUser);
+                using (var db = GetDb())
+                using (var tx = db.Database.BeginTransaction())
+                {
+                    bll.Add(entity, BargehDetailList, null, db);
+                    tx.Commit();
+                }
+                myObject = entity;
+                ucAutoCodeProperty1.txtCode.Text = entity.Code.ToString();
+                ForEdit = true;
+                btnSaveFactor.Enabled = false;
+                OkInfoMessage.ShowMessage(bll.res.FarsiMessage);
+            }
+            catch (HiException ex)
+            {
+                OkErrorMessage.ShowMessage(ex);
+            }
+        }
+
+        /// <summary>Adds a goods line through the sale line editor at the customer's price level.</summary>
+        private void btnInsert_Click(object sender, EventArgs e)
+        {
+            using (var frm = new frmKalaItemAddForoosh(false, ucTafsili1.MyTafsili?.SatheGheymatForoosh ?? 0))
+            {
+                if (frm.ShowDialog() == DialogResult.OK && frm.MyObject != null)
+                {
+                    BargehDetailList.Add(frm.MyObject);
+                    FillGridFacotr();
+                }
+            }
+        }
+
+        /// <summary>Opens the current line in the sale line editor and keeps the edited line.</summary>
+        private void OnDoubleClick(object sender, EventArgs e)
+        {
+            int index = ucGridJanusProperty1.CurrentRowIndex();
+            if (index < 0 || index >= BargehDetailList.Count)
+            {
+                return;
+            }
+            using (var frm = new frmKalaItemAddForoosh(true, ucTafsili1.MyTafsili?.SatheGheymatForoosh ?? 0))
+            {
+                frm.MyObject = BargehDetailList[index];
+                if (frm.ShowDialog() == DialogResult.OK && frm.MyObject != null)
+                {
+                    BargehDetailList[index] = frm.MyObject;
+                    FillGridFacotr();
+                }
+            }
+        }
+
+        private void OnKeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Enter)
+            {
+                OnDoubleClick(sender, e);
+            }
+        }
+
+        private void dgBargeh_SelectionChanged(object sender, EventArgs e)
+        {
+            IsPrint = false;
+        }
+
+        private void btnNew_Click(object sender, EventArgs e)
+        {
+            MyObject = null;
+            lstBargehDetail = new List<BargehDetail>();
+            lstDaryaftPardakht = new List<DaryaftPardakht>();
+            ForEdit = false;
+            btnSaveFactor.Enabled = true;
+            FillGridFacotr();
+        }
+
+        private void btnExitFactor_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void chkCashChange_CheckedChanged(object sender, EventArgs e)
+        {
+            tafsiliCashChange.Enabled = txtCashChange.Enabled = txtCashChangeSerial.Enabled = chkCashChange.Checked;
+        }
+
+        // The designer wires these; no piece of this version tells what they do.
+        private void btnSecond_Click(object sender, EventArgs e) { }
+        private void btnHelp_Click(object sender, EventArgs e) { }
+        private void btnSmsCheck_Click(object sender, EventArgs e) { }
+        private void txtRayan_Leave(object sender, EventArgs e) { }
+        private void txtFactorNumber_Leave(object sender, EventArgs e) { }
+        private void txtSerial_Leave(object sender, EventArgs e) { }
+        private void txtShabaNumber_Leave(object sender, EventArgs e) { }
+        private void txtSerial2_Leave(object sender, EventArgs e) { }
+        private void btnSaveEdit_Click(object sender, EventArgs e) { }
+        private void btnShowCompletePeopleCard_Click(object sender, EventArgs e) { }
+        private void btnShowPS_Click(object sender, EventArgs e) { }
+        private void btnCompletePeopleCard_Click(object sender, EventArgs e) { }
+        private void btnGoodsWorkSheet_Click(object sender, EventArgs e) { }
+        private void txtCashChangeSerial_Leave(object sender, EventArgs e) { }
+        private void btnView_Click(object sender, EventArgs e) { }
+        private void frmPishFactorForooshAdd_FormClosing(object sender, FormClosingEventArgs e) { }
+        private void frmPishFactorForooshAdd_KeyDown(object sender, KeyEventArgs e) { }
     }
 }

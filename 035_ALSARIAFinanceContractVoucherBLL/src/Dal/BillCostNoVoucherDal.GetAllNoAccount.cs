@@ -30,6 +30,8 @@ namespace ALSARIA.Finance.ContractVoucher_BLL.Dal
                         ID = b.ID,
                         Code = b.Code,
                         Tarikh = b.Tarikh,
+                        TarikhTac = b.TarikhSabt ?? 0,
+                        ShomareGharardad = b.DailyNumber,
                         Con_Code = c == null ? 0 : c.Code,
                         Con_Title = c == null ? null : c.Title,
                         Taf_Code_Tankhah = t == null ? 0 : t.Code,

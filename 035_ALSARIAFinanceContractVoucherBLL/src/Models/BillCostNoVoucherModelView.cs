@@ -16,5 +16,12 @@ namespace ALSARIA.Finance.ContractVoucher_BLL.Models
         /// </summary>
         public long Taf_Code_Tankhah { get; set; }
         public string Taf_Title_Tankhah { get; set; }
+        // The names 114 frmBillCostNoVoucher's grid reads: the same values, and the bill's registration date and daily number.
+        public int ShomareSanad => Code;
+        public int TarikhTac { get; set; }
+        public int ContractNo => Con_Code;
+        public string ContractCaption => Con_Title;
+        public int ShomareGharardad { get; set; }
+        public string TitleCompanay => Taf_Title_Tankhah;
     }
 }

@@ -11,6 +11,7 @@ using ALSARIA.Trade.CustomerClub_BLL;
 using ALSARIA.Trade.CustomerClub_BLL.Models;
 using ALSARIA.UserControls;
 using ALSARIA.Utility;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Trade.CustomerClub.OperationFolder
 {

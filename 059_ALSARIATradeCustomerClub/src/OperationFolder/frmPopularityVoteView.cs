@@ -18,6 +18,11 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
 
         #region Constructor
 
+        /// <summary>From the menu: the votes of every reference.</summary>
+        public frmPopularityVoteView(bool forSearch) : this(forSearch, null, 0)
+        {
+        }
+
         public frmPopularityVoteView(bool forSearch, PopularityVoteReferencesType? domIdMarja, int refereceId)
         {
             InitializeComponent();
@@ -168,8 +173,8 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
             if (ucGrid.CurrentRow() == null)
                 return;
 
-            // The current row's CustomerID is the key that both edit and delete pass on.
-            var frm = new frmPopularityVoteAdd(true, ALSARIA.Utility.Types.ToInt(ucGrid.GetCurrentCode("CustomerID")));
+            // The current row's ID is the key that both edit and delete pass on.
+            var frm = new frmPopularityVoteAdd(true, ALSARIA.Utility.Types.ToInt(ucGrid.GetCurrentCode("ID")));
             if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
             {
                 RefreshDG();
@@ -188,7 +193,7 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
                 return;
 
             var Bll = new ALSARIA.Trade.CustomerClub_BLL.PopularityVoteBll(CurrentUser);
-            var ID = ALSARIA.Utility.Types.ToInt(ucGrid.GetCurrentCode("CustomerID"));
+            var ID = ALSARIA.Utility.Types.ToInt(ucGrid.GetCurrentCode("ID"));
             using (HesabdariDBDataContext db = GetDb())
             {
                 // Delete and commit run in one transaction; if Bll.Delete returns false or throws,

@@ -286,7 +286,7 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
         /// </summary>
         private void Select_Click(object sender, System.EventArgs e)
         {
-            this.CurrentCode = (this.ucGrid.CurrentRow() != null ? this.ucGrid.GetCurrentCode(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1088)) : WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(7580));
+            this.CurrentCode = (this.ucGrid.CurrentRow() != null ? this.ucGrid.GetCurrentCode(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1088))?.ToString() : WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(7580));
             this.CurrentID = this.ucGrid.CurrentRow() != null ? ALSARIA.Utility.Types.ToInt(this.ucGrid.GetCurrentCode(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1136))) : 0;
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();

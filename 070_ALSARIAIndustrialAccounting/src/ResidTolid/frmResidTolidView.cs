@@ -231,7 +231,7 @@ namespace ALSARIA.IndustrialAccounting.ResidTolid
 
         private void toolbarButtonOk_Click(object sender, System.EventArgs e)
         {
-            CurrentCode = ucGridProperty1.CurrentRow() != null ? ucGridProperty1.GetCurrentCode("Name") : "همه";
+            CurrentCode = ucGridProperty1.CurrentRow() != null ? ucGridProperty1.GetCurrentCode("Name")?.ToString() : "همه";
             CurrentID = ucGridProperty1.CurrentRow() != null ? ucGridProperty1.GetCurrentCode("CODE").ToInt() : 0;
             this.DialogResult = DialogResult.OK;
             this.Close();

@@ -259,7 +259,7 @@ namespace ALSARIA.IndustrialAccounting.Sarbar
 
         private void BtnSelect_Click(object sender, EventArgs e)
         {
-            CurrentCode = ucGridJanusProperty1.CurrentRow() != null ? ucGridJanusProperty1.GetCurrentCode("Code") : "";
+            CurrentCode = ucGridJanusProperty1.CurrentRow() != null ? ucGridJanusProperty1.GetCurrentCode("Code")?.ToString() : "";
             CurrentID = ucGridJanusProperty1.CurrentRow() != null ? ucGridJanusProperty1.GetCurrentCode("!!!Id").ToInt() : 0;
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();

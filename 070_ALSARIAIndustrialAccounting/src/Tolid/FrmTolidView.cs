@@ -104,9 +104,9 @@ namespace ALSARIA.IndustrialAccounting.Tolid
             // These buttons are looked up by their Persian captions, so renaming a toolbar caption
             // leaves the field null. No button in the toolbar list above has the caption "تغییر",
             // so btnEdit may stay null.
-            btnAdd = ucToolbarProp1.Button("جدید");
-            btnEdit = ucToolbarProp1.Button("تغییر");
-            btnDelete = ucToolbarProp1.Button("حذف");
+            btnAdd = ucToolbarProp1.Button("جدید") as ToolStripButton;
+            btnEdit = ucToolbarProp1.Button("تغییر") as ToolStripButton;
+            btnDelete = ucToolbarProp1.Button("حذف") as ToolStripButton;
 
 
             this.ForSearch = forSearch;            
@@ -536,7 +536,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
         /// </summary>
         private void btnSelectItem_Click(object sender, EventArgs e)
         {
-            CurrentCode = gridEX1.CurrentRow() != null ? gridEX1.GetCurrentCode("Code") : "";
+            CurrentCode = gridEX1.CurrentRow() != null ? gridEX1.GetCurrentCode("Code")?.ToString() : "";
             CurrentID = gridEX1.CurrentRow() != null ? ALSARIA.Utility.Types.ToInt(gridEX1.GetCurrentCode("ID")) : 0;
 
             this.DialogResult = DialogResult.OK;

@@ -7,6 +7,8 @@ namespace ALSARIA.IndustrialAccounting_BLL.Models
         public int Code { get; set; }
         public int Vaziat { get; set; }
         public string VaziatString { get; set; }
+        /// <summary>The user who registered the production (its matter's CodeKarbar).</summary>
+        public int CodeKarbar { get; set; }
         public decimal TedadKalaErsalShodeh { get; set; }
         public decimal MablaghDastmozd { get; set; }
         public decimal MablaghSarbar { get; set; }

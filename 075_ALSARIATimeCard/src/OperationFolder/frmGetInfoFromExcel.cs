@@ -188,9 +188,9 @@ namespace ALSARIA.TimeCard.OperationFolder
             ucToolbarProperty1.Button(ButtonType.Save).Enabled = true;
         }
 
-        async Task<bool> CalcHesabAsync()
+        async System.Threading.Tasks.Task<bool> CalcHesabAsync()
         {
-            await Task.Delay(1);
+            await System.Threading.Tasks.Task.Delay(1);
             int rowid = 0;
             foreach (DataRow row in dtExcelData.Rows)
             {

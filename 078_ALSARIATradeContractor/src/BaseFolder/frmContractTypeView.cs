@@ -8,6 +8,7 @@ using ALSARIA.Trade.Contractor_BLL;
 using ALSARIA.Controls.MessageForms;
 using ALSARIA.Resource;
 using MessageBox = System.Windows.Forms.MessageBox;
+using ShortCutKeys = System.Windows.Forms.Keys;
 
 namespace ALSARIA.Trade.Contractor.BaseFolder
 {

@@ -313,7 +313,8 @@ namespace ALSARIA.Trade.Contractor.OperationFolder
                 using(var _db=GetDb())
                 {
                     var lastHeaderId= _bll.GetLastHistoryHeader(contractId, _db);
-                    var lastHistory = _bll.GetByID(lastHeaderId, _db);
+                    // A contract with no history yet continues from its own end date.
+                    var lastHistory = _bll.GetByID(lastHeaderId, _db) ?? new ContractHistory { ToDate = ucContractProperty1.MyContract.EndDate };
 
                     if(!dtTarikhFrom.IsValidDate())
                     {

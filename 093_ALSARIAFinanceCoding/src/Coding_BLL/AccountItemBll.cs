@@ -1,5 +1,5 @@
 // AccountItem rows at any level, written from its callers (102 frmBanksAdd: a free code at a level for a
-// detail type, renaming the item linked to a bank account).
+// detail type, renaming the item linked to a bank account; 125 frmAccountCodesReportDetail: items by ids).
 using ALSARIA.Entity;
 using ALSARIA.Enums;
 using System.Linq;
@@ -28,6 +28,12 @@ namespace ALSARIA.Finance.Coding_BLL
             if (description != null)
                 item.Description = description;
             db.SaveChanges();
+        }
+
+        /// <summary>The items of the given ids (125 frmAccountCodesReportDetail titles the chain with them).</summary>
+        public System.Collections.Generic.List<AccountItem> GetByIDs(System.Collections.Generic.List<int> ids, HesabdariDBDataContext db)
+        {
+            return db.AccountItems.Where(a => ids.Contains(a.ID)).ToList();
         }
     }
 }

@@ -1,5 +1,6 @@
 namespace ALSARIA.TrustedGoods.TrustedGoodsDaryaftiFolder
 {
+    using Controls = ALSARIA.Controls; // ALSARIA.TrustedGoods.Controls (ucTrustedGoodsEventArgs) would hide it
     partial class frmTrustedGoodsDaryaftiAdd
     {
         /// <summary>

@@ -21,7 +21,7 @@ using ALSARIA.Base.SettingManagement;
 using ALSARIA.Common_BLL;
 using ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;
-using ALSARIA.Entity.GoodsManagment;
+// using ALSARIA.Entity.GoodsManagment; (another version's namespace: the goods entities stand in ALSARIA.Entity)
 using ALSARIA.EntityView;
 using ALSARIA.Enums;
 using ALSARIA.Static;
@@ -39,6 +39,7 @@ using ALSARIA.UserControls.Forms;
 
 namespace ALSARIA.TrustedGoods.TrustedGoodsDaryaftiFolder
 {
+    using Controls = ALSARIA.Controls; // ALSARIA.TrustedGoods.Controls (ucTrustedGoodsEventArgs) would hide it
     public partial class frmTrustedGoodsDaryaftiAdd : Controls.frmBaseNew
     {
         /// <summary>
@@ -257,7 +258,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsDaryaftiFolder
             _MyObject.Taf_ID_Moshtari = ucTafsiliProperty1.MyTafsili.ID;
             // The receipt type is fixed to consignment receipt, the same type used to filter the
             // selection dialog when reopening.
-            _MyObject.Dom_ID_Noe = (short)NoeBargeh.DaryaftiKalaAmani;
+            _MyObject.Dom_ID_Noe = (short)NoeBargeh.TR_RECEIVED_TRUSTED_GOODS;
             _MyObject.Sharh = txtTozih.Text.Trim();
             _MyObject.Tavasot = txtManager.Text.Trim();
             var _BargehBl = new TrustedGoodsDaryaftiBll(CurrentUser);
@@ -629,7 +630,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsDaryaftiFolder
         private void ucSearchable1_btnEditClicked(object sender, EventArgs e)
         {
 
-            frmSelectBargeh _sdrSelect = new frmSelectBargeh(NoeBargeh.DaryaftiKalaAmani);
+            frmSelectBargeh _sdrSelect = new frmSelectBargeh(NoeBargeh.TR_RECEIVED_TRUSTED_GOODS);
 
             if (_sdrSelect.ShowDialog() == DialogResult.OK)
             {

@@ -22,6 +22,20 @@ namespace ALSARIA.StoreRequest_BLL.DAL
 
         #region StoreDeduction
         /// <summary>
+        /// The deduction slips of the given fiscal years (all when the list is empty) dated between the bounds, inclusive.
+        /// </summary>
+        public List<StoreDeductionView> GetAllView(List<int> lstFc_IDs, int sDate, int eDate, HesabdariDBDataContext db)
+        {
+            var fcs = lstFc_IDs ?? new List<int>();
+            return db.Bargehs.Where(b => b.Dom_ID_Noe == 792 && b.Tarikh >= sDate && b.Tarikh <= eDate && (fcs.Count == 0 || fcs.Contains(b.FC_ID)))
+                .Select(b => new StoreDeductionView
+                {
+                    ID = b.ID, Code = b.Code, CodeKarbar = b.Kar_ID, Taf_ID = b.Taf_ID_Moshtari ?? 0, Taf_Name = string.Empty,
+                    SaatSabt = b.SaatSabt ?? 0, Sharh = b.Sharh, Tarikh = b.Tarikh, TarikhSabt = b.TarikhSabt ?? 0,
+                }).ToList();
+        }
+
+        /// <summary>
         /// Both date bounds are inclusive. Taf_Name is always empty. Null customer, time and
         /// registration-date values become 0. The Any check gives vouchers with no lines a total of
         /// 0 instead of a null sum.

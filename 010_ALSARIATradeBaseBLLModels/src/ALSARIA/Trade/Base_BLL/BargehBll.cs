@@ -25,6 +25,13 @@ namespace ALSARIA.Trade.Base_BLL
 
         public Bargeh GetByID(int id, HesabdariDBDataContext db) => bargehDal.GetByID(id, db);
 
+        /// <summary>The slip with this id, read on a context of the connection's database (the pre-invoice form loads it so).</summary>
+        public Bargeh GetByID(int id, System.Data.SqlClient.SqlConnection cnn)
+        {
+            using (var db = new HesabdariDBDataContext(cnn.ConnectionString))
+                return bargehDal.GetByID(id, db);
+        }
+
         /// <summary>Header checks every slip passes before it is saved: a valid date, a fiscal cycle and a fiscal unit (res tells which failed).</summary>
         protected bool Validate(Bargeh entity)
         {

@@ -6,6 +6,7 @@ using ALSARIA.UserControls;
 using ALSARIA.Controls;
 using ALSARIA.Entity;
 using ALSARIA.Static;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Store.Base.Forms
 {

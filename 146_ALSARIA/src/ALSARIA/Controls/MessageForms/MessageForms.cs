@@ -145,6 +145,12 @@ namespace ALSARIA.Controls.MessageForms
             return ShowMessage("آیا اطمینان دارید؟");
         }
 
+        /// <summary>The confirmation before an operation (070 production finalize); the flag asks for it as a warning.</summary>
+        public static DialogResult ShowMessage(bool warning)
+        {
+            return warning ? ShowMessage("آیا اطمینان دارید؟", "هشدار") : ShowMessage();
+        }
+
         public static DialogResult ShowMessage(string message)
         {
             return ShowMessage(message, "سوال");

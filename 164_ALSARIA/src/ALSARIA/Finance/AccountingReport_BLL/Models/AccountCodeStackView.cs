@@ -9,5 +9,6 @@ namespace ALSARIA.Finance.AccountingReport_BLL.Models
         public int AI_ID { get; set; }
         public string AI_Code { get; set; }
         public string AI_Title { get; set; }
+        public int DgRowIndex { get; set; }
     }
 }

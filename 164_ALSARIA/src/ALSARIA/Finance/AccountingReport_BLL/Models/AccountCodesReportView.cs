@@ -12,6 +12,12 @@ namespace ALSARIA.Finance.AccountingReport_BLL.Models
         public decimal RemindCredit { get; set; }
         public decimal Remind { get; set; }
         public string Nature { get; set; }
+        // the names the report screen's grid and its current-row reads use (125 frmAccountCodesReport)
+        public int colAI_ID => AI_ID;
+        public string Row_AI_Code => AI_Code;
+        public string Row_AI_Title => AI_Title;
+        public string NatureTitle => Nature;
+        public decimal colAll_Remainde => Remind;
     }
 
 }

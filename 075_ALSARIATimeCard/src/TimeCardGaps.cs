@@ -1,0 +1,2 @@
+// Gaps of this folder: namespaces its files import that hold nothing in this build.
+namespace HI.Resources.Enum { }

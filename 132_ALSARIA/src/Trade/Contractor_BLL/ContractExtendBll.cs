@@ -1,0 +1,41 @@
+using ALSARIA.Entity;
+using ALSARIA.Enums;
+using ALSARIA.Trade.Contractor_BLL.Dal;
+using ALSARIA.Utility;
+
+namespace ALSARIA.Trade.Contractor_BLL
+{
+    /// <summary>   Business Logic Layer for the extension of a contract (078 frmContractExtend): a header row of ContractHistory with the new period. </summary>
+    public class ContractExtendBll : BLL
+    {
+        private readonly ContractExtendDal _ContractExtendDal;
+
+        public ContractExtendBll(CurrentUserView currentUser) : base(currentUser)
+        {
+            _ContractExtendDal = new ContractExtendDal();
+        }
+
+        /// <summary>The row takes its contract's matter, year and organisation.</summary>
+        public bool Add(ContractHistory entity, HesabdariDBDataContext db)
+        {
+            var contract = new ContractDal().GetByID(entity.Con_ID.GetValueOrDefault(), db);
+            if (contract == null)
+            {
+                res.FarsiMessage = FarsiMessages.NoRecordFound;
+                throw new HiException(res);
+            }
+            entity.ID = _ContractExtendDal.FindFreeID(db);
+            entity.Dom_ID_RowType = (int)ContractHistoryRowType.HeaderHistory;
+            entity.Dom_ID_ActionType = (int)ContractHistoryActionType.Extend;
+            entity.Mat_ID = contract.Mat_ID;
+            entity.FC_ID = contract.FC_ID;
+            entity.Pro_ID_VahedMali = contract.Pro_ID_VahedMali;
+            entity.Kar_ID_Creator = CurrentUser.ID;
+            entity.TarikhSabt = PersianNowDate.NowInt();
+            entity.SaatSabt = PersianNowDate.NowTimeInt();
+            _ContractExtendDal.Add(entity, db);
+            res.FarsiMessage = FarsiMessages.RecordSaved;
+            return true;
+        }
+    }
+}
