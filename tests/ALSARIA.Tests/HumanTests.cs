@@ -608,6 +608,28 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void APrescriptionTypeIsAddedInItsFormAndListedInItsMenuScreen()
+        {
+            Admin();
+            using (var add = new ALSARIA.Human.Prescription.BaseFolder.frmPrescriptionTypeAdd(false))
+            {
+                add.Show();
+                Field<System.Windows.Forms.TextBox>(add, "txtTitle").Text = "حکم ارتقا";
+                Field<ALSARIA.UserControls.ucToolbarProperty>(add, "ucToolbar").Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, add.DialogResult);
+            }
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var frm = hi.LoadFormWithAssembly("ALSARIA.Human.Prescription.BaseFolder", "ALSARIA.Human.Prescription.BaseFolder.frmPrescriptionTypeView", false);
+            Assert.True(frm != null, hi.LastOperationResult?.FarsiMessage);
+            using (frm)
+            {
+                frm.Show();
+                var rows = Field<ALSARIA.UserControls.ucGridJanusProperty>(frm, "ucGridJanusProperty1").GetDataRows<OtherProperty>();
+                Assert.Contains(rows, r => r.Name == "حکم ارتقا" && r.Dom_ID == (int)NoeRadifProperties.PrescriptionType);
+            }
+        }
+
+        [Fact]
         public void ThePersonnelTimeCardReportPairsTheDaysEntriesAndExits()
         {
             var user = Admin();

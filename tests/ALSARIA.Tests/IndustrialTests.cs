@@ -267,6 +267,15 @@ namespace ALSARIA.Tests
                 Assert.Equal(1200000m, row.MablaghJam);
                 Assert.Empty(new EmalDastmozdBll(user).GetListView(1, 1, 14050324, 0, db).Where(v => v.Prod_ID == product.ID));
             }
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var form = (System.Windows.Forms.Form)hi.LoadFormWithAssembly("ALSARIA.IndustrialAccounting.Dastmozd", "ALSARIA.IndustrialAccounting.Dastmozd.FrmEmalDastmozdView", false);
+            Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
+            using (form)
+            {
+                form.Show();
+                var rows = (List<IndustrialAccounting_BLL.Models.DastmozdView>)form.GetType().GetField("dastmozdList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                Assert.Equal(1200000m, Assert.Single(rows, r => r.Prod_ID == product.ID).MablaghJam);
+            }
         }
 
         [Fact]

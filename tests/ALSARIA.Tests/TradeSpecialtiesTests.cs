@@ -215,8 +215,10 @@ namespace ALSARIA.Tests
             using (var frm = hi.LoadFormWithAssembly("ALSARIA.Trade.Contractor.BaseFolder", "ALSARIA.Trade.Contractor.BaseFolder.frmCompanyList", false))
             {
                 Assert.True(frm != null, hi.LastOperationResult.FarsiMessage);
-                frm.Show();
-                frm.GetType().GetMethod("_Load", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, System.Type.EmptyTypes, null).Invoke(frm, null);
+                frm.Show(); // loads the list on the form's own thread, which hands the rows back through Invoke
+                var loader = (System.Threading.Thread)frm.GetType().GetField("_thread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
+                while (loader.IsAlive) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                System.Windows.Forms.Application.DoEvents();
                 var grid = (ALSARIA.UserControls.ucGridJanusProperty)frm.Controls.Find("dg", true)[0];
                 Assert.Contains((IEnumerable<ALSARIA.Company_BLL.Models.CompanyView>)grid.DataSource, c => c.Code == "C18101" && c.IsActive);
             }
@@ -394,6 +396,36 @@ namespace ALSARIA.Tests
                 var grid = (ALSARIA.UserControls.ucGridJanusProperty)list.Controls.Find("ucGrid", true)[0];
                 var phase = Assert.Single((IEnumerable<OtherProperty>)grid.DataSource, t => t.Code == 18701);
                 Assert.Equal(("فاز 187", (int)NoeRadifProperties.ProjectPhase), (phase.Title, phase.Dom_ID));
+            }
+        }
+            [Fact]
+        public void ProjectIsSavedFromItsDialogListedOnItsMenuRowAndADuplicateCodeIsRefused()
+        {
+            var user = Admin();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) => { foreach (var msg in System.Windows.Forms.Application.OpenForms.OfType<ALSARIA.Controls.MessageForms.OkInfoMessage>().ToList()) msg.Close(); };
+            timer.Start();
+            // The list's New button opens this dialog.
+            using (var frm = new ALSARIA.Trade.Project.BaseFolder.PlanningProgramFolder.frmPlanningProgramAdd(false))
+            {
+                frm.Show();
+                ((ALSARIA.UserControls.ucAutoCodeProperty)frm.Controls.Find("ucAutoCode", true)[0]).txtCode.Text = "18801";
+                frm.Controls.Find("txtTitle", true)[0].Text = "پروژه 188";
+                ((ALSARIA.UserControls.ucToolbarProperty)frm.Controls.Find("ucToolbar", true)[0]).Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            using (var db = Global.GetDB())
+                Assert.Throws<HiException>(() => new ALSARIA.Trade.Project_BLL.PlanningProgramBll(user).Add(new PlanningProgram { Code = 18801, Title = "تکراری" }, db));
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var list = hi.LoadFormWithAssembly("ALSARIA.Trade.Project.BaseFolder.PlanningProgramFolder", "ALSARIA.Trade.Project.BaseFolder.PlanningProgramFolder.frmPlanningProgramView", false))
+            {
+                Assert.True(list != null, hi.LastOperationResult.FarsiMessage);
+                list.Show();
+                var grid = (ALSARIA.UserControls.ucGridJanusProperty)list.Controls.Find("dgList", true)[0];
+                for (int i = 0; i < 100 && grid.DataSource == null; i++) { System.Threading.Thread.Sleep(100); System.Windows.Forms.Application.DoEvents(); }
+                var project = Assert.Single((IEnumerable<ALSARIA.Trade.Project_BLL.Models.PlanningProgramView>)grid.DataSource, p => p.Code == 18801);
+                Assert.Equal("پروژه 188", project.Title);
             }
         }
     }

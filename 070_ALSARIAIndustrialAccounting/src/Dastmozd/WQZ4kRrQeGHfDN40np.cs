@@ -1,4 +1,5 @@
-// Hidden-string lookup and start-up call that FrmEmalDastmozdView reads: it decodes nothing and gives the default.
+// Hidden-string lookup and start-up call that FrmEmalDastmozdView reads: it decodes nothing and gives empty text,
+// as the form hands the value to controls (names, fonts, grid columns) that refuse null.
 namespace ALSARIA.IndustrialAccounting.Dastmozd
 {
     internal static class WQZ4kRrQeGHfDN40np
@@ -7,7 +8,7 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
         {
             internal static string Yq0JnLyGXA(int id)
             {
-                return default(string);
+                return string.Empty;
             }
         }
     }

@@ -127,7 +127,7 @@ namespace ALSARIA.Human.Prescription.BaseFolder
         }
 
         /// <summary>
-        /// Needs a current row; the value in its Name cell, converted with ToInt, is the key passed
+        /// Needs a current row; the row's ID, converted with ToInt, is the key passed
         /// to GetByID, and the loaded object is handed to the editor opened in edit mode (true).
         /// </summary>
         void EditButton_Click(object sender, EventArgs e)
@@ -141,7 +141,7 @@ namespace ALSARIA.Human.Prescription.BaseFolder
                 // user edits.
                 using (var _db = GetDb())
                 {
-                cfrm.MyObject = _bll.GetByID(ucGridJanusProperty1.GetCurrentCode("Name").ToInt(), _db);
+                cfrm.MyObject = _bll.GetByID(ucGridJanusProperty1.GetCurrentCode("ID").ToInt(), _db);
                 }
                 if (cfrm.ShowDialog() == DialogResult.OK)
                     RefreshDG();
@@ -168,8 +168,8 @@ namespace ALSARIA.Human.Prescription.BaseFolder
 
                     try
                     {
-                        // Uses the same key as Edit: the Name cell converted to int.
-                        if (_bll.Delete(ucGridJanusProperty1.GetCurrentCode("Name").ToInt(), _db))
+                        // Uses the same key as Edit: the row's ID converted to int.
+                        if (_bll.Delete(ucGridJanusProperty1.GetCurrentCode("ID").ToInt(), _db))
                         {
                             transaction.Commit();
                             RefreshDG();
@@ -238,7 +238,7 @@ namespace ALSARIA.Human.Prescription.BaseFolder
 
 
         /// <summary>
-        /// Hands back the current row's Name cell both raw as CurrentCode and converted with ToInt
+        /// Hands back the current row's Name cell raw as CurrentCode and its ID converted with ToInt
         /// as CurrentID, then closes with OK so the caller can read them; with no row it returns
         /// without closing.
         /// </summary>
@@ -249,7 +249,7 @@ namespace ALSARIA.Human.Prescription.BaseFolder
 
             this.CurrentCode = ucGridJanusProperty1.CurrentRow() != null ? ucGridJanusProperty1.GetCurrentCode("Name") : "" as dynamic;
 
-            this.CurrentID = ucGridJanusProperty1.CurrentRow() != null ? ucGridJanusProperty1.GetCurrentCode("Name").ToInt() : 0;
+            this.CurrentID = ucGridJanusProperty1.CurrentRow() != null ? ucGridJanusProperty1.GetCurrentCode("ID").ToInt() : 0;
 
             DialogResult = DialogResult.OK;
             Close();
