@@ -428,5 +428,43 @@ namespace ALSARIA.Tests
                 Assert.Equal("پروژه 188", project.Title);
             }
         }
+
+        [Fact]
+        public void GoodsIntoAProjectAreSavedAsItsAdditionSlipAndReadBackInItsMenuRowForm()
+        {
+            var user = Admin();
+            var project = new PlanningProgram { Code = 18901, Title = "پروژه 189" };
+            using (var db = Global.GetDB())
+            {
+                db.kalas.Add(new kala { ID = 18901, Code = "18901", Name = "سیمان", Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true });
+                db.Tafsilis.Add(new Tafsili { ID = 18901, Code = 18901, Title = "پیمانکار ۱۸۹", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+                Assert.True(new ALSARIA.Trade.Project_BLL.PlanningProgramBll(user).Add(project, db));
+            }
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var frm = (ALSARIA.Trade.Project.OperationFolder.AdditionProjectFolder.frmAdditionProjectAdd)hi.LoadFormWithAssembly("ALSARIA.Trade.Project.OperationFolder.AdditionProjectFolder", "ALSARIA.Trade.Project.OperationFolder.AdditionProjectFolder.frmAdditionProjectAdd", false))
+            {
+                Assert.True(frm != null, hi.LastOperationResult.FarsiMessage);
+                frm.Show();
+                // The form's save, with the date its date box cannot give here.
+                var slip = new Bargeh { Tarikh = 14050420, FC_ID = 1, Pro_ID_VahedMali = 1, PP_ID = project.ID, Taf_ID_Moshtari = 18901, Sharh = "ورود سیمان" };
+                var line = new BargehDetail { Kal_ID = 18901, Tedad = 4, Meghdar1 = 1, Meghdar2 = 1, Mablagh = 250000, Dom_ID_Noe = 666, Pro_ID_Unit = 1 };
+                var bll = new ALSARIA.Trade.Project_BLL.AdditionProjectBll(user);
+                using (var db = Global.GetDB())
+                using (var tx = db.Database.BeginTransaction())
+                {
+                    Assert.True(bll.Add(slip, new List<BargehDetail> { line }, db));
+                    tx.Commit();
+                }
+                using (var db = Global.GetDB())
+                {
+                    Assert.Equal((short)NoeBargeh.AdditionProject, db.Bargehs.Single(b => b.ID == slip.ID).Dom_ID_Noe);
+                    frm.MyObject = bll.GetByID(slip.ID, db);
+                }
+                var row = Assert.Single((IEnumerable<ALSARIA.StoreRequest_BLL.Models.StoreAdditionDetailView>)((ALSARIA.UserControls.ucGridJanusProperty)frm.Controls.Find("ucGrid", true)[0]).DataSource);
+                Assert.Equal("سیمان", row.Kal_Name);
+                Assert.Equal(1000000m, row.Jam);
+            }
+        }
     }
 }

@@ -19,6 +19,7 @@ using Microsoft.EntityFrameworkCore.Storage;
 using ALSARIA.Trade.Base;
 using ALSARIA.Trade.Project_BLL;
 using ALSARIA.Store.Document;
+using ALSARIA.StoreRequest.AdditionFolder;
 
 namespace ALSARIA.Trade.Project.OperationFolder.AdditionProjectFolder
 {
@@ -78,7 +79,7 @@ namespace ALSARIA.Trade.Project.OperationFolder.AdditionProjectFolder
             ucFinance_Cycle.Initialize();
             ucOrganization.Initialize();
 
-            ucGrid.NextControlForSendingFocuse = new List<Control>();
+            ucGrid.NextControlForSendingFocuse = new List<System.Windows.Forms.Control>();
             ucGrid.NextControlForSendingFocuse.Add(txtSharh);
 
 
@@ -485,7 +486,7 @@ namespace ALSARIA.Trade.Project.OperationFolder.AdditionProjectFolder
 
         private void btn_Add_Click(object sender, EventArgs e)
         {
-            frmKalaItemAddAddition frm = new frmKalaItemAddAddition(false);
+            frmKalaItemAddAddition frm = new frmKalaItemAddAddition(false, 0);
             DialogResult res = frm.ShowDialog();
 
             if (res == System.Windows.Forms.DialogResult.OK)
@@ -583,7 +584,7 @@ namespace ALSARIA.Trade.Project.OperationFolder.AdditionProjectFolder
             var item = MyDetailedObject[ucGrid.DG.CurrentRow.RowIndex];
             if (item != null)
             {
-                frmKalaItemAddAddition frm = new frmKalaItemAddAddition(true);
+                frmKalaItemAddAddition frm = new frmKalaItemAddAddition(true, 0);
                 frm.MyObject = item;
                 if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
