@@ -13,5 +13,11 @@ namespace ALSARIA.Entity {
                 return ResourceManager.GetString("RecordSaved", resourceCulture);
             }
         }
+
+        public static string AreYouSureForDeletion {
+            get {
+                return ResourceManager.GetString("AreYouSureForDeletion", resourceCulture);
+            }
+        }
     }
 }

@@ -14,10 +14,15 @@ namespace ALSARIA.Trade.Project_BLL
     public class AdditionProjectBll : BargehBll
     {
         private readonly BargehDal Dal;
+        private readonly NoeBargeh Noe;
 
-        public AdditionProjectBll(CurrentUserView currentUser) : base(currentUser, NoeBargeh.AdditionProject)
+        public AdditionProjectBll(CurrentUserView currentUser) : this(currentUser, NoeBargeh.AdditionProject) { }
+
+        /// <summary>For DeductionProjectBll: the same slip and checks, stored under another kind.</summary>
+        protected AdditionProjectBll(CurrentUserView currentUser, NoeBargeh noe) : base(currentUser, noe)
         {
-            Dal = new BargehDal(currentUser, NoeBargeh.AdditionProject);
+            Noe = noe;
+            Dal = new BargehDal(currentUser, noe);
         }
 
         /// <summary>A project, a party and at least one line with a quantity are needed (res tells which failed).</summary>
@@ -58,7 +63,7 @@ namespace ALSARIA.Trade.Project_BLL
                 res.FarsiMessage = FarsiMessages.CodeTekrariAst;
                 throw new HiException(res);
             }
-            SetValue(entity, NoeBargeh.AdditionProject);
+            SetValue(entity, Noe);
             SetDetails(entity, lstDetail);
             Dal.Add(entity, db);
             UpdateAkharinFaaliat(entity, db);
@@ -77,7 +82,7 @@ namespace ALSARIA.Trade.Project_BLL
                 res.FarsiMessage = FarsiMessages.CodeTekrariAst;
                 throw new HiException(res);
             }
-            SetValue(entity, NoeBargeh.AdditionProject);
+            SetValue(entity, Noe);
             Dal.DeleteDetail(entity.ID, db);
             SetDetails(entity, lstDetail);
             Dal.Update("", entity, db);

@@ -466,5 +466,60 @@ namespace ALSARIA.Tests
                 Assert.Equal(1000000m, row.Jam);
             }
         }
+
+        [Fact]
+        public void GoodsOutOfAProjectAreSavedAsItsDeductionSlipAndReadBackInItsMenuRowForm()
+        {
+            var user = Admin();
+            var project = new PlanningProgram { Code = 18902, Title = "پروژه 189 ب" };
+            int slipCode;
+            using (var db = Global.GetDB())
+            {
+                db.kalas.Add(new kala { ID = 18902, Code = "18902", Name = "آجر", Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true });
+                db.Tafsilis.Add(new Tafsili { ID = 18902, Code = 18902, Title = "مشتری ۱۸۹", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+                Assert.True(new ALSARIA.Trade.Project_BLL.PlanningProgramBll(user).Add(project, db));
+            }
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var frm = (ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder.frmDeductionProjectAdd)hi.LoadFormWithAssembly("ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder", "ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder.frmDeductionProjectAdd", false))
+            {
+                Assert.True(frm != null, hi.LastOperationResult.FarsiMessage);
+                frm.Show();
+                // The form's save, with the date its date box cannot give here.
+                var slip = new Bargeh { Tarikh = 14050421, FC_ID = 1, Pro_ID_VahedMali = 1, PP_ID = project.ID, Taf_ID_Moshtari = 18902, Sharh = "خروج آجر" };
+                var line = new BargehDetail { Kal_ID = 18902, Tedad = 7, Meghdar1 = 1, Meghdar2 = 1, Dom_ID_Noe = 666, Pro_ID_Unit = 1 };
+                var bll = new ALSARIA.Trade.Project_BLL.DeductionProjectBll(user);
+                using (var db = Global.GetDB())
+                using (var tx = db.Database.BeginTransaction())
+                {
+                    Assert.True(bll.Add(slip, new List<BargehDetail> { line }, db));
+                    tx.Commit();
+                }
+                slipCode = slip.Code;
+                using (var db = Global.GetDB())
+                {
+                    Assert.Equal((short)NoeBargeh.DeductionProject, db.Bargehs.Single(b => b.ID == slip.ID).Dom_ID_Noe);
+                    frm.MyObject = bll.GetByID(slip.ID, db);
+                }
+                var row = Assert.Single((IEnumerable<ALSARIA.Trade.Project_BLL.Models.StoreDeductionDetailView>)((ALSARIA.UserControls.ucGridJanusProperty)frm.Controls.Find("dataGridList", true)[0]).DataSource);
+                Assert.Equal("آجر", row.Kal_Name);
+                Assert.Equal(7d, row.Tedad);
+            }
+            // Its list (menu row frmDeductionProjectList) shows the slip with its lines' quantity.
+            using (var list = (ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder.frmDeductionProjectList)hi.LoadFormWithAssembly("ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder", "ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder.frmDeductionProjectList"))
+            {
+                Assert.True(list != null, hi.LastOperationResult.FarsiMessage);
+                list.Show();
+                list.RefreshDG();
+                var grid = (ALSARIA.UserControls.ucGridJanusProperty)list.Controls.Find("ucGridJanus", true)[0];
+                for (int i = 0; i < 100 && grid.DataSource == null; i++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                }
+                var listed = Assert.Single((List<ALSARIA.Trade.Project_BLL.Models.StoreDeductionView>)grid.DataSource, r => r.Code == slipCode);
+                Assert.Equal(7m, listed.JamKala);
+            }
+        }
     }
 }

@@ -19,6 +19,7 @@ using ALSARIA.UserControls;
 using Microsoft.EntityFrameworkCore;
 using ALSARIA.Trade.Base;
 using ALSARIA.Static;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder;
 

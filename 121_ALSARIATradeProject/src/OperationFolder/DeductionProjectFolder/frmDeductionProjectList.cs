@@ -288,7 +288,7 @@ namespace ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder
                     if (!ForSearch)
                         ucToolbar.Button(ButtonType.Edit).PerformClick();
                 }
-            if (e.KeyCode == Keys.P && Control.ModifierKeys == (Keys.Control))
+            if (e.KeyCode == Keys.P && System.Windows.Forms.Control.ModifierKeys == (Keys.Control))
                 ucToolbar.Button(ButtonType.Print).PerformClick();
         }
 

@@ -172,7 +172,7 @@ namespace ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder
             barghDetail4.Tedad = 0D;
             barghDetail4.TedadVahedBozorg = default;
             barghDetail4.TedadVahedMotevaset = default;
-            _ucFactorSellAdd.MyObject = barghDetail4;
+            _ucFactorSellAdd.SetData(barghDetail4);
             _ucFactorSellAdd.Name = "_ucFactorSellAdd";
             _ucFactorSellAdd.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             _ucFactorSellAdd.Size = new System.Drawing.Size(784, 421);
