@@ -16,12 +16,9 @@ namespace ALSARIA.Finance.ContractVoucher_BLL.Dal
         public List<DeductionContractNoVoucherModelView> GetAllNoAccount(bool isCorporate, int fcId, int orgId, int fromDate, int toDate, HesabdariDBDataContext db)
         {
             short noe = (short)NoeBargeh.ContractDeductionFactor;
-            var q = from b in db.Bargehs
+            var q = from b in db.BargehsWithoutVoucher(noe, isCorporate, fcId, orgId, fromDate, toDate)
                     join c in db.Contracts on b.Con_ID equals (int?)c.ID into cs
                     from c in cs.DefaultIfEmpty()
-                    where b.Dom_ID_Noe == noe && b.FC_ID == fcId && (isCorporate || b.Pro_ID_VahedMali == orgId)
-                          && (fromDate <= 0 || b.Tarikh >= fromDate) && (toDate <= 0 || b.Tarikh <= toDate)
-                          && (isCorporate ? !db.SanadRefrenceIDs.Any(r => r.Bar_ID == b.ID) : !db.VoucherRefrenceIDs.Any(r => r.Bar_ID == b.ID))
                     orderby b.Tarikh, b.Code
                     select new DeductionContractNoVoucherModelView
                     {

@@ -16,12 +16,9 @@ namespace ALSARIA.Finance.PlanningProgramVoucher_BLL.Dal
         internal static List<(Bargeh Bargeh, PlanningProgram Project)> Get(NoeBargeh noe, bool isCorporate, int fcId, int orgId, int fromDate, int toDate, HesabdariDBDataContext db)
         {
             short n = (short)noe;
-            var q = from b in db.Bargehs
+            var q = from b in db.BargehsWithoutVoucher(n, isCorporate, fcId, orgId, fromDate, toDate)
                     join p in db.PlanningPrograms on b.PP_ID equals (int?)p.ID into ps
                     from p in ps.DefaultIfEmpty()
-                    where b.Dom_ID_Noe == n && b.FC_ID == fcId && (isCorporate || b.Pro_ID_VahedMali == orgId)
-                          && (fromDate <= 0 || b.Tarikh >= fromDate) && (toDate <= 0 || b.Tarikh <= toDate)
-                          && (isCorporate ? !db.SanadRefrenceIDs.Any(r => r.Bar_ID == b.ID) : !db.VoucherRefrenceIDs.Any(r => r.Bar_ID == b.ID))
                     orderby b.Tarikh, b.Code
                     select new { b, p };
             return q.ToList().Select(x => (x.b, x.p)).ToList();

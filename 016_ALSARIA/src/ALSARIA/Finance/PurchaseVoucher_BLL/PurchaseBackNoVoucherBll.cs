@@ -24,14 +24,11 @@ namespace ALSARIA.Finance.PurchaseVoucher_BLL
         {
             new SystemActivationBll(CurrentUser).IsActivePurchaseVoucherSystem(db);
             short noe = (short)NoeBargeh.FactorBargashtAzKharid;
-            var q = from b in db.Bargehs
+            var q = from b in db.BargehsWithoutVoucher(noe, isCorporate, fcId, orgId, fromDate, toDate)
                     join t in db.Tafsilis on b.Taf_ID_Moshtari equals (long?)t.ID into ts
                     from t in ts.DefaultIfEmpty()
                     join k in db.Karbars on b.Kar_ID equals k.ID into ks
                     from k in ks.DefaultIfEmpty()
-                    where b.Dom_ID_Noe == noe && b.FC_ID == fcId && (isCorporate || b.Pro_ID_VahedMali == orgId)
-                          && (fromDate <= 0 || b.Tarikh >= fromDate) && (toDate <= 0 || b.Tarikh <= toDate)
-                          && (isCorporate ? !db.SanadRefrenceIDs.Any(r => r.Bar_ID == b.ID) : !db.VoucherRefrenceIDs.Any(r => r.Bar_ID == b.ID))
                     orderby b.Tarikh, b.Code
                     select new PurchaseBackNoVoucherModelView
                     {

@@ -24,14 +24,11 @@ namespace ALSARIA.Finance.SaleVoucher_BLL
         {
             new SystemActivationBll(CurrentUser).IsActiveSaleVoucherSystem(db);
             short noe = (short)NoeBargeh.FactorBargashtAzForoosh;
-            var q = from b in db.Bargehs
+            var q = from b in db.BargehsWithoutVoucher(noe, isCorporate, fcId, orgId, fromDate, toDate)
                     join o in db.OtherProperties on b.Pro_ID_VahedMali equals o.ID into os
                     from o in os.DefaultIfEmpty()
                     join k in db.Karbars on b.Kar_ID equals k.ID into ks
                     from k in ks.DefaultIfEmpty()
-                    where b.Dom_ID_Noe == noe && b.FC_ID == fcId && (isCorporate || b.Pro_ID_VahedMali == orgId)
-                          && (fromDate <= 0 || b.Tarikh >= fromDate) && (toDate <= 0 || b.Tarikh <= toDate)
-                          && (isCorporate ? !db.SanadRefrenceIDs.Any(r => r.Bar_ID == b.ID) : !db.VoucherRefrenceIDs.Any(r => r.Bar_ID == b.ID))
                     orderby b.Tarikh, b.Code
                     select new SaleBackNoVoucherModelView
                     {
