@@ -326,5 +326,75 @@ namespace ALSARIA.Tests
                 Assert.Equal(90000m, row.MablaghJam);
             }
         }
+            [Fact]
+        public void ACombinedFormulaIsSavedFromItsFormWithItsStagesInOrderAndListed()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                var formulas = new FormulTolidBll(user);
+                foreach (int code in new[] { 7651, 7652 })
+                    Assert.True(formulas.Add(new ProductFormul { Code = code, Kal_ID = code, Sharh = "فرمول " + code },
+                        new List<ProductFormulDetail> { new ProductFormulDetail { Dom_ID_Noe = (int)NoeFormulDetail.MabnayTolid, Kal_ID = code, Tedad = 1 } }, db));
+            }
+            int[] stageFormulas;
+            using (var db = Global.GetDB())
+                stageFormulas = new[] { 7652, 7651 }.Select(c => new FormulTolidBll(user).GetByCode(c, db).ID).ToArray();
+            // Each stage comes from the row dialog the add button opens; message boxes are closed as they come.
+            int next = 0;
+            var shown = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>().ToList())
+                {
+                    if (f is ALSARIA.IndustrialAccounting.FormulTolidCombined.frmProductFormulCombinedAddRow row)
+                    {
+                        row.ucFormulaProperty1.SetFormula(stageFormulas[next++]);
+                        row.txtTitle.Text = "مرحله " + next;
+                        row.btnOk.PerformClick();
+                    }
+                    else if (f is ALSARIA.Controls.MessageForms.OkInfoMessage || f is ALSARIA.Controls.MessageForms.OkErrorMessage)
+                    {
+                        shown.Add(f.GetType().Name);
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var view = (System.Windows.Forms.Form)hi.LoadFormWithAssembly("ALSARIA.IndustrialAccounting.FormulTolidCombined", "ALSARIA.IndustrialAccounting.FormulTolidCombined.frmProductFormulCombinedView", false);
+            Assert.True(view != null, hi.LastOperationResult?.FarsiMessage);
+            using (var frm = new ALSARIA.IndustrialAccounting.FormulTolidCombined.frmProductFormulCombinedAdd(false))
+            {
+                frm.Show();
+                var stages = ((ALSARIA.UserControls.ucToolbarProperty)frm.Controls.Find("ucToolbarProperty2", true)[0]).Button(ALSARIA.UserControls.ButtonType.AddBottom);
+                var save = ((ALSARIA.UserControls.ucToolbarProperty)frm.Controls.Find("ucToolbarProperty1", true)[0]).Button(ALSARIA.UserControls.ButtonType.Save);
+                // With no title the form refuses to save.
+                save.PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.None, frm.DialogResult);
+                frm.Controls.Find("txtTitle", true)[0].Text = "ترکیب دو مرحله‌ای";
+                stages.PerformClick();
+                stages.PerformClick();
+                save.PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { "OkErrorMessage", "OkInfoMessage" }, shown);
+            using (view)
+            {
+                view.Show();
+                ((ALSARIA.Controls.frmBaseView)view).RefreshDG();
+                var rows = (List<IndustrialAccounting_BLL.Models.ProductFormulCombineView>)((ALSARIA.UserControls.ucGridJanusProperty)view.Controls.Find("grdView", true)[0]).DataSource;
+                var listed = Assert.Single(rows, r => r.Title == "ترکیب دو مرحله‌ای");
+                using (var db = Global.GetDB())
+                {
+                    // The stages come back first to last, each chained to the one before it.
+                    var saved = new ProductFormulCombineBll(user).GetDetails(listed.ID, db);
+                    Assert.Equal(stageFormulas, saved.Select(d => d.PF_ID ?? 0).ToArray());
+                    Assert.Equal(new int?[] { listed.ID, saved[0].ID }, saved.Select(d => d.PFC_ID).ToArray());
+                }
+            }
+        }
     }
 }

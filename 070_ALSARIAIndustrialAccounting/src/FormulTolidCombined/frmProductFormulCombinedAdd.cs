@@ -9,9 +9,7 @@ using ALSARIA.Resource;
 using ALSARIA.Static;
 using MyLinq = System.Linq.Queryable;
 using System.Linq;
-using MyStat = ALSARIA.Static.frmStatic;
 using Controller = ALSARIA.IndustrialAccounting_BLL;
-using Conditions = ALSARIA.Static.Conditions;
 using View = ALSARIA.ViewEntity;
 
 

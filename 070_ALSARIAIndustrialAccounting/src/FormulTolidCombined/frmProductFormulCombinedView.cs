@@ -11,6 +11,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ALSARIA.Enums;
 using ALSARIA.Authentication_BLL;
+using ALSARIA.Utility;
 
 namespace ALSARIA.IndustrialAccounting.FormulTolidCombined
 {
@@ -59,8 +60,8 @@ namespace ALSARIA.IndustrialAccounting.FormulTolidCombined
             List<IntializeGrid> initializeGrids = new List<IntializeGrid>
             {
                 new IntializeGrid{NameEnglishCol = nameof(ProductFormulCombineView.ID), NameFarsiCol = "شماره رکورد"},
-                new IntializeGrid{NameEnglishCol = nameof(ProductFormulCombineView.Name), NameFarsiCol = "نام ترکیب"},
-                new IntializeGrid{NameEnglishCol = nameof(ProductFormulCombineView.Note), NameFarsiCol = "توضیحات"},
+                new IntializeGrid{NameEnglishCol = nameof(ProductFormulCombineView.Title), NameFarsiCol = "نام ترکیب"},
+                new IntializeGrid{NameEnglishCol = nameof(ProductFormulCombineView.Description), NameFarsiCol = "توضیحات"},
             };
             foreach (var item in initializeGrids)
             {
@@ -255,7 +256,7 @@ namespace ALSARIA.IndustrialAccounting.FormulTolidCombined
 
         private void btnGetSelectedRecordsToCode_Click(object sender, EventArgs e)
         {
-            CurrentCode = grdView.CurrentRow() != null ? grdView.GetCurrentCode("Name").ToString() : "00000";
+            CurrentCode = grdView.CurrentRow() != null ? grdView.GetCurrentCode("Title").ToString() : "00000";
             CurrentID = grdView.CurrentRow() != null ? grdView.GetCurrentCode("ID").ToInt() : 0;
             this.DialogResult = DialogResult.OK;
             this.Close();
