@@ -443,7 +443,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             chkFromInvoice.Text = "";
             chkFromInvoice.TextAlign = ContentAlignment.MiddleRight;
             chkFromInvoice.UseVisualStyleBackColor = true;
-            chkFromInvoice.CheckedChanged += new EventHandler(chkFromInvoice_CheckedChanged);
+            chkFromInvoice.CheckedChanged += new EventHandler(chkShowHm_CheckedChanged);
             // 
             // ucCustomer
             // 
@@ -589,7 +589,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             txtReference.TabIndex = 0;
             txtReference.Tag = "";
             txtReference.WaterMark = "";
-            txtReference.Leave += new EventHandler(txtReference_Leave);
+            txtReference.Leave += new EventHandler(OnValueChanged4);
             // 
             // lblDate
             // 
@@ -655,7 +655,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             btnSelectStuff.TextAlign = ContentAlignment.MiddleRight;
             btnSelectStuff.ThemeIconID = "";
             btnSelectStuff.UseVisualStyleBackColor = true;
-            btnSelectStuff.Click += new EventHandler(btnSelectStuff_Click);
+            btnSelectStuff.Click += new EventHandler(btnSelectItems_Click);
             // 
             // btnRowAdd
             // 
@@ -687,7 +687,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             btnRowEdit.TextAlign = ContentAlignment.MiddleRight;
             btnRowEdit.ThemeIconID = "";
             btnRowEdit.UseVisualStyleBackColor = true;
-            btnRowEdit.Click += new EventHandler(btnRowEdit_Click);
+            btnRowEdit.Click += new EventHandler(grdItems_DoubleClick);
             // 
             // btnRowDelete
             // 
@@ -703,7 +703,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             btnRowDelete.TextAlign = ContentAlignment.MiddleRight;
             btnRowDelete.ThemeIconID = "";
             btnRowDelete.UseVisualStyleBackColor = true;
-            btnRowDelete.Click += new EventHandler(btnRowDelete_Click);
+            btnRowDelete.Click += new EventHandler(btnDelete_Click);
             // 
             // btnLoadInvoice
             // 
@@ -908,7 +908,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             chkTax.Text = "";
             chkTax.TextAlign = ContentAlignment.MiddleRight;
             chkTax.UseVisualStyleBackColor = true;
-            chkTax.CheckedChanged += new EventHandler(chkTax_CheckedChanged);
+            chkTax.CheckedChanged += new EventHandler(OnValueChanged3);
             // 
             // txtSumQuantity
             // 
@@ -1104,7 +1104,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             txtDiscount.TextAlign = HorizontalAlignment.Right;
             txtDiscount.ValidationCheck = ValidationStates.Numeric;
             txtDiscount.WaterMark = "";
-            txtDiscount.Leave += new EventHandler(txtAmount_Leave);
+            txtDiscount.Leave += new EventHandler(OnValueChanged1);
             // 
             // lblDiscountPercent
             // 
@@ -1135,7 +1135,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             txtDiscountPercent.TextAlign = HorizontalAlignment.Right;
             txtDiscountPercent.ValidationCheck = ValidationStates.Numeric;
             txtDiscountPercent.WaterMark = "";
-            txtDiscountPercent.Leave += new EventHandler(txtDiscountPercent_Leave);
+            txtDiscountPercent.Leave += new EventHandler(OnValueChanged2);
             // 
             // lblAddition
             // 
@@ -1166,7 +1166,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             txtAddition.TextAlign = HorizontalAlignment.Right;
             txtAddition.ValidationCheck = ValidationStates.Numeric;
             txtAddition.WaterMark = "";
-            txtAddition.Leave += new EventHandler(txtAmount_Leave);
+            txtAddition.Leave += new EventHandler(OnValueChanged1);
             // 
             // tpMore
             // 
@@ -1529,7 +1529,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             btnExtra.TextAlign = ContentAlignment.MiddleRight;
             btnExtra.ThemeIconID = "";
             btnExtra.UseVisualStyleBackColor = true;
-            btnExtra.Click += new EventHandler(btnExtra_Click);
+            btnExtra.Click += new EventHandler(btnSettings_Click);
             // 
             // btnOther
             // 
@@ -1612,7 +1612,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             btnPayment.ThemeIconID = "";
             btnPayment.UseVisualStyleBackColor = true;
             btnPayment.Visible = false;
-            btnPayment.Click += new EventHandler(btnPayment_Click);
+            btnPayment.Click += new EventHandler(btnPardakht_Click);
             // 
             // btnCancel
             // 

@@ -30,7 +30,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             {
                 // When the payment list is null, QxPFx6EUKX keeps its previous value and is not
                 // reset to zero.
-                QxPFx6EUKX = BTrFgXj6RI.Sum(p => p.Mablagh);
+                QxPFx6EUKX = BTrFgXj6RI.Sum(p => p.Mablagh ?? 0);
             }
             PupxV07eVa.Text = string.Empty;
 
@@ -46,38 +46,38 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             if (IYSFdPCXhv != null && IYSFdPCXhv.Count > 0)
             {
                 yiXFytY1Le = NH6FaKQRJf.Sum(p => p.PPasKhaliZarb);
-                sreFMtCL1t.Text = yiXFytY1Le != 0 ? Types.ToString(yiXFytY1Le, true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
+                txtTax.Text = yiXFytY1Le != 0 ? Types.ToString(yiXFytY1Le, true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
             }
             else
-                sreFMtCL1t.Text = ResourceStrings.Lookup.uL3PTsKe3W(2046);
+                txtTax.Text = ResourceStrings.Lookup.uL3PTsKe3W(2046);
 
             // yiXFytY1Le is reused as a scratch value: first the PPasKhaliZarb sum, then Mablagh,
             // then Takhfif, then the net, then the balance.
             yiXFytY1Le = NH6FaKQRJf.Sum(p => p.Mablagh);
-            // Line amounts are added on top of r8SxqUNleb, e.g. 300 + 4000 = 4300.
-            drHFDvxNSZ.Text = Types.ToString(r8SxqUNleb.DecimalValue + yiXFytY1Le, true);
+            // Line amounts are added on top of txtAddition, e.g. 300 + 4000 = 4300.
+            txtSumAmount.Text = Types.ToString(txtAddition.DecimalValue + yiXFytY1Le, true);
 
             yiXFytY1Le = NH6FaKQRJf.Sum(p => p.Takhfif);
-            // Discounts are TpYFsjaL1S plus the line Takhfif sum, e.g. 50 + 150 = 200.
-            eqLFEavxRa.Text = Types.ToString(TpYFsjaL1S.DecimalValue + yiXFytY1Le, true);
+            // Discounts are txtDiscount plus the line Takhfif sum, e.g. 50 + 150 = 200.
+            txtSumDiscount.Text = Types.ToString(txtDiscount.DecimalValue + yiXFytY1Le, true);
 
-            // Net = sreFMtCL1t + drHFDvxNSZ − eqLFEavxRa, e.g. 100 + 4300 − 200 = 4200. It reads
+            // Net = txtTax + txtSumAmount − txtSumDiscount, e.g. 100 + 4300 − 200 = 4200. It reads
             // the label texts just set, so those must be written first.
-            yiXFytY1Le = sreFMtCL1t.DecimalValue + drHFDvxNSZ.DecimalValue - eqLFEavxRa.DecimalValue;
+            yiXFytY1Le = txtTax.DecimalValue + txtSumAmount.DecimalValue - txtSumDiscount.DecimalValue;
 
 
 
-            FoQFzsR6QX.Text = yiXFytY1Le != 0 ? Types.ToString(yiXFytY1Le, true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
+            txtFinalAmount.Text = yiXFytY1Le != 0 ? Types.ToString(yiXFytY1Le, true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
 
             // Reset before the balance branch; which branch runs depends on the text of YYeFLkALjo
             // matching resource 7728, resource 7766, or neither.
             yiXFytY1Le = 0;
-            // Case 7728: the difference M7vFl06IL5 − FoQFzsR6QX is set against VkUFjbBKWF. The
+            // Case 7728: the difference M7vFl06IL5 − txtFinalAmount is set against VkUFjbBKWF. The
             // sign of the result chooses the status text in H73xGe4fv3 (7728, 7766, or 7748 when
             // it is exactly zero).
             if (YYeFLkALjo.Text == ResourceStrings.Lookup.uL3PTsKe3W(7728))
             {
-                yiXFytY1Le = M7vFl06IL5.DecimalValue - FoQFzsR6QX.DecimalValue;
+                yiXFytY1Le = M7vFl06IL5.DecimalValue - txtFinalAmount.DecimalValue;
                 if (yiXFytY1Le > 0)
                 {
                     // Example: VkUFjbBKWF 1000, difference 300 → 700, shown as 700 with status
@@ -109,18 +109,18 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             {
                 // Case 7766: here a positive difference is added to VkUFjbBKWF, the reverse of the
                 // 7728 case.
-                yiXFytY1Le = M7vFl06IL5.DecimalValue - FoQFzsR6QX.DecimalValue;
+                yiXFytY1Le = M7vFl06IL5.DecimalValue - txtFinalAmount.DecimalValue;
 
                 if (yiXFytY1Le > 0)
                 {
                     // Example: 1700 + 1000 − 4200 = −1500, shown as 1500. The status compares the
                     // two sides directly rather than the sign of the result.
-                    yiXFytY1Le = M7vFl06IL5.DecimalValue + VkUFjbBKWF.DecimalValue - FoQFzsR6QX.DecimalValue;
+                    yiXFytY1Le = M7vFl06IL5.DecimalValue + VkUFjbBKWF.DecimalValue - txtFinalAmount.DecimalValue;
                     loDFtZ4fwM.Text = Types.ToString(Math.Abs(yiXFytY1Le), true);
                     H73xGe4fv3.Text = M7vFl06IL5.DecimalValue + VkUFjbBKWF.DecimalValue >
-                        FoQFzsR6QX.DecimalValue ? ResourceStrings.Lookup.uL3PTsKe3W(7766) :
+                        txtFinalAmount.DecimalValue ? ResourceStrings.Lookup.uL3PTsKe3W(7766) :
 
-                        M7vFl06IL5.DecimalValue + VkUFjbBKWF.DecimalValue < FoQFzsR6QX.DecimalValue ? ResourceStrings.Lookup.uL3PTsKe3W(7728) :
+                        M7vFl06IL5.DecimalValue + VkUFjbBKWF.DecimalValue < txtFinalAmount.DecimalValue ? ResourceStrings.Lookup.uL3PTsKe3W(7728) :
 
                         ResourceStrings.Lookup.uL3PTsKe3W(7748);
                 }
@@ -130,10 +130,10 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                     // when |difference| exceeds VkUFjbBKWF.
                     yiXFytY1Le = VkUFjbBKWF.DecimalValue - Math.Abs(yiXFytY1Le);
                     loDFtZ4fwM.Text = Types.ToString(Math.Abs(yiXFytY1Le), true);
-                    H73xGe4fv3.Text = Math.Abs(FoQFzsR6QX.DecimalValue - M7vFl06IL5.DecimalValue) >
+                    H73xGe4fv3.Text = Math.Abs(txtFinalAmount.DecimalValue - M7vFl06IL5.DecimalValue) >
                         VkUFjbBKWF.DecimalValue ? ResourceStrings.Lookup.uL3PTsKe3W(7728) :
 
-                        Math.Abs(FoQFzsR6QX.DecimalValue - M7vFl06IL5.DecimalValue) < VkUFjbBKWF.DecimalValue ? ResourceStrings.Lookup.uL3PTsKe3W(7766) :
+                        Math.Abs(txtFinalAmount.DecimalValue - M7vFl06IL5.DecimalValue) < VkUFjbBKWF.DecimalValue ? ResourceStrings.Lookup.uL3PTsKe3W(7766) :
 
                         ResourceStrings.Lookup.uL3PTsKe3W(7748);
                 }
@@ -149,7 +149,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             {
                 // Any other text: the balance is only the difference, with 7766 when positive,
                 // 7728 when negative and 2046/7748 when zero.
-                yiXFytY1Le = M7vFl06IL5.DecimalValue - FoQFzsR6QX.DecimalValue;
+                yiXFytY1Le = M7vFl06IL5.DecimalValue - txtFinalAmount.DecimalValue;
                 if (yiXFytY1Le > 0)
                 {
                     loDFtZ4fwM.Text = yiXFytY1Le != 0 ? Types.ToString(Math.Abs(yiXFytY1Le), true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
@@ -168,8 +168,8 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             }
         }
         /// <summary>
-        /// Fills defaults from user settings. When RNjFHo1oss is true, only a missing CfRxNaQjEx
-        /// account is filled and eRyxw849TV is left alone.
+        /// Fills defaults from user settings. When RNjFHo1oss is true, only a missing ucCustomer
+        /// account is filled and ucOrganization is left alone.
         /// </summary>
         void LoadDefaultSettings()
         {
@@ -182,26 +182,26 @@ namespace ALSARIA.Sale.BargashtAzForoosh
 
                     defSetting = settingStatic.GetUserSetting(ResourceStrings.Lookup.uL3PTsKe3W(34850), ResourceStrings.Lookup.uL3PTsKe3W(34886), ResourceStrings.Lookup.uL3PTsKe3W(34850), context);
                     // A default never overwrites an account that is already chosen.
-                    if (defSetting != null && CfRxNaQjEx.MyTafsili == null)
-                        CfRxNaQjEx.SetTafsili(Types.ToLong(defSetting.Value));
+                    if (defSetting != null && ucCustomer.MyTafsili == null)
+                        ucCustomer.SetTafsili(Types.ToLong(defSetting.Value));
 
 
                     defSetting = settingStatic.GetUserSetting(ResourceStrings.Lookup.uL3PTsKe3W(8622), ResourceStrings.Lookup.uL3PTsKe3W(34886), ResourceStrings.Lookup.uL3PTsKe3W(1822), context);
                     if (defSetting != null)
-                        eRyxw849TV.drp.SelectedValue = Types.ToInt(defSetting.Value);
+                        ucOrganization.drp.SelectedValue = Types.ToInt(defSetting.Value);
                 }
                 else
                 {
-                    if (CfRxNaQjEx.MyTafsili == null)
+                    if (ucCustomer.MyTafsili == null)
                     {
                         defSetting = settingStatic.GetUserSetting(ResourceStrings.Lookup.uL3PTsKe3W(34850), ResourceStrings.Lookup.uL3PTsKe3W(34886), ResourceStrings.Lookup.uL3PTsKe3W(34850), context);
-                        if (defSetting != null && CfRxNaQjEx.MyTafsili == null)
-                            CfRxNaQjEx.SetTafsili(Types.ToLong(defSetting.Value));
+                        if (defSetting != null && ucCustomer.MyTafsili == null)
+                            ucCustomer.SetTafsili(Types.ToLong(defSetting.Value));
                     }
                 }
             }
             // Runs last so focus ends on the customer code box whichever branch ran.
-            HD5x3mU7pH.txtCode.Focus();
+            ucCustomer.txtCode.Focus();
         }
 
         #endregion
@@ -220,12 +220,12 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         {
             if (!ForEdit)
             {
-                UDPxyAywG7.dtTarikh.SetIntegerDate(PersianNowDate.NowInt());
-                UDPxyAywG7.txtSaat.Text = PersianNowDate.nowTime();
+                ucDate.dtTarikh.SetIntegerDate(PersianNowDate.NowInt());
+                ucDate.txtSaat.Text = PersianNowDate.nowTime();
             }
             else
             {
-                HD5x3mU7pH.Enabled = false;
+                ucCustomer.Enabled = false;
                 VxcowE41fo();
                 CalculateTotals();
             }
@@ -239,12 +239,12 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         {
             // Items to return are chosen from this customer's sales, so a customer is required
             // first.
-            if (HD5x3mU7pH.MyTafsili == null)
+            if (ucCustomer.MyTafsili == null)
             {
                 ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.Lookup.uL3PTsKe3W(34936));
                 return;
             }
-            frmSelectItemsForBack f = new frmSelectItemsForBack(HD5x3mU7pH.MyTafsili.ID, NoeBargeh.BargashtAzFoorosh);
+            frmSelectItemsForBack f = new frmSelectItemsForBack(ucCustomer.MyTafsili.ID, NoeBargeh.FactorForoosh);
             if (f.ShowDialog() == DialogResult.OK)
             {
                 using (var context = GetDb())
@@ -336,14 +336,14 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         void grdItems_DoubleClick(
             object sender, EventArgs e)
         {
-            if (IYSFdPCXhv == null || !IYSFdPCXhv.Any() || BF6xRnExa1.CurrentRow() == null)
+            if (IYSFdPCXhv == null || !IYSFdPCXhv.Any() || gridItems.CurrentRow() == null)
                 return;
 
 
             // Guards against a grid row index that is beyond the list.
-            if (IYSFdPCXhv.Count > BF6xRnExa1.DG.CurrentRow.RowIndex)
+            if (IYSFdPCXhv.Count > gridItems.DG.CurrentRow.RowIndex)
             {
-                var item = IYSFdPCXhv[BF6xRnExa1.DG.CurrentRow.RowIndex];
+                var item = IYSFdPCXhv[gridItems.DG.CurrentRow.RowIndex];
 
                 Form frm = null;
                 if (item != null)
@@ -353,34 +353,34 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                     if (item.Dom_ID_Noe == 666)
                     {
                         frm = new frmKalaItemAddBargashAzForoosh(true, 1)
-                        { MyObject = item, Taf_ID_Moshtari = HD5x3mU7pH.MyTafsili != null ? HD5x3mU7pH.MyTafsili.ID : 0 };
+                        { MyObject = item, Taf_ID_Moshtari = ucCustomer.MyTafsili != null ? ucCustomer.MyTafsili.ID : 0 };
                         if (frm.ShowDialog() == DialogResult.OK)
                         {
                             // The edited object replaces the list entry at the same index, so the
                             // grid order must match the list order.
-                            IYSFdPCXhv[BF6xRnExa1.DG.CurrentRow.RowIndex] = ((frmKalaItemAddBargashAzForoosh)frm).MyObject;
+                            IYSFdPCXhv[gridItems.DG.CurrentRow.RowIndex] = ((frmKalaItemAddBargashAzForoosh)frm).MyObject;
                             VxcowE41fo();
                             CalculateTotals();
                         }
                     }
                     else if (item.Dom_ID_Noe == 668)
                     {
-                        frm = new frmCostItemAdd(true)
+                        frm = new frmTitleItemAddForoosh(true)
                         { MyObject = item };
                         if (frm.ShowDialog() == DialogResult.OK)
                         {
-                            IYSFdPCXhv[BF6xRnExa1.DG.CurrentRow.RowIndex] = ((frmCostItemAdd)frm).MyObject;
+                            IYSFdPCXhv[gridItems.DG.CurrentRow.RowIndex] = ((frmTitleItemAddForoosh)frm).MyObject;
                             VxcowE41fo();
                             CalculateTotals();
                         }
                     }
                     else if (item.Dom_ID_Noe == 667)
                     {
-                        frm = new frmKhadamatItemAdd(true)
+                        frm = new frmTitleItemAddForoosh(true)
                         { MyObject = item };
                         if (frm.ShowDialog() == DialogResult.OK)
                         {
-                            IYSFdPCXhv[BF6xRnExa1.DG.CurrentRow.RowIndex] = ((frmKhadamatItemAdd)frm).MyObject;
+                            IYSFdPCXhv[gridItems.DG.CurrentRow.RowIndex] = ((frmTitleItemAddForoosh)frm).MyObject;
                             VxcowE41fo();
                             CalculateTotals();
                         }
@@ -393,13 +393,13 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         void btnDelete_Click(
             object sender, EventArgs e)
         {
-            if (IYSFdPCXhv == null || !IYSFdPCXhv.Any() || BF6xRnExa1.CurrentRow() == null || BF6xRnExa1.DataSource == null)
+            if (IYSFdPCXhv == null || !IYSFdPCXhv.Any() || gridItems.CurrentRow() == null || gridItems.DataSource == null)
                 return;
             if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage(ResourceStrings.Lookup.uL3PTsKe3W(9044), ResourceStrings.Lookup.uL3PTsKe3W(9104)) == DialogResult.Yes)
             {
                 // Removes the entry by the grid row index, which relies on the same row-to-list
                 // order.
-                IYSFdPCXhv.Remove(IYSFdPCXhv[BF6xRnExa1.DG.CurrentRow.RowIndex]);
+                IYSFdPCXhv.Remove(IYSFdPCXhv[gridItems.DG.CurrentRow.RowIndex]);
                 VxcowE41fo();
                 CalculateTotals();
             }
@@ -411,7 +411,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             frmPardakhtAdd frm;
             if (!RNjFHo1oss)
             {
-                frm = new frmPardakhtAdd(false, HD5x3mU7pH.MyTafsili != null ? HD5x3mU7pH.MyTafsili.ID : 0);
+                frm = new frmPardakhtAdd(false, ucCustomer.MyTafsili != null ? ucCustomer.MyTafsili.ID : 0);
                 if (BTrFgXj6RI != null)
                     frm.LstPardakht = BTrFgXj6RI;
             }
@@ -419,7 +419,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             {
                 // In this branch the customer is read without a null check, unlike the other
                 // branch.
-                frm = new frmPardakhtAdd(true, HD5x3mU7pH.MyTafsili.ID);
+                frm = new frmPardakhtAdd(true, ucCustomer.MyTafsili.ID);
                 if (BTrFgXj6RI != null)
                     frm.LstPardakht = BTrFgXj6RI;
             }
@@ -429,7 +429,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                 var mablagh = 0M;
                 if (BTrFgXj6RI != null)
                 {
-                    mablagh = BTrFgXj6RI.Sum(p => p.Mablagh);
+                    mablagh = BTrFgXj6RI.Sum(p => p.Mablagh ?? 0);
                 }
                 PupxV07eVa.Text = string.Empty;
                 // The label is set here and CalculateTotals sets it again from the same list.
@@ -450,7 +450,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         {
             if (e.KeyCode == Keys.F2)
             {
-                lOsF9uIZnu.PerformClick();
+                btnSave.PerformClick();
             }
             else if (e.KeyCode == Keys.F5)
             {
@@ -458,11 +458,11 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             }
             else if (e.KeyCode == Keys.F6)
             {
-                HD5x3mU7pH.btnSearch.PerformClick();
+                ucCustomer.btnSearch.PerformClick();
             }
             else if (e.KeyCode == Keys.F7)
             {
-                Y77x16kIu9.btnSearch.PerformClick();
+                ucTafsili1.btnSearch.PerformClick();
             }
             else if (e.KeyCode == Keys.F8)
             {
@@ -470,18 +470,18 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             }
             else if (e.KeyCode == Keys.Escape)
             {
-                BY6FT1Y4fv.PerformClick();
+                btnCancel.PerformClick();
             }
             else if (e.KeyCode == Keys.Enter)
             {
-                if (BF6xRnExa1.DG.Focused)
+                if (gridItems.DG.Focused)
                 {
-                    xaVFZEnuc6.PerformClick();
+                    btnRowEdit.PerformClick();
                 }
             }
-            else if (e.KeyCode == Keys.Delete && BF6xRnExa1.Focused)
+            else if (e.KeyCode == Keys.Delete && gridItems.Focused)
             {
-                CxTFWBL7s0.PerformClick();
+                btnRowDelete.PerformClick();
             }
         }
 
@@ -519,7 +519,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             {
                 if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage(ResourceStrings.Lookup.uL3PTsKe3W(35098), ResourceStrings.Lookup.uL3PTsKe3W(2572)) == DialogResult.Yes)
                 {
-                    lOsF9uIZnu.PerformClick();
+                    btnSave.PerformClick();
                 }
             }
         }
@@ -527,7 +527,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         void chkShowHm_CheckedChanged(
             object sender, EventArgs e)
         {
-            JEsxA0PUOk.Enabled = JEsxA0PUOk.Visible = UDHxY3FmZt.Checked;
+            tlpSaleInvoice.Enabled = tlpSaleInvoice.Visible = chkFromInvoice.Checked;
         }
 
         void btnPrintPreview_Click(

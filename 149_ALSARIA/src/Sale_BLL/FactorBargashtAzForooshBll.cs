@@ -1097,6 +1097,14 @@ namespace ALSARIA.Sale_BLL
             return factorBargashAzForooshDal.GetMablaghFactor(id, Noe, db);
         }
 
+        /// <summary>
+        /// The invoice lines picked for return (frmSelectItemsForBack's SelectedIds), with their properties.
+        /// </summary>
+        public List<BargehDetail> GetDetails(List<int> ids, HesabdariDBDataContext db)
+        {
+            return factorBargashAzForooshDal.GetDetails(ids ?? new List<int>(), db);
+        }
+
         #endregion helper
 
         #region sanad

@@ -69,6 +69,14 @@ where b.Dom_ID_Noe = @noe";
                     select (decimal?)d.Mablagh).Sum() ?? 0;
         }
 
+        /// <summary>The invoice lines with these ids and their properties, untracked (the return form copies them into new lines).</summary>
+        public List<BargehDetail> GetDetails(List<int> ids, HesabdariDBDataContext db)
+        {
+            return Microsoft.EntityFrameworkCore.EntityFrameworkQueryableExtensions.AsNoTracking(
+                       Microsoft.EntityFrameworkCore.EntityFrameworkQueryableExtensions.Include(db.BargehDetails, c => c.BargehDetailProperties))
+                   .Where(c => ids.Contains(c.ID)).OrderBy(c => c.ID).ToList();
+        }
+
 
 
 
