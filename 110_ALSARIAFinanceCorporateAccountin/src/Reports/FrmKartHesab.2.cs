@@ -35,26 +35,26 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
 
                 if (rbFilterModeFirst.Checked)
                 {
-                    FilteredTafsiliList = FilteredTafsiliList.Where(HasStatusOneOrTwo).ToList();
+                    FilteredTafsiliList = FilteredTafsiliList.Where(PredicateCache.Instance.HasStatusOneOrTwo).ToList();
                 }
                 else if (rbFilterModeSecond.Checked)
                 {
-                    FilteredTafsiliList = FilteredTafsiliList.Where(HasStatusOne).ToList();
+                    FilteredTafsiliList = FilteredTafsiliList.Where(PredicateCache.Instance.HasStatusOne).ToList();
                 }
                 else
                 {
-                    FilteredTafsiliList = FilteredTafsiliList.Where(HasStatusTwo).ToList();
+                    FilteredTafsiliList = FilteredTafsiliList.Where(PredicateCache.Instance.HasStatusTwo).ToList();
                 }
 
                 if (rbCodeRange.Checked)
                 {
                     if (CodeFromBox.IntegerValue > 0 && CodeToBox.IntegerValue > 0)
                     {
-                        FilteredTafsiliList = FilteredTafsiliList.Where(p => p.TafsiliCode >= CodeFromBox.IntegerValue && p.TafsiliCode <= CodeToBox.IntegerValue).ToList();
+                        FilteredTafsiliList = FilteredTafsiliList.Where(CodeInRange).ToList();
                     }
                     else if (CodeFromBox.IntegerValue > 0)
                     {
-                        FilteredTafsiliList = FilteredTafsiliList.Where(p => p.TafsiliCode >= CodeFromBox.IntegerValue).ToList();
+                        FilteredTafsiliList = FilteredTafsiliList.Where(CodeFromOrAbove).ToList();
                     }
 
                 }
@@ -63,11 +63,11 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
                 {
                     if (DateFromPicker.GetIntegerDate() > 13000000 && DateToPicker.GetIntegerDate() > 13000000)
                     {
-                        FilteredTafsiliList = FilteredTafsiliList.Where(p => p.SanadDate.GetIntegerFromGregorianDateTimeNull() >= DateFromPicker.GetIntegerDate() && p.SanadDate.GetIntegerFromGregorianDateTimeNull() <= DateToPicker.GetIntegerDate()).ToList();
+                        FilteredTafsiliList = FilteredTafsiliList.Where(DateInRange).ToList();
                     }
                     else if (DateFromPicker.GetIntegerDate() > 13000000)
                     {
-                        FilteredTafsiliList = FilteredTafsiliList.Where(p => p.SanadDate.GetIntegerFromGregorianDateTimeNull() >= DateFromPicker.GetIntegerDate()).ToList();
+                        FilteredTafsiliList = FilteredTafsiliList.Where(DateFromOrLater).ToList();
                     }
 
 
@@ -81,15 +81,15 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
                 {
                     if (KolPicker.ucKolAz.MyKol != null && KolPicker.ucKolEla.MyKol != null)
                     {
-                        FilteredTafsiliList = FilteredTafsiliList.Where(p => p.KolCode >= KolPicker.ucKolAz.MyKol.Code && p.KolCode <= KolPicker.ucKolEla.MyKol.Code).ToList();
+                        FilteredTafsiliList = FilteredTafsiliList.Where(KolInRange).ToList();
                     }
                     else if (KolPicker.ucKolAz.MyKol != null && KolPicker.ucKolEla.MyKol == null)
                     {
-                        FilteredTafsiliList = FilteredTafsiliList.Where(p => p.KolCode == KolPicker.ucKolAz.MyKol.Code).ToList();
+                        FilteredTafsiliList = FilteredTafsiliList.Where(KolEquals).ToList();
                     }
                     else if (KolPicker.ucKolAz.MyKol == null && KolPicker.ucKolEla.MyKol != null)
                     {
-                        FilteredTafsiliList = FilteredTafsiliList.Where(p => p.KolCode <= KolPicker.ucKolEla.MyKol.Code).ToList();
+                        FilteredTafsiliList = FilteredTafsiliList.Where(KolUpTo).ToList();
                     }
                 }
 
@@ -99,26 +99,26 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
                 {
                     if (MoinPicker.ucMoinAz.MyMoin != null && MoinPicker.ucMoinEla.MyMoin != null)
                     {
-                        FilteredTafsiliList = FilteredTafsiliList.Where(p => p.MoeinCode >= MoinPicker.ucMoinAz.MyMoin.Code && p.MoeinCode <= MoinPicker.ucMoinEla.MyMoin.Code).ToList();
+                        FilteredTafsiliList = FilteredTafsiliList.Where(MoinInRange).ToList();
                     }
                     else if (MoinPicker.ucMoinAz.MyMoin != null && MoinPicker.ucMoinEla.MyMoin == null)
                     {
-                        FilteredTafsiliList = FilteredTafsiliList.Where(p => p.MoeinCode == MoinPicker.ucMoinAz.MyMoin.Code).ToList();
+                        FilteredTafsiliList = FilteredTafsiliList.Where(MoinEquals).ToList();
                     }
                     else if (MoinPicker.ucMoinAz.MyMoin == null && MoinPicker.ucMoinEla.MyMoin != null)
                     {
-                        FilteredTafsiliList = FilteredTafsiliList.Where(p => p.MoeinCode <= MoinPicker.ucMoinEla.MyMoin.Code).ToList();
+                        FilteredTafsiliList = FilteredTafsiliList.Where(MoinUpTo).ToList();
                     }
                 }
 
                 //--فیلتر نمودن تفضیلی*
                 if (Taf1Picker.chkMahdoodiat.Checked && Taf1Picker.ucTafsiliAz.MyTafsili != null)
                 {
-                    FilteredTafsiliList = FilteredTafsiliList.Where(p => p.TafsiliCode == Taf1Picker.ucTafsiliAz.MyTafsili.Code).ToList();
+                    FilteredTafsiliList = FilteredTafsiliList.Where(Taf1Equals).ToList();
                 }
 
                 Taf1Ids = new List<long>();
-                Taf1Ids = FilteredTafsiliList.Select(p => p.TafsiliedID).Distinct().ToList();
+                Taf1Ids = FilteredTafsiliList.Select(PredicateCache.Instance.Taf1IdOf).Distinct().ToList();
 
                 CurrentTafsiliIndex = 0;
                 TafsiliCount = Taf1Ids.Count;
@@ -136,26 +136,26 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
 
                 if (rbFilterModeFirst.Checked)
                 {
-                    FilteredTafsili2List = FilteredTafsili2List.Where(HasStatusOneOrTwo).ToList();
+                    FilteredTafsili2List = FilteredTafsili2List.Where(PredicateCache.Instance.HasStatusOneOrTwo).ToList();
                 }
                 else if (rbFilterModeSecond.Checked)
                 {
-                    FilteredTafsili2List = FilteredTafsili2List.Where(HasStatusOne).ToList();
+                    FilteredTafsili2List = FilteredTafsili2List.Where(PredicateCache.Instance.HasStatusOne).ToList();
                 }
                 else
                 {
-                    FilteredTafsili2List = FilteredTafsili2List.Where(HasStatusTwo).ToList();
+                    FilteredTafsili2List = FilteredTafsili2List.Where(PredicateCache.Instance.HasStatusTwo).ToList();
                 }
 
                 if (rbCodeRange.Checked)
                 {
                     if (CodeFromBox.IntegerValue > 0 && CodeToBox.IntegerValue > 0)
                     {
-                        FilteredTafsili2List = FilteredTafsili2List.Where(p => p.TafsiliCode >= CodeFromBox.IntegerValue && p.TafsiliCode <= CodeToBox.IntegerValue).ToList();
+                        FilteredTafsili2List = FilteredTafsili2List.Where(CodeInRange).ToList();
                     }
                     else if (CodeFromBox.IntegerValue > 0)
                     {
-                        FilteredTafsili2List = FilteredTafsili2List.Where(p => p.TafsiliCode >= CodeFromBox.IntegerValue).ToList();
+                        FilteredTafsili2List = FilteredTafsili2List.Where(CodeFromOrAbove).ToList();
                     }
 
                 }
@@ -164,11 +164,11 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
                 {
                     if (DateFromPicker.GetIntegerDate() > 13000000 && DateToPicker.GetIntegerDate() > 13000000)
                     {
-                        FilteredTafsili2List = FilteredTafsili2List.Where(p => p.SanadDate.GetIntegerFromGregorianDateTimeNull() >= DateFromPicker.GetIntegerDate() && p.SanadDate.GetIntegerFromGregorianDateTimeNull() <= DateToPicker.GetIntegerDate()).ToList();
+                        FilteredTafsili2List = FilteredTafsili2List.Where(DateInRange).ToList();
                     }
                     else if (DateFromPicker.GetIntegerDate() > 13000000)
                     {
-                        FilteredTafsili2List = FilteredTafsili2List.Where(p => p.SanadDate.GetIntegerFromGregorianDateTimeNull() >= DateFromPicker.GetIntegerDate()).ToList();
+                        FilteredTafsili2List = FilteredTafsili2List.Where(DateFromOrLater).ToList();
                     }
 
 
@@ -182,15 +182,15 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
                 {
                     if (KolPicker.ucKolAz.MyKol != null && KolPicker.ucKolEla.MyKol != null)
                     {
-                        FilteredTafsili2List = FilteredTafsili2List.Where(p => p.KolCode >= KolPicker.ucKolAz.MyKol.Code && p.KolCode <= KolPicker.ucKolEla.MyKol.Code).ToList();
+                        FilteredTafsili2List = FilteredTafsili2List.Where(KolInRange).ToList();
                     }
                     else if (KolPicker.ucKolAz.MyKol != null && KolPicker.ucKolEla.MyKol == null)
                     {
-                        FilteredTafsili2List = FilteredTafsili2List.Where(p => p.KolCode == KolPicker.ucKolAz.MyKol.Code).ToList();
+                        FilteredTafsili2List = FilteredTafsili2List.Where(KolEquals).ToList();
                     }
                     else if (KolPicker.ucKolAz.MyKol == null && KolPicker.ucKolEla.MyKol != null)
                     {
-                        FilteredTafsili2List = FilteredTafsili2List.Where(p => p.KolCode <= KolPicker.ucKolEla.MyKol.Code).ToList();
+                        FilteredTafsili2List = FilteredTafsili2List.Where(KolUpTo).ToList();
                     }
                 }
 
@@ -200,26 +200,26 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
                 {
                     if (MoinPicker.ucMoinAz.MyMoin != null && MoinPicker.ucMoinEla.MyMoin != null)
                     {
-                        FilteredTafsili2List = FilteredTafsili2List.Where(p => p.MoeinCode >= MoinPicker.ucMoinAz.MyMoin.Code && p.MoeinCode <= MoinPicker.ucMoinEla.MyMoin.Code).ToList();
+                        FilteredTafsili2List = FilteredTafsili2List.Where(MoinInRange).ToList();
                     }
                     else if (MoinPicker.ucMoinAz.MyMoin != null && MoinPicker.ucMoinEla.MyMoin == null)
                     {
-                        FilteredTafsili2List = FilteredTafsili2List.Where(p => p.MoeinCode == MoinPicker.ucMoinAz.MyMoin.Code).ToList();
+                        FilteredTafsili2List = FilteredTafsili2List.Where(MoinEquals).ToList();
                     }
                     else if (MoinPicker.ucMoinAz.MyMoin == null && MoinPicker.ucMoinEla.MyMoin != null)
                     {
-                        FilteredTafsili2List = FilteredTafsili2List.Where(p => p.MoeinCode <= MoinPicker.ucMoinEla.MyMoin.Code).ToList();
+                        FilteredTafsili2List = FilteredTafsili2List.Where(MoinUpTo).ToList();
                     }
                 }
 
                 //--فیلتر نمودن تفضیلی*
                 if (Taf2Picker.chkMahdoodiat.Checked && Taf2Picker.ucTafsiliAz.MyTafsili != null)
                 {
-                    FilteredTafsili2List = FilteredTafsili2List.Where(p => p.TafsiliCode == Taf2Picker.ucTafsiliAz.MyTafsili.Code).ToList();
+                    FilteredTafsili2List = FilteredTafsili2List.Where(Taf2Equals).ToList();
                 }
 
                 Taf2Ids = new List<long>();
-                Taf2Ids = FilteredTafsili2List.Select(p => p.TafsiliedID).Distinct().ToList();
+                Taf2Ids = FilteredTafsili2List.Select(PredicateCache.Instance.Taf2IdOf).Distinct().ToList();
 
                 CurrentTafsili2Index = 0;
                 Tafsili2Count = Taf2Ids.Count;
@@ -240,7 +240,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
                 {
                     LedgerTafsiliRows = new List<KartHesabTafsili>();
                     RefreshDG();//-ریفرش نمودن جدول
-                    Print_Status();
+                    RefreshNavigation();
                 }
                 else
                 {
@@ -253,20 +253,20 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
                     if (rbTafsiliMode.Checked)
                     {
                         //اگر تفصیل بود
-                        LedgerTafsiliRows = FilteredTafsiliList.Where(p => p.TafsiliedID == Taf1Ids[CurrentTafsiliIndex]).ToList();
-                        LedgerTafsiliRows = LedgerTafsiliRows.OrderBy(p => p.SanadDate.GetIntegerFromGregorianDateTimeNull()).ToList();
+                        LedgerTafsiliRows = FilteredTafsiliList.Where(Taf1MatchesIndex).ToList();
+                        LedgerTafsiliRows = LedgerTafsiliRows.OrderBy<KartHesabTafsili, int>(PredicateCache.Instance.DateOf).ToList();
 
                         decimal dbMandeee = 0;
                         for (int k = 0; k < LedgerTafsiliRows.Count; k++)
                         {
                             dbMandeee += LedgerTafsiliRows[k].Bestankar - LedgerTafsiliRows[k].BedehKar;
                             LedgerTafsiliRows[k].Mandeh = Math.Abs(dbMandeee);
-                            LedgerTafsiliRows[k].Mahiat = dbMandeee < 0 ? Dic.Bestankar : dbMandeee > 0 ? Dic.Bedehkar : Dic.Taraz;
+                            LedgerTafsiliRows[k].Mahiat = dbMandeee < 0 ? "بدهکار" : dbMandeee > 0 ? "بستانکار" : "تراز";
                         }
 
                     }
                     RefreshDG();//-ریفرش نمودن جدول
-                    Print_Status();
+                    RefreshNavigation();
                 }
             }
             else if (rbTafsili2Mode.Checked)
@@ -277,7 +277,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
                 {
                     LedgerTafsili2Rows = new List<KartHesabTafsili2>();
                     RefreshDG();//-ریفرش نمودن جدول
-                    Print_Status();
+                    RefreshNavigation();
                 }
                 else
                 {
@@ -285,19 +285,19 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
                     if (rbTafsili2Mode.Checked)
                     {
                         //اگر تفصیل بود
-                        LedgerTafsili2Rows = FilteredTafsili2List.Where(p => p.TafsiliedID == Taf2Ids[CurrentTafsili2Index]).ToList();
-                        LedgerTafsili2Rows = LedgerTafsili2Rows.OrderBy(p => p.SanadDate.GetIntegerFromGregorianDateTimeNull()).ToList();
+                        LedgerTafsili2Rows = FilteredTafsili2List.Where(Taf2MatchesIndex).ToList();
+                        LedgerTafsili2Rows = LedgerTafsili2Rows.OrderBy<KartHesabTafsili2, int>(PredicateCache.Instance.DateOf).ToList();
 
                         decimal dbMandeee = 0;
                         for (int k = 0; k < LedgerTafsili2Rows.Count; k++)
                         {
                             dbMandeee += LedgerTafsili2Rows[k].Bestankar - LedgerTafsili2Rows[k].BedehKar;
                             LedgerTafsili2Rows[k].Mandeh = Math.Abs(dbMandeee);
-                            LedgerTafsili2Rows[k].Mahiat = dbMandeee < 0 ? Dic.Bestankar : dbMandeee > 0 ? Dic.Bedehkar : Dic.Taraz;
+                            LedgerTafsili2Rows[k].Mahiat = dbMandeee < 0 ? "بدهکار" : dbMandeee > 0 ? "بستانکار" : "تراز";
                         }
                     }
                     RefreshDG();//-ریفرش نمودن جدول
-                    Print_Status();
+                    RefreshNavigation();
                 }
             }
             else if (rbUnusedOption.Checked)

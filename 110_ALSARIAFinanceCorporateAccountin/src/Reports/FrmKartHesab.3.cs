@@ -45,26 +45,26 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
         {
             if (rbTafsiliMode.Checked)
             {
-                editButton.Enabled = addButton.Enabled = CurrentTafsiliIndex != 0;
-                fastForwardButton.Enabled = deleteButton.Enabled = CurrentTafsiliIndex != TafsiliCount - 1;
+                btnTafsiliPick2.Enabled = btnTafsiliPick1.Enabled = CurrentTafsiliIndex != 0;
+                btnTafsiliPick3.Enabled = btnTafsiliPick4.Enabled = CurrentTafsiliIndex != TafsiliCount - 1;
                 if (TafsiliCount > 0)
                 {
                     // The index is zero-based, so 1 is added for display.
-                    filterLabel.Text = "صفحه " + (CurrentTafsiliIndex + 1) + " از " + TafsiliCount + " برگشت بعد";
+                    lblTafsiliHint.Text = "صفحه " + (CurrentTafsiliIndex + 1) + " از " + TafsiliCount + " برگشت بعد";
                 }
                 else
                 {
                     // With no accounts the raw index is shown, which gives "0 of 0". The account
                     // detail boxes are emptied so that no values remain from an earlier account.
-                    filterLabel.Text = "صفحه " + CurrentTafsiliIndex + " از " + TafsiliCount + " برگشت بعد";
-                    kolCodeBox.Clear();
-                    kolNameBox.Clear();
-                    moinCodeBox.Clear();
-                    moinNameBox.Clear();
+                    lblTafsiliHint.Text = "صفحه " + CurrentTafsiliIndex + " از " + TafsiliCount + " برگشت بعد";
+                    txtKolCode.Clear();
+                    txtKolName.Clear();
+                    txtMoinCode.Clear();
+                    txtMoinName.Clear();
                     txtTafsiliCode.Clear();
                     txtTafsiliName.Clear();
-                    detailAmountBox.Clear();
-                    detailReferenceBox.Clear();
+                    txtTafsili2Code.Clear();
+                    txtTafsili2Name.Clear();
                 }
                 NotifyStateChanged();
             }
@@ -72,23 +72,23 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             {
                 // This mirrors the first mode's logic, using the second mode's index, count,
                 // buttons and label.
-                pickButton.Enabled = secondPreviousButton.Enabled = CurrentTafsili2Index != 0;
-                resetButton.Enabled = browseButton.Enabled = CurrentTafsili2Index != Tafsili2Count - 1;
+                btnTafsili2Pick2.Enabled = btnTafsili2Pick1.Enabled = CurrentTafsili2Index != 0;
+                btnTafsili2Pick3.Enabled = btnTafsili2Pick4.Enabled = CurrentTafsili2Index != Tafsili2Count - 1;
                 if (Tafsili2Count > 0)
                 {
-                    infoLabel.Text = "صفحه " + (CurrentTafsili2Index + 1) + " از " + Tafsili2Count + " برگشت بعد";
+                    lblTafsili2Hint.Text = "صفحه " + (CurrentTafsili2Index + 1) + " از " + Tafsili2Count + " برگشت بعد";
                 }
                 else
                 {
-                    infoLabel.Text = "صفحه " + CurrentTafsili2Index + " از " + Tafsili2Count + " برگشت بعد";
-                    kolCodeBox.Clear();
-                    kolNameBox.Clear();
-                    moinCodeBox.Clear();
-                    moinNameBox.Clear();
+                    lblTafsili2Hint.Text = "صفحه " + CurrentTafsili2Index + " از " + Tafsili2Count + " برگشت بعد";
+                    txtKolCode.Clear();
+                    txtKolName.Clear();
+                    txtMoinCode.Clear();
+                    txtMoinName.Clear();
                     txtTafsiliCode.Clear();
                     txtTafsiliName.Clear();
-                    detailAmountBox.Clear();
-                    detailReferenceBox.Clear();
+                    txtTafsili2Code.Clear();
+                    txtTafsili2Name.Clear();
                 }
                 NotifyStateChanged();
             }
@@ -103,7 +103,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
         #region رویداد
         /// <summary>
         /// All three mode handlers follow the same order: store the mode number, re-layout the form
-        /// with ApplyModeLayout, then click clearButton so the form acts on the new mode straight
+        /// with ApplyModeLayout, then click btnShow so the form acts on the new mode straight
         /// away.
         /// </summary>
         private void SelectTypeOneAndLoad(object sender, EventArgs e)
@@ -111,19 +111,19 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
 
             mode = 1;
             ApplyModeLayout();
-            clearButton.PerformClick();
+            btnShow.PerformClick();
         }
         private void SelectTypeTwoAndLoad(object sender, EventArgs e)
         {
             mode = 2;
             ApplyModeLayout();
-            clearButton.PerformClick();
+            btnShow.PerformClick();
         }
         private void SelectDetailAndLoad(object sender, EventArgs e)
         {
             mode = 3;
             ApplyModeLayout();
-            clearButton.PerformClick();
+            btnShow.PerformClick();
         }
 
         private void OnCodeRangeChanged(object sender, EventArgs e)
@@ -151,26 +151,26 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             // handler does nothing.
             if (rbTafsiliMode.Checked)
             {
-                FullTafsiliList = BLL.GetAllTaf1(cycleSelector.SelectedValue.ToInt(), organizationList.CheckedItemsInt, db);
+                FullTafsiliList = BLL.GetAllTaf1(FinanceCyclePicker.SelectedValue.ToInt(), OrganizationList.CheckedItemsInt, db);
                 if (FullTafsiliList != null)
                 {
                     ApplyFilters();
                 }
                 else
                 {
-                    Controls.MessageForms.OkErrorMessage.ShowMessage(BLL.LastOperationResult);
+                    ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(BLL.LastOperationResult);
                 }
             }
             else if (rbTafsili2Mode.Checked)
             {
-                FullTafsili2List = BLL.GetAllTaf2(cycleSelector.SelectedValue.ToInt(), organizationList.CheckedItemsInt, db);
+                FullTafsili2List = BLL.GetAllTaf2(FinanceCyclePicker.SelectedValue.ToInt(), OrganizationList.CheckedItemsInt, db);
                 if (FullTafsili2List != null)
                 {
                     ApplyFilters();
                 }
                 else
                 {
-                    Controls.MessageForms.OkErrorMessage.ShowMessage(BLL.LastOperationResult);
+                    ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(BLL.LastOperationResult);
                 }
             }
         }
@@ -323,10 +323,10 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
         {
             List<MahdoodiatNameIsAllowedView> MahdoodiatList = new MahdoodiatBll(CurrentUser).GetMahdoodiatView(OperationSystem.Accounting, Global.GetDB());
             // If no entry matches, FirstOrDefault yields null, the type pattern fails, and
-            // clearButton is hidden and disabled.
-            clearButton.Enabled = clearButton.Visible = (MahdoodiatList.FirstOrDefault(x => x.MahdoodiatName == "GRPBtnCartHesabGhatee") is MahdoodiatNameIsAllowedView Mah && Mah.IsAllowed);
-            // A single entry decides both previewButton and exportButton together.
-            previewButton.Enabled = previewButton.Visible = exportButton.Enabled = exportButton.Visible = (MahdoodiatList.FirstOrDefault(x => x.MahdoodiatName == "GroupPanel2") is MahdoodiatNameIsAllowedView Mah2 && Mah2.IsAllowed);
+            // btnShow is hidden and disabled.
+            btnShow.Enabled = btnShow.Visible = (MahdoodiatList.FirstOrDefault(x => x.Name == "GRPBtnCartHesabGhatee") is MahdoodiatNameIsAllowedView Mah && Mah.IsAllowed);
+            // A single entry decides both btnReport and btnPrint together.
+            btnReport.Enabled = btnReport.Visible = btnPrint.Enabled = btnPrint.Visible = (MahdoodiatList.FirstOrDefault(x => x.Name == "GroupPanel2") is MahdoodiatNameIsAllowedView Mah2 && Mah2.IsAllowed);
 
         }
 
@@ -368,11 +368,11 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
         {
             if (e.KeyCode == Keys.Escape)
             {
-                cancelButton.PerformClick();
+                btnClose.PerformClick();
             }
             else if (e.KeyCode == Keys.F2)
             {
-                clearButton.PerformClick();
+                btnShow.PerformClick();
             }
             else if (e.KeyCode == Keys.Enter)
             {
@@ -395,13 +395,13 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             else  
             {
                 HesabdariDBDataContext Db = Global.GetDB();                
-                kolCodeBox.Text = resultGrid.GetCellValue("Kol_Code").ToString();
-                kolNameBox.Text = resultGrid.GetCellValue("Moein1").ToString();
-                moinCodeBox.Text = resultGrid.GetCellValue("Moein2").ToString();
-                moinNameBox.Text = resultGrid.GetCellValue("Taf_Title").ToString();
-                // TitleTafzili3 is the only cell read with an empty-string fallback for null. The
+                txtKolCode.Text = resultGrid.GetCellValue("Kol_Code").ToString();
+                txtKolName.Text = resultGrid.GetCellValue("Kol_Title").ToString();
+                txtMoinCode.Text = resultGrid.GetCellValue("Moin_Code").ToString();
+                txtMoinName.Text = resultGrid.GetCellValue("Moin_Title").ToString();
+                // Sharh is the only cell read with an empty-string fallback for null. The
                 // others call ToString directly.
-                tafsiliNameBox.Text = (resultGrid.GetCellValue("TitleTafzili3") ?? "").ToString();
+                txtDescription.Text = (resultGrid.GetCellValue("Sharh") ?? "").ToString();
             }
         }
 
@@ -413,11 +413,11 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             HesabdariDBDataContext Db = Global.GetDB();
             if (rbTafsiliMode.Checked)
             {
-                // When no ids are loaded yet, the form clicks clearButton and checks Taf1Ids
+                // When no ids are loaded yet, the form clicks btnShow and checks Taf1Ids
                 // again. If it is still null, the method returns without building anything.
                 if (Taf1Ids == null)
                 {
-                    clearButton.PerformClick();
+                    btnShow.PerformClick();
                     if (Taf1Ids == null)
                         return;
                 }
@@ -439,7 +439,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
                     Item.Detail = new List<KatrHesabTafsiliDetailPrint>();
                     // Lines are ordered by date so that the running balance follows the order of
                     // the entries.
-                    foreach (var t in FilteredTafsiliList.Where(q => q.Taf_ID == KartHesabId).OrderBy(w => w.Tarikh))
+                    foreach (var t in FilteredTafsiliList.Where(q => q.Taf1_ID == KartHesabId).OrderBy(w => w.Tarikh))
                     {
                         // Kol and Moin titles are looked up per line and put in front of the
                         // description. A title is left out when its lookup returns null.

@@ -123,7 +123,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             btnShow.TextAlign = ContentAlignment.MiddleLeft;
             btnShow.ThemeIconID = ResourceStrings.CryptoHelper.DecryptString(3104);
             btnShow.UseVisualStyleBackColor = true;
-            btnShow.Click += new System.EventHandler(btnShow_Click);
+            btnShow.Click += new System.EventHandler(LoadAccountDetails);
             // 
             // btnReport
             // 
@@ -140,7 +140,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             btnReport.TextAlign = ContentAlignment.MiddleRight;
             btnReport.ThemeIconID = ResourceStrings.CryptoHelper.DecryptString(3088);
             btnReport.UseVisualStyleBackColor = true;
-            btnReport.Click += new System.EventHandler(btnReport_Click);
+            btnReport.Click += new System.EventHandler(OnPreviewClicked);
             // 
             // btnPrint
             // 
@@ -157,7 +157,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             btnPrint.TextAlign = ContentAlignment.MiddleRight;
             btnPrint.ThemeIconID = ResourceStrings.CryptoHelper.DecryptString(3088);
             btnPrint.UseVisualStyleBackColor = true;
-            btnPrint.Click += new System.EventHandler(btnPrint_Click);
+            btnPrint.Click += new System.EventHandler(OnPrintClicked);
             // 
             // btnClose
             // 
@@ -175,7 +175,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             btnClose.TextAlign = ContentAlignment.MiddleLeft;
             btnClose.ThemeIconID = null;
             btnClose.UseVisualStyleBackColor = true;
-            btnClose.Click += new System.EventHandler(btnClose_Click);
+            btnClose.Click += new System.EventHandler(OnCancelClicked);
             // 
             // tlpAccountPickers
             // 
@@ -298,7 +298,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             rbFilterModeThird.TabIndex = 2;
             rbFilterModeThird.Text = ResourceStrings.CryptoHelper.DecryptString(11228);
             rbFilterModeThird.UseVisualStyleBackColor = true;
-            rbFilterModeThird.CheckedChanged += new System.EventHandler(rbFilterModeThird_CheckedChanged);
+            rbFilterModeThird.CheckedChanged += new System.EventHandler(OnAccountTypeChanged);
             // 
             // rbFilterModeSecond
             // 
@@ -310,7 +310,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             rbFilterModeSecond.TabIndex = 1;
             rbFilterModeSecond.Text = ResourceStrings.CryptoHelper.DecryptString(16652);
             rbFilterModeSecond.UseVisualStyleBackColor = true;
-            rbFilterModeSecond.CheckedChanged += new System.EventHandler(rbFilterModeSecond_CheckedChanged);
+            rbFilterModeSecond.CheckedChanged += new System.EventHandler(OnOrganizationChanged);
             // 
             // rbFilterModeFirst
             // 
@@ -324,7 +324,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             rbFilterModeFirst.TabStop = true;
             rbFilterModeFirst.Text = ResourceStrings.CryptoHelper.DecryptString(16710);
             rbFilterModeFirst.UseVisualStyleBackColor = true;
-            rbFilterModeFirst.CheckedChanged += new System.EventHandler(rbFilterModeFirst_CheckedChanged);
+            rbFilterModeFirst.CheckedChanged += new System.EventHandler(OnCycleChanged);
             // 
             // grpRange
             // 
@@ -383,7 +383,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             CodeToBox.TextAlign = HorizontalAlignment.Right;
             CodeToBox.ValidationCheck = ValidationStates.None;
             CodeToBox.WaterMark = "";
-            CodeToBox.Leave += new System.EventHandler(CodeToBox_Leave);
+            CodeToBox.Leave += new System.EventHandler(OnToCodeChanged);
             // 
             // CodeFromBox
             // 
@@ -400,7 +400,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             CodeFromBox.TextAlign = HorizontalAlignment.Right;
             CodeFromBox.ValidationCheck = ValidationStates.None;
             CodeFromBox.WaterMark = "";
-            CodeFromBox.Leave += new System.EventHandler(CodeFromBox_Leave);
+            CodeFromBox.Leave += new System.EventHandler(OnFromCodeChanged);
             // 
             // lblCodeFrom
             // 
@@ -425,7 +425,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             rbCodeRange.TabStop = true;
             rbCodeRange.Text = ResourceStrings.CryptoHelper.DecryptString(3262);
             rbCodeRange.UseVisualStyleBackColor = true;
-            rbCodeRange.CheckedChanged += new System.EventHandler(rbCodeRange_CheckedChanged);
+            rbCodeRange.CheckedChanged += new System.EventHandler(OnCodeRangeChanged);
             // 
             // lblCodeTo
             // 
@@ -448,7 +448,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             rbDateRange.TabIndex = 3;
             rbDateRange.Text = ResourceStrings.CryptoHelper.DecryptString(3316);
             rbDateRange.UseVisualStyleBackColor = true;
-            rbDateRange.CheckedChanged += new System.EventHandler(rbDateRange_CheckedChanged);
+            rbDateRange.CheckedChanged += new System.EventHandler(OnDateRangeChanged);
             // 
             // lblDateFrom
             // 
@@ -542,7 +542,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             rbUnusedOption.Text = ResourceStrings.CryptoHelper.DecryptString(20564);
             rbUnusedOption.UseVisualStyleBackColor = true;
             rbUnusedOption.Visible = false;
-            rbUnusedOption.CheckedChanged += new System.EventHandler(rbUnusedOption_CheckedChanged);
+            rbUnusedOption.CheckedChanged += new System.EventHandler(SelectDetailAndLoad);
             // 
             // rbTafsiliMode
             // 
@@ -554,7 +554,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             rbTafsiliMode.TabStop = true;
             rbTafsiliMode.Text = ResourceStrings.CryptoHelper.DecryptString(20332);
             rbTafsiliMode.UseVisualStyleBackColor = true;
-            rbTafsiliMode.CheckedChanged += new System.EventHandler(rbTafsiliMode_CheckedChanged);
+            rbTafsiliMode.CheckedChanged += new System.EventHandler(SelectTypeOneAndLoad);
             // 
             // rbTafsili2Mode
             // 
@@ -566,7 +566,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             rbTafsili2Mode.TabStop = true;
             rbTafsili2Mode.Text = ResourceStrings.CryptoHelper.DecryptString(20372);
             rbTafsili2Mode.UseVisualStyleBackColor = true;
-            rbTafsili2Mode.CheckedChanged += new System.EventHandler(rbTafsili2Mode_CheckedChanged);
+            rbTafsili2Mode.CheckedChanged += new System.EventHandler(SelectTypeTwoAndLoad);
             // 
             // tlpAccountInfo
             // 
@@ -783,7 +783,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             btnTafsiliPick1.TabIndex = 72;
             btnTafsiliPick1.ThemeIconID = null;
             btnTafsiliPick1.UseVisualStyleBackColor = true;
-            btnTafsiliPick1.Click += new System.EventHandler(btnTafsiliPick1_Click);
+            btnTafsiliPick1.Click += new System.EventHandler(GoToFirstPrimary);
             // 
             // lblTafsili
             // 
@@ -806,7 +806,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             btnTafsiliPick2.TabIndex = 71;
             btnTafsiliPick2.ThemeIconID = null;
             btnTafsiliPick2.UseVisualStyleBackColor = true;
-            btnTafsiliPick2.Click += new System.EventHandler(btnTafsiliPick2_Click);
+            btnTafsiliPick2.Click += new System.EventHandler(GoToPreviousPrimary);
             // 
             // btnTafsiliPick4
             // 
@@ -817,7 +817,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             btnTafsiliPick4.TabIndex = 69;
             btnTafsiliPick4.ThemeIconID = null;
             btnTafsiliPick4.UseVisualStyleBackColor = true;
-            btnTafsiliPick4.Click += new System.EventHandler(btnTafsiliPick4_Click);
+            btnTafsiliPick4.Click += new System.EventHandler(GoToLastPrimary);
             // 
             // btnTafsiliPick3
             // 
@@ -828,7 +828,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             btnTafsiliPick3.TabIndex = 70;
             btnTafsiliPick3.ThemeIconID = null;
             btnTafsiliPick3.UseVisualStyleBackColor = true;
-            btnTafsiliPick3.Click += new System.EventHandler(btnTafsiliPick3_Click);
+            btnTafsiliPick3.Click += new System.EventHandler(GoToNextPrimary);
             // 
             // tlpTafsili2
             // 
@@ -916,7 +916,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             btnTafsili2Pick1.TabIndex = 72;
             btnTafsili2Pick1.ThemeIconID = null;
             btnTafsili2Pick1.UseVisualStyleBackColor = true;
-            btnTafsili2Pick1.Click += new System.EventHandler(btnTafsili2Pick1_Click);
+            btnTafsili2Pick1.Click += new System.EventHandler(GoToFirstSecondary);
             // 
             // lblTafsili2
             // 
@@ -939,7 +939,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             btnTafsili2Pick2.TabIndex = 71;
             btnTafsili2Pick2.ThemeIconID = null;
             btnTafsili2Pick2.UseVisualStyleBackColor = true;
-            btnTafsili2Pick2.Click += new System.EventHandler(btnTafsili2Pick2_Click);
+            btnTafsili2Pick2.Click += new System.EventHandler(GoToPreviousSecondary);
             // 
             // btnTafsili2Pick4
             // 
@@ -950,7 +950,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             btnTafsili2Pick4.TabIndex = 69;
             btnTafsili2Pick4.ThemeIconID = null;
             btnTafsili2Pick4.UseVisualStyleBackColor = true;
-            btnTafsili2Pick4.Click += new System.EventHandler(btnTafsili2Pick4_Click);
+            btnTafsili2Pick4.Click += new System.EventHandler(GoToLastSecondary);
             // 
             // btnTafsili2Pick3
             // 
@@ -961,7 +961,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             btnTafsili2Pick3.TabIndex = 70;
             btnTafsili2Pick3.ThemeIconID = null;
             btnTafsili2Pick3.UseVisualStyleBackColor = true;
-            btnTafsili2Pick3.Click += new System.EventHandler(btnTafsili2Pick3_Click);
+            btnTafsili2Pick3.Click += new System.EventHandler(GoToNextSecondary);
             // 
             // tlpInfo
             // 
@@ -1076,8 +1076,8 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             MinimumSize = new Size(904, 622);
             Name = ResourceStrings.CryptoHelper.DecryptString(21612);
             Text = ResourceStrings.CryptoHelper.DecryptString(21612);
-            Load += new System.EventHandler(FrmKartHesab_Load);
-            KeyDown += new KeyEventHandler(FrmKartHesab_KeyDown);
+            Load += new System.EventHandler(OnFormLoad);
+            KeyDown += new KeyEventHandler(OnKeyDown);
             pnlButtons.ResumeLayout(false);
             pnlButtons.PerformLayout();
             tlpAccountPickers.ResumeLayout(false);

@@ -41,70 +41,70 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
     private int CurrentTafsili2Index;
     private int Tafsili2Count;
     private System.ComponentModel.IContainer components = null;
-    private ALSARIA.Controls.sPanelTop topPanel;
-    private ALSARIA.Controls.sButton cancelButton;
-    private ALSARIA.Controls.sButton clearButton;
-    private ALSARIA.Controls.sButton previewButton;
-    private ALSARIA.Controls.sButton exportButton;
-    private GroupBox accountGroup;
-    private GroupBox detailGroup;
-    private ALSARIA.Controls.sRadioButton kolRadio;
+    private ALSARIA.Controls.sPanelTop pnlButtons;
+    private ALSARIA.Controls.sButton btnClose;
+    private ALSARIA.Controls.sButton btnShow;
+    private ALSARIA.Controls.sButton btnReport;
+    private ALSARIA.Controls.sButton btnPrint;
+    private GroupBox grpAccounts;
+    private GroupBox grpFilterMode;
+    private ALSARIA.Controls.sRadioButton rbFilterModeThird;
     private ALSARIA.Controls.sRadioButton rbFilterModeSecond;
     private ALSARIA.Controls.sRadioButton rbFilterModeFirst;
-    private GroupBox filterGroup;
-    private TableLayoutPanel rangeTable;
+    private GroupBox grpRange;
+    private TableLayoutPanel tlpRange;
     private ALSARIA.Controls.sTextBox CodeToBox;
     private ALSARIA.Controls.sTextBox CodeFromBox;
-    private Label rangeLabel;
+    private Label lblCodeFrom;
     private ALSARIA.Controls.sRadioButton rbCodeRange;
     private ALSARIA.Controls.sRadioButton rbDateRange;
     private ALSARIA.UserControls.ucDate DateFromPicker;
     private ALSARIA.UserControls.ucDate DateToPicker;
-    private Label fromDateLabel;
-    private Label toDateLabel;
-    private Label periodLabel;
-    private GroupBox sortGroup;
-    private TableLayoutPanel sortTable;
+    private Label lblDateFrom;
+    private Label lblDateTo;
+    private Label lblCodeTo;
+    private GroupBox grpTafsiliMode;
+    private TableLayoutPanel tlpTafsiliMode;
     private ALSARIA.Controls.sRadioButton rbUnusedOption;
     private ALSARIA.Controls.sRadioButton rbTafsili2Mode;
     private ALSARIA.Controls.sRadioButton rbTafsiliMode;
-    private TableLayoutPanel searchTable;
-    private ALSARIA.Controls.sTextBox kolCodeBox;
-    private Label searchKolLabel;
-    private ALSARIA.Controls.sTextBox moinCodeBox;
-    private ALSARIA.Controls.sTextBox kolNameBox;
-    private ALSARIA.Controls.sTextBox moinNameBox;
-    private Label searchTitleLabel;
-    private TableLayoutPanel primaryAccountPanel;
-    private ALSARIA.Controls.sButton addButton;
-    private Label noteLabel;
-    private ALSARIA.Controls.sButton editButton;
-    private ALSARIA.Controls.sButton deleteButton;
-    private ALSARIA.Controls.sButton fastForwardButton;
-    private TableLayoutPanel secondaryAccountPanel;
-    private ALSARIA.Controls.sButton secondPreviousButton;
-    private Label selectLabel;
-    private ALSARIA.Controls.sButton pickButton;
-    private ALSARIA.Controls.sButton browseButton;
-    private ALSARIA.Controls.sButton resetButton;
+    private TableLayoutPanel tlpAccountInfo;
+    private ALSARIA.Controls.sTextBox txtKolCode;
+    private Label lblKol;
+    private ALSARIA.Controls.sTextBox txtMoinCode;
+    private ALSARIA.Controls.sTextBox txtKolName;
+    private ALSARIA.Controls.sTextBox txtMoinName;
+    private Label lblMoin;
+    private TableLayoutPanel tlpTafsili;
+    private ALSARIA.Controls.sButton btnTafsiliPick1;
+    private Label lblTafsili;
+    private ALSARIA.Controls.sButton btnTafsiliPick2;
+    private ALSARIA.Controls.sButton btnTafsiliPick4;
+    private ALSARIA.Controls.sButton btnTafsiliPick3;
+    private TableLayoutPanel tlpTafsili2;
+    private ALSARIA.Controls.sButton btnTafsili2Pick1;
+    private Label lblTafsili2;
+    private ALSARIA.Controls.sButton btnTafsili2Pick2;
+    private ALSARIA.Controls.sButton btnTafsili2Pick4;
+    private ALSARIA.Controls.sButton btnTafsili2Pick3;
     private ALSARIA.Controls.sTextBox txtTafsiliCode;
     private ALSARIA.Controls.sTextBox txtTafsiliName;
-    private ALSARIA.Controls.sTextBox detailAmountBox;
-    private ALSARIA.Controls.sTextBox detailReferenceBox;
-    private ALSARIA.Controls.sTextBox tafsiliNameBox;
-    private Label filterLabel;
-    private TableLayoutPanel layoutTable;
-    private Label infoLabel;
-    private TableLayoutPanel criteriaTable;
+    private ALSARIA.Controls.sTextBox txtTafsili2Code;
+    private ALSARIA.Controls.sTextBox txtTafsili2Name;
+    private ALSARIA.Controls.sTextBox txtDescription;
+    private Label lblTafsiliHint;
+    private TableLayoutPanel tlpInfo;
+    private Label lblTafsili2Hint;
+    private TableLayoutPanel tlpAccountPickers;
     private ALSARIA.UserControls.ucTafsiliAzElaProperty Taf1Picker;
     private ALSARIA.UserControls.ucMoinAzElaProperty MoinPicker;
     private ALSARIA.UserControls.ucKolAzElaProperty KolPicker;
     private ALSARIA.UserControls.ucTafsiliAzElaProperty Taf2Picker;
     private ALSARIA.UserControls.ucGridJanusProperty resultGrid;
-    private ALSARIA.UserControls.ucFinance_CycleProperty cycleSelector;
-    private ALSARIA.UserControls.ucOrganization_CheckedListBox organizationList;
-    private GroupBox organizationGroup;
-    private TableLayoutPanel organizationTable;
+    private ALSARIA.UserControls.ucFinance_CycleProperty FinanceCyclePicker;
+    private ALSARIA.UserControls.ucOrganization_CheckedListBox OrganizationList;
+    private GroupBox grpHeader;
+    private TableLayoutPanel tlpHeader;
     /// <summary>
     /// Builds the form with no ranges pre-set; noegozaresh is stored as mode.
     /// </summary>
@@ -112,7 +112,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
     {
       components = null;
       // The designer controls must exist before InitializeGrid, because it subscribes to
-      // resultGrid.DG and initializes cycleSelector and organizationList.
+      // resultGrid.DG and initializes FinanceCyclePicker and OrganizationList.
       InitializeComponent();
       InitializeGrid();
       mode = noegozaresh;
@@ -152,11 +152,11 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
       foreach (var item in columns) item.Width = 100;
 
       resultGrid.Initialize(columns);
-      // This context is handed only to organizationList; the cycle selector initializes without
+      // This context is handed only to OrganizationList; the cycle selector initializes without
       // one.
       var context = ALSARIA.Entity.Global.GetDB();
-      cycleSelector.Initialize();
-      organizationList.Initialize(context);
+      FinanceCyclePicker.Initialize();
+      OrganizationList.Initialize(context);
     }
     /// <summary>
     /// Same setup as the other constructor, then pre-fills the range pickers from the given codes;
@@ -189,24 +189,24 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
       }
       // Both ends are passed to the picker even when they are 0, together with the context opened
       // above.
-      KolPicker.ucKolAz.SetKol(CodeKolAz, context);
-      KolPicker.ucKolEla.SetKol(CodekolEla, context);
+      KolPicker.ucKolAz.SetKol(CodeKolAz);
+      KolPicker.ucKolEla.SetKol(CodekolEla);
       if (CodeMoinAz != 0 || CodeMoinEla != 0)
       {
         ((CheckBox)MoinPicker.chkMahdoodiat).Checked = true;
       }
-      MoinPicker.ucMoinAz.SetMoin(CodeMoinAz, context);
-      MoinPicker.ucMoinEla.SetMoin(CodeMoinEla, context);
+      MoinPicker.ucMoinAz.SetMoin(CodeMoinAz);
+      MoinPicker.ucMoinEla.SetMoin(CodeMoinEla);
       if (CodeTafAz != 0 || CodeTafEla != 0)
       {
         ((CheckBox)Taf1Picker.chkMahdoodiat).Checked = true;
       }
-      Taf1Picker.ucTafsiliAz.SetTafsili(CodeTafAz, context);
+      Taf1Picker.ucTafsiliAz.SetTafsili(CodeTafAz);
       if (CodeTaf2Az != 0 || CodeTaf2Ela != 0)
       {
         ((CheckBox)Taf2Picker.chkMahdoodiat).Checked = true;
       }
-      Taf2Picker.ucTafsiliAz.SetTafsili(CodeTaf2Az, context);
+      Taf2Picker.ucTafsiliAz.SetTafsili(CodeTaf2Az);
     }
     /// <summary>
     /// Sets up the window for the current mode. Every case clears the search name and code boxes,
@@ -220,62 +220,62 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
         // off. Layout row 0 collapses to height 0 and row 1 shows at 38.
         case 1:
           this.Text = ResourceStrings.CryptoHelper.DecryptString(20332);
-          primaryAccountPanel.Visible = true;
-          secondaryAccountPanel.Visible = false;
+          tlpTafsili.Visible = true;
+          tlpTafsili2.Visible = false;
           Taf1Picker.Enabled = true;
           Taf2Picker.Enabled = false;
           ((CheckBox)Taf2Picker.chkMahdoodiat).Checked = false;
-          filterLabel.Visible = true;
-          kolCodeBox.Text = string.Empty;
-          kolNameBox.Text = string.Empty;
-          moinCodeBox.Text = string.Empty;
-          moinNameBox.Text = string.Empty;
-          tafsiliNameBox.Text = string.Empty;
-          filterLabel.Text = string.Empty;
+          lblTafsiliHint.Visible = true;
+          txtKolCode.Text = string.Empty;
+          txtKolName.Text = string.Empty;
+          txtMoinCode.Text = string.Empty;
+          txtMoinName.Text = string.Empty;
+          txtDescription.Text = string.Empty;
+          lblTafsiliHint.Text = string.Empty;
           Taf1Ids.Clear();
-          layoutTable.RowStyles[0].Height = 0f;
-          layoutTable.RowStyles[1].Height = 38f;
+          tlpInfo.RowStyles[0].Height = 0f;
+          tlpInfo.RowStyles[1].Height = 38f;
           break;
         // Second-level only. This mirrors case 1: the first-level picker is disabled with its
-        // restriction cleared, filterLabel is hidden, row 0 shows and row 1 collapses.
+        // restriction cleared, lblTafsiliHint is hidden, row 0 shows and row 1 collapses.
         case 2:
           this.Text = ResourceStrings.CryptoHelper.DecryptString(20372);
-          primaryAccountPanel.Visible = false;
-          secondaryAccountPanel.Visible = true;
+          tlpTafsili.Visible = false;
+          tlpTafsili2.Visible = true;
           Taf1Picker.Enabled = false;
           Taf2Picker.Enabled = true;
           ((CheckBox)Taf1Picker.chkMahdoodiat).Checked = false;
-          filterLabel.Visible = false;
-          kolCodeBox.Text = string.Empty;
-          kolNameBox.Text = string.Empty;
-          moinCodeBox.Text = string.Empty;
-          moinNameBox.Text = string.Empty;
-          tafsiliNameBox.Text = string.Empty;
-          filterLabel.Text = string.Empty;
+          lblTafsiliHint.Visible = false;
+          txtKolCode.Text = string.Empty;
+          txtKolName.Text = string.Empty;
+          txtMoinCode.Text = string.Empty;
+          txtMoinName.Text = string.Empty;
+          txtDescription.Text = string.Empty;
+          lblTafsiliHint.Text = string.Empty;
           // Taf1Ids is cleared here too, even though the first-level picker is disabled in this
           // mode.
           Taf1Ids.Clear();
-          layoutTable.RowStyles[0].Height = 38f;
-          layoutTable.RowStyles[1].Height = 0f;
+          tlpInfo.RowStyles[0].Height = 38f;
+          tlpInfo.RowStyles[1].Height = 0f;
           break;
         // Both levels. Both pickers are enabled and both rows are 38 high. Neither restriction
         // check is touched, so any range already set on either picker stays active.
         case 3:
           this.Text = ResourceStrings.CryptoHelper.DecryptString(20412);
-          primaryAccountPanel.Visible = true;
-          secondaryAccountPanel.Visible = true;
+          tlpTafsili.Visible = true;
+          tlpTafsili2.Visible = true;
           Taf1Picker.Enabled = true;
           Taf2Picker.Enabled = true;
-          filterLabel.Visible = true;
-          kolCodeBox.Text = string.Empty;
-          kolNameBox.Text = string.Empty;
-          moinCodeBox.Text = string.Empty;
-          moinNameBox.Text = string.Empty;
-          tafsiliNameBox.Text = string.Empty;
-          filterLabel.Text = string.Empty;
+          lblTafsiliHint.Visible = true;
+          txtKolCode.Text = string.Empty;
+          txtKolName.Text = string.Empty;
+          txtMoinCode.Text = string.Empty;
+          txtMoinName.Text = string.Empty;
+          txtDescription.Text = string.Empty;
+          lblTafsiliHint.Text = string.Empty;
           Taf1Ids.Clear();
-          layoutTable.RowStyles[0].Height = 38f;
-          layoutTable.RowStyles[1].Height = 38f;
+          tlpInfo.RowStyles[0].Height = 38f;
+          tlpInfo.RowStyles[1].Height = 38f;
           break;
       }
     }

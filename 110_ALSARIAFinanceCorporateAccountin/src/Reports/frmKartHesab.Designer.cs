@@ -15,11 +15,11 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
 
         private bool DateFromOrLater(ALSARIA.Finance.CorporateAccounting_BLL.Models.KartHesabTafsili a) => a.Tarikh >= DateFromPicker.GetIntegerDate();
 
-        private bool KolInRange(ALSARIA.Finance.CorporateAccounting_BLL.Models.KartHesabTafsili a) => a.Kol_ID >= HbJCobQked.ucKolAz.MyKol.ID && !(a.Kol_ID > HbJCobQked.ucKolEla.MyKol.ID);
+        private bool KolInRange(ALSARIA.Finance.CorporateAccounting_BLL.Models.KartHesabTafsili a) => a.Kol_ID >= KolPicker.ucKolAz.MyKol.ID && !(a.Kol_ID > KolPicker.ucKolEla.MyKol.ID);
 
-        private bool KolEquals(ALSARIA.Finance.CorporateAccounting_BLL.Models.KartHesabTafsili a) => a.Kol_ID == HbJCobQked.ucKolAz.MyKol.ID;
+        private bool KolEquals(ALSARIA.Finance.CorporateAccounting_BLL.Models.KartHesabTafsili a) => a.Kol_ID == KolPicker.ucKolAz.MyKol.ID;
 
-        private bool KolUpTo(ALSARIA.Finance.CorporateAccounting_BLL.Models.KartHesabTafsili a) => a.Kol_ID <= HbJCobQked.ucKolEla.MyKol.ID;
+        private bool KolUpTo(ALSARIA.Finance.CorporateAccounting_BLL.Models.KartHesabTafsili a) => a.Kol_ID <= KolPicker.ucKolEla.MyKol.ID;
 
         private bool MoinInRange(ALSARIA.Finance.CorporateAccounting_BLL.Models.KartHesabTafsili a) => a.Moin_ID >= MoinPicker.ucMoinAz.MyMoin.ID && !(a.Moin_ID > MoinPicker.ucMoinEla.MyMoin.ID);
 
@@ -37,11 +37,11 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
 
         private bool DateFromOrLater(ALSARIA.Finance.CorporateAccounting_BLL.Models.KartHesabTafsili2 a) => a.Tarikh >= DateFromPicker.GetIntegerDate();
 
-        private bool KolInRange(ALSARIA.Finance.CorporateAccounting_BLL.Models.KartHesabTafsili2 a) => a.Kol_ID >= HbJCobQked.ucKolAz.MyKol.ID && !(a.Kol_ID > HbJCobQked.ucKolEla.MyKol.ID);
+        private bool KolInRange(ALSARIA.Finance.CorporateAccounting_BLL.Models.KartHesabTafsili2 a) => a.Kol_ID >= KolPicker.ucKolAz.MyKol.ID && !(a.Kol_ID > KolPicker.ucKolEla.MyKol.ID);
 
-        private bool KolEquals(ALSARIA.Finance.CorporateAccounting_BLL.Models.KartHesabTafsili2 a) => a.Kol_ID == HbJCobQked.ucKolAz.MyKol.ID;
+        private bool KolEquals(ALSARIA.Finance.CorporateAccounting_BLL.Models.KartHesabTafsili2 a) => a.Kol_ID == KolPicker.ucKolAz.MyKol.ID;
 
-        private bool KolUpTo(ALSARIA.Finance.CorporateAccounting_BLL.Models.KartHesabTafsili2 a) => a.Kol_ID <= HbJCobQked.ucKolEla.MyKol.ID;
+        private bool KolUpTo(ALSARIA.Finance.CorporateAccounting_BLL.Models.KartHesabTafsili2 a) => a.Kol_ID <= KolPicker.ucKolEla.MyKol.ID;
 
         private bool MoinInRange(ALSARIA.Finance.CorporateAccounting_BLL.Models.KartHesabTafsili2 a) => a.Moin_ID >= MoinPicker.ucMoinAz.MyMoin.ID && !(a.Moin_ID > MoinPicker.ucMoinEla.MyMoin.ID);
 
