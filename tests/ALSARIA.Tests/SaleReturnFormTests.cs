@@ -89,7 +89,7 @@ namespace ALSARIA.Tests
                 frm.Show();
                 ((ucTafsiliProperty)frm.Controls.Find("ucCustomer", true)[0]).SetTafsili(Customer);
                 ((Button)frm.Controls.Find("btnSelectStuff", true)[0]).PerformClick();
-                var rows = (IEnumerable<ALSARIA.Sale_BLL.Models.FactorBargashtAzForooshDetailView>)((ucGridJanusProperty)frm.Controls.Find("gridItems", true)[0]).DataSource;
+                var rows = (IEnumerable<ALSARIA.EntityView.FactorBargashtAzForooshDetailView>)((ucGridJanusProperty)frm.Controls.Find("gridItems", true)[0]).DataSource;
                 var picked = Assert.Single(rows);
                 Assert.Equal(lineId, picked.BD_ID);
                 Assert.Equal(50000m, picked.Mablagh);
@@ -126,7 +126,7 @@ namespace ALSARIA.Tests
                 {
                     frm.Show();
                     frm.MyObject = bll.GetByID(back.ID, db);
-                    var rows = (IEnumerable<ALSARIA.Sale_BLL.Models.FactorBargashtAzForooshDetailView>)((ucGridJanusProperty)frm.Controls.Find("gridItems", true)[0]).DataSource;
+                    var rows = (IEnumerable<ALSARIA.EntityView.FactorBargashtAzForooshDetailView>)((ucGridJanusProperty)frm.Controls.Find("gridItems", true)[0]).DataSource;
                     Assert.Equal(lineId, Assert.Single(rows).BD_ID);
                     Assert.True(frm.ForEdit);
                 }

@@ -13,10 +13,11 @@ namespace ALSARIA.EntityView
         public bool IsDeleted { get; set; }
         /// <summary>Whether the allowed operation may be used now (GetAllowedMahdoodiat).</summary>
         public bool IsEnable { get; set; }
-        /// <summary>Whether the operation is the add, view or edit one of its screen (by its name's ending).</summary>
+        /// <summary>Whether the operation is the add, view, edit or delete one of its screen (by its name's ending).</summary>
         public bool Afzoodan { get { return Name != null && Name.EndsWith("Afzoodan"); } }
         public bool Namayesh { get { return Name != null && Name.EndsWith("Namayesh"); } }
         public bool Virayesh { get { return Name != null && Name.EndsWith("Virayesh"); } }
+        public bool Hazf { get { return Name != null && Name.EndsWith("Hazf"); } }
     }
 
     public class MahdoodiatKarbarGroohView

@@ -42,102 +42,102 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
             // new one. In edit mode the typed code is always kept. For a new invoice with auto
             // code checked, the code is 0 and the assigned code is written back to the textbox
             // after Add.
-            KkZCaxaRka = new Bargeh()
+            _MyObject = new Bargeh()
             {
-                ID = KkZCaxaRka == null ? 0 : KkZCaxaRka.ID, //اگر در حالت ویرایش هستیم نباید آیدی را به صفر تبدیل کرد چرا که اصلاح انجام نمیشود و یک فعالیت جدید به جدول اضافه می شود
-                Mat_ID = KkZCaxaRka == null ? 0 : KkZCaxaRka.Mat_ID, //اگر در حالت ویرایش هستیم نباید ام آیدی را به صفر تبدیل کرد چرا که اصلاح انجام نمیشود و یک فعالیت جدید به جدول اضافه می شود
-                Code = ForEdit ? tvUX2WROUR.txtCode.IntegerValue : (tvUX2WROUR.chkAutoCode.Checked ? 0 : tvUX2WROUR.txtCode.IntegerValue),
+                ID = _MyObject == null ? 0 : _MyObject.ID, //اگر در حالت ویرایش هستیم نباید آیدی را به صفر تبدیل کرد چرا که اصلاح انجام نمیشود و یک فعالیت جدید به جدول اضافه می شود
+                Mat_ID = _MyObject == null ? 0 : _MyObject.Mat_ID, //اگر در حالت ویرایش هستیم نباید ام آیدی را به صفر تبدیل کرد چرا که اصلاح انجام نمیشود و یک فعالیت جدید به جدول اضافه می شود
+                Code = ForEdit ? ucAutoCodeProperty1.txtCode.IntegerValue : (ucAutoCodeProperty1.chkAutoCode.Checked ? 0 : ucAutoCodeProperty1.txtCode.IntegerValue),
             };
-            KkZCaxaRka.Bar_ID = A19Xe6e8iP.MyTrustedGoods.ID;
-            KkZCaxaRka.Tarikh = KI1XnY2MUJ.dtTarikh.GetIntegerDate();
-            KkZCaxaRka.Saat = KI1XnY2MUJ.txtSaat.GetIntTime();
-            KkZCaxaRka.Dom_ID_Noe = (short)1162;
-            KkZCaxaRka.Taf_ID_Moshtari = O4gCiiFWaS.MyTafsili.ID;
-            KkZCaxaRka.Sharh = yFgCUjGdvD.Text.Trim();
-            KkZCaxaRka.Bar_ID = A19Xe6e8iP.MyTrustedGoods.ID;
+            _MyObject.Bar_ID = btnAzSatFactoor.MyTrustedGoods.ID;
+            _MyObject.Tarikh = dt.dtTarikh.GetIntegerDate();
+            _MyObject.Saat = dt.txtSaat.GetIntTime();
+            _MyObject.Dom_ID_Noe = (short)1162;
+            _MyObject.Taf_ID_Moshtari = ucTafsiliMoshtari.MyTafsili.ID;
+            _MyObject.Sharh = txtSharh.Text.Trim();
+            _MyObject.Bar_ID = btnAzSatFactoor.MyTrustedGoods.ID;
             ALSARIA.TrustedGoods_BLL.TrustedGoodsPurchaseBll hgfBll = new TrustedGoodsPurchaseBll(UserStatic.CurrentUser);
 
           
                 // Turning visitor off discards the chosen visitor, so the branch below stores
                 // nulls for all visitor fields.
-                if (uUuC0h8q4i.Checked == false) //چنانچه این قسمت فعال نباشد مقادیری که توسط کاربر وارد شده اند پاک می گردند
+                if (chkVisitor.Checked == false) //چنانچه این قسمت فعال نباشد مقادیری که توسط کاربر وارد شده اند پاک می گردند
                 {
-                    WEtCbyPw46.MyTafsili = null;
+                    ucTafsiliVisitor.MyTafsili = null;
                 }
                 //دارای ویزیتور
-                if (uUuC0h8q4i.Checked && WEtCbyPw46.MyTafsili != null)
+                if (chkVisitor.Checked && ucTafsiliVisitor.MyTafsili != null)
                 {
-                    KkZCaxaRka.DarsadeVisitor = nStCNBR1Xa.DoubleValue;
-                    KkZCaxaRka.MablagheVisitor = chOCgdQPAN.DecimalValue;
-                    KkZCaxaRka.Taf_ID_Visitor = WEtCbyPw46.MyTafsili.ID;
-                    KkZCaxaRka.Taf_ID_HazineVisitor = S7bCTjWrOj.MyTafsili.ID;
+                    _MyObject.DarsadeVisitor = txtDarsadeVisitor.DoubleValue;
+                    _MyObject.MablagheVisitor = txtMablagheVisitor.DecimalValue;
+                    _MyObject.Taf_ID_Visitor = ucTafsiliVisitor.MyTafsili.ID;
+                    _MyObject.Taf_ID_HazineVisitor = ucTafsilihazineVisitor.MyTafsili.ID;
                 }
                 else
                 {
-                    KkZCaxaRka.DarsadeVisitor = null;
-                    KkZCaxaRka.MablagheVisitor = null;
-                    KkZCaxaRka.Taf_ID_Visitor = null;
-                    KkZCaxaRka.Taf_ID_HazineVisitor = null;
+                    _MyObject.DarsadeVisitor = null;
+                    _MyObject.MablagheVisitor = null;
+                    _MyObject.Taf_ID_Visitor = null;
+                    _MyObject.Taf_ID_HazineVisitor = null;
                 }
                
                     //تخفیف
-                    if (DtXC32hiSa.DecimalValue > 0)
+                    if (txtMablaghTakhfif.DecimalValue > 0)
                     {
-                        KkZCaxaRka.Taf_ID_Takhfif = efjXEa9NjI.MyTafsili.ID;
-                        KkZCaxaRka.MablaghTakhfif = DtXC32hiSa.DecimalValue;
+                        _MyObject.Taf_ID_Takhfif = ucTafsiliTakhfif.MyTafsili.ID;
+                        _MyObject.MablaghTakhfif = txtMablaghTakhfif.DecimalValue;
                     }
                     //اضافه
-                    if (lxlXOAOlcq.DecimalValue > 0)
+                    if (txtMablaghEzafeh.DecimalValue > 0)
                     {
-                        KkZCaxaRka.Taf_ID_Ezafeh = A0lXw6XICY.MyTafsili.ID;
-                        KkZCaxaRka.MablaghEzafeh = lxlXOAOlcq.DecimalValue;
+                        _MyObject.Taf_ID_Ezafeh = ucTafsiliEzafeh.MyTafsili.ID;
+                        _MyObject.MablaghEzafeh = txtMablaghEzafeh.DecimalValue;
                     }
                     //صندوق
-                    if (dVuCfijsH6.DecimalValue > 0)
+                    if (txtMablaghSandoogh.DecimalValue > 0)
                     {
-                        KkZCaxaRka.Taf_ID_Sandoogh = XBFX9TngsP.MyTafsili.ID;
-                        KkZCaxaRka.MablaghSandoogh = dVuCfijsH6.DecimalValue;
+                        _MyObject.Taf_ID_Sandoogh = ucTafsiliSandoogh.MyTafsili.ID;
+                        _MyObject.MablaghSandoogh = txtMablaghSandoogh.DecimalValue;
 
                     }
                     else
                     {
-                        KkZCaxaRka.Taf_ID_Sandoogh = null;
-                        KkZCaxaRka.MablaghSandoogh = null;
+                        _MyObject.Taf_ID_Sandoogh = null;
+                        _MyObject.MablaghSandoogh = null;
                     }
                
                 
                 Finance_CycleBll cyBll = new Finance_CycleBll(UserStatic.CurrentUser);
                 // The fiscal cycle is looked up by the first four digits of the integer date, e.g.
                 // 14020315 gives cycle code 1402.
-                int fcID = cyBll.GetFC_IDByFC_Code(Types.ToInt(KI1XnY2MUJ.dtTarikh.GetIntegerDate().ToString().Substring(0, 4)), db);
+                int fcID = cyBll.GetFC_IDByFC_Code(Types.ToInt(dt.dtTarikh.GetIntegerDate().ToString().Substring(0, 4)), db);
                 // This stays -1 when the financial unit dropdown has no data source or nothing is
                 // selected.
                 int vfID = -1;
-                if (aVdXDNoged.drp.DataSource != null && aVdXDNoged.drp.SelectedValue != null)
-                    vfID = Types.ToInt(aVdXDNoged.drp.SelectedValue.ToString());
-                KkZCaxaRka.FC_ID = fcID;
-                KkZCaxaRka.Pro_ID_VahedMali = vfID;
+                if (cmbOrganizations.drp.DataSource != null && cmbOrganizations.drp.SelectedValue != null)
+                    vfID = Types.ToInt(cmbOrganizations.drp.SelectedValue.ToString());
+                _MyObject.FC_ID = fcID;
+                _MyObject.Pro_ID_VahedMali = vfID;
                
-                    if(Ll3X860bTw.MyContract!=null)
+                    if(ucContractProperty1.MyContract!=null)
                     {
-                        KkZCaxaRka.Con_ID = Ll3X860bTw.MyContract.ID;
+                        _MyObject.Con_ID = ucContractProperty1.MyContract.ID;
                     }
                     else
                     {
-                        KkZCaxaRka.Con_ID = null;
+                        _MyObject.Con_ID = null;
                     }
-                    if(JFtXKHyvNj.MyPlanningProgram!=null)
+                    if(ucProjectProperty1.MyPlanningProgram!=null)
                     {
-                        KkZCaxaRka.PP_ID = JFtXKHyvNj.MyPlanningProgram.ID;
+                        _MyObject.PP_ID = ucProjectProperty1.MyPlanningProgram.ID;
                     }
                     else
                     {
-                        KkZCaxaRka.PP_ID = null;
+                        _MyObject.PP_ID = null;
                     }
 
                 // Every payment is stamped with the invoice's fiscal cycle and financial unit, so
                 // they always match the header.
-                foreach (var p in mQ4CLleisB)
+                foreach (var p in _DaryaftPardakhts)
                 {
                     p.FC_ID = fcID;
                     p.Pro_ID_VahedMali = vfID;
@@ -152,15 +152,15 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
             {
                 // For a new invoice, payment IDs and codes are reset to 0 so Add inserts them as
                 // new rows even if this form saved them before.
-                foreach (var item in mQ4CLleisB)
+                foreach (var item in _DaryaftPardakhts)
                 {
                     item.ID = 0;
                     item.Code = 0;
                 }
-                if (hgfBll.Add(KkZCaxaRka, SGTCC06cLf, mQ4CLleisB, db))
+                if (hgfBll.Add(_MyObject, LstFactorDetails, _DaryaftPardakhts, db))
                 {
                     Changed = true;
-                    tvUX2WROUR.txtCode.Text = KkZCaxaRka.Code.ToString();
+                    ucAutoCodeProperty1.txtCode.Text = _MyObject.Code.ToString();
                     XNWCGlW72n = true;
                     OkInfoMessage.ShowMessage();
                 }
@@ -173,9 +173,9 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
 
             else
             {
-                KkZCaxaRka = Clones.Clone<Bargeh>(KkZCaxaRka);
+                _MyObject = Clones.Clone(_MyObject);
 
-                if (hgfBll.Update(KkZCaxaRka, SGTCC06cLf, mQ4CLleisB, db))
+                if (hgfBll.Update(_MyObject, LstFactorDetails, _DaryaftPardakhts, db))
                 {
                     Changed = true;
                     XNWCGlW72n = true;
@@ -197,14 +197,14 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
             HesabhayeTafsiliBll otherTafsiliBll = new HesabhayeTafsiliBll(UserStatic.CurrentUser);
             KalaBll kalaBll = new KalaBll(UserStatic.CurrentUser);
             AnbarBll anbarBll = new AnbarBll(UserStatic.CurrentUser);
-            PHCCjckuZH = new List<FactorBargashtAzForooshDetailView>();
+            _DaryaftAzForoosh = new List<FactorBargashtAzForooshDetailView>();
             int count = 1;
             List<IDCodeTitleView> pro_Titles = new List<IDCodeTitleView>();
             List<IDCodeTitleView> Size_Titles = new List<IDCodeTitleView>();
 
             // Title lists are loaded only when some line uses a colour or size. Otherwise they
             // stay empty, and the p > 0 guards below skip the lookup.
-            if (SGTCC06cLf.Any(s => s.Pro_ID_Color != null && s.Pro_ID_Color> 0))
+            if (LstFactorDetails.Any(s => s.Pro_ID_Color != null && s.Pro_ID_Color> 0))
             {
                 using (var db = GetDb())
                 {
@@ -212,7 +212,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
                 }
             }
            
-            if (SGTCC06cLf.Any(s => s.Pro_ID_Size != null && s.Pro_ID_Size > 0))
+            if (LstFactorDetails.Any(s => s.Pro_ID_Size != null && s.Pro_ID_Size > 0))
             {
                 using (var db = GetDb())
                 {
@@ -224,10 +224,10 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
             using (var db = GetDb())
             {
                 //آیتم های گریدویو جزئیات فاکتور در این قسمت از رکوردهای موجود در لیست استخراج می گردند
-                foreach (var d in oLPCooopg0)
+                foreach (var d in _lstFactorDetails)
                 {
 
-                    PHCCjckuZH.Add(new FactorBargashtAzForooshDetailView()
+                    _DaryaftAzForoosh.Add(new FactorBargashtAzForooshDetailView()
                     {
                         CodeKhadamat = d.Taf_ID_Khadamat.GetValueOrDefault(),
                         Dom_ID_Noe =d.Dom_ID_Noe,
@@ -263,11 +263,11 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
                 }
             }
             //چنان‍چه در این گرید خطایی رخ دهد جزئیات فاکتور برابر نال را به گرید می دهیم
-            if (PHCCjckuZH == null)
+            if (_DaryaftAzForoosh == null)
             {
-                PHCCjckuZH = new List<FactorBargashtAzForooshDetailView>();
+                _DaryaftAzForoosh = new List<FactorBargashtAzForooshDetailView>();
             }
-            dn7XosEpus.DataSource = PHCCjckuZH;
+            dgvFactorDetail.DataSource = _DaryaftAzForoosh;
 
 
 

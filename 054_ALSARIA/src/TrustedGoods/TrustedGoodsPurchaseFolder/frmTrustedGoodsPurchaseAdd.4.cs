@@ -2,13 +2,12 @@
  * Handles the purchase form's menu and toolbar actions: deleting the saved purchase, choosing a
  * saved purchase to edit, copying lines from a received trust document, and opening attachments.
  * Actions on a stored record first check ForEdit. Loading and deleting set MyObject and ForEdit
- * together before refreshing the form through pkoIMK7jpZ or c73IP6Uawe. Each database action opens
+ * together before refreshing the form through FillgridPurchaseDetales. Each database action opens
  * its own context from GetDb and disposes it when the block ends.
  */
 using ALSARIA.Controls;
 using ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;
-using ALSARIA.Entity._ViewModel;
 using ALSARIA.Enums;
 using ALSARIA.Static;
 using ALSARIA.Trade.Base;
@@ -67,8 +66,8 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
             Changed = true;
             MyObject = null;
             ForEdit = false;
-            tvUX2WROUR.txtCode.Text = "";
-            c73IP6Uawe();
+            ucAutoCodeProperty1.txtCode.Text = "";
+            FillgridPurchaseDetales();
         }
 
         private void toolStripButton_Help_Click(object sender, EventArgs e)
@@ -85,35 +84,34 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
             using (HesabdariDBDataContext dbContext = GetDb())
                 MyObject = trustedGoodsPurchaseBll.GetByID(frm.SelectedId, dbContext);
             ForEdit = true;
-            pkoIMK7jpZ();
+            FillgridPurchaseDetales();
         }
 
         private void toolStripMenuItem_Load_Click(object sender, EventArgs e)
         {
-            // Nothing is copied until a trust document is present in A19Xe6e8iP.
-            if (this.A19Xe6e8iP.MyTrustedGoods == null)
+            // Nothing is copied until a trust document is present in btnAzSatFactoor.
+            if (this.btnAzSatFactoor.MyTrustedGoods == null)
                 return;
 
-            this.O4gCiiFWaS.SetTafsili(this.A19Xe6e8iP.MyTrustedGoods.Taf_ID_Moshtari);
-            this.Ll3X860bTw.SetContract(this.A19Xe6e8iP.MyTrustedGoods.Con_ID);
-            this.JFtXKHyvNj.SetPlanningProgram(this.A19Xe6e8iP.MyTrustedGoods.PP_ID);
+            this.ucTafsiliMoshtari.SetTafsili(this.btnAzSatFactoor.MyTrustedGoods.Taf_ID_Moshtari);
+            this.ucContractProperty1.SetContract(this.btnAzSatFactoor.MyTrustedGoods.Con_ID);
+            this.ucProjectProperty1.SetPlanningProgram(this.btnAzSatFactoor.MyTrustedGoods.PP_ID);
 
             // Replaces any earlier line list rather than adding to it.
-            this.oLPCooopg0 = new List<BargehDetail>();
+            this._lstFactorDetails = new List<BargehDetail>();
 
             // Each line keeps its source id in BD_ID and gets ID 0 before cloning, so the source
             // line is changed too; for example, a line with ID 42 gives a copy with BD_ID 42 and
             // ID 0.
-            foreach (var bargehDetail in this.A19Xe6e8iP.MyTrustedGoods.BargehDetails)
+            foreach (var bargehDetail in this.btnAzSatFactoor.MyTrustedGoods.BargehDetails)
             {
                 bargehDetail.BD_ID = bargehDetail.ID;
                 bargehDetail.ID = 0;
 
-                this.oLPCooopg0.Add(Clones.Clone(bargehDetail));
+                this._lstFactorDetails.Add(Clones.Clone(bargehDetail));
             }
 
-            fMEIykaZfp();
-            pkoIMK7jpZ();
+            FillgridPurchaseDetales();
         }
 
         private void toolStripButton_OpenAttachments_Click(object sender, EventArgs e)
@@ -137,7 +135,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
 
             // The attachment window is keyed by this ID under the trusted-goods purchase
             // attachment type.
-            int attachedId = this.KkZCaxaRka.ID;
+            int attachedId = this._MyObject.ID;
             ALSARIA.UserControls.Forms.frmAttachment frm = new ALSARIA.UserControls.Forms.frmAttachment(AttachmentType.TrustedGoodsPurchaseAttachmentFolderAddress, attachedId);
             frm.ShowDialog();
         }
@@ -149,11 +147,11 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
 		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 		protected override void Dispose(bool disposing)
 		{
-			// UQxCvLuStB is disposed only when disposing is true; the base class then releases its
+			// components is disposed only when disposing is true; the base class then releases its
 			// own resources.
-			if (disposing && (UQxCvLuStB != null))
+			if (disposing && (components != null))
 			{
-				UQxCvLuStB.Dispose();
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

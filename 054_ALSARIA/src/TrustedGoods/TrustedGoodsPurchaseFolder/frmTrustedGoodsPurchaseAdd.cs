@@ -167,7 +167,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
                     // list handed out before the reset is emptied by it.
                     _lstFactorDetails = new List<BargehDetail>();
                     txtMablaghSandoogh.Text = string.Empty;
-                    FillList();
+                    FillgridPurchaseDetales();
 
                     ucContractProperty1.SetContract(null);
                     ucProjectProperty1.SetPlanningProgram(null);
@@ -244,7 +244,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
                 // The linked receipt and payment rows are copied into a separate list, so later
                 // changes to that list leave the entity's collection as it was.
                 _DaryaftPardakhts = value.DaryaftPardakhts.ToList();
-                FillList();
+                FillgridPurchaseDetales();
             }
         }
 
@@ -275,7 +275,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
             {
                 Type = ButtonType.Delete,
                 Shortcut = Keys.F10,
-                Click = tlbBtnDeleteBargeh_Click
+                Click = toolStripMenuItem_DeleteObject_Click
             });
             tlbBargehTrustedGoodsPurchase.Init(lst, true, "");
 
@@ -556,13 +556,13 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
                 // Only a row with exactly one access flag set counts here. If several rows match,
                 // the first one wins.
                 mahdoodiat = mahdoodiats.FirstOrDefault(u =>
-                    !u.AccessAdd && !u.AccessDelete && !u.AccessView && u.AccessEdit);
+                    !u.Afzoodan && !u.Hazf && !u.Namayesh && u.Virayesh);
 
             }
             else
             {
                 mahdoodiat = mahdoodiats.FirstOrDefault(u =>
-                    u.AccessAdd && !u.AccessDelete && !u.AccessView && !u.AccessEdit);
+                    u.Afzoodan && !u.Hazf && !u.Namayesh && !u.Virayesh);
             }
 
             // When no row matches, mahdoodiat is null, the comparison with true fails, and the Add
