@@ -365,11 +365,11 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                     }
                     else if (item.Dom_ID_Noe == 668)
                     {
-                        frm = new frmTitleItemAddForoosh(true)
+                        frm = new frmCostItemAdd(true)
                         { MyObject = item };
                         if (frm.ShowDialog() == DialogResult.OK)
                         {
-                            IYSFdPCXhv[gridItems.DG.CurrentRow.RowIndex] = ((frmTitleItemAddForoosh)frm).MyObject;
+                            IYSFdPCXhv[gridItems.DG.CurrentRow.RowIndex] = ((frmCostItemAdd)frm).MyObject;
                             VxcowE41fo();
                             CalculateTotals();
                         }

@@ -34,89 +34,89 @@ namespace ALSARIA.Purchase.FactorKharid
 
             // A new Bargeh is built on every save; on edit only ID and Mat_ID carry over from the
             // previous instance, so fields not set below start from their defaults.
-            wNq8lwcP75 = new Bargeh
+            _BargehObj = new Bargeh
             {
-                ID = ForEdit ? (wNq8lwcP75?.ID ?? 0) : 0,
-                Mat_ID = ForEdit ? (wNq8lwcP75?.Mat_ID ?? 0) : 0,
+                ID = ForEdit ? (_BargehObj?.ID ?? 0) : 0,
+                Mat_ID = ForEdit ? (_BargehObj?.Mat_ID ?? 0) : 0,
             };
 
             // On edit the typed code is kept; for a new invoice with auto code checked, 0 is sent
             // so the code is assigned on save, and the assigned value is written back to the code
             // box afterwards.
-            wNq8lwcP75.Code = ForEdit ? JyxvBbe2vP.txtCode.IntegerValue : JyxvBbe2vP.chkAutoCode.Checked ? 0 : JyxvBbe2vP.txtCode.IntegerValue;
+            _BargehObj.Code = ForEdit ? ucAutoCodeProperty1.txtCode.IntegerValue : ucAutoCodeProperty1.chkAutoCode.Checked ? 0 : ucAutoCodeProperty1.txtCode.IntegerValue;
 
-            wNq8lwcP75.Tarikh = odPvUq8YQG.dtTarikh.GetIntegerDate();
-            wNq8lwcP75.Saat = odPvUq8YQG.txtSaat.GetIntTime();
-            wNq8lwcP75.Dom_ID_Noe = 31;
+            _BargehObj.Tarikh = ucDateTime1.dtTarikh.GetIntegerDate();
+            _BargehObj.Saat = ucDateTime1.txtSaat.GetIntTime();
+            _BargehObj.Dom_ID_Noe = 31;
             // Commission percent and amount are filled whenever a visitor is selected, even if the
             // visitor checkbox is off; the visitor link itself is set only when both hold.
-            wNq8lwcP75.DarsadeVisitor = ccrWsn8pK4.MyTafsili != null ? smCW0TU6EV.DoubleValue : 0;
-            wNq8lwcP75.MablagheVisitor = ccrWsn8pK4.MyTafsili != null ? FOLWCAyAX7.DecimalValue : 0;
-            wNq8lwcP75.Taf_ID_Moshtari = KMZWb4bH5o.MyTafsili.ID;
-            wNq8lwcP75.Sharh = D8nWI7nSmD.Text.Trim();
+            _BargehObj.DarsadeVisitor = ucTafsiliProperty3.MyTafsili != null ? txtDarsadVisitor.DoubleValue : 0;
+            _BargehObj.MablagheVisitor = ucTafsiliProperty3.MyTafsili != null ? txtMablaghVisitor.DecimalValue : 0;
+            _BargehObj.Taf_ID_Moshtari = ucTafsiliProperty1.MyTafsili.ID;
+            _BargehObj.Sharh = txtSharh.Text.Trim();
 
-            if (x8LWxxLfDv.Checked && ccrWsn8pK4.MyTafsili != null)
+            if (chkVisitor.Checked && ucTafsiliProperty3.MyTafsili != null)
             {
-                wNq8lwcP75.DarsadeVisitor = smCW0TU6EV.DoubleValue;
-                wNq8lwcP75.MablagheVisitor = FOLWCAyAX7.DecimalValue;
-                wNq8lwcP75.Taf_ID_Visitor = ccrWsn8pK4.MyTafsili.ID;
-                wNq8lwcP75.Taf_ID_HazineVisitor = jG1WzXOQLh.MyTafsili.ID;
+                _BargehObj.DarsadeVisitor = txtDarsadVisitor.DoubleValue;
+                _BargehObj.MablagheVisitor = txtMablaghVisitor.DecimalValue;
+                _BargehObj.Taf_ID_Visitor = ucTafsiliProperty3.MyTafsili.ID;
+                _BargehObj.Taf_ID_HazineVisitor = ucTafsiliProperty4.MyTafsili.ID;
             }
             else
             {
                 // Clearing the visitor link leaves Taf_ID_HazineVisitor as built, which is its
                 // default on a freshly created Bargeh.
-                wNq8lwcP75.Taf_ID_Visitor = null;
+                _BargehObj.Taf_ID_Visitor = null;
             }
 
             // Discount and surcharge accounts are read only when the amount is positive; with zero
             // the fields keep the defaults of the new Bargeh.
-            if (VwHWqphpkU.DecimalValue > 0)
+            if (txtMablaghTakhfif.DecimalValue > 0)
             {
-                wNq8lwcP75.Taf_ID_Takhfif = TSCv14hVSs.MyTafsili.ID;
-                wNq8lwcP75.DarsadTakhfif = Fb6Wybqo1f.DecimalValue;
-                wNq8lwcP75.MablaghTakhfif = VwHWqphpkU.DecimalValue;
+                _BargehObj.Taf_ID_Takhfif = ucTafsiliTakhfif.MyTafsili.ID;
+                _BargehObj.DarsadTakhfif = txtDarsadTakhfif.DecimalValue;
+                _BargehObj.MablaghTakhfif = txtMablaghTakhfif.DecimalValue;
             }
 
-            if (Ay2vmHwAbl.DecimalValue > 0)
+            if (txtMablaghEzafeh.DecimalValue > 0)
             {
-                wNq8lwcP75.Taf_ID_Ezafeh = LDEv2e5quT.MyTafsili.ID;
-                wNq8lwcP75.DarsadEzafeh = FJuvneXAlD.DecimalValue;
-                wNq8lwcP75.MablaghEzafeh = Ay2vmHwAbl.DecimalValue;
+                _BargehObj.Taf_ID_Ezafeh = ucTafsiliEzafeh.MyTafsili.ID;
+                _BargehObj.DarsadEzafeh = txtDarsadEzafeh.DecimalValue;
+                _BargehObj.MablaghEzafeh = txtMablaghEzafeh.DecimalValue;
             }
 
             // With no cash paid, the fund account and amount are set to null explicitly rather
             // than zero.
-            if (es0WSFX0Zb.DecimalValue > 0)
+            if (txtMablaghSandoogh.DecimalValue > 0)
             {
-                wNq8lwcP75.Taf_ID_Sandoogh = kcVvFTx4Ie.MyTafsili.ID;
-                wNq8lwcP75.MablaghSandoogh = es0WSFX0Zb.DecimalValue;
+                _BargehObj.Taf_ID_Sandoogh = ucTafsiliSandoogh.MyTafsili.ID;
+                _BargehObj.MablaghSandoogh = txtMablaghSandoogh.DecimalValue;
             }
             else
             {
-                wNq8lwcP75.Taf_ID_Sandoogh = null;
-                wNq8lwcP75.MablaghSandoogh = null;
+                _BargehObj.Taf_ID_Sandoogh = null;
+                _BargehObj.MablaghSandoogh = null;
             }
 
 
             // The financial cycle is looked up by the first four digits of the integer date, so
             // the date is expected in a year-first form (e.g. 14020512 gives cycle code 1402).
-            var fc_ID = new Finance_CycleBll(UserStatic.CurrentUser).GetFC_IDByFC_Code(Types.ToInt(odPvUq8YQG.dtTarikh.GetIntegerDate().ToString().Substring(0, 4)), dataContext);
+            var fc_ID = new Finance_CycleBll(UserStatic.CurrentUser).GetFC_IDByFC_Code(Types.ToInt(ucDateTime1.dtTarikh.GetIntegerDate().ToString().Substring(0, 4)), dataContext);
 
             // -1 marks "no financial unit chosen"; it is kept when the dropdown has no data source
             // or no selection.
             var Pro_ID_VahedMali = -1;
-            if (PCsv9mjwYT.drp.DataSource != null && PCsv9mjwYT.drp.SelectedValue != null)
+            if (ucOrganizationProperty1.drp.DataSource != null && ucOrganizationProperty1.drp.SelectedValue != null)
             {
-                Pro_ID_VahedMali = Types.ToInt(PCsv9mjwYT.drp.SelectedValue.ToString());
+                Pro_ID_VahedMali = Types.ToInt(ucOrganizationProperty1.drp.SelectedValue.ToString());
             }
 
-            wNq8lwcP75.FC_ID = fc_ID;
-            wNq8lwcP75.Pro_ID_VahedMali = Pro_ID_VahedMali;
+            _BargehObj.FC_ID = fc_ID;
+            _BargehObj.Pro_ID_VahedMali = Pro_ID_VahedMali;
 
             // Every payment row gets the same cycle and financial unit as the invoice header, so
             // the header and its payments stay in one cycle and unit.
-            foreach (var item in wn48ABAsi4)
+            foreach (var item in lstPardakht)
             {
                 item.FC_ID = fc_ID;
                 item.Pro_ID_VahedMali = Pro_ID_VahedMali;
@@ -140,27 +140,27 @@ namespace ALSARIA.Purchase.FactorKharid
                 // For a new invoice the payment rows are reset to ID 0 and Code 0, so they are
                 // inserted as new rows and given new codes, even when they were copied from an
                 // earlier invoice.
-                foreach (var item in wn48ABAsi4)
+                foreach (var item in lstPardakht)
                 {
                     item.ID = 0;
                     item.Code = 0;
                 }
 
-                if (bll.Add(wNq8lwcP75, _ADPAllAccountList, wn48ABAsi4, SPp8Er3K23, dataContext))
+                if (bll.Add(_BargehObj, _LstDetailDeleted, lstPardakht, _LstPropertyDeleted, dataContext))
                 {
                     // The saved ID is recorded and the flags are raised so the caller knows data
                     // changed and printing is allowed; ITA8JKZu21 also switches SetDefaultForm to
                     // its reduced branch.
-                    _lstInsertedId.Add(wNq8lwcP75.ID);
+                    _lstInsertedId.Add(_BargehObj.ID);
                     Changed = true;
                     IsPrint = true;
 
-                    JyxvBbe2vP.txtCode.Text = wNq8lwcP75.Code.ToString();
+                    ucAutoCodeProperty1.txtCode.Text = _BargehObj.Code.ToString();
                     ITA8JKZu21 = true;
 
                     if (hasCodeBarcodePattern)
                     {
-                        OkMessage.ShowMessage(string.Format(Format.Purchase.FactorKharidAdd.MsgCode, wNq8lwcP75.Code, wNq8lwcP75.Mat_ID));
+                        OkMessage.ShowMessage(string.Format(Format.Purchase.FactorKharidAdd.MsgCode, _BargehObj.Code, _BargehObj.Mat_ID));
                     }
                     else
                     {
@@ -179,18 +179,18 @@ namespace ALSARIA.Purchase.FactorKharid
             {
                 // On edit the invoice is cloned before Update, so the update works on a fresh
                 // instance rather than the object built above.
-                wNq8lwcP75 = Clones.Clone(wNq8lwcP75);
+                _BargehObj = Clones.Clone(_BargehObj);
 
-                if (bll.Update(wNq8lwcP75, _ADPAllAccountList, wn48ABAsi4, SPp8Er3K23, dataContext))
+                if (bll.Update(_BargehObj, _LstDetailDeleted, lstPardakht, _LstPropertyDeleted, dataContext))
                 {
-                    _lstInsertedId.Add(wNq8lwcP75.ID);
+                    _lstInsertedId.Add(_BargehObj.ID);
                     Changed = true;
                     IsPrint = true;
                     ITA8JKZu21 = true;
 
                     if (hasCodeBarcodePattern)
                     {
-                        OkMessage.ShowMessage(string.Format(Format.Purchase.FactorKharidAdd.MsgCode, wNq8lwcP75.Code, wNq8lwcP75.Mat_ID));
+                        OkMessage.ShowMessage(string.Format(Format.Purchase.FactorKharidAdd.MsgCode, _BargehObj.Code, _BargehObj.Mat_ID));
                     }
                     else
                     {
@@ -235,12 +235,12 @@ namespace ALSARIA.Purchase.FactorKharid
             }
             using (SqlConnection cnn = GetCnn())
             {
-                hmi8zgHkG7 = ss.GetUserSetting(settingTypeList, cnn);
+                _LstSetting = ss.GetUserSetting(settingTypeList, cnn);
             }
 
             // A null result is replaced with an empty list so the lookups below only find nothing
             // rather than fail.
-            hmi8zgHkG7 = hmi8zgHkG7 ?? new List<Setting>();
+            _LstSetting = _LstSetting ?? new List<Setting>();
 
             using (SqlConnection cnnn = GetCnn())
             {
@@ -252,55 +252,55 @@ namespace ALSARIA.Purchase.FactorKharid
                 if (!ITA8JKZu21)
                 {
 
-                    setting = hmi8zgHkG7.FirstOrDefault(n => n.Name.Equals(ControlNames.Common.Tafsili.Visitor));
+                    setting = _LstSetting.FirstOrDefault(n => n.Name.Equals(ControlNames.Common.Tafsili.Visitor));
                     // The saved supplier default is not applied over a supplier that is already
                     // chosen.
-                    if (setting != null && KMZWb4bH5o.MyTafsili == null)
+                    if (setting != null && ucTafsiliProperty1.MyTafsili == null)
                     {
-                        KMZWb4bH5o.SetTafsili(Types.ToLong(setting.Value));
+                        ucTafsiliProperty1.SetTafsili(Types.ToLong(setting.Value));
                     }
 
-                    setting = hmi8zgHkG7.FirstOrDefault(n => n.Name.Equals(ControlNames.Goods.TabControlKala.ucTafsiliFund));
+                    setting = _LstSetting.FirstOrDefault(n => n.Name.Equals(ControlNames.Goods.TabControlKala.ucTafsiliFund));
 
                     if (setting != null)
                     {
-                        kcVvFTx4Ie.SetTafsili(Types.ToLong(setting.Value));
+                        ucTafsiliSandoogh.SetTafsili(Types.ToLong(setting.Value));
                     }
 
-                    setting = hmi8zgHkG7.FirstOrDefault(n => n.Name.Equals(ControlNames.Purchase.Bargeh.ucVahedMali));
+                    setting = _LstSetting.FirstOrDefault(n => n.Name.Equals(ControlNames.Purchase.Bargeh.ucVahedMali));
 
                     if (setting != null)
                     {
-                        PCsv9mjwYT.drp.SelectedValue = Types.ToInt(setting.Value);
+                        ucOrganizationProperty1.drp.SelectedValue = Types.ToInt(setting.Value);
                     }
 
-                    setting = hmi8zgHkG7.FirstOrDefault(n => n.Name.Equals(ControlNames.Common.UserControlName.Takhfif));
+                    setting = _LstSetting.FirstOrDefault(n => n.Name.Equals(ControlNames.Common.UserControlName.Takhfif));
 
                     if (setting != null)
                     {
-                        TSCv14hVSs.SetTafsili(Types.ToLong(setting.Value));
+                        ucTafsiliTakhfif.SetTafsili(Types.ToLong(setting.Value));
                     }
 
-                    setting = hmi8zgHkG7.FirstOrDefault(n => n.Name.Equals(ControlNames.Common.Tafsili.cmbTafsili1));
+                    setting = _LstSetting.FirstOrDefault(n => n.Name.Equals(ControlNames.Common.Tafsili.cmbTafsili1));
 
                     if (setting != null)
                     {
-                        LDEv2e5quT.SetTafsili(Types.ToLong(setting.Value));
+                        ucTafsiliEzafeh.SetTafsili(Types.ToLong(setting.Value));
                     }
 
-                    setting = hmi8zgHkG7.FirstOrDefault(n => n.Name.Equals(ControlNames.Goods.TabControlKala.ucTafsiliCustomer));
+                    setting = _LstSetting.FirstOrDefault(n => n.Name.Equals(ControlNames.Goods.TabControlKala.ucTafsiliCustomer));
                     if (setting != null)
                     {
-                        jG1WzXOQLh.SetTafsili(Types.ToLong(setting.Value));
+                        ucTafsiliProperty4.SetTafsili(Types.ToLong(setting.Value));
                     }
 
                     // With no stored or valid financial unit, the first entry is selected; any
                     // error from selecting it is ignored and the dropdown keeps its state.
-                    if (Types.ToInt(PCsv9mjwYT.SelectedValue) <= 0 && PCsv9mjwYT.drp.DataSource != null)
+                    if (Types.ToInt(ucOrganizationProperty1.SelectedValue) <= 0 && ucOrganizationProperty1.drp.DataSource != null)
                     {
                         try
                         {
-                            PCsv9mjwYT.drp.SelectedIndex = 0;
+                            ucOrganizationProperty1.drp.SelectedIndex = 0;
                         }
                         catch (Exception)
                         {
@@ -309,24 +309,24 @@ namespace ALSARIA.Purchase.FactorKharid
                 }
                 else
                 {
-                    setting = hmi8zgHkG7.FirstOrDefault(n => n.Name.Equals(ControlNames.Common.Tafsili.Visitor));
+                    setting = _LstSetting.FirstOrDefault(n => n.Name.Equals(ControlNames.Common.Tafsili.Visitor));
 
-                    if (setting != null && KMZWb4bH5o.MyTafsili == null)
+                    if (setting != null && ucTafsiliProperty1.MyTafsili == null)
                     {
-                        KMZWb4bH5o.SetTafsili(Types.ToLong(setting.Value));
+                        ucTafsiliProperty1.SetTafsili(Types.ToLong(setting.Value));
                     }
 
-                    setting = hmi8zgHkG7.FirstOrDefault(n => n.Name.Equals(ControlNames.Purchase.Bargeh.cmbTafsili3));
+                    setting = _LstSetting.FirstOrDefault(n => n.Name.Equals(ControlNames.Purchase.Bargeh.cmbTafsili3));
 
-                    if (setting != null && kcVvFTx4Ie.MyTafsili == null)
+                    if (setting != null && ucTafsiliSandoogh.MyTafsili == null)
                     {
-                        kcVvFTx4Ie.SetTafsili(Types.ToLong(setting.Value));
+                        ucTafsiliSandoogh.SetTafsili(Types.ToLong(setting.Value));
                     }
                 }
 
                 // The thousands-separator option is applied in both branches, whether or not a
                 // save has already happened.
-                setting = hmi8zgHkG7.FirstOrDefault(n => n.Name.Equals(ControlNames.Common.CheckBox.IsGoodsTotalThreeDigitsSeperated));
+                setting = _LstSetting.FirstOrDefault(n => n.Name.Equals(ControlNames.Common.CheckBox.IsGoodsTotalThreeDigitsSeperated));
 
                 if (setting != null)
                 {

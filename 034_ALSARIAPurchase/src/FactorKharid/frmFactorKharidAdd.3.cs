@@ -26,29 +26,29 @@ namespace ALSARIA.Purchase.FactorKharid
 
         private void FillMapper()
         {
-            if (FG1WRWOcVT == null)
+            if (_FactorDetailMapper == null)
             {
-                FG1WRWOcVT = new FactorDetailMapperView();
+                _FactorDetailMapper = new FactorDetailMapperView();
             }
-            new GeneralMeyhod(base.CurrentUser).FillDataMapper(FG1WRWOcVT, KFr8s2NIrb);
-            cp18O90A6N = new List<ALSARIA.Purchase_BLL.Models.FactorKharidDetailView>();
+            new GeneralMeyhod(base.CurrentUser).FillDataMapper(_FactorDetailMapper, _LstDetailDeleted);
+            _LstDetail = new List<ALSARIA.Purchase_BLL.Models.FactorKharidDetailView>();
             // Radif is renumbered from 1 on every rebuild, so after a delete or edit the line
             // numbers stay consecutive.
             int radif = 1;
             decimal suplement = 0;
-            if (SPp8Er3K23 != null && SPp8Er3K23.Any())
+            if (_LstPropertyDeleted != null && _LstPropertyDeleted.Any())
             {
                 // The charge per unit is the sum of all extra-charge amounts divided by the total
                 // quantity of all lines. For example, charges of 1200 over lines of 10 and 20
                 // units give 1200 / 30 = 40 per unit.
-                decimal jamSoratoHazine = SPp8Er3K23.Sum(r => r.Mablagh);
+                decimal jamSoratoHazine = _LstPropertyDeleted.Sum(r => r.Mablagh.GetValueOrDefault());
 
-                if (KFr8s2NIrb != null && KFr8s2NIrb.Any())
-                    suplement = jamSoratoHazine / (decimal)KFr8s2NIrb.Sum(r => r.Tedad);
+                if (_LstDetailDeleted != null && _LstDetailDeleted.Any())
+                    suplement = jamSoratoHazine / (decimal)_LstDetailDeleted.Sum(r => r.Tedad);
             }
-            foreach (var row in KFr8s2NIrb)
+            foreach (var row in _LstDetailDeleted)
             {
-                // Setting MablaghSupplement on this reference changes the row inside KFr8s2NIrb
+                // Setting MablaghSupplement on this reference changes the row inside _LstDetailDeleted
                 // itself, not just the view.
                 var currentRow = row;
 
@@ -65,13 +65,13 @@ namespace ALSARIA.Purchase.FactorKharid
                 // service and cost lines, matched to lstTafsili by the visitor ID.
                 if (currentRow.Dom_ID_Noe == 666)
                 {
-                    kala = FG1WRWOcVT.lstKala
-                        .FirstOrDefault(r => r.Code == currentRow.Kal_ID);
+                    kala = _FactorDetailMapper.lstKala
+                        .FirstOrDefault(r => r.ID == currentRow.Kal_ID);
 
                 }
                 else if (currentRow.Dom_ID_Noe == 667 || currentRow.Dom_ID_Noe == 668)
                 {
-                    tafsili = FG1WRWOcVT.lstTafsili
+                    tafsili = _FactorDetailMapper.lstTafsili
                         .FirstOrDefault(r => r.ID == currentRow.Taf_ID_Visitor);
                 }
 
@@ -86,7 +86,7 @@ namespace ALSARIA.Purchase.FactorKharid
                     Radif = radif++,
 
                     Arz = currentRow.Meghdar2,
-                    NameVisitor = FG1WRWOcVT.lstTafsili.FirstOrDefault(x => x.ID == currentRow.Taf_ID_Visitor).Title,
+                    NameVisitor = _FactorDetailMapper.lstTafsili.FirstOrDefault(x => x.ID == currentRow.Taf_ID_Visitor.GetValueOrDefault()).Title,
                     DarsadTakhfif = currentRow.DarsadeTakhfif ?? 0,
                     DarsadVisitor = currentRow.DarsadeVisitor ?? 0,
                     Fi = currentRow.Mablagh,
@@ -95,17 +95,17 @@ namespace ALSARIA.Purchase.FactorKharid
                     MablaghVisitor = currentRow.MablagheVisitor ?? 0,
                     MeghdarPack1 = currentRow.AverageUnitValue ?? 0,
                     MeghdarPack2 = currentRow.LargeUnitValue ?? 0,
-                    NameAnbar = currentRow.Pro_ID_Anbar != null ? FG1WRWOcVT.lstOp.FirstOrDefault(r => r.Code == currentRow.Pro_ID_Anbar).Title + "(" + FG1WRWOcVT.lstOp.FirstOrDefault(r => r.Code == currentRow.Pro_ID_Anbar).Code + ")" : string.Empty,
+                    NameAnbar = currentRow.Pro_ID_Anbar != null ? _FactorDetailMapper.lstOp.FirstOrDefault(r => r.ID == currentRow.Pro_ID_Anbar).Title + "(" + _FactorDetailMapper.lstOp.FirstOrDefault(r => r.ID == currentRow.Pro_ID_Anbar).Code + ")" : string.Empty,
                     NameKalaKhadamat = currentRow.Dom_ID_Noe == 666 ? kala.Title + "(" + kala.Code + ")" : tafsili.Title,
                     Sharh = currentRow.SharheRadif,
                     Tedad = currentRow.Tedad,
-                    Pro_Title_Unit = FG1WRWOcVT.lstOp.FirstOrDefault(r => r.Code == currentRow.Pro_ID1).Title,
+                    Pro_Title_Unit = _FactorDetailMapper.lstOp.FirstOrDefault(r => r.ID == currentRow.Pro_ID_Unit).Title,
                     Tool = currentRow.Meghdar1,
                     MablaghArzeshAfzoodeh = currentRow.MablaghArzeshAfzoodeh ?? decimal.Zero,
                     DarsadArzeshAfzoodeh = currentRow.DarsadeArzeshAfzoodeh ?? 0,
 
-                    Pro_Title_Color = currentRow.Pro_ID_Color > 0 ? FG1WRWOcVT.lstOp.FirstOrDefault(r => r.Code == currentRow.Pro_ID_Color).Title : "",
-                    Pro_Title_Size = currentRow.Pro_ID_Size > 0 ? FG1WRWOcVT.lstOp.FirstOrDefault(r => r.Code == currentRow.Pro_ID_Size).Title : "",
+                    Pro_Title_Color = currentRow.Pro_ID_Color > 0 ? _FactorDetailMapper.lstOp.FirstOrDefault(r => r.ID == currentRow.Pro_ID_Color).Title : "",
+                    Pro_Title_Size = currentRow.Pro_ID_Size > 0 ? _FactorDetailMapper.lstOp.FirstOrDefault(r => r.ID == currentRow.Pro_ID_Size).Title : "",
 
                 };
 
@@ -113,11 +113,11 @@ namespace ALSARIA.Purchase.FactorKharid
                 {
                     // Serial is true only when the row carries a vehicle-serial property. The two
                     // amounts below stay at their defaults when their property is absent.
-                    item.Serial = currentRow.BargehDetailProperties.Any(r => r.Dom_ID_Noe == (int)BargehDetailPropertyType.SerialKhodro);
-                    if (currentRow.BargehDetailProperties.Any(r => r.Dom_ID_Noe == (int)BargehDetailPropertyType.MablaghEnteghalSanad))
-                        item.MablaghEnteghalSanad = currentRow.BargehDetailProperties.FirstOrDefault(r => r.Dom_ID_Noe == (int)BargehDetailPropertyType.MablaghEnteghalSanad).Mablagh.GetValueOrDefault();
-                    if (currentRow.BargehDetailProperties.Any(r => r.Dom_ID_Noe == (int)BargehDetailPropertyType.MablaghKhalafiKhodro))
-                        item.MablaghKhalafiKhodro = currentRow.BargehDetailProperties.FirstOrDefault(r => r.Dom_ID_Noe == (int)BargehDetailPropertyType.MablaghKhalafiKhodro).Mablagh.GetValueOrDefault();
+                    item.Serial = currentRow.BargehDetailProperties.Any(r => r.Dom_ID_Type == (int)BargehDetailPropertyType.SerialKhodro);
+                    if (currentRow.BargehDetailProperties.Any(r => r.Dom_ID_Type == (int)BargehDetailPropertyType.MablaghEnteghalSanad))
+                        item.MablaghEnteghalSanad = currentRow.BargehDetailProperties.FirstOrDefault(r => r.Dom_ID_Type == (int)BargehDetailPropertyType.MablaghEnteghalSanad).Mablagh.GetValueOrDefault();
+                    if (currentRow.BargehDetailProperties.Any(r => r.Dom_ID_Type == (int)BargehDetailPropertyType.MablaghKhalafiKhodro))
+                        item.MablaghKhalafiKhodro = currentRow.BargehDetailProperties.FirstOrDefault(r => r.Dom_ID_Type == (int)BargehDetailPropertyType.MablaghKhalafiKhodro).Mablagh.GetValueOrDefault();
                 }
 
                 // Jam is price × quantity × Meghdar1 × Meghdar2, plus value-added tax, minus
@@ -128,19 +128,19 @@ namespace ALSARIA.Purchase.FactorKharid
                 // This uses the same formula as Jam, but the price first gets the per-unit charge
                 // added. With a charge of 40, the example above gives 140 × 2 + 18 − 10 = 288.
                 item.JamMablaghSuplement = ((currentRow.Mablagh + suplement) * (decimal)currentRow.Tedad * (decimal)currentRow.Meghdar1 * (decimal)currentRow.Meghdar2) + currentRow.MablaghArzeshAfzoodeh.GetValueOrDefault() - currentRow.MablagheTakhfif.GetValueOrDefault() - item.MablaghEnteghalSanad - item.MablaghKhalafiKhodro;
-                cp18O90A6N.Add(item);
+                _LstDetail.Add(item);
             }
-            if (cp18O90A6N == null)
+            if (_LstDetail == null)
             {
-                cp18O90A6N = new List<ALSARIA.Purchase_BLL.Models.FactorKharidDetailView>();
+                _LstDetail = new List<ALSARIA.Purchase_BLL.Models.FactorKharidDetailView>();
             }
-            // The grid rows follow the order of KFr8s2NIrb. The edit and delete handlers rely on
+            // The grid rows follow the order of _LstDetailDeleted. The edit and delete handlers rely on
             // this when they index the list by the grid row.
-            T8fvgRvqnn.DataSource = cp18O90A6N;
-            if (T8fvgRvqnn.DG.RowCount > 0)
+            ucGridJanusProperty1.DataSource = _LstDetail;
+            if (ucGridJanusProperty1.DG.RowCount > 0)
             {
                 // This moves to the last row so that a newly added line is shown selected.
-                T8fvgRvqnn.DG.MoveToRowIndex(T8fvgRvqnn.DG.RowCount - 1);
+                ucGridJanusProperty1.DG.MoveToRowIndex(ucGridJanusProperty1.DG.RowCount - 1);
             }
         }
 
@@ -152,7 +152,7 @@ namespace ALSARIA.Purchase.FactorKharid
         {
             // The prompt appears only when there are lines and ITA8JKZu21 is false. Answering Yes
             // triggers kRpWQqQKaj through PerformClick.
-            if (KFr8s2NIrb != null && KFr8s2NIrb.Any() && !ITA8JKZu21)
+            if (_LstDetailDeleted != null && _LstDetailDeleted.Any() && !ITA8JKZu21)
             {
                 var bool345 = YesNoMessage.ShowMessage(
                     Descriptions.zse278,
@@ -174,7 +174,7 @@ namespace ALSARIA.Purchase.FactorKharid
             {
                 // A new invoice starts on today's Persian date. An edited invoice keeps the date
                 // it already has.
-                odPvUq8YQG.dtTarikh.SetIntegerDate(PersianNowDate.NowInt());
+                ucDateTime1.dtTarikh.SetIntegerDate(PersianNowDate.NowInt());
                 SettingStatic settingStatic = new SettingStatic();
                 using (var cnn = GetCnn())
                 {
@@ -183,11 +183,11 @@ namespace ALSARIA.Purchase.FactorKharid
                     // Otherwise a default text is shown.
                     if (setting != null && Utility.Types.ToBool(setting.Value))
                     {
-                        odPvUq8YQG.txtSaat.Text = PersianNowDate.nowTime();
+                        ucDateTime1.txtSaat.Text = PersianNowDate.nowTime();
                     }
                     else
                     {
-                        odPvUq8YQG.txtSaat.Text = Descriptions.zse101;
+                        ucDateTime1.txtSaat.Text = Descriptions.zse101;
                     }
                 }
             }
@@ -202,14 +202,14 @@ namespace ALSARIA.Purchase.FactorKharid
             {
                 // The header and its details are saved in one transaction, so a false result or an
                 // exception leaves nothing saved and keeps the form open.
-                var trans = cc.Database.BeginTransaction(RdOWBeLP9w);
+                var trans = cc.Database.BeginTransaction(_HighestLevelOfLock);
                 try
                 {
-                    if (SaveHeader(cc))
+                    if (SaveData(cc))
                     {
                         // The generated code is shown after SaveHeader succeeds, just before the
                         // commit.
-                        JyxvBbe2vP.txtCode.Text = wNq8lwcP75.Code.ToString();
+                        ucAutoCodeProperty1.txtCode.Text = _BargehObj.Code.ToString();
                         trans.Commit();
                     }
                     else
@@ -226,7 +226,7 @@ namespace ALSARIA.Purchase.FactorKharid
             }
             // Other listeners are notified only after a successful commit, either as an update or
             // as an insert depending on ForEdit.
-            ALSARIA.Static.DataManager.RaiseDataEvent(DataManagerType.Bargeh, (ForEdit) ? DataManagerDetailType.Update : DataManagerDetailType.Insert, wNq8lwcP75.ID);
+            ALSARIA.Static.DataManager.RaiseDataEvent(DataManagerType.Bargeh, (ForEdit) ? DataManagerDetailType.Update : DataManagerDetailType.Insert, _BargehObj.ID);
             DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();
         }
@@ -235,31 +235,31 @@ namespace ALSARIA.Purchase.FactorKharid
 
         private void BtnEdit_Click(object sender, EventArgs e)
         {
-            if (KFr8s2NIrb == null || !KFr8s2NIrb.Any() || T8fvgRvqnn.CurrentRow() == null)
+            if (_LstDetailDeleted == null || !_LstDetailDeleted.Any() || ucGridJanusProperty1.CurrentRow() == null)
             {
                 return;
             }
-            int rowCurrent = T8fvgRvqnn.DG.CurrentRow.RowIndex;
+            int rowCurrent = ucGridJanusProperty1.DG.CurrentRow.RowIndex;
             // The grid row index is used directly as the list index. This holds because FillMapper
             // binds the rows in list order.
-            BargehDetail itemDetail = KFr8s2NIrb[T8fvgRvqnn.DG.CurrentRow.RowIndex];
+            BargehDetail itemDetail = _LstDetailDeleted[ucGridJanusProperty1.DG.CurrentRow.RowIndex];
 
             // This default dialog is replaced below for each known line type. Types other than
             // 666, 667 and 668 open no dialog.
-            Form frm = new frmKalaItemAddKharid(true, KMZWb4bH5o.MyTafsili?.SatheGheymatForoosh ?? 0);
+            Form frm = new frmKalaItemAddKharid(true, ucTafsiliProperty1.MyTafsili?.SatheGheymatForoosh ?? 0);
             if (itemDetail.Dom_ID_Noe == 666)
             {
-                frm = new frmKalaItemAddKharid(true, KMZWb4bH5o.MyTafsili?.SatheGheymatForoosh ?? 0)
+                frm = new frmKalaItemAddKharid(true, ucTafsiliProperty1.MyTafsili?.SatheGheymatForoosh ?? 0)
                 {
                     MyObject = itemDetail,
-                    Taf_ID_Moshtari = KMZWb4bH5o.MyTafsili?.ID ?? 0
+                    Taf_ID_Moshtari = ucTafsiliProperty1.MyTafsili?.ID ?? 0
                 };
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
 
                     // The edited object replaces the old one in the same position, and the view
                     // and totals are then rebuilt from the list.
-                    KFr8s2NIrb[T8fvgRvqnn.DG.CurrentRow.RowIndex] = ((frmKalaItemAddKharid)frm).MyObject;
+                    _LstDetailDeleted[ucGridJanusProperty1.DG.CurrentRow.RowIndex] = ((frmKalaItemAddKharid)frm).MyObject;
                     FillMapper();
                     RefreshTotal();
                 }
@@ -273,33 +273,33 @@ namespace ALSARIA.Purchase.FactorKharid
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
 
-                    KFr8s2NIrb[T8fvgRvqnn.DG.CurrentRow.RowIndex] = ((frmCostItemAdd)frm).MyObject;
+                    _LstDetailDeleted[ucGridJanusProperty1.DG.CurrentRow.RowIndex] = ((frmCostItemAdd)frm).MyObject;
                     FillMapper();
                     RefreshTotal();
                 }
             }
             else if (itemDetail.Dom_ID_Noe == 667)
             {
-                frm = new frmKhadamatItemAdd(true)
+                frm = new ALSARIA.Trade.Carwash.frmKhadamatItemAddCarwash(true)
                 {
                     MyObject = itemDetail
                 };
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
 
-                    KFr8s2NIrb[T8fvgRvqnn.DG.CurrentRow.RowIndex] = ((frmKhadamatItemAdd)frm).MyObject;
+                    _LstDetailDeleted[ucGridJanusProperty1.DG.CurrentRow.RowIndex] = ((ALSARIA.Trade.Carwash.frmKhadamatItemAddCarwash)frm).MyObject;
                     FillMapper();
                     RefreshTotal();
                 }
             }
             // FillMapper moves the grid to the last row, so the cursor is put back on the edited
             // row here.
-            T8fvgRvqnn.DG.MoveToRowIndex(rowCurrent);
+            ucGridJanusProperty1.DG.MoveToRowIndex(rowCurrent);
         }
 
         private void BtnDel_Click(object sender, EventArgs e)
         {
-            if (KFr8s2NIrb == null || !KFr8s2NIrb.Any() || T8fvgRvqnn.CurrentRow() == null || T8fvgRvqnn.DataSource == null)
+            if (_LstDetailDeleted == null || !_LstDetailDeleted.Any() || ucGridJanusProperty1.CurrentRow() == null || ucGridJanusProperty1.DataSource == null)
             {
                 return;
             }
@@ -311,11 +311,11 @@ namespace ALSARIA.Purchase.FactorKharid
 
             }
 
-            var deletedDetail = KFr8s2NIrb[T8fvgRvqnn.DG.CurrentRow.RowIndex];
+            var deletedDetail = _LstDetailDeleted[ucGridJanusProperty1.DG.CurrentRow.RowIndex];
 
             // Removing the line by reference drops exactly that line. FillMapper then renumbers
             // the remaining lines and recomputes the charges per unit.
-            KFr8s2NIrb.Remove(deletedDetail);
+            _LstDetailDeleted.Remove(deletedDetail);
 
             FillMapper();
             RefreshTotal();
@@ -328,30 +328,30 @@ namespace ALSARIA.Purchase.FactorKharid
             {
                 // When ITA8JKZu21 is false, a missing counterparty falls back to ID 0. The other
                 // branch reads MyTafsili.ID directly.
-                frm = new ALSARIA.Treasury.frmPardakhtAdd(false, KMZWb4bH5o.MyTafsili?.ID ?? 0);
+                frm = new ALSARIA.Treasury.frmPardakhtAdd(false, ucTafsiliProperty1.MyTafsili?.ID ?? 0);
 
 
-                if (wn48ABAsi4 != null)
-                    frm.LstPardakht = wn48ABAsi4;
+                if (lstPardakht != null)
+                    frm.LstPardakht = lstPardakht;
             }
             else
             {
-                frm = new ALSARIA.Treasury.frmPardakhtAdd(true, KMZWb4bH5o.MyTafsili.ID);
-                if (wn48ABAsi4 != null)
-                    frm.LstPardakht = wn48ABAsi4;
+                frm = new ALSARIA.Treasury.frmPardakhtAdd(true, ucTafsiliProperty1.MyTafsili.ID);
+                if (lstPardakht != null)
+                    frm.LstPardakht = lstPardakht;
             }
             // The payment dialog opens with the current cash amount and the invoice date as its
             // starting values.
-            frm.MablaghNaghd = es0WSFX0Zb.DecimalValue;
-            frm.TarikhFactor = odPvUq8YQG.dtTarikh.GetIntegerDate();
+            frm.MablaghNaghd = txtMablaghSandoogh.DecimalValue;
+            frm.TarikhFactor = ucDateTime1.dtTarikh.GetIntegerDate();
 
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                wn48ABAsi4 = frm.LstPardakht;
+                lstPardakht = frm.LstPardakht;
                 // The payment total is zero when the dialog returns no list.
                 decimal sumPardakht = 0;
-                if (wn48ABAsi4 != null)
-                    sumPardakht = wn48ABAsi4.Sum(r => r.Mablagh);
+                if (lstPardakht != null)
+                    sumPardakht = lstPardakht.Sum(r => r.Mablagh.GetValueOrDefault());
                 koLWrvfKml.Text = string.Empty;
                 koLWrvfKml.Text = ALSARIA.Utility.Types.ToString(sumPardakht, true);
                 // The totals are refreshed because the paid amount shown here takes part in them.
@@ -363,7 +363,7 @@ namespace ALSARIA.Purchase.FactorKharid
         {
             // The control is shown and enabled together only while the discounting checkbox is
             // ticked.
-            MrAvWLuL3r.Enabled = MrAvWLuL3r.Visible = x8LWxxLfDv.Checked;
+            MrAvWLuL3r.Enabled = MrAvWLuL3r.Visible = chkVisitor.Checked;
         }
 
         private void BtnNewKala_Click(object sender, EventArgs e)
@@ -378,17 +378,17 @@ namespace ALSARIA.Purchase.FactorKharid
                     kalaAddSetting = true;
                 }
             }
-            frmKalaItemAddKharid itemAdd = new frmKalaItemAddKharid(false, KMZWb4bH5o.MyTafsili?.SatheGheymatForoosh ?? 0);
-            itemAdd.Taf_ID_Moshtari = KMZWb4bH5o.MyTafsili?.ID ?? 0;
+            frmKalaItemAddKharid itemAdd = new frmKalaItemAddKharid(false, ucTafsiliProperty1.MyTafsili?.SatheGheymatForoosh ?? 0);
+            itemAdd.Taf_ID_Moshtari = ucTafsiliProperty1.MyTafsili?.ID ?? 0;
             itemAdd.OnKalaAdded += ItemAdd_OnKalaAdded;
             itemAdd.ShowDialog();
         }
 
         private void ItemAdd_OnKalaAdded(object sender, EventArgs e)
         {
-            // FillMapper rebuilds cp18O90A6N from KFr8s2NIrb, so the view list is reset right
-            // after the added data is taken.
-            this.cp18O90A6N = ((frmKalaItemAddKharid)sender).GetAddedData();
+            // FillMapper rebuilds _LstDetail from _LstDetailDeleted, so the dialog's line (its MyObject
+            // while the event runs) goes into that list.
+            this._LstDetailDeleted.Add(((frmKalaItemAddKharid)sender).MyObject);
             FillMapper();
         }
 

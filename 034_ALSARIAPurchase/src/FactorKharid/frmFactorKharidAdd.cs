@@ -197,7 +197,7 @@ namespace ALSARIA.Purchase.FactorKharid
                     // Fill and FillPardakhtGrid run only after all three working lists are
                     // rebuilt. The tracking code and payment control are updated last, and the
                     // payment control receives this same lstPardakht instance.
-                    Fill();
+                    FillMapper();
                     FillPardakhtGrid();
 
                     ucTrackingCode1.Mat_ID = value.Mat_ID;
@@ -237,17 +237,17 @@ namespace ALSARIA.Purchase.FactorKharid
             this.btnDelete.Image = Images.Png(ImageType.ReverseColor_HPInterfaceControls_LP_170_Cancel);
             List<ToolbarButton> lTB = new List<ToolbarButton>();
             // Registers the four toolbar commands with their shortcut keys F5, F6, F7 and F4.
-            lTB.Add(new ToolbarButton() { Type = ButtonType.Save, Shortcut = "F5", Click = BarnamehAddBtns_Tick1 });
-            lTB.Add(new ToolbarButton() { Type = ButtonType.New, Shortcut = "F6", Click = BarnamehCtrlAcceptOnNew_Tick3 });
+            lTB.Add(new ToolbarButton() { Type = ButtonType.Save, Shortcut = "F5", Click = BtnOk_Click });
+            lTB.Add(new ToolbarButton() { Type = ButtonType.New, Shortcut = "F6", Click = BtnNewKala_Click });
             lTB.Add(new ToolbarButton() { Type = ButtonType.Exit, Shortcut = "F7", Click = BarnamehNewCtrlESc_Tick1 });
-            lTB.Add(new ToolbarButton() { Type = ButtonType.Delete, Shortcut = "F4", Click = BarnamehEdit_Tick1 });
+            lTB.Add(new ToolbarButton() { Type = ButtonType.Delete, Shortcut = "F4", Click = BtnDel_Click });
             tbNew.Init(lTB, true, "");
 
             // One FactorKharidBll instance supplies the column setup for both grids: Init for
             // items and InitSupplement for supplements.
             FactorKharidBll bll = new FactorKharidBll(CurrentUser);
             ucGridJanusProperty1.Initialize(bll.Init());
-            ucGridJanusProperty1.DG.DoubleClick += DG_DoubleClick;
+            ucGridJanusProperty1.DG.DoubleClick += BtnEdit_Click;
             ucGridJanusProperty1.DG.KeyPress += DG_KeyPress;
 
             ucGridJanusProperty2.Initialize(bll.InitSupplement());
@@ -294,8 +294,8 @@ namespace ALSARIA.Purchase.FactorKharid
                 LstChild = new List<ToolbarButton>()
                 {
                     new ToolbarButton(){Image = Images.Png(ImageType.ReverseColor_chart_pie), Title = "ایجاد حواله/رسید انبار",Click = CreateRahb_Tick},
-                    new ToolbarButton(){Image = Images.Png(ImageType.ReverseColor_chart_pie_active),Title = "نمایش حواله/رسید انبار",Click = DeleteRahb_Tick},
-                    new ToolbarButton(){Image = Images.Png(ImageType.ReverseColor_cart_delete),Title = "حذف حواله/رسید انبار",Click = ShowRahb_Tick},
+                    new ToolbarButton(){Image = Images.Png(ImageType.ReverseColor_chart_pie_active),Title = "نمایش حواله/رسید انبار",Click = ShowRahb_Tick},
+                    new ToolbarButton(){Image = Images.Png(ImageType.ReverseColor_cart_delete),Title = "حذف حواله/رسید انبار",Click = DeleteRahb_Tick},
                 }
             });
 
@@ -306,8 +306,8 @@ namespace ALSARIA.Purchase.FactorKharid
                 LstChild = new List<ToolbarButton>()
                 {
                     new ToolbarButton(){Image = Images.Png(ImageType.ReverseColor_HPInterfaceControls_LP_170_Heart_In_Clouds2), Title = "ایجاد سند حسابداری",Click = CreateVoucher},
-                    new ToolbarButton(){Image = Images.Png(ImageType.ReverseColor_HPInterfaceControls_LP_170_Puppet),Title = "نمایش سند حسابداری",Click = DeleteVoucher},
-                    new ToolbarButton(){Image = Images.Png(ImageType.ReverseColor_HPInterfaceControls_LP_170_Tamagotchi1),Title = "حذف سند حسابداری",Click = ShowVoucher}
+                    new ToolbarButton(){Image = Images.Png(ImageType.ReverseColor_HPInterfaceControls_LP_170_Puppet),Title = "نمایش سند حسابداری",Click = ShowVoucher},
+                    new ToolbarButton(){Image = Images.Png(ImageType.ReverseColor_HPInterfaceControls_LP_170_Tamagotchi1),Title = "حذف سند حسابداری",Click = DeleteVoucher}
                 }
             });
             ucAutoCodeProperty1.Init(lst);
@@ -442,7 +442,7 @@ namespace ALSARIA.Purchase.FactorKharid
         private void ucPardakht1_OnDaryaftPardakhtChanged(List<DaryaftPardakht> lstD)
         {
             lstPardakht = lstD;
-            RefreshBargeh();
+            RefreshTotal();
         }
 
         /// <summary>

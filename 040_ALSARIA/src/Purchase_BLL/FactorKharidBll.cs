@@ -4,8 +4,11 @@
 using ALSARIA.Authentication_BLL;
 using ALSARIA.Entity;
 using ALSARIA.Enums;
+using ALSARIA.EntityView;
+using ALSARIA.Purchase_BLL.Models;
 using ALSARIA.Purchase_DAL;
 using ALSARIA.Trade.Base_BLL;
+using ALSARIA.Treasury_BLL;
 using ALSARIA.Utility;
 using ALSARIA.WorkflowManagement_BLL;
 using System.Collections.Generic;
@@ -68,6 +71,87 @@ namespace ALSARIA.Purchase_BLL
             res.FarsiMessage = FarsiMessages.BargehSabtShod;
             UpdateAkharinFaaliat(entity, db);
             return true;
+        }
+
+        /// <summary>
+        /// Edits a saved purchase invoice: the user's edit right, its open cycle, no voucher on it, a code
+        /// free in its cycle and unit; its old lines, properties and payments give way to the new ones.
+        /// </summary>
+        public bool Update(Bargeh entity, List<BargehDetail> lstDetail, List<DaryaftPardakht> lstPardakht, List<BargehProperty> lstProperty, HesabdariDBDataContext db)
+        {
+            if (!new AuthenticationBll(CurrentUser).UserAllowed(TR_PURCHASE_FACTOR.FactorKharidEdit, db))
+            {
+                res.FarsiMessage = FarsiMessages.UserCannotEdit;
+                throw new HiException(res);
+            }
+            CheckFinanceCycle(entity, db);
+            CanEditOrDeleteAuthorizedUsers(entity.ID, db);
+            if (db.VoucherRefrenceIDs.Any(c => c.Bar_ID == entity.ID && c.Vou_ID > 0))
+            {
+                res.FarsiMessage = FarsiMessages.AmaliatSanadDarad;
+                throw new HiException(res);
+            }
+            if (lstDetail == null || !lstDetail.Any() || lstDetail.Any(d => d.Tedad <= 0))
+            {
+                res.FarsiMessage = FarsiMessages.NoDataIsNull;
+                throw new HiException(res);
+            }
+            if (ExistsCode(entity.FC_ID, entity.Pro_ID_VahedMali, entity.ID, entity.Code, db))
+            {
+                res.FarsiMessage = FarsiMessages.CodeTekrariAst;
+                throw new HiException(res);
+            }
+            SetValue(entity, NoeBargeh.FactorKharid);
+            var rowBll = new BargehPardakhtBll(CurrentUser);
+            foreach (var item in rowBll.GetByBar_ID(entity.ID, db))
+                rowBll.Delete(item.ID, false, false, (NoeDetailDaryaftPardakht)item.Dom_ID_NoeDetail.GetValueOrDefault(), db);
+            factorKharidDal.DeleteDetail(entity.ID, db);
+            factorKharidDal.DeleteProperty(entity.ID, db);
+            entity.BargehDetails = lstDetail.Select(d => { var c = Clones.Clone(d); c.ID = 0; c.Bar_ID = entity.ID; return c; }).ToList();
+            entity.BargehProperties = (lstProperty ?? new List<BargehProperty>()).Select(p => { var c = Clones.Clone(p); c.ID = 0; c.Bar_ID = entity.ID; return c; }).ToList();
+            foreach (var item in lstPardakht ?? new List<DaryaftPardakht>())
+            {
+                item.ID = 0;
+                item.Code = 0;
+            }
+            entity.DaryaftPardakhts = PrepareDaryaftPardakht(entity, lstPardakht, NoeBargehDaryaftPardakht.Pardakht, db);
+            SetGuid(entity);
+            factorKharidDal.Update("", entity, db);
+            res.FarsiMessage = FarsiMessages.BargehSabtShod;
+            UpdateAkharinFaaliat(entity, db);
+            return true;
+        }
+
+        /// <summary>Columns of the invoice's item grid (FactorKharidDetailView).</summary>
+        public List<IntializeGrid> Init()
+        {
+            return new List<IntializeGrid>
+            {
+                new IntializeGrid { NameEnglishCol = nameof(FactorKharidDetailView.Radif), NameFarsiCol = "ردیف" },
+                new IntializeGrid { NameEnglishCol = nameof(FactorKharidDetailView.CodeKalaNamayeshi), NameFarsiCol = "کد" },
+                new IntializeGrid { NameEnglishCol = nameof(FactorKharidDetailView.NameKalaKhadamat), NameFarsiCol = "شرح کالا/خدمات" },
+                new IntializeGrid { NameEnglishCol = nameof(FactorKharidDetailView.Pro_Title_Unit), NameFarsiCol = "واحد" },
+                new IntializeGrid { NameEnglishCol = nameof(FactorKharidDetailView.NameAnbar), NameFarsiCol = "انبار" },
+                new IntializeGrid { NameEnglishCol = nameof(FactorKharidDetailView.Tedad), NameFarsiCol = "تعداد", SumCol = true },
+                new IntializeGrid { NameEnglishCol = nameof(FactorKharidDetailView.Fi), NameFarsiCol = "فی" },
+                new IntializeGrid { NameEnglishCol = nameof(FactorKharidDetailView.MablaghTakhfif), NameFarsiCol = "تخفیف", SumCol = true },
+                new IntializeGrid { NameEnglishCol = nameof(FactorKharidDetailView.MablaghArzeshAfzoodeh), NameFarsiCol = "ارزش افزوده", SumCol = true },
+                new IntializeGrid { NameEnglishCol = nameof(FactorKharidDetailView.MablaghSuplement), NameFarsiCol = "هزینه سربار" },
+                new IntializeGrid { NameEnglishCol = nameof(FactorKharidDetailView.Jam), NameFarsiCol = "جمع", SumCol = true },
+                new IntializeGrid { NameEnglishCol = nameof(FactorKharidDetailView.Sharh), NameFarsiCol = "شرح" },
+            };
+        }
+
+        /// <summary>Columns of the invoice's supplement (extra charges) grid (SuplementView).</summary>
+        public List<IntializeGrid> InitSupplement()
+        {
+            return new List<IntializeGrid>
+            {
+                new IntializeGrid { NameEnglishCol = nameof(SuplementView.Radif), NameFarsiCol = "ردیف" },
+                new IntializeGrid { NameEnglishCol = nameof(SuplementView.Taf_Title), NameFarsiCol = "حساب" },
+                new IntializeGrid { NameEnglishCol = nameof(SuplementView.Mablagh), NameFarsiCol = "مبلغ", SumCol = true },
+                new IntializeGrid { NameEnglishCol = nameof(SuplementView.Sharh), NameFarsiCol = "شرح" },
+            };
         }
 
         /// <summary>Deletes a purchase invoice with its lines and payments: the user's right, and no voucher may refer to it.</summary>
