@@ -31,5 +31,47 @@ namespace ALSARIA.Entity {
                 return ResourceManager.GetString("Search", resourceCulture);
             }
         }
+
+        public static string SadorShodeh {
+            get {
+                return ResourceManager.GetString("SadorShodeh", resourceCulture);
+            }
+        }
+
+        public static string SabtShod {
+            get {
+                return ResourceManager.GetString("SabtShod", resourceCulture);
+            }
+        }
+
+        public static string SBASaraE {
+            get {
+                return ResourceManager.GetString("SBASaraE", resourceCulture);
+            }
+        }
+
+        public static string OperationSuccessful {
+            get {
+                return ResourceManager.GetString("OperationSuccessful", resourceCulture);
+            }
+        }
+
+        public static string MBSyAZGVGC {
+            get {
+                return ResourceManager.GetString("MBSyAZGVGC", resourceCulture);
+            }
+        }
+
+        public static string Area {
+            get {
+                return ResourceManager.GetString("Area", resourceCulture);
+            }
+        }
+
+        public static string Are {
+            get {
+                return ResourceManager.GetString("Are", resourceCulture);
+            }
+        }
     }
 }

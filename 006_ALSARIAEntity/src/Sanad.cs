@@ -9,7 +9,7 @@ namespace ALSARIA.Entity;
 /// An accounting voucher header; its lines are kept in SanadDetails.
 /// </summary>
 [Table("Sanad")]
-public class Sanad
+public partial class Sanad
 {
     /// <summary>
     /// The database does not generate this key, so the caller must supply a unique ID on every

@@ -8,7 +8,7 @@ namespace ALSARIA.Entity
     /// known after saving.
     /// </summary>
     [Table("Settings")]
-    public class Setting
+    public partial class Setting
     {
         [Key, DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Required]

@@ -271,10 +271,10 @@ namespace ALSARIA.Treasury
             // buttons it creates.
             tscToolBar.Init(lstButton, true, "Label");
 
-            btnChequeNew = tscToolBar.Button("btnChequePardakhti");
-            btnVajheNaghdNew = tscToolBar.Button("btnVajheNaghdPardakhti");
-            btnHavalehNew = tscToolBar.Button("btnHavalehPardakhti");
-            btnRasGiri = tscToolBar.Button("btnRasGiriChek");
+            btnChequeNew = (ToolStripButton)tscToolBar.Button("btnChequePardakhti");
+            btnVajheNaghdNew = (ToolStripButton)tscToolBar.Button("btnVajheNaghdPardakhti");
+            btnHavalehNew = (ToolStripButton)tscToolBar.Button("btnHavalehPardakhti");
+            btnRasGiri = (ToolStripButton)tscToolBar.Button("btnRasGiriChek");
             #endregion
 
             #region Grid events
@@ -308,7 +308,7 @@ namespace ALSARIA.Treasury
 
             int id = Types.ToInt(dgvPardakht.GetCurrentCode(BargehDaryaftPardakhtView2.gn_ID));
 
-            if (new GeneralMeyhod(base.CurrentUser).VoucherIssue(id, NoeBargehDaryaftPardakht.AllBargehSanad))
+            if (new ALSARIA.Trade.Base.GeneralMeyhod(base.CurrentUser).VoucherIssue(id, NoeBargehDaryaftPardakht.AllBargehSanad))
             {
                 this.RefreshWithIds(new List<int>() { id });
             }
@@ -953,7 +953,7 @@ namespace ALSARIA.Treasury
                         }
                         break;
                     case NoeDetailDaryaftPardakht.Havaleh:
-                        using (var s = new frmHavaleyePardakhtiAdd(true) { MyObject = obj })
+                        using (var s = new ALSARIA.Trade.Base.frmHavalehAdd(NoeBargehDaryaftPardakht.SaierPardakhtiha, true) { MyObject = obj })
                         {
                             if (s.ShowDialog() == DialogResult.OK || s.Changed)
                             {
@@ -1200,7 +1200,7 @@ namespace ALSARIA.Treasury
 
         private void btnHavalehNew_Click(object a, EventArgs b)
         {
-            using (var s = new frmHavaleyePardakhtiAdd(false))
+            using (var s = new ALSARIA.Trade.Base.frmHavalehAdd(NoeBargehDaryaftPardakht.SaierPardakhtiha, false))
             {
                 if (s.ShowDialog() == DialogResult.OK || s.Changed)
                 {
@@ -1334,7 +1334,7 @@ namespace ALSARIA.Treasury
                     }
                     break;
                 case NoeDetailDaryaftPardakht.Havaleh:
-                    frmHavaleyePardakhtiAdd frm2 = new frmHavaleyePardakhtiAdd(false) { MyObject = obj };
+                    var frm2 = new ALSARIA.Trade.Base.frmHavalehAdd(NoeBargehDaryaftPardakht.SaierPardakhtiha, false) { MyObject = obj };
                     if (frm2.ShowDialog() == DialogResult.OK || frm2.Changed)
                     {
                         RefreshWithIds(frm2.LstInsertedId);

@@ -13,6 +13,7 @@ using ALSARIA.Static;
 using ALSARIA.Utility;
 using System.Linq;
 using ALSARIA.Treasury.GardeshCheque;
+using ALSARIA.Treasury.ChequePardakhti;
 using ALSARIA.Common_BLL;
 using ALSARIA.Common_BLL.Models;
 
@@ -65,7 +66,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti
                 // dialog opens, so no connection is held while the user works in a modal form.
                 using (var m_Context = GetDb())
                 {
-                    daryaft = bargehDaryaftBLL.GetByID(ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt(), m_Context);
+                    daryaft = bargehDaryaftBLL.GetByID(ucgrid.GetCurrentCode("ID").ToInt(), m_Context);
                 }
                 if (daryaft != null)
                 {
@@ -84,7 +85,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti
             {
                 using (var m_Context = GetDb())
                 {
-                    frm.MyObject = bllEdit.GetByID(ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt(), m_Context);
+                    frm.MyObject = bllEdit.GetByID(ucgrid.GetCurrentCode("ID").ToInt(), m_Context);
                 }
                 frm.ForEdit = true;
                 // Frm.Changed also triggers a refresh when the dialog is closed without OK after
@@ -100,7 +101,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti
         {
             if (ucgrid.CurrentRow() == null)
                 return;
-            var daryaftPardakht_ID = ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt();
+            var daryaftPardakht_ID = ucgrid.GetCurrentCode("ID").ToInt();
             StringBuilder message = new StringBuilder();
             BargehDaryaftBll bllBargeDaryaft = new BargehDaryaftBll(UserStatic.CurrentUser);
             DaryaftPardakht daryaft = null;
@@ -182,7 +183,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti
             ucgrid.MoveToRowIndex(rowIndex);
             // If no item in lstCheks has this id, FirstOrDefault returns null and
             // List.Remove(null) returns false, so the list is left unchanged.
-            lstCheks.Remove(lstCheks.FirstOrDefault(dk => dk.DaryaftPardakht_ID == daryaftPardakht_ID));
+            lstCheks.Remove(lstCheks.FirstOrDefault(dk => dk.ID == daryaftPardakht_ID));
             ucgrid.DataSource = lstCheks.ToList();
             // Other open screens that listen for received-cheque changes are told which id
             // changed, so they can update themselves.
@@ -236,7 +237,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti
         {
             if (ucgrid.CurrentRow() == null)
                 return;
-            var daryaft_ID = ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt();
+            var daryaft_ID = ucgrid.GetCurrentCode("ID").ToInt();
             if (YesNoMessage.ShowMessage("تمام گردش های این چک, حذف خواهند شد." + Environment.NewLine + "آیا مطمئن هستید؟", "هشدار") != DialogResult.Yes)
                 return;
             using (var m_Context = GetDb())
@@ -290,12 +291,12 @@ namespace ALSARIA.Treasury.ChequeDaryafti
                 // GetChekStatusDaryafti is asked whether moving to DarJaryanVosol is allowed. If
                 // it is not, its LastOperationResult is shown and the action stops before the
                 // record is read.
-                if (!chekBll.GetChekStatusDaryafti(ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt(), VaziatChek.DarJaryanVosol, m_Context))
+                if (!chekBll.GetChekStatusDaryafti(ucgrid.GetCurrentCode("ID").ToInt(), VaziatChek.DarJaryanVosol, m_Context))
                 {
                     OkErrorMessage.ShowMessage(chekBll.LastOperationResult);
                     return;
                 }
-                daryaft = bargehBll.GetByID(ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt(), m_Context);
+                daryaft = bargehBll.GetByID(ucgrid.GetCurrentCode("ID").ToInt(), m_Context);
             }
 
             // Only cheques whose stored status is ZemnatiTakhsisDadeShode or TasviyeNashode can go
@@ -304,7 +305,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti
                 || daryaft.Dom_ID_VaziatChek == (int)VaziatChek.TasviyeNashode)
             {
                 frmDarJaryanVosool frm = new frmDarJaryanVosool();
-                frm.CodeDaryaftPardakht = ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt();
+                frm.CodeDaryaftPardakht = ucgrid.GetCurrentCode("ID").ToInt();
 
                 // The status is updated only after the detail dialog returns OK. Cancelling that
                 // dialog leaves the status unchanged.
@@ -312,10 +313,10 @@ namespace ALSARIA.Treasury.ChequeDaryafti
                 {
                     using (var m_Context = GetDb())
                     {
-                        if (bargehBll.UpdateVaziatCheck(ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt(), VaziatChek.DarJaryanVosol, m_Context))
+                        if (bargehBll.UpdateVaziatCheck(ucgrid.GetCurrentCode("ID").ToInt(), VaziatChek.DarJaryanVosol, m_Context))
                         {
                             OkInfoMessage.ShowMessage("وضعیت چک, با موفقیت به در جریان وصول تغییر یافت");
-                            RefreshWithIds(new List<int>() { ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt() });
+                            RefreshWithIds(new List<int>() { ucgrid.GetCurrentCode("ID").ToInt() });
                         }
                     }
                 }
@@ -338,7 +339,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti
                     // Each status-change handler follows the same order. It validates the target
                     // status with the BLL, then reloads the record, then checks the stored source
                     // status, and only then shows the dialog and writes the new status.
-                    if (!chekBll.GetChekStatusDaryafti(ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt(), VaziatChek.Tasviyenashode, m_Context))
+                    if (!chekBll.GetChekStatusDaryafti(ucgrid.GetCurrentCode("ID").ToInt(), VaziatChek.Tasviyenashode, m_Context))
                     {
                         OkErrorMessage.ShowMessage(chekBll.LastOperationResult);
                         return;
@@ -348,22 +349,22 @@ namespace ALSARIA.Treasury.ChequeDaryafti
                 {
                     OkErrorMessage.ShowMessage(ex);
                 }
-                daryaft = bargehBll.GetByID(ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt(), m_Context);
+                daryaft = bargehBll.GetByID(ucgrid.GetCurrentCode("ID").ToInt(), m_Context);
             }
 
             // Passing a cheque is allowed only from the DarJaryanVosol status.
             if (daryaft.Dom_ID_VaziatChek == (int)VaziatChek.DarJaryanVosol)
             {
                 Treasury.GardeshCheque.frmPasChek frm = new Treasury.GardeshCheque.frmPasChek();
-                frm.daryaftPardakht_ID = ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt();
+                frm.daryaftPardakht_ID = ucgrid.GetCurrentCode("ID").ToInt();
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     using (var m_Context = GetDb())
                     {
-                        if (bargehBll.UpdateVaziatCheck(ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt(), VaziatChek.Tasviyenashode, m_Context))
+                        if (bargehBll.UpdateVaziatCheck(ucgrid.GetCurrentCode("ID").ToInt(), VaziatChek.Tasviyenashode, m_Context))
                         {
                             OkInfoMessage.ShowMessage("وضعیت چک, با موفقیت به تسویه نشده تغییر یافت");
-                            RefreshWithIds(new List<int>() { ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt() });
+                            RefreshWithIds(new List<int>() { ucgrid.GetCurrentCode("ID").ToInt() });
                         }
                         else
                         {
@@ -389,7 +390,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti
                 {
                     // Handing a cheque to a customer is allowed from the same two source statuses
                     // as starting collection.
-                    if (!chekBll.GetChekStatusDaryafti(ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt(), VaziatChek.WagozariShode, m_Context))
+                    if (!chekBll.GetChekStatusDaryafti(ucgrid.GetCurrentCode("ID").ToInt(), VaziatChek.WagozariShode, m_Context))
                     {
                         OkErrorMessage.ShowMessage(chekBll.LastOperationResult);
                         return;
@@ -399,22 +400,22 @@ namespace ALSARIA.Treasury.ChequeDaryafti
                 {
                     OkErrorMessage.ShowMessage(ex);
                 }
-                daryaft = bargehBll.GetByID(ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt(), m_Context);
+                daryaft = bargehBll.GetByID(ucgrid.GetCurrentCode("ID").ToInt(), m_Context);
             }
 
             if (daryaft.Dom_ID_VaziatChek == (int)VaziatChek.ZemnatiTakhsisDadeShode
                 || daryaft.Dom_ID_VaziatChek == (int)VaziatChek.TasviyeNashode)
             {
                 Treasury.GardeshCheque.frmKharjChekBeMoshtari frm = new Treasury.GardeshCheque.frmKharjChekBeMoshtari();
-                frm.daryaftPardakht_ID = ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt();
+                frm.daryaftPardakht_ID = ucgrid.GetCurrentCode("ID").ToInt();
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     using (var m_Context = GetDb())
                     {
-                        if (bargehBll.UpdateVaziatCheck(ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt(), VaziatChek.WagozariShode, m_Context))
+                        if (bargehBll.UpdateVaziatCheck(ucgrid.GetCurrentCode("ID").ToInt(), VaziatChek.WagozariShode, m_Context))
                         {
                             OkInfoMessage.ShowMessage("وضعیت چک, با موفقیت به واگذاری تغییر یافت");
-                            RefreshWithIds(new List<int>() { ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt() });
+                            RefreshWithIds(new List<int>() { ucgrid.GetCurrentCode("ID").ToInt() });
                         }
                     }
                 }
@@ -429,7 +430,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti
         {
             if (ucgrid.CurrentRow() == null)
                 return;
-            int DaryaftPardakhtId = ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt();
+            int DaryaftPardakhtId = ucgrid.GetCurrentCode("ID").ToInt();
             DaryaftPardakht daryaft = null;
             using (var m_Context = GetDb())
             {
@@ -475,7 +476,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti
         {
             if (ucgrid.CurrentRow() == null)
                 return;
-            int DaryaftPardakht_Id = ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt();
+            int DaryaftPardakht_Id = ucgrid.GetCurrentCode("ID").ToInt();
             DaryaftPardakht daryaft = null;
             using (var m_Context = GetDb())
             {
@@ -520,7 +521,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti
         {
             if (ucgrid.CurrentRow() == null)
                 return;
-            int DaryaftPardakht_Id = ucgrid.GetCurrentCode("DaryaftPardakht_ID").ToInt();
+            int DaryaftPardakht_Id = ucgrid.GetCurrentCode("ID").ToInt();
             DaryaftPardakht daryaft = null;
             using (var m_Context = GetDb())
             {

@@ -1,7 +1,7 @@
 /*
  * Moves the selected received cheque between VaziatChek states and handles the view's menu,
  * keyboard, settings, printing and close events. Each state-change handler follows one path. It
- * reads the row's Code from qLgm45fB88 and asks cWBXoEKPmM.GetChekStatusDaryafti whether the
+ * reads the row's ID from qLgm45fB88 and asks cWBXoEKPmM.GetChekStatusDaryafti whether the
  * target state is allowed. It then reloads the record through PgTXM8eIa4.GetByID, checks its
  * current Dom_ID_VaziatChek and shows a dialog. Only on OK does it write the state and call
  * RefreshWithIds for that one id. Every database step opens its own context from GetDb and
@@ -37,6 +37,7 @@ using OkErrorMessage = ALSARIA.Controls.MessageForms.OkErrorMessage;
 using YesNoMessage = ALSARIA.Controls.MessageForms.YesNoMessage;
 using ALSARIA.ReportGenerator;
 using ALSARIA.Enums;
+using ALSARIA.Treasury.ChequePardakhti;
 
 namespace ALSARIA.Treasury.ChequeDaryafti {
   public partial class frmChekDaryaftiView : ALSARIA.Controls.frmBaseView {
@@ -51,9 +52,9 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
       #region Checkings
       if (this.qLgm45fB88.CurrentRow() == null)
         return;
-      // Types.ToInt converts the row's Code cell. The same id drives the status check, the reload,
+      // Types.ToInt converts the row's ID cell. The same id drives the status check, the reload,
       // the dialog and the refresh.
-      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.Code));
+      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.ID));
       ALSARIA.Entity.DaryaftPardakht oDaryaftPardakht = null;
       using (var db = GetDb()) {
         try {
@@ -103,7 +104,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
       #region Checkings
       if (this.qLgm45fB88.CurrentRow() == null)
         return;
-      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.Code));
+      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.ID));
       ALSARIA.Entity.DaryaftPardakht oDaryaftPardakht = null;
       using (var db = GetDb()) {
         try {
@@ -156,7 +157,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
       #endregion
 
 
-      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.Code));
+      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.ID));
       ALSARIA.Treasury.GardeshCheque.frmGardeshChek f = new ALSARIA.Treasury.GardeshCheque.frmGardeshChek(pDNB_ID_Daryaft_Pardakht);
       if (f.ShowDialog() == DialogResult.OK || f.Changed) {
         this.RefreshWithIds(new System.Collections.Generic.List<int> { pDNB_ID_Daryaft_Pardakht });
@@ -234,7 +235,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
       #region Checkings
       if (this.qLgm45fB88.CurrentRow() == null)
         return;
-      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.Code));
+      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.ID));
       ALSARIA.Entity.DaryaftPardakht oDaryaftPardakht = null;
       using (var db = GetDb()) {
         try {
@@ -287,7 +288,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
       if (this.qLgm45fB88.CurrentRow() == null)
         return;
 
-      int DNB_ID_DaryaftPardakht = Types.ToInt(qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.Code));
+      int DNB_ID_DaryaftPardakht = Types.ToInt(qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.ID));
       // Unlike the other handlers, this check uses the grid cell rather than a reloaded record.
       // The cell is converted with Types.ToShort and compared to the enum cast to short.
       if (Types.ToShort(qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.Dom_ID_VaziatChek)) == (short)VaziatChek.GhateeShodeh) {
@@ -335,7 +336,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
       #region Checkings
       if (this.qLgm45fB88.CurrentRow() == null)
         return;
-      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.Code));
+      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.ID));
       ALSARIA.Entity.DaryaftPardakht oDaryaftPardakht = null;
       using (var db = GetDb()) {
         try {
@@ -377,7 +378,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
       frmChekDaryaftiAdd frm = new frmChekDaryaftiAdd(false);
       BargehDaryaftBll objBargehDaryaftBll = new BargehDaryaftBll(UserStatic.CurrentUser);
       using (var db = GetDb()) {
-        ALSARIA.Entity.DaryaftPardakht oDaryaftPardakht = objBargehDaryaftBll.GetByID(Types.ToInt(this.qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.Code)), db);
+        ALSARIA.Entity.DaryaftPardakht oDaryaftPardakht = objBargehDaryaftBll.GetByID(Types.ToInt(this.qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.ID)), db);
         // ID, Mat_ID, Code and Bar_ID are cleared and GardesheCheks is replaced with an empty
         // list. The copy therefore carries no identity, code, link or movement history from the
         // source.
@@ -402,7 +403,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
 
       // When tf9mpaidLH has index 1 selected, the new cheque is flagged IsAvalDoreh before the
       // form opens. The using block disposes the form after the refresh.
-      using (ALSARIA.Treasury.ChequeDaryafti.frmChekDaryaftiAdd frm = new ALSARIA.Treasury.ChequeDaryafti.frmChekDaryaftiAdd(false)) {
+      using (ALSARIA.Treasury.ChequePardakhti.frmChekDaryaftiAdd frm = new ALSARIA.Treasury.ChequePardakhti.frmChekDaryaftiAdd(false)) {
         if (this.tf9mpaidLH.SelectedIndex == 1)
           frm.IsAvalDoreh = true;
       

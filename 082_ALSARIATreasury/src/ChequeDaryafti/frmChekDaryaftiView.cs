@@ -31,7 +31,7 @@ public partial class frmChekDaryaftiView : frmBaseView
 		if (amountFilterCheckBox.Checked)
 		{
 			AmountFilter amountFilter = new AmountFilter();
-			filteredCheques = filteredCheques.Where(MatchesAmountFilterOption).ToList();
+			filteredCheques = filteredCheques.Where(IsMablaghAtLeast).ToList();
 			// Amount is set after the option filter has already been applied, so reordering these
 			// steps does not change the result as long as the threshold filter stays last.
 			amountFilter.Amount = amountTextBox.DecimalValue;
@@ -47,40 +47,40 @@ public partial class frmChekDaryaftiView : frmBaseView
 			switch (searchFieldComboBox.SelectedIndex)
 			{
 			case 0:
-				filteredCheques = filteredCheques.Where(MatchesSearchField0).ToList();
+				filteredCheques = filteredCheques.Where(IsCodeEqual).ToList();
 				break;
 			case 1:
-				filteredCheques = filteredCheques.Where(MatchesSearchField1).ToList();
+				filteredCheques = filteredCheques.Where(ShomarehChekContains).ToList();
 				break;
 			case 2:
-				filteredCheques = filteredCheques.Where(MatchesSearchField2).ToList();
+				filteredCheques = filteredCheques.Where(ShomarehHesabContains).ToList();
 				break;
 			case 3:
-				filteredCheques = filteredCheques.Where(MatchesSearchField3).ToList();
+				filteredCheques = filteredCheques.Where(NameBankContains).ToList();
 				break;
 			case 4:
-				filteredCheques = filteredCheques.Where(MatchesSearchField4).ToList();
+				filteredCheques = filteredCheques.Where(NameShobeContains).ToList();
 				break;
 			case 5:
-				filteredCheques = filteredCheques.Where(MatchesSearchField5).ToList();
+				filteredCheques = filteredCheques.Where(VaziatChekContains).ToList();
 				break;
 			case 6:
-				filteredCheques = filteredCheques.Where(MatchesSearchField6).ToList();
+				filteredCheques = filteredCheques.Where(MablaghContains).ToList();
 				break;
 			case 7:
-				filteredCheques = filteredCheques.Where(MatchesSearchField7).ToList();
+				filteredCheques = filteredCheques.Where(TafCodeCreditContains).ToList();
 				break;
 			case 8:
-				filteredCheques = filteredCheques.Where(MatchesSearchField8).ToList();
+				filteredCheques = filteredCheques.Where(TafTitleCreditContains).ToList();
 				break;
 			case 9:
-				filteredCheques = filteredCheques.Where(MatchesSearchField9).ToList();
+				filteredCheques = filteredCheques.Where(TafCodeDebitContains).ToList();
 				break;
 			case 10:
-				filteredCheques = filteredCheques.Where(MatchesSearchField10).ToList();
+				filteredCheques = filteredCheques.Where(TafTitleDebitContains).ToList();
 				break;
 			case 11:
-				filteredCheques = filteredCheques.Where(MatchesSearchField11).ToList();
+				filteredCheques = filteredCheques.Where(SharhContains).ToList();
 				break;
 			}
 		}
@@ -98,7 +98,7 @@ public partial class frmChekDaryaftiView : frmBaseView
 		}
 		if (extraFilterCheckBox.Checked)
 		{
-			filteredCheques = filteredCheques.Where(MatchesExtraFilter).ToList();
+			filteredCheques = filteredCheques.Where(IsTarikhVosoolInRange).ToList();
 		}
 		// When IsNozooli is set, a default descending order is applied first; a later column sort
 		// replaces it, and because OrderByDescending is stable, rows with equal column keys keep

@@ -72,5 +72,56 @@ namespace ALSARIA.Treasury_BLL
         public bool MojoodKardanChekKharjShodeh(GardesheChek entity, HesabdariDBDataContext db) => AddGardesh(entity, db);
 
         public bool DaryaftNaghdiAzMoshtari(GardesheChek entity, HesabdariDBDataContext db) => AddGardesh(entity, db);
+
+        /// <summary>
+        /// Whether the received cheque may move to the given state (frmChekDaryaftiView asks before each
+        /// move): not when it is missing, already stands in that state, or its last move ended it
+        /// (passed, cashed, deleted), the same end AddGardesh keeps.
+        /// </summary>
+        public bool GetChekStatusDaryafti(int daryaftPardakhtId, VaziatChek vaziat, HesabdariDBDataContext db)
+        {
+            var cheque = db.DaryaftPardakhts.FirstOrDefault(c => c.ID == daryaftPardakhtId);
+            if (cheque == null)
+            {
+                res.FarsiMessage = FarsiMessages.NoRecordFound;
+                return false;
+            }
+            var last = GetGardeshChek(daryaftPardakhtId, db).LastOrDefault();
+            if (cheque.Dom_ID_VaziatChek == (short)vaziat || (last != null && (last.Dom_ID_Vaziat == (short)VaziatChek.PassShodeh
+                || last.Dom_ID_Vaziat == (short)VaziatChek.Deleted || last.Dom_ID_Vaziat == (short)VaziatChek.NaghdShodanChek)))
+            {
+                res.FarsiMessage = FarsiMessages.AmaliatSanadDarad;
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>Removes every move of the received cheque but its first row; the cheque goes back to the first row's state.</summary>
+        public bool DeleteAllGardeshChekDaryafti(int daryaftPardakhtId, HesabdariDBDataContext db)
+        {
+            var rows = GetGardeshChek(daryaftPardakhtId, db);
+            var first = rows.FirstOrDefault(c => c.IsFirst) ?? rows.FirstOrDefault();
+            db.GardesheCheks.RemoveRange(rows.Where(c => c != first));
+            var cheque = db.DaryaftPardakhts.First(c => c.ID == daryaftPardakhtId);
+            cheque.Dom_ID_VaziatChek = first != null ? first.Dom_ID_Vaziat : (short)VaziatChek.Mojood;
+            db.SaveChanges();
+            return true;
+        }
+
+        /// <summary>Removes the last move of the received cheque (never its first row); the cheque takes the state of the move before it.</summary>
+        public bool DeleteEndGardeshChekDaryafti(int daryaftPardakhtId, HesabdariDBDataContext db)
+        {
+            var rows = GetGardeshChek(daryaftPardakhtId, db);
+            var last = rows.LastOrDefault();
+            if (last == null || last.IsFirst || rows.Count < 2)
+            {
+                res.FarsiMessage = FarsiMessages.NoRecordFound;
+                throw new HiException(res);
+            }
+            db.GardesheCheks.Remove(last);
+            db.DaryaftPardakhts.First(c => c.ID == daryaftPardakhtId).Dom_ID_VaziatChek = rows[rows.Count - 2].Dom_ID_Vaziat;
+            db.SaveChanges();
+            return true;
+        }
     }
 }

@@ -12,6 +12,8 @@ namespace ALSARIA.Treasury_BLL.Models
     /// </summary>
     public class BargehDaryaftPardakhtView2
     {
+        /// <summary>Grid names of the columns the payments list (frmPardakhtView) reads back.</summary>
+        public const string gn_ID = nameof(ID), gn_Dom_ID_Vaziat = nameof(Dom_ID_Vaziat);
         public int ID { get; set; }
         public Int64 Mat_ID { get; set; }
         public int? NoteCount { get; set; }

@@ -39,5 +39,7 @@ public string NamayeshBankGardesheChek { get; set; }
 /// </summary>
 public int Bar_ID { get; set; }
 public int TarikhSabt { get; set; }
+/// <summary>Whether the cheque was already presented to the bank (frmChekDaryaftiView); no column holds it, so a loaded row reads false.</summary>
+public bool IsRasGiri { get; set; }
 } // public class CheckViewDaryafti
 } // namespace HI.Treasury_BLL.Models

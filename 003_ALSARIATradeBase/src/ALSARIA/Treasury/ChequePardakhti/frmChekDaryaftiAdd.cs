@@ -18,6 +18,8 @@ namespace ALSARIA.Treasury.ChequePardakhti
     {
         #region Properties
         DaryaftPardakht _myObject;
+        /// <summary>Whether the new cheque is an opening-period one (اول دوره): the received-cheque list sets it from its tab.</summary>
+        public bool IsAvalDoreh { get; set; }
         #endregion
 
         /// <summary>
@@ -193,7 +195,7 @@ namespace ALSARIA.Treasury.ChequePardakhti
                 Guid = ForEdit ? _myObject.Guid : "",
                 Mat_ID = ForEdit ? _myObject.Mat_ID : 0,
                 Dom_ID_VaziatChek = ForEdit ? _myObject.Dom_ID_VaziatChek : (short)0,
-                IsAvalDoreh = false,
+                IsAvalDoreh = this.IsAvalDoreh,
                 AutoPasChek = false,
                 Taf_ID_BedehKar = ucTafsili.drp.SelectedValue.ToLong(),
                 Mablagh = txtMablagh.DecimalValue,
