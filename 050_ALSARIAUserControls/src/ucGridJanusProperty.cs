@@ -349,6 +349,14 @@ namespace ALSARIA.UserControls
             return GetItemValue(CurrentRow(), columnName);
         }
 
+        /// <summary>The value of the current record in the grid's column at that index (the payslip form's benefit grid).</summary>
+        public object GetCurrentCode(int columnIndex)
+        {
+            var row = DG.CurrentRow;
+            if (row == null || row.RowType != RowType.Record || columnIndex < 0 || columnIndex >= DG.RootTable.Columns.Count) return null;
+            return GetItemValue(row.DataRow, DG.RootTable.Columns[columnIndex].Key);
+        }
+
         /// <summary>The named field of the current record's DataRow (for grids bound to a DataTable).</summary>
         public object GetCurrentCodeDataRow(string columnName)
         {

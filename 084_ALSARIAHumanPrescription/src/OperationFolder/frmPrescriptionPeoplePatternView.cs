@@ -269,7 +269,7 @@ namespace ALSARIA.Human.Prescription.OperationFolder
             }
             // Returns the selected row's Code and ID through CurrentCode and CurrentID. The form
             // then closes with OK so a caller can read them.
-            CurrentCode = ucgrd.CurrentRow() != null ? ucgrd.GetCurrentCode(Code) : "";
+            CurrentCode = ucgrd.CurrentRow() != null ? Convert.ToString(ucgrd.GetCurrentCode(Code)) : "";
             CurrentID =  ucgrd.CurrentRow()!=null? (ucgrd.GetCurrentCode(ID)).ToInt():0;
 
             DialogResult = DialogResult.OK;

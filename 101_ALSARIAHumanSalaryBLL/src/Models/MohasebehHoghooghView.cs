@@ -4,7 +4,7 @@ namespace ALSARIA.Human.Salary_BLL.Models
     /// Holds one employee's computed pay for one month as a flat row; the sum fields are stored
     /// values, not derived from the parts by this class.
     /// </summary>
-    public class MohasebehHoghooghView
+    public partial class MohasebehHoghooghView
     {
         /// <summary>
         /// Starts unselected on every new instance, so callers must set it to pick a row.

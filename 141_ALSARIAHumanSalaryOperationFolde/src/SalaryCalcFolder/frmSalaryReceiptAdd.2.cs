@@ -19,22 +19,22 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
     {
         public override FormActionType ActionType
         {
-            get { return Cgx9cvq2fT; }
+            get { return _actionType; }
             set
             {
-                Cgx9cvq2fT = value;
+                _actionType = value;
                 this.Text = value == FormActionType.Add ? "اضافه نمودن فیش حقوقی جدید" : "ویرایش فیش حقوقی";
                 switch (value)
                 {
                     case FormActionType.Add:
                         // The grid toolbars are hidden and disabled for a new slip. They are shown
                         // for edit, copy and view.
-                        RhWCUOcXDe.Visible = RhWCUOcXDe.Enabled = cZVC5n5rGq.Visible = cZVC5n5rGq.Enabled = false;
+                        toolbarItems.Visible = toolbarItems.Enabled = toolbarList.Visible = toolbarList.Enabled = false;
                         break;
                     case FormActionType.Edit:
                     case FormActionType.Copy:
                     case FormActionType.View:
-                        RhWCUOcXDe.Visible = RhWCUOcXDe.Enabled = cZVC5n5rGq.Visible = cZVC5n5rGq.Enabled = true;
+                        toolbarItems.Visible = toolbarItems.Enabled = toolbarList.Visible = toolbarList.Enabled = true;
                         break;
                 }
             }
@@ -46,44 +46,44 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
         private void frmSalaryReceiptAdd_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F2) // F2 Key
-                Nxc9WnDHb2.Button(ButtonType.Ok).PerformClick(); // خروج و ثبت اطلاعات
+                toolbarMain.Button(ButtonType.Ok).PerformClick(); // خروج و ثبت اطلاعات
             else if (e.KeyCode == Keys.Escape)
-                Nxc9WnDHb2.Button(ButtonType.Close).PerformClick(); // بستن فرم
+                toolbarMain.Button(ButtonType.Close).PerformClick(); // بستن فرم
             else if (e.KeyCode == Keys.F5) // F5 Key
-                Y5g935lYD2.btnSearch.PerformClick(); // جستجوی حساب تفصیلی
+                ucServiceDescription.btnSearch.PerformClick(); // جستجوی حساب تفصیلی
             else if (e.KeyCode == Keys.Delete)
             {
                 // Delete and Enter act on a grid only when that grid has focus. Otherwise the keys
                 // keep their normal behaviour in the other controls.
-                if (dZYCuNe4ok.SelectedTab == VfcCMfrdNm)
+                if (tabMain.SelectedTab == tabPageItems)
                 {
-                    if (TqYCVjITbX.DG.Focused)
+                    if (gridItems.DG.Focused)
                     {
-                        RhWCUOcXDe.Button(ButtonType.Delete).PerformClick(); // حذف یک ردیف از جدول
+                        toolbarItems.Button(ButtonType.Delete).PerformClick(); // حذف یک ردیف از جدول
                     }
                 }
-                else if (dZYCuNe4ok.SelectedTab == OJHCBL2TNl)
+                else if (tabMain.SelectedTab == tabPageList)
                 {
-                    if (KsgCx39KS7.DG.Focused)
+                    if (gridList.DG.Focused)
                     {
-                        cZVC5n5rGq.Button(ButtonType.Delete).PerformClick(); // حذف یک ردیف از جدول
+                        toolbarList.Button(ButtonType.Delete).PerformClick(); // حذف یک ردیف از جدول
                     }
                 }
             }
             else if (e.KeyCode == Keys.Enter)
             {
-                if (dZYCuNe4ok.SelectedTab == VfcCMfrdNm)
+                if (tabMain.SelectedTab == tabPageItems)
                 {
-                    if (TqYCVjITbX.DG.Focused)
+                    if (gridItems.DG.Focused)
                     {
-                        RhWCUOcXDe.Button(ButtonType.AddRow).PerformClick(); // ثبت رکوردجدید در لیست
+                        toolbarItems.Button(ButtonType.AddRow).PerformClick(); // ثبت رکوردجدید در لیست
                     }
                 }
-                else if (dZYCuNe4ok.SelectedTab == OJHCBL2TNl)
+                else if (tabMain.SelectedTab == tabPageList)
                 {
-                    if (KsgCx39KS7.DG.Focused)
+                    if (gridList.DG.Focused)
                     {
-                        cZVC5n5rGq.Button(ButtonType.AddRow).PerformClick(); // ثبت رکوردجدید در لیست
+                        toolbarList.Button(ButtonType.AddRow).PerformClick(); // ثبت رکوردجدید در لیست
                     }
                 }
             }
@@ -102,41 +102,41 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
         {
             // The checks run in order, and only the first failure is reported and focused. The
             // bank account is always required.
-            if (GgBCNhrdcB.MyTafsili == null)
+            if (ucSupplier.MyTafsili == null)
             {
                 OkErrorMessage.ShowMessage("حساب تفصیلی بانک را جستجو نمایید.");
-                GgBCNhrdcB.txtCode.Focus();
+                ucSupplier.txtCode.Focus();
                 return false;
             }
-            else if (y1eCwv7pXr.MyTafsili == null && twqCarc8L7.DecimalValue > 0)
+            else if (ucServiceUnit.MyTafsili == null && txtDelivererPost.DecimalValue > 0)
             {
                 OkErrorMessage.ShowMessage("در صورت وجود بکسانی حق بیمه کارمند بانک نمی تواند خالی باشد.");
-                y1eCwv7pXr.txtCode.Focus();
+                ucServiceUnit.txtCode.Focus();
                 return false;
             }
-            else if (gE0CkfNT0V.MyTafsili == null &&
-                    (yF2C4anO1Q.DecimalValue > 0 || RfOClr9C0O.DecimalValue > 0 || UH4Cnqschh.DecimalValue > 0 || YnfC7qpu1f.DecimalValue > 0))
+            else if (ucGrossAmount.MyTafsili == null &&
+                    (txtReceiverPhone.DecimalValue > 0 || txtReceiverName.DecimalValue > 0 || txtReceiverPersonnelNo.DecimalValue > 0 || txtReceiverPost.DecimalValue > 0))
             {
                 OkErrorMessage.ShowMessage("در صورت وجود بکسانی کسر بیمه بانک نمی تواند خالی باشد.");
-                gE0CkfNT0V.txtCode.Focus();
+                ucGrossAmount.txtCode.Focus();
                 return false;
             }
-            else if (Y5g935lYD2.MyTafsili == null)
+            else if (ucServiceDescription.MyTafsili == null)
             {
                 OkErrorMessage.ShowMessage("لطفا طرف حساب مورد نظر خود را انتخاب کنید");
-                Y5g935lYD2.Focus();
+                ucServiceDescription.Focus();
                 return false;
             }
-            else if (tjl9QNK4SK.SelectedValue.ToInt() <= 0)
+            else if (ucFinanceCycle.SelectedValue.ToInt() <= 0)
             {
                 OkErrorMessage.ShowMessage("لطفا سال مالی مورد نظر خود را انتخاب کنید");
-                tjl9QNK4SK.Focus();
+                ucFinanceCycle.Focus();
                 return false;
             }
-            else if (QH79jyFl3b.SelectedValue.ToInt() <= 0)
+            else if (cmbPaymentType.SelectedValue.ToInt() <= 0)
             {
                 OkErrorMessage.ShowMessage("لطفا نوع خدمت مورد نظر خود را تعیین کنید");
-                QH79jyFl3b.Focus();
+                cmbPaymentType.Focus();
                 return false;
             }
 
@@ -151,40 +151,40 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             // For Add the ID is 0, so the business layer inserts a new row. Any other action keeps
             // the loaded ID so Update targets the same receipt. Every other field is rebuilt from
             // the controls, not copied from the old object.
-            RBw9ZxfnyN = new SalaryReceipt { ID = ActionType == FormActionType.Add ? 0 : this.RBw9ZxfnyN.ID };
-            RBw9ZxfnyN.FC_ID = tjl9QNK4SK.SelectedValue.ToInt();
-            RBw9ZxfnyN.Pro_ID_VahedMali = QpvC8rPclk.SelectedValue.ToInt();
-            RBw9ZxfnyN.Dom_ID_Month = QH79jyFl3b.SelectedValue.ToInt();
-            RBw9ZxfnyN.Mat_ID = nBaCdpvtii.Mat_ID;
-            RBw9ZxfnyN.Taf_ID = Y5g935lYD2.MyTafsili.ID;
-            RBw9ZxfnyN.Taf_ID_SalaryCost = GgBCNhrdcB.MyTafsili.ID;
+            _MyObject = new SalaryReceipt { ID = ActionType == FormActionType.Add ? 0 : this._MyObject.ID };
+            _MyObject.FC_ID = ucFinanceCycle.SelectedValue.ToInt();
+            _MyObject.Pro_ID_VahedMali = ucOrganization.SelectedValue.ToInt();
+            _MyObject.Dom_ID_Month = cmbPaymentType.SelectedValue.ToInt();
+            _MyObject.Mat_ID = trackingCode.Mat_ID;
+            _MyObject.Taf_ID = ucServiceDescription.MyTafsili.ID;
+            _MyObject.Taf_ID_SalaryCost = ucSupplier.MyTafsili.ID;
             // These are nullable because validation lets the accounts stay empty when their
             // amounts are zero.
-            RBw9ZxfnyN.Taf_ID_Tax = y1eCwv7pXr.MyTafsili == null ? (long?)null : y1eCwv7pXr.MyTafsili.ID;
-            RBw9ZxfnyN.Taf_ID_Insurance = gE0CkfNT0V.MyTafsili == null ? (long?)null : gE0CkfNT0V.MyTafsili.ID;
+            _MyObject.Taf_ID_Tax = ucServiceUnit.MyTafsili == null ? (long?)null : ucServiceUnit.MyTafsili.ID;
+            _MyObject.Taf_ID_Insurance = ucGrossAmount.MyTafsili == null ? (long?)null : ucGrossAmount.MyTafsili.ID;
             // Contract and planning references are optional. When nothing is picked they are
             // cleared to null, so an edit can remove them.
-            if (GlJCy452ut.MyContract != null)
-                RBw9ZxfnyN.Con_ID = GlJCy452ut.MyContract.ID;
+            if (ucContract.MyContract != null)
+                _MyObject.Con_ID = ucContract.MyContract.ID;
             else
-                RBw9ZxfnyN.Con_ID = null;
-            if (OnbCOtip9l.MyPlanningProgram != null)
-                RBw9ZxfnyN.PP_ID = OnbCOtip9l.MyPlanningProgram.ID;
+                _MyObject.Con_ID = null;
+            if (ucProject.MyPlanningProgram != null)
+                _MyObject.PP_ID = ucProject.MyPlanningProgram.ID;
             else
-                RBw9ZxfnyN.PP_ID = null;
-            if (OnbCOtip9l.MyPlanningProgramDetail != null)
-                RBw9ZxfnyN.PPI_ID = OnbCOtip9l.MyPlanningProgramDetail.ID;
+                _MyObject.PP_ID = null;
+            if (ucProject.MyPlanningProgramDetail != null)
+                _MyObject.PPI_ID = ucProject.MyPlanningProgramDetail.ID;
             else
-                RBw9ZxfnyN.PPI_ID = null;
+                _MyObject.PPI_ID = null;
 
             // The item list is rebuilt from scratch on every save. Formula rows come first, then
             // one line per amount field. Each field is tied to a fixed Dom_ID_RowType code, and
             // LoadSalaryReceiptItems reads the lines back by those same codes. A code changed here
             // must be changed there too, or the amount will not reappear on edit.
-            RBw9ZxfnyN.SalaryReceiptItems = new List<SalaryReceiptItem>();
-            foreach (PrescriptionDetailView detailView in FdL9H0eEP4)
+            _MyObject.SalaryReceiptItems = new List<SalaryReceiptItem>();
+            foreach (PrescriptionDetailView detailView in prescriptionDetailList)
             {
-                RBw9ZxfnyN.SalaryReceiptItems.Add(new SalaryReceiptItem
+                _MyObject.SalaryReceiptItems.Add(new SalaryReceiptItem
                 {
                     Description = detailView.PF_Title,
                     Dom_ID_RowType = 1610,
@@ -195,67 +195,67 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             }
             // Only amounts above zero become lines. A zero or negative entry is left out entirely,
             // so on reload its field keeps its default text.
-            if (iX6CLLjkav.DecimalValue > 0)
+            if (txtRequestedCount.DecimalValue > 0)
             {
-                RBw9ZxfnyN.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 319, Price = iX6CLLjkav.DecimalValue });
+                _MyObject.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 319, Price = txtRequestedCount.DecimalValue });
             }
-            if (Yp4CEGvco9.DecimalValue > 0)
+            if (txtApprovedCount.DecimalValue > 0)
             {
-                RBw9ZxfnyN.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 1603, Price = Yp4CEGvco9.DecimalValue });
+                _MyObject.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 1603, Price = txtApprovedCount.DecimalValue });
             }
-            if (lcVCfBEX1K.DecimalValue > 0)
+            if (txtUnitPrice.DecimalValue > 0)
             {
-                RBw9ZxfnyN.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 324, Price = lcVCfBEX1K.DecimalValue });
+                _MyObject.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 324, Price = txtUnitPrice.DecimalValue });
             }
-            if (ygyCCjH62d.DecimalValue > 0)
+            if (txtHour.DecimalValue > 0)
             {
-                RBw9ZxfnyN.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 321, Price = ygyCCjH62d.DecimalValue });
+                _MyObject.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 321, Price = txtHour.DecimalValue });
             }
-            if (fZ5CGX5T0N.DecimalValue > 0)
+            if (txtMinute.DecimalValue > 0)
             {
-                RBw9ZxfnyN.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 322, Price = fZ5CGX5T0N.DecimalValue });
+                _MyObject.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 322, Price = txtMinute.DecimalValue });
             }
-            if (UH4Cnqschh.DecimalValue > 0)
+            if (txtReceiverPersonnelNo.DecimalValue > 0)
             {
-                RBw9ZxfnyN.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 330, Price = UH4Cnqschh.DecimalValue });
+                _MyObject.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 330, Price = txtReceiverPersonnelNo.DecimalValue });
             }
-            if (RfOClr9C0O.DecimalValue > 0)
+            if (txtReceiverName.DecimalValue > 0)
             {
-                RBw9ZxfnyN.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 329, Price = RfOClr9C0O.DecimalValue });
+                _MyObject.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 329, Price = txtReceiverName.DecimalValue });
             }
-            if (YnfC7qpu1f.DecimalValue > 0)
+            if (txtReceiverPost.DecimalValue > 0)
             {
-                RBw9ZxfnyN.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 1605, Price = YnfC7qpu1f.DecimalValue });
+                _MyObject.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 1605, Price = txtReceiverPost.DecimalValue });
             }
-            if (yF2C4anO1Q.DecimalValue > 0)
+            if (txtReceiverPhone.DecimalValue > 0)
             {
-                RBw9ZxfnyN.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 1604, Price = yF2C4anO1Q.DecimalValue });
+                _MyObject.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 1604, Price = txtReceiverPhone.DecimalValue });
             }
-            if (twqCarc8L7.DecimalValue > 0)
+            if (txtDelivererPost.DecimalValue > 0)
             {
-                RBw9ZxfnyN.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 318, Price = twqCarc8L7.DecimalValue });
+                _MyObject.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 318, Price = txtDelivererPost.DecimalValue });
             }
-            if (X0HCZGZYQo.DecimalValue > 0)
+            if (txtTotal.DecimalValue > 0)
             {
-                RBw9ZxfnyN.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 326, Price = X0HCZGZYQo.DecimalValue });
-            }
-
-            if (P81Cc7D9Ii.DecimalValue > 0)
-            {
-                RBw9ZxfnyN.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 325, Price = P81Cc7D9Ii.DecimalValue });
+                _MyObject.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 326, Price = txtTotal.DecimalValue });
             }
 
-            if (QSbCQhCSjb.DecimalValue > 0)
+            if (txtDelivererPhone.DecimalValue > 0)
             {
-                RBw9ZxfnyN.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 332, Price = QSbCQhCSjb.DecimalValue });
+                _MyObject.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 325, Price = txtDelivererPhone.DecimalValue });
             }
 
-            if (UnNCjXx3t6.DecimalValue > 0)
+            if (txtDelivererPersonnelNo.DecimalValue > 0)
             {
-                RBw9ZxfnyN.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 331, Price = UnNCjXx3t6.DecimalValue });
+                _MyObject.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 332, Price = txtDelivererPersonnelNo.DecimalValue });
             }
-            // The register type is always set here, whatever aXsCoGbcob shows.
-            RBw9ZxfnyN.Dom_ID_RegisterType = 2191;
+
+            if (txtDelivererName.DecimalValue > 0)
+            {
+                _MyObject.SalaryReceiptItems.Add(new SalaryReceiptItem() { Dom_ID_RowType = 331, Price = txtDelivererName.DecimalValue });
+            }
+            // The register type is always set here, whatever cmbReceiptType shows.
+            _MyObject.Dom_ID_RegisterType = 2191;
             var salaryReceiptBll = new SalaryReceiptBll(CurrentUser);
             using (HesabdariDBDataContext db = GetDb())
             {
@@ -267,7 +267,7 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
                     // The business layer reports failure by returning false, not by throwing. On
                     // false its LastOperationResult is shown and the form stays open so the user
                     // can correct the input.
-                    if (ActionType == FormActionType.Add ? salaryReceiptBll.Add(RBw9ZxfnyN, db) : salaryReceiptBll.Update(RBw9ZxfnyN, db))
+                    if (ActionType == FormActionType.Add ? salaryReceiptBll.Add(_MyObject, db) : salaryReceiptBll.Update(_MyObject, db))
                     {
                         transaction.Commit();
                         OkInfoMessage.ShowMessage();
@@ -298,12 +298,12 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
         {
             // A new slip starts with the same register type that save always writes.
             if (!ForEdit) {
-                aXsCoGbcob.SelectedValue = 2191;
+                cmbReceiptType.SelectedValue = 2191;
             }
             // Both grid tabs are removed at load. While they are absent, SelectedTab never matches
             // them, so the Delete and Enter branches in KeyDown do nothing.
-            dZYCuNe4ok.TabPages.Remove(VfcCMfrdNm);
-            dZYCuNe4ok.TabPages.Remove(OJHCBL2TNl);
+            tabMain.TabPages.Remove(tabPageItems);
+            tabMain.TabPages.Remove(tabPageList);
         }
 
         private void Control_EventRaised(object sender, EventArgs e)
@@ -323,77 +323,77 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             SalaryReceiptItem receiptItem = SalaryReceiptItems.FirstOrDefault(d => d.Dom_ID_RowType == 319);
             if (receiptItem != null)
             {
-                iX6CLLjkav.Text = receiptItem.Price.ToString(true);
+                txtRequestedCount.Text = receiptItem.Price.ToString(true);
             }
             receiptItem = SalaryReceiptItems.FirstOrDefault(d => d.Dom_ID_RowType == 1603);
             if (receiptItem != null)
             {
-                Yp4CEGvco9.Text = receiptItem.Price.ToString(true);
+                txtApprovedCount.Text = receiptItem.Price.ToString(true);
             }
             receiptItem = SalaryReceiptItems.FirstOrDefault(d => d.Dom_ID_RowType == 324);
             if (receiptItem != null)
             {
-                lcVCfBEX1K.Text = receiptItem.Price.ToString(true);
+                txtUnitPrice.Text = receiptItem.Price.ToString(true);
             }
             receiptItem = SalaryReceiptItems.FirstOrDefault(d => d.Dom_ID_RowType == 321);
             if (receiptItem != null)
             {
-                ygyCCjH62d.Text = receiptItem.Price.ToString(true);
+                txtHour.Text = receiptItem.Price.ToString(true);
             }
             receiptItem = SalaryReceiptItems.FirstOrDefault(d => d.Dom_ID_RowType == 322);
             if (receiptItem != null)
             {
-                fZ5CGX5T0N.Text = receiptItem.Price.ToString(true);
+                txtMinute.Text = receiptItem.Price.ToString(true);
             }
             receiptItem = SalaryReceiptItems.FirstOrDefault(d => d.Dom_ID_RowType == 330);
             if (receiptItem != null)
             {
-                UH4Cnqschh.Text = receiptItem.Price.ToString(true);
+                txtReceiverPersonnelNo.Text = receiptItem.Price.ToString(true);
             }
             receiptItem = SalaryReceiptItems.FirstOrDefault(d => d.Dom_ID_RowType == 329);
             if (receiptItem != null)
             {
-                RfOClr9C0O.Text = receiptItem.Price.ToString(true);
+                txtReceiverName.Text = receiptItem.Price.ToString(true);
             }
             receiptItem = SalaryReceiptItems.FirstOrDefault(d => d.Dom_ID_RowType == 1605);
             if (receiptItem != null)
             {
-                YnfC7qpu1f.Text = receiptItem.Price.ToString(true);
+                txtReceiverPost.Text = receiptItem.Price.ToString(true);
             }
             receiptItem = SalaryReceiptItems.FirstOrDefault(d => d.Dom_ID_RowType == 1604);
             if (receiptItem != null)
             {
-                yF2C4anO1Q.Text = receiptItem.Price.ToString(true);
+                txtReceiverPhone.Text = receiptItem.Price.ToString(true);
             }
             receiptItem = SalaryReceiptItems.FirstOrDefault(d => d.Dom_ID_RowType == 318);
             if (receiptItem != null)
             {
-                twqCarc8L7.Text = receiptItem.Price.ToString(true);
+                txtDelivererPost.Text = receiptItem.Price.ToString(true);
             }
             receiptItem = SalaryReceiptItems.FirstOrDefault(d => d.Dom_ID_RowType == 326);
             if (receiptItem != null)
             {
-                X0HCZGZYQo.Text = receiptItem.Price.ToString(true);
+                txtTotal.Text = receiptItem.Price.ToString(true);
             }
             receiptItem = SalaryReceiptItems.FirstOrDefault(d => d.Dom_ID_RowType == 325);
             if (receiptItem != null)
             {
-                P81Cc7D9Ii.Text = receiptItem.Price.ToString(true);
+                txtDelivererPhone.Text = receiptItem.Price.ToString(true);
             }
             receiptItem = SalaryReceiptItems.FirstOrDefault(d => d.Dom_ID_RowType == 332);
             if (receiptItem != null)
             {
-                QSbCQhCSjb.Text = receiptItem.Price.ToString(true);
+                txtDelivererPersonnelNo.Text = receiptItem.Price.ToString(true);
             }
             receiptItem = SalaryReceiptItems.FirstOrDefault(d => d.Dom_ID_RowType == 331);
             if (receiptItem != null)
             {
-                UnNCjXx3t6.Text = receiptItem.Price.ToString(true);
+                txtDelivererName.Text = receiptItem.Price.ToString(true);
             }
 
             PrescriptionDetailBll PrescriptionDetailBll = new PrescriptionDetailBll(CurrentUser);
             PrescriptionFormulaBll PrescriptionFormulaBll = new PrescriptionFormulaBll(CurrentUser);
-            FdL9H0eEP4 = new List<PrescriptionDetailView>();
+            prescriptionDetailList = new List<PrescriptionDetailView>();
             using (HesabdariDBDataContext db = GetDb())
             {
                 // Only lines carrying exactly one of PF_ID or PD_ID are treated as formula rows.
@@ -417,7 +417,7 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
                     {
                         PrescriptionFormula = PrescriptionFormulaBll.GetByID(item.PF_ID.GetValueOrDefault(), db);
                     }
-                    FdL9H0eEP4.Add(new PrescriptionDetailView
+                    prescriptionDetailList.Add(new PrescriptionDetailView
                     {
                         PF_ID = PrescriptionFormula.ID,
                         Priority = PrescriptionDetail != null ? PrescriptionDetail.Priority : 0,
@@ -427,27 +427,27 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
                 }
             }
 
-            loadGridFtrSumPD();
+            BindPrescriptionDetails();
         }
 
         // بروز رسانی جمع گروهی فرمول ها
         private void RefreshNetPayment()
         {
             // The net pay is the formula total plus four amount fields, minus seven others.
-            // RfOClr9C0O, YnfC7qpu1f and yF2C4anO1Q are not part of it. For example, formulas
-            // 1000, iX6CLLjkav 200 and ygyCCjH62d 50 give 1150.
-            var formulasSum = FdL9H0eEP4.Sum(d => d.Price);
-            EnGCSMuX0V.Text = (formulasSum + iX6CLLjkav.DecimalValue
-                + lcVCfBEX1K.DecimalValue
-                + Yp4CEGvco9.DecimalValue
-                + X0HCZGZYQo.DecimalValue
-                - ygyCCjH62d.DecimalValue
-                - fZ5CGX5T0N.DecimalValue
-                - UH4Cnqschh.DecimalValue
-                - twqCarc8L7.DecimalValue
-                - QSbCQhCSjb.DecimalValue
-                - UnNCjXx3t6.DecimalValue
-                - P81Cc7D9Ii.DecimalValue
+            // txtReceiverName, txtReceiverPost and txtReceiverPhone are not part of it. For example, formulas
+            // 1000, txtRequestedCount 200 and txtHour 50 give 1150.
+            var formulasSum = prescriptionDetailList.Sum(d => d.Price);
+            lblInactiveNotice.Text = (formulasSum + txtRequestedCount.DecimalValue
+                + txtUnitPrice.DecimalValue
+                + txtApprovedCount.DecimalValue
+                + txtTotal.DecimalValue
+                - txtHour.DecimalValue
+                - txtMinute.DecimalValue
+                - txtReceiverPersonnelNo.DecimalValue
+                - txtDelivererPost.DecimalValue
+                - txtDelivererPersonnelNo.DecimalValue
+                - txtDelivererName.DecimalValue
+                - txtDelivererPhone.DecimalValue
                 ).ToString(true);
         }
 
@@ -472,10 +472,10 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
 
         protected override void Dispose(bool disposing)
         {
-            // r7a9mjn2yx is released before the base form disposes its own components.
-            if (disposing && r7a9mjn2yx != null)
+            // components is released before the base form disposes its own components.
+            if (disposing && components != null)
             {
-                r7a9mjn2yx.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

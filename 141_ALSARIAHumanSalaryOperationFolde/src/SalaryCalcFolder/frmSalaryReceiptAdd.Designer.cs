@@ -513,8 +513,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             this.txtRequestedCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtRequestedCount.ValidationCheck = ((ALSARIA.Controls.ValidationStates)((ALSARIA.Controls.ValidationStates.CheckEmptyString | ALSARIA.Controls.ValidationStates.CheckProhebitedCharacters)));
             this.txtRequestedCount.WaterMark = "0";
-            this.txtRequestedCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
-            this.txtRequestedCount.Leave += new System.EventHandler(this.txt_Leave);
+            this.txtRequestedCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_Farahamat_MablaghAssignment_KeyUp);
+            this.txtRequestedCount.Leave += new System.EventHandler(this.txtAmount_TextChanged);
             // 
             // grpPrice
             // 
@@ -587,8 +587,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             this.txtApprovedCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtApprovedCount.ValidationCheck = ((ALSARIA.Controls.ValidationStates)((ALSARIA.Controls.ValidationStates.CheckEmptyString | ALSARIA.Controls.ValidationStates.CheckProhebitedCharacters)));
             this.txtApprovedCount.WaterMark = "0";
-            this.txtApprovedCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
-            this.txtApprovedCount.Leave += new System.EventHandler(this.txt_Leave);
+            this.txtApprovedCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_Farahamat_MablaghAssignment_KeyUp);
+            this.txtApprovedCount.Leave += new System.EventHandler(this.txtAmount_TextChanged);
             // 
             // txtUnitPrice
             // 
@@ -606,8 +606,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             this.txtUnitPrice.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtUnitPrice.ValidationCheck = ((ALSARIA.Controls.ValidationStates)((ALSARIA.Controls.ValidationStates.CheckEmptyString | ALSARIA.Controls.ValidationStates.CheckProhebitedCharacters)));
             this.txtUnitPrice.WaterMark = "0";
-            this.txtUnitPrice.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
-            this.txtUnitPrice.Leave += new System.EventHandler(this.txt_Leave);
+            this.txtUnitPrice.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_Farahamat_MablaghAssignment_KeyUp);
+            this.txtUnitPrice.Leave += new System.EventHandler(this.txtAmount_TextChanged);
             // 
             // grpAmount
             // 
@@ -665,8 +665,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             this.txtTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtTotal.ValidationCheck = ((ALSARIA.Controls.ValidationStates)((ALSARIA.Controls.ValidationStates.CheckEmptyString | ALSARIA.Controls.ValidationStates.CheckProhebitedCharacters)));
             this.txtTotal.WaterMark = "0";
-            this.txtTotal.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
-            this.txtTotal.Leave += new System.EventHandler(this.txt_Leave);
+            this.txtTotal.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_Farahamat_MablaghAssignment_KeyUp);
+            this.txtTotal.Leave += new System.EventHandler(this.txtAmount_TextChanged);
             // 
             // grpDelivery
             // 
@@ -772,8 +772,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             this.txtHour.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtHour.ValidationCheck = ((ALSARIA.Controls.ValidationStates)((ALSARIA.Controls.ValidationStates.CheckEmptyString | ALSARIA.Controls.ValidationStates.CheckProhebitedCharacters)));
             this.txtHour.WaterMark = "0";
-            this.txtHour.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
-            this.txtHour.Leave += new System.EventHandler(this.txt_Leave);
+            this.txtHour.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_Farahamat_MablaghAssignment_KeyUp);
+            this.txtHour.Leave += new System.EventHandler(this.txtAmount_TextChanged);
             // 
             // txtMinute
             // 
@@ -791,8 +791,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             this.txtMinute.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtMinute.ValidationCheck = ((ALSARIA.Controls.ValidationStates)((ALSARIA.Controls.ValidationStates.CheckEmptyString | ALSARIA.Controls.ValidationStates.CheckProhebitedCharacters)));
             this.txtMinute.WaterMark = "0";
-            this.txtMinute.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
-            this.txtMinute.Leave += new System.EventHandler(this.txt_Leave);
+            this.txtMinute.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_Farahamat_MablaghAssignment_KeyUp);
+            this.txtMinute.Leave += new System.EventHandler(this.txtAmount_TextChanged);
             // 
             // grpDeliverer
             // 
@@ -858,8 +858,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             this.txtDelivererPost.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtDelivererPost.ValidationCheck = ((ALSARIA.Controls.ValidationStates)((ALSARIA.Controls.ValidationStates.CheckEmptyString | ALSARIA.Controls.ValidationStates.CheckProhebitedCharacters)));
             this.txtDelivererPost.WaterMark = "0";
-            this.txtDelivererPost.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
-            this.txtDelivererPost.Leave += new System.EventHandler(this.txt_Leave);
+            this.txtDelivererPost.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_Farahamat_MablaghAssignment_KeyUp);
+            this.txtDelivererPost.Leave += new System.EventHandler(this.txtAmount_TextChanged);
             // 
             // txtDelivererPhone
             // 
@@ -877,8 +877,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             this.txtDelivererPhone.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtDelivererPhone.ValidationCheck = ((ALSARIA.Controls.ValidationStates)((ALSARIA.Controls.ValidationStates.CheckEmptyString | ALSARIA.Controls.ValidationStates.CheckProhebitedCharacters)));
             this.txtDelivererPhone.WaterMark = "0";
-            this.txtDelivererPhone.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
-            this.txtDelivererPhone.Leave += new System.EventHandler(this.txt_Leave);
+            this.txtDelivererPhone.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_Farahamat_MablaghAssignment_KeyUp);
+            this.txtDelivererPhone.Leave += new System.EventHandler(this.txtAmount_TextChanged);
             // 
             // lblDelivererPost
             // 
@@ -932,8 +932,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             this.txtDelivererPersonnelNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtDelivererPersonnelNo.ValidationCheck = ((ALSARIA.Controls.ValidationStates)((ALSARIA.Controls.ValidationStates.CheckEmptyString | ALSARIA.Controls.ValidationStates.CheckProhebitedCharacters)));
             this.txtDelivererPersonnelNo.WaterMark = "0";
-            this.txtDelivererPersonnelNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
-            this.txtDelivererPersonnelNo.Leave += new System.EventHandler(this.txt_Leave);
+            this.txtDelivererPersonnelNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_Farahamat_MablaghAssignment_KeyUp);
+            this.txtDelivererPersonnelNo.Leave += new System.EventHandler(this.txtAmount_TextChanged);
             // 
             // txtDelivererName
             // 
@@ -951,8 +951,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             this.txtDelivererName.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtDelivererName.ValidationCheck = ((ALSARIA.Controls.ValidationStates)((ALSARIA.Controls.ValidationStates.CheckEmptyString | ALSARIA.Controls.ValidationStates.CheckProhebitedCharacters)));
             this.txtDelivererName.WaterMark = "0";
-            this.txtDelivererName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
-            this.txtDelivererName.Leave += new System.EventHandler(this.txt_Leave);
+            this.txtDelivererName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_Farahamat_MablaghAssignment_KeyUp);
+            this.txtDelivererName.Leave += new System.EventHandler(this.txtAmount_TextChanged);
             // 
             // grpReceiver
             // 
@@ -1031,8 +1031,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             this.txtReceiverPersonnelNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtReceiverPersonnelNo.ValidationCheck = ((ALSARIA.Controls.ValidationStates)((ALSARIA.Controls.ValidationStates.CheckEmptyString | ALSARIA.Controls.ValidationStates.CheckProhebitedCharacters)));
             this.txtReceiverPersonnelNo.WaterMark = "0";
-            this.txtReceiverPersonnelNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
-            this.txtReceiverPersonnelNo.Leave += new System.EventHandler(this.txt_Leave);
+            this.txtReceiverPersonnelNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_Farahamat_MablaghAssignment_KeyUp);
+            this.txtReceiverPersonnelNo.Leave += new System.EventHandler(this.txtAmount_TextChanged);
             // 
             // txtReceiverName
             // 
@@ -1050,8 +1050,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             this.txtReceiverName.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtReceiverName.ValidationCheck = ((ALSARIA.Controls.ValidationStates)((ALSARIA.Controls.ValidationStates.CheckEmptyString | ALSARIA.Controls.ValidationStates.CheckProhebitedCharacters)));
             this.txtReceiverName.WaterMark = "0";
-            this.txtReceiverName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
-            this.txtReceiverName.Leave += new System.EventHandler(this.txt_Leave);
+            this.txtReceiverName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_Farahamat_MablaghAssignment_KeyUp);
+            this.txtReceiverName.Leave += new System.EventHandler(this.txtAmount_TextChanged);
             // 
             // lblReceiverPhone
             // 
@@ -1093,8 +1093,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             this.txtReceiverPhone.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtReceiverPhone.ValidationCheck = ((ALSARIA.Controls.ValidationStates)((ALSARIA.Controls.ValidationStates.CheckEmptyString | ALSARIA.Controls.ValidationStates.CheckProhebitedCharacters)));
             this.txtReceiverPhone.WaterMark = "0";
-            this.txtReceiverPhone.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
-            this.txtReceiverPhone.Leave += new System.EventHandler(this.txt_Leave);
+            this.txtReceiverPhone.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_Farahamat_MablaghAssignment_KeyUp);
+            this.txtReceiverPhone.Leave += new System.EventHandler(this.txtAmount_TextChanged);
             // 
             // txtReceiverPost
             // 
@@ -1112,8 +1112,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             this.txtReceiverPost.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtReceiverPost.ValidationCheck = ((ALSARIA.Controls.ValidationStates)((ALSARIA.Controls.ValidationStates.CheckEmptyString | ALSARIA.Controls.ValidationStates.CheckProhebitedCharacters)));
             this.txtReceiverPost.WaterMark = "0";
-            this.txtReceiverPost.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
-            this.txtReceiverPost.Leave += new System.EventHandler(this.txt_Leave);
+            this.txtReceiverPost.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_Farahamat_MablaghAssignment_KeyUp);
+            this.txtReceiverPost.Leave += new System.EventHandler(this.txtAmount_TextChanged);
             // 
             // lblInactiveNotice
             // 

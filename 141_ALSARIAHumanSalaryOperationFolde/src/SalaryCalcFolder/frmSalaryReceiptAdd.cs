@@ -27,78 +27,78 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
         private FormActionType _actionType;
 
         private System.ComponentModel.IContainer components = null;
-        private TableLayoutPanel tableLayoutPanel1;
-        private ucTafsiliProperty ucTafsili2;
-        private ucToolbarProperty uCToolbarBedehkar;
-        private ucFinance_CycleProperty ucFC;
-        private sComboBox cmbMonth;
-        private Label label1;
-        private GroupBox groupBox1;
-        private TableLayoutPanel tableLayoutPanel2;
-        private Label label2;
-        private GroupBox groupBox2;
-        private TableLayoutPanel tableLayoutPanel3;
-        private Label label3;
-        private Label label4;
-        private GroupBox groupBox3;
-        private TableLayoutPanel tableLayoutPanel4;
-        private Label label5;
-        private Label label6;
-        private sTabPage sTabPage1;
-        private TabPage tabPage1;
-        private TabPage tabPage2;
-        private TabPage tabPage3;
-        private ucToolbarProperty ucToolbarMazayaMoredi;
-        private ucToolbarProperty ucToolbarKosooratMoredi;
-        private ucGridJanusProperty gridKosooratMoredi;
-        private ucGridJanusProperty gridMazayaMoredi;
-        private ucOrganizationProperty ucOrganizationVah;
-        private GroupBox groupBox4;
-        private sTextBox sTextBox1;
-        private sTextBox sTextBox2;
-        private sTextBox sTextBox3;
-        private sTextBox sTextBox4;
-        private sTextBox sTextBox5;
-        private GroupBox groupBox5;
-        private TableLayoutPanel tableLayoutPanel5;
-        private Label label7;
-        private Label label8;
-        private sTextBox sTextBox6;
-        private sTextBox sTextBox7;
-        private Label label9;
-        private Label label10;
-        private sTextBox sTextBox8;
-        private sTextBox sTextBox9;
-        private ucToolbarProperty ucToolbarPresciption;
-        private ucGridJanusProperty gridPrescription;
-        private ucTafsiliProperty ucTafsiliSalaryCost;
-        private ucTafsiliProperty ucTafsiliTax;
-        private ucTafsiliProperty ucTafsiliIndurance;
-        private Label label11;
-        private sTextBox sTextBox10;
-        private Label label12;
-        private ucTrackingCode ucTrackingCode1;
-        private GroupBox groupBox6;
-        private TableLayoutPanel tableLayoutPanel6;
-        private GroupBox groupBox7;
-        private TableLayoutPanel tableLayoutPanel7;
-        private GroupBox groupBox8;
-        private TableLayoutPanel tableLayoutPanel8;
-        private Label label13;
-        private Label label14;
-        private sTextBox sTextBox11;
-        private sTextBox sTextBox12;
-        private GroupBox groupBox9;
-        private TableLayoutPanel tableLayoutPanel9;
-        private Label label15;
-        private Label label16;
-        private sTextBox sTextBox13;
-        private sTextBox sTextBox14;
-        private Label label17;
-        private sComboBox cboType;
-        private TabPage tabPage4;
+        private TableLayoutPanel tlpMain;
+        private ucTafsiliProperty ucServiceDescription;
+        private ucToolbarProperty toolbarMain;
+        private ucFinance_CycleProperty ucFinanceCycle;
+        private sComboBox cmbPaymentType;
+        private Label lblPaymentType;
+        private GroupBox grpAccountReport;
+        private TableLayoutPanel tlpOtherColumns;
+        private Label lblRequestedCount;
+        private GroupBox grpOtherColumns;
+        private TableLayoutPanel tlpCount;
+        private Label lblUnitPrice;
+        private Label lblApprovedCount;
+        private GroupBox grpCount;
+        private TableLayoutPanel tlpPrice;
+        private Label lblTotal;
+        private Label lblHour;
+        private sTabPage tabMain;
+        private TabPage tabPageInfo;
+        private TabPage tabPageItems;
+        private TabPage tabPageList;
+        private ucToolbarProperty toolbarItems;
+        private ucToolbarProperty toolbarList;
+        private ucGridJanusProperty gridList;
+        private ucGridJanusProperty gridItems;
+        private ucOrganizationProperty ucOrganization;
+        private GroupBox grpPrice;
+        private sTextBox txtRequestedCount;
+        private sTextBox txtApprovedCount;
+        private sTextBox txtUnitPrice;
+        private sTextBox txtTotal;
+        private sTextBox txtHour;
+        private GroupBox grpAmount;
+        private TableLayoutPanel tlpAmount;
+        private Label lblMinute;
+        private Label lblDelivererPhone;
+        private sTextBox txtMinute;
+        private sTextBox txtDelivererPost;
+        private Label lblDelivererPost;
+        private Label lblDelivererPersonnelNo;
+        private sTextBox txtDelivererPhone;
+        private sTextBox txtDelivererPersonnelNo;
+        private ucToolbarProperty toolbarAccountReport;
+        private ucGridJanusProperty gridAccountReport;
+        private ucTafsiliProperty ucSupplier;
+        private ucTafsiliProperty ucServiceUnit;
+        private ucTafsiliProperty ucGrossAmount;
+        private Label lblDelivererName;
+        private sTextBox txtDelivererName;
+        private Label lblReceiverPersonnelNo;
+        private ucTrackingCode trackingCode;
+        private GroupBox grpDelivery;
+        private TableLayoutPanel tlpDelivery;
+        private GroupBox grpDeliveryTime;
+        private TableLayoutPanel tlpDeliveryTime;
+        private GroupBox grpDeliverer;
+        private TableLayoutPanel tlpDeliverer;
+        private Label lblReceiverName;
+        private Label lblReceiverPhone;
+        private sTextBox txtReceiverPersonnelNo;
+        private sTextBox txtReceiverName;
+        private GroupBox grpReceiver;
+        private TableLayoutPanel tlpReceiver;
+        private Label lblReceiverPost;
+        private Label lblInactiveNotice;
+        private sTextBox txtReceiverPhone;
+        private sTextBox txtReceiverPost;
+        private Label lblReceiptType;
+        private sComboBox cmbReceiptType;
+        private TabPage tabPageSettings;
         private ucContractProperty ucContract;
-        private ucProjectProperty ucProgramAmaliat;
+        private ucProjectProperty ucProject;
 
         public frmSalaryReceiptAdd(FormActionType action, int id)
         {
@@ -108,55 +108,55 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             List<ToolbarButton> buttons = new List<ToolbarButton>();
             buttons.Add(new ToolbarButton() { Type = ButtonType.Save, Click = btnSave_Click });
             buttons.Add(new ToolbarButton() { Type = ButtonType.Refresh, Click = btnRefresh_Click });
-            uCToolbarBedehkar.Init(buttons, true, "");
+            toolbarMain.Init(buttons, true, "");
 
             buttons = new List<ToolbarButton>();
             buttons.Add(new ToolbarButton() { Type = ButtonType.Add, DisplayStyle = ButtonDisplayStyle.Image, Click = addPrescription_Click });
             buttons.Add(new ToolbarButton() { Type = ButtonType.Edit, DisplayStyle = ButtonDisplayStyle.Image, Click = editPrescription_Click });
             buttons.Add(new ToolbarButton() { Type = ButtonType.Delete, DisplayStyle = ButtonDisplayStyle.Image, Click = deletePrescription_Click });
-            ucToolbarPresciption.Init(buttons, false, "");
+            toolbarAccountReport.Init(buttons, false, "");
 
             buttons = new List<ToolbarButton>();
             buttons.Add(new ToolbarButton() { Type = ButtonType.Add, DisplayStyle = ButtonDisplayStyle.Image, Click = addMazayaMoredi_Click });
             buttons.Add(new ToolbarButton() { Type = ButtonType.Edit, DisplayStyle = ButtonDisplayStyle.Image, Click = editMazayaMoredi_Click });
             buttons.Add(new ToolbarButton() { Type = ButtonType.Delete, DisplayStyle = ButtonDisplayStyle.Image, Click = deleteMazayaMoredi_Click });
-            ucToolbarMazayaMoredi.Init(buttons, false, "");
+            toolbarItems.Init(buttons, false, "");
 
 
             buttons = new List<ToolbarButton>();
             buttons.Add(new ToolbarButton() { Type = ButtonType.Add, DisplayStyle = ButtonDisplayStyle.Image, Click = addKosooratMoredi_Click });
             buttons.Add(new ToolbarButton() { Type = ButtonType.Edit, DisplayStyle = ButtonDisplayStyle.Image, Click = editKosooratMoredi_Click });
             buttons.Add(new ToolbarButton() { Type = ButtonType.Delete, DisplayStyle = ButtonDisplayStyle.Image, Click = deleteKosooratMoredi_Click });
-            ucToolbarKosooratMoredi.Init(buttons, false, "");
+            toolbarList.Init(buttons, false, "");
 
             // The prescription grid's columns come from SalaryReceiptBll, while the benefit and
             // deduction grids use their own services' layouts.
-            gridPrescription.Initialize(new SalaryReceiptBll(CurrentUser).InitGridPresciption());
-            gridMazayaMoredi.Initialize(new MazayaMorediBll(CurrentUser).InitGrid());
-            gridKosooratMoredi.Initialize(new KosooratMorediBll(CurrentUser).InitGrid());
+            gridAccountReport.Initialize(new SalaryReceiptBll(CurrentUser).InitGridPresciption());
+            gridItems.Initialize(new MazayaMorediBll(CurrentUser).InitGrid());
+            gridList.Initialize(new KosooratMorediBll(CurrentUser).InitGrid());
 
             // Double-clicking a benefit or deduction row is wired through the inner Janus grid
             // (DG).
-            gridMazayaMoredi.DG.RowDoubleClick += this.gridMazayaMoredi_RowDoubleClick;
-            gridKosooratMoredi.DG.RowDoubleClick += this.gridKosooratMoredi_RowDoubleClick;
+            gridItems.DG.RowDoubleClick += this.gridMazayaMoredi_RowDoubleClick;
+            gridList.DG.RowDoubleClick += this.gridKosooratMoredi_RowDoubleClick;
 
             // The tax and insurance account pickers are limited to the two person account types
             // listed here. The salary cost picker keeps its default types.
-            ucTafsiliTax.NoeHesabTafsiliList = new List<NoeHesab>();
-            ucTafsiliTax.NoeHesabTafsiliList.Add(NoeHesab.PersonHoghoogiNonPortal);
-            ucTafsiliTax.NoeHesabTafsiliList.Add(NoeHesab.PersonHirarchical);
-            ucTafsiliIndurance.NoeHesabTafsiliList = new List<NoeHesab>();
-            ucTafsiliIndurance.NoeHesabTafsiliList.Add(NoeHesab.PersonHoghoogiNonPortal);
-            ucTafsiliIndurance.NoeHesabTafsiliList.Add(NoeHesab.PersonHirarchical);
+            ucServiceUnit.NoeHesabTafsiliList = new List<NoeHesab>();
+            ucServiceUnit.NoeHesabTafsiliList.Add(NoeHesab.PersonHoghoogiNonPortal);
+            ucServiceUnit.NoeHesabTafsiliList.Add(NoeHesab.PersonHirarchical);
+            ucGrossAmount.NoeHesabTafsiliList = new List<NoeHesab>();
+            ucGrossAmount.NoeHesabTafsiliList.Add(NoeHesab.PersonHoghoogiNonPortal);
+            ucGrossAmount.NoeHesabTafsiliList.Add(NoeHesab.PersonHirarchical);
 
-            ucFC.Initialize();
-            ucOrganizationVah.Initialize();
+            ucFinanceCycle.Initialize();
+            ucOrganization.Initialize();
             using (var _db = GetDb())
             {
                 // The month and type lists are domain lists looked up by fixed domain IDs. Both
                 // are loaded through one shared database context.
-                cmbMonth.DataSource = new DomainBll(CurrentUser).GetByDom_ID(1096, _db);
-                cboType.DataSource = new DomainBll(CurrentUser).GetByDom_ID(2190, _db);
+                cmbPaymentType.DataSource = new DomainBll(CurrentUser).GetByDom_ID(1096, _db);
+                cmbReceiptType.DataSource = new DomainBll(CurrentUser).GetByDom_ID(2190, _db);
             }
             ucContract.Init();
 
@@ -183,19 +183,19 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             // Benefits are listed only for a saved receipt (ID above zero) with a person selected.
             // Otherwise the grid is cleared, so rows from an earlier person are never left
             // showing.
-            if (MyObject != null && MyObject.ID > 0 && ucTafsili2.MyTafsili != null)
+            if (MyObject != null && MyObject.ID > 0 && ucServiceDescription.MyTafsili != null)
             {
                 var morediSrv = new MazayaMorediBll(CurrentUser);
                 using (var _db = GetDb())
                 {
                     // Rows are sorted newest first, by descending ID. They are loaded by the
                     // person's tafsili ID, not by the receipt's ID.
-                    gridMazayaMoredi.DataSource = morediSrv.GetAll(ucTafsili2.MyTafsili.ID, _db).OrderByDescending(x => x.ID).ToList();
+                    gridItems.DataSource = morediSrv.GetAll(ucServiceDescription.MyTafsili.ID, _db).OrderByDescending(x => x.ID).ToList();
                 }
             }
             else
             {
-                gridMazayaMoredi.DataSource = null;
+                gridItems.DataSource = null;
             }
         }
 
@@ -203,17 +203,17 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
         {
             // The same guard as for benefits: deductions are shown only for a saved receipt with a
             // person selected.
-            if (MyObject != null && MyObject.ID > 0 && ucTafsili2.MyTafsili != null)
+            if (MyObject != null && MyObject.ID > 0 && ucServiceDescription.MyTafsili != null)
             {
                 var morediSrv = new KosooratMorediBll(CurrentUser);
                 using (var _db = GetDb())
                 {
-                    gridKosooratMoredi.DataSource = morediSrv.GetAll(ucTafsili2.MyTafsili.ID, _db).OrderByDescending(x => x.ID).ToList();
+                    gridList.DataSource = morediSrv.GetAll(ucServiceDescription.MyTafsili.ID, _db).OrderByDescending(x => x.ID).ToList();
                 }
             }
             else
             {
-                gridKosooratMoredi.DataSource = null;
+                gridList.DataSource = null;
             }
         }
         private void BindPrescriptionDetails()
@@ -236,12 +236,12 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
 
                 // ToList hands the grid a new list on every bind, so the grid shows the current
                 // contents after an add, edit or remove.
-                gridPrescription.DataSource = prescriptionDetailList.ToList();
+                gridAccountReport.DataSource = prescriptionDetailList.ToList();
             }
             else
             {
                 // An empty list clears the grid instead of binding an empty source.
-                gridPrescription.DataSource = null;
+                gridAccountReport.DataSource = null;
             }
         }
 
@@ -250,20 +250,17 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             // The tafsili is set only when a person is selected. Otherwise the dialog opens with
             // no person preset.
             var f = new FrmMosaedehAdd(false);
-            if (ucTafsili2.MyTafsili != null)
+            if (ucServiceDescription.MyTafsili != null)
             {
-                f.SetTafsili(ucTafsili2.MyTafsili.ID);
+                f.SetTafsili(ucServiceDescription.MyTafsili.ID);
             }
             if (f.ShowDialog() == DialogResult.OK)
             {
                 // BindItems has an empty body, so after this dialog only the totals change on
                 // screen.
                 BindItems();
-                CalculateTotals();
+                RefreshNetPayment();
             }
-        }
-        private void frmSalaryReceiptAdd_Load(object a, System.EventArgs e)
-        {
         }
         private void frmSalaryReceiptAdd_Activated(object a, EventArgs e)
         {
@@ -273,19 +270,19 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
         private void addMazayaMoredi_Click(object a, System.EventArgs b)
         {
             var f = new FrmMazayaMorediAdd(false);
-            if (ucTafsili2.MyTafsili != null)
+            if (ucServiceDescription.MyTafsili != null)
             {
-                f.SetTafsili(ucTafsili2.MyTafsili.ID);
+                f.SetTafsili(ucServiceDescription.MyTafsili.ID);
             }
             if (f.ShowDialog() == DialogResult.OK)
             {
                 LoadMazayaMoredi();
-                CalculateTotals();
+                RefreshNetPayment();
             }
         }
         private void editMazayaMoredi_Click(object a, System.EventArgs b)
         {
-            if (gridMazayaMoredi.CurrentRow() == null)
+            if (gridItems.CurrentRow() == null)
                 return;
             FrmMazayaMorediAdd f = new FrmMazayaMorediAdd(true);
             var _srv = new MazayaMorediBll(CurrentUser);
@@ -293,17 +290,17 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             {
                 // The record is reloaded by the ID in the grid's first column, so the dialog edits
                 // the stored version rather than the grid row.
-                f.MyObject = _srv.GetByID(Types.ToInt(gridMazayaMoredi.GetCurrentCode(0)), _db);
+                f.MyObject = _srv.GetByID(Types.ToInt(gridItems.GetCurrentCode(0)), _db);
             }
             if (f.ShowDialog() == DialogResult.OK)
             {
                 LoadMazayaMoredi();
-                CalculateTotals();
+                RefreshNetPayment();
             }
         }
         private void deleteMazayaMoredi_Click(object a, System.EventArgs b)
         {
-            if (gridMazayaMoredi.CurrentRow() == null)
+            if (gridItems.CurrentRow() == null)
                 return;
             var _srv = new MazayaMorediBll(CurrentUser);
             if (YesNoMessage.ShowMessage() == DialogResult.Yes)
@@ -316,13 +313,13 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
                     var _transaction = _db.Database.BeginTransaction();
                     try
                     {
-                        if (_srv.Delete(Types.ToInt(gridMazayaMoredi.GetCurrentCode(0)), _db))
+                        if (_srv.Delete(Types.ToInt(gridItems.GetCurrentCode(0)), _db))
                         {
                             // The grid and totals are refreshed only after the commit, so they
                             // reflect the stored state.
                             _transaction.Commit();
                             LoadMazayaMoredi();
-                            CalculateTotals();
+                            RefreshNetPayment();
                             return;
                         }
                         else
@@ -345,29 +342,29 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
         {
             // A tafsili ID of 0 is passed when no person is selected, so the row dialog must
             // accept 0.
-            frmSalaryReceiptAddRow f = new frmSalaryReceiptAddRow(false, ucTafsili2.MyTafsili == null ? 0:ucTafsili2.MyTafsili.ID);
+            frmSalaryReceiptAddRow f = new frmSalaryReceiptAddRow(false, ucServiceDescription.MyTafsili == null ? 0:ucServiceDescription.MyTafsili.ID);
             if (f.ShowDialog() == DialogResult.OK)
             {
                 prescriptionDetailList.Add(f.MyObject);
                 BindPrescriptionDetails();
-                CalculateTotals();
+                RefreshNetPayment();
             }
         }
         private void editPrescription_Click(object a, System.EventArgs b)
         {
-            if (gridPrescription.CurrentRow() == null)
+            if (gridAccountReport.CurrentRow() == null)
                 return;
             // The row index is read before the dialog opens. The edited row replaces the list
             // entry at that position, so grid order and list order must stay the same.
             // BindPrescriptionDetails binds in list order without sorting, which keeps them
             // aligned.
-            var ri = gridPrescription.GetRowIndex();
-            frmSalaryReceiptAddRow f = new frmSalaryReceiptAddRow(true, ucTafsili2.MyTafsili == null ? 0 : ucTafsili2.MyTafsili.ID);
+            var ri = gridAccountReport.GetRowIndex();
+            frmSalaryReceiptAddRow f = new frmSalaryReceiptAddRow(true, ucServiceDescription.MyTafsili == null ? 0 : ucServiceDescription.MyTafsili.ID);
             using (var _db = GetDb())
             {
                 // The edit dialog gets the grid's current row object itself, not a copy loaded
                 // from the database. The database context opened here is not used by this call.
-                f.MyObject = (PrescriptionDetailView)gridPrescription.CurrentRow();
+                f.MyObject = (PrescriptionDetailView)gridAccountReport.CurrentRow();
             }
             if (f.ShowDialog() == DialogResult.OK)
             {
@@ -375,21 +372,21 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
                 // different object than the one it was given.
                 prescriptionDetailList[ri] = f.MyObject;
                 BindPrescriptionDetails();
-                CalculateTotals();
+                RefreshNetPayment();
             }
         }
         private void deletePrescription_Click(object a, System.EventArgs b)
         {
-            if (gridPrescription.CurrentRow() == null)
+            if (gridAccountReport.CurrentRow() == null)
                 return;
             if (YesNoMessage.ShowMessage() == DialogResult.Yes)
             {
-                var item = (PrescriptionDetailView)gridPrescription.CurrentRow();
+                var item = (PrescriptionDetailView)gridAccountReport.CurrentRow();
                 // Remove compares list entries with the grid row object, so this works because the
                 // grid is bound to the same instances held in prescriptionDetailList.
                 prescriptionDetailList.Remove(item);
                 BindPrescriptionDetails();
-                CalculateTotals();
+                RefreshNetPayment();
             }
 
         }
@@ -397,35 +394,35 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
         private void addKosooratMoredi_Click(object a, System.EventArgs b)
         {
             var f = new FrmKosooratMorediAdd(false);
-            if (ucTafsili2.MyTafsili != null)
+            if (ucServiceDescription.MyTafsili != null)
             {
-                f.SetTafsili(ucTafsili2.MyTafsili.ID);
+                f.SetTafsili(ucServiceDescription.MyTafsili.ID);
             }
             if (f.ShowDialog() == DialogResult.OK)
             {
                 LoadKosooratMoredi();
-                CalculateTotals();
+                RefreshNetPayment();
             }
         }
         private void editKosooratMoredi_Click(object a, System.EventArgs b)
         {
-            if (gridKosooratMoredi.CurrentRow() == null)
+            if (gridList.CurrentRow() == null)
                 return;
             FrmKosooratMorediAdd f = new FrmKosooratMorediAdd(true);
             var _srv = new KosooratMorediBll(CurrentUser);
             using (var _db = GetDb())
             {
-                f.MyObject = _srv.GetByID(Types.ToInt(gridKosooratMoredi.GetCurrentCode(0)), _db);
+                f.MyObject = _srv.GetByID(Types.ToInt(gridList.GetCurrentCode(0)), _db);
             }
             if (f.ShowDialog() == DialogResult.OK)
             {
                 LoadKosooratMoredi();
-                CalculateTotals();
+                RefreshNetPayment();
             }
         }
         private void deleteKosooratMoredi_Click(object a, System.EventArgs b)
         {
-            if (gridKosooratMoredi.CurrentRow() == null)
+            if (gridList.CurrentRow() == null)
                 return;
             var _srv = new KosooratMorediBll(CurrentUser);
             if (YesNoMessage.ShowMessage() == DialogResult.Yes)
@@ -437,11 +434,11 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
                     var _transaction = _db.Database.BeginTransaction();
                     try
                     {
-                        if (_srv.Delete(Types.ToInt(gridKosooratMoredi.GetCurrentCode(0)), _db))
+                        if (_srv.Delete(Types.ToInt(gridList.GetCurrentCode(0)), _db))
                         {
                             _transaction.Commit();
                             LoadKosooratMoredi();
-                            CalculateTotals();
+                            RefreshNetPayment();
                             return;
                         }
                         else
@@ -460,15 +457,15 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
 
         public void SetFC_ID(int fcId)
         {
-            ucFC.SelectedValue = fcId;
+            ucFinanceCycle.SelectedValue = fcId;
         }
         public void SetOrg_ID(int orgId)
         {
-            ucOrganizationVah.SelectedValue = orgId;
+            ucOrganization.SelectedValue = orgId;
         }
         public void SetMonth(int id)
         {
-            cmbMonth.SelectedValue = id;
+            cmbPaymentType.SelectedValue = id;
         }
 
         public SalaryReceipt MyObject
@@ -479,20 +476,20 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
                 _MyObject = value;
                 if (value != null)
                 {
-                    ucFC.SelectedValue = value.FC_ID;
-                    ucOrganizationVah.SelectedValue = value.Pro_ID_VahedMali;
-                    cmbMonth.SelectedValue = value.Dom_ID_Month;
-                    ucTrackingCode1.Mat_ID = value.Mat_ID;
-                    // The ledger accounts are set before ucTafsili2, and ucTafsili2 must be set
+                    ucFinanceCycle.SelectedValue = value.FC_ID;
+                    ucOrganization.SelectedValue = value.Pro_ID_VahedMali;
+                    cmbPaymentType.SelectedValue = value.Dom_ID_Month;
+                    trackingCode.Mat_ID = value.Mat_ID;
+                    // The ledger accounts are set before ucServiceDescription, and ucServiceDescription must be set
                     // before LoadMazayaMoredi and LoadKosooratMoredi, because they read its
                     // MyTafsili.
-                    ucTafsiliSalaryCost.SetTafsili(value.Taf_ID_SalaryCost);
-                    ucTafsiliTax.SetTafsili(value.Taf_ID_Tax);
-                    ucTafsiliIndurance.SetTafsili(value.Taf_ID_Insurance);
-                    ucTafsili2.SetTafsili(value.Taf_ID);
+                    ucSupplier.SetTafsili(value.Taf_ID_SalaryCost);
+                    ucServiceUnit.SetTafsili(value.Taf_ID_Tax);
+                    ucGrossAmount.SetTafsili(value.Taf_ID_Insurance);
+                    ucServiceDescription.SetTafsili(value.Taf_ID);
                     ucContract.SetContract(value.Con_ID);
-                    ucProgramAmaliat.SetPlanningProgram(value.PP_ID);
-                    ucProgramAmaliat.SetPlanningProgramDetail(value.PPI_ID);
+                    ucProject.SetPlanningProgram(value.PP_ID);
+                    ucProject.SetPlanningProgramDetail(value.PPI_ID);
                     List<SalaryReceiptItem> list = null;
                     using (var _db = GetDb())
                     {
@@ -503,7 +500,7 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
                     // FillItems never receives null.
                     if (list == null)
                         list = new List<SalaryReceiptItem>();
-                    FillItems(list);
+                    LoadSalaryReceiptItems(list);
 
                     BindItems();
                     LoadMazayaMoredi();
@@ -511,20 +508,20 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
                 }
                 else
                 {
-                    ucTafsili2.SetTafsili(0);
+                    ucServiceDescription.SetTafsili(0);
                     // A SelectedValue of -1 clears the month. The financial year, organisational
                     // unit, tracking code and account pickers are not reset here.
-                    cmbMonth.SelectedValue = -1;
+                    cmbPaymentType.SelectedValue = -1;
                     ucContract.SetContract(null);
-                    ucProgramAmaliat.SetPlanningProgram(null);
-                    ucProgramAmaliat.SetPlanningProgramDetail(null);
+                    ucProject.SetPlanningProgram(null);
+                    ucProject.SetPlanningProgramDetail(null);
                     BindItems();
                     LoadMazayaMoredi();
                     LoadKosooratMoredi();
                 }
                 // Totals are recomputed on both paths, so assigning null also refreshes the
                 // totals.
-                CalculateTotals();
+                RefreshNetPayment();
             }
         }
     }

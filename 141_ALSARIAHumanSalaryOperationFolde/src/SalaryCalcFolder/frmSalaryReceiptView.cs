@@ -694,7 +694,7 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
                 // Mat_ID is reset to 0 and the register type is forced to Manual, so the copy does
                 // not carry over those values from the source receipt.
                 cMohasebehHoghooghEntites.Mat_ID = 0;
-                cMohasebehHoghooghEntites.Dom_ID_RegisterType = (int) Domain_RegisterType.Manual;
+                cMohasebehHoghooghEntites.Dom_ID_RegisterType = (int) SalaryReceiptRegisterType.Manual;
                 cfrmMohasebehHoghooghAdd.MyObject = cMohasebehHoghooghEntites;
                 
                 // ID 0 makes the add form treat the object as a new record. The copy is never tied
