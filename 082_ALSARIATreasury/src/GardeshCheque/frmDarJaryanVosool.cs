@@ -3,6 +3,7 @@
  * and a description become one GardesheChek row of state DarJaryanVosol through GardesheChekBll; frmPasChek
  * later reads that row's bank (Taf_ID_BedehKar) when the cheque is passed. The caller sets
  * CodeDaryaftPardakht and, on OK, writes the cheque's state (frmChekDaryaftiView). Written from that caller.
+ * frmNaghdShodanChek records a cashed cheque through the same dialog, into a cash or bank account.
  */
 using System;
 using System.Collections.Generic;
@@ -24,9 +25,19 @@ namespace ALSARIA.Treasury.GardeshCheque
         /// <summary>The received cheque (DaryaftPardakht.ID) to put into collection.</summary>
         public int CodeDaryaftPardakht { get; set; }
 
-        public frmDarJaryanVosool()
+        private readonly VaziatChek _vaziat;
+
+        public frmDarJaryanVosool() : this(VaziatChek.DarJaryanVosol, "در جریان وصول", NoeHesab.Bank)
         {
+        }
+
+        protected frmDarJaryanVosool(VaziatChek vaziat, string title, NoeHesab? noeHesab)
+        {
+            _vaziat = vaziat;
             InitializeComponent();
+            Text = title;
+            if (noeHesab.HasValue)
+                ucBank.NoeHesabTafsili = noeHesab.Value;
             tbrPage.Init(new List<ToolbarButton>
             {
                 new ToolbarButton { Type = ButtonType.Save, Click = btnSave_Click, Shortcut = "F2" },
@@ -42,7 +53,7 @@ namespace ALSARIA.Treasury.GardeshCheque
                 OkErrorMessage.ShowMessage("تاریخ صحیح نمی باشد");
                 return;
             }
-            if (ucBank.MyTafsili != null && ucBank.MyTafsili.Dom_ID_Noe != (int)NoeHesab.Bank)
+            if (_vaziat == VaziatChek.DarJaryanVosol && ucBank.MyTafsili != null && ucBank.MyTafsili.Dom_ID_Noe != (int)NoeHesab.Bank)
             {
                 OkErrorMessage.ShowMessage("طرف حساب باید از نوع بانك باشد");
                 return;
@@ -56,7 +67,7 @@ namespace ALSARIA.Treasury.GardeshCheque
                     bll.AddGardesh(new GardesheChek
                     {
                         DaryaftPardakht_ID = CodeDaryaftPardakht,
-                        Dom_ID_Vaziat = (short)VaziatChek.DarJaryanVosol,
+                        Dom_ID_Vaziat = (short)_vaziat,
                         Taf_ID_BedehKar = ucBank.MyTafsili?.ID,
                         Kar_ID = UserStatic.CurrentUser.ID,
                         Tarikh = txtDate.GetIntegerDate(),
@@ -109,7 +120,6 @@ namespace ALSARIA.Treasury.GardeshCheque
             tlpMain.Dock = DockStyle.Fill;
             ucBank.Dock = DockStyle.Fill;
             ucBank.Name = "ucBank";
-            ucBank.NoeHesabTafsili = NoeHesab.Bank;
             txtDate.Dock = DockStyle.Fill;
             txtDate.Name = "txtDate";
             txtSharh.Dock = DockStyle.Fill;
@@ -122,7 +132,6 @@ namespace ALSARIA.Treasury.GardeshCheque
             Name = "frmDarJaryanVosool";
             RightToLeft = RightToLeft.Yes;
             StartPosition = FormStartPosition.CenterParent;
-            Text = "در جریان وصول";
             tlpMain.ResumeLayout(false);
             ResumeLayout(false);
         }
