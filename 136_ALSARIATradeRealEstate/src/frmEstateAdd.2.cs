@@ -38,8 +38,8 @@ namespace ALSARIA.Trade.RealEstate
                     // same date.
                     this.fhla9X1oZw.DataSource = new EstateVisitBll(CurrentUser)
                         .GetListView(MyObject.ID, 0, 0, 0, db)
-                        .OrderBy(c => c.DateVisit)
-                        .ThenBy(c => c.Code)
+                        .OrderBy(c => c.Tarikh)
+                        .ThenBy(c => c.Mat_ID)
                         .ToList();
                 }
             }
@@ -400,7 +400,8 @@ namespace ALSARIA.Trade.RealEstate
                 this.uk4FCgl9at.SetIntegerDate(PersianNowDate.NowInt());
 
                 // The search button is hidden and disabled for a new listing.
-                this.A80Frs2R1J.Button(ButtonType.SearchPreInvoice).Visible = this.A80Frs2R1J.Button(ButtonType.SearchPreInvoice).Enabled = false;
+                if (this.A80Frs2R1J.Button(ButtonType.SearchPreInvoice) != null)
+                    this.A80Frs2R1J.Button(ButtonType.SearchPreInvoice).Visible = this.A80Frs2R1J.Button(ButtonType.SearchPreInvoice).Enabled = false;
             }
 
             // Runs after the Add-mode setup above, so it sees the form in its final mode.
@@ -413,7 +414,7 @@ namespace ALSARIA.Trade.RealEstate
             // mouse clicks. F2 saves, F5 opens the owner search, Esc exits, and F3 is ignored.
             if (e.KeyCode == Keys.F2)
             {
-                A80Frs2R1J.Button(ButtonType.Save).PerformClick();
+                A80Frs2R1J.Button(ButtonType.OK).PerformClick();
             }
             else if (e.KeyCode == Keys.F3)
                 return;
@@ -423,7 +424,7 @@ namespace ALSARIA.Trade.RealEstate
             }
             else if (e.KeyCode == Keys.Escape)
             {
-                A80Frs2R1J.Button(ButtonType.Exit).PerformClick();
+                btnExit_Click(sender, e);
             }
         }
         private void btnVehicleDelete_Click(object sender, EventArgs e)
@@ -502,7 +503,7 @@ namespace ALSARIA.Trade.RealEstate
 
                 // Only structure details whose state is In are shown as custom fields.
                 ucRepairData1.lstStruct = _ControlStructureDetailBll.GetList(this.pTsaKO7kDT.SelectedValue.ToInt(), db)
-                                                        .Where(c => c.DomID_State == myValueState.In).ToList();
+                                                        .Where(c => c.Dom_ID_Status == (int)StatusType.Active).ToList();
                 // The flag is true outside Add mode, so the dynamic control can load existing
                 // values for the current listing.
                 ucRepairData1.LoadDynamicControl(this.ActionType != FormActionType.Add, db);

@@ -12,6 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 
 namespace ALSARIA.Trade.RealEstate
@@ -43,11 +44,11 @@ namespace ALSARIA.Trade.RealEstate
 
             ucToolbarProperty.Init(new List<ToolbarButton>
             {
-                new ToolbarButton{Type= ButtonType.Add ,Shortcut= _Shortcut.none, Click= ucToolbar_Add},
-                new ToolbarButton{Type= ButtonType.Edit ,Shortcut= _Shortcut.F2, Click= ucToolbar_Edit},
-                new ToolbarButton{Type= ButtonType.Delete ,Shortcut= _Shortcut.Delete, Click= ucToolbar_Delete},
-                new ToolbarButton{Type= ButtonType.Refresh ,Shortcut= _Shortcut.F5, Click= ucToolbar_Refresh},
-                new ToolbarButton{Type= ButtonType.Print ,Shortcut= _Shortcut.CtrlP, Click= ucToolbar_Print},
+                new ToolbarButton{Type= ButtonType.Add ,Shortcut= Shortcuts.none, Click= ucToolbar_Add},
+                new ToolbarButton{Type= ButtonType.Edit ,Shortcut= Shortcuts.F2, Click= ucToolbar_Edit},
+                new ToolbarButton{Type= ButtonType.Delete ,Shortcut= Shortcuts.Delete, Click= ucToolbar_Delete},
+                new ToolbarButton{Type= ButtonType.Refresh ,Shortcut= Shortcuts.F5, Click= ucToolbar_Refresh},
+                new ToolbarButton{Type= ButtonType.Print ,Shortcut= Shortcuts.CtrlP, Click= ucToolbar_Print},
                 new ToolbarButton{Type= ButtonType.Sms ,Click= ucToolbar_Sms},
                 new ToolbarButton{Type= ButtonType.SmsGroup ,Click= ucToolbar_SmsGroup},
 
@@ -366,7 +367,7 @@ namespace ALSARIA.Trade.RealEstate
             this.cmbJensiatType.Size = new System.Drawing.Size(194, 26);
             this.cmbJensiatType.TabIndex = 39;
             this.cmbJensiatType.Tag = "ComboBox";
-            this.cmbJensiatType.ValueMember = "Mat_ID";
+            this.cmbJensiatType.ValueMember = "ID";
             this.cmbJensiatType.SelectedValueChanged += new System.EventHandler(this.cmbType_SelectedIndexChanged);
             // 
             // tableLayoutPanel2

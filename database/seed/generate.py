@@ -104,7 +104,8 @@ for i, d in enumerate(folders, 1):
     title = re.sub(r'^\d+_(ALSARIA)?', '', d) or d
     rows.append(f"({i}, NULL, {q(title)}, NULL, NULL, 1, 1, {i}, 1518, NULL)")   # MenuType.Folder
 # A form whose only constructors take one bool (forEdit) opens from the menu with the row's Parameter 'false:bool';
-# one taking (bool forEdit, int id) opens as a new entry with 'false:bool;0:int'; a report taking its kind (int noegozaresh), as its first kind '1:int'.
+# one taking (bool forEdit, int id) opens as a new entry with 'false:bool;0:int'; a report taking its kind (int noegozaresh), as its first kind '1:int';
+# one taking one other int (a parent's id) opens with '0:int' (none chosen).
 ctors = collections.defaultdict(set)
 for d in folders:
     for root, _, fs in os.walk(d):
@@ -117,6 +118,7 @@ def parameter(full, d):
     if not lst or '' in lst: return 'NULL'
     if any(re.fullmatch(r'(?:bool|Boolean)\s+\w+(\s*=\s*\w+)?', c) for c in lst): return q('false:bool')
     if any(re.fullmatch(r'int\s+noegozaresh', c) for c in lst): return q('1:int')   # a report of several kinds opens as its first
+    if any(re.fullmatch(r'int\s+\w+(\s*=\s*\w+)?', c) for c in lst): return q('0:int')
     return q('false:bool;0:int') if any(re.fullmatch(r'(?:bool|Boolean)\s+forEdit\s*,\s*int\s+id(\s*=\s*\w+)?', c, re.I) for c in lst) else 'NULL'
 pid = 1000
 for d in folders:

@@ -13,7 +13,8 @@ namespace ALSARIA.Trade.RealEstate_BLL.Dal
         /// </summary>
         public List<EstateView> GetListView(int domIdStatus, int sDate, int eDate, HesabdariDBDataContext db)
         {
-            var query = db.Estates.AsQueryable();
+            // Applicants are Estate rows too (row type 1430): the list holds the estates (1429).
+            var query = db.Estates.Where(p => p.Dom_ID_RowType == 1429);
             if (domIdStatus > 0) query = query.Where(p => p.Dom_ID_Status == domIdStatus);
             if (sDate > 0) query = query.Where(p => p.Tarikh >= sDate);
             if (eDate > 0) query = query.Where(p => p.Tarikh <= eDate);

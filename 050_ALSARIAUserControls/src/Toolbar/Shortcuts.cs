@@ -9,6 +9,9 @@ namespace ALSARIA.UserControls
         public const string F5 = "F5";
         public const string F8 = "F8";
         public const string Esc = "Esc";
+        public const string Delete = "Del";
+        public const string CtrlP = "Ctrl+P";
+        public const string none = "";
         public const string shotrefresh = "F8";
         public const string shotCancel = "Esc";
     }

@@ -2,6 +2,8 @@ using ALSARIA.Entity;
 using ALSARIA.Trade.Contractor_BLL.Dal;
 using ALSARIA.Utility;
 using System.Collections.Generic;
+using System.Linq;
+using ALSARIA.Trade.Contractor_BLL.Models;
 
 namespace ALSARIA.Trade.Contractor_BLL
 {
@@ -45,6 +47,27 @@ namespace ALSARIA.Trade.Contractor_BLL
         public List<ContractProperty> GetByCon_ID(int conId, HesabdariDBDataContext db)
         {
             return contractPropertyDal.GetByCon_ID(conId, 2065, db);
+        }
+
+        /// <summary>
+        /// The coefficients of one contract as frmContractCoefficientView lists them: each with its rate's code and
+        /// title and the title of the rate's operator (its Dom_ID_Detail).
+        /// </summary>
+        public List<ContractCoefficient> GetAllView(int conId, HesabdariDBDataContext db)
+        {
+            var lst = GetByCon_ID(conId, db);
+            var proIds = lst.Where(p => p.Pro_ID != null).Select(p => p.Pro_ID.Value).Distinct().ToList();
+            var rates = db.OtherProperties.Where(o => proIds.Contains(o.ID)).ToList().ToDictionary(o => o.ID);
+            var domIds = rates.Values.Where(o => o.Dom_ID_Detail != null).Select(o => o.Dom_ID_Detail.Value).Distinct().ToList();
+            var titles = db.Domains.Where(d => domIds.Contains(d.ID)).ToList().ToDictionary(d => d.ID, d => d.Title);
+            return lst.Select(p =>
+            {
+                rates.TryGetValue(p.Pro_ID.GetValueOrDefault(), out var rate);
+                string domTitle = null;
+                if (rate?.Dom_ID_Detail != null)
+                    titles.TryGetValue(rate.Dom_ID_Detail.Value, out domTitle);
+                return new ContractCoefficient { ID = p.ID, Pro_Code = rate?.Code ?? 0, Pro_Title = rate?.Title, Dom_Title = domTitle, Value = p.Value };
+            }).ToList();
         }
 
         public ContractProperty GetByID(int id, HesabdariDBDataContext db)
