@@ -66,7 +66,7 @@ namespace ALSARIA.Finance.AccountingReport
                 KolBll kolbll = new KolBll(UserStatic.CurrentUser);
                 var lstkol = kolbll.GetAll(false, db);
                 List<SearchView> lstsearchkol = new List<SearchView>();
-                foreach (ALSARIA.EntityView.KolView2 item in lstkol)
+                foreach (ALSARIA.Entity.AccountItem item in lstkol)
                 {
                     lstsearchkol.Add(new SearchView { ID = item.ID, Selected = false, Title = item.Title });
                 }
@@ -74,14 +74,14 @@ namespace ALSARIA.Finance.AccountingReport
             }
             List<IntializeGrid> Columns = new List<IntializeGrid>();
             Columns.Add(new IntializeGrid { NameEnglishCol = "Ai_Id1", NameFarsiCol = "کد تفصیل" });
-            Columns.Add(new IntializeGrid { NameEnglishCol = "Tafsili1", NameFarsiCol = "عنوان تفصیل" });
+            Columns.Add(new IntializeGrid { NameEnglishCol = "Ai_Title1", NameFarsiCol = "عنوان تفصیل" });
             Columns.Add(new IntializeGrid { NameEnglishCol = "Ai_Id3", NameFarsiCol = "درجه تفصیل 2" });
             Columns.Add(new IntializeGrid { NameEnglishCol = "Tafsili2", NameFarsiCol = "عنوان تفصیل 2" });
-            Columns.Add(new IntializeGrid { NameEnglishCol = "ShomarehSanad_Str", NameFarsiCol = "شماره سند" });
-            Columns.Add(new IntializeGrid { NameEnglishCol = "Bed", NameFarsiCol = "بدهکار", SumCol = true });
-            Columns.Add(new IntializeGrid { NameEnglishCol = "Bes", NameFarsiCol = "بستانکار", SumCol = true });
-            Columns.Add(new IntializeGrid { NameEnglishCol = "MandehBed", NameFarsiCol = "مانده بدهکار", SumCol = true });
-            Columns.Add(new IntializeGrid { NameEnglishCol = "MandehBes", NameFarsiCol = "مانده بستانکار", SumCol = true });
+            Columns.Add(new IntializeGrid { NameEnglishCol = "Vou_Code", NameFarsiCol = "شماره سند" });
+            Columns.Add(new IntializeGrid { NameEnglishCol = "Debit", NameFarsiCol = "بدهکار", SumCol = true });
+            Columns.Add(new IntializeGrid { NameEnglishCol = "Credit", NameFarsiCol = "بستانکار", SumCol = true });
+            Columns.Add(new IntializeGrid { NameEnglishCol = "RemindDebit", NameFarsiCol = "مانده بدهکار", SumCol = true });
+            Columns.Add(new IntializeGrid { NameEnglishCol = "RemindCredit", NameFarsiCol = "مانده بستانکار", SumCol = true });
             foreach (var item in Columns)
             {
                 item.Width = 100;

@@ -14,5 +14,14 @@ namespace ALSARIA.Finance.ContractVoucher_BLL.Models
         /// </summary>
         public long Con_Code { get; set; }
         public string Con_Title { get; set; }
+
+        // Grid column names (114 frmBillingNoVoucher): the properties the columns show; this model holds no amounts or organisation.
+        public const string FN_Selected = nameof(Selected);
+        public const string FN_Tarikh = nameof(Tarikh);
+        public const string FN_ShomarehHesabFarsi = nameof(Code);
+        public const string FN_MablaghBedehkar = "MablaghBedehkar";
+        public const string FN_MablaghBestankar = "MablaghBestankar";
+        public const string FN_OrgCode = "OrgCode";
+        public const string FN_OrgName = "OrgName";
     }
 }
