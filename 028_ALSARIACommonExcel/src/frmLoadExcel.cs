@@ -1,7 +1,8 @@
 // Written for ALSARIA from its caller (frmConvertExcel.LoadExcel): opens an Excel sheet (EPPlus) as a
 // table (dtExcel) and lets the user match each column the import expects (config.LstColumnStructure)
 // to a column of the sheet (lstExcelStructure); OK builds dtData, one column per expected column
-// named by its Name, filled from the matched sheet column or its default value.
+// named by its Name, filled from the matched sheet column or its default value; with no expected columns,
+// dtData is the sheet as read.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -143,6 +144,15 @@ namespace ALSARIA.Common.Excel
             if (dtExcel == null)
             {
                 OkErrorMessage.ShowMessage("فایل اکسل انتخاب نشده است");
+                return;
+            }
+            // Opened with no expected columns (frmConvertKalaGroup, 123/104 frmloadFromExcel, frmGetInfoFromExcel), the
+            // caller takes the sheet's own columns.
+            if (lstExcelStructure.Count == 0)
+            {
+                dtData = dtExcel;
+                DialogResult = DialogResult.OK;
+                Close();
                 return;
             }
             for (int i = 0; i < lstExcelStructure.Count && i < dgMap.Rows.Count; i++)

@@ -30,7 +30,7 @@ namespace ALSARIA.Tools
     {
         List<ColumnStructure> _columnStructure;
         List<ExcelStructure> _ExcelStructure;
-        List<Goods> _LstData;
+        List<kala> _LstData;
         DataTable _dt;
         DataTable _dtData;
         Thread _Thread;
@@ -123,7 +123,7 @@ namespace ALSARIA.Tools
 
             // _LstData keeps the row order of _dtData. ThreadLoop relies on this to pair each item
             // with its row by index.
-            _LstData=Types.ToList<Goods>(_dtData);
+            _LstData=Types.ToList<kala>(_dtData);
             if (_LstData.Any(a => string.IsNullOrEmpty(a.Name)))
             { OkErrorMessage.ShowMessage(" نامی برای کالا ها درج نشده است", "کلد کالا و ردیف خطا در ستون نام کالا مشخص شده"); return; }
             if (_LstData.Any(a => a.Pro_ID_Grooh<=0))
@@ -239,6 +239,7 @@ namespace ALSARIA.Tools
                             moeien.Dom_ID_RowType=784;
                             moeien.Dom_ID_RestorationCode=788;
                             moeien.Dom_ID_Status=100;
+                            moeien.Dom_ID_NatureRemind=2122;
                             moeien.Pro_ID_Anbar=Types.ToInt(drData["Pro_ID_Anbar"]);
                             moeien.Pro_ID_Unit=item.Pro_ID_Vahed;
                             moeien.Tarikh=Types.ToInt(drData["Tarikh"]);

@@ -10,14 +10,11 @@ using ALSARIA.Controls;
 using ALSARIA.Controls.MessageForms;
 using ALSARIA.Common.Excel;
 using ALSARIA.Common.Excel_BLL.Models;
-using ALSARIA.Common.Business;
 using ALSARIA.Entity;
 using ALSARIA.EntityView;
 using ALSARIA.UserControls;
 using ALSARIA.Utility;
 using ALSARIA.Enums;
-using ALSARIA.Enums.Providers;
-using ALSARIA.Enums.HesabdariEnum;
 using ALSARIA.Static;
 using ALSARIA.Sale_BLL.Tables;
 using ALSARIA.Common_BLL;
@@ -203,20 +200,20 @@ namespace ALSARIA.Tools
 
                             // The military service value is cleared to null only for men. For
                             // anyone else it is kept as it is.
-                            if (item.Dom_ID_Gender == (int)enuPeopleSex.مرد)
+                            if (item.Dom_ID_Gender == (int)GenderType.Male)
                                 if (item.Dom_ID_MilitaryService <= 0)
                                     item.Dom_ID_MilitaryService = null;
 
                             // Any status other than فعال, including zero or an unknown value, is
                             // stored as غیرفعال.
-                            item.Dom_ID_Active = (item.Dom_ID_Active == (int)enuActive.فعال ? (int)enuActive.فعال : (int)enuActive.غیرفعال);
+                            item.Dom_ID_Active = (item.Dom_ID_Active == (int)NoeVaziat.Active ? (int)NoeVaziat.Active : (int)NoeVaziat.DeActive);
 
                             Tafsili tafsili = new Tafsili
                             {
                                 ID = 0,
-                                Dom_ID_Noe = (short)enuTafsiliNoe.حساب_عمومی,
+                                Dom_ID_Noe = (short)NoeHesab.Shakhs,
                                 Pro_ID_VahedMali = item.Pro_ID_VahedMali ?? 0,
-                                SatheGheymatForoosh = (byte?)enuSatheGheymatForoosh.صفر,
+                                SatheGheymatForoosh = (byte?)0,
                                 Code = Types.ToInt(item.Code),
                                 Title = item.Name
                             };
@@ -247,7 +244,8 @@ namespace ALSARIA.Tools
                                     FC_ID = Types.ToInt(dr["FC_ID"]),
                                     Pro_ID_VahedMali = item.Pro_ID_VahedMali ?? 0,
                                     Taf_ID = tafsili.ID,
-                                    Dom_ID_RowType = (short)enuTafsiliRemindRowType.کاربر,
+                                    Dom_ID_RowType = (short)TafsiliRemindRowType.Manual,
+                                    Dom_ID_NatureRemind = (int)NatureOfRemind.FirstPeriod,
                                     Tarikh = Types.ToInt(dr["Tarikh"])
                                 };
                                 // When both amounts are positive, only the debit is recorded,
@@ -257,12 +255,12 @@ namespace ALSARIA.Tools
                                     // Math.Abs is applied only after the amount has already been
                                     // checked as greater than zero.
                                     TafsiliRemind.Price = Math.Abs(Types.ToDecimal(dr["Bedehkary"]));
-                                    TafsiliRemind.Dom_ID_Nature = (byte)enuNatureSanad.بدهکار;
+                                    TafsiliRemind.Dom_ID_Nature = (int)AccountNatureType.Debit;
                                 }
                                 else if (Types.ToDecimal(dr["Bestankary"]) > 0)
                                 {
                                     TafsiliRemind.Price = Math.Abs(Types.ToDecimal(dr["Bestankary"]));
-                                    TafsiliRemind.Dom_ID_Nature = (byte)enuNatureSanad.بستانکار;
+                                    TafsiliRemind.Dom_ID_Nature = (int)AccountNatureType.Credit;
                                 }
                                 oTafsiliRemindBll.Add(TafsiliRemind, context);
                             }

@@ -24,9 +24,9 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
         bool FilterKolFromCode(DaftarKol a) { return a.Code >= FromCodeBox.IntegerValue; }
         bool FilterKolByDateRange(DaftarKol a) { return a.Tarikh >= FromDatePicker.GetIntegerDate() && a.Tarikh <= ToDatePicker.GetIntegerDate(); }
         bool FilterKolFromDate(DaftarKol a) { return a.Tarikh >= FromDatePicker.GetIntegerDate(); }
-        bool FilterKolByKolIdRange(DaftarKol a) { return a.Kol_ID >= qYLagySLo9.ucKolAz.MyKol.ID && a.Kol_ID <= qYLagySLo9.ucKolEla.MyKol.ID; }
-        bool FilterKolByKolId(DaftarKol a) { return a.Kol_ID == (qYLagySLo9.ucKolAz.MyKol.ID); }
-        bool FilterKolUpToKolId(DaftarKol a) { return a.Kol_ID <= (qYLagySLo9.ucKolEla.MyKol.ID); }
+        bool FilterKolByKolIdRange(DaftarKol a) { return a.Kol_ID >= KolRangePicker.ucKolAz.MyKol.ID && a.Kol_ID <= KolRangePicker.ucKolEla.MyKol.ID; }
+        bool FilterKolByKolId(DaftarKol a) { return a.Kol_ID == (KolRangePicker.ucKolAz.MyKol.ID); }
+        bool FilterKolUpToKolId(DaftarKol a) { return a.Kol_ID <= (KolRangePicker.ucKolEla.MyKol.ID); }
         bool IsMoinStatusInScope(DaftarMoin a) { return a.Vaziat == 162 || a.Vaziat == 163; }
         bool IsMoinStatus162(DaftarMoin a) { return a.Vaziat == 162; }
         bool IsMoinStatus163(DaftarMoin a) { return a.Vaziat == 163; }
@@ -34,14 +34,14 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
         bool FilterMoinFromCode(DaftarMoin a) { return a.Code >= FromCodeBox.IntegerValue; }
         bool FilterMoinByDateRange(DaftarMoin a) { return a.Tarikh >= FromDatePicker.GetIntegerDate() && a.Tarikh <= ToDatePicker.GetIntegerDate(); }
         bool FilterMoinFromDate(DaftarMoin a) { return a.Tarikh >= FromDatePicker.GetIntegerDate(); }
-        bool FilterMoinByKolIdRange(DaftarMoin a) { return a.Kol_ID >= qYLagySLo9.ucKolAz.MyKol.ID && a.Kol_ID <= qYLagySLo9.ucKolEla.MyKol.ID; }
-        bool FilterMoinByKolId(DaftarMoin a) { return a.Kol_ID == (qYLagySLo9.ucKolAz.MyKol.ID); }
-        bool FilterMoinUpToKolId(DaftarMoin a) { return a.Kol_ID <= (qYLagySLo9.ucKolEla.MyKol.ID); }
+        bool FilterMoinByKolIdRange(DaftarMoin a) { return a.Kol_ID >= KolRangePicker.ucKolAz.MyKol.ID && a.Kol_ID <= KolRangePicker.ucKolEla.MyKol.ID; }
+        bool FilterMoinByKolId(DaftarMoin a) { return a.Kol_ID == (KolRangePicker.ucKolAz.MyKol.ID); }
+        bool FilterMoinUpToKolId(DaftarMoin a) { return a.Kol_ID <= (KolRangePicker.ucKolEla.MyKol.ID); }
         bool FilterMoinByMoinIdRange(DaftarMoin a) { return a.Moin_ID >= MoinRangePicker.ucMoinAz.MyMoin.ID && a.Moin_ID <= MoinRangePicker.ucMoinEla.MyMoin.ID; }
         bool FilterMoinByMoinId(DaftarMoin a) { return a.Moin_ID == (MoinRangePicker.ucMoinAz.MyMoin.ID); }
         bool FilterMoinUpToMoinId(DaftarMoin a) { return a.Moin_ID <= (MoinRangePicker.ucMoinEla.MyMoin.ID); }
-        bool FilterKolBySelectedKol(DaftarKol a) { return a.Kol_ID == (RfP7gAGGAZ[SelectedKolIndex]); }
-        bool FilterMoinBySelectedKolAndMoin(DaftarMoin a) { return a.Kol_ID == (RfP7gAGGAZ[SelectedKolIndex]) && a.Moin_ID == (MoinIds[SelectedMoinIndex]); }
+        bool FilterKolBySelectedKol(DaftarKol a) { return a.Kol_ID == (kolIds[SelectedKolIndex]); }
+        bool FilterMoinBySelectedKolAndMoin(DaftarMoin a) { return a.Kol_ID == (kolIds[SelectedKolIndex]) && a.Moin_ID == (moinIds[SelectedMoinIndex]); }
         int SelectKolDate(DaftarKol a) { return a.Tarikh; }
         int SelectMoinDate(DaftarMoin a) { return a.Tarikh; }
         int SelectKolId(DaftarKol a) { return a.Kol_ID; }

@@ -38,14 +38,14 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
         /// Optional Kol code range; the constructor ticks its limit checkbox when either bound is
         /// given.
         /// </summary>
-        private ucKolAzElaProperty ucKolRange;
-        private ucMoinAzElaProperty ucMoinRange;
+        private ucKolAzElaProperty KolRangePicker;
+        private ucMoinAzElaProperty MoinRangePicker;
         /// <summary>
         /// The main grid gets the amount columns and the detail grid adds Moin number and
         /// description; both are configured in the constructor.
         /// </summary>
-        private ucGridJanusProperty gridMain;
-        private ucGridJanusProperty gridDetails;
+        private ucGridJanusProperty masterGrid;
+        private ucGridJanusProperty detailGrid;
         private KolBll kolBll;
         private MoinBll moinBll;
         /// <summary>
@@ -68,63 +68,63 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
         /// Holds the mode value 1, 2 or 3 that ApplyReportType switches on.
         /// </summary>
         private int reportType;
-        private int pageCounter;
-        private int systemCode;
-        private int startIndex;
-        private int endIndex;
+        private int SelectedKolIndex;
+        private int kolIdCount;
+        private int SelectedMoinIndex;
+        private int moinIdCount;
         private decimal runningTotal;
-        private SplitContainer splitContainer;
+        private SplitContainer gridSplitContainer;
         private DaftarMoinPrint currentMoinPrint;
         private IContainer components;
-        private sPanelTop panelTop;
-        private sButton btnShow;
-        private sButton btnPrint;
-        private sButton btnExcel;
-        private sButton btnClose;
-        private sTextBox txtSearch;
-        private TableLayoutPanel tlpMoinNavigation;
-        private sButton btnMoinFirst;
-        private sButton btnMoinPrevious;
-        private sButton btnMoinNext;
-        private sButton btnMoinLast;
-        private TableLayoutPanel tlpKolNavigation;
-        private sButton btnKolFirst;
-        private sButton btnKolPrevious;
-        private sButton btnKolNext;
-        private sButton btnKolLast;
-        private Label lblSanadAz;
-        private sTextBox txtSanadAz;
-        private sTextBox txtSanadEla;
-        private sTextBox txtKolName;
-        private sTextBox txtMoinName;
-        private Label lblSanadEla;
-        private GroupBox grpSanadType;
-        private TableLayoutPanel tlpSanadType;
-        private sRadioButton rdbAll;
-        private sRadioButton rdbTemporary;
-        private sRadioButton rdbPermanent;
-        private GroupBox grpRange;
-        private TableLayoutPanel tlpRange;
-        private sTextBox txtShomareAz;
-        private sTextBox txtShomareEla;
-        private Label lblShomareAz;
-        private sRadioButton rdbByShomare;
-        private Label lblShomareEla;
-        private sRadioButton rdbByDate;
-        private Label lblDateAz;
-        private Label lblDateEla;
-        private ucDate ucDateAz;
-        private ucDate ucDateEla;
-        private GroupBox grpSort;
-        private sRadioButton rdbSortDate;
-        private sRadioButton rdbSortNumber;
-        private sRadioButton rdbSortDaily;
-        private GroupBox grpAccounts;
-        private TableLayoutPanel tlpAccounts;
-        private Label lblKol;
-        private Label lblMoin;
-        private ucFinance_CycleProperty ucFinanceCycle;
-        private ucOrganization_CheckedListBox ucOrganizations;
+        private sPanelTop bottomPanel;
+        private sButton bottomButton1;
+        private sButton bottomButton3;
+        private sButton bottomButton2;
+        private sButton bottomButton4;
+        private sTextBox summaryTextBox;
+        private TableLayoutPanel middleSearchTable;
+        private sButton middleButton4;
+        private sButton middleButton3;
+        private sButton middleButton2;
+        private sButton middleButton1;
+        private TableLayoutPanel topSearchTable;
+        private sButton topButton4;
+        private sButton topButton3;
+        private sButton topButton2;
+        private sButton topButton1;
+        private Label topLabel;
+        private sTextBox topCodeTextBox;
+        private sTextBox middleCodeTextBox;
+        private sTextBox topNameTextBox;
+        private sTextBox middleNameTextBox;
+        private Label middleLabel;
+        private GroupBox reportTypeGroup;
+        private TableLayoutPanel reportTypeTable;
+        private sRadioButton dayTabRadio;
+        private sRadioButton kolTabRadio;
+        private sRadioButton moinTabRadio;
+        private GroupBox rangeGroup;
+        private TableLayoutPanel rangeTable;
+        private sTextBox FromCodeBox;
+        private sTextBox ToCodeBox;
+        private Label fromCodeLabel;
+        private sRadioButton codeRangeRadio;
+        private Label toCodeLabel;
+        private sRadioButton dateRangeRadio;
+        private Label fromDateLabel;
+        private Label toDateLabel;
+        private ucDate FromDatePicker;
+        private ucDate ToDatePicker;
+        private GroupBox filterGroup;
+        private sRadioButton firstFilterRadio;
+        private sRadioButton secondFilterRadio;
+        private sRadioButton thirdFilterRadio;
+        private GroupBox accountRangeGroup;
+        private TableLayoutPanel accountRangeTable;
+        private Label topInfoLabel;
+        private Label middleInfoLabel;
+        private ucFinance_CycleProperty financeCyclePicker;
+        private ucOrganization_CheckedListBox organizationList;
         #endregion Fields
 
         #region Constructors
@@ -151,11 +151,12 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             List<IntializeGrid> columns = new List<IntializeGrid>();
             columns.Add(new IntializeGrid() { NameEnglishCol = "BedehkarRiz", NameFarsiCol = "بدهکار ریز", Width = 100 });
             columns.Add(new IntializeGrid() { NameEnglishCol = "BestankarRiz", NameFarsiCol = "بستانکار ریز", Width = 100 });
-            columns.Add(new IntializeGrid() { NameEnglishCol = "BedehkarAsliMablagh", NameFarsiCol = "بدهکار اصلی مبلغ", Width = 150, SumCol = true });
-            columns.Add(new IntializeGrid() { NameEnglishCol = "BestankarAsliMablagh", NameFarsiCol = "بستانکار اصلی مبلغ", Width = 150, SumCol = true });
+            columns.Add(new IntializeGrid() { NameEnglishCol = "BedehKar", NameFarsiCol = "بدهکار اصلی مبلغ", Width = 150, SumCol = true });
+            columns.Add(new IntializeGrid() { NameEnglishCol = "Bestankar", NameFarsiCol = "بستانکار اصلی مبلغ", Width = 150, SumCol = true });
+            columns.Add(new IntializeGrid() { NameEnglishCol = "Mandeh", NameFarsiCol = "مانده", Width = 150 });
             columns.Add(new IntializeGrid() { NameEnglishCol = "BedehkarKhareji", NameFarsiCol = "بدهکار خارجی", Width = 150, SumCol = true });
             columns.Add(new IntializeGrid() { NameEnglishCol = "BestankarKhareji", NameFarsiCol = "بستانکار خارجی", Width = 100 });
-            gridMain.Initialize(columns);
+            masterGrid.Initialize(columns);
 
             // The detail grid gets its own new column list with the Moin number and description
             // columns, and only the two main amount columns are summed.
@@ -164,9 +165,9 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             columns.Add(new IntializeGrid() { NameEnglishCol = "BestankarRiz", NameFarsiCol = "بستانکار ریز", Width = 100 });
             columns.Add(new IntializeGrid() { NameEnglishCol = "ShomareMoin", NameFarsiCol = "شماره معین", Width = 150 });
             columns.Add(new IntializeGrid() { NameEnglishCol = "Sharh", NameFarsiCol = "شرح", Width = 200 });
-            columns.Add(new IntializeGrid() { NameEnglishCol = "BedehkarAsliMablagh", NameFarsiCol = "بدهکار اصلی مبلغ", Width = 150, SumCol = true });
-            columns.Add(new IntializeGrid() { NameEnglishCol = "BestankarAsliMablagh", NameFarsiCol = "بستانکار اصلی مبلغ", Width = 150, SumCol = true });
-            gridDetails.Initialize(columns);
+            columns.Add(new IntializeGrid() { NameEnglishCol = "BedehKar", NameFarsiCol = "بدهکار اصلی مبلغ", Width = 150, SumCol = true });
+            columns.Add(new IntializeGrid() { NameEnglishCol = "Bestankar", NameFarsiCol = "بستانکار اصلی مبلغ", Width = 150, SumCol = true });
+            detailGrid.Initialize(columns);
 
             // The constructor only stores the mode; the window title and control states change
             // when ApplyReportType reads this value.
@@ -195,22 +196,22 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             // ranges unticked. The bounds are set either way, and 0 is passed on as it stands.
             if (CodeKolAz != 0 || CodeKolEla != 0)
             {
-                ucKolRange.chkMahdoodiat.Checked = true;
+                KolRangePicker.chkMahdoodiat.Checked = true;
             }
-            ucKolRange.ucKolAz.SetKol(CodeKolAz, db);
-            ucKolRange.ucKolEla.SetKol(CodeKolEla, db);
+            KolRangePicker.ucKolAz.SetKol(CodeKolAz);
+            KolRangePicker.ucKolEla.SetKol(CodeKolEla);
             // This is the same rule for the Moin range and is independent of the Kol check above,
             // so a caller can limit Moin codes without limiting Kol codes.
             if (CodeMoinAz != 0 || CodeMoinEla != 0)
             {
-                ucMoinRange.chkMahdoodiat.Checked = true;
+                MoinRangePicker.chkMahdoodiat.Checked = true;
             }
-            ucMoinRange.ucMoinAz.SetMoin(CodeMoinAz, db);
-            ucMoinRange.ucMoinEla.SetMoin(CodeMoinEla, db);
+            MoinRangePicker.ucMoinAz.SetMoin(CodeMoinAz);
+            MoinRangePicker.ucMoinEla.SetMoin(CodeMoinEla);
             // The fiscal period and organization pickers are loaded last, after the grids and
             // ranges are ready.
-            ucFinanceCycle.Initialize();
-            ucOrganizations.Initialize(db);
+            financeCyclePicker.Initialize();
+            organizationList.Initialize(db);
         }
         #endregion Constructors
 
@@ -229,12 +230,12 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
                 // both display lists, because it uses neither account level.
                 case 1:
                     this.Text = "دفتر روزنامه";
-                    tlpKolNavigation.Visible = false;
-                    tlpMoinNavigation.Visible = false;
-                    ucKolRange.Enabled = false;
-                    ucMoinRange.Enabled = false;
-                    lblKol.Visible = false;
-                    lblMoin.Visible = false;
+                    topSearchTable.Visible = false;
+                    middleSearchTable.Visible = false;
+                    KolRangePicker.Enabled = false;
+                    MoinRangePicker.Enabled = false;
+                    topInfoLabel.Visible = false;
+                    middleInfoLabel.Visible = false;
                     // These guards skip the clear when the list is null, so the mode can still be
                     // applied in that case.
                     if (daftarKolDisplay != null)
@@ -245,36 +246,36 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
                     {
                         daftarMoinDisplay.Clear();
                     }
-                    gridMain.DataSource = null;
+                    masterGrid.DataSource = null;
                     break;
                 // The per-Kol mode turns on the Kol navigation and range. It clears only the Moin
                 // display list, so Kol display data survives a switch from mode 3.
                 case 2:
                     this.Text = "دفتر روزنامه کل";
-                    tlpKolNavigation.Visible = true;
-                    tlpMoinNavigation.Visible = false;
-                    ucKolRange.Enabled = true;
-                    ucMoinRange.Enabled = false;
-                    lblKol.Visible = true;
-                    lblMoin.Visible = false;
+                    topSearchTable.Visible = true;
+                    middleSearchTable.Visible = false;
+                    KolRangePicker.Enabled = true;
+                    MoinRangePicker.Enabled = false;
+                    topInfoLabel.Visible = true;
+                    middleInfoLabel.Visible = false;
                     if (daftarMoinDisplay != null)
                     {
                         daftarMoinDisplay.Clear();
                     }
-                    gridMain.DataSource = null;
+                    masterGrid.DataSource = null;
                     break;
                 // The per-Moin mode turns every navigation and range control on and clears no
                 // list, because both levels stay in use. The grid is still unbound, so it is empty
                 // until it gets new data.
                 case 3:
                     this.Text = "دفتر روزنامه معین";
-                    tlpKolNavigation.Visible = true;
-                    tlpMoinNavigation.Visible = true;
-                    ucKolRange.Enabled = true;
-                    ucMoinRange.Enabled = true;
-                    lblKol.Visible = true;
-                    lblMoin.Visible = true;
-                    gridMain.DataSource = null;
+                    topSearchTable.Visible = true;
+                    middleSearchTable.Visible = true;
+                    KolRangePicker.Enabled = true;
+                    MoinRangePicker.Enabled = true;
+                    topInfoLabel.Visible = true;
+                    middleInfoLabel.Visible = true;
+                    masterGrid.DataSource = null;
                     break;
             }
         }

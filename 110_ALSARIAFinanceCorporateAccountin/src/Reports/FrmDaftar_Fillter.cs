@@ -2,7 +2,7 @@ using ALSARIA.Controls;
 using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.Finance.CorporateAccounting_BLL.Models;
-using ALSARIA.Finance.CorporateAccounting_BLL.Services;
+using ALSARIA.Finance.CorporateAccounting_BLL;
 using ALSARIA.UserControls;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,132 +18,132 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             #region Roozname
             if (dayTabRadio.Checked)
             {
-                if (dayRowsSource == null)
-                    dayRowsSource = new List<DaftarRoozNameh>();
-                dayRowsFiltered = dayRowsSource.ToList();
+                if (daftarRoozNamehList == null)
+                    daftarRoozNamehList = new List<DaftarRoozNameh>();
+                daftarRoozNamehFiltered = daftarRoozNamehList.ToList();
                 if (firstFilterRadio.Checked)
-                    dayRowsFiltered = dayRowsFiltered.Where(DelegateCache.Instance.IsDailyStatusInScope).ToList();
+                    daftarRoozNamehFiltered = daftarRoozNamehFiltered.Where(IsDailyStatusInScope).ToList();
                 else if (secondFilterRadio.Checked)
-                    dayRowsFiltered = dayRowsFiltered.Where(DelegateCache.Instance.IsDailyStatus162).ToList();
+                    daftarRoozNamehFiltered = daftarRoozNamehFiltered.Where(IsDailyStatus162).ToList();
                 else
-                    dayRowsFiltered = dayRowsFiltered.Where(DelegateCache.Instance.IsDailyStatus163).ToList();
+                    daftarRoozNamehFiltered = daftarRoozNamehFiltered.Where(IsDailyStatus163).ToList();
                 if (codeRangeRadio.Checked)
                 {
                     if (FromCodeBox.IntegerValue > 0 && ToCodeBox.IntegerValue > 0)
-                        dayRowsFiltered = dayRowsFiltered.Where(FilterDailyByCodeRange).ToList();
+                        daftarRoozNamehFiltered = daftarRoozNamehFiltered.Where(FilterDailyByCodeRange).ToList();
                     else if (FromCodeBox.IntegerValue > 0)
-                        dayRowsFiltered = dayRowsFiltered.Where(FilterDailyFromCode).ToList();
+                        daftarRoozNamehFiltered = daftarRoozNamehFiltered.Where(FilterDailyFromCode).ToList();
                 }
                 //date-------------------------------------------------------
                 if (dateRangeRadio.Checked)
                 {
                     if (FromDatePicker.GetIntegerDate() > 13000000 && ToDatePicker.GetIntegerDate() > 13000000)
-                        dayRowsFiltered = dayRowsFiltered.Where(FilterDailyByDateRange).ToList();
+                        daftarRoozNamehFiltered = daftarRoozNamehFiltered.Where(FilterDailyByDateRange).ToList();
                     else if (FromDatePicker.GetIntegerDate() > 13000000)
-                        dayRowsFiltered = dayRowsFiltered.Where(FilterDailyFromDate).ToList();
+                        daftarRoozNamehFiltered = daftarRoozNamehFiltered.Where(FilterDailyFromDate).ToList();
                 }
-                dayRowsFiltered = dayRowsFiltered.OrderBy(DelegateCache.Instance.SelectDailyDate).ToList();
+                daftarRoozNamehFiltered = daftarRoozNamehFiltered.OrderBy(SelectDailyDate).ToList();
                 RefreshDG();
             }
             #endregion
             #region Kol
             if (kolTabRadio.Checked)
             {
-                if (kolRowsSource == null)
-                    kolRowsSource = new List<DaftarKol>();
-                kolRowsFiltered = kolRowsSource.ToList();
+                if (daftarKolList == null)
+                    daftarKolList = new List<DaftarKol>();
+                daftarKolFiltered = daftarKolList.ToList();
                 if (firstFilterRadio.Checked)
-                    kolRowsFiltered = kolRowsFiltered.Where(DelegateCache.Instance.IsKolStatusInScope).ToList();
+                    daftarKolFiltered = daftarKolFiltered.Where(IsKolStatusInScope).ToList();
                 else if (secondFilterRadio.Checked)
-                    kolRowsFiltered = kolRowsFiltered.Where(DelegateCache.Instance.IsKolStatus162).ToList();
+                    daftarKolFiltered = daftarKolFiltered.Where(IsKolStatus162).ToList();
                 else
-                    kolRowsFiltered = kolRowsFiltered.Where(DelegateCache.Instance.IsKolStatus163).ToList();
+                    daftarKolFiltered = daftarKolFiltered.Where(IsKolStatus163).ToList();
                 if (codeRangeRadio.Checked)
                 {
                     if (FromCodeBox.IntegerValue > 0 && ToCodeBox.IntegerValue > 0)
-                        kolRowsFiltered = kolRowsFiltered.Where(FilterKolByCodeRange).ToList();
+                        daftarKolFiltered = daftarKolFiltered.Where(FilterKolByCodeRange).ToList();
                     else if (FromCodeBox.IntegerValue > 0)
-                        kolRowsFiltered = kolRowsFiltered.Where(FilterKolFromCode).ToList();
+                        daftarKolFiltered = daftarKolFiltered.Where(FilterKolFromCode).ToList();
                 }
                 //date-------------------------------------------------------
                 if (dateRangeRadio.Checked)
                 {
                     if (FromDatePicker.GetIntegerDate() > 13000000 && ToDatePicker.GetIntegerDate() > 13000000)
-                        kolRowsFiltered = kolRowsFiltered.Where(FilterKolByDateRange).ToList();
+                        daftarKolFiltered = daftarKolFiltered.Where(FilterKolByDateRange).ToList();
                     else if (FromDatePicker.GetIntegerDate() > 13000000)
-                        kolRowsFiltered = kolRowsFiltered.Where(FilterKolFromDate).ToList();
+                        daftarKolFiltered = daftarKolFiltered.Where(FilterKolFromDate).ToList();
                 }
                 //mahdoodiat---------------------------------------------------------
-                if (qYLagySLo9.chkMahdoodiat.Checked == true)
+                if (KolRangePicker.chkMahdoodiat.Checked == true)
                 {
-                    if (qYLagySLo9.ucKolAz.MyKol != null && qYLagySLo9.ucKolEla.MyKol != null)
-                        kolRowsFiltered = kolRowsFiltered.Where(FilterKolByKolIdRange).ToList();
-                    else if (qYLagySLo9.ucKolAz.MyKol != null && qYLagySLo9.ucKolEla.MyKol == null)
-                        kolRowsFiltered = kolRowsFiltered.Where(FilterKolByKolId).ToList();
-                    else if (qYLagySLo9.ucKolAz.MyKol == null && qYLagySLo9.ucKolEla.MyKol != null)
-                        kolRowsFiltered = kolRowsFiltered.Where(FilterKolUpToKolId).ToList();
+                    if (KolRangePicker.ucKolAz.MyKol != null && KolRangePicker.ucKolEla.MyKol != null)
+                        daftarKolFiltered = daftarKolFiltered.Where(FilterKolByKolIdRange).ToList();
+                    else if (KolRangePicker.ucKolAz.MyKol != null && KolRangePicker.ucKolEla.MyKol == null)
+                        daftarKolFiltered = daftarKolFiltered.Where(FilterKolByKolId).ToList();
+                    else if (KolRangePicker.ucKolAz.MyKol == null && KolRangePicker.ucKolEla.MyKol != null)
+                        daftarKolFiltered = daftarKolFiltered.Where(FilterKolUpToKolId).ToList();
                 }
-                RfP7gAGGAZ = new List<int>();
-                RfP7gAGGAZ = kolRowsFiltered.Select(DelegateCache.Instance.SelectKolId).Distinct().ToList();
+                kolIds = new List<int>();
+                kolIds = daftarKolFiltered.Select(SelectKolId).Distinct().ToList();
                 SelectedKolIndex = 0;
-                kolIdCount = RfP7gAGGAZ.Count;
+                kolIdCount = kolIds.Count;
                 _txpProgress1(dbGlobal);
             }
             #endregion
             #region Moin
             if (moinTabRadio.Checked)
             {
-                if (moinRowsSource == null)
-                    moinRowsSource = new List<DaftarMoin>();
-                moinRowsFiltered = moinRowsSource.ToList();
+                if (daftarMoinList == null)
+                    daftarMoinList = new List<DaftarMoin>();
+                daftarMoinFiltered = daftarMoinList.ToList();
                 if (firstFilterRadio.Checked)
-                    moinRowsFiltered = moinRowsFiltered.Where(DelegateCache.Instance.IsMoinStatusInScope).ToList();
+                    daftarMoinFiltered = daftarMoinFiltered.Where(IsMoinStatusInScope).ToList();
                 else if (secondFilterRadio.Checked)
-                    moinRowsFiltered = moinRowsFiltered.Where(DelegateCache.Instance.IsMoinStatus162).ToList();
+                    daftarMoinFiltered = daftarMoinFiltered.Where(IsMoinStatus162).ToList();
                 else
-                    moinRowsFiltered = moinRowsFiltered.Where(DelegateCache.Instance.IsMoinStatus163).ToList();
+                    daftarMoinFiltered = daftarMoinFiltered.Where(IsMoinStatus163).ToList();
                 if (codeRangeRadio.Checked)
                 {
                     if (FromCodeBox.IntegerValue > 0 && ToCodeBox.IntegerValue > 0)
-                        moinRowsFiltered = moinRowsFiltered.Where(FilterMoinByCodeRange).ToList();
+                        daftarMoinFiltered = daftarMoinFiltered.Where(FilterMoinByCodeRange).ToList();
                     else if (FromCodeBox.IntegerValue > 0)
-                        moinRowsFiltered = moinRowsFiltered.Where(FilterMoinFromCode).ToList();
+                        daftarMoinFiltered = daftarMoinFiltered.Where(FilterMoinFromCode).ToList();
                 }
                 //date-------------------------------------------------------
                 if (dateRangeRadio.Checked)
                 {
                     if (FromDatePicker.GetIntegerDate() > 13000000 && ToDatePicker.GetIntegerDate() > 13000000)
-                        moinRowsFiltered = moinRowsFiltered.Where(FilterMoinByDateRange).ToList();
+                        daftarMoinFiltered = daftarMoinFiltered.Where(FilterMoinByDateRange).ToList();
                     else if (FromDatePicker.GetIntegerDate() > 13000000)
-                        moinRowsFiltered = moinRowsFiltered.Where(FilterMoinFromDate).ToList();
+                        daftarMoinFiltered = daftarMoinFiltered.Where(FilterMoinFromDate).ToList();
                 }
                 //mahdoodiat---------------------------------------------------------
-                if (qYLagySLo9.chkMahdoodiat.Checked == true)
+                if (KolRangePicker.chkMahdoodiat.Checked == true)
                 {
-                    if (qYLagySLo9.ucKolAz.MyKol != null && qYLagySLo9.ucKolEla.MyKol != null)
-                        moinRowsFiltered = moinRowsFiltered.Where(FilterMoinByKolIdRange).ToList();
-                    else if (qYLagySLo9.ucKolAz.MyKol != null && qYLagySLo9.ucKolEla.MyKol == null)
-                        moinRowsFiltered = moinRowsFiltered.Where(FilterMoinByKolId).ToList();
-                    else if (qYLagySLo9.ucKolAz.MyKol == null && qYLagySLo9.ucKolEla.MyKol != null)
-                        moinRowsFiltered = moinRowsFiltered.Where(FilterMoinUpToKolId).ToList();
+                    if (KolRangePicker.ucKolAz.MyKol != null && KolRangePicker.ucKolEla.MyKol != null)
+                        daftarMoinFiltered = daftarMoinFiltered.Where(FilterMoinByKolIdRange).ToList();
+                    else if (KolRangePicker.ucKolAz.MyKol != null && KolRangePicker.ucKolEla.MyKol == null)
+                        daftarMoinFiltered = daftarMoinFiltered.Where(FilterMoinByKolId).ToList();
+                    else if (KolRangePicker.ucKolAz.MyKol == null && KolRangePicker.ucKolEla.MyKol != null)
+                        daftarMoinFiltered = daftarMoinFiltered.Where(FilterMoinUpToKolId).ToList();
                 }
                 if (MoinRangePicker.chkMahdoodiat.Checked == true)
                 {
                     if (MoinRangePicker.ucMoinAz.MyMoin != null && MoinRangePicker.ucMoinEla.MyMoin != null)
-                        moinRowsFiltered = moinRowsFiltered.Where(FilterMoinByMoinIdRange).ToList();
+                        daftarMoinFiltered = daftarMoinFiltered.Where(FilterMoinByMoinIdRange).ToList();
                     else if (MoinRangePicker.ucMoinAz.MyMoin != null && MoinRangePicker.ucMoinEla.MyMoin == null)
-                        moinRowsFiltered = moinRowsFiltered.Where(FilterMoinByMoinId).ToList();
+                        daftarMoinFiltered = daftarMoinFiltered.Where(FilterMoinByMoinId).ToList();
                     else if (MoinRangePicker.ucMoinAz.MyMoin == null && MoinRangePicker.ucMoinEla.MyMoin != null)
-                        moinRowsFiltered = moinRowsFiltered.Where(FilterMoinUpToMoinId).ToList();
+                        daftarMoinFiltered = daftarMoinFiltered.Where(FilterMoinUpToMoinId).ToList();
                 }
-                RfP7gAGGAZ = new List<int>();
-                RfP7gAGGAZ = moinRowsFiltered.Select(DelegateCache.Instance.SelectMoinKolId).Distinct().ToList();
-                MoinIds = new List<int>();
-                MoinIds = moinRowsFiltered.Select(DelegateCache.Instance.SelectMoinId).Distinct().ToList();
+                kolIds = new List<int>();
+                kolIds = daftarMoinFiltered.Select(SelectMoinKolId).Distinct().ToList();
+                moinIds = new List<int>();
+                moinIds = daftarMoinFiltered.Select(SelectMoinId).Distinct().ToList();
                 SelectedKolIndex = 0;
-                kolIdCount = RfP7gAGGAZ.Count;
+                kolIdCount = kolIds.Count;
                 SelectedMoinIndex = 0;
-                moinIdCount = MoinIds.Count;
+                moinIdCount = moinIds.Count;
                 _txpProgress1(dbGlobal);
             }
             #endregion
