@@ -376,11 +376,11 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                     }
                     else if (item.Dom_ID_Noe == 667)
                     {
-                        frm = new frmTitleItemAddForoosh(true)
+                        frm = new frmKhadamatItemAdd(true)
                         { MyObject = item };
                         if (frm.ShowDialog() == DialogResult.OK)
                         {
-                            IYSFdPCXhv[gridItems.DG.CurrentRow.RowIndex] = ((frmTitleItemAddForoosh)frm).MyObject;
+                            IYSFdPCXhv[gridItems.DG.CurrentRow.RowIndex] = ((frmKhadamatItemAdd)frm).MyObject;
                             VxcowE41fo();
                             CalculateTotals();
                         }

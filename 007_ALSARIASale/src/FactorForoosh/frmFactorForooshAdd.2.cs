@@ -12,6 +12,9 @@
  */
 using ALSARIA.Base.SettingManagement;
 using ALSARIA.Common.YadAvariForms;
+using YadAvariForms = ALSARIA.Common.YadAvariForms;
+using MessageForms = ALSARIA.Controls.MessageForms;
+using ALSARIA.Trade.Carwash_BLL.Models;
 using ALSARIA.Common_BLL;
 using ALSARIA.Controls;
 using ALSARIA.Entity;
@@ -28,6 +31,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using ALSARIA.Trade.Base;
 
 namespace ALSARIA.Sale.FactorForoosh
 {
@@ -60,10 +64,10 @@ namespace ALSARIA.Sale.FactorForoosh
                     // A missing setting counts as off.
                     if (setting != null && setting.Value == "1")
                     {
-                        // Looks for an existing row with the same KalaInfo_ID. If one is found,
+                        // Looks for an existing row with the same Kal_ID. If one is found,
                         // the user gets a yes/no prompt, and any answer other than Yes leaves the
                         // method at once. The new row is not added and the entry loop ends.
-                        var firstOrDefault = BargehDetails.FirstOrDefault(o => o.KalaInfo_ID == Frm.MyObject.KalaInfo_ID);
+                        var firstOrDefault = BargehDetails.FirstOrDefault(o => o.Kal_ID == Frm.MyObject.Kal_ID);
                         if (firstOrDefault != null)
                         {
                             if (MessageForms.YesNoMessage.ShowMessage("این پریس محصولد قبلا از این کالا در این تاریخ برای این مشتری دیده شده است." + Environment.NewLine + "آیا تخفیف را محاسبه کنم؟",
@@ -172,7 +176,7 @@ namespace ALSARIA.Sale.FactorForoosh
             if (setMaghadirPishfarz != null && setMaghadirPishfarz.Value == "1" &&
                 txtNaghad.DecimalValue <= decimal.Zero)
             {
-                var newAmount = this.txtMablaghKol.DecimalValue - this.DaryaftPardakhts.Sum(o => o.NakAmountData) - this.txtMablaghTakhfifNaghd.DecimalValue;
+                var newAmount = this.txtMablaghKol.DecimalValue - this.DaryaftPardakhts.Sum(o => o.Mablagh ?? 0) - this.txtMablaghTakhfifNaghd.DecimalValue;
                 this.txtNaghadPardakht.Text = this.txtNaghad.Text = newAmount.ToString(true);
             }
 
@@ -385,7 +389,7 @@ namespace ALSARIA.Sale.FactorForoosh
             {
                 DaryaftPardakhts =
                     DaryaftPardakhts
-                        .Where(o => o.Dom_ID_Noe == (short)ALSARIA.Enums.DaryaftPardakhtType.PardakhtNaqd)
+                        .Where(o => o.Dom_ID_NoeDetail == (short)ALSARIA.Enums.NoeDetailDaryaftPardakht.Vajh)
                         .ToList();
                 this.ForEdit = true;
                 this.CheckMahdoodiat();
@@ -470,7 +474,7 @@ namespace ALSARIA.Sale.FactorForoosh
             // The grid position is remembered so the cursor can be put back on the same row after
             // the dialog has replaced it and the controls have refreshed.
             int rowIndex = this.dgBargehDetails.DG.CurrentRow.RowIndex;
-            var detail = BargehDetails.FirstOrDefault(IsCurrentRow);
+            var detail = BargehDetails.FirstOrDefault(IsDetailSelected);
             if (detail != null)
             {
                 long tafIdMoshtari = this.nsTanzimatFactor_Taf_ID_Moshtari.MyTafsili?.ID ?? 0;

@@ -62,7 +62,7 @@ namespace ALSARIA.Sale.FactorForoosh
                                 Tax_Price = _FactorPropList.Where(x => x.Dom_ID_Type == 1709 || x.Dom_ID_Type == 1710).Sum(o => o.Mablagh ?? 0);
                         }
                         tb_PriceNet.Text = string.Empty;
-                        tb_PriceNet.Text = Types.ToString(Tax_Price, IsFormatWithComma: true);
+                        tb_PriceNet.Text = Types.ToString(Tax_Price, toStandardFormat: true);
                         // Runs after the field is assigned, so the sums use the new list.
                         InitializingSumSetting();
                         PardakhtPrice();

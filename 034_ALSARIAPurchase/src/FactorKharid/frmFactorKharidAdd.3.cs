@@ -280,14 +280,14 @@ namespace ALSARIA.Purchase.FactorKharid
             }
             else if (itemDetail.Dom_ID_Noe == 667)
             {
-                frm = new ALSARIA.Trade.Carwash.frmKhadamatItemAddCarwash(true)
+                frm = new frmKhadamatItemAdd(true)
                 {
                     MyObject = itemDetail
                 };
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
 
-                    _LstDetailDeleted[ucGridJanusProperty1.DG.CurrentRow.RowIndex] = ((ALSARIA.Trade.Carwash.frmKhadamatItemAddCarwash)frm).MyObject;
+                    _LstDetailDeleted[ucGridJanusProperty1.DG.CurrentRow.RowIndex] = ((frmKhadamatItemAdd)frm).MyObject;
                     FillMapper();
                     RefreshTotal();
                 }
