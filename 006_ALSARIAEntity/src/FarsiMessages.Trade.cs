@@ -85,5 +85,23 @@ namespace ALSARIA.Entity {
                 return ResourceManager.GetString("BargehHazfShod", resourceCulture);
             }
         }
+
+        public static string RowsNotNull {
+            get {
+                return ResourceManager.GetString("RowsNotNull", resourceCulture);
+            }
+        }
+
+        public static string ProgramRestart {
+            get {
+                return ResourceManager.GetString("ProgramRestart", resourceCulture);
+            }
+        }
+
+        public static string ConfirmDelete {
+            get {
+                return ResourceManager.GetString("ConfirmDelete", resourceCulture);
+            }
+        }
     }
 }

@@ -155,7 +155,7 @@ INSERT INTO Places (ID, Place_ID, Title, DllName, FormPath, IsActive, Visible, P
 (1074, 11, N'frmMarkdown', N'ALSARIA.Markdown', N'ALSARIA.Markdown.frmMarkdown', 1, 1, 4, 1519, NULL),
 (1075, 12, N'frmLoadExcel', N'ALSARIA.Common.Excel', N'ALSARIA.Common.Excel.frmLoadExcel', 1, 1, 1, 1519, NULL),
 (1076, 13, N'BaseNotification', N'HI.Notification', N'HI.Notification.BaseNotification', 1, 1, 1, 1519, NULL),
-(1077, 14, N'frmBargashtAzKharidAdd', N'ALSARIA.Purchase.BargashtAzKharid', N'ALSARIA.Purchase.BargashtAzKharid.frmBargashtAzKharidAdd', 1, 1, 1, 1519, NULL),
+(1077, 14, N'frmBargashtAzKharidAdd', N'ALSARIA.Purchase.BargashtAzKharid', N'ALSARIA.Purchase.BargashtAzKharid.frmBargashtAzKharidAdd', 1, 1, 1, 1519, N'false:bool'),
 (1078, 14, N'frmBargashtAzKharidAdd_Back', N'ALSARIA.Purchase.BargashtAzKharid', N'ALSARIA.Purchase.BargashtAzKharid.frmBargashtAzKharidAdd_Back', 1, 1, 2, 1519, N'false:bool'),
 (1079, 14, N'frmBargashtAzKharidView', N'ALSARIA.Purchase.BargashtAzKharid', N'ALSARIA.Purchase.BargashtAzKharid.frmBargashtAzKharidView', 1, 1, 3, 1519, NULL),
 (1080, 14, N'frmFactorKharidAdd', N'ALSARIA.Purchase.FactorKharid', N'ALSARIA.Purchase.FactorKharid.frmFactorKharidAdd', 1, 1, 4, 1519, N'false:bool'),

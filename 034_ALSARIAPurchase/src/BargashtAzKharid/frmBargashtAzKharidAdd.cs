@@ -38,7 +38,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
         {
             if (TfyguxsdRU.MyTafsili == null)
             {
-                OkErrorMessage.ShowMessage(FarsiMessages.NoCustomerSelected);
+                OkErrorMessage.ShowMessage(FarsiMessages.MoshtariNameTaeenNashodeh);
                 return;
             }
             // The picker is limited to the supplier's ID and to FactorKharid documents, and it
@@ -52,9 +52,9 @@ namespace ALSARIA.Purchase.BargashtAzKharid
             using (var dbContext = GetDb())
             {
                 var lstDetails = new FactorBargashtAzKharidBll(CurrentUser).GetDetails(frm.SelectedIds, dbContext);
-                // Only details that pass IsReturnableDetail are imported. Anything else is dropped
+                // Only details that pass CheckTakhsisBarkashtIsReal are imported. Anything else is dropped
                 // before it reaches the list.
-                lstDetails = lstDetails.Where(IsReturnableDetail).ToList();
+                lstDetails = lstDetails.Where(CheckTakhsisBarkashtIsReal).ToList();
                 foreach (var row in lstDetails)
                 {
                     // The property rows are cloned first, so the imported row gets its own copies
@@ -104,7 +104,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
                         // The price level is taken from the supplier's SatheGheymatForoosh when it
                         // is set, and defaults to 1 when either the supplier or the level is
                         // missing.
-                        frmForm = new frmKalaItemAddBargashtAzKharid(true, TfyguxsdRU.MyTafsili != null ? TfyguxsdRU.MyTafsili.SatheGheymatForoosh != null ? (int)TfyguxsdRU.MyTafsili.SatheGheymatForoosh.Value : 1 : 1)
+                        frmForm = new ALSARIA.Sale.frmKalaItemAddBargashAzForoosh(true, TfyguxsdRU.MyTafsili != null ? TfyguxsdRU.MyTafsili.SatheGheymatForoosh != null ? (int)TfyguxsdRU.MyTafsili.SatheGheymatForoosh.Value : 1 : 1)
                         {
                             MyObject = mObject,
                             Taf_ID_Moshtari = TfyguxsdRU.MyTafsili != null ? TfyguxsdRU.MyTafsili.ID : 0
@@ -114,7 +114,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
                         {
                             // The edited object replaces the list entry at the same index, and
                             // then the grid and totals are rebuilt.
-                            aHSP52RO9h[sjggxJmhug.DG.CurrentRow.RowIndex] = ((frmKalaItemAddBargashtAzKharid)frmForm).MyObject;
+                            aHSP52RO9h[sjggxJmhug.DG.CurrentRow.RowIndex] = ((ALSARIA.Sale.frmKalaItemAddBargashAzForoosh)frmForm).MyObject;
                             FillBargehDetails();
                             CalculateTotalSum();
                         }
@@ -254,7 +254,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
         {
             if (ForEdit)
             {
-                if (((MyObject.Dom_ID_Vaziat.HasValue) && (MyObject.Dom_ID_Vaziat.Value == (int)DocumentStatusType.Confirmed)) && (!pgDP4Dkei2))
+                if (((MyObject.Dom_ID_Vaziat.HasValue) && (MyObject.Dom_ID_Vaziat.Value == (int)VaziatBargeh.Ghatee)) && (!pgDP4Dkei2))
                 {
                     OkErrorMessage.ShowMessage(FarsiMessages.SanadGhateeShodeh);
                     return;
@@ -298,12 +298,12 @@ namespace ALSARIA.Purchase.BargashtAzKharid
         {
             if (!v3gg6IP2cN.dtTarikh.IsValidDate())
             {
-                OkErrorMessage.ShowMessage(FarsiMessages.TarikhInValid);
+                OkErrorMessage.ShowMessage(FarsiMessages.TarikhEshtebahAst);
                 return false;
             }
             if (TfyguxsdRU.MyTafsili == null)
             {
-                OkErrorMessage.ShowMessage(FarsiMessages.NoCustomerSelected);
+                OkErrorMessage.ShowMessage(FarsiMessages.MoshtariNameTaeenNashodeh);
                 TfyguxsdRU.Focus();
                 return false;
             }
@@ -318,7 +318,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
             {
                 if (s4WgtUQ2mJ.MyTafsili == null)
                 {
-                    OkErrorMessage.ShowMessage(FarsiMessages.NoTafsili + " (هزینه بسته بندی)");
+                    OkErrorMessage.ShowMessage(FarsiMessages.CodeTafsiliTaeenNashodeh + " (هزینه بسته بندی)");
                     rTBg0nvHNB.SelectedTab = pfJgTvfsBG;
                     s4WgtUQ2mJ.Focus();
                     return false;
@@ -328,7 +328,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
             {
                 if (frkgjPM7G0.MyTafsili == null)
                 {
-                    OkErrorMessage.ShowMessage(FarsiMessages.NoTafsili + " (حساب تخفیف)");
+                    OkErrorMessage.ShowMessage(FarsiMessages.CodeTafsiliTaeenNashodeh + " (حساب تخفیف)");
                     rTBg0nvHNB.SelectedTab = pfJgTvfsBG;
                     frkgjPM7G0.Focus();
                     return false;
@@ -338,7 +338,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
             {
                 if (hlcgiNWFXc.MyTafsili == null)
                 {
-                    OkErrorMessage.ShowMessage(FarsiMessages.NoTafsili + " (حساب عوارض)");
+                    OkErrorMessage.ShowMessage(FarsiMessages.CodeTafsiliTaeenNashodeh + " (حساب عوارض)");
                     rTBg0nvHNB.SelectedTab = pfJgTvfsBG;
                     hlcgiNWFXc.Focus();
                     return false;
@@ -370,7 +370,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
             XhBPNqiA9s.Code = i7ugKUpv1J.chkAutoCode.Checked ? 0 : (i7ugKUpv1J.txtCode.Text.Trim() != null ? i7ugKUpv1J.txtCode.Text.Trim().ToInt() : 0);
             XhBPNqiA9s.Tarikh = v3gg6IP2cN.dtTarikh.GetIntegerDate();
             XhBPNqiA9s.Saat = v3gg6IP2cN.txtSaat.GetIntTime();
-            XhBPNqiA9s.Dom_ID_Noe = (short)NoeBargeh.BargashtAzKharidKala;
+            XhBPNqiA9s.Dom_ID_Noe = (short)NoeBargeh.BargashtAzKharid;
             XhBPNqiA9s.Taf_ID_Moshtari = TfyguxsdRU.MyTafsili.ID;
             XhBPNqiA9s.Sharh = rqugFCfqct.Text.Trim();
 
@@ -392,7 +392,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
                     XhBPNqiA9s.Taf_ID_HazineVisitor = RgKga1HLQU.MyTafsili.ID;
                 else
                 {
-                    OkErrorMessage.ShowMessage(FarsiMessages.NoTafsili + " (هزینه ويزيتور)");
+                    OkErrorMessage.ShowMessage(FarsiMessages.CodeTafsiliTaeenNashodeh + " (هزینه ويزيتور)");
                     return false;
                 }
             }

@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using ALSARIA.Resource;
 namespace ALSARIA.Purchase.BargashtAzKharid
 {
+    using Controls = ALSARIA.Controls; // ALSARIA.Purchase.Controls (034 Controls) would hide it
     partial class frmBargashtAzKharidView
     {
         /// <summary>

@@ -34,6 +34,7 @@ using ALSARIA.Purchase_BLL.Models;
 
 namespace ALSARIA.Purchase.BargashtAzKharid
 {
+    using Controls = ALSARIA.Controls; // ALSARIA.Purchase.Controls (034 Controls) would hide it
     public partial class frmBargashtAzKharidView : frmBaseView
     {
         #region Constructors and Dispose

@@ -861,6 +861,23 @@ namespace ALSARIA.Purchase_BLL
         }
 
 
+        /// <summary>
+        /// The purchase-invoice lines picked for return (frmSelectItemsForBack's SelectedIds), with their properties.
+        /// </summary>
+        public List<BargehDetail> GetDetails(List<int> ids, HesabdariDBDataContext db)
+        {
+            return _bargashtAzKharidDal.GetDetails(ids ?? new List<int>(), db);
+        }
+
+        /// <summary>
+        /// Renumbers the purchase returns of the fiscal cycle and financial unit 1, 2, ... in the order of their date,
+        /// time and ID (the list's "sort codes" option).
+        /// </summary>
+        public bool Sort(int fcId, int proIdVahedMali, HesabdariDBDataContext db)
+        {
+            return _bargashtAzKharidDal.Sort(fcId, proIdVahedMali, db);
+        }
+
         public bool OpenSanadFromBargheh(HesabdariDBDataContext db)
         {
             var authenticationBll = new AuthenticationBll(this.CurrentUser);

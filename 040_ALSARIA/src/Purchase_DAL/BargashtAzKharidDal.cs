@@ -197,6 +197,26 @@ WHERE  Dom_ID_Noe  = {2}  and Dom_ID_Vaziat<>{3}
             return result;
         }
 
+        /// <summary>The purchase lines with these ids and their properties, untracked (the return form copies them into new lines).</summary>
+        public List<BargehDetail> GetDetails(List<int> ids, HesabdariDBDataContext db)
+        {
+            return Microsoft.EntityFrameworkCore.EntityFrameworkQueryableExtensions.AsNoTracking(
+                       Microsoft.EntityFrameworkCore.EntityFrameworkQueryableExtensions.Include(db.BargehDetails, c => c.BargehDetailProperties))
+                   .Where(c => ids.Contains(c.ID)).OrderBy(c => c.ID).ToList();
+        }
+
+        /// <summary>Gives the returns of the cycle and financial unit the codes 1, 2, ... in the order of date, time and ID.</summary>
+        public bool Sort(int fcId, int proIdVahedMali, HesabdariDBDataContext db)
+        {
+            var lst = db.Bargehs.Where(b => b.Dom_ID_Noe == (int)NoeBargeh.Moshtari && b.FC_ID == fcId && b.Pro_ID_VahedMali == proIdVahedMali)
+                .OrderBy(b => b.Tarikh).ThenBy(b => b.Saat).ThenBy(b => b.ID).ToList();
+            int code = 1;
+            foreach (var b in lst)
+                b.Code = code++;
+            db.SaveChanges();
+            return true;
+        }
+
         public Bargeh ChekForKolMoinBargashtAzKharid(List<int> lst, HesabdariDBDataContext db)
         {
             return null;

@@ -16,5 +16,7 @@ namespace ALSARIA.Purchase_BLL.Models
         public bool VoucherExists { get; set; }
         public int? Vou_ID { get; set; }
         public int? Vou_Code { get; set; }
+        /// <summary>The return's total (the list's amount filter reads it): its amount.</summary>
+        public decimal JamFactor => Mablagh.GetValueOrDefault();
     }
 }
