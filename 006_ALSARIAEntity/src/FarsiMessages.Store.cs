@@ -91,5 +91,23 @@ namespace ALSARIA.Entity {
                 return ResourceManager.GetString("VahedMotevasetVaredNashode", resourceCulture);
             }
         }
+
+        public static string Pyam77 {
+            get {
+                return ResourceManager.GetString("Pyam77", resourceCulture);
+            }
+        }
+
+        public static string SetPrintReport {
+            get {
+                return ResourceManager.GetString("SetPrintReport", resourceCulture);
+            }
+        }
+
+        public static string PyammNoeGozaresh {
+            get {
+                return ResourceManager.GetString("PyammNoeGozaresh", resourceCulture);
+            }
+        }
     }
 }

@@ -229,7 +229,7 @@ INSERT INTO Places (ID, Place_ID, Title, DllName, FormPath, IsActive, Visible, P
 (1148, 25, N'frmKalaItemAddTrustedGoodsPurchase1', N'ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder', N'ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder.frmKalaItemAddTrustedGoodsPurchase1', 1, 1, 7, 1519, NULL),
 (1149, 25, N'frmTrustedGoodsPurchaseAdd', N'ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder', N'ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder.frmTrustedGoodsPurchaseAdd', 1, 1, 8, 1519, N'false:bool'),
 (1150, 25, N'frmTrustedGoodsPurchaseView', N'ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder', N'ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder.frmTrustedGoodsPurchaseView', 1, 1, 9, 1519, NULL),
-(1151, 25, N'frmTrustedGoodsSaleAdd', N'ALSARIA.TrustedGoods.TrustedGoodsSaleFolder', N'ALSARIA.TrustedGoods.TrustedGoodsSaleFolder.frmTrustedGoodsSaleAdd', 1, 1, 10, 1519, NULL),
+(1151, 25, N'frmTrustedGoodsSaleAdd', N'ALSARIA.TrustedGoods.TrustedGoodsSaleFolder', N'ALSARIA.TrustedGoods.TrustedGoodsSaleFolder.frmTrustedGoodsSaleAdd', 1, 1, 10, 1519, N'false:bool'),
 (1152, 25, N'frmTrustedGoodsSaleView', N'ALSARIA.TrustedGoods.TrustedGoodsSaleFolder', N'ALSARIA.TrustedGoods.TrustedGoodsSaleFolder.frmTrustedGoodsSaleView', 1, 1, 11, 1519, NULL),
 (1153, 25, N'frmKalaItemAdd', N'ALSARIA.TrustedGoods', N'ALSARIA.TrustedGoods.frmKalaItemAdd', 1, 1, 12, 1519, N'false:bool'),
 (1154, 26, N'frmTafsiliVoiceAdd', N'ALSARIA.CallCenter.Campaign.BaseFolder', N'ALSARIA.CallCenter.Campaign.BaseFolder.frmTafsiliVoiceAdd', 1, 1, 1, 1519, N'false:bool'),

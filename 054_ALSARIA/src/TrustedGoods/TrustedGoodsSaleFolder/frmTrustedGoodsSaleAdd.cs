@@ -18,6 +18,7 @@ using ALSARIA.Base.SettingManagement;
 using ALSARIA.TrustedGoods_BLL;
 using ALSARIA.TrustedGoods_BLL.Models;
 using Microsoft.EntityFrameworkCore.Storage;
+using ALSARIA.Purchase.FactorKharid;
 
 namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
 {
@@ -38,7 +39,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
             var ColorLists = new List<IDCodeTitleView>();
             // Colour and size titles are loaded only when at least one line is a sale-goods row,
             // because only those rows carry colour and size ids; otherwise the lists stay empty.
-            if (lstBDSource.Where(l => l.Dom_ID_Noe == (int)BargehDetailRowType.KalaForoosh).Any())
+            if (jWHwYxqhMf.Where(l => l.Dom_ID_Noe == (int)BargehDetailRowType.Goods).Any())
             {
                 using (var db = GetDb())
                 {
@@ -46,7 +47,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
                 }
             }
             var SizeLists = new List<IDCodeTitleView>();
-            if (lstBDSource.Where(l => l.Dom_ID_Noe == (int)BargehDetailRowType.KalaForoosh).Any())
+            if (jWHwYxqhMf.Where(l => l.Dom_ID_Noe == (int)BargehDetailRowType.Goods).Any())
             {
                 using (var db = GetDb())
                 {
@@ -77,9 +78,9 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
                         MeghdarVahedMotevaset = item.TedadVahedMotevaset.GetValueOrDefault(),
                         MeghdarVahedBozorg = item.TedadVahedBozorg.GetValueOrDefault(),
                         NameAnbar = item.Pro_ID_Anbar == null ? string.Empty : _Anbar_BLL.GetNameByID(item.Pro_ID_Anbar.Value, db) + " (" + item.Pro_ID_Anbar.Value.ToString() + ")",
-                        NameKalaKhadamat = item.Dom_ID_Noe != (int)BargehDetailRowType.KalaForoosh ? _HesabhayeTafsili_BLL.GetNameByID(item.Taf_ID_Khadamat.GetValueOrDefault(), db) : OiqwGfy0YB.GetNameByID(item.Kal_ID.GetValueOrDefault(), db),
-                        NameVahedBozorg = item.TedadVahedBozorg.HasValue && item.Dom_ID_Noe == (int)BargehDetailRowType.KalaForoosh && item.TedadVahedBozorg.Value > 0 ? _Vahed_BLL.GetByID(OiqwGfy0YB.GetByID((int)item.Kal_ID, db).Pro_ID_VahedBozorg.Value, db).Name : string.Empty,
-                        NameVahedMotevaset = item.TedadVahedMotevaset.HasValue && item.Dom_ID_Noe == (int)BargehDetailRowType.KalaForoosh && item.TedadVahedMotevaset.Value > 0 ? _Vahed_BLL.GetByID(OiqwGfy0YB.GetByID((int)item.Kal_ID, db).Pro_ID_VahedMotevaset.Value, db).Name : string.Empty,
+                        NameKalaKhadamat = item.Dom_ID_Noe != (int)BargehDetailRowType.Goods ? _HesabhayeTafsili_BLL.GetNameByID(item.Taf_ID_Khadamat.GetValueOrDefault(), db) : OiqwGfy0YB.GetNameByID(item.Kal_ID.GetValueOrDefault(), db),
+                        NameVahedBozorg = item.TedadVahedBozorg.HasValue && item.Dom_ID_Noe == (int)BargehDetailRowType.Goods && item.TedadVahedBozorg.Value > 0 ? _Vahed_BLL.GetByID(OiqwGfy0YB.GetByID((int)item.Kal_ID, db).Pro_ID_VahedBozorg.Value, db).Name : string.Empty,
+                        NameVahedMotevaset = item.TedadVahedMotevaset.HasValue && item.Dom_ID_Noe == (int)BargehDetailRowType.Goods && item.TedadVahedMotevaset.Value > 0 ? _Vahed_BLL.GetByID(OiqwGfy0YB.GetByID((int)item.Kal_ID, db).Pro_ID_VahedMotevaset.Value, db).Name : string.Empty,
                         Sharh = item.SharheRadif,
                         Tedad = item.Tedad,
                         Pro_Title_Unit = _Vahed_BLL.GetName(_Vahed_BLL.GetByID(item.Pro_ID_Unit, db)),
@@ -89,7 +90,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
                         Jam = item.Mablagh * (decimal)item.Tedad * (decimal)item.Meghdar1 * (decimal)item.Meghdar2
                         - item.MablagheTakhfif.GetValueOrDefault()
                         + item.MablaghArzeshAfzoodeh.GetValueOrDefault(),
-                        CodeKalaNamayeshi = item.Dom_ID_Noe != (int)BargehDetailRowType.KalaForoosh ? _HesabhayeTafsili_BLL.GetCodeByID(item.Taf_ID_Khadamat.GetValueOrDefault(), db).ToString() : OiqwGfy0YB.GetCodeByID(item.Kal_ID.GetValueOrDefault(), db).ToString(),
+                        CodeKalaNamayeshi = item.Dom_ID_Noe != (int)BargehDetailRowType.Goods ? _HesabhayeTafsili_BLL.GetCodeByID(item.Taf_ID_Khadamat.GetValueOrDefault(), db).ToString() : OiqwGfy0YB.GetCodeByID(item.Kal_ID.GetValueOrDefault(), db).ToString(),
                         Pro_Title_Color = item.Pro_ID_Color > 0 ? ColorLists.FirstOrDefault(l => l.ID == (long)item.Pro_ID_Color).Title : "",
                         Pro_Title_Size = item.Pro_ID_Size > 0 ? SizeLists.FirstOrDefault(l => l.ID == (long)item.Pro_ID_Size).Title : "",
 
@@ -116,7 +117,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
             var TempDPMablagh = 0m;
             if (To5wCUluPr != null)
             {
-                TempDPMablagh = To5wCUluPr.Sum(l => l.Mablagh);
+                TempDPMablagh = To5wCUluPr.Sum(l => l.Mablagh).GetValueOrDefault();
             }
             // A zero total is shown as a plain "0" rather than through the formatter; the same
             // pattern is used for the other totals.
@@ -212,7 +213,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
             {
                 switch ((BargehDetailRowType)b.Dom_ID_Noe)
                 {
-                    case BargehDetailRowType.KalaForoosh:
+                    case BargehDetailRowType.Goods:
                         {
                             var BazControl = true;
                             // Unlike adding, when no price level is set this falls back to the
@@ -352,7 +353,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
             // A finalised invoice can be saved again only when the override flag is set.
             if (ForEdit)
             {
-                if (MyObject.Dom_ID_Vaziat.HasValue && MyObject.Dom_ID_Vaziat.Value == (int)Vaziat.Sabt && !AVXwIsRegH)
+                if (MyObject.Dom_ID_Vaziat.HasValue && MyObject.Dom_ID_Vaziat.Value == (int)VaziatBargeh.Ghatee && !AVXwIsRegH)
                 {
                     OkErrorMessage.ShowMessage(FarsiMessages.SanadGhateeShodeh);
                     return;

@@ -453,7 +453,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
                 return;
             }
 
-            // The record is reloaded by the Code column of the current row rather than taken from
+            // The record is reloaded by the ID of the current row rather than taken from
             // the grid, so the dialog edits fresh data from the database.
             frmTrustedGoodsSaleAdd frm = new frmTrustedGoodsSaleAdd(true);
 
@@ -461,7 +461,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
 
             using (var db = GetDb())
             {
-                frm.MyObject = b.GetByID(Types.ToInt(DG.GetCurrentCode("Code")), db);
+                frm.MyObject = b.GetByID(Types.ToInt(DG.GetCurrentCode("ID")), db);
             }
             
             frm.ForEdit = true;
@@ -553,7 +553,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
                 try
                 {
                     TrustedGoodsSaleBll b = new TrustedGoodsSaleBll(UserStatic.CurrentUser);
-                    if (b.Delete(Types.ToInt(DG.GetCurrentCode("Code")),db))
+                    if (b.Delete(Types.ToInt(DG.GetCurrentCode("ID")),db))
                     {
                         _trans.Commit();
 
