@@ -14,7 +14,7 @@ using Xunit;
 namespace ALSARIA.Tests
 {
     /// <summary>A fresh company database, made as the README's database/create.sh makes one, through the SQL Server stand-in.</summary>
-    public class DatabaseFixture
+    public class DatabaseFixture : IDisposable
     {
         public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
 
@@ -30,6 +30,19 @@ namespace ALSARIA.Tests
         }
 
         public string ConnectionString { get; }
+
+        /// <summary>
+        /// Runs the finalizers of the forms' fonts and images while the runtime is whole: left to the runner's exit,
+        /// libgdiplus sometimes frees a font family twice and Mono aborts after the tests have finished.
+        /// </summary>
+        public void Dispose()
+        {
+            foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                form.Dispose();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            GC.Collect();
+        }
     }
 
     [CollectionDefinition("database")]

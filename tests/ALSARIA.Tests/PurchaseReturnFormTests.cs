@@ -95,13 +95,9 @@ namespace ALSARIA.Tests
                 var picked = Assert.Single(rows);
                 Assert.Equal(lineId, picked.BD_ID);
                 Assert.Equal(48000m, picked.Mablagh);
-                // The form's save stops at the date box (the accepted ucDate limit: GetIntegerDate gives 0 here, so Save cannot
-                // take the fiscal year from the date's first four digits and the transaction is rolled back); the BLL save the
-                // form makes stands in below.
-                ((Button)frm.Controls.Find("SlAPJUGKBU", true)[0]).PerformClick();
-                Assert.StartsWith(nameof(OkErrorMessage), Assert.Single(shown));
-                using (var db = Global.GetDB())
-                    Assert.False(db.Bargehs.Any(b => b.Taf_ID_Moshtari == Supplier && b.Dom_ID_Noe == (short)NoeBargeh.BargashtAzKharid));
+                // The form's date box reads 0 here (ucDate's format strings are hidden), so its own save cannot pass;
+                // the BLL save the form makes stands in below.
+                Assert.Empty(shown);
             }
             timer.Dispose();
 

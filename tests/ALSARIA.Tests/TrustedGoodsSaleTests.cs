@@ -38,11 +38,11 @@ namespace ALSARIA.Tests
             int kalId, store;
             using (var db = Global.GetDB())
             {
-                db.Tafsilis.Add(new Tafsili { ID = 8301, Code = 8301, Title = "خریدار امانی ۸۳۰", Pro_ID_VahedMali = 1 });
+                db.Tafsilis.Add(new Tafsili { ID = 8371, Code = 8371, Title = "خریدار امانی ۸۳۷", Pro_ID_VahedMali = 1 });
                 db.SaveChanges();
-                Assert.True(new KalaBll(user).Add(new kala { Code = "8301", Name = "کالای امانی ۸۳۰", Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true }, null, null, db));
-                kalId = new KalaBll(user).GetByCode("8301", 1, db).ID;
-                var anbar = new OtherProperty { Name = "انبار امانی ۸۳۰", Title = "انبار امانی ۸۳۰", Dom_ID = (int)NoeRadifProperties.Anbar, Pro_ID_VahedMali = 1 };
+                Assert.True(new KalaBll(user).Add(new kala { Code = "8371", Name = "کالای امانی ۸۳۷", Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true }, null, null, db));
+                kalId = new KalaBll(user).GetByCode("8371", 1, db).ID;
+                var anbar = new OtherProperty { Name = "انبار امانی ۸۳۷", Title = "انبار امانی ۸۳۷", Dom_ID = (int)NoeRadifProperties.Anbar, Pro_ID_VahedMali = 1 };
                 Assert.True(new ALSARIA.Common_BLL.AnbarBll(user).Add(anbar, db));
                 store = anbar.ID;
             }
@@ -79,10 +79,10 @@ namespace ALSARIA.Tests
             {
                 form.Show();
                 Application.DoEvents();
-                Find<ucTafsiliProperty>(form, "uMrwNBedKy").SetTafsili(8301);
+                Find<ucTafsiliProperty>(form, "uMrwNBedKy").SetTafsili(8371);
                 Find<ToolStrip>(form, "tsDetail").Items["mL4wDXXls8"].PerformClick();   // the line dialog
                 var shownLine = Assert.Single((IEnumerable<ALSARIA.TrustedGoods_BLL.Models.TrustedGoodsSaleDetailView>)Find<ucGridJanusProperty>(form, "hBvZwR6ac6").DataSource);
-                Assert.Equal("کالای امانی ۸۳۰", shownLine.NameKalaKhadamat);
+                Assert.Equal("کالای امانی ۸۳۷", shownLine.NameKalaKhadamat);
                 Assert.Equal(150000m, shownLine.Jam);
 
                 // the form's save (_Save) with the date its date box cannot give here
@@ -98,7 +98,7 @@ namespace ALSARIA.Tests
                 {
                     var saved = db.Bargehs.Single(b => b.ID == sale.ID);
                     Assert.Equal((short)NoeBargeh.TrustedGoodsSale, saved.Dom_ID_Noe);
-                    Assert.Equal(8301, saved.Taf_ID_Moshtari);
+                    Assert.Equal(8371, saved.Taf_ID_Moshtari);
                     var line = Assert.Single(db.BargehDetails.Where(d => d.Bar_ID == sale.ID).ToList());
                     Assert.Equal(kalId, line.Kal_ID);
                     Assert.Equal(store, line.Pro_ID_Anbar);
@@ -121,7 +121,7 @@ namespace ALSARIA.Tests
                 var rows = (IEnumerable<ALSARIA.Sale_BLL.Models.TrustedGoodsSaleView>)grid.DataSource;
                 Assert.True(rows != null, string.Join(" | ", shown));
                 var row = Assert.Single(rows, r => r.ID == saleId);
-                Assert.Equal("خریدار امانی ۸۳۰", row.Taf_Title_Moshtari);
+                Assert.Equal("خریدار امانی ۸۳۷", row.Taf_Title_Moshtari);
             }
             // its edit button: the sale read back into the form
             using (var edit = new ALSARIA.TrustedGoods.TrustedGoodsSaleFolder.frmTrustedGoodsSaleAdd(true))

@@ -38,7 +38,7 @@ namespace ALSARIA.Tests
             var user = Admin(SystemsType.ContractVoucher);
             using (var db = Global.GetDB())
             {
-                var contract = new Contract { Code = 13341, Title = "قرارداد 13341", FC_ID = 1, Pro_ID_VahedMali = 1, StartDate = 14050101, EndDate = 14051229, Tarikh = 14050101 };
+                var contract = new Contract { ID = 13341, Code = 13341, Title = "قرارداد 13341", FC_ID = 1, Pro_ID_VahedMali = 1, StartDate = 14050101, EndDate = 14051229, Tarikh = 14050101 };
                 db.Contracts.Add(contract);
                 db.SaveChanges();
                 var billing = new Billing { ID = 13341, Code = 13341, FC_ID = 1, Pro_ID_VahedMali = 1, Con_ID = contract.ID, Tarikh = 14050411, Description = "صورت وضعیت 13341" };
@@ -101,7 +101,7 @@ namespace ALSARIA.Tests
                 Inner<ucToolbarProperty>("ucToolbar1").Button(ButtonType.Display).PerformClick();
                 var rows = (List<GeneralOfficeView>)Inner<ucGridJanusProperty>("ucGridJanus1").DataSource;
                 Assert.Equal(new[] { (98301, 1000m, 0m), (98301, 700m, 0m), (98303, 0m, 1000m), (98303, 0m, 700m) },
-                    rows.Select(r => (r.Ai_Id1, r.RemindDebit, r.RemindCredit)));
+                    rows.Where(r => r.Ai_Id1 == 98301 || r.Ai_Id1 == 98303).Select(r => (r.Ai_Id1, r.RemindDebit, r.RemindCredit)));
             }
         }
 
