@@ -1171,5 +1171,9 @@ INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES
 (9891, N'GuzineGheimatForosh', N'GuzineGheimatForosh', 4254),
 (9892, N'GozineFormulNevisi', N'GozineFormulNevisi', 4254),
 (4292, N'MA_UserRoleAdd', N'MA_UserRoleAdd', 4291),
-(4293, N'MA_UserRoleUpdate', N'MA_UserRoleUpdate', 4291);
+(4293, N'MA_UserRoleUpdate', N'MA_UserRoleUpdate', 4291),
+(42281, N'حسابهای_تفصیلی_اضافه_کردن', N'حسابهای_تفصیلی_اضافه_کردن', 4228),
+(42282, N'حسابهای_تفصیلی_ویرایش_کردن', N'حسابهای_تفصیلی_ویرایش_کردن', 4228),
+(42283, N'حسابهای_تفصیلی_حذف_کردن', N'حسابهای_تفصیلی_حذف_کردن', 4228),
+(42284, N'تخصیص_حساب_تفصیلی_به_حسابهای_تفصیلی_دیگر', N'تخصیص_حساب_تفصیلی_به_حسابهای_تفصیلی_دیگر', 4228);
 GO

@@ -26,6 +26,8 @@ for f in sorted(os.listdir('128_ALSARIAEnums/src')):
                 members.append((mm.group(1), val, summary)); summary = None
         enums[name] = members
 ops = {n: v for n, v, _ in enums.get('OperationSystem', [])}
+# enMahdoodiat (093 frmMoinView) holds the operations of the group تعریف_حسابهای_تفصیلی under a name of its own.
+ops['enMahdoodiat'] = ops['تعریف_حسابهای_تفصیلی']
 perm_enums = [e for e in ops if e in enums]
 # ---------------- Domain: one row per member of the id enums (values >= 100), first id wins
 # The list an enum's members belong to (their Dom_ID): the member of the list enums (Enums, EnumDomain, DomainCode,

@@ -33,7 +33,7 @@ namespace ALSARIA.Finance.Coding.FinancialCoding
         /// Holds the rows from the last RefreshDG call; the grid is bound to a ToList copy of it,
         /// never to this list itself.
         /// </summary>
-        List<GrooheHesabNewView> myList;
+        List<Entity.GroohAccountMali> myList;
 
         #region Constructor
         public frmGroohHesabView(bool forSearch)
@@ -95,7 +95,7 @@ namespace ALSARIA.Finance.Coding.FinancialCoding
             List<IntializeGrid> grdColumns = new List<IntializeGrid>
                 {
                     new IntializeGrid() { NameEnglishCol = "Code", NameFarsiCol = Column.GrooheHesabColumn.Code, SumCol = false },
-                    new IntializeGrid() { NameEnglishCol = "Name", NameFarsiCol = Column.GrooheHesabColumn.Name, SumCol = false },
+                    new IntializeGrid() { NameEnglishCol = "Title", NameFarsiCol = Column.GrooheHesabColumn.Name, SumCol = false },
                     new IntializeGrid() { NameEnglishCol = "Description", NameFarsiCol = Column.GrooheHesabColumn.Description, SumCol = false }
                 };
 
@@ -205,7 +205,7 @@ namespace ALSARIA.Finance.Coding.FinancialCoding
             // Returns quietly when there is no current row or when that row has no data item.
             if (grd.DG.CurrentRow == null || grd.DG.CurrentRow.DataRow == null)
                 return;
-            GrooheHesabNewView gHew = (GrooheHesabNewView)grd.DG.CurrentRow.DataRow;
+            Entity.GroohAccountMali gHew = (Entity.GroohAccountMali)grd.DG.CurrentRow.DataRow;
             if (gHew == null)
                 return;
 
@@ -232,7 +232,7 @@ namespace ALSARIA.Finance.Coding.FinancialCoding
             if (grd.DG.CurrentRow == null || grd.DG.CurrentRow.DataRow == null)
                 return;
 
-            GrooheHesabNewView gHew = (GrooheHesabNewView)grd.DG.CurrentRow.DataRow;
+            Entity.GroohAccountMali gHew = (Entity.GroohAccountMali)grd.DG.CurrentRow.DataRow;
             if (gHew == null)
                 return;
 
@@ -330,7 +330,7 @@ namespace ALSARIA.Finance.Coding.FinancialCoding
             if (grd.DG.CurrentRow == null || grd.DG.CurrentRow.DataRow == null)
                 return;
 
-            GrooheHesabNewView gHew = (GrooheHesabNewView)grd.DG.CurrentRow.DataRow;
+            Entity.GroohAccountMali gHew = (Entity.GroohAccountMali)grd.DG.CurrentRow.DataRow;
             if (gHew == null)
             {
                 OkErrorMessage.ShowMessage(ResultResource.NoObject);

@@ -21,6 +21,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using MessageForms = ALSARIA.Controls.MessageForms;
 
 namespace ALSARIA.Finance.Coding.FinancialCoding
 {
@@ -89,7 +90,7 @@ namespace ALSARIA.Finance.Coding.FinancialCoding
 
             // Init receives the full button list; visibility and enablement are decided later, in
             // the Load handler and in CheckMahdoodiat.
-            this.ucToolbar.Init(toolbarButtons, changeSize: true);
+            this.ucToolbar.Init(toolbarButtons, true);
 
 
             ucToolbar.SetTitle(ButtonType.AssignAccount, "تخصیص الحاق به حسابهای تفصیلی");
@@ -168,7 +169,7 @@ namespace ALSARIA.Finance.Coding.FinancialCoding
                 // selecting it as "no filter".
                 this.tvwKol.Nodes.Add(new TreeNode { Tag = -1, Text = "همه" });
 
-                foreach (KolView2 item in lst1)
+                foreach (AccountItem item in lst1)
                 {
                     this.tvwKol.Nodes.Add(new TreeNode { Tag = item.ID, Text = item.Title.ToString() });
                 }
@@ -180,7 +181,7 @@ namespace ALSARIA.Finance.Coding.FinancialCoding
             MoinBll bll = new MoinBll(UserStatic.CurrentUser);
             using (var db = this.GetDb())
             {
-                _all = bll.GetAll(db);
+                _all = bll.GetAllView(db);
             }
             // RefreshDG always ends in Search, so a reload keeps the current tree filter and the
             // grid position.
