@@ -10,6 +10,7 @@ using ALSARIA.Authentication_BLL;
 using ALSARIA.Common_BLL;
 using ALSARIA.Common_BLL.Models;
 using HazineView = ALSARIA.Common_BLL.Models.HazineView;
+using MyTools = ALSARIA.Human.Prescription_BLL.Selects;
 using ALSARIA.Controls;
 using ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;
@@ -67,15 +68,15 @@ namespace ALSARIA.Common.Hazineha
                 new IntializeGrid { NameEnglishCol = MyTools.GetColumnName<HazineView>(c => c.Title), SumCol = false, NameFarsiCol = "عنوان" },
                 new IntializeGrid { NameEnglishCol = MyTools.GetColumnName<HazineView>(c => c.InitNumber), SumCol = false, NameFarsiCol = "شماره اولیه" },
                 new IntializeGrid { NameEnglishCol = MyTools.GetColumnName<HazineView>(c => c.DefaultValue), SumCol = true, NameFarsiCol = "مبلغ پیش فرض" },
-                new IntializeGrid { NameEnglishCol = MyTools.GetColumnName<HazineView>(c => c.CodeGroohHazineString), SumCol = false, NameFarsiCol = "گروه" },
+                new IntializeGrid { NameEnglishCol = MyTools.GetColumnName<HazineView>(c => c.NameGrooh), SumCol = false, NameFarsiCol = "گروه" },
             };
 
             // The four extra columns appear only when the Taskban system is active; the rest of
             // the form never reads them.
             if (IsActiveSystem(SystemsType.Taskban))
             {
-                IG.Add(new IntializeGrid { NameEnglishCol = MyTools.GetColumnName<HazineView>(c => c.TCode), NameFarsiCol = "کد تفصیل", ColumnType = JanusColumnType.TafsiliCol });
-                IG.Add(new IntializeGrid { NameEnglishCol = MyTools.GetColumnName<HazineView>(c => c.TName), NameFarsiCol = "نام تفصیل", ColumnType = JanusColumnType.TafsiliCol });
+                IG.Add(new IntializeGrid { NameEnglishCol = MyTools.GetColumnName<HazineView>(c => c.AI_Code_Tafsili), NameFarsiCol = "کد تفصیل", ColumnType = JanusColumnType.TafsiliCol });
+                IG.Add(new IntializeGrid { NameEnglishCol = MyTools.GetColumnName<HazineView>(c => c.AI_Title_Tafsili), NameFarsiCol = "نام تفصیل", ColumnType = JanusColumnType.TafsiliCol });
                 IG.Add(new IntializeGrid { NameEnglishCol = MyTools.GetColumnName<HazineView>(c => c.TypeString), NameFarsiCol = "نوع پرداخت" });
                 IG.Add(new IntializeGrid { NameEnglishCol = MyTools.GetColumnName<HazineView>(c => c.Janbe), NameFarsiCol = "طرف حساب اصلی" });
             }
@@ -228,9 +229,9 @@ namespace ALSARIA.Common.Hazineha
             var bll = new HazineBll(UserStatic.CurrentUser);
             using (var db = GetDb())
             {
-                // The entity is loaded fresh by the Code column of the current row instead of
+                // The entity is loaded fresh by the ID of the current row instead of
                 // being taken from the grid's view object.
-                frm.MyObject = bll.GetByID(Types.ToInt(ucGridJanusProperty1.GetCurrentCode("Code")), db);
+                frm.MyObject = bll.GetByID(Types.ToInt(ucGridJanusProperty1.GetCurrentCode("ID")), db);
             }
             if (frm.ShowDialog() == DialogResult.OK)
             {
@@ -256,14 +257,14 @@ namespace ALSARIA.Common.Hazineha
             using (var db = GetDb())
             {
 
-                var had = bll.GetByID(Types.ToInt(ucGridJanusProperty1.GetCurrentCode("Code")), db);
+                var had = bll.GetByID(Types.ToInt(ucGridJanusProperty1.GetCurrentCode("ID")), db);
                 if (had != null)
                     tafCode = had.Taf_ID.GetValueOrDefault();
 
                 var tran = db.Database.BeginTransaction();
                 try
                 {
-                    var res = bll.Delete(Types.ToInt(ucGridJanusProperty1.GetCurrentCode("Code")), db);
+                    var res = bll.Delete(Types.ToInt(ucGridJanusProperty1.GetCurrentCode("ID")), db);
                     if (res)
                     {
                         tran.Commit();

@@ -38,7 +38,7 @@ namespace ALSARIA.Common_BLL
         public List<HazineView> GetAllView(bool isProjectActive, SqlConnection cnn)
         {
             const string sql = @"select o.ID, o.Code, o.Name as Title, g.Name as NameGrooh, isnull(g.Code, 0) as CodeGrooh,
- u.Name as NameVahed, isnull(o.[Percent], 0) as DarsadTakhfif
+ u.Name as NameVahed, isnull(o.[Percent], 0) as DarsadTakhfif, isnull(o.Price, 0) as DefaultValue
  from OtherProperties o
  left join OtherProperties g on g.ID = o.Pro_ID_Parent
  left join OtherProperties u on u.ID = o.Pro_ID_Unit

@@ -15,6 +15,13 @@ namespace ALSARIA.Common_BLL.Models
         public string NameVahed { get; set; }
         public int CodeGrooh { get; set; }
 
+        // Columns of the expense titles list (frmOnvaneHazinehaView): the default amount is the title's Price;
+        // the first number, payment kind and main party have no column in the cost rows and stay empty.
+        public decimal DefaultValue { get; set; }
+        public long InitNumber { get; set; }
+        public string TypeString { get; set; }
+        public string Janbe { get; set; }
+
         public string Acc_Title { get; set; }
         public string Acc_Code { get; set; }
 
