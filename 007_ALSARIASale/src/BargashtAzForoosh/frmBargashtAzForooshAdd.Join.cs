@@ -2,13 +2,12 @@
  * Written for ALSARIA from the pieces of the sale-return form (frmBargashtAzForooshAdd.2.cs lays out the controls,
  * .4.cs holds the handlers): what no piece holds. The constructor, the working lists the handlers read (return
  * lines, their grid rows, payments, the saved slip), the balance boxes the totals write (row 4 of tlpTotals),
- * VxcowE41fo (the grid of the lines), cZ6oJBDg0m (the save through FactorBargashtAzForooshBll), Print, loading a
+ * VxcowE41fo (the grid of the lines), cZ6oJBDg0m (the save through FactorBargashtAzForooshBll), Print (ReturnSlipPrint), loading a
  * saved return by its code, and the handlers the layout wires that no piece holds.
  */
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ALSARIA.Controls;
@@ -16,7 +15,6 @@ using ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;
 using ALSARIA.EntityView;
 using ALSARIA.Enums;
-using ALSARIA.ReportGenerator_BLL;
 using ALSARIA.Sale_BLL;
 using ALSARIA.Sale_BLL.Models;
 using ALSARIA.Static;
@@ -198,31 +196,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         /// <summary>Prints (or previews) the saved return on the default return-invoice template.</summary>
         void Print(bool preview)
         {
-            if (tBwFNivF25 == null || tBwFNivF25.ID <= 0)
-            {
-                OkErrorMessage.ShowMessage("ابتدا برگشت از فروش را ذخیره نمایید");
-                return;
-            }
-            using (var db = GetDb())
-            {
-                var reportBll = new ReportGeneratorBll(CurrentUser);
-                int reportId = reportBll.GetDefaultReportID(ReportType.FactorForooshReturn, db);
-                if (reportId <= 0)
-                {
-                    OkErrorMessage.ShowMessage("قالب چاپ پیش فرض برگشت از فروش تعریف نشده است");
-                    return;
-                }
-                var report = new FastReport.Report();
-                report.Load(new MemoryStream(reportBll.GetReport(reportId, db)));
-                report.SetParameterValue("ParamCode", tBwFNivF25.Code);
-                report.SetParameterValue("ParamMoshtari", ucCustomer.MyTafsili != null ? ucCustomer.MyTafsili.Title : string.Empty);
-                report.SetParameterValue("ParamTarikh", tBwFNivF25.Tarikh);
-                report.RegisterData(NH6FaKQRJf, "ListFactor");
-                if (preview)
-                    report.Show();
-                else
-                    report.Print();
-            }
+            ALSARIA.Trade.Base.ReturnSlipPrint.Print(CurrentUser, ReportType.FactorForooshReturn, tBwFNivF25, ucCustomer.MyTafsili?.Title, NH6FaKQRJf, "برگشت از فروش", preview);
         }
 
         /// <summary>A goods line typed in by hand (frmKalaItemAddBargashAzForoosh).</summary>

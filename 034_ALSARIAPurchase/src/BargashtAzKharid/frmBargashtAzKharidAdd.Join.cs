@@ -5,7 +5,6 @@
 // DetailsForSave, LoadSettings and Print.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ALSARIA.Controls;
@@ -13,7 +12,6 @@ using ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;
 using ALSARIA.EntityView;
 using ALSARIA.Enums;
-using ALSARIA.ReportGenerator_BLL;
 using ALSARIA.Static;
 using ALSARIA.Trade.Base;
 using ALSARIA.UserControls;
@@ -164,31 +162,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
         /// <summary>Prints (or previews) the saved return on the default purchase-return template.</summary>
         void Print(bool preview)
         {
-            if (XhBPNqiA9s == null || XhBPNqiA9s.ID <= 0)
-            {
-                OkErrorMessage.ShowMessage("ابتدا برگشت از خرید را ذخیره نمایید");
-                return;
-            }
-            using (var db = GetDb())
-            {
-                var reportBll = new ReportGeneratorBll(CurrentUser);
-                int reportId = reportBll.GetDefaultReportID(ReportType.FactorBargashtAzKharid, db);
-                if (reportId <= 0)
-                {
-                    OkErrorMessage.ShowMessage("قالب چاپ پیش فرض برگشت از خرید تعریف نشده است");
-                    return;
-                }
-                var report = new FastReport.Report();
-                report.Load(new MemoryStream(reportBll.GetReport(reportId, db)));
-                report.SetParameterValue("ParamCode", XhBPNqiA9s.Code);
-                report.SetParameterValue("ParamMoshtari", TfyguxsdRU.MyTafsili != null ? TfyguxsdRU.MyTafsili.Title : string.Empty);
-                report.SetParameterValue("ParamTarikh", XhBPNqiA9s.Tarikh);
-                report.RegisterData(lstGridRows, "ListFactor");
-                if (preview)
-                    report.Show();
-                else
-                    report.Print();
-            }
+            ReturnSlipPrint.Print(CurrentUser, ReportType.FactorBargashtAzKharid, XhBPNqiA9s, TfyguxsdRU.MyTafsili?.Title, lstGridRows, "برگشت از خرید", preview);
         }
 
         protected override void Dispose(bool disposing)
