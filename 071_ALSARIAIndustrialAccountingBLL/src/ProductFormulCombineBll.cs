@@ -39,15 +39,12 @@ namespace ALSARIA.IndustrialAccounting_BLL
 
         public bool Update(ProductFormulCombine entity, List<ProductFormulCombine> details, HesabdariDBDataContext db)
         {
-            var old = GetByID(entity.ID, db);
-            if (old == null)
+            if (GetByID(entity.ID, db) == null)
             {
                 res.FarsiMessage = FarsiMessages.ListIsEmpty;
                 return false;
             }
-            db.ProductFormulCombines.RemoveRange(GetDetails(entity.ID, db));
-            db.ProductFormulCombines.Remove(old);
-            db.SaveChanges();
+            Delete(entity.ID, db);
             return Add(entity, details, db);
         }
 
