@@ -72,6 +72,12 @@ with open('database/seed/020_AmaliateSystem.sql', 'w') as o:
 print('amaliat rows', len(rows), 'operations', len(ops_rows))
 # ---------------- forms
 skip_dirs = ('074_', '064_', '011_')
+# The files the program builds: the folders ALSARIA.csproj compiles, less its LeftOut files.
+import glob
+proj = open('ALSARIA.csproj', encoding='utf-8').read()
+built_dirs = set(re.findall(r'<Compile Include="(\d{3}_[^/"]*)/', proj))
+left_out = {os.path.normpath(f) for pat in re.findall(r'<LeftOut Include="([^"]+)"', proj) for f in glob.glob(pat, recursive=True)}
+built = set()   # full names of classes with a part in a built file
 classes = {}   # simple name -> list of (fullname, base, folder, abstract)
 for d in sorted(os.listdir('.')):
     if not d[:3].isdigit() or d.startswith(skip_dirs): continue
@@ -85,6 +91,7 @@ for d in sorted(os.listdir('.')):
                 ns = [n for p, n in nss if p < m.start()]
                 full = (ns[-1] + '.' if ns else '') + m.group(2)
                 classes.setdefault(m.group(2), []).append((full, (m.group(3) or '').split('.')[-1], d, 'abstract' in m.group(1)))
+                if d in built_dirs and os.path.normpath(os.path.join(root, f)) not in left_out: built.add(full)
 bases = {'Form'}
 ctl_dirs = ('146_', '050_', '036_', '124_', '155_', '057_')
 def is_form(name, depth=0, d=''):
@@ -127,12 +134,14 @@ for d in folders:
     for k, (full, fd) in enumerate(sorted((f, x) for f, x in forms.items() if x == d), 1):
         pid += 1
         ns = full.rsplit('.', 1)[0] if '.' in full else 'ALSARIA'
-        rows.append(f"({pid}, {folders.index(d) + 1}, {q(full.rsplit('.', 1)[-1])}, {q(ns)}, {q(full)}, 1, 1, {k}, 1519, {parameter(full, d)})")   # MenuType.Menu
+        # a form the program does not build (its files left out) keeps its row, hidden (Visible 0) from the menu
+        rows.append(f"({pid}, {folders.index(d) + 1}, {q(full.rsplit('.', 1)[-1])}, {q(ns)}, {q(full)}, 1, {int(full in built)}, {k}, 1519, {parameter(full, d)})")   # MenuType.Menu
 with open('database/seed/040_Places.sql', 'w') as o:
     o.write("-- The main menu: a parent row per folder holding screens (MenuType.Folder) and a row per form class of the tree\n"
             "-- that derives from Form/frmBase/frmBaseNew/frmBaseView (MenuType.Menu), DllName its namespace and FormPath its\n"
             "-- full type name, as Controls.HIAssembly resolves them; Parameter 'false:bool' for a form with no parameterless\n"
-            "-- constructor and one taking one bool, 'false:bool;0:int' (a new entry) for one taking (forEdit, id).\n"
+            "-- constructor and one taking one bool, 'false:bool;0:int' (a new entry) for one taking (forEdit, id); Visible 0\n"
+            "-- for a form whose files ALSARIA.csproj leaves out of the build.\n"
             "-- Generated from the sources; titles are the class names.\n")
     for k in range(0, len(rows), 300):
         o.write("INSERT INTO Places (ID, Place_ID, Title, DllName, FormPath, IsActive, Visible, Pririty, Dom_ID_RowType, Parameter) VALUES\n" + ",\n".join(rows[k:k+300]) + ";\nGO\n")

@@ -32,10 +32,12 @@ namespace ALSARIA.Tests
                 Assert.Equal("2180", new ConfigurationBll(admin).GetConfig(ConfigurationType.MainMenuType, Global.GetSqlConnection()));
                 Assert.True(db.Finance_Cycles.Any(f => f.Is_Current));
 
-                // the menu: the Place rows as the menu reads them (PlacesDal.GetAllMenu over PlaceView), each form row under a
-                // parent row and resolving through HIAssembly to a form of the assembly
+                // the menu: the Place rows as the menu reads them (PlacesDal.GetAllMenu over PlaceView: the visible ones; a form
+                // the program does not build keeps a hidden row), each form row under a parent row and resolving through
+                // HIAssembly to a form of the assembly
                 var menu = new ALSARIA.Common_DAL.PlacesDal().GetAllMenu(karbar.ID, db);
-                Assert.Equal(new PlacesBll(admin).GetAll(db).Count, menu.Count);
+                Assert.Equal(new PlacesBll(admin).GetAll(db).Count(p => p.Visible != 0), menu.Count);
+                Assert.Contains(db.Places.ToList(), p => p.Visible == 0 && p.FormPath == "ALSARIA.Sale.FactorForoosh.frmOrderTaking");
                 // the start screen's menu (PlacesBll.GetAllMenu over MenuItem): its recursive query runs and lists the top rows
                 Assert.Contains(new PlacesBll(admin).GetAllMenu(karbar.ID, Global.GetSqlConnection()), m => menu.Any(p => p.ID == m.ID && p.Place_ID == null));
                 var places = menu.Where(p => p.FormPath != null).ToList();
@@ -44,7 +46,7 @@ namespace ALSARIA.Tests
                 Assert.All(places, p =>
                 {
                     var type = (System.Type)find.Invoke(null, new object[] { p.DllName, p.FormPath });
-                    Assert.True(type == null || p.FormPath.EndsWith("." + type.Name), p.FormPath);
+                    Assert.True(type != null && p.FormPath.EndsWith("." + type.Name), p.FormPath);
                 });
                 // and every screen of the assembly (a frmBase form that is no base form itself) has its row
                 System.Type[] types;
