@@ -21,7 +21,8 @@ namespace ALSARIA.Human.Salary_BLL.Dal
 
         /// <summary>
         /// The stored row takes every value of the given one; its item rows are the given ones
-        /// (the caller has removed the old rows with DeleteDetails).
+        /// (the caller has removed the old rows with DeleteDetails). The given rows may be those
+        /// GetByID loaded in another context: they are hung on the stored row, not on the given one.
         /// </summary>
         public bool Update(SalaryCalculationMethod entity, HesabdariDBDataContext db)
         {
@@ -32,6 +33,7 @@ namespace ALSARIA.Human.Salary_BLL.Dal
             foreach (var row in entity.SalaryCalculationMethodItems)
             {
                 row.SCM_ID = entity.ID;
+                row.SalaryCalculationMethod = item;
                 db.SalaryCalculationMethodItems.Add(row);
             }
             db.SaveChanges();
