@@ -21,6 +21,7 @@ using ALSARIA.Store.Report_BLL;
 using ALSARIA.StoreRequest_BLL.Dal;
 using ALSARIA.StoreRequest_BLL.Models;
 using ALSARIA.Trade.Billing_BLL.Dal;
+using NoeBargehDetail = ALSARIA.Enums.BargehdDetailNoe;
 
 namespace ALSARIA.Trade.Billing_BLL
 {

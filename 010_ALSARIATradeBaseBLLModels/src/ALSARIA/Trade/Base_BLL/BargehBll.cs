@@ -17,6 +17,9 @@ namespace ALSARIA.Trade.Base_BLL
         protected NoeBargeh noeBargeh;
         private readonly BargehDal bargehDal;
 
+        /// <summary>The error the goods balancing BLLs (119) throw after setting res: a new HiException over res each time.</summary>
+        protected HiException hiex => new HiException(res);
+
         public BargehBll(CurrentUserView currentUser, NoeBargeh noeBargeh) : base(currentUser)
         {
             this.noeBargeh = noeBargeh;
