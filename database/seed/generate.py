@@ -120,7 +120,7 @@ for d in folders:
     for root, _, fs in os.walk(d):
         for f in fs:
             if f.endswith('.cs'):
-                for m in re.finditer(r'\b(?:public|internal)\s+(\w+)\s*\(([^)]*)\)\s*(?::\s*(?:base|this)\s*\([^)]*\)\s*)?\{', open(os.path.join(root, f), encoding='utf-8-sig', errors='replace').read()):
+                for m in re.finditer(r'\b(?:public|internal)\s+(\w+)\s*\(([^)]*)\)\s*(?::\s*(?:base|this)\s*\((?:[^()]|\([^()]*\))*\)\s*)?\{', open(os.path.join(root, f), encoding='utf-8-sig', errors='replace').read()):
                     ctors[(d, m.group(1))].add(m.group(2).strip())
 def parameter(full, d):
     lst = ctors.get((d, full.rsplit('.', 1)[-1]), set())
