@@ -2,7 +2,7 @@
 // description) and lines of a Voucher, saved through VoucherBll.Add/Update; written from its callers
 // (frmVoucherView: new, edit, copy; 022 FrmCloseFinance_CycleDaem: closing/opening voucher in review;
 // frmBase.ViewVoucher/DeleteVoucher by reflection with (true, id)). Lines come with the voucher given
-// to MyObject; the row editor (frmVoucherAddRow) is not in the build.
+// to MyObject; more are added through the row editor (frmVoucherAddRow).
 using ALSARIA.Controls;
 using ALSARIA.Entity;
 using ALSARIA.EntityView;
@@ -45,6 +45,7 @@ namespace ALSARIA.Finance.GeneralAccounting
             var buttons = new List<ToolbarButton>
             {
                 new ToolbarButton { Type = ButtonType.Save, Click = btnSave_Click, Shortcut = GetSaveShortCut() },
+                new ToolbarButton { Type = ButtonType.AddRow, Click = btnAddRow_Click },
                 new ToolbarButton { Type = ButtonType.Delete, Click = btnDelete_Click },
                 new ToolbarButton { Type = ButtonType.Close, Click = (s, e) => { DialogResult = DialogResult.Cancel; Close(); }, Shortcut = GetCloseShortCut() }
             };
@@ -195,6 +196,29 @@ namespace ALSARIA.Finance.GeneralAccounting
             Changed = true;
             DialogResult = DialogResult.OK;
             Close();
+        }
+
+        /// <summary>Adds a line through the row editor, numbered after the last one.</summary>
+        private void btnAddRow_Click(object sender, EventArgs e)
+        {
+            using (var frm = new frmVoucherAddRow(false, new[] { 50, 250, 300, 100, 100, 29 }))
+            {
+                frm.SetSerianNo(items.Count == 0 ? 1 : items.Max(i => i.SerialNo) + 1);
+                frm.SetLstItems(items);
+                if (frm.ShowDialog() != DialogResult.OK) return;
+                VoucherItemView row = frm.MyObject;
+                if (_voucher == null) ReadHeader();
+                if (_voucher.VoucherItems == null) _voucher.VoucherItems = new List<VoucherItem>();
+                _voucher.VoucherItems.Add(new VoucherItem
+                {
+                    SerialNo = row.SerialNo, AI_ID_Kol = row.AI_ID_Kol, AI_ID_Moin = row.AI_ID_Moin,
+                    AI_ID_Taf1 = row.AI_ID_Taf1 > 0 ? row.AI_ID_Taf1 : (int?)null, AI_ID_Taf2 = row.AI_ID_Taf2 > 0 ? row.AI_ID_Taf2 : (int?)null,
+                    AI_ID_Taf3 = row.AI_ID_Taf3 > 0 ? row.AI_ID_Taf3 : (int?)null, AI_ID_Taf4 = row.AI_ID_Taf4 > 0 ? row.AI_ID_Taf4 : (int?)null,
+                    Acc_Code = row.Acc_Code, Acc_Title = row.Acc_Title, Title = row.Title, Debit = row.Debit, Credit = row.Credit, Dom_ID_Marja = row.Dom_ID_Marja
+                });
+                items.Add(row);
+                ucGrid.DataSource = items.ToList();
+            }
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
