@@ -199,3 +199,15 @@ namespace ALSARIA.Users_BLL
         }
     }
 }
+
+namespace ALSARIA.Users_BLL
+{
+    /// <summary>
+    /// Written from its caller (067 FrmKarbarPermissionAdd): the column list its role combo reads through
+    /// RoleBll.GetList, the ID and Title the combo binds (the Role table holds no IsFirstLevelVisible column).
+    /// </summary>
+    public static class HV
+    {
+        public const string Role___Title_IsFirstLevelVisible = "ID, Title";
+    }
+}

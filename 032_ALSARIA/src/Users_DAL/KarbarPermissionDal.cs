@@ -11,7 +11,7 @@ namespace ALSARIA.Users_DAL
 {
     /// <summary>
     /// Permission rows of a user (Kar_ID) or of a role (Rol_ID); Dom_ID_RowType tells the kind of
-    /// permission and Pro_ID, Kar_ID_View, Dom_ID, Kal_ID or Value what it allows.
+    /// permission and Pro_ID, Kar_ID_View, Dom_ID, Kal_ID or Value what it allows. The list takes 0 or -1 (the list form's "all") as no filter.
     /// </summary>
     public class KarbarPermissionDal
     {
@@ -23,7 +23,7 @@ namespace ALSARIA.Users_DAL
  left join Karbar k on k.ID = p.Kar_ID
  left join Tafsili t on t.ID = k.Taf_ID
  left join Karbar c on c.ID = p.Kar_ID_Creator
- where (@karId = 0 or p.Kar_ID = @karId) and (@rolId = 0 or p.Rol_ID = @rolId) and (@rowType = 0 or p.Dom_ID_RowType = @rowType)
+ where (@karId <= 0 or p.Kar_ID = @karId) and (@rolId <= 0 or p.Rol_ID = @rolId) and (@rowType <= 0 or p.Dom_ID_RowType = @rowType)
  order by p.ID";
 
         public bool Exists(int id, HesabdariDBDataContext db)

@@ -62,11 +62,11 @@ namespace ALSARIA.Users.KarbarPermissionFolder
             {
                 new ToolbarButton
                 {
-                    Type = ButtonType.Save, Click = ButtonViewSave_Click, Shortcut = shortcut["save"]
+                    Type = ButtonType.Save, Click = ButtonViewSave_Click, Shortcut = Keys.F2
                 },
                 new ToolbarButton
                 {
-                    Type = ButtonType.Exit, Click = ButtonViewCancel_Click, Shortcut = shortcut["close"]
+                    Type = ButtonType.Exit, Click = ButtonViewCancel_Click, Shortcut = Keys.Escape
                 }
             };
             btnView.Init(buttons, true, "");
@@ -390,7 +390,7 @@ namespace ALSARIA.Users.KarbarPermissionFolder
 
         void NewXKala_Click(object a, EventArgs b)
         {
-            var frm = new frmSearchKalaAdvance(true);
+            var frm = new FrmSearchKala(true);
             if (lstKalaIds != null && lstKalaIds.Any())
                 frm.lstSelectedID = lstKalaIds;
             if (frm.ShowDialog() == DialogResult.OK)

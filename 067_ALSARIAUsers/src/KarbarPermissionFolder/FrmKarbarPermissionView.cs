@@ -52,7 +52,7 @@ namespace ALSARIA.Users.KarbarPermissionFolder
 
                 // Role with ID 1 is excluded from the filter list; ID -1 again means no role
                 // filter.
-                var lstRole = new RoleBll(CurrentUser).GetList<IDCodeTitleView>("_view.ID!=1", conn);
+                var lstRole = new RoleBll(CurrentUser).GetList<IDCodeTitleView>("ID, Title", conn).Where(_ => _.ID != 1).ToList();
                 lstRole.Insert(0, new IDCodeTitleView() {ID = -1, Title = "همه"});
                 // Binding a data source raises SelectedValueChanged, so Filter_Changed can call
                 // RefreshDG while the form is still being built.
