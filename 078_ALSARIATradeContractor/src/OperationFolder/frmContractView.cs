@@ -18,7 +18,7 @@ using System.Windows.Forms;
 
 namespace ALSARIA.Trade.Contractor.OperationFolder
 {
-    public class frmContractView : Controls.frmBaseView
+    public partial class frmContractView : Controls.frmBaseView
     {
         private int _before_days = 0;
         private Color _endColor = Color.Gray;

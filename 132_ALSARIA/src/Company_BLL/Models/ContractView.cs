@@ -26,5 +26,13 @@ namespace ALSARIA.Company_BLL.Models
         public short SaatSabt { get; set; }
         public int Tarikh { get; set; }
         public int TarikhEla { get; set; }
+        // Filled by ContractBll.GetAllView for the contracts list (078 frmContractView).
+        public int RowNumber { get; set; }
+        public string ContractorTitle { get; set; }
+        public string TypeTitle { get; set; }
+        public string StatusTitle { get; set; }
+        public int FinishDate { get; set; }
+        public decimal ItemPriceSum { get; set; }
+        public string Creator { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using ALSARIA.Company_BLL.Models;
@@ -89,10 +90,42 @@ namespace ALSARIA.Trade.Contractor_BLL
         public List<ContractView> GetAllView(int fcId, int orgId, List<int> statuses, HesabdariDBDataContext db)
         {
             var list = _ContractDal.GetAllView(fcId, orgId, 0, null, db);
-            return list.Where(c => (fcId <= 0 || c.FC_ID == fcId)
+            list = list.Where(c => (fcId <= 0 || c.FC_ID == fcId)
                                    && (orgId <= 0 || c.Pro_ID_VahedMali == orgId)
                                    && (statuses == null || statuses.Count == 0 || statuses.Contains(c.Dom_ID_Status)))
                        .OrderBy(c => c.Code).ToList();
+            FillTitles(list, db);
+            return list;
+        }
+
+        /// <summary>
+        /// The list's titles and sums: party, type, status, creator, the items' total, the end date as extended
+        /// (the latest extension's ToDate when later) and the date of the finishing row.
+        /// </summary>
+        private static void FillTitles(List<ContractView> list, HesabdariDBDataContext db)
+        {
+            var ids = list.Select(c => c.ID).ToList();
+            var tafIds = list.Select(c => c.Taf_ID).Distinct().ToList();
+            var parties = db.Tafsilis.Where(t => tafIds.Contains(t.ID)).ToDictionary(t => t.ID, t => t.Title);
+            var types = new ContractTypeDal().GetAllView(db).ToDictionary(t => t.ID, t => t.Title);
+            var statuses = db.Domains.Where(d => d.Dom_ID == FixedDomains.Dom_ID_ContractStatus).ToDictionary(d => d.ID, d => d.Title);
+            var users = db.Karbars.ToDictionary(k => k.ID, k => k.Name);
+            var sums = db.ContractItems.Where(i => ids.Contains(i.Con_ID)).ToList()
+                         .GroupBy(i => i.Con_ID).ToDictionary(g => g.Key, g => g.Sum(i => i.Price * (decimal)i.Quantity));
+            var headers = db.ContractHistories.Where(h => h.Con_ID != null && ids.Contains(h.Con_ID.Value) && h.Dom_ID_RowType == (int)ContractHistoryRowType.HeaderHistory).ToList();
+            int row = 0;
+            foreach (var c in list)
+            {
+                c.RowNumber = ++row;
+                c.ContractorTitle = parties.TryGetValue(c.Taf_ID, out var party) ? party : null;
+                c.TypeTitle = types.TryGetValue(c.Pro_ID_Type, out var type) ? type : null;
+                c.StatusTitle = statuses.TryGetValue(c.Dom_ID_Status, out var status) ? status : null;
+                c.Creator = users.TryGetValue(c.Kar_ID_Creator, out var user) ? user : null;
+                c.ItemPriceSum = sums.TryGetValue(c.ID, out var sum) ? sum : 0;
+                var own = headers.Where(h => h.Con_ID == c.ID).ToList();
+                c.TarikhEla = Math.Max(c.EndDate, own.Where(h => h.Dom_ID_ActionType != (int)ContractHistoryActionType.Finished).Select(h => h.ToDate ?? 0).DefaultIfEmpty().Max());
+                c.FinishDate = own.Where(h => h.Dom_ID_ActionType == (int)ContractHistoryActionType.Finished).Select(h => h.Tarikh ?? 0).DefaultIfEmpty().Max();
+            }
         }
         #endregion
 

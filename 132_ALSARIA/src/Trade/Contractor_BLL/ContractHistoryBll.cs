@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using ALSARIA.Company_BLL.Models;
 using ALSARIA.Entity;
 using ALSARIA.Trade.Contractor_BLL.Dal;
 using ALSARIA.Utility;
@@ -15,6 +17,9 @@ namespace ALSARIA.Trade.Contractor_BLL
         }
 
         public ContractHistory GetByID(int id, HesabdariDBDataContext db) => _ContractHistoryDal.GetByID(id, db);
+
+        /// <summary>A contract's history rows, oldest first (078 frmContractHistory).</summary>
+        public List<ContractHistoryView> GetAllView(int conId, HesabdariDBDataContext db) => _ContractHistoryDal.GetAllView(conId, db);
 
         public int GetLastHistoryHeader(int conId, HesabdariDBDataContext db) => _ContractHistoryDal.GetLastHistoryHeader(conId, db);
     }

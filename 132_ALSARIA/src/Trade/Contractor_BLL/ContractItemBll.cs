@@ -44,6 +44,19 @@ namespace ALSARIA.Trade.Contractor_BLL
             return true;
         }
 
+        /// <summary>Removes an item of a contract (078 frmContractItemView).</summary>
+        public bool Delete(int id, HesabdariDBDataContext db)
+        {
+            if (!_ContractItemDal.Exists(id, db))
+            {
+                res.FarsiMessage = FarsiMessages.NoRecordFound;
+                throw new HiException(res);
+            }
+            _ContractItemDal.Delete(id, db);
+            res.FarsiMessage = FarsiMessages.RecordDeleted;
+            return true;
+        }
+
         public ContractItem GetByID(int id, HesabdariDBDataContext db) => _ContractItemDal.GetByID(id, db);
 
         public List<ContractItemView> GetAllView(int conId, HesabdariDBDataContext db) => _ContractItemDal.GetAllView(conId, db);

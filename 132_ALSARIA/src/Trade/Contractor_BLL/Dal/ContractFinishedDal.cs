@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using ALSARIA.Company_BLL.Models;
 using ALSARIA.Entity;
 using ALSARIA.Utility;
 using Microsoft.EntityFrameworkCore;
@@ -24,6 +26,32 @@ namespace ALSARIA.Trade.Contractor_BLL.Dal
         {
             return db.ContractHistories.Where(h => h.Con_ID == conId && h.Dom_ID_RowType == (int)ALSARIA.Enums.ContractHistoryRowType.HeaderHistory)
                 .OrderByDescending(h => h.ID).Select(h => h.ID).FirstOrDefault();
+        }
+
+        public List<ContractHistoryView> GetAllView(int conId, HesabdariDBDataContext db)
+        {
+            var list = (from h in db.ContractHistories
+                        join d in db.Domains on h.Dom_ID_ActionType equals d.ID into ds
+                        from d in ds.DefaultIfEmpty()
+                        join k in db.Karbars on h.Kar_ID_Creator equals k.ID into ks
+                        from k in ks.DefaultIfEmpty()
+                        where h.Con_ID == conId
+                        orderby h.ID
+                        select new ContractHistoryView
+                        {
+                            ID = h.ID,
+                            CH_ID = h.CH_ID ?? 0,
+                            Mat_ID = h.Mat_ID ?? 0,
+                            Tarikh = h.Tarikh ?? 0,
+                            Dom_Title_ActionType = d.Title,
+                            Description = h.Description,
+                            Creator_Name = k.Name,
+                            TarikhSabt = h.TarikhSabt,
+                            SaatSabt = h.SaatSabt
+                        }).ToList();
+            foreach (var h in list)
+                h.CreateDateTime = h.TarikhSabt.ToString("0000/00/00") + " " + (h.SaatSabt / 60).ToString("00") + ":" + (h.SaatSabt % 60).ToString("00");
+            return list;
         }
 
         public int FindFreeID(HesabdariDBDataContext db)

@@ -31,6 +31,13 @@ namespace ALSARIA.Trade.Contractor_BLL.Dal
             return true;
         }
 
+        public bool Delete(int id, HesabdariDBDataContext db)
+        {
+            db.ContractItems.Remove(GetByID(id, db));
+            db.SaveChanges();
+            return true;
+        }
+
         public ContractItem GetByID(int id, HesabdariDBDataContext db)
         {
             return db.ContractItems.FirstOrDefault(i => i.ID == id);
