@@ -482,6 +482,14 @@ namespace ALSARIA.Tests
             using (var db = Global.GetDB())
             {
                 AddTafsilis(db, 12401);
+                // the accounts to carry as the form lists them (RefreshDG: GetAllView over the person cards of
+                // prcPersonCardMaster): the account with its voucher rows of the cycle as a credit balance
+                db.Sanads.Add(new Sanad { FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14041201, Title = "مانده", Dom_ID_Vaziat = 162,
+                    SanadDetails = new List<SanadDetail> { new SanadDetail { SerialNo = 1, Taf_ID = 12401, Title = "ردیف", Credit = 600000 } } });
+                db.SaveChanges();
+                var listed = new ALSARIA.TafsiliPack_BLL.ManagementAccountTafsiliBll(user).GetAllView(1, 1, 0, 20000000, null, db).Single(r => r.Code == 12401);
+                Assert.Equal(600000m, listed.Mandeh);
+                Assert.Equal("بستانکار", listed.Mahiat);
                 // frmManagementAccountTafsiliInsert.InsertRecords: a credit remainder, dated at the target year's start, carried by the system (803, account transfer 2123)
                 var carried = new TafsiliRemind { FC_ID = 1, Pro_ID_VahedMali = 1, Taf_ID = 12401, Tarikh = 14050101, Price = 600000, Dom_ID_Nature = 800, Dom_ID_RowType = 803, Dom_ID_NatureRemind = 2123 };
                 Assert.True(new ALSARIA.TafsiliPack_BLL.ManagementAccountTafsiliBll(user).Add(new List<TafsiliRemind> { carried }, db));
