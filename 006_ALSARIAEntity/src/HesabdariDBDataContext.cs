@@ -81,6 +81,7 @@ namespace ALSARIA.Entity
         public DbSet<FollowProperty> FollowProperties { get; set; }
         public DbSet<GardesheChek> GardesheCheks { get; set; }
         public DbSet<GroohAccountMali> GroohAccountMalis { get; set; }
+        public DbSet<GroohAccountItem> GroohAccountItems { get; set; }
         public DbSet<GrooheAmaliateSystem> GrooheAmaliateSystems { get; set; }
         public DbSet<GroohKariPersenel> GroohKariPersenels { get; set; }
         public DbSet<Help> Helps { get; set; }

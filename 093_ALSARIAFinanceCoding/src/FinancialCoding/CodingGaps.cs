@@ -1,9 +1,11 @@
-// Gaps of this folder: a namespace frmGroohHesabView imports that holds nothing in this build, and the string resource
-// classes it reads (their .resx files are missing, so, as in 140 StringResources, every text reads as null).
+// Gaps of this folder: the namespaces frmGroohHesabView and FrmJadvalFareeView import that hold nothing in this build, and the string resource
+// classes frmGroohHesabView reads (their .resx files are missing, so, as in 140 StringResources, every text reads as null).
 using System.Globalization;
 using System.Resources;
 
 namespace HI.ViewEntities.Generic { }
+namespace ALSARIA.Entity.Procedures.SP { }
+namespace ALSARIA.Utility.Enum { }
 
 namespace ALSARIA.Resource.FinancialCodingResource.FrmGroohHesabViewResource
 {

@@ -96,11 +96,11 @@ namespace ALSARIA.Finance.CorporateAccounting.ControlForms
             // an empty grid never returns OK.
             if (grdMaster.DG.CurrentRow == null || grdMaster.DG.CurrentRow.DataRow == null)
                 return;
-            // The Code value becomes both CurrentID and the key passed to GetByID.
+            // The Code value becomes CurrentID; the row's record is loaded by its ID.
             int Code = Types.ToInt(grdMaster.GetCurrentCode("Code"));
             CurrentID = Code;
             HesabdariDBDataContext HesabdariDB = Global.GetDB();
-            MyObject = new KolBll(UserStatic.CurrentUser).GetByID(Code, HesabdariDB);
+            MyObject = new KolBll(UserStatic.CurrentUser).GetByID(((AccountItem)grdMaster.DG.CurrentRow.DataRow).ID, HesabdariDB);
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
