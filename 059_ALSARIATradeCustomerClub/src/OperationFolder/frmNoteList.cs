@@ -100,7 +100,7 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
         private void btn_ItemEdit_Click(object sender, EventArgs e)
         {
             if (dg.CurrentRow() == null) return;
-            frmNoteAdd frm = new frmNoteAdd(true, Types.ToInt(dg.GetCurrentCode("NoteID")));
+            frmNoteAdd frm = new frmNoteAdd(true, Types.ToInt(dg.GetCurrentCode("ID")));
 
             if ((frm.ShowDialog() == DialogResult.OK || frm.Changed == true))
                 RefreshDG();
@@ -111,7 +111,7 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
             if (dg.CurrentRow() == null) return;
             if (MessageForms.YesNoMessage.ShowMessage("آیا از حذف اطمینان دارید?", "حذف ؟") != System.Windows.Forms.DialogResult.Yes) return;
             NoteBll obj = new NoteBll(CurrentUser);
-            int code = Types.ToInt(dg.GetCurrentCode("NoteID"));
+            int code = Types.ToInt(dg.GetCurrentCode("ID"));
             using (var db = GetDb())
             {
                 // The delete and its commit share one context; both the false result and an

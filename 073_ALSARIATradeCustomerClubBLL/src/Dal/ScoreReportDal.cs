@@ -28,10 +28,9 @@ namespace ALSARIA.Trade.CustomerClub_BLL.Dal
                     Taf_ID = g.Key.ID,
                     Taf_Code = g.Key.Code,
                     Taf_Title = g.Key.Title,
-                    UpVote = g.Where(a => a.Dom_ID_VoteType == 1034)
-                    .Sum((o => o.Value)),
-                    DownVote = g.Where(a => a.Dom_ID_VoteType == 1035)
-                    .Sum((o => o.Value)),
+                    // Conditional sums: EF Core 3.1 translates no filtered aggregate over a group.
+                    UpVote = g.Sum(o => o.Dom_ID_VoteType == 1034 ? o.Value : 0),
+                    DownVote = g.Sum(o => o.Dom_ID_VoteType == 1035 ? o.Value : 0),
                 };
             // The query runs here, so the passed context must still be open.
             return dbo_AggregatedStatistics.ToList();
