@@ -73,6 +73,22 @@ namespace ALSARIA.IndustrialAccounting.Tolid
 
 namespace ALSARIA.IndustrialAccounting.Tolid
 {
+    // The message texts of other versions' resource classes that the combined production list and form
+    // show (their resource data is missing): they give empty text, like the resource classes above.
+    internal static class ResourceMessages
+    {
+        public static string DeleteWarining { get { return string.Empty; } }
+        public static string DeleteWarining2 { get { return string.Empty; } }
+    }
+
+    internal static class CustomResources
+    {
+        public static string WarningText { get { return string.Empty; } }
+    }
+}
+
+namespace ALSARIA.IndustrialAccounting.Tolid
+{
     // The names of the production permissions (AmaliateSystem rows of the groups TolidKala,
     // MobhamatTolid, EmalDastmozd, EmalSarbar, ResidZayeat, ResidTolid: the members of the enums of
     // those names in 128 IndustrialEnums.cs) that FrmTolidView looks up.

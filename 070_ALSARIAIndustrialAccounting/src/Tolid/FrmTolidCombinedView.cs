@@ -116,9 +116,9 @@ namespace ALSARIA.IndustrialAccounting.Tolid
             toolbar.Init(lstToolbarButtons, true, "");
 
             //تنظیم دکمه های مورد استفاده
-            this._CopyRecord = toolbar.Button("mnuCopy");
-            this._cmdAdd = toolbar.Button("btnAdd");
-            this._cmdEdit = toolbar.Button("btnEdit");
+            this._CopyRecord = toolbar.Button("mnuCopy") as ToolStripButton;
+            this._cmdAdd = toolbar.Button("btnAdd") as ToolStripButton;
+            this._cmdEdit = toolbar.Button("btnEdit") as ToolStripButton;
             //
             //==================================================
             //
@@ -133,7 +133,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
         {
             if (e.Column.Key == "TedadJoze")
             {
-                int codingId = ALSARIA.Utility.Types.ToInt(dg.GetCurrentCode("Code"));
+                int codingId = ALSARIA.Utility.Types.ToInt(dg.GetCurrentCode("ID"));
                 string description = dg.GetCurrentCode("TedadJoze").ToString();
                 frmChangeDescription frm = new frmChangeDescription(codingId, description);
                 if (frm.ShowDialog() == DialogResult.OK)
@@ -349,7 +349,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                 return;
             else
             {
-                int id = Types.ToInt(dg.GetCurrentCode("Code"));
+                int id = Types.ToInt(dg.GetCurrentCode("ID"));
         using (frmKartTolidCombined frm = new frmKartTolidCombined(id))
         {
             // Reloads on OK or on Changed, so saves made inside the card are shown even when it is
@@ -397,7 +397,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                     {
                         // The code of the current row is read at the moment of deletion, after the
                         // confirmation dialog, so it is the row still selected then.
-                        if (bll.Delete(Types.ToInt(dg.GetCurrentCode("Code")),db))
+                        if (bll.Delete(Types.ToInt(dg.GetCurrentCode("ID")),db))
                         {
                             trans.Commit();
                             RefreshDG();
@@ -486,8 +486,8 @@ namespace ALSARIA.IndustrialAccounting.Tolid
         {
             // With no current row the caller gets an empty CurrentCode and CurrentID 0, and the
             // dialog still closes with OK.
-            CurrentCode = dg.CurrentRow() != null ? dg.GetCurrentCode("Date") : "";
-            CurrentID = dg.CurrentRow() != null ? Types.ToInt(dg.GetCurrentCode("Code")) : 0;
+            CurrentCode = dg.CurrentRow() != null ? dg.GetCurrentCode("Date")?.ToString() : "";
+            CurrentID = dg.CurrentRow() != null ? Types.ToInt(dg.GetCurrentCode("ID")) : 0;
 
             DialogResult = DialogResult.OK;
             Close();
@@ -521,7 +521,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
         {
             if (this.dg.CurrentRow() == null)
                 return;
-            int id = Types.ToInt(dg.GetCurrentCode("Code"));
+            int id = Types.ToInt(dg.GetCurrentCode("ID"));
             using (ALSARIA.IndustrialAccounting.Report.FrmKartTolid frm = new ALSARIA.IndustrialAccounting.Report.FrmKartTolid(id,true))
             {
                 if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
@@ -534,7 +534,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
         {
             if ( dg.CurrentRow() == null)
                 return;
-            int id = Types.ToInt(dg.GetCurrentCode("Code"));
+            int id = Types.ToInt(dg.GetCurrentCode("ID"));
             // The current grid row is cast straight to TolidView, so the grid's data source must
             // hold TolidView items for this cast to succeed.
             ALSARIA.IndustrialAccounting_BLL.Models.TolidView obj = (ALSARIA.IndustrialAccounting_BLL.Models.TolidView)(object)dg.CurrentRow();
@@ -595,7 +595,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                 {
                     // Reverting a finalization follows the same commit-or-rollback pattern as
                     // Finalize, and reports success with an info message before reloading.
-                    if (bll.FinalizeBack(Types.ToInt(dg.GetCurrentCode("Code")), db))
+                    if (bll.FinalizeBack(Types.ToInt(dg.GetCurrentCode("ID")), db))
                     {
                         trans.Commit();
                         OkInfoMessage.ShowMessage();
@@ -630,7 +630,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                 return;
             // The selected order's Code is passed to the entry form, which ties the new entry to
             // that order.
-            int codeTolid = Types.ToInt(dg.GetCurrentCode("Code"));
+            int codeTolid = Types.ToInt(dg.GetCurrentCode("ID"));
             using (ALSARIA.IndustrialAccounting.ErsalMavadAvalieh.FrmErsalMavadAvaliehAdd frm = new ALSARIA.IndustrialAccounting.ErsalMavadAvalieh.FrmErsalMavadAvaliehAdd(false, codeTolid))
             {
                 if (frm.ShowDialog() == DialogResult.OK)
@@ -646,7 +646,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                 return;
             if (dg.CurrentRow() == null)
                 return;
-            int codeTolid = Types.ToInt(dg.GetCurrentCode("Code"));
+            int codeTolid = Types.ToInt(dg.GetCurrentCode("ID"));
             using (ALSARIA.IndustrialAccounting.Dastmozd.FrmEmalDastmozdAdd frm = new ALSARIA.IndustrialAccounting.Dastmozd.FrmEmalDastmozdAdd(false, codeTolid))
             {
                 if (frm.ShowDialog() == DialogResult.OK)
@@ -662,7 +662,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                 return;
             if (dg.CurrentRow() == null)
                 return;
-            int codeTolid = Types.ToInt(dg.GetCurrentCode("Code"));
+            int codeTolid = Types.ToInt(dg.GetCurrentCode("ID"));
             using (ALSARIA.IndustrialAccounting.Sarbar.FrmEmalSarbarAdd frm = new ALSARIA.IndustrialAccounting.Sarbar.FrmEmalSarbarAdd(false, codeTolid))
             {
                 if (frm.ShowDialog() == DialogResult.OK)
@@ -678,7 +678,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                 return;
             if (dg.CurrentRow() == null)
                 return;
-            int codeTolid = Types.ToInt(dg.GetCurrentCode("Code"));
+            int codeTolid = Types.ToInt(dg.GetCurrentCode("ID"));
             using (ALSARIA.IndustrialAccounting.ResidZayeat.FrmResidZayeatAdd frm = new ALSARIA.IndustrialAccounting.ResidZayeat.FrmResidZayeatAdd(false, codeTolid))
             {
                 if (frm.ShowDialog() == DialogResult.OK)
@@ -694,7 +694,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                 return;
             if (dg.CurrentRow() == null)
                 return;
-            int codeTolid = Types.ToInt(dg.GetCurrentCode("Code"));
+            int codeTolid = Types.ToInt(dg.GetCurrentCode("ID"));
             using (FrmResidTolidAdd frm = new FrmResidTolidAdd(false, codeTolid))
             {
                 if (frm.ShowDialog() == DialogResult.OK)
