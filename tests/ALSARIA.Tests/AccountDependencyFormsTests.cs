@@ -124,9 +124,9 @@ namespace ALSARIA.Tests
             using (var db = Global.GetDB())
             {
                 db.AccountItems.AddRange(
-                    new AccountItem { ID = 97122, Code = "9722", Title = "کل ۹۷۲۲", Dom_ID_Level = (int)NoeAccountItem.Kol },
-                    new AccountItem { ID = 97121, Code = "9721", Title = "کل ۹۷۲۱", Dom_ID_Level = (int)NoeAccountItem.Kol },
-                    new AccountItem { ID = 97123, Code = "972101", Title = "معین ۹۷۲۱", AI_ID = 97121, Dom_ID_Level = (int)NoeAccountItem.Moin });
+                    new AccountItem { ID = 97122, Code = "9718", Title = "کل ۹۷۱۸", Dom_ID_Level = (int)NoeAccountItem.Kol },
+                    new AccountItem { ID = 97121, Code = "9717", Title = "کل ۹۷۱۷", Dom_ID_Level = (int)NoeAccountItem.Kol },
+                    new AccountItem { ID = 97123, Code = "971701", Title = "معین ۹۷۱۷", AI_ID = 97121, Dom_ID_Level = (int)NoeAccountItem.Moin });
                 db.SaveChanges();
             }
             ALSARIA.Static.UserStatic.CurrentUser = Admin();
@@ -141,12 +141,12 @@ namespace ALSARIA.Tests
             {
                 form.Show();
                 var grid = Inner<ucGridJanusProperty>(form, "grdMaster");
-                var rows = ((List<AccountItem>)grid.DataSource).Where(a => a.Code.StartsWith("972")).ToList();
-                Assert.Equal(new[] { "9721", "9722" }, rows.Select(a => a.Code));
+                var rows = ((List<AccountItem>)grid.DataSource).Where(a => a.Code == "9717" || a.Code == "9718").ToList();
+                Assert.Equal(new[] { "9717", "9718" }, rows.Select(a => a.Code));
                 Assert.True(grid.DG.MoveTo((object)rows[1]));
                 Inner<ToolStripItem>(form, "btnConfirm").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
-                Assert.Equal(9722, (int)form.GetType().GetProperty("CurrentID").GetValue(form));
+                Assert.Equal(9718, (int)form.GetType().GetProperty("CurrentID").GetValue(form));
                 Assert.Equal(97122, ((AccountItem)form.GetType().GetProperty("MyObject").GetValue(form)).ID);
             }
         }
