@@ -188,7 +188,7 @@ namespace ALSARIA.Store.Reception
                 Pro_ID_VahedMali = Types.ToInt(ucOrganizationProperty1.SelectedValue),
                 Pro_ID_Anbar = Types.ToInt(this.cbo1.SelectedValue),
 
-                Tarikh = Types.ToInt(ucFinance_CycleProperty1.SelectedYear + "1500"),
+                Tarikh = Types.ToInt(ucFinance_CycleProperty1.SelectedYear.Code + "1500"),
                 Saat = 1,
                 Mat_ID = 0,
                 Dom_ID_RowType = 902//المثقابل رسيد

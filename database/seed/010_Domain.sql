@@ -2371,9 +2371,6 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3272, 853, 21, N'Site_GroohKalaType', N'Site_GroohKalaType', 21, 1, N'KalaPropertyType'),
 (3273, 853, 22, N'TedadDarBasteh', N'TedadDarBasteh', 22, 1, N'KalaPropertyType'),
 (3274, 853, 23, N'TedadDarMajmooeh', N'TedadDarMajmooeh', 23, 1, N'KalaPropertyType'),
-(3275, 853, 24, N'Description', N'Description', 24, 1, N'KalaPropertyType'),
-(3276, 853, 25, N'PictureUrl', N'PictureUrl', 25, 1, N'KalaPropertyType'),
-(3277, 853, 26, N'ShowSite', N'ShowSite', 26, 1, N'KalaPropertyType'),
 (3278, 853, 27, N'Ayar', N'Ayar', 27, 1, N'KalaPropertyType'),
 (3279, 853, 28, N'DarsadShekast', N'DarsadShekast', 28, 1, N'KalaPropertyType'),
 (3280, 853, 29, N'Image', N'Image', 29, 1, N'KalaPropertyType'),
@@ -2422,12 +2419,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1920, 1769, 7, N'ClientUnion', N'ClientUnion', 7, 1, N'LicensePropertyRowType'),
 (1921, 1769, 8, N'UserUnion', N'UserUnion', 8, 1, N'LicensePropertyRowType'),
 (1922, 1769, 9, N'SystemUnion', N'SystemUnion', 9, 1, N'LicensePropertyRowType'),
-(1991, 1769, 10, N'Ban', N'Ban', 10, 1, N'LicensePropertyRowType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1991, 1769, 10, N'Ban', N'Ban', 10, 1, N'LicensePropertyRowType'),
 (2107, 1769, 11, N'ForceLicenseSync', N'ForceLicenseSync', 11, 1, N'LicensePropertyRowType'),
 (3293, 1769, 12, N'Synch', N'Synch', 12, 1, N'LicensePropertyRowType'),
-(3294, 1769, 13, N'IpAddress', N'IpAddress', 13, 1, N'LicensePropertyRowType'),
+(3294, 1769, 13, N'IpAddress', N'IpAddress', 13, 1, N'LicensePropertyRowType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3295, 1769, 14, N'ToolId', N'ToolId', 14, 1, N'LicensePropertyRowType'),
 (3296, 1769, 15, N'HID', N'HID', 15, 1, N'LicensePropertyRowType'),
 (3297, 1769, 16, N'AccessToken', N'AccessToken', 16, 1, N'LicensePropertyRowType'),
@@ -2624,12 +2621,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (813, 535, 3, N'Follow', N'Follow', 3, 1, N'MatterType'),
 (814, 535, 4, N'Contract', N'Contract', 4, 1, N'MatterType'),
 (815, 535, 5, N'ContractItem', N'ContractItem', 5, 1, N'MatterType'),
-(826, 535, 6, N'Support', N'Support', 6, 1, N'MatterType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(826, 535, 6, N'Support', N'Support', 6, 1, N'MatterType'),
 (860, 535, 7, N'CompanyRegisteration', N'CompanyRegisteration', 7, 1, N'MatterType'),
 (899, 535, 8, N'StoreDocument_Receipt_PrimaryInventory', N'StoreDocument_Receipt_PrimaryInventory', 8, 1, N'MatterType'),
-(1017, 535, 9, N'ContractExtend', N'ContractExtend', 9, 1, N'MatterType'),
+(1017, 535, 9, N'ContractExtend', N'ContractExtend', 9, 1, N'MatterType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (1018, 535, 10, N'ContractExtendAndIncrease', N'ContractExtendAndIncrease', 10, 1, N'MatterType'),
 (1020, 535, 11, N'ContractRider', N'ContractRider', 11, 1, N'MatterType'),
 (1021, 535, 12, N'ContractFinished', N'ContractFinished', 12, 1, N'MatterType'),
@@ -2826,12 +2823,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (451, 447, 4, N'Tafsili2', N'Tafsili2', 4, 1, N'NoeAccountItem'),
 (452, 447, 5, N'Tafsili3', N'Tafsili3', 5, 1, N'NoeAccountItem'),
 (453, 447, 6, N'Tafsili4', N'Tafsili4', 6, 1, N'NoeAccountItem'),
-(3418, 447, 7, N'Customer', N'Customer', 7, 1, N'NoeAccountItem');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3418, 447, 7, N'Customer', N'Customer', 7, 1, N'NoeAccountItem'),
 (3419, 447, 8, N'Personnel', N'Personnel', 8, 1, N'NoeAccountItem'),
 (3420, 447, 9, N'اشخاص', N'اشخاص', 9, 1, N'NoeAccountItem'),
-(3421, 447, 10, N'Character', N'Character', 10, 1, N'NoeAccountItem'),
+(3421, 447, 10, N'Character', N'Character', 10, 1, N'NoeAccountItem');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3422, 447, 11, N'omomi', N'omomi', 11, 1, N'NoeAccountItem'),
 (3423, 447, 12, N'BankAccounts', N'BankAccounts', 12, 1, N'NoeAccountItem'),
 (3424, 447, 13, N'Persons', N'Persons', 13, 1, N'NoeAccountItem'),
@@ -3028,12 +3025,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3580, 27, 167, N'Garanti', N'Garanti', 167, 1, N'NoeBargeh'),
 (3581, 27, 168, N'Pardakht', N'Pardakht', 168, 1, N'NoeBargeh'),
 (3582, 27, 169, N'ParsiCheque', N'ParsiCheque', 169, 1, N'NoeBargeh'),
-(3583, 27, 170, N'MelliCheque', N'MelliCheque', 170, 1, N'NoeBargeh');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3583, 27, 170, N'MelliCheque', N'MelliCheque', 170, 1, N'NoeBargeh'),
 (3584, 27, 171, N'TejaratCheque', N'TejaratCheque', 171, 1, N'NoeBargeh'),
 (3585, 27, 172, N'RefahCheque', N'RefahCheque', 172, 1, N'NoeBargeh'),
-(3586, 27, 173, N'MaskaniCheque', N'MaskaniCheque', 173, 1, N'NoeBargeh'),
+(3586, 27, 173, N'MaskaniCheque', N'MaskaniCheque', 173, 1, N'NoeBargeh');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3587, 27, 174, N'MehrEghtesadCheque', N'MehrEghtesadCheque', 174, 1, N'NoeBargeh'),
 (3588, 27, 175, N'ShahrCheque', N'ShahrCheque', 175, 1, N'NoeBargeh'),
 (3589, 27, 176, N'SaderatCheque', N'SaderatCheque', 176, 1, N'NoeBargeh'),
@@ -3230,12 +3227,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3723, 316, 27, N'Taatil', N'Taatil', 27, 1, N'NoeDetailMohasebehHoghoogh'),
 (3724, 316, 28, N'IsargariSaatee', N'IsargariSaatee', 28, 1, N'NoeDetailMohasebehHoghoogh'),
 (3725, 316, 29, N'Havzeyi', N'Havzeyi', 29, 1, N'NoeDetailMohasebehHoghoogh'),
-(3726, 316, 30, N'YoloMaliyat', N'YoloMaliyat', 30, 1, N'NoeDetailMohasebehHoghoogh');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3726, 316, 30, N'YoloMaliyat', N'YoloMaliyat', 30, 1, N'NoeDetailMohasebehHoghoogh'),
 (3727, 316, 31, N'Maliyat', N'Maliyat', 31, 1, N'NoeDetailMohasebehHoghoogh'),
 (3728, 316, 32, N'Mamooriat', N'Mamooriat', 32, 1, N'NoeDetailMohasebehHoghoogh'),
-(3729, 316, 33, N'Forood', N'Forood', 33, 1, N'NoeDetailMohasebehHoghoogh'),
+(3729, 316, 33, N'Forood', N'Forood', 33, 1, N'NoeDetailMohasebehHoghoogh');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3730, 316, 34, N'Morakhasee', N'Morakhasee', 34, 1, N'NoeDetailMohasebehHoghoogh'),
 (3731, 316, 35, N'SayerAnvaeMorakhasy', N'SayerAnvaeMorakhasy', 35, 1, N'NoeDetailMohasebehHoghoogh'),
 (3732, 316, 36, N'Bdune_mozaya_paye', N'Bdune_mozaya_paye', 36, 1, N'NoeDetailMohasebehHoghoogh'),
@@ -3432,12 +3429,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3875, 2897, 126, N'InGoldOunce', N'InGoldOunce', 126, 1, N'NoeHesab'),
 (3876, 2897, 127, N'GivenCheque', N'GivenCheque', 127, 1, N'NoeHesab'),
 (3877, 2897, 128, N'Pos', N'Pos', 128, 1, N'NoeHesab'),
-(3878, 2897, 129, N'ListChange', N'ListChange', 129, 1, N'NoeHesab');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3878, 2897, 129, N'ListChange', N'ListChange', 129, 1, N'NoeHesab'),
 (3879, 2897, 130, N'Pol', N'Pol', 130, 1, N'NoeHesab'),
 (3880, 2897, 131, N'Gold', N'Gold', 131, 1, N'NoeHesab'),
-(3881, 2897, 132, N'ReceiveChange', N'ReceiveChange', 132, 1, N'NoeHesab'),
+(3881, 2897, 132, N'ReceiveChange', N'ReceiveChange', 132, 1, N'NoeHesab');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3882, 2897, 133, N'GivenChange', N'GivenChange', 133, 1, N'NoeHesab'),
 (3883, 2897, 134, N'BargehZinat', N'BargehZinat', 134, 1, N'NoeHesab'),
 (3884, 2897, 135, N'ReceiveCheque', N'ReceiveCheque', 135, 1, N'NoeHesab'),
@@ -3634,12 +3631,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3991, 165, 63, N'PayanChequeModdatdarDaryafti', N'PayanChequeModdatdarDaryafti', 63, 1, N'NoeRadifPersonCard'),
 (3992, 165, 64, N'PayaneChekBargashti', N'PayaneChekBargashti', 64, 1, N'NoeRadifPersonCard'),
 (3993, 165, 65, N'PayanChekChap', N'PayanChekChap', 65, 1, N'NoeRadifPersonCard'),
-(3994, 165, 66, N'PayanCheqeSoodatdarPardakhti', N'PayanCheqeSoodatdarPardakhti', 66, 1, N'NoeRadifPersonCard');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3994, 165, 66, N'PayanCheqeSoodatdarPardakhti', N'PayanCheqeSoodatdarPardakhti', 66, 1, N'NoeRadifPersonCard'),
 (3995, 165, 67, N'GardeshMoshtaraZaman_ModdatDarPasKhor', N'GardeshMoshtaraZaman_ModdatDarPasKhor', 67, 1, N'NoeRadifPersonCard'),
 (3996, 165, 68, N'ChekPasKhorZamaniDaryafti', N'ChekPasKhorZamaniDaryafti', 68, 1, N'NoeRadifPersonCard'),
-(3997, 165, 69, N'ChekPardakhtiZamaniDaryafti', N'ChekPardakhtiZamaniDaryafti', 69, 1, N'NoeRadifPersonCard'),
+(3997, 165, 69, N'ChekPardakhtiZamaniDaryafti', N'ChekPardakhtiZamaniDaryafti', 69, 1, N'NoeRadifPersonCard');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3998, 165, 70, N'GardeshChekZamaniDarPasKhor', N'GardeshChekZamaniDarPasKhor', 70, 1, N'NoeRadifPersonCard'),
 (3999, 165, 71, N'SanadArzeshdarForoshA_B', N'SanadArzeshdarForoshA_B', 71, 1, N'NoeRadifPersonCard'),
 (4000, 165, 72, N'SanadArzeshdarForoshA', N'SanadArzeshdarForoshA', 72, 1, N'NoeRadifPersonCard'),
@@ -3836,12 +3833,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4063, 443, 154, N'Size', N'Size', 154, 1, N'NoeRadifProperties'),
 (4064, 443, 155, N'RangeKala', N'RangeKala', 155, 1, N'NoeRadifProperties'),
 (4065, 443, 156, N'SizeKala', N'SizeKala', 156, 1, N'NoeRadifProperties'),
-(4066, 443, 157, N'PropertyFamiliarity', N'PropertyFamiliarity', 157, 1, N'NoeRadifProperties');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4066, 443, 157, N'PropertyFamiliarity', N'PropertyFamiliarity', 157, 1, N'NoeRadifProperties'),
 (4067, 443, 158, N'Trade_CustomerClub_Familiar', N'Trade_CustomerClub_Familiar', 158, 1, N'NoeRadifProperties'),
 (4068, 443, 159, N'Trade_CustomerClub_Guilds', N'Trade_CustomerClub_Guilds', 159, 1, N'NoeRadifProperties'),
-(4069, 443, 160, N'PRAnbarKala', N'PRAnbarKala', 160, 1, N'NoeRadifProperties'),
+(4069, 443, 160, N'PRAnbarKala', N'PRAnbarKala', 160, 1, N'NoeRadifProperties');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (4070, 443, 161, N'SanadSubject', N'SanadSubject', 161, 1, N'NoeRadifProperties'),
 (4071, 443, 162, N'امتیاز_دهی_مشتری', N'امتیاز_دهی_مشتری', 162, 1, N'NoeRadifProperties'),
 (4072, 443, 163, N'خدمات_امتیاز_دهی_مشتری', N'خدمات_امتیاز_دهی_مشتری', 163, 1, N'NoeRadifProperties'),
@@ -4038,12 +4035,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (9724, NULL, 5, N'Print', N'Print', 5, 1, N'ShortcutItem'),
 (9730, NULL, 1, N'Repaire_Insert', N'Repaire_Insert', 1, 1, N'TaskId'),
 (9931, NULL, 1, N'Sales_Official', N'Sales_Official', 1, 1, N'eStoreDocument_RowType'),
-(9932, NULL, 2, N'Pricing_Official', N'Pricing_Official', 2, 1, N'eStoreDocument_RowType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(9932, NULL, 2, N'Pricing_Official', N'Pricing_Official', 2, 1, N'eStoreDocument_RowType'),
 (9893, NULL, 1, N'AutomaticallyAdd', N'AutomaticallyAdd', 1, 1, N'TR_STATUS'),
 (9801, NULL, 2, N'KalaBargasht', N'KalaBargasht', 2, 1, N'BargehdDetailNoe'),
-(98301, NULL, 1, N'تعریف_رسید_دریافت_امانی', N'تعریف_رسید_دریافت_امانی', 1, 1, N'MahdoodiatNameIsTag'),
+(98301, NULL, 1, N'تعریف_رسید_دریافت_امانی', N'تعریف_رسید_دریافت_امانی', 1, 1, N'MahdoodiatNameIsTag');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (98302, NULL, 2, N'ویرایش_رسید_دریافت_امانی', N'ویرایش_رسید_دریافت_امانی', 2, 1, N'MahdoodiatNameIsTag'),
 (4801, NULL, 1, N'Width', N'Width', 1, 1, N'SettingType'),
 (4802, NULL, 2, N'Visible', N'Visible', 2, 1, N'SettingType'),
