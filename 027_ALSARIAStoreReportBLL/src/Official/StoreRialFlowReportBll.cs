@@ -81,8 +81,8 @@ namespace ALSARIA.Store.Report_BLL.Official
             // "3,7,12". The DAL receives these strings rather than lists.
             var api_Ids = string.Join(",", lstProIdVahedMali.Select(a => a.ToString()).ToArray());
             var kb_Ids = string.Join(",", lstProIdAnbar.Select(a => a.ToString()).ToArray());
-            var ob_Ids = string.Join(",", lstDomIdRestoration.Select(a => a.ToString()).ToArray());
-            var st_gocostId = string.Join(",", lstDomIdRestoration.Select(a => a.ToString()).ToArray());
+            var ob_Ids = string.Join(",", lstProIdGroupKala.Select(a => a.ToString()).ToArray());
+            var st_gocostId = string.Join(",", lstKal_Ids.Select(a => a.ToString()).ToArray());
             var CenterFinancialId_Src = string.Join(",", lstDomIdRestoration.Select(a => a.ToString()).ToArray());
             // Returns the DAL result unchanged; this layer adds no filtering or totals.
             return _StoreRialFlowReportDAL.GetListView(fcId, api_Ids, kb_Ids, ob_Ids, st_gocostId, CenterFinancialId_Src, codeAz, codeEla, tarikhAz, tarikhEla, db);

@@ -204,6 +204,7 @@ public class AdditionBll : BargehBll
         }
         a.TarikhSabt = PersianNowDate.NowInt();
         a.SaatSabt = PersianNowDate.NowTimeInt();
+        a.Dom_ID_Noe = (short)ALSARIA.Enums.NoeBargeh.Addition;
         return true;
     }
 

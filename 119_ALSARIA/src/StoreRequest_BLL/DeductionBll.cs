@@ -186,6 +186,7 @@ namespace ALSARIA.StoreRequest_BLL
             if (a.Kar_ID == 0) { a.Kar_ID = CurrentUser.ID; }
             a.TarikhSabt = PersianNowDate.NowInt();
             a.SaatSabt = PersianNowDate.NowTimeInt();
+            a.Dom_ID_Noe = (short)NoeBargeh.Deduction;
 
 
             return true;
