@@ -115,9 +115,9 @@ namespace ALSARIA.Trade.Club.OperationFolder
             if (current == null)
                 return;
 
-            // The key is read from the current row's BargehId column, and the entity is loaded
+            // The key is read from the current row's ID column, and the entity is loaded
             // with its own short-lived context before the dialog opens.
-            int id = Types.ToInt(ucGridDetailkala.GetCurrentCode("BargehId"));
+            int id = Types.ToInt(ucGridDetailkala.GetCurrentCode("ID"));
 
             frmKalaAdd frm = new frmKalaAdd(BargeId, true);
             using (var db = GetDb())
@@ -137,7 +137,7 @@ namespace ALSARIA.Trade.Club.OperationFolder
             if (YesNoMessage.ShowMessage("آیا از حذف مطمئن هستید؟") != System.Windows.Forms.DialogResult.Yes)
                 return;
 
-            int id = Types.ToInt(ucGridDetailkala.GetCurrentCode("BargehId"));
+            int id = Types.ToInt(ucGridDetailkala.GetCurrentCode("ID"));
 
             var bizBarghirItem = new BargehDetailStationBll(CurrentUser);
             using (var db = GetDb())

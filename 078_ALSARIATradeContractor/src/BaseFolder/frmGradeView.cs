@@ -139,7 +139,7 @@ namespace ALSARIA.Trade.Contractor.BaseFolder
         private void ToolStripMenuItem2_Click(object sender, EventArgs e)
         {
             if (ucGridJanusPropertyrptWork.CurrentRow() == null) return;
-            var code = Types.ToInt(ucGridJanusPropertyrptWork.GetCurrentCode("Code"));
+            var code = Types.ToInt(ucGridJanusPropertyrptWork.GetCurrentCode("ID"));
 
             var frm = new frmGradeAdd(true, code);
             if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
@@ -211,7 +211,7 @@ namespace ALSARIA.Trade.Contractor.BaseFolder
 
             var bll = new GradeBll(UserStatic.CurrentUser);
 
-            var code = Types.ToInt(ucGridJanusPropertyrptWork.GetCurrentCode("Code"));
+            var code = Types.ToInt(ucGridJanusPropertyrptWork.GetCurrentCode("ID"));
 
             if (YesNoMessage.ShowMessage(
                     "تغییرات قابل بازگشت نمی باشند", "آیا از حذف ردیف مورد نظر مطمئن هستید؟") !=

@@ -1,0 +1,257 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using ALSARIA.Controls;
+using ALSARIA.Controls.MessageForms;
+using ALSARIA.Entity;
+using ALSARIA.CommercialReport_BLL;
+using ALSARIA.EntityView;
+using ALSARIA.ViewEntity;
+using ALSARIA.Enums;
+using ALSARIA.ReportGenerator;
+using ALSARIA.Static;
+using ALSARIA.Users.Classes;
+using ALSARIA.UserControls;
+using Microsoft.EntityFrameworkCore;
+using Xunit;
+
+namespace ALSARIA.Tests
+{
+    /// <summary>Commercial reports printed through the report generator, opened from their menu rows.</summary>
+    [Collection("database")]
+    public class CommercialReportAuditTests
+    {
+        private static CurrentUserView Admin()
+        {
+            var user = new CurrentUserView
+            {
+                ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 10,
+                lstActivedSystem = new List<int> { (int)SystemsType.Sale, (int)SystemsType.ReportGenerator },
+                Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 }
+            };
+            UserStatic.CurrentUser = user;
+            return user;
+        }
+
+        private static Form OpenFromMenu(string formPath)
+        {
+            Place place;
+            using (var db = Global.GetDB())
+                place = db.Places.Single(p => p.FormPath == formPath);
+            var hi = new HIAssembly();
+            var form = hi.LoadFormWithAssembly(place.DllName, place.FormPath);
+            Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
+            return form;
+        }
+
+        private static IEnumerable<Control> All(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (var d in All(c))
+                    yield return d;
+            }
+        }
+
+        /// <summary>
+        /// A stored FastReport layout (an attachment with its file) of the type; the report files are kept in the
+        /// attachment database the setting 633 names (here this same database, through OtherProperty 664).
+        /// </summary>
+        private static void StoreLayout(int id, ReportType type)
+        {
+            using (var db = Global.GetDB())
+            {
+                if (!db.Configurations.Any(c => c.Dom_ID == (int)ConfigurationType.AttachmentDataBase))
+                {
+                    db.OtherProperties.Add(new OtherProperty { ID = 98300, Code = 98300, Dom_ID = 664, Title = "پایگاه پیوست 98300", Name = db.Database.GetDbConnection().Database });
+                    db.Configurations.Add(new Configuration { ID = 98300, Dom_ID = (int)ConfigurationType.AttachmentDataBase, Value = "98300" });
+                }
+                db.Attachments.Add(new Attachment { ID = id, Title = "قالب " + id, Reference_ID = (long)type, Dom_ID = (int)ReportBuilderType.Fast, Dom_ID_FileType = (int)ReportBuilderType.Fast,
+                    Dom_ID_AttachmentType = (int)AttachmentType.Report, FilePath = "", FileName = id + ".frx", FileExtension = ".frx", CodeKarbar = 1 });
+                db.AttachmentImags.Add(new AttachmentImag { ID = id, ATT_ID = id, Value = Encoding.UTF8.GetBytes(new FastReport.Report().SaveToString()) });
+                db.SaveChanges();
+            }
+        }
+
+        /// <summary>Picks the layout in the report chooser, reads the preview's rows of the column's table, closes messages.</summary>
+        private static System.Windows.Forms.Timer PrintCloser(int layoutId, string column, List<DataRow> previewRows, List<string> shown)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var select in Application.OpenForms.OfType<FrmSelectReport>().ToList())
+                {
+                    var list = All(select).OfType<ListBox>().Single();
+                    list.SelectedItem = list.Items.Cast<AttachmentView>().Single(a => a.ID == layoutId);
+                    All(select).OfType<Button>().Single().PerformClick();
+                }
+                foreach (var preview in Application.OpenForms.OfType<FrmReportPreview>().ToList())
+                {
+                    foreach (var grid in All(preview).OfType<DataGridView>())
+                        if (grid.DataSource is DataTable table && table.Columns.Contains(column))
+                            previewRows.AddRange(table.Rows.Cast<DataRow>());
+                    preview.Close();
+                }
+                foreach (var msg in Application.OpenForms.OfType<Form>().Where(f => f is OkInfoMessage || f is OkErrorMessage).ToList())
+                {
+                    shown.Add(MessageFormBase.LastMessage);
+                    msg.Close();
+                }
+            };
+            return timer;
+        }
+
+        /// <summary>Takes the attachment-database setting away again: other tests run without it.</summary>
+        private static void DropAttachmentDatabase()
+        {
+            using (var db = Global.GetDB())
+            {
+                db.Configurations.RemoveRange(db.Configurations.Where(c => c.ID == 98300));
+                db.OtherProperties.RemoveRange(db.OtherProperties.Where(o => o.ID == 98300));
+                db.SaveChanges();
+            }
+        }
+
+        [Fact]
+        public void TheJournalIsPrintedThroughTheChosenLayoutAndItsPreviewShowsTheGridRows()
+        {
+            var user = Admin();
+            var licence = LicenceStatic.Licence;
+            LicenceStatic.Licence = new LicenceConfiguration();
+            StoreLayout(98301, ReportType.Prnting_Hesabdari_GozareshLigcheNegaresh);
+            using (var db = Global.GetDB())
+            {
+                db.AccountItems.Add(new AccountItem { ID = 98301, Code = "98301", Title = "کل 98301", Dom_ID_Level = 1 });
+                db.Vouchers.Add(new Voucher { ID = 98301, Code = 98301, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050210, Saat = 1200, Dom_ID_Vaziat = 162, Dom_ID_Noe = 1, Description = "سند 98301",
+                    VoucherItems = new List<VoucherItem> { new VoucherItem { AI_ID_Kol = 98301, SerialNo = 1, Debit = 70, Title = "بدهکار" }, new VoucherItem { AI_ID_Kol = 2, SerialNo = 2, Credit = 70, Title = "بستانکار" } } });
+                db.SaveChanges();
+            }
+            var shown = new List<string>();
+            var previewRows = new List<DataRow>();
+            var timer = PrintCloser(98301, "AI_ID_Kol", previewRows, shown);
+            try
+            {
+                timer.Start();
+                using (var form = OpenFromMenu("ALSARIA.CommercialReport.FrmJournal"))
+                {
+                    form.Show();
+                    ((ucFinance_CycleProperty)form.Controls.Find("cmbMali_Dore", true)[0]).SelectedValue = 1;
+                    var toolbar = (ucToolbarProperty)form.Controls.Find("ucToolbarProperty1", true)[0];
+                    toolbar.Button(ButtonType.Search).PerformClick();
+                    var rows = (List<JournalView>)((ucGridJanusProperty)form.Controls.Find("grdJournal", true)[0]).DataSource;
+                    Assert.Equal(70m, rows.Single(r => r.AI_ID_Kol == 98301).Debtor);
+                    toolbar.Button(ButtonType.Print).PerformClick();
+                }
+                Assert.Empty(shown);
+                var row = previewRows.Single(r => r["AI_ID_Kol"].ToString() == "98301");
+                Assert.Equal("کل 98301", row["Accounting_Nicknameing"]);
+            }
+            finally
+            {
+                timer.Dispose();
+                LicenceStatic.Licence = licence;
+                DropAttachmentDatabase();
+            }
+        }
+
+        [Fact]
+        public void VisitorSalesShowTheVisitorsSalesInTheGridAndPrintThem()
+        {
+            var user = Admin();
+            var licence = LicenceStatic.Licence;
+            LicenceStatic.Licence = new LicenceConfiguration();
+            StoreLayout(98302, ReportType.ReportWithThreeParameter);
+            var bargeh = new Bargeh { Code = 98302, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050301, Taf_ID_Moshtari = 7001, Taf_ID_Visitor = 98302, Sharh = "فاکتور 98302" };
+            var line = new BargehDetail { Kal_ID = 1, Tedad = 4, Meghdar1 = 1, Meghdar2 = 1, Mablagh = 20000, Dom_ID_Noe = (int)BargehDetailRowType.Kala, Pro_ID_Unit = 1, Title = "کالا 1" };
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 98302, Code = 98302, Title = "بازاریاب 98302", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+                Assert.True(new ALSARIA.Sale_BLL.FactorForooshBll(user).Add(bargeh, new List<BargehDetail> { line }, new List<DaryaftPardakht>(), null, db));
+                tx.Commit();
+            }
+            var shown = new List<string>();
+            var previewRows = new List<DataRow>();
+            var timer = PrintCloser(98302, "MablaghFinal", previewRows, shown);
+            try
+            {
+                timer.Start();
+                using (var form = OpenFromMenu("ALSARIA.CommercialReport.FrmVisitorSaleReport"))
+                {
+                    form.Show();
+                    T Field<T>(string name) => (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(form);
+                    Field<ucFinance_CycleProperty>("ucFinanceCycle").SelectedValue = 1;
+                    Field<ucOrganizationProperty>("ucOrganization").SelectedValue = 1;
+                    using (var db = Global.GetDB())
+                        Field<ucTafsiliProperty>("ucTafsili").MyTafsili = db.Tafsilis.Single(t => t.ID == 98302);
+                    var toolbar = Field<ucToolbarProperty>("ucToolbar");
+                    toolbar.Button(ButtonType.Search).PerformClick();
+                    for (int i = 0; i < 100 && !toolbar.Button(ButtonType.Search).Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                    var rows = (List<ALSARIA.CommercialReport_BLL.Models.VisitorSaleReportView>)Field<ucGridJanusProperty>("ucGrid").DataSource;
+                    Assert.Equal(80000m, Assert.Single(rows).MablaghFinal);
+                    toolbar.Button(ButtonType.Print).PerformClick();
+                }
+                Assert.Empty(shown);
+                Assert.Equal(80000m, System.Convert.ToDecimal(Assert.Single(previewRows)["MablaghFinal"]));
+            }
+            finally
+            {
+                timer.Dispose();
+                LicenceStatic.Licence = licence;
+                DropAttachmentDatabase();
+            }
+        }
+
+        [Fact]
+        public void ALayoutWithParametersAsksForThemBeforeItsPreview()
+        {
+            Admin();
+            var licence = LicenceStatic.Licence;
+            LicenceStatic.Licence = new LicenceConfiguration();
+            StoreLayout(98303, ReportType.ReportWithThreeParameter);
+            using (var db = Global.GetDB())
+            {
+                db.ControlStructureDetails.Add(new ControlStructureDetail { ID = 98303, Att_ID = 98303, Dom_ID_RowType = (int)ControlStructureDetailRowType.Parameter, Dom_ID_Control = (int)ControlType.TextBox,
+                    Title = "شرح", Name = "Sharh98303", InitializeValue = "", DefaultValue = "", ValueMember = "", DisplayMember = "", Width = 120 });
+                db.SaveChanges();
+            }
+            var typed = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var ask in Application.OpenForms.OfType<FrmLoadParameter>().ToList())
+                {
+                    All(ask).OfType<sTextBox>().Single(t => Equals(t.Tag, 98303)).Text = "فروردین";
+                    typed.Add(ask.Name);
+                    ((ucToolbarProperty)ask.Controls.Find("ucToolbarProperty", true)[0]).Button(ButtonType.Save).PerformClick();
+                }
+                foreach (var msg in Application.OpenForms.OfType<Form>().Where(f => f is OkInfoMessage || f is OkErrorMessage).ToList())
+                {
+                    typed.Add(MessageFormBase.LastMessage);
+                    msg.Close();
+                }
+            };
+            try
+            {
+                timer.Start();
+                using (var preview = new FrmReportPreview(98303, new List<JournalView>(), "Journal98303"))
+                {
+                    preview.Show();
+                    Assert.Single(typed);
+                    var parameters = All(preview).OfType<DataGridView>().Select(g => g.DataSource).OfType<DataTable>().Single(t => t.TableName == "Parameters");
+                    Assert.Contains(parameters.Rows.Cast<DataRow>(), r => (string)r["Name"] == "Sharh98303" && (string)r["Value"] == "فروردین");
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                LicenceStatic.Licence = licence;
+                DropAttachmentDatabase();
+            }
+        }
+    }
+}
