@@ -81,7 +81,7 @@ namespace ALSARIA.WorkflowManagement.Tasks
                 cmbPriority.DataSource = Queue_Priority.ToList();
             }
 
-            cmbPriority.ValueMember = "Dom_ID";
+            cmbPriority.ValueMember = "ID";
             cmbPriority.DisplayMember = "Title";
         }
 
@@ -118,7 +118,7 @@ namespace ALSARIA.WorkflowManagement.Tasks
             _TBL_Task.Name = txtName.Text.Trim();
             _TBL_Task.Title = txtTitle.Text.Trim();
             _TBL_Task.Description = txtDescription.Text.Trim();
-            // SelectedValue is a Dom_ID, because ValueMember points at Dom_ID.
+            // SelectedValue is the picked row's ID, because ValueMember points at ID.
             _TBL_Task.Dom_ID_Type = Types.ToInt(cmbPriority.SelectedValue.ToString());
             // Every save, including an edit, sets the status to this fixed domain value.
             _TBL_Task.Dom_ID_Status = 455;

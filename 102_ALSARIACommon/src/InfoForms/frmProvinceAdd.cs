@@ -230,7 +230,7 @@ namespace ALSARIA.Common.InfoForms
             this.cucOstan.lstColumnsSize = new int[] {150, 100, 50};
             this.cucOstan.MyOtherProperties = null;
             this.cucOstan.Name = "cucOstan";
-            this.cucOstan.Noe = ALSARIA.Enums.NoeRadifProperties.OstanCountry;
+            this.cucOstan.Noe = ALSARIA.Enums.NoeRadifProperties.Country;
             this.cucOstan.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.cucOstan.Size = new System.Drawing.Size(500, 26);
             this.cucOstan.TabIndex = 44;

@@ -67,7 +67,7 @@ namespace ALSARIA.Common.InfoForms
 
             // Runs after InitializeComponent, so it replaces the OstanCountry kind that the
             // designer code assigns to the same picker.
-            cucOstan.Noe = NoeRadifProperties.ShahrestanOstan;
+            cucOstan.Noe = NoeRadifProperties.Province;
         }
 
         public override bool ForEdit

@@ -84,7 +84,7 @@ namespace ALSARIA.Common_BLL
             }
 
 
-            entity.Dom_ID = (int)NoeRadifProperties.Ostan;
+            entity.Dom_ID = (int)NoeRadifProperties.Province;
             otherPropertyRepository.AddOtherProperty(entity, db);
 
             res.FarsiMessage = FarsiMessages.ShahrestanAfzoodeShod;
@@ -116,7 +116,7 @@ namespace ALSARIA.Common_BLL
                 return false;
             }
 
-            entity.Dom_ID = (int)NoeRadifProperties.Ostan;
+            entity.Dom_ID = (int)NoeRadifProperties.Province;
 
             if (otherPropertyRepository.UpdateOtherProperty(entity, db))
             {

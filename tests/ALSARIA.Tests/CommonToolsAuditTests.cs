@@ -1,0 +1,373 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ALSARIA.Controls;
+using ALSARIA.Controls.MessageForms;
+using ALSARIA.Entity;
+using ALSARIA.Enums;
+using ALSARIA.Static;
+using ALSARIA.UserControls;
+using Xunit;
+
+namespace ALSARIA.Tests
+{
+    /// <summary>Common data (102) and workflow (081) screens of issues 6 and 20 that had no test, opened from their menu
+    /// rows; ids and names start with 988.</summary>
+    [Collection("database")]
+    public class CommonToolsAuditTests
+    {
+        private static CurrentUserView Admin()
+        {
+            var user = new CurrentUserView
+            {
+                ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 100,
+                lstActivedSystem = new List<int> { (int)SystemsType.UsersManagement, (int)SystemsType.Hesabdari },
+                Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 },
+                lstConfiguration = new List<ConfigurationView>()
+            };
+            UserStatic.CurrentUser = user;
+            return user;
+        }
+
+        /// <summary>Closes the message boxes; what they said goes to shown.</summary>
+        private static System.Windows.Forms.Timer CloseMessages(List<string> shown)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in Application.OpenForms.OfType<MessageFormBase>().ToList())
+                {
+                    shown.Add(msg.GetType().Name + ": " + MessageFormBase.LastMessage);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static Form OpenFromMenu(string formPath)
+        {
+            Place row;
+            using (var db = Global.GetDB())
+                row = db.Places.Single(p => p.FormPath == formPath);
+            var args = (row.Parameter ?? "").Split(';').Where(a => a.Length > 0)
+                .Select(a => a.EndsWith(":bool") ? (object)bool.Parse(a.Split(':')[0]) : int.Parse(a.Split(':')[0])).ToArray();
+            var hi = new HIAssembly();
+            var frm = hi.LoadFormWithAssembly(row.DllName, row.FormPath, args);
+            Assert.True(frm != null, hi.LastOperationResult?.FarsiMessage);
+            return frm;
+        }
+
+        private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
+
+        private static void Save(Form frm, ButtonType button, List<string> shown)
+        {
+            Find<ucToolbarProperty>(frm, frm.Controls.Find("uctoolbarProperty1", true).Length > 0 ? "uctoolbarProperty1" : "ucToolbarProperty1")
+                .Button(button).PerformClick();
+            Application.DoEvents();
+            Assert.True(frm.DialogResult == DialogResult.OK, string.Join(" | ", shown));
+        }
+
+        /// <summary>
+        /// Person groups (گروه اشخاص): a root group saved in its add form, then a group under it (the parent the list's
+        /// Ersal button hands on); the list's tree shows the child under its parent.
+        /// </summary>
+        [Fact]
+        public void APersonGroupAndASubGroupAreAddedAndShownInTheTree()
+        {
+            Admin();
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            try
+            {
+                using (var frm = OpenFromMenu("ALSARIA.Common.Persons.frmGroohAshkhasAdd"))
+                {
+                    frm.Show();
+                    Find<Control>(frm, "txtName").Text = "گروه اشخاص 988";
+                    Save(frm, ButtonType.Save, shown);
+                }
+                OtherProperty parent;
+                using (var db = Global.GetDB())
+                    parent = db.OtherProperties.Single(o => o.Name == "گروه اشخاص 988");
+                Assert.Equal(496, parent.Dom_ID);
+                using (var frm = (ALSARIA.Common.Persons.frmGroohAshkhasAdd)OpenFromMenu("ALSARIA.Common.Persons.frmGroohAshkhasAdd"))
+                {
+                    frm.Show();
+                    frm.MyParent = parent;
+                    Find<Control>(frm, "txtName").Text = "زیرگروه اشخاص 988";
+                    Save(frm, ButtonType.Save, shown);
+                }
+                using (var db = Global.GetDB())
+                    Assert.Equal(parent.ID, db.OtherProperties.Single(o => o.Name == "زیرگروه اشخاص 988").Pro_ID);
+
+                using (var view = OpenFromMenu("ALSARIA.Common.Persons.frmGroohAshkhasView"))
+                {
+                    view.Show();
+                    var tv = Find<TreeView>(view, "tv");
+                    var node = tv.Nodes.Cast<TreeNode>().Single(n => n.Text == "گروه اشخاص 988");
+                    Assert.Equal(new[] { "زیرگروه اشخاص 988" }, node.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                }
+                Assert.Empty(shown);
+            }
+            finally { timer.Dispose(); }
+        }
+
+        /// <summary>
+        /// Workflow tasks (فرآیند / مرحله): a task saved in its add form with its kind picked from the TaskType list
+        /// is listed by the task list screen.
+        /// </summary>
+        [Fact]
+        public void AWorkflowTaskIsAddedInItsFormAndListed()
+        {
+            Admin();
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            try
+            {
+                using (var frm = OpenFromMenu("ALSARIA.WorkflowManagement.Tasks.FrmTaskAdd"))
+                {
+                    frm.Show();
+                    Find<Control>(frm, "txtTitle").Text = "مرحله آزمایشی 988";
+                    Find<Control>(frm, "txtName").Text = "Stage988";
+                    var cmb = Find<ComboBox>(frm, "cmbPriority");
+                    cmb.SelectedValue = 540;
+                    Save(frm, ButtonType.Save, shown);
+                }
+                using (var db = Global.GetDB())
+                {
+                    var task = db.Tasks.Single(t => t.Title == "مرحله آزمایشی 988");
+                    Assert.Equal(("Stage988", 540, 455), (task.Name, task.Dom_ID_Type, task.Dom_ID_Status));
+                }
+                using (var view = OpenFromMenu("ALSARIA.WorkflowManagement.Tasks.FrmTaskView"))
+                {
+                    view.Show();
+                    var rows = (IEnumerable<object>)Find<ucGridJanusProperty>(view, "grd").DataSource;
+                    Assert.Contains(rows.Cast<ALSARIA.EntityView.TaskView>(), t => t.Title == "مرحله آزمایشی 988");
+                }
+            }
+            finally { timer.Dispose(); }
+        }
+        /// <summary>
+        /// Goods groups from Excel (frmConvertKalaGroup): the loaded sheet's title column, picked in its combo, gives one
+        /// goods group (domain 495) a row; the run ends with its closing message and the form closes with OK.
+        /// </summary>
+        [Fact]
+        public void GoodsGroupsFromAnExcelSheetAreSaved()
+        {
+            Admin();
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "alsaria_988_" + System.Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var package = new OfficeOpenXml.ExcelPackage())
+            {
+                var sheet = package.Workbook.Worksheets.Add("Sheet1");
+                sheet.Cells[1, 1].Value = "Title";
+                sheet.Cells[2, 1].Value = "گروه کالای اکسل 988 یک";
+                sheet.Cells[3, 1].Value = "گروه کالای اکسل 988 دو";
+                package.SaveAs(new System.IO.FileInfo(path));
+            }
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            var loader = new System.Windows.Forms.Timer { Interval = 150 };
+            loader.Tick += (s, e) =>
+            {
+                var load = Application.OpenForms.OfType<ALSARIA.Common.Excel.frmLoadExcel>().FirstOrDefault(f => f.Visible && f.Tag == null);
+                if (load == null) return;
+                load.Tag = "answered";
+                load.SetDataTable(ALSARIA.Common.Excel.frmLoadExcel.ReadSheet(path));
+                load.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<Button>()).First(b => b.Text == "تایید").PerformClick();
+            };
+            loader.Start();
+            try
+            {
+                using (var frm = OpenFromMenu("ALSARIA.Tools.frmConvertKalaGroup"))
+                {
+                    frm.Show();
+                    Find<Button>(frm, "btnLoadexcelFile").PerformClick();
+                    Find<ALSARIA.UserControls.ucOrganizationProperty>(frm, "ucCompanySelectetor").SelectedValue = 1;
+                    Find<ComboBox>(frm, "cmbTitle").SelectedValue = 1;
+                    Find<ucToolbarProperty>(frm, "ucToolbarProperty1").Button(ButtonType.کنترل).PerformClick();
+                    var until = System.DateTime.Now.AddSeconds(60);
+                    while (frm.DialogResult != DialogResult.OK && System.DateTime.Now < until)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    Assert.True(frm.DialogResult == DialogResult.OK, string.Join(" | ", shown));
+                }
+                using (var db = Global.GetDB())
+                {
+                    var groups = db.OtherProperties.Where(o => o.Title.StartsWith("گروه کالای اکسل 988")).OrderBy(o => o.Code).ToList();
+                    Assert.Equal(new[] { "گروه کالای اکسل 988 یک", "گروه کالای اکسل 988 دو" }, groups.Select(g => g.Title));
+                    Assert.All(groups, g => Assert.Equal(495, g.Dom_ID));
+                }
+            }
+            finally
+            {
+                loader.Dispose();
+                timer.Dispose();
+                System.IO.File.Delete(path);
+            }
+        }
+        /// <summary>
+        /// Geography (استان و شهرستان): a province saved under its country in its add form is listed by the province list
+        /// and offered by the county form's province picker, and a county saved under it is listed by the county list.
+        /// </summary>
+        [Fact]
+        public void AProvinceUnderItsCountryAndACountyUnderThatProvinceAreAddedAndListed()
+        {
+            Admin();
+            var country = new OtherProperty { ID = 988001, Code = 988001, Title = "کشور 988", Name = "کشور 988", Dom_ID = (int)NoeRadifProperties.Country };
+            using (var db = Global.GetDB())
+            {
+                db.OtherProperties.Add(country);
+                db.SaveChanges();
+            }
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            // the picker's code box is an amount box: a Persian number format, as on a Persian Windows, lets it settle
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var persian = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
+            persian.NumberFormat.NumberDecimalSeparator = "\u066B";
+            persian.NumberFormat.NumberGroupSeparator = "\u066C";
+            System.Threading.Thread.CurrentThread.CurrentCulture = persian;
+            try
+            {
+                using (var frm = OpenFromMenu("ALSARIA.Common.InfoForms.frmProvinceAdd"))
+                {
+                    frm.Show();
+                    Find<ucOtherProperty>(frm, "cucOstan").MyOtherProperties = country;
+                    Find<Control>(frm, "txtnam").Text = "استان 988";
+                    Find<ucToolbarProperty>(frm, "ucToolbarProvinceAdd").Button(ButtonType.Ok).PerformClick();
+                    Application.DoEvents();
+                    Assert.True(frm.DialogResult == DialogResult.OK, string.Join(" | ", shown));
+                }
+                OtherProperty province;
+                using (var view = OpenFromMenu("ALSARIA.Common.InfoForms.frmProvinceView"))
+                {
+                    view.Show();
+                    var rows = (List<OtherProperty>)Find<ucGridJanusProperty>(view, "ucGridJanusProperty1").DataSource;
+                    province = rows.Single(o => o.Title == "استان 988");
+                    Assert.Equal(country.ID, province.Pro_ID);
+                }
+
+                using (var frm = OpenFromMenu("ALSARIA.Common.InfoForms.frmShahrestanAdd"))
+                {
+                    frm.Show();
+                    var picker = Find<ucOtherProperty>(frm, "cucOstan");
+                    using (var db = Global.GetDB())
+                        Assert.Contains(new ALSARIA.Controls_BLL.OtherPropertiesBll(UserStatic.CurrentUser).GetAllView(picker.Noe, db), o => o.ID == province.ID);
+                    picker.MyOtherProperties = province;
+                    Find<Control>(frm, "txtnam").Text = "شهرستان 988";
+                    Find<ucToolbarProperty>(frm, "ucToolbarShahrestanAdd").Button(ButtonType.Ok).PerformClick();
+                    Application.DoEvents();
+                    Assert.True(frm.DialogResult == DialogResult.OK, string.Join(" | ", shown));
+                }
+                using (var view = OpenFromMenu("ALSARIA.Common.InfoForms.frmShahrestanView"))
+                {
+                    view.Show();
+                    var rows = (List<OtherProperty>)Find<ucGridJanusProperty>(view, "ucGridJanus1").DataSource;
+                    Assert.Equal(province.ID, rows.Single(o => o.Title == "شهرستان 988").Pro_ID);
+                }
+                Assert.Empty(shown);
+            }
+            finally
+            {
+                timer.Dispose();
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+        /// <summary>Branches (شعبه): a branch saved in its add form (domain 755) is listed by the branch list.</summary>
+        [Fact]
+        public void ABranchIsAddedInItsFormAndListed()
+        {
+            Admin();
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            try
+            {
+                using (var frm = OpenFromMenu("ALSARIA.Common.Branch.FrmBranchAdd"))
+                {
+                    frm.Show();
+                    Find<Control>(frm, "txt_title").Text = "شعبه 988";
+                    Find<ucToolbarProperty>(frm, "ucToolbar1").Button(ButtonType.Save).PerformClick();
+                    Application.DoEvents();
+                    Assert.True(frm.DialogResult == DialogResult.OK, string.Join(" | ", shown));
+                }
+                using (var view = OpenFromMenu("ALSARIA.Common.Branch.FrmBranchView"))
+                {
+                    view.Show();
+                    var rows = (List<OtherProperty>)Find<ucGridJanusProperty>(view, "ucGridJanus1").DataSource;
+                    Assert.Equal(755, rows.Single(o => o.Title == "شعبه 988").Dom_ID);
+                }
+            }
+            finally { timer.Dispose(); }
+        }
+        /// <summary>Phonebook groups (گروه دفترچه تلفن): a group saved in its add form is counted in the group list's tree.</summary>
+        [Fact]
+        public void APhonebookGroupIsAddedInItsFormAndListed()
+        {
+            Admin();
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            try
+            {
+                using (var frm = OpenFromMenu("ALSARIA.Common.PhonebookForms.frmPhoneGroupAdd"))
+                {
+                    frm.Show();
+                    Find<Control>(frm, "txtName").Text = "گروه تلفن 988";
+                    Find<ucToolbarProperty>(frm, "ucToolbar").Button(ButtonType.Save).PerformClick();
+                    Application.DoEvents();
+                    Assert.True(frm.DialogResult == DialogResult.OK, string.Join(" | ", shown));
+                }
+                using (var view = OpenFromMenu("ALSARIA.Common.PhonebookForms.frmPhoneGroupView"))
+                {
+                    view.Show();
+                    var groups = (System.Collections.IEnumerable)view.GetType().GetField("MPhonebookGroup",
+                        System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+                    Assert.Contains(groups.Cast<PhonebookGroup>(), g => g.Name == "گروه تلفن 988" && g.PBG_ID == null);
+                }
+            }
+            finally { timer.Dispose(); }
+        }
+        /// <summary>
+        /// Workflow transitions (وابستگی وظیفه): in its add form a step from one stage to another of a process, with the
+        /// form it opens, is saved; the process picker offers only process tasks, and the transition list shows it.
+        /// </summary>
+        [Fact]
+        public void AWorkflowTransitionIsAddedInItsFormAndListed()
+        {
+            var admin = Admin();
+            var tasks = new[] { ("فرآیند 988", 539), ("مرحله یک 988", 540), ("مرحله دو 988", 540) }
+                .Select(t => new ALSARIA.Entity.Task { Title = t.Item1, Name = t.Item1, Description = "", Dom_ID_Type = t.Item2, Dom_ID_Status = 455 }).ToList();
+            using (var db = Global.GetDB())
+                foreach (var t in tasks)
+                    Assert.True(new ALSARIA.WorkflowManagement_BLL.TaskBll(admin).Add(t, db));
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            try
+            {
+                using (var frm = OpenFromMenu("ALSARIA.WorkflowManagement.Tasks.FrmTaskDependencyAdd"))
+                {
+                    frm.Show();
+                    var process = Find<ComboBox>(frm, "cboProcess");
+                    Assert.All(((IEnumerable<object>)process.DataSource).Cast<ALSARIA.Entity.Task>(), t => Assert.Equal(539, t.Dom_ID_Type));
+                    process.SelectedValue = tasks[0].ID;
+                    Find<Control>(frm, "txtTaskIDFrom").Text = tasks[1].ID.ToString();
+                    Find<Control>(frm, "txtTaskIDTo").Text = tasks[2].ID.ToString();
+                    Find<Control>(frm, "txtDllName").Text = "ALSARIA.Common.Branch";
+                    Find<Control>(frm, "txtFormName").Text = "ALSARIA.Common.Branch.FrmBranchView";
+                    Find<ucToolbarProperty>(frm, "TollbarProperty").Button(ButtonType.Save).PerformClick();
+                    Application.DoEvents();
+                    Assert.True(frm.DialogResult == DialogResult.OK, string.Join(" | ", shown));
+                }
+                using (var view = OpenFromMenu("ALSARIA.WorkflowManagement.Tasks.FrmTaskDependencyView"))
+                {
+                    view.Show();
+                    var rows = ((IEnumerable<object>)Find<ucGridJanusProperty>(view, "CTG").DataSource).Cast<ALSARIA.EntityView.TaskDependencyView>();
+                    var row = rows.Single(r => r.Tas_ID_From == tasks[1].ID);
+                    Assert.Equal((tasks[0].ID, tasks[2].ID), (row.Tas_ID_Process, row.Tas_ID_To));
+                }
+            }
+            finally { timer.Dispose(); }
+        }
+    }
+}
