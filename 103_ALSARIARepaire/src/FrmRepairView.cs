@@ -90,16 +90,16 @@ namespace ALSARIA.Repaire
             // above.
             btnToolbar.Button(UserControls.ButtonType.Custom).Text = "مشتری خدمات پس از فروش";
 
+            // These members replace the designer's DisplayMember "Title", and SelectedValue then
+            // yields the structure ID that GenerateColumns and FillGrid both read.
+            drpType.ValueMember = "ID";
+            drpType.DisplayMember = "Name";
             using (HesabdariDBDataContext db = Global.GetDB())
             {
                 // The type list is read inside its own context, which is disposed right after the
                 // assignment.
                 drpType.DataSource = new ALSARIA.Common_BLL.ControlStructureBll(Static.UserStatic.CurrentUser).GetListView(ControlStructureType.ServicAfterSaleDashboard, true, db);
             }
-            // These members replace the designer's DisplayMember "Title", and SelectedValue then
-            // yields the structure ID that GenerateColumns and FillGrid both read.
-            drpType.ValueMember = "ID";
-            drpType.DisplayMember = "Name";
             // Both selectors are initialized here, before Load, because FillGrid reads their
             // SelectedValue on the first load.
             ucFc.Initialize();

@@ -66,8 +66,8 @@ namespace ALSARIA.Tests
             {
                 if (!db.Configurations.Any(c => c.Dom_ID == (int)ConfigurationType.AttachmentDataBase))
                 {
-                    db.OtherProperties.Add(new OtherProperty { ID = 98300, Code = 98300, Dom_ID = 664, Title = "پایگاه پیوست 98300", Name = db.Database.GetDbConnection().Database });
-                    db.Configurations.Add(new Configuration { ID = 98300, Dom_ID = (int)ConfigurationType.AttachmentDataBase, Value = "98300" });
+                    db.OtherProperties.Add(new OtherProperty { ID = 99600, Code = 99600, Dom_ID = 664, Title = "پایگاه پیوست 99600", Name = db.Database.GetDbConnection().Database });
+                    db.Configurations.Add(new Configuration { ID = 99600, Dom_ID = (int)ConfigurationType.AttachmentDataBase, Value = "99600" });
                 }
                 db.Attachments.Add(new Attachment { ID = id, Title = "قالب " + id, Reference_ID = (long)type, Dom_ID = (int)ReportBuilderType.Fast, Dom_ID_FileType = (int)ReportBuilderType.Fast,
                     Dom_ID_AttachmentType = (int)AttachmentType.Report, FilePath = "", FileName = id + ".frx", FileExtension = ".frx", CodeKarbar = 1 });
@@ -109,8 +109,8 @@ namespace ALSARIA.Tests
         {
             using (var db = Global.GetDB())
             {
-                db.Configurations.RemoveRange(db.Configurations.Where(c => c.ID == 98300));
-                db.OtherProperties.RemoveRange(db.OtherProperties.Where(o => o.ID == 98300));
+                db.Configurations.RemoveRange(db.Configurations.Where(c => c.ID == 99600));
+                db.OtherProperties.RemoveRange(db.OtherProperties.Where(o => o.ID == 99600));
                 db.SaveChanges();
             }
         }
@@ -121,17 +121,17 @@ namespace ALSARIA.Tests
             var user = Admin();
             var licence = LicenceStatic.Licence;
             LicenceStatic.Licence = new LicenceConfiguration();
-            StoreLayout(98301, ReportType.Prnting_Hesabdari_GozareshLigcheNegaresh);
+            StoreLayout(99601, ReportType.Prnting_Hesabdari_GozareshLigcheNegaresh);
             using (var db = Global.GetDB())
             {
-                db.AccountItems.Add(new AccountItem { ID = 98301, Code = "98301", Title = "کل 98301", Dom_ID_Level = 1 });
-                db.Vouchers.Add(new Voucher { ID = 98301, Code = 98301, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050210, Saat = 1200, Dom_ID_Vaziat = 162, Dom_ID_Noe = 1, Description = "سند 98301",
-                    VoucherItems = new List<VoucherItem> { new VoucherItem { AI_ID_Kol = 98301, SerialNo = 1, Debit = 70, Title = "بدهکار" }, new VoucherItem { AI_ID_Kol = 2, SerialNo = 2, Credit = 70, Title = "بستانکار" } } });
+                db.AccountItems.Add(new AccountItem { ID = 99601, Code = "99601", Title = "کل 99601", Dom_ID_Level = 1 });
+                db.Vouchers.Add(new Voucher { ID = 99601, Code = 99601, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050210, Saat = 1200, Dom_ID_Vaziat = 162, Dom_ID_Noe = 1, Description = "سند 99601",
+                    VoucherItems = new List<VoucherItem> { new VoucherItem { AI_ID_Kol = 99601, SerialNo = 1, Debit = 70, Title = "بدهکار" }, new VoucherItem { AI_ID_Kol = 2, SerialNo = 2, Credit = 70, Title = "بستانکار" } } });
                 db.SaveChanges();
             }
             var shown = new List<string>();
             var previewRows = new List<DataRow>();
-            var timer = PrintCloser(98301, "AI_ID_Kol", previewRows, shown);
+            var timer = PrintCloser(99601, "AI_ID_Kol", previewRows, shown);
             try
             {
                 timer.Start();
@@ -142,12 +142,12 @@ namespace ALSARIA.Tests
                     var toolbar = (ucToolbarProperty)form.Controls.Find("ucToolbarProperty1", true)[0];
                     toolbar.Button(ButtonType.Search).PerformClick();
                     var rows = (List<JournalView>)((ucGridJanusProperty)form.Controls.Find("grdJournal", true)[0]).DataSource;
-                    Assert.Equal(70m, rows.Single(r => r.AI_ID_Kol == 98301).Debtor);
+                    Assert.Equal(70m, rows.Single(r => r.AI_ID_Kol == 99601).Debtor);
                     toolbar.Button(ButtonType.Print).PerformClick();
                 }
                 Assert.Empty(shown);
-                var row = previewRows.Single(r => r["AI_ID_Kol"].ToString() == "98301");
-                Assert.Equal("کل 98301", row["Accounting_Nicknameing"]);
+                var row = previewRows.Single(r => r["AI_ID_Kol"].ToString() == "99601");
+                Assert.Equal("کل 99601", row["Accounting_Nicknameing"]);
             }
             finally
             {
@@ -163,20 +163,20 @@ namespace ALSARIA.Tests
             var user = Admin();
             var licence = LicenceStatic.Licence;
             LicenceStatic.Licence = new LicenceConfiguration();
-            StoreLayout(98302, ReportType.ReportWithThreeParameter);
-            var bargeh = new Bargeh { Code = 98302, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050301, Taf_ID_Moshtari = 7001, Taf_ID_Visitor = 98302, Sharh = "فاکتور 98302" };
+            StoreLayout(99602, ReportType.ReportWithThreeParameter);
+            var bargeh = new Bargeh { Code = 99602, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050301, Taf_ID_Moshtari = 7001, Taf_ID_Visitor = 99602, Sharh = "فاکتور 99602" };
             var line = new BargehDetail { Kal_ID = 1, Tedad = 4, Meghdar1 = 1, Meghdar2 = 1, Mablagh = 20000, Dom_ID_Noe = (int)BargehDetailRowType.Kala, Pro_ID_Unit = 1, Title = "کالا 1" };
             using (var db = Global.GetDB())
             using (var tx = db.Database.BeginTransaction())
             {
-                db.Tafsilis.Add(new Tafsili { ID = 98302, Code = 98302, Title = "بازاریاب 98302", Pro_ID_VahedMali = 1 });
+                db.Tafsilis.Add(new Tafsili { ID = 99602, Code = 99602, Title = "بازاریاب 99602", Pro_ID_VahedMali = 1 });
                 db.SaveChanges();
                 Assert.True(new ALSARIA.Sale_BLL.FactorForooshBll(user).Add(bargeh, new List<BargehDetail> { line }, new List<DaryaftPardakht>(), null, db));
                 tx.Commit();
             }
             var shown = new List<string>();
             var previewRows = new List<DataRow>();
-            var timer = PrintCloser(98302, "MablaghFinal", previewRows, shown);
+            var timer = PrintCloser(99602, "MablaghFinal", previewRows, shown);
             try
             {
                 timer.Start();
@@ -187,7 +187,7 @@ namespace ALSARIA.Tests
                     Field<ucFinance_CycleProperty>("ucFinanceCycle").SelectedValue = 1;
                     Field<ucOrganizationProperty>("ucOrganization").SelectedValue = 1;
                     using (var db = Global.GetDB())
-                        Field<ucTafsiliProperty>("ucTafsili").MyTafsili = db.Tafsilis.Single(t => t.ID == 98302);
+                        Field<ucTafsiliProperty>("ucTafsili").MyTafsili = db.Tafsilis.Single(t => t.ID == 99602);
                     var toolbar = Field<ucToolbarProperty>("ucToolbar");
                     toolbar.Button(ButtonType.Search).PerformClick();
                     for (int i = 0; i < 100 && !toolbar.Button(ButtonType.Search).Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
@@ -212,10 +212,10 @@ namespace ALSARIA.Tests
             Admin();
             var licence = LicenceStatic.Licence;
             LicenceStatic.Licence = new LicenceConfiguration();
-            StoreLayout(98303, ReportType.ReportWithThreeParameter);
+            StoreLayout(99603, ReportType.ReportWithThreeParameter);
             using (var db = Global.GetDB())
             {
-                db.ControlStructureDetails.Add(new ControlStructureDetail { ID = 98303, Att_ID = 98303, Dom_ID_RowType = (int)ControlStructureDetailRowType.Parameter, Dom_ID_Control = (int)ControlType.TextBox,
+                db.ControlStructureDetails.Add(new ControlStructureDetail { ID = 99603, Att_ID = 99603, Dom_ID_RowType = (int)ControlStructureDetailRowType.Parameter, Dom_ID_Control = (int)ControlType.TextBox,
                     Title = "شرح", Name = "Sharh98303", InitializeValue = "", DefaultValue = "", ValueMember = "", DisplayMember = "", Width = 120 });
                 db.SaveChanges();
             }
@@ -225,7 +225,7 @@ namespace ALSARIA.Tests
             {
                 foreach (var ask in Application.OpenForms.OfType<FrmLoadParameter>().ToList())
                 {
-                    All(ask).OfType<sTextBox>().Single(t => Equals(t.Tag, 98303)).Text = "فروردین";
+                    All(ask).OfType<sTextBox>().Single(t => Equals(t.Tag, 99603)).Text = "فروردین";
                     typed.Add(ask.Name);
                     ((ucToolbarProperty)ask.Controls.Find("ucToolbarProperty", true)[0]).Button(ButtonType.Save).PerformClick();
                 }
@@ -238,7 +238,7 @@ namespace ALSARIA.Tests
             try
             {
                 timer.Start();
-                using (var preview = new FrmReportPreview(98303, new List<JournalView>(), "Journal98303"))
+                using (var preview = new FrmReportPreview(99603, new List<JournalView>(), "Journal98303"))
                 {
                     preview.Show();
                     Assert.Single(typed);
