@@ -7,7 +7,8 @@ namespace ALSARIA.Human.Salary_BLL.Models
 {
     public partial class MohasebehHoghooghView
     {
-        public long per_ID { get; set; }
+        /// <summary>The payslip's person, its Taf_ID (no query gives a per_ID column; the SMS button looks the mobile up by it).</summary>
+        public long per_ID { get { return Taf_ID; } set { Taf_ID = value; } }
         public long per_Code { get; set; }
         public int per_idarystgahKarmand { get; set; }
         public int per_idarystgah { get; set; }
