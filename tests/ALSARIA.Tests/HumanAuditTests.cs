@@ -158,7 +158,7 @@ namespace ALSARIA.Tests
             {
                 db.Tafsilis.Add(new Tafsili { ID = person, Code = person, Title = "پرسنل " + person, Pro_ID_VahedMali = 1 });
                 db.Peoples.Add(new People { ID = 98631, Code = "98631", Name = "پرسنل " + person, Mobile = "09120986310", Taf_ID = person });
-                var receipt = new SalaryReceipt { Code = 98631, FC_ID = 1, Pro_ID_VahedMali = 1, Dom_ID_Month = 1108, Taf_ID = person, Taf_ID_SalaryCost = person };
+                var receipt = new SalaryReceipt { ID = 98631, Code = 98631, FC_ID = 1, Pro_ID_VahedMali = 1, Dom_ID_Month = 1108, Taf_ID = person, Taf_ID_SalaryCost = person };
                 db.SalaryReceipts.Add(receipt);
                 db.SaveChanges();
                 id = receipt.ID;
