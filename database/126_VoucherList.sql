@@ -1,0 +1,18 @@
+-- HI_Vw_Sanad, the voucher list the given SQL names (154 VoucherService.SearchVoucherViews; VoucherBll.GetAllView, which
+-- the voucher list 123 frmVoucherView loads and renumbers by): each Voucher with the VoucherView columns, its
+-- financial unit as Pro_ID, its description as Sharh, the year's code, its debit total, the titles of its kind,
+-- source and state, and the name of the user who entered it.
+CREATE VIEW HI_Vw_Sanad AS
+SELECT v.ID, v.Code, v.Mat_ID, v.FC_ID, fc.Code AS FC_Code, v.Pro_ID_VahedMali AS Pro_ID, v.Tarikh, v.Saat,
+       v.Description AS Sharh, v.Pro_ID_Subject, v.SubjectTitle AS Pro_Title_Subject,
+       (SELECT SUM(i.Debit) FROM VoucherItem i WHERE i.Vou_ID = v.ID) AS SumDebit,
+       v.Dom_ID_Noe, v.Dom_ID_Marja, v.Dom_ID_Vaziat,
+       dn.Title AS Dom_ID_NoeString, dm.Title AS Dom_ID_MarjaString, dv.Title AS Dom_ID_VaziatString,
+       v.CodeKarbar, k.Name AS NameKarbar
+FROM Voucher v
+LEFT JOIN Finance_Cycle fc ON fc.ID = v.FC_ID
+LEFT JOIN Domain dn ON dn.ID = v.Dom_ID_Noe
+LEFT JOIN Domain dm ON dm.ID = v.Dom_ID_Marja
+LEFT JOIN Domain dv ON dv.ID = v.Dom_ID_Vaziat
+LEFT JOIN Karbar k ON k.ID = v.CodeKarbar
+GO
