@@ -294,16 +294,25 @@ namespace ALSARIA.Tests
         {
             ALSARIA.Static.UserStatic.CurrentUser = Admin();
             ALSARIA.Static.UserStatic.CurrentUser.lstConfiguration = new List<ConfigurationView>();
-            var hi = new ALSARIA.Controls.HIAssembly();
-            var list = hi.LoadFormWithAssembly("ALSARIA.Finance.GeneralAccounting", "ALSARIA.Finance.GeneralAccounting.frmVoucherView");
-            Assert.True(list != null, hi.LastOperationResult.FarsiMessage);
-            using (list)
-                list.Show();
-
             var voucher = new Voucher { FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050322, Saat = 900, Dom_ID_Vaziat = 162, Dom_ID_Noe = 1, Dom_ID_Marja = (int)MarjaSanad.HesabdariOmoomi, Description = "سند 93301",
                 VoucherItems = new List<VoucherItem> { new VoucherItem { AI_ID_Kol = 1, SerialNo = 1, Debit = 250, Title = "بدهکار" }, new VoucherItem { AI_ID_Kol = 2, SerialNo = 2, Credit = 250, Title = "بستانکار" } } };
             using (var db = Global.GetDB())
                 Assert.True(new VoucherBll(Admin()).Add(voucher, db));
+
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var list = hi.LoadFormWithAssembly("ALSARIA.Finance.GeneralAccounting", "ALSARIA.Finance.GeneralAccounting.frmVoucherView");
+            Assert.True(list != null, hi.LastOperationResult.FarsiMessage);
+            using (list)
+            {
+                // the list loads on its own thread (HI_Vw_Sanad); its Refresh button is off until the rows are bound
+                list.Show();
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                var refresh = ((ucToolbarProperty)list.GetType().GetField("ucToolbarPropertyUp1", flags).GetValue(list)).Button(ButtonType.Refresh);
+                var until = System.DateTime.Now.AddSeconds(20);
+                do Application.DoEvents(); while (!refresh.Enabled && System.DateTime.Now < until);
+                var rows = (List<ALSARIA.Finance.GeneralAccounting_BLL.Models.VoucherView>)list.GetType().GetField("lstInitVoucher", flags).GetValue(list);
+                Assert.Contains(rows, v => v.ID == voucher.ID && v.Sharh == "سند 93301");
+            }
 
             var shown = new List<string>();
             var timer = CloseMessages(shown);
