@@ -95,8 +95,9 @@ namespace ALSARIA.Finance.Coding_BLL
             }
         }
 
-        /// <summary>Splits a full code by the level separator, or else by the level lengths.</summary>
-        private static List<string> SplitCode(string accCode, CodingConfigurationView config, int levelCount)
+        /// <summary>Splits a full code by the level separator, or else by the level lengths (also the voucher row's
+        /// account box, 123 ucAccountProperty).</summary>
+        internal static List<string> SplitCode(string accCode, CodingConfigurationView config, int levelCount)
         {
             accCode = (accCode ?? "").Trim();
             if (!string.IsNullOrEmpty(config.LevelSeprator) && accCode.Contains(config.LevelSeprator))

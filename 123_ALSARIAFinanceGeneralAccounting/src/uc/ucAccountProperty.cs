@@ -85,7 +85,7 @@ namespace ALSARIA.Finance.Coding.uc
             using (HesabdariDBDataContext db = Global.GetDB())
             {
                 CodingConfigurationView config = new CodingConfigBll(UserStatic.CurrentUser).GetConfig(db);
-                List<string> parts = SplitCode(code, config);
+                List<string> parts = AccountBll.SplitCode(code, config, 6);
                 var levels = new AccountDependencyControlView[6];
                 int parent = 0;
                 for (int i = 0; i < parts.Count && i < 6; i++)
@@ -118,22 +118,6 @@ namespace ALSARIA.Finance.Coding.uc
                     Title = string.Join(" - ", chain.Select(l => l.AI_Title))
                 };
             }
-        }
-
-        private static List<string> SplitCode(string code, CodingConfigurationView config)
-        {
-            if (!string.IsNullOrEmpty(config.LevelSeprator) && code.Contains(config.LevelSeprator))
-                return code.Split(new[] { config.LevelSeprator }, StringSplitOptions.None).Select(p => p.Trim()).ToList();
-            var lens = new[] { config.Level1_Len, config.Level2_Len, config.Level3_Len, config.Level4_Len, config.Level5_Len, config.Level6_Len };
-            var parts = new List<string>();
-            int pos = 0;
-            for (int i = 0; i < 6 && lens[i] > 0 && pos < code.Length; i++)
-            {
-                int len = Math.Min(lens[i], code.Length - pos);
-                parts.Add(code.Substring(pos, len));
-                pos += len;
-            }
-            return parts;
         }
     }
 }
