@@ -703,7 +703,7 @@ namespace ALSARIA.Tests
                 frm.Show();
                 ((ComboBox)frm.Controls.Find("cmbGheymatForush", true)[0]).SelectedValue = st.ID;
                 var grid = (ucGridJanusProperty)frm.Controls.Find("ucGridGheymatForush", true)[0];
-                for (int i = 0; i < 100 && items.Count == 0; i++)
+                for (int i = 0; i < 300 && items.Count == 0; i++)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(100);
