@@ -3307,6 +3307,9 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (412, 411, 1, N'Amvali', N'Amvali', 1, 1, N'NoeGroohAmval'),
 (413, 411, 2, N'Abzari', N'Abzari', 2, 1, N'NoeGroohAmval'),
 (414, 411, 3, N'HokmMasrafi', N'HokmMasrafi', 3, 1, N'NoeGroohAmval'),
+(57, 56, 1, N'SoodoZiani', N'SoodoZiani', 1, 1, N'NoeGrooheHesab'),
+(58, 56, 2, N'Taraznamei', N'Taraznamei', 2, 1, N'NoeGrooheHesab'),
+(59, 56, 3, N'Controli', N'Controli', 3, 1, N'NoeGrooheHesab'),
 (446, 2897, 9, N'None', N'None', 9, 1, N'NoeHesab'),
 (884, 2897, 10, N'Currency', N'Currency', 10, 1, N'NoeHesab'),
 (1189, 2897, 11, N'PlayService', N'PlayService', 11, 1, N'NoeHesab'),
@@ -3429,12 +3432,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3877, 2897, 128, N'Pos', N'Pos', 128, 1, N'NoeHesab'),
 (3878, 2897, 129, N'ListChange', N'ListChange', 129, 1, N'NoeHesab'),
 (3879, 2897, 130, N'Pol', N'Pol', 130, 1, N'NoeHesab'),
-(3880, 2897, 131, N'Gold', N'Gold', 131, 1, N'NoeHesab'),
-(3881, 2897, 132, N'ReceiveChange', N'ReceiveChange', 132, 1, N'NoeHesab'),
-(3882, 2897, 133, N'GivenChange', N'GivenChange', 133, 1, N'NoeHesab'),
-(3883, 2897, 134, N'BargehZinat', N'BargehZinat', 134, 1, N'NoeHesab');
+(3880, 2897, 131, N'Gold', N'Gold', 131, 1, N'NoeHesab');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3881, 2897, 132, N'ReceiveChange', N'ReceiveChange', 132, 1, N'NoeHesab'),
+(3882, 2897, 133, N'GivenChange', N'GivenChange', 133, 1, N'NoeHesab'),
+(3883, 2897, 134, N'BargehZinat', N'BargehZinat', 134, 1, N'NoeHesab'),
 (3884, 2897, 135, N'ReceiveCheque', N'ReceiveCheque', 135, 1, N'NoeHesab'),
 (3885, 2897, 136, N'CrediCard', N'CrediCard', 136, 1, N'NoeHesab'),
 (3886, 2897, 137, N'PurchaseGoldFromCustomer', N'PurchaseGoldFromCustomer', 137, 1, N'NoeHesab'),
@@ -3631,12 +3634,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3993, 165, 65, N'PayanChekChap', N'PayanChekChap', 65, 1, N'NoeRadifPersonCard'),
 (3994, 165, 66, N'PayanCheqeSoodatdarPardakhti', N'PayanCheqeSoodatdarPardakhti', 66, 1, N'NoeRadifPersonCard'),
 (3995, 165, 67, N'GardeshMoshtaraZaman_ModdatDarPasKhor', N'GardeshMoshtaraZaman_ModdatDarPasKhor', 67, 1, N'NoeRadifPersonCard'),
-(3996, 165, 68, N'ChekPasKhorZamaniDaryafti', N'ChekPasKhorZamaniDaryafti', 68, 1, N'NoeRadifPersonCard'),
-(3997, 165, 69, N'ChekPardakhtiZamaniDaryafti', N'ChekPardakhtiZamaniDaryafti', 69, 1, N'NoeRadifPersonCard'),
-(3998, 165, 70, N'GardeshChekZamaniDarPasKhor', N'GardeshChekZamaniDarPasKhor', 70, 1, N'NoeRadifPersonCard'),
-(3999, 165, 71, N'SanadArzeshdarForoshA_B', N'SanadArzeshdarForoshA_B', 71, 1, N'NoeRadifPersonCard');
+(3996, 165, 68, N'ChekPasKhorZamaniDaryafti', N'ChekPasKhorZamaniDaryafti', 68, 1, N'NoeRadifPersonCard');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3997, 165, 69, N'ChekPardakhtiZamaniDaryafti', N'ChekPardakhtiZamaniDaryafti', 69, 1, N'NoeRadifPersonCard'),
+(3998, 165, 70, N'GardeshChekZamaniDarPasKhor', N'GardeshChekZamaniDarPasKhor', 70, 1, N'NoeRadifPersonCard'),
+(3999, 165, 71, N'SanadArzeshdarForoshA_B', N'SanadArzeshdarForoshA_B', 71, 1, N'NoeRadifPersonCard'),
 (4000, 165, 72, N'SanadArzeshdarForoshA', N'SanadArzeshdarForoshA', 72, 1, N'NoeRadifPersonCard'),
 (4001, 165, 73, N'SanadArzeshdarMaliyatKhalesFoshA_B', N'SanadArzeshdarMaliyatKhalesFoshA_B', 73, 1, N'NoeRadifPersonCard'),
 (4002, 165, 74, N'SanadArzeshdarMaliyatKhalesFoshA', N'SanadArzeshdarMaliyatKhalesFoshA', 74, 1, N'NoeRadifPersonCard'),
@@ -3833,12 +3836,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4065, 443, 156, N'SizeKala', N'SizeKala', 156, 1, N'NoeRadifProperties'),
 (4066, 443, 157, N'PropertyFamiliarity', N'PropertyFamiliarity', 157, 1, N'NoeRadifProperties'),
 (4067, 443, 158, N'Trade_CustomerClub_Familiar', N'Trade_CustomerClub_Familiar', 158, 1, N'NoeRadifProperties'),
-(4068, 443, 159, N'Trade_CustomerClub_Guilds', N'Trade_CustomerClub_Guilds', 159, 1, N'NoeRadifProperties'),
-(4069, 443, 160, N'PRAnbarKala', N'PRAnbarKala', 160, 1, N'NoeRadifProperties'),
-(4070, 443, 161, N'SanadSubject', N'SanadSubject', 161, 1, N'NoeRadifProperties'),
-(4071, 443, 162, N'امتیاز_دهی_مشتری', N'امتیاز_دهی_مشتری', 162, 1, N'NoeRadifProperties');
+(4068, 443, 159, N'Trade_CustomerClub_Guilds', N'Trade_CustomerClub_Guilds', 159, 1, N'NoeRadifProperties');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4069, 443, 160, N'PRAnbarKala', N'PRAnbarKala', 160, 1, N'NoeRadifProperties'),
+(4070, 443, 161, N'SanadSubject', N'SanadSubject', 161, 1, N'NoeRadifProperties'),
+(4071, 443, 162, N'امتیاز_دهی_مشتری', N'امتیاز_دهی_مشتری', 162, 1, N'NoeRadifProperties'),
 (4072, 443, 163, N'خدمات_امتیاز_دهی_مشتری', N'خدمات_امتیاز_دهی_مشتری', 163, 1, N'NoeRadifProperties'),
 (4074, 443, 164, N'شهر', N'شهر', 164, 1, N'NoeRadifProperties'),
 (4075, 443, 165, N'گروه_اشخاص', N'گروه_اشخاص', 165, 1, N'NoeRadifProperties'),
@@ -4035,12 +4038,12 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (9931, NULL, 1, N'Sales_Official', N'Sales_Official', 1, 1, N'eStoreDocument_RowType'),
 (9932, NULL, 2, N'Pricing_Official', N'Pricing_Official', 2, 1, N'eStoreDocument_RowType'),
 (9893, NULL, 1, N'AutomaticallyAdd', N'AutomaticallyAdd', 1, 1, N'TR_STATUS'),
-(9801, NULL, 2, N'KalaBargasht', N'KalaBargasht', 2, 1, N'BargehdDetailNoe'),
-(98301, NULL, 1, N'تعریف_رسید_دریافت_امانی', N'تعریف_رسید_دریافت_امانی', 1, 1, N'MahdoodiatNameIsTag'),
-(98302, NULL, 2, N'ویرایش_رسید_دریافت_امانی', N'ویرایش_رسید_دریافت_امانی', 2, 1, N'MahdoodiatNameIsTag'),
-(4801, NULL, 1, N'Width', N'Width', 1, 1, N'SettingType');
+(9801, NULL, 2, N'KalaBargasht', N'KalaBargasht', 2, 1, N'BargehdDetailNoe');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(98301, NULL, 1, N'تعریف_رسید_دریافت_امانی', N'تعریف_رسید_دریافت_امانی', 1, 1, N'MahdoodiatNameIsTag'),
+(98302, NULL, 2, N'ویرایش_رسید_دریافت_امانی', N'ویرایش_رسید_دریافت_امانی', 2, 1, N'MahdoodiatNameIsTag'),
+(4801, NULL, 1, N'Width', N'Width', 1, 1, N'SettingType'),
 (4802, NULL, 2, N'Visible', N'Visible', 2, 1, N'SettingType'),
 (4803, NULL, 1, N'ModirAmel', N'ModirAmel', 1, 1, N'GroupSabtDomain'),
 (4804, NULL, 2, N'Sarparast', N'Sarparast', 2, 1, N'GroupSabtDomain'),

@@ -39,8 +39,9 @@ for le in ['Enums', 'EnumDomain', 'DomainCode'] + list(enums):
 # A list whose only id stands below 100 (Enums.SystemsType = 1, the systems list the support forms read) keeps it.
 for n, v, _ in enums.get('Enums', []):
     if n in enums and v > 0: lists.setdefault(n, v)
-# Lists whose ids stand below 100 too: the invoice kinds (NoeBargeh 28 sale invoice, 31 purchase invoice, ...).
-small_ids = {'NoeBargeh'}
+# Lists whose ids stand below 100 too: the invoice kinds (NoeBargeh 28 sale invoice, 31 purchase invoice, ...) and the
+# account group kinds (NoeGrooheHesab 57 profit and loss, 58 balance sheet) that header stages and moin accounts are of.
+small_ids = {'NoeBargeh', 'NoeGrooheHesab'}
 rows, seen = [], set()
 for e, members in enums.items():
     if e == 'OperationSystem' or e in ops: continue

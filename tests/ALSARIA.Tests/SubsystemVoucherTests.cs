@@ -102,7 +102,9 @@ namespace ALSARIA.Tests
                 Assert.True(new AccountHeaderBll(user).Add(header, db));
                 Assert.Contains(new AccountHeaderBll(user).GetAllView(db), h => h.ID == header.ID && h.Pro_Title_Stage == "مرحله 13303");
 
-                var moin = new AccountItem { ID = 13303, Code = "13303", Title = "معین 13303", Dom_ID_Level = (int)NoeAccountItem.Moin, Dom_ID_RemindType = type.ID, TarikhSabt = 14050410 };
+                // the moin is of its account group's kind
+                db.GroohAccountMalis.Add(new GroohAccountMali { ID = 13303, Code = "13303", Title = "گروه 13303", Dom_ID_Noe = type.ID });
+                var moin = new AccountItem { ID = 13303, Code = "13303", Title = "معین 13303", Dom_ID_Level = (int)NoeAccountItem.Moin, Gro_Hesab_ID = 13303, TarikhSabt = 14050410 };
                 db.AccountItems.Add(moin);
                 db.SaveChanges();
 

@@ -108,14 +108,22 @@ namespace AccountHeaderDependencyData
         }
 
         /// <summary>
-        /// The type of an account item: the Domain row of its remind type (ماهیت حساب).
+        /// The type of an account item: the Domain row of the kind (NoeGrooheHesab: profit and loss 57, balance sheet 58)
+        /// of the account group (Gro_Hesab_ID) that it or the first of its parents (its Kol) names, as a header stage names one.
         /// </summary>
         public Domain GetAccountItemType(int aiId, HesabdariDBDataContext db)
         {
             var ai = db.AccountItems.FirstOrDefault(a => a.ID == aiId);
-            if (ai == null || ai.Dom_ID_RemindType == null)
+            while (ai != null && ai.Gro_Hesab_ID == null && ai.AI_ID != null)
+            {
+                int parentId = ai.AI_ID.Value;
+                ai = db.AccountItems.FirstOrDefault(a => a.ID == parentId);
+            }
+            if (ai?.Gro_Hesab_ID == null)
                 return null;
-            return db.Domains.FirstOrDefault(d => d.ID == ai.Dom_ID_RemindType.Value);
+            int groupId = ai.Gro_Hesab_ID.Value;
+            var noe = db.GroohAccountMalis.Where(g => g.ID == groupId).Select(g => (int?)g.Dom_ID_Noe).FirstOrDefault();
+            return noe == null ? null : db.Domains.FirstOrDefault(d => d.ID == noe.Value);
         }
 
         /// <summary>

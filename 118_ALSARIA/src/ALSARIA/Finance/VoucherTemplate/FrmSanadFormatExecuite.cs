@@ -13,6 +13,7 @@ using ALSARIA.Utility;
 
 namespace ALSARIA.Finance.VoucherTemplate
 {
+    using Common = ALSARIA.Utility.Common;
     public partial class FrmSanadFormatExecuite : frmBaseView
     {
         public SanadFormat MyObject
