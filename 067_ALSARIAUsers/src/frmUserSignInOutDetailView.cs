@@ -47,9 +47,9 @@ namespace ALSARIA.Users
 
             var intializes = new List<IntializeGrid>();
             intializes.Add(new IntializeGrid { NameEnglishCol = "Tarikh",NameFarsiCol = "تاریخ"});
-            intializes.Add(new IntializeGrid { NameEnglishCol = "Karbar",NameFarsiCol = "کاربر"});
-            intializes.Add(new IntializeGrid { NameEnglishCol = "SignType",NameFarsiCol = "نوع حساب"});
-            intializes.Add(new IntializeGrid { NameEnglishCol = "Direction",NameFarsiCol = "جهت"});
+            intializes.Add(new IntializeGrid { NameEnglishCol = "User_Title",NameFarsiCol = "کاربر"});
+            intializes.Add(new IntializeGrid { NameEnglishCol = "Dom_Title_Media",NameFarsiCol = "نوع حساب"});
+            intializes.Add(new IntializeGrid { NameEnglishCol = "Dom_Title_Status",NameFarsiCol = "جهت"});
             intializes.Add(new IntializeGrid { NameEnglishCol = "Saat",NameFarsiCol = "زمان"});
             intializes.Add(new IntializeGrid { NameEnglishCol = "ComputerIp",NameFarsiCol = "آی پی کامپیوتر",IsLtr = true});
             // Gives every column the same width of 100 after the list is built, so entries above

@@ -1,5 +1,6 @@
 // Stand-in for the WinSCP .NET assembly (namespace WinSCP): a Session that hands each call on to
 // SSH.NET's SFTP client. Written from the calls in 025 WinScpBll; only those members are here.
+// With no PortNumber set it connects to the port in WINSCP_PORT (default 22): the server's own setting.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -88,7 +89,7 @@ namespace WinSCP
         {
             if (options == null) throw new ArgumentNullException(nameof(options));
             if (Opened) throw new InvalidOperationException("Session is already opened");
-            int port = options.PortNumber > 0 ? options.PortNumber : 22;
+            int port = options.PortNumber > 0 ? options.PortNumber : int.TryParse(Environment.GetEnvironmentVariable("WINSCP_PORT"), out int p) ? p : 22;
             _client = new SftpClient(options.HostName, port, options.UserName, options.Password);
             try { _client.Connect(); }
             catch (Exception ex) { _client.Dispose(); _client = null; throw new SessionRemoteException("Connection failed. " + ex.Message, ex); }

@@ -218,7 +218,7 @@ namespace ALSARIA.Common.CurrencyFolder
             // 
             // DomaincomboBox
             // 
-            this.DomaincomboBox.DisplayMember = "";
+            this.DomaincomboBox.DisplayMember = "Title";
             this.DomaincomboBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DomaincomboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.DomaincomboBox.Font = new System.Drawing.Font("", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
@@ -228,7 +228,7 @@ namespace ALSARIA.Common.CurrencyFolder
             this.DomaincomboBox.Size = new System.Drawing.Size(283, 26);
             this.DomaincomboBox.TabIndex = 21;
             this.DomaincomboBox.Tag = "";
-            this.DomaincomboBox.ValueMember = "";
+            this.DomaincomboBox.ValueMember = "ID";
             // 
             // frmCurrencyUnitAdd
             // 
