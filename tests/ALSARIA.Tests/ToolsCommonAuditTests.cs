@@ -432,7 +432,14 @@ namespace ALSARIA.Tests
                 var rows = ((IEnumerable<object>)Find<ucGridJanusProperty>(view, "ucGridJanusProperty").DataSource).Cast<ALSARIA.WorkflowManagement_BLL.Models.MatterNoteView>();
                 var note = Assert.Single(rows);
                 Assert.Equal(("تماس گرفته شد 9918", 14050110), (note.Value, note.Tarikh));
+                var yes = new System.Windows.Forms.Timer { Interval = 200 };   // the delete, answered yes, removes the row the grid shows
+                yes.Tick += (s, e) => { foreach (var m in Application.OpenForms.OfType<MessageFormBase>().ToList()) { m.DialogResult = DialogResult.Yes; m.Close(); } };
+                yes.Start();
+                try { Find<ucToolbarProperty>(view, "ucToolbarProperty").Button(ButtonType.Delete).PerformClick(); }
+                finally { yes.Dispose(); }
             }
+            using (var db = Global.GetDB())
+                Assert.False(db.MatterNotes.Any(n => n.Mat_ID == matId));
         }
 
         private static bool Listening(int port)

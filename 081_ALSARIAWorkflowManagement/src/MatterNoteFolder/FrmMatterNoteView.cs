@@ -29,7 +29,7 @@ namespace ALSARIA.WorkflowManagement.MatterNoteFolder
 
             c.Add(new IntializeGrid
             {
-                NameEnglishCol = "Code",
+                NameEnglishCol = "ID",
                 NameFarsiCol = "کد یادداشت",
                 IsLtr = true,
                 TextAlign = AlignType.Center
@@ -37,13 +37,13 @@ namespace ALSARIA.WorkflowManagement.MatterNoteFolder
 
             c.Add(new IntializeGrid
             {
-                NameEnglishCol = "Note",
+                NameEnglishCol = "Value",
                 NameFarsiCol = "متن یادداشت"
             });
 
             c.Add(new IntializeGrid
             {
-                NameEnglishCol = "CreatorUserFullName",
+                NameEnglishCol = "Karbar_Creator",
                 NameFarsiCol = "تهیه کننده"
             });
 
@@ -111,8 +111,8 @@ namespace ALSARIA.WorkflowManagement.MatterNoteFolder
             if (ucGridJanusProperty.CurrentRow() == null)
                 return;
 
-            // The Code column holds the note id, so renaming that column breaks edit and delete.
-            int id = ucGridJanusProperty.GetCurrentCode("Code").ToInt();
+            // The ID column holds the note id, so renaming that column breaks edit and delete.
+            int id = ucGridJanusProperty.GetCurrentCode("ID").ToInt();
 
             var frm = new FrmMatterNoteAdd(true);
 
@@ -138,7 +138,7 @@ namespace ALSARIA.WorkflowManagement.MatterNoteFolder
             if (YesNoMessage.ShowMessage() != DialogResult.Yes)
                 return;
 
-            int id = ucGridJanusProperty.GetCurrentCode("Code").ToInt();
+            int id = ucGridJanusProperty.GetCurrentCode("ID").ToInt();
 
             var bl = new MatterNoteBll(CurrentUser);
 
