@@ -220,9 +220,10 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
             if (!CheckFormFields())
                 return;
 
-            // The getters on the right are evaluated before the setter runs, so the ID and Guid of
-            // the line being edited carry over. A new line starts with ID 0 and an empty Guid.
-            MyObject = new TaxDetail()
+            // The line is built in the field, not through the setter (which would load the blank
+            // line into the boxes before they are read); the ID and Guid of an edited line carry
+            // over. A new line starts with ID 0 and an empty Guid.
+            _MyObject = new TaxDetail()
             {
                 ID = ForEdit ? MyObject.ID : 0,
                 Guid = ForEdit ? MyObject.Guid : "",

@@ -134,7 +134,7 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
             if (ddgGoods.CurrentRow() == null) return;
             #endregion
 
-            int InID = Types.ToInt(ddgGoods.GetCurrentCode("Code"));
+            int InID = Types.ToInt(ddgGoods.GetCurrentCode("RowNumber"));
 
             var f = new frmTaxGoodsAdd(true);
             f.MyObject = lst.FirstOrDefault(a => a.RowNumber == InID);
@@ -159,7 +159,7 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
             #endregion
             // Nothing is removed unless the user answers Yes.
             if (YesNoMessage.ShowMessage("آیا این مورد حذف شود ؟") != DialogResult.Yes) return;
-            int InID = Types.ToInt(ddgGoods.GetCurrentCode("Code"));
+            int InID = Types.ToInt(ddgGoods.GetCurrentCode("RowNumber"));
 
             lst.Remove(lst.FirstOrDefault(a => a.RowNumber == InID));
 

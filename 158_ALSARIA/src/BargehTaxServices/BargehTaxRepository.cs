@@ -184,9 +184,10 @@ namespace BargehTaxServices
             if (db.BargehTaxs.Where(p => p.Pro_ID_VahedMali == VahedMaliID).Any() is false)
                 return 0;
 
-            string Serial = db.BargehTaxs.Where(p => p.Pro_ID_VahedMali == VahedMaliID).Max(q => q.Serial ?? "");
+            // The serials are numbers kept as text: the largest is taken by number ("9" sorts after "10" as text).
+            int Serial = db.BargehTaxs.Where(p => p.Pro_ID_VahedMali == VahedMaliID).Select(q => q.Serial ?? "").ToList().Max(q => q.ToInt());
 
-            return Serial.ToInt() + 1;
+            return Serial + 1;
         }
 
         public bool ExistsByProIdAndSerial(int VahedMaliID, string Serial, ALSARIA.Entity.HesabdariDBDataContext db)
