@@ -169,6 +169,7 @@ namespace ALSARIA.Repaire
                     var frm = new ALSARIA.WorkflowManagement.FrmRefers(CurrentTask.ID, DirectionType, SourceTaskID, DestinationTaskID, Ref_ID, EntityMatter.ID);
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
+                        new WorkFlowBll(UserStatic.CurrentUser).Send(frm.MyObject, db);
                         transaction.Commit();
                         DialogResult = DialogResult.OK;
                         Close();
@@ -204,6 +205,7 @@ namespace ALSARIA.Repaire
                     var frm = new ALSARIA.WorkflowManagement.FrmTurnBack(CurrentTask.ID, DirectionType, SourceTaskID, DestinationTaskID, Ref_ID, EntityMatter.ID);
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
+                        new WorkFlowBll(UserStatic.CurrentUser).TurnBack(frm.MyObject, db);
                         transaction.Commit();
                         DialogResult = DialogResult.OK;
                         Close();

@@ -72,6 +72,8 @@ namespace ALSARIA.Trade.Contractor.BaseFolder
                 cmbContractorType.DataSource = blc.GetByDom_ID((int)NoeDomain.نوع_طرف_قرارداد_پیمانکار, db).Where(a=> a.ID != (int)ContractorType.طراح ).ToList();
                 cmbResponsibilityType.DataSource = blc.GetByDom_ID((int)NoeDomain.سطح_اختیارات, db);
             }
+            cmbGrade.ValueMember = cmbContractorType.ValueMember = cmbResponsibilityType.ValueMember = "ID";
+            cmbGrade.DisplayMember = cmbContractorType.DisplayMember = cmbResponsibilityType.DisplayMember = "Title";
 
             if (ID > 0)
             {
