@@ -60,6 +60,9 @@ namespace ALSARIA.UserControls
                     Title = "",
                 });
             }
+            // Callers read and set the chosen account by its ID (the designer leaves both members empty).
+            ((ComboBox)drp).DisplayMember = "Title";
+            ((ComboBox)drp).ValueMember = "ID";
             ((ComboBox)drp).DataSource = lstHesab;
         }
 
