@@ -29,3 +29,23 @@ INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES
 (98426, N'Sharh_Refresh', N'Sharh_Refresh', 4249),
 (98427, N'Sharh_RemoveSanadSazi', N'Sharh_RemoveSanadSazi', 4249);
 GO
+
+-- Hi_Prc_GetVoucherDeleteConfirmInfo (154 VoucherService.GetVoucherDeleteConfirmInfo: exec [Hi_Prc_GetVoucherDeleteConfirmInfo] id,
+-- which the delete confirmation 123 frmVoucherDeleteConfirm shows): the voucher with the titles of its year, financial
+-- unit, subject, state, source and kind.
+CREATE OR REPLACE FUNCTION dbo.Hi_Prc_GetVoucherDeleteConfirmInfo(p_id integer)
+RETURNS TABLE(id integer, code integer, tarikh integer, mat_id bigint, fc_title text, pro_title_vahedmali text,
+    pro_title_subject text, dom_title_vazait text, dom_title_marja text, dom_title_type text)
+LANGUAGE sql STABLE AS
+$$
+SELECT v.id, v.code, v.tarikh, v.mat_id, fc.title::text, o.name::text, v.subjecttitle::text, dv.title::text, dm.title::text,
+       dn.title::text
+  FROM voucher v
+  LEFT JOIN finance_cycle fc ON fc.id = v.fc_id
+  LEFT JOIN otherproperties o ON o.id = v.pro_id_vahedmali
+  LEFT JOIN domain dv ON dv.id = v.dom_id_vaziat
+  LEFT JOIN domain dm ON dm.id = v.dom_id_marja
+  LEFT JOIN domain dn ON dn.id = v.dom_id_noe
+ WHERE v.id = p_id
+$$
+GO

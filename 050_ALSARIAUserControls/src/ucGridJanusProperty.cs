@@ -189,6 +189,8 @@ namespace ALSARIA.UserControls
                     case JanusColumnType.Image: case JanusColumnType.BoundImage: col.ColumnType = ColumnType.Image; break;
                     case JanusColumnType.ImageAndText: col.ColumnType = ColumnType.ImageAndText; break;
                     case JanusColumnType.Button: col.ButtonStyle = ButtonStyle.ButtonCell; col.ButtonText = item.NameFarsiCol; break;
+                    // a value with its own edit button (123 frmVoucherView: date, subject and description, each opening its dialog)
+                    case JanusColumnType.CodingLevel1: col.ButtonStyle = ButtonStyle.ButtonCell; break;
                     case JanusColumnType.Combo: col.EditType = EditType.Combo; break;
                     case JanusColumnType.DropDownList: col.EditType = EditType.DropDownList; break;
                 }

@@ -38,7 +38,14 @@ namespace ALSARIA.UserControls
                 Initialize();
         }
 
-        public bool AddBlankRow { get; set; }
+        private bool _addBlankRow;
+        /// <summary>The designer sets it after the constructor bound the list: the list is bound again, so the blank row
+        /// (no filter) stands first and is the one chosen, not the list's first row.</summary>
+        public bool AddBlankRow
+        {
+            get { return _addBlankRow; }
+            set { bool again = value != _addBlankRow && drp.DataSource != null; _addBlankRow = value; if (again) Initialize(); }
+        }
 
         public string LableText
         {

@@ -171,6 +171,12 @@ namespace ALSARIA.Finance.GeneralAccounting
         {
             ReadHeader();
             if (!CheckFormFields()) return;
+            // a copy (frmVoucherView's Copy hands over the stored voucher with its ID) is saved as a new voucher with new lines
+            if (!ForEdit && _voucher.ID > 0)
+            {
+                _voucher.ID = 0;
+                _voucher.VoucherItems?.ForEach(i => { i.ID = 0; i.Vou_ID = 0; });
+            }
             var bll = new VoucherBll(CurrentUser);
             using (HesabdariDBDataContext db = GetDb())
             {
