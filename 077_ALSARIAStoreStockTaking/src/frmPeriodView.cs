@@ -134,7 +134,7 @@ namespace ALSARIA.Store.Stock_Taking
         private void btnEdit_Click(object sender, EventArgs e)
         {
             if (gridPeriods.DataSource == null || gridPeriods.CurrentRow() == null) return;
-            int code = Types.ToInt(gridPeriods.GetCurrentCode("CODE"));
+            int code = Types.ToInt(gridPeriods.GetCurrentCode("ID"));
 
             FrmPeriodAdd frm = new FrmPeriodAdd(true);
 
@@ -176,7 +176,7 @@ namespace ALSARIA.Store.Stock_Taking
                     var transaction = dbLocal.Database.BeginTransaction();
                     try
                     {
-                    if (blInformation.Delete(Types.ToInt(gridPeriods.GetCurrentCode("CODE")), dbLocal))
+                    if (blInformation.Delete(Types.ToInt(gridPeriods.GetCurrentCode("ID")), dbLocal))
                     {
                         transaction.Commit();
                         RefreshDG();

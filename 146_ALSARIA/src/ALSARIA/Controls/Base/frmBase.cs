@@ -221,17 +221,22 @@ namespace ALSARIA.Controls
 
         // ----- vouchers -----
         /// <summary>
-        /// Opens the accounting voucher screen for a source document (marja) of this screen and returns
-        /// how it was closed.
+        /// Opens the voucher-settings dialog (086 frmVocuherSettings, as GeneralMeyhod.VoucherIssue opens it) for a
+        /// source document (marja) of this screen and returns how it was closed.
         /// </summary>
         public DialogResult IssueVoucher(MarjaSanad marja, SanadPatternType pattern, int id)
         {
-            return ShowVoucherForm("frmVoucherAdd", marja, pattern, id);
+            return IssueVoucher(marja, pattern, default(NoeSanad), id, 0, 0, 0, 0);
         }
 
         public DialogResult IssueVoucher(MarjaSanad marja, SanadPatternType pattern, NoeSanad noeSanad, int id, int fcId, int orgId, int toDate, int voucherId)
         {
-            return ShowVoucherForm("frmVoucherAdd", marja, pattern, noeSanad, id, fcId, orgId, toDate, voucherId);
+            var settings = new ALSARIA.Finance.VoucherHandler_BLL.Models.VocuherSettingParams
+            {
+                Marja = marja, PatternType = pattern, NoeSanad = noeSanad, FcId = fcId, OrgId = orgId, VoucherDate = toDate,
+                LstVocuherSettingInfo = new List<ALSARIA.Finance.VoucherHandler_BLL.Models.VocuherSettingInfo> { new ALSARIA.Finance.VoucherHandler_BLL.Models.VocuherSettingInfo { ID = id, Tarikh = toDate } }
+            };
+            return ShowVoucherForm("ALSARIA.Finance.VoucherHandler.frmVocuherSettings", settings);
         }
 
         /// <summary>Opens the voucher with this id in its screen, where it is deleted; returns how the screen closed.</summary>
