@@ -620,7 +620,7 @@ namespace ALSARIA.Sms
             // 
             // cbo_services
             // 
-            this.cbo_services.DisplayMember = "Title";
+            this.cbo_services.DisplayMember = "Value";
             this.cbo_services.Dock = System.Windows.Forms.DockStyle.Fill;
             this.cbo_services.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbo_services.Font = new System.Drawing.Font(this.Font.FontFamily, 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
@@ -629,7 +629,7 @@ namespace ALSARIA.Sms
             this.cbo_services.Name = "cbo_services";
             this.cbo_services.Size = new System.Drawing.Size(199, 26);
             this.cbo_services.TabIndex = 0;
-            this.cbo_services.ValueMember = "ID";
+            this.cbo_services.ValueMember = "Key";
             this.cbo_services.SelectedValueChanged += new System.EventHandler(this.cbo_services_SelectedValueChanged);
             // 
             // label1
@@ -656,7 +656,7 @@ namespace ALSARIA.Sms
             // 
             // cboTemplate
             // 
-            this.cboTemplate.DisplayMember = "Title";
+            this.cboTemplate.DisplayMember = "Value";
             this.cboTemplate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.cboTemplate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTemplate.Font = new System.Drawing.Font(this.Font.FontFamily, 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
@@ -665,7 +665,7 @@ namespace ALSARIA.Sms
             this.cboTemplate.Name = "cboTemplate";
             this.cboTemplate.Size = new System.Drawing.Size(199, 26);
             this.cboTemplate.TabIndex = 1;
-            this.cboTemplate.ValueMember = "ID";
+            this.cboTemplate.ValueMember = "Key";
             this.cboTemplate.SelectedValueChanged += new System.EventHandler(this.cboTemplate_SelectedValueChanged);
             // 
             // ucProgressBar1

@@ -62,6 +62,7 @@ namespace ALSARIA.Finance.VoucherHandler_BLL
                 case MarjaSanad.Store:
                     return refBll.AddSanad_StoreAccount(voucher, ids, db);
                 case MarjaSanad.Salary:
+                case MarjaSanad.SalaryPardakhty:
                     return refBll.AddSanad_SalaryReceipt(voucher, ids, db);
                 default:
                     return refBll.AddSanad_General(voucher, db);

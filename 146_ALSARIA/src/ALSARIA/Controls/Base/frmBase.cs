@@ -226,7 +226,8 @@ namespace ALSARIA.Controls
         /// </summary>
         public DialogResult IssueVoucher(MarjaSanad marja, SanadPatternType pattern, int id)
         {
-            return IssueVoucher(marja, pattern, default(NoeSanad), id, 0, 0, 0, 0);
+            // one record, in the user's year and organisation
+            return IssueVoucher(marja, pattern, default(NoeSanad), id, CurrentUser.Current.FC_ID, CurrentUser.Current.Pro_ID_VahedMali, 0, 0);
         }
 
         public DialogResult IssueVoucher(MarjaSanad marja, SanadPatternType pattern, NoeSanad noeSanad, int id, int fcId, int orgId, int toDate, int voucherId)
