@@ -992,32 +992,25 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (668, 665, 3, N'Cost', N'Cost', 3, 1, N'BargehDetailRowType'),
 (1871, 665, 4, N'Shantyun', N'Shantyun', 4, 1, N'BargehDetailRowType'),
 (2074, 665, 5, N'Text', N'Text', 5, 1, N'BargehDetailRowType'),
-(2785, 665, 6, N'Kala', N'Kala', 6, 1, N'BargehDetailRowType'),
-(2786, 665, 7, N'Khadamat', N'Khadamat', 7, 1, N'BargehDetailRowType'),
-(2787, 665, 8, N'KalaShantyon', N'KalaShantyon', 8, 1, N'BargehDetailRowType'),
-(2788, 665, 9, N'Title', N'Title', 9, 1, N'BargehDetailRowType'),
-(2789, 665, 10, N'Hazineh', N'Hazineh', 10, 1, N'BargehDetailRowType'),
-(2790, 665, 11, N'Alrifen', N'Alrifen', 11, 1, N'BargehDetailRowType'),
-(2791, 665, 12, N'ShantyonSellPlusAnbar', N'ShantyonSellPlusAnbar', 12, 1, N'BargehDetailRowType'),
-(2792, 665, 13, N'Hazine', N'Hazine', 13, 1, N'BargehDetailRowType'),
-(2793, 665, 14, N'KalaForoosh', N'KalaForoosh', 14, 1, N'BargehDetailRowType'),
-(2794, 665, 15, N'KharidKala', N'KharidKala', 15, 1, N'BargehDetailRowType'),
-(2795, 665, 16, N'Control', N'Control', 16, 1, N'BargehDetailRowType'),
-(2796, 665, 17, N'Other', N'Other', 17, 1, N'BargehDetailRowType'),
-(2797, 665, 18, N'TakhfifKhadamat', N'TakhfifKhadamat', 18, 1, N'BargehDetailRowType'),
-(2798, 665, 19, N'GhatabeDaftariKhordeShavandeh', N'GhatabeDaftariKhordeShavandeh', 19, 1, N'BargehDetailRowType'),
+(2791, 665, 6, N'ShantyonSellPlusAnbar', N'ShantyonSellPlusAnbar', 6, 1, N'BargehDetailRowType'),
+(2793, 665, 7, N'KalaForoosh', N'KalaForoosh', 7, 1, N'BargehDetailRowType'),
+(2794, 665, 8, N'KharidKala', N'KharidKala', 8, 1, N'BargehDetailRowType'),
+(2795, 665, 9, N'Control', N'Control', 9, 1, N'BargehDetailRowType'),
+(2796, 665, 10, N'Other', N'Other', 10, 1, N'BargehDetailRowType'),
+(2797, 665, 11, N'TakhfifKhadamat', N'TakhfifKhadamat', 11, 1, N'BargehDetailRowType'),
+(2798, 665, 12, N'GhatabeDaftariKhordeShavandeh', N'GhatabeDaftariKhordeShavandeh', 12, 1, N'BargehDetailRowType'),
 (2279, 2278, 1, N'Conditional', N'Conditional', 1, 1, N'BargehGoldConditionType'),
 (2280, 2278, 2, N'Definite', N'Definite', 2, 1, N'BargehGoldConditionType'),
-(2324, 2323, 1, N'Miscellaneous', N'Miscellaneous', 1, 1, N'BargehGoldDetailGoldType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(2324, 2323, 1, N'Miscellaneous', N'Miscellaneous', 1, 1, N'BargehGoldDetailGoldType'),
 (2325, 2323, 2, N'Molten', N'Molten', 2, 1, N'BargehGoldDetailGoldType'),
 (2284, 2283, 1, N'Normal', N'Normal', 1, 1, N'BargehGoldDetailType'),
 (2285, 2283, 2, N'Money', N'Money', 2, 1, N'BargehGoldDetailType'),
 (2379, 2378, 1, N'Daryaft', N'Daryaft', 1, 1, N'BargehGoldOperationCodeClassificationType'),
 (2380, 2378, 2, N'Pardakht', N'Pardakht', 2, 1, N'BargehGoldOperationCodeClassificationType'),
 (2381, 2378, 3, N'Purchase', N'Purchase', 3, 1, N'BargehGoldOperationCodeClassificationType'),
-(2382, 2378, 4, N'Sale', N'Sale', 4, 1, N'BargehGoldOperationCodeClassificationType'),
+(2382, 2378, 4, N'Sale', N'Sale', 4, 1, N'BargehGoldOperationCodeClassificationType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (2383, 2378, 5, N'Others', N'Others', 5, 1, N'BargehGoldOperationCodeClassificationType'),
 (2237, 2236, 1, N'SaleWateryMoney', N'SaleWateryMoney', 1, 1, N'BargehGoldRowType'),
 (2239, 2236, 2, N'PurchaseWateryMoney', N'PurchaseWateryMoney', 2, 1, N'BargehGoldRowType'),
@@ -1210,16 +1203,16 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (803, 801, 2, N'یادآور اتوماتیک سیستم', N'Automatic', 2, 1, N'TafsiliRemindRowType'),
 (1667, 1666, 1, N'مشتری', N'Customer', 1, 1, N'TafsiliRoleType'),
 (1668, 1666, 2, N'همکار', N'Colleague', 2, 1, N'TafsiliRoleType'),
-(1669, 1666, 3, N'تامین کننده', N'Supplier', 3, 1, N'TafsiliRoleType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1669, 1666, 3, N'تامین کننده', N'Supplier', 3, 1, N'TafsiliRoleType'),
 (1670, 1666, 4, N'ویزیتور', N'Visitor', 4, 1, N'TafsiliRoleType'),
 (1671, 1666, 5, N'پرسنل', N'Personnel', 5, 1, N'TafsiliRoleType'),
 (1672, 1666, 6, N'فرزند', N'Child', 6, 1, N'TafsiliRoleType'),
 (1673, 1666, 7, N'همسر', N'Spouse', 7, 1, N'TafsiliRoleType'),
 (1674, 1666, 8, N'اقوام', N'Relatives', 8, 1, N'TafsiliRoleType'),
 (1675, 1666, 9, N'مصرف کننده', N'Consumer', 9, 1, N'TafsiliRoleType'),
-(1676, 1666, 10, N'تولید کننده', N'Producer', 10, 1, N'TafsiliRoleType'),
+(1676, 1666, 10, N'تولید کننده', N'Producer', 10, 1, N'TafsiliRoleType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (1948, 1666, 11, N'سرپرست', N'Supervisor', 11, 1, N'TafsiliRoleType'),
 (1972, 1666, 12, N'سهامدار', N'Shareholders', 12, 1, N'TafsiliRoleType'),
 (1978, 1666, 13, N'تنخواه گردان', N'TankhahGardan', 13, 1, N'TafsiliRoleType'),
@@ -1412,16 +1405,16 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (297, 294, 3, N'TabdilBeDaryaftPardakht', N'TabdilBeDaryaftPardakht', 3, 1, N'VaziatGhest'),
 (2987, 294, 4, N'FaalNashode', N'FaalNashode', 4, 1, N'VaziatGhest'),
 (2988, 294, 5, N'NotPardakhtShodeh', N'NotPardakhtShodeh', 5, 1, N'VaziatGhest'),
-(163, 161, 2, N'ثبت قطعی', N'SabtGhatee', 2, 1, N'VaziatSanad');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(163, 161, 2, N'ثبت قطعی', N'SabtGhatee', 2, 1, N'VaziatSanad'),
 (164, 161, 3, N'حذف شده', N'Deleted', 3, 1, N'VaziatSanad'),
 (2989, 161, 4, N'قطعي', N'قطعي', 4, 1, N'VaziatSanad'),
 (2990, 161, 5, N'موقت', N'موقت', 5, 1, N'VaziatSanad'),
 (285, 284, 1, N'تعمیر نشده', N'TamirNashodeh', 1, 1, N'VaziatTamir'),
 (286, 284, 2, N'ارسال به تکنسین', N'ErsalBeTeknesian', 2, 1, N'VaziatTamir'),
 (287, 284, 3, N'تعمیر شده', N'TamirShodeh', 3, 1, N'VaziatTamir'),
-(288, 284, 4, N'تحویل به مشتری', N'TahvilBeMoshtari', 4, 1, N'VaziatTamir'),
+(288, 284, 4, N'تحویل به مشتری', N'TahvilBeMoshtari', 4, 1, N'VaziatTamir');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (289, 284, 5, N'لغو شده', N'LaghvShodeh', 5, 1, N'VaziatTamir'),
 (290, 284, 6, N'تبدیل به فاکتور فروش', N'TabdilBeFactorForoosh', 6, 1, N'VaziatTamir'),
 (429, 428, 1, N'طبیعی', N'Ok', 1, 1, N'VaziatTaradodGozareshTimeCard'),
@@ -1614,16 +1607,16 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3045, 632, 98, N'PorteNevisi', N'PorteNevisi', 98, 1, N'ConfigurationType'),
 (3046, 632, 99, N'NamayeshHesabInvoice', N'NamayeshHesabInvoice', 99, 1, N'ConfigurationType'),
 (3047, 632, 100, N'NamayeshMoshakhasatInvoice', N'NamayeshMoshakhasatInvoice', 100, 1, N'ConfigurationType'),
-(3048, 632, 101, N'ArmInvoice', N'ArmInvoice', 101, 1, N'ConfigurationType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3048, 632, 101, N'ArmInvoice', N'ArmInvoice', 101, 1, N'ConfigurationType'),
 (3049, 632, 102, N'UseBudjet', N'UseBudjet', 102, 1, N'ConfigurationType'),
 (3050, 632, 103, N'ChapMahdodBodjeh', N'ChapMahdodBodjeh', 103, 1, N'ConfigurationType'),
 (3051, 632, 104, N'Budget002BeforeTafsil', N'Budget002BeforeTafsil', 104, 1, N'ConfigurationType'),
 (3052, 632, 105, N'ShenavariMahalKhadamat', N'ShenavariMahalKhadamat', 105, 1, N'ConfigurationType'),
 (3053, 632, 106, N'PlaceOfProvidingServicesinInvoice', N'PlaceOfProvidingServicesinInvoice', 106, 1, N'ConfigurationType'),
 (9701, 632, 107, N'TaxApiConfig', N'TaxApiConfig', 107, 1, N'ConfigurationType'),
-(940, 939, 1, N'DynamicFields', N'DynamicFields', 1, 1, N'ConrtactPropertyType'),
+(940, 939, 1, N'DynamicFields', N'DynamicFields', 1, 1, N'ConrtactPropertyType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (2065, 939, 2, N'ContractCoefficient', N'ContractCoefficient', 2, 1, N'ConrtactPropertyType'),
 (2078, 939, 3, N'AccountItemCode2', N'AccountItemCode2', 3, 1, N'ConrtactPropertyType'),
 (873, 872, 1, N'Asia', N'Asia', 1, 1, N'Continent'),
@@ -1816,16 +1809,16 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3120, 1814, 35, N'DaryaftPardakht_NotInsertedPayment', N'DaryaftPardakht_NotInsertedPayment', 35, 1, N'DataManagerType'),
 (3121, 1814, 36, N'DaryaftPardakht_NotInsertedRebate', N'DaryaftPardakht_NotInsertedRebate', 36, 1, N'DataManagerType'),
 (3122, 1814, 37, N'DaryaftPardakht_NotInsertedReceive', N'DaryaftPardakht_NotInsertedReceive', 37, 1, N'DataManagerType'),
-(943, 942, 1, N'String', N'String', 1, 1, N'DataType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(943, 942, 1, N'String', N'String', 1, 1, N'DataType'),
 (944, 942, 2, N'Int', N'Int', 2, 1, N'DataType'),
 (945, 942, 3, N'Double', N'Double', 3, 1, N'DataType'),
 (946, 942, 4, N'Decimal', N'Decimal', 4, 1, N'DataType'),
 (947, 942, 5, N'Char', N'Char', 5, 1, N'DataType'),
 (948, 942, 6, N'Boolean', N'Boolean', 6, 1, N'DataType'),
 (949, 942, 7, N'Object', N'Object', 7, 1, N'DataType'),
-(3123, 942, 8, N'Numberic', N'Numberic', 8, 1, N'DataType'),
+(3123, 942, 8, N'Numberic', N'Numberic', 8, 1, N'DataType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3124, 942, 9, N'TableID', N'TableID', 9, 1, N'DataType'),
 (3125, 942, 10, N'Domain', N'Domain', 10, 1, N'DataType'),
 (3126, 942, 11, N'stNumeric', N'stNumeric', 11, 1, N'DataType'),
@@ -2018,16 +2011,16 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1273, NULL, 150, N'PlanningProgramDetailRowType', N'PlanningProgramDetailRowType', 150, 1, N'Enums'),
 (1299, NULL, 151, N'SerialGoodsStatusType', N'SerialGoodsStatusType', 151, 1, N'Enums'),
 (1307, NULL, 152, N'ActivationLicenseType', N'ActivationLicenseType', 152, 1, N'Enums'),
-(1338, NULL, 153, N'OperatingSystemType', N'OperatingSystemType', 153, 1, N'Enums');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1338, NULL, 153, N'OperatingSystemType', N'OperatingSystemType', 153, 1, N'Enums'),
 (1344, NULL, 154, N'CpuPlatformTargetType', N'CpuPlatformTargetType', 154, 1, N'Enums'),
 (1350, NULL, 155, N'FollowActionRowType', N'FollowActionRowType', 155, 1, N'Enums'),
 (1357, NULL, 156, N'CallDirectionType', N'CallDirectionType', 156, 1, N'Enums'),
 (1365, NULL, 157, N'FollowActionStatusType', N'FollowActionStatusType', 157, 1, N'Enums'),
 (1369, NULL, 158, N'FollowActionPriorityType', N'FollowActionPriorityType', 158, 1, N'Enums'),
 (1373, NULL, 159, N'CallResultType', N'CallResultType', 159, 1, N'Enums'),
-(1394, NULL, 160, N'EstateType', N'EstateType', 160, 1, N'Enums'),
+(1394, NULL, 160, N'EstateType', N'EstateType', 160, 1, N'Enums');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (1416, NULL, 161, N'EstateRegisterationStatus', N'EstateRegisterationStatus', 161, 1, N'Enums'),
 (1421, NULL, 162, N'EstateVisitResultType', N'EstateVisitResultType', 162, 1, N'Enums'),
 (1428, NULL, 163, N'EstateRowType', N'EstateRowType', 163, 1, N'Enums'),
@@ -2220,16 +2213,16 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3193, 1505, 4, N'Modal', N'Modal', 4, 1, N'FormDialogState'),
 (3194, 1505, 5, N'Dialog', N'Dialog', 5, 1, N'FormDialogState'),
 (3195, 1505, 6, N'فرم_باز', N'فرم_باز', 6, 1, N'FormDialogState'),
-(3196, 1505, 7, N'New', N'New', 7, 1, N'FormDialogState');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3196, 1505, 7, N'New', N'New', 7, 1, N'FormDialogState'),
 (3197, 1505, 8, N'Normal', N'Normal', 8, 1, N'FormDialogState'),
 (3198, 1505, 9, N'OkVisible', N'OkVisible', 9, 1, N'FormDialogState'),
 (3199, 1505, 10, N'None', N'None', 10, 1, N'FormDialogState'),
 (3200, 1505, 11, N'DoNon', N'DoNon', 11, 1, N'FormDialogState'),
 (1914, 1913, 1, N'CustomerCode', N'CustomerCode', 1, 1, N'FormParameterType'),
 (1915, 1913, 2, N'DebitCode', N'DebitCode', 2, 1, N'FormParameterType'),
-(1916, 1913, 3, N'CreditCode', N'CreditCode', 3, 1, N'FormParameterType'),
+(1916, 1913, 3, N'CreditCode', N'CreditCode', 3, 1, N'FormParameterType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (1917, 1913, 4, N'Tarikh', N'Tarikh', 4, 1, N'FormParameterType'),
 (2310, 1913, 5, N'OrgCode', N'OrgCode', 5, 1, N'FormParameterType'),
 (3201, 1913, 6, N'Normal', N'Normal', 6, 1, N'FormParameterType'),
@@ -2422,16 +2415,16 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1991, 1769, 10, N'Ban', N'Ban', 10, 1, N'LicensePropertyRowType'),
 (2107, 1769, 11, N'ForceLicenseSync', N'ForceLicenseSync', 11, 1, N'LicensePropertyRowType'),
 (3293, 1769, 12, N'Synch', N'Synch', 12, 1, N'LicensePropertyRowType'),
-(3294, 1769, 13, N'IpAddress', N'IpAddress', 13, 1, N'LicensePropertyRowType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3294, 1769, 13, N'IpAddress', N'IpAddress', 13, 1, N'LicensePropertyRowType'),
 (3295, 1769, 14, N'ToolId', N'ToolId', 14, 1, N'LicensePropertyRowType'),
 (3296, 1769, 15, N'HID', N'HID', 15, 1, N'LicensePropertyRowType'),
 (3297, 1769, 16, N'AccessToken', N'AccessToken', 16, 1, N'LicensePropertyRowType'),
 (3298, 1769, 17, N'FlowService', N'FlowService', 17, 1, N'LicensePropertyRowType'),
 (3299, 1769, 18, N'IssueCompleteService', N'IssueCompleteService', 18, 1, N'LicensePropertyRowType'),
 (3300, 1769, 19, N'IssueService', N'IssueService', 19, 1, N'LicensePropertyRowType'),
-(3301, 1769, 20, N'APIStatus', N'APIStatus', 20, 1, N'LicensePropertyRowType'),
+(3301, 1769, 20, N'APIStatus', N'APIStatus', 20, 1, N'LicensePropertyRowType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (2201, 2200, 1, N'YearlyExtend', N'YearlyExtend', 1, 1, N'LicenseSupportType'),
 (2202, 2200, 2, N'InitialExtend', N'InitialExtend', 2, 1, N'LicenseSupportType'),
 (2203, 2200, 3, N'SaleExtend', N'SaleExtend', 3, 1, N'LicenseSupportType'),
@@ -2624,16 +2617,16 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (826, 535, 6, N'Support', N'Support', 6, 1, N'MatterType'),
 (860, 535, 7, N'CompanyRegisteration', N'CompanyRegisteration', 7, 1, N'MatterType'),
 (899, 535, 8, N'StoreDocument_Receipt_PrimaryInventory', N'StoreDocument_Receipt_PrimaryInventory', 8, 1, N'MatterType'),
-(1017, 535, 9, N'ContractExtend', N'ContractExtend', 9, 1, N'MatterType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1017, 535, 9, N'ContractExtend', N'ContractExtend', 9, 1, N'MatterType'),
 (1018, 535, 10, N'ContractExtendAndIncrease', N'ContractExtendAndIncrease', 10, 1, N'MatterType'),
 (1020, 535, 11, N'ContractRider', N'ContractRider', 11, 1, N'MatterType'),
 (1021, 535, 12, N'ContractFinished', N'ContractFinished', 12, 1, N'MatterType'),
 (1029, 535, 13, N'PopularityBadge', N'PopularityBadge', 13, 1, N'MatterType'),
 (1040, 535, 14, N'Product', N'Product', 14, 1, N'MatterType'),
 (1083, 535, 15, N'Prescription', N'Prescription', 15, 1, N'MatterType'),
-(1128, 535, 16, N'ConvertGoods', N'ConvertGoods', 16, 1, N'MatterType'),
+(1128, 535, 16, N'ConvertGoods', N'ConvertGoods', 16, 1, N'MatterType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (1138, 535, 17, N'IDPayPayment', N'IDPayPayment', 17, 1, N'MatterType'),
 (1204, 535, 18, N'SaleFactor', N'SaleFactor', 18, 1, N'MatterType'),
 (1205, 535, 19, N'SaleBackFactor', N'SaleBackFactor', 19, 1, N'MatterType'),
@@ -2826,16 +2819,16 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3418, 447, 7, N'Customer', N'Customer', 7, 1, N'NoeAccountItem'),
 (3419, 447, 8, N'Personnel', N'Personnel', 8, 1, N'NoeAccountItem'),
 (3420, 447, 9, N'اشخاص', N'اشخاص', 9, 1, N'NoeAccountItem'),
-(3421, 447, 10, N'Character', N'Character', 10, 1, N'NoeAccountItem');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3421, 447, 10, N'Character', N'Character', 10, 1, N'NoeAccountItem'),
 (3422, 447, 11, N'omomi', N'omomi', 11, 1, N'NoeAccountItem'),
 (3423, 447, 12, N'BankAccounts', N'BankAccounts', 12, 1, N'NoeAccountItem'),
 (3424, 447, 13, N'Persons', N'Persons', 13, 1, N'NoeAccountItem'),
 (3425, 447, 14, N'Khardaar', N'Khardaar', 14, 1, N'NoeAccountItem'),
 (3426, 447, 15, N'Level_1', N'Level_1', 15, 1, N'NoeAccountItem'),
 (3427, 447, 16, N'Level_2', N'Level_2', 16, 1, N'NoeAccountItem'),
-(3428, 447, 17, N'Level_3', N'Level_3', 17, 1, N'NoeAccountItem'),
+(3428, 447, 17, N'Level_3', N'Level_3', 17, 1, N'NoeAccountItem');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3429, 447, 18, N'Level_4', N'Level_4', 18, 1, N'NoeAccountItem'),
 (3430, 447, 19, N'Level_5', N'Level_5', 19, 1, N'NoeAccountItem'),
 (3431, 447, 20, N'Level_6', N'Level_6', 20, 1, N'NoeAccountItem'),
@@ -3028,16 +3021,16 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3585, 27, 170, N'RefahCheque', N'RefahCheque', 170, 1, N'NoeBargeh'),
 (3586, 27, 171, N'MaskaniCheque', N'MaskaniCheque', 171, 1, N'NoeBargeh'),
 (3587, 27, 172, N'MehrEghtesadCheque', N'MehrEghtesadCheque', 172, 1, N'NoeBargeh'),
-(3588, 27, 173, N'ShahrCheque', N'ShahrCheque', 173, 1, N'NoeBargeh');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3588, 27, 173, N'ShahrCheque', N'ShahrCheque', 173, 1, N'NoeBargeh'),
 (3589, 27, 174, N'SaderatCheque', N'SaderatCheque', 174, 1, N'NoeBargeh'),
 (3590, 27, 175, N'KeshavarziCheque', N'KeshavarziCheque', 175, 1, N'NoeBargeh'),
 (3591, 27, 176, N'EstateProForm', N'EstateProForm', 176, 1, N'NoeBargeh'),
 (3592, 37, 6, N'SaierPardakhtiha', N'SaierPardakhtiha', 6, 1, N'NoeBargehDaryaftPardakht'),
 (3593, 37, 7, N'Saier', N'Saier', 7, 1, N'NoeBargehDaryaftPardakht'),
 (3594, 37, 8, N'Daryafti', N'Daryafti', 8, 1, N'NoeBargehDaryaftPardakht'),
-(3595, 37, 9, N'frmOperationPardakht', N'frmOperationPardakht', 9, 1, N'NoeBargehDaryaftPardakht'),
+(3595, 37, 9, N'frmOperationPardakht', N'frmOperationPardakht', 9, 1, N'NoeBargehDaryaftPardakht');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3596, 37, 10, N'PardakhtCheck', N'PardakhtCheck', 10, 1, N'NoeBargehDaryaftPardakht'),
 (3597, 37, 11, N'Tamin', N'Tamin', 11, 1, N'NoeBargehDaryaftPardakht'),
 (3598, 37, 12, N'Mostaghel', N'Mostaghel', 12, 1, N'NoeBargehDaryaftPardakht'),
@@ -3230,16 +3223,16 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3728, 316, 32, N'Mamooriat', N'Mamooriat', 32, 1, N'NoeDetailMohasebehHoghoogh'),
 (3729, 316, 33, N'Forood', N'Forood', 33, 1, N'NoeDetailMohasebehHoghoogh'),
 (3730, 316, 34, N'Morakhasee', N'Morakhasee', 34, 1, N'NoeDetailMohasebehHoghoogh'),
-(3731, 316, 35, N'SayerAnvaeMorakhasy', N'SayerAnvaeMorakhasy', 35, 1, N'NoeDetailMohasebehHoghoogh');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3731, 316, 35, N'SayerAnvaeMorakhasy', N'SayerAnvaeMorakhasy', 35, 1, N'NoeDetailMohasebehHoghoogh'),
 (3732, 316, 36, N'Bdune_mozaya_paye', N'Bdune_mozaya_paye', 36, 1, N'NoeDetailMohasebehHoghoogh'),
 (3733, 316, 37, N'SayerAnvaeKarkerdForood', N'SayerAnvaeKarkerdForood', 37, 1, N'NoeDetailMohasebehHoghoogh'),
 (3734, 316, 38, N'AnvaeTaatil', N'AnvaeTaatil', 38, 1, N'NoeDetailMohasebehHoghoogh'),
 (3735, 316, 39, N'NobatKariyShabKari', N'NobatKariyShabKari', 39, 1, N'NoeDetailMohasebehHoghoogh'),
 (3736, 316, 40, N'HaghNobatkariShabKari', N'HaghNobatkariShabKari', 40, 1, N'NoeDetailMohasebehHoghoogh'),
 (3737, 316, 41, N'Bane_Sekhene', N'Bane_Sekhene', 41, 1, N'NoeDetailMohasebehHoghoogh'),
-(695, 694, 1, N'Global', N'Global', 1, 1, N'NoeEntranceExam'),
+(695, 694, 1, N'Global', N'Global', 1, 1, N'NoeEntranceExam');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (696, 694, 2, N'Free', N'Free', 2, 1, N'NoeEntranceExam'),
 (697, 694, 3, N'PayamNoor', N'PayamNoor', 3, 1, N'NoeEntranceExam'),
 (409, 408, 1, N'Mostaghim', N'Mostaghim', 1, 1, N'NoeEstelak'),
@@ -3432,16 +3425,16 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3877, 2897, 128, N'Pos', N'Pos', 128, 1, N'NoeHesab'),
 (3878, 2897, 129, N'ListChange', N'ListChange', 129, 1, N'NoeHesab'),
 (3879, 2897, 130, N'Pol', N'Pol', 130, 1, N'NoeHesab'),
-(3880, 2897, 131, N'Gold', N'Gold', 131, 1, N'NoeHesab');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3880, 2897, 131, N'Gold', N'Gold', 131, 1, N'NoeHesab'),
 (3881, 2897, 132, N'ReceiveChange', N'ReceiveChange', 132, 1, N'NoeHesab'),
 (3882, 2897, 133, N'GivenChange', N'GivenChange', 133, 1, N'NoeHesab'),
 (3883, 2897, 134, N'BargehZinat', N'BargehZinat', 134, 1, N'NoeHesab'),
 (3884, 2897, 135, N'ReceiveCheque', N'ReceiveCheque', 135, 1, N'NoeHesab'),
 (3885, 2897, 136, N'CrediCard', N'CrediCard', 136, 1, N'NoeHesab'),
 (3886, 2897, 137, N'PurchaseGoldFromCustomer', N'PurchaseGoldFromCustomer', 137, 1, N'NoeHesab'),
-(3887, 2897, 138, N'BargehGold', N'BargehGold', 138, 1, N'NoeHesab'),
+(3887, 2897, 138, N'BargehGold', N'BargehGold', 138, 1, N'NoeHesab');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3888, 2897, 139, N'InprocessCheque', N'InprocessCheque', 139, 1, N'NoeHesab'),
 (3889, 2897, 140, N'Prsonal', N'Prsonal', 140, 1, N'NoeHesab'),
 (3890, 2897, 141, N'Car', N'Car', 141, 1, N'NoeHesab'),
@@ -3634,16 +3627,16 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3993, 165, 65, N'PayanChekChap', N'PayanChekChap', 65, 1, N'NoeRadifPersonCard'),
 (3994, 165, 66, N'PayanCheqeSoodatdarPardakhti', N'PayanCheqeSoodatdarPardakhti', 66, 1, N'NoeRadifPersonCard'),
 (3995, 165, 67, N'GardeshMoshtaraZaman_ModdatDarPasKhor', N'GardeshMoshtaraZaman_ModdatDarPasKhor', 67, 1, N'NoeRadifPersonCard'),
-(3996, 165, 68, N'ChekPasKhorZamaniDaryafti', N'ChekPasKhorZamaniDaryafti', 68, 1, N'NoeRadifPersonCard');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3996, 165, 68, N'ChekPasKhorZamaniDaryafti', N'ChekPasKhorZamaniDaryafti', 68, 1, N'NoeRadifPersonCard'),
 (3997, 165, 69, N'ChekPardakhtiZamaniDaryafti', N'ChekPardakhtiZamaniDaryafti', 69, 1, N'NoeRadifPersonCard'),
 (3998, 165, 70, N'GardeshChekZamaniDarPasKhor', N'GardeshChekZamaniDarPasKhor', 70, 1, N'NoeRadifPersonCard'),
 (3999, 165, 71, N'SanadArzeshdarForoshA_B', N'SanadArzeshdarForoshA_B', 71, 1, N'NoeRadifPersonCard'),
 (4000, 165, 72, N'SanadArzeshdarForoshA', N'SanadArzeshdarForoshA', 72, 1, N'NoeRadifPersonCard'),
 (4001, 165, 73, N'SanadArzeshdarMaliyatKhalesFoshA_B', N'SanadArzeshdarMaliyatKhalesFoshA_B', 73, 1, N'NoeRadifPersonCard'),
 (4002, 165, 74, N'SanadArzeshdarMaliyatKhalesFoshA', N'SanadArzeshdarMaliyatKhalesFoshA', 74, 1, N'NoeRadifPersonCard'),
-(4003, 165, 75, N'SanadArzeshdarKharidA', N'SanadArzeshdarKharidA', 75, 1, N'NoeRadifPersonCard'),
+(4003, 165, 75, N'SanadArzeshdarKharidA', N'SanadArzeshdarKharidA', 75, 1, N'NoeRadifPersonCard');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (4004, 165, 76, N'SanadArzeshdarKharidA_B', N'SanadArzeshdarKharidA_B', 76, 1, N'NoeRadifPersonCard'),
 (4005, 165, 77, N'SanadArzeshdarMaliyatKhalesKharidA', N'SanadArzeshdarMaliyatKhalesKharidA', 77, 1, N'NoeRadifPersonCard'),
 (4006, 165, 78, N'SanadArzeshdarMaliyatKhalesKharidA_B', N'SanadArzeshdarMaliyatKhalesKharidA_B', 78, 1, N'NoeRadifPersonCard'),
@@ -3836,16 +3829,16 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4065, 443, 156, N'SizeKala', N'SizeKala', 156, 1, N'NoeRadifProperties'),
 (4066, 443, 157, N'PropertyFamiliarity', N'PropertyFamiliarity', 157, 1, N'NoeRadifProperties'),
 (4067, 443, 158, N'Trade_CustomerClub_Familiar', N'Trade_CustomerClub_Familiar', 158, 1, N'NoeRadifProperties'),
-(4068, 443, 159, N'Trade_CustomerClub_Guilds', N'Trade_CustomerClub_Guilds', 159, 1, N'NoeRadifProperties');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4068, 443, 159, N'Trade_CustomerClub_Guilds', N'Trade_CustomerClub_Guilds', 159, 1, N'NoeRadifProperties'),
 (4069, 443, 160, N'PRAnbarKala', N'PRAnbarKala', 160, 1, N'NoeRadifProperties'),
 (4070, 443, 161, N'SanadSubject', N'SanadSubject', 161, 1, N'NoeRadifProperties'),
 (4071, 443, 162, N'امتیاز_دهی_مشتری', N'امتیاز_دهی_مشتری', 162, 1, N'NoeRadifProperties'),
 (4072, 443, 163, N'خدمات_امتیاز_دهی_مشتری', N'خدمات_امتیاز_دهی_مشتری', 163, 1, N'NoeRadifProperties'),
 (4074, 443, 164, N'شهر', N'شهر', 164, 1, N'NoeRadifProperties'),
 (4075, 443, 165, N'گروه_اشخاص', N'گروه_اشخاص', 165, 1, N'NoeRadifProperties'),
-(4076, 443, 166, N'CoefficientRate', N'CoefficientRate', 166, 1, N'NoeRadifProperties'),
+(4076, 443, 166, N'CoefficientRate', N'CoefficientRate', 166, 1, N'NoeRadifProperties');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (4077, 443, 167, N'MaliBank', N'MaliBank', 167, 1, N'NoeRadifProperties'),
 (4078, 443, 168, N'BankAccounts', N'BankAccounts', 168, 1, N'NoeRadifProperties'),
 (4079, 443, 169, N'BankBranchs', N'BankBranchs', 169, 1, N'NoeRadifProperties'),
@@ -4038,14 +4031,16 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (9931, NULL, 1, N'Sales_Official', N'Sales_Official', 1, 1, N'eStoreDocument_RowType'),
 (9932, NULL, 2, N'Pricing_Official', N'Pricing_Official', 2, 1, N'eStoreDocument_RowType'),
 (9893, NULL, 1, N'AutomaticallyAdd', N'AutomaticallyAdd', 1, 1, N'TR_STATUS'),
-(9801, NULL, 2, N'KalaBargasht', N'KalaBargasht', 2, 1, N'BargehdDetailNoe');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(9801, NULL, 2, N'KalaBargasht', N'KalaBargasht', 2, 1, N'BargehdDetailNoe'),
+(2785, NULL, 1, N'Kala', N'Kala', 1, 1, N'KalaNoe'),
+(2786, NULL, 2, N'Khadamat', N'Khadamat', 2, 1, N'KalaNoe'),
 (98301, NULL, 1, N'تعریف_رسید_دریافت_امانی', N'تعریف_رسید_دریافت_امانی', 1, 1, N'MahdoodiatNameIsTag'),
 (98302, NULL, 2, N'ویرایش_رسید_دریافت_امانی', N'ویرایش_رسید_دریافت_امانی', 2, 1, N'MahdoodiatNameIsTag'),
 (4801, NULL, 1, N'Width', N'Width', 1, 1, N'SettingType'),
 (4802, NULL, 2, N'Visible', N'Visible', 2, 1, N'SettingType'),
-(4803, NULL, 1, N'ModirAmel', N'ModirAmel', 1, 1, N'GroupSabtDomain'),
+(4803, NULL, 1, N'ModirAmel', N'ModirAmel', 1, 1, N'GroupSabtDomain');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (4804, NULL, 2, N'Sarparast', N'Sarparast', 2, 1, N'GroupSabtDomain'),
 (4805, NULL, 1, N'InputObject', N'InputObject', 1, 1, N'eDom'),
 (1000001, NULL, 1, N'CreatorOfMatter', N'CreatorOfMatter', 1, 1, N'EnumTask'),

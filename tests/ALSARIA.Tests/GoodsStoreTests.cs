@@ -701,6 +701,10 @@ namespace ALSARIA.Tests
             using (var frm = hi.LoadFormWithAssembly("ALSARIA.Store.Stock_Taking", "ALSARIA.Store.Stock_Taking.frmStockTakingItemList"))
             {
                 frm.Show();
+                // binding its combo started a load of the first stock taking; it ends before another is chosen (both loads fill one list)
+                var first = (System.Threading.Thread)frm.GetType().GetField("_thLoadData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
+                for (int i = 0; i < 300 && first != null && first.IsAlive; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                Application.DoEvents();
                 ((ComboBox)frm.Controls.Find("cmbGheymatForush", true)[0]).SelectedValue = st.ID;
                 var grid = (ucGridJanusProperty)frm.Controls.Find("ucGridGheymatForush", true)[0];
                 for (int i = 0; i < 300 && items.Count == 0; i++)

@@ -95,6 +95,14 @@ namespace ALSARIA.Tests
                 var picked = Assert.Single(rows);
                 Assert.Equal(lineId, picked.BD_ID);
                 Assert.Equal(48000m, picked.Mablagh);
+                // The picked goods line (kind 666, as the goods line editor saves it) opens the goods line editor from the edit button.
+                var editors = new List<string>();
+                var close = new System.Windows.Forms.Timer { Interval = 200 };
+                close.Tick += (s, e) => { foreach (var f in Application.OpenForms.OfType<ALSARIA.Sale.frmKalaItemAddBargashAzForoosh>().ToList()) { editors.Add(f.GetType().Name); f.Close(); } };
+                close.Start();
+                try { ((IButtonControl)frm.Controls.Find("OwWPjoLwAs", true)[0]).PerformClick(); }
+                finally { close.Dispose(); }
+                Assert.Equal(new[] { "frmKalaItemAddBargashAzForoosh" }, editors);
                 // The form's date box reads 0 here (ucDate's format strings are hidden), so its own save cannot pass;
                 // the BLL save the form makes stands in below.
                 Assert.Empty(shown);

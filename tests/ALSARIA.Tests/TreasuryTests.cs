@@ -395,7 +395,8 @@ namespace ALSARIA.Tests
                 var grid = (ucGridJanusProperty)form.Controls.Find("ucGridView", true)[0];
                 grid.DataSource = null;
                 ((ALSARIA.Controls.frmBaseView)form).RefreshDG();
-                for (int i = 0; i < 100 && grid.DataSource == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                // (the load on show and this one fill one list in turn: wait for the row, not for the first binding)
+                for (int i = 0; i < 300 && !((grid.DataSource as List<ALSARIA.TafsiliPack_BLL.Models.TafsiliRemindView>)?.ToList().Any(r => r.ID == id) ?? false); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
                 var row = ((List<ALSARIA.TafsiliPack_BLL.Models.TafsiliRemindView>)grid.DataSource).Single(r => r.ID == id);
                 Assert.Equal(4500000m, row.Price);
                 Assert.Equal("حساب 12101", row.Taf_Title);
