@@ -285,10 +285,8 @@ namespace ALSARIA.Tests
             var repair = NewRepair(user, 991941);
             using (var db = Global.GetDB())
             {
-                // The workflow's insert step of a repair (TaskId.Repaire_Insert) and its next step (process 1, as the
-                // flow form names it), with its user, as the workflow screens save them.
-                if (!db.Tasks.Any(t => t.ID == (int)TaskId.Repaire_Insert))
-                    db.Tasks.Add(new ALSARIA.Entity.Task { ID = (int)TaskId.Repaire_Insert, Title = "ثبت تعمیر", Name = "Repaire_Insert", Description = "", Dom_ID_Type = (int)TaskType.Stage, Dom_ID_Status = 455 });
+                // The step after the repair's insert step (TaskId.Repaire_Insert, database/135_Repair.sql) in process 1, as the
+                // flow form names it, with its user, as the workflow screens save them.
                 db.Tasks.Add(new ALSARIA.Entity.Task { ID = 991942, Title = "بررسی فنی 9919", Name = "Check9919", Description = "", Dom_ID_Type = (int)TaskType.Stage, Dom_ID_Status = 455 });
                 db.TaskDependencies.Add(new TaskDependency { ID = 991942, Tas_ID_Process = 1, Tas_ID_From = (int)TaskId.Repaire_Insert, Tas_ID_To = 991942, Dom_ID_Status = 455, DllName = "ALSARIA.Repaire", FormPath = "ALSARIA.Repaire.FrmRepairAddFlow" });
                 db.TaskPermissions.Add(new TaskPermission { ID = 991942, Tas_ID = 991942, Kar_ID = 1, Dom_ID_Type = 1, Dom_ID_Status = 455, Description = "" });
