@@ -6,6 +6,8 @@ cd "$(dirname "$0")/.."
 for db in $(psql -h 127.0.0.1 -U postgres -d postgres -qAt -c "SELECT datname FROM pg_database WHERE datname ~ '^[tw]_[0-9a-f]{12}$'" 2>/dev/null); do
   psql -h 127.0.0.1 -U postgres -d postgres -qAt -c "DROP DATABASE IF EXISTS \"$db\"" >/dev/null || true
 done
+# Mono's file dialog opens in the folder it last used (~/.mono/mwf_config); an earlier run's folder may be gone.
+rm -f ~/.mono/mwf_config
 dotnet build tests/ALSARIA.Tests/ALSARIA.Tests.csproj -nologo -v q -clp:ErrorsOnly
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 export MONO_IOMAP=all
