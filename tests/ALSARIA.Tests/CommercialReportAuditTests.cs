@@ -16,6 +16,7 @@ using ALSARIA.Users.Classes;
 using ALSARIA.UserControls;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
+using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
@@ -33,17 +34,6 @@ namespace ALSARIA.Tests
             };
             UserStatic.CurrentUser = user;
             return user;
-        }
-
-        private static Form OpenFromMenu(string formPath)
-        {
-            Place place;
-            using (var db = Global.GetDB())
-                place = db.Places.Single(p => p.FormPath == formPath);
-            var hi = new HIAssembly();
-            var form = hi.LoadFormWithAssembly(place.DllName, place.FormPath);
-            Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
-            return form;
         }
 
         private static IEnumerable<Control> All(Control root)

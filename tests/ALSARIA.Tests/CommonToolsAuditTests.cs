@@ -8,6 +8,7 @@ using ALSARIA.Enums;
 using ALSARIA.Static;
 using ALSARIA.UserControls;
 using Xunit;
+using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
@@ -43,19 +44,6 @@ namespace ALSARIA.Tests
             };
             timer.Start();
             return timer;
-        }
-
-        private static Form OpenFromMenu(string formPath)
-        {
-            Place row;
-            using (var db = Global.GetDB())
-                row = db.Places.Single(p => p.FormPath == formPath);
-            var args = (row.Parameter ?? "").Split(';').Where(a => a.Length > 0)
-                .Select(a => a.EndsWith(":bool") ? (object)bool.Parse(a.Split(':')[0]) : int.Parse(a.Split(':')[0])).ToArray();
-            var hi = new HIAssembly();
-            var frm = hi.LoadFormWithAssembly(row.DllName, row.FormPath, args);
-            Assert.True(frm != null, hi.LastOperationResult?.FarsiMessage);
-            return frm;
         }
 
         private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];

@@ -11,6 +11,7 @@ using ALSARIA.Static;
 using ALSARIA.UserControls;
 using OfficeOpenXml;
 using Xunit;
+using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
@@ -69,17 +70,6 @@ namespace ALSARIA.Tests
             };
             timer.Start();
             return timer;
-        }
-
-        private static Form OpenFromMenu(string formPath)
-        {
-            Place row;
-            using (var db = Global.GetDB())
-                row = db.Places.Single(p => p.FormPath == formPath);
-            var hi = new ALSARIA.Controls.HIAssembly();
-            var frm = hi.LoadFormWithAssembly(row.DllName, row.FormPath);
-            Assert.True(frm != null, hi.LastOperationResult.FarsiMessage);
-            return frm;
         }
 
         private static void WaitFor(List<string> shown)

@@ -13,6 +13,7 @@ using ALSARIA.UserControls;
 using ALSARIA.WorkflowManagement_BLL;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
+using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
@@ -36,17 +37,6 @@ namespace ALSARIA.Tests
         private static T Field<T>(object form, string name) where T : class
         {
             return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
-        }
-
-        private static Form OpenFromMenu(string formPath, params object[] args)
-        {
-            Place place;
-            using (var db = Global.GetDB())
-                place = db.Places.Single(p => p.FormPath == formPath);
-            var hi = new HIAssembly();
-            var form = hi.LoadFormWithAssembly(place.DllName, place.FormPath, args);
-            Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
-            return form;
         }
 
         /// <summary>Closes the message boxes a screen opens, noting their kinds.</summary>

@@ -14,6 +14,7 @@ using ALSARIA.Static;
 using ALSARIA.UserControls;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
+using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
@@ -27,17 +28,6 @@ namespace ALSARIA.Tests
                 lstActivedSystem = systems.Select(s => (int)s).ToList() };
             UserStatic.CurrentUser = user;
             return user;
-        }
-
-        private static Form OpenFromMenu(string formPath, params object[] args)
-        {
-            Place place;
-            using (var db = Global.GetDB())
-                place = db.Places.Single(p => p.FormPath == formPath);
-            var hi = new HIAssembly();
-            var form = hi.LoadFormWithAssembly(place.DllName, place.FormPath, args);
-            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
-            return form;
         }
 
         private static IEnumerable<Control> Flatten(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Flatten(x)));

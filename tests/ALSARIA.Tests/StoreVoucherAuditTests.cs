@@ -18,6 +18,7 @@ using ALSARIA.Store.Account_BLL.Models;
 using ALSARIA.UserControls;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
+using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
@@ -58,17 +59,6 @@ namespace ALSARIA.Tests
                 db.SaveChanges();
                 return row.ID;
             }
-        }
-
-        private static Form OpenFromMenu(string formPath, params object[] args)
-        {
-            Place place;
-            using (var db = Global.GetDB())
-                place = db.Places.First(p => p.FormPath == formPath);
-            var hi = new HIAssembly();
-            var form = hi.LoadFormWithAssembly(place.DllName, place.FormPath, args);
-            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
-            return form;
         }
 
         /// <summary>A timer acting on the first visible open form of type T (each dialog needs its own timer: one does not fire inside its own Tick's modal).</summary>

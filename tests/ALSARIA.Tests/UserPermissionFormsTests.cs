@@ -12,6 +12,7 @@ using ALSARIA.Users_BLL;
 using ALSARIA.Users_BLL.models;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
+using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
@@ -49,19 +50,6 @@ namespace ALSARIA.Tests
             };
             timer.Start();
             return timer;
-        }
-
-        private static Form OpenFromMenu(string formPath)
-        {
-            Place row;
-            using (var db = Global.GetDB())
-                row = db.Places.Single(p => p.FormPath == formPath);
-            var args = (row.Parameter ?? "").Split(';').Where(a => a.Length > 0)
-                .Select(a => a.EndsWith(":bool") ? (object)bool.Parse(a.Split(':')[0]) : int.Parse(a.Split(':')[0])).ToArray();
-            var hi = new HIAssembly();
-            var frm = hi.LoadFormWithAssembly(row.DllName, row.FormPath, args);
-            Assert.True(frm != null, hi.LastOperationResult?.FarsiMessage);
-            return frm;
         }
 
         private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];

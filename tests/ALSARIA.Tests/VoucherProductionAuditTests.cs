@@ -10,6 +10,7 @@ using ALSARIA.Repaire_BLL;
 using ALSARIA.Static;
 using ALSARIA.UserControls;
 using Xunit;
+using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
@@ -22,17 +23,6 @@ namespace ALSARIA.Tests
             var user = new CurrentUserView { ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 }, lstActivedSystem = new List<int>() };
             UserStatic.CurrentUser = user;
             return user;
-        }
-
-        private static Form OpenFromMenu(string formPath)
-        {
-            Place place;
-            using (var db = Global.GetDB())
-                place = db.Places.Single(p => p.FormPath == formPath);
-            var hi = new HIAssembly();
-            var form = hi.LoadFormWithAssembly(place.DllName, place.FormPath);
-            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
-            return form;
         }
 
         private static IEnumerable<Control> Flatten(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Flatten(x)));
