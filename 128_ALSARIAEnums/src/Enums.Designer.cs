@@ -1012,7 +1012,7 @@ namespace ALSARIA.Enums
         ShowSite = 2182,
         Ayar = 3278,
         DarsadShekast = 3279,
-        Image = 3280,
+        Image = ResurantPicture,
     }
 
     public enum KalaRestorationCodeType

@@ -6,6 +6,7 @@ using ALSARIA.Enums;
 using ALSARIA.Resource;
 using ALSARIA.Sale_BLL;
 using ALSARIA.Sale_BLL.Models;
+using ALSARIA.Trade.Carwash_BLL.Models;
 using ALSARIA.Static;
 using ALSARIA.Trade.Sale.Wpf.Control.uc;
 using ALSARIA.Utility;

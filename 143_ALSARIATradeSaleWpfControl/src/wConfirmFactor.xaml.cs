@@ -2,6 +2,7 @@ using ALSARIA.Controls.Wpf;
 using ALSARIA.Entity;
 using ALSARIA.Sale_BLL;
 using ALSARIA.Sale_BLL.Models;
+using ALSARIA.Trade.Carwash_BLL.Models;
 using ALSARIA.UserControls.Wpf.uc;
 using ALSARIA.Utility;
 using System;

@@ -2366,7 +2366,6 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3274, 853, 23, N'TedadDarMajmooeh', N'TedadDarMajmooeh', 23, 1, N'KalaPropertyType'),
 (3278, 853, 27, N'Ayar', N'Ayar', 27, 1, N'KalaPropertyType'),
 (3279, 853, 28, N'DarsadShekast', N'DarsadShekast', 28, 1, N'KalaPropertyType'),
-(3280, 853, 29, N'Image', N'Image', 29, 1, N'KalaPropertyType'),
 (788, 787, 1, N'UnUsed', N'UnUsed', 1, 1, N'KalaRestorationCodeType'),
 (2224, 2223, 1, N'GeneralGoods', N'GeneralGoods', 1, 1, N'KalaType'),
 (2225, 2223, 2, N'MoltenGold', N'MoltenGold', 2, 1, N'KalaType'),
@@ -2422,10 +2421,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3298, 1769, 17, N'FlowService', N'FlowService', 17, 1, N'LicensePropertyRowType'),
 (3299, 1769, 18, N'IssueCompleteService', N'IssueCompleteService', 18, 1, N'LicensePropertyRowType'),
 (3300, 1769, 19, N'IssueService', N'IssueService', 19, 1, N'LicensePropertyRowType'),
-(3301, 1769, 20, N'APIStatus', N'APIStatus', 20, 1, N'LicensePropertyRowType');
+(3301, 1769, 20, N'APIStatus', N'APIStatus', 20, 1, N'LicensePropertyRowType'),
+(2201, 2200, 1, N'YearlyExtend', N'YearlyExtend', 1, 1, N'LicenseSupportType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(2201, 2200, 1, N'YearlyExtend', N'YearlyExtend', 1, 1, N'LicenseSupportType'),
 (2202, 2200, 2, N'InitialExtend', N'InitialExtend', 2, 1, N'LicenseSupportType'),
 (2203, 2200, 3, N'SaleExtend', N'SaleExtend', 3, 1, N'LicenseSupportType'),
 (2204, 2200, 4, N'DeadlineExtend', N'DeadlineExtend', 4, 1, N'LicenseSupportType'),
@@ -2624,10 +2623,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1029, 535, 13, N'PopularityBadge', N'PopularityBadge', 13, 1, N'MatterType'),
 (1040, 535, 14, N'Product', N'Product', 14, 1, N'MatterType'),
 (1083, 535, 15, N'Prescription', N'Prescription', 15, 1, N'MatterType'),
-(1128, 535, 16, N'ConvertGoods', N'ConvertGoods', 16, 1, N'MatterType');
+(1128, 535, 16, N'ConvertGoods', N'ConvertGoods', 16, 1, N'MatterType'),
+(1138, 535, 17, N'IDPayPayment', N'IDPayPayment', 17, 1, N'MatterType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(1138, 535, 17, N'IDPayPayment', N'IDPayPayment', 17, 1, N'MatterType'),
 (1204, 535, 18, N'SaleFactor', N'SaleFactor', 18, 1, N'MatterType'),
 (1205, 535, 19, N'SaleBackFactor', N'SaleBackFactor', 19, 1, N'MatterType'),
 (1206, 535, 20, N'PreSaleFactor', N'PreSaleFactor', 20, 1, N'MatterType'),
@@ -2826,10 +2825,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3425, 447, 14, N'Khardaar', N'Khardaar', 14, 1, N'NoeAccountItem'),
 (3426, 447, 15, N'Level_1', N'Level_1', 15, 1, N'NoeAccountItem'),
 (3427, 447, 16, N'Level_2', N'Level_2', 16, 1, N'NoeAccountItem'),
-(3428, 447, 17, N'Level_3', N'Level_3', 17, 1, N'NoeAccountItem');
+(3428, 447, 17, N'Level_3', N'Level_3', 17, 1, N'NoeAccountItem'),
+(3429, 447, 18, N'Level_4', N'Level_4', 18, 1, N'NoeAccountItem');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(3429, 447, 18, N'Level_4', N'Level_4', 18, 1, N'NoeAccountItem'),
 (3430, 447, 19, N'Level_5', N'Level_5', 19, 1, N'NoeAccountItem'),
 (3431, 447, 20, N'Level_6', N'Level_6', 20, 1, N'NoeAccountItem'),
 (3432, 447, 21, N'FaragirForosh', N'FaragirForosh', 21, 1, N'NoeAccountItem'),
@@ -3028,10 +3027,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3592, 37, 6, N'SaierPardakhtiha', N'SaierPardakhtiha', 6, 1, N'NoeBargehDaryaftPardakht'),
 (3593, 37, 7, N'Saier', N'Saier', 7, 1, N'NoeBargehDaryaftPardakht'),
 (3594, 37, 8, N'Daryafti', N'Daryafti', 8, 1, N'NoeBargehDaryaftPardakht'),
-(3595, 37, 9, N'frmOperationPardakht', N'frmOperationPardakht', 9, 1, N'NoeBargehDaryaftPardakht');
+(3595, 37, 9, N'frmOperationPardakht', N'frmOperationPardakht', 9, 1, N'NoeBargehDaryaftPardakht'),
+(3596, 37, 10, N'PardakhtCheck', N'PardakhtCheck', 10, 1, N'NoeBargehDaryaftPardakht');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(3596, 37, 10, N'PardakhtCheck', N'PardakhtCheck', 10, 1, N'NoeBargehDaryaftPardakht'),
 (3597, 37, 11, N'Tamin', N'Tamin', 11, 1, N'NoeBargehDaryaftPardakht'),
 (3598, 37, 12, N'Mostaghel', N'Mostaghel', 12, 1, N'NoeBargehDaryaftPardakht'),
 (3599, 37, 13, N'HavalehHesabdari', N'HavalehHesabdari', 13, 1, N'NoeBargehDaryaftPardakht'),
@@ -3230,10 +3229,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3735, 316, 39, N'NobatKariyShabKari', N'NobatKariyShabKari', 39, 1, N'NoeDetailMohasebehHoghoogh'),
 (3736, 316, 40, N'HaghNobatkariShabKari', N'HaghNobatkariShabKari', 40, 1, N'NoeDetailMohasebehHoghoogh'),
 (3737, 316, 41, N'Bane_Sekhene', N'Bane_Sekhene', 41, 1, N'NoeDetailMohasebehHoghoogh'),
-(695, 694, 1, N'Global', N'Global', 1, 1, N'NoeEntranceExam');
+(695, 694, 1, N'Global', N'Global', 1, 1, N'NoeEntranceExam'),
+(696, 694, 2, N'Free', N'Free', 2, 1, N'NoeEntranceExam');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(696, 694, 2, N'Free', N'Free', 2, 1, N'NoeEntranceExam'),
 (697, 694, 3, N'PayamNoor', N'PayamNoor', 3, 1, N'NoeEntranceExam'),
 (409, 408, 1, N'Mostaghim', N'Mostaghim', 1, 1, N'NoeEstelak'),
 (410, 408, 2, N'Nozooli', N'Nozooli', 2, 1, N'NoeEstelak'),
@@ -3432,10 +3431,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3884, 2897, 135, N'ReceiveCheque', N'ReceiveCheque', 135, 1, N'NoeHesab'),
 (3885, 2897, 136, N'CrediCard', N'CrediCard', 136, 1, N'NoeHesab'),
 (3886, 2897, 137, N'PurchaseGoldFromCustomer', N'PurchaseGoldFromCustomer', 137, 1, N'NoeHesab'),
-(3887, 2897, 138, N'BargehGold', N'BargehGold', 138, 1, N'NoeHesab');
+(3887, 2897, 138, N'BargehGold', N'BargehGold', 138, 1, N'NoeHesab'),
+(3888, 2897, 139, N'InprocessCheque', N'InprocessCheque', 139, 1, N'NoeHesab');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(3888, 2897, 139, N'InprocessCheque', N'InprocessCheque', 139, 1, N'NoeHesab'),
 (3889, 2897, 140, N'Prsonal', N'Prsonal', 140, 1, N'NoeHesab'),
 (3890, 2897, 141, N'Car', N'Car', 141, 1, N'NoeHesab'),
 (3891, 2897, 142, N'Hazineha', N'Hazineha', 142, 1, N'NoeHesab'),
@@ -3634,10 +3633,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4000, 165, 72, N'SanadArzeshdarForoshA', N'SanadArzeshdarForoshA', 72, 1, N'NoeRadifPersonCard'),
 (4001, 165, 73, N'SanadArzeshdarMaliyatKhalesFoshA_B', N'SanadArzeshdarMaliyatKhalesFoshA_B', 73, 1, N'NoeRadifPersonCard'),
 (4002, 165, 74, N'SanadArzeshdarMaliyatKhalesFoshA', N'SanadArzeshdarMaliyatKhalesFoshA', 74, 1, N'NoeRadifPersonCard'),
-(4003, 165, 75, N'SanadArzeshdarKharidA', N'SanadArzeshdarKharidA', 75, 1, N'NoeRadifPersonCard');
+(4003, 165, 75, N'SanadArzeshdarKharidA', N'SanadArzeshdarKharidA', 75, 1, N'NoeRadifPersonCard'),
+(4004, 165, 76, N'SanadArzeshdarKharidA_B', N'SanadArzeshdarKharidA_B', 76, 1, N'NoeRadifPersonCard');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(4004, 165, 76, N'SanadArzeshdarKharidA_B', N'SanadArzeshdarKharidA_B', 76, 1, N'NoeRadifPersonCard'),
 (4005, 165, 77, N'SanadArzeshdarMaliyatKhalesKharidA', N'SanadArzeshdarMaliyatKhalesKharidA', 77, 1, N'NoeRadifPersonCard'),
 (4006, 165, 78, N'SanadArzeshdarMaliyatKhalesKharidA_B', N'SanadArzeshdarMaliyatKhalesKharidA_B', 78, 1, N'NoeRadifPersonCard'),
 (4007, 165, 79, N'SanadArzeshdarForoshB', N'SanadArzeshdarForoshB', 79, 1, N'NoeRadifPersonCard'),
@@ -3836,10 +3835,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4072, 443, 163, N'خدمات_امتیاز_دهی_مشتری', N'خدمات_امتیاز_دهی_مشتری', 163, 1, N'NoeRadifProperties'),
 (4074, 443, 164, N'شهر', N'شهر', 164, 1, N'NoeRadifProperties'),
 (4075, 443, 165, N'گروه_اشخاص', N'گروه_اشخاص', 165, 1, N'NoeRadifProperties'),
-(4076, 443, 166, N'CoefficientRate', N'CoefficientRate', 166, 1, N'NoeRadifProperties');
+(4076, 443, 166, N'CoefficientRate', N'CoefficientRate', 166, 1, N'NoeRadifProperties'),
+(4077, 443, 167, N'MaliBank', N'MaliBank', 167, 1, N'NoeRadifProperties');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(4077, 443, 167, N'MaliBank', N'MaliBank', 167, 1, N'NoeRadifProperties'),
 (4078, 443, 168, N'BankAccounts', N'BankAccounts', 168, 1, N'NoeRadifProperties'),
 (4079, 443, 169, N'BankBranchs', N'BankBranchs', 169, 1, N'NoeRadifProperties'),
 (4080, 443, 170, N'BankAccountType', N'BankAccountType', 170, 1, N'NoeRadifProperties'),
@@ -4038,10 +4037,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (98302, NULL, 2, N'ویرایش_رسید_دریافت_امانی', N'ویرایش_رسید_دریافت_امانی', 2, 1, N'MahdoodiatNameIsTag'),
 (4801, NULL, 1, N'Width', N'Width', 1, 1, N'SettingType'),
 (4802, NULL, 2, N'Visible', N'Visible', 2, 1, N'SettingType'),
-(4803, NULL, 1, N'ModirAmel', N'ModirAmel', 1, 1, N'GroupSabtDomain');
+(4803, NULL, 1, N'ModirAmel', N'ModirAmel', 1, 1, N'GroupSabtDomain'),
+(4804, NULL, 2, N'Sarparast', N'Sarparast', 2, 1, N'GroupSabtDomain');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(4804, NULL, 2, N'Sarparast', N'Sarparast', 2, 1, N'GroupSabtDomain'),
 (4805, NULL, 1, N'InputObject', N'InputObject', 1, 1, N'eDom'),
 (1000001, NULL, 1, N'CreatorOfMatter', N'CreatorOfMatter', 1, 1, N'EnumTask'),
 (1000002, NULL, 2, N'Sender', N'Sender', 2, 1, N'EnumTask'),

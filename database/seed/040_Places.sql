@@ -108,7 +108,7 @@ INSERT INTO Places (ID, Place_ID, Title, DllName, FormPath, IsActive, Visible, P
 (1026, 4, N'frmDiscountCouponAdd', N'ALSARIA.Sale.FactorForoosh', N'ALSARIA.Sale.FactorForoosh.frmDiscountCouponAdd', 1, 1, 7, 1519, NULL),
 (1027, 4, N'frmFactorForooshAdd', N'ALSARIA.Sale.FactorForoosh', N'ALSARIA.Sale.FactorForoosh.frmFactorForooshAdd', 1, 1, 8, 1519, N'false:bool'),
 (1028, 4, N'frmMarjooee', N'ALSARIA.Sale.FactorForoosh', N'ALSARIA.Sale.FactorForoosh.frmMarjooee', 1, 1, 9, 1519, NULL),
-(1029, 4, N'frmOrderTaking', N'ALSARIA.Sale.FactorForoosh', N'ALSARIA.Sale.FactorForoosh.frmOrderTaking', 1, 0, 10, 1519, NULL),
+(1029, 4, N'frmOrderTaking', N'ALSARIA.Sale.FactorForoosh', N'ALSARIA.Sale.FactorForoosh.frmOrderTaking', 1, 1, 10, 1519, NULL),
 (1030, 4, N'frmPurchaseCouponAdd', N'ALSARIA.Sale.FactorForoosh', N'ALSARIA.Sale.FactorForoosh.frmPurchaseCouponAdd', 1, 1, 11, 1519, NULL),
 (1031, 4, N'frmSelectPurchase', N'ALSARIA.Sale.FactorForoosh', N'ALSARIA.Sale.FactorForoosh.frmSelectPurchase', 1, 1, 12, 1519, NULL),
 (1032, 4, N'frmSelectSale', N'ALSARIA.Sale.FactorForoosh', N'ALSARIA.Sale.FactorForoosh.frmSelectSale', 1, 1, 13, 1519, NULL),

@@ -37,7 +37,7 @@ namespace ALSARIA.Tests
                 // HIAssembly to a form of the assembly
                 var menu = new ALSARIA.Common_DAL.PlacesDal().GetAllMenu(karbar.ID, db);
                 Assert.Equal(new PlacesBll(admin).GetAll(db).Count(p => p.Visible != 0), menu.Count);
-                Assert.Contains(db.Places.ToList(), p => p.Visible == 0 && p.FormPath == "ALSARIA.Sale.FactorForoosh.frmOrderTaking");
+                Assert.Contains(db.Places.ToList(), p => p.Visible == 0 && p.FormPath == "ALSARIA.Sale.BargashtAzForoosh.frmBargashtAzForooshAdd_Old");
                 // the start screen's menu (PlacesBll.GetAllMenu over MenuItem): its recursive query runs and lists the top rows
                 Assert.Contains(new PlacesBll(admin).GetAllMenu(karbar.ID, Global.GetSqlConnection()), m => menu.Any(p => p.ID == m.ID && p.Place_ID == null));
                 var places = menu.Where(p => p.FormPath != null).ToList();

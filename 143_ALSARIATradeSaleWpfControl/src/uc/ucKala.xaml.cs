@@ -1,4 +1,5 @@
 using ALSARIA.Sale_BLL.Models;
+using ALSARIA.Trade.Carwash_BLL.Models;
 using ALSARIA.Trade.Sale.Wpf.Control.Windows;
 using System;
 using System.IO;

@@ -1,4 +1,5 @@
 using ALSARIA.Sale_BLL.Models;
+using ALSARIA.Trade.Carwash_BLL.Models;
 using System;
 using System.Linq;
 using System.Windows;

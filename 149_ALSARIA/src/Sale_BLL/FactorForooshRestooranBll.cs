@@ -1,10 +1,11 @@
 // The restaurant lists of the sale invoice (frmFactorForooshAdd.LoadSaleKalaRestooran/LoadGroupKalaRestooran and 143
-// ucStartup2), which no file held: written from those callers. The goods for sale (active goods with their first sale
+// ucStartup2, on an SqlConnection), which no file held: written from those callers. The goods for sale (active goods with their first sale
 // price) and the goods groups they fall in.
 using ALSARIA.Authentication_BLL;
 using ALSARIA.Entity;
 using ALSARIA.Trade.Carwash_BLL.Models;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Linq;
 
 namespace ALSARIA.Sale_BLL
@@ -24,7 +25,7 @@ namespace ALSARIA.Sale_BLL
             int unit = CurrentUser.Current.Pro_ID_VahedMali;
             return db.kalas.Where(c => c.IsActive != false && c.Pro_ID_VahedMali == unit)
                      .OrderBy(c => c.Name)
-                     .Select(c => new KalaRestooranView { ID = c.ID, Pro_ID_Group = c.Pro_ID_Grooh, Title = c.Name, GheymatForoosh1 = c.GheymatForoosh1 ?? 0 })
+                     .Select(c => new KalaRestooranView { ID = c.ID, Pro_ID_Group = c.Pro_ID_Grooh, Title = c.Name, GheymatForoosh1 = c.GheymatForoosh1 ?? 0, Pro_ID_Vahed = c.Pro_ID_Vahed })
                      .ToList();
         }
 
@@ -36,6 +37,19 @@ namespace ALSARIA.Sale_BLL
                      .OrderBy(c => c.Title)
                      .Select(c => new GroupKalaRestooranView { ID = c.ID, Title = c.Title })
                      .ToList();
+        }
+
+        /// <summary>The same lists on the connection 143's ucStartup2 hands over.</summary>
+        public List<KalaRestooranView> GetKalaList(SqlConnection cnn)
+        {
+            using (var db = new HesabdariDBDataContext(cnn.ConnectionString))
+                return GetKalaList(db);
+        }
+
+        public List<GroupKalaRestooranView> GetGroupKalaList(SqlConnection cnn)
+        {
+            using (var db = new HesabdariDBDataContext(cnn.ConnectionString))
+                return GetGroupKalaList(db);
         }
     }
 }

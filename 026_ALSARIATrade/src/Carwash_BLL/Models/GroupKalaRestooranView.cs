@@ -4,5 +4,6 @@ namespace ALSARIA.Trade.Carwash_BLL.Models
     {
         public int ID { get; set; }
         public string Title { get; set; }
+        public bool Selected { get; set; }
     }
 }
