@@ -16,6 +16,9 @@ namespace ALSARIA.WorkflowManagement
     /// <summary>
     /// Send-back dialog of a referral: the earlier step, the user who handled it and the reason.
     /// It only gathers the choice into MyObject; the caller runs WorkFlowBll.TurnBack (callers 053, 111).
+    /// The step is the one the process leads from to the current step (GetPerTask), the user the one who sent the current
+    /// referral; GetUsersTurnBack cannot serve: its referral query (GetPerAllReferByRef_ID) is unfinished and reads the
+    /// referrals made from the current one, which a pending referral has none of.
     /// </summary>
     public class FrmTurnBack : frmBaseNew
     {
@@ -52,10 +55,10 @@ namespace ALSARIA.WorkflowManagement
 
             cmbTask.DisplayMember = "Title";
             cmbTask.ValueMember = "ID";
-            cmbUser.DisplayMember = "FullName";
+            cmbUser.DisplayMember = "KarName";
             cmbUser.ValueMember = "ID";
             using (HesabdariDBDataContext db = GetDb())
-                cmbTask.DataSource = new WorkFlowBll(UserStatic.CurrentUser).GetPerAllTaskDependency(currentTask, tas_ID_Process, db);
+                cmbTask.DataSource = new[] { new WorkFlowBll(UserStatic.CurrentUser).GetPerTask(currentTask, tas_ID_Process, db) }.Where(t => t != null).ToList();
             cmbTask.SelectedValueChanged += (s, e) => LoadUsers();
             LoadUsers();
         }
@@ -69,19 +72,20 @@ namespace ALSARIA.WorkflowManagement
                 return;
             }
             using (HesabdariDBDataContext db = GetDb())
-                cmbUser.DataSource = new WorkFlowBll(UserStatic.CurrentUser).GetUsersTurnBack(model.Ref_ID, task.ID, db);
+                cmbUser.DataSource = new[] { new WorkFlowBll(UserStatic.CurrentUser).GetUsersOfReferSender(model.Ref_ID, db) }.Where(k => k != null).ToList();
         }
 
         void SaveClick(object sender, EventArgs e)
         {
-            if (!(cmbTask.SelectedItem is Task task) || !(cmbUser.SelectedItem is TurnBackUserView user))
+            if (!(cmbTask.SelectedItem is Task task) || !(cmbUser.SelectedItem is Karbar user))
             {
                 OkErrorMessage.ShowMessage("مرحله و شخص را انتخاب کنید");
                 return;
             }
             model.Tas_ID_Selected = task.ID;
             model.Kar_ID_Reciever = user.ID;
-            model.TD_ID = user.TD_ID;
+            using (HesabdariDBDataContext db = GetDb())
+                model.TD_ID = new ALSARIA.WorkflowManagement_DAL.WorkFlowDal().GetPerTaskDependency(model.Tas_ID_Process, task.ID, model.Tas_ID_Current, db).ID;
             model.TurnbackComment = txtComment.Text;
             DialogResult = DialogResult.OK;
             Close();

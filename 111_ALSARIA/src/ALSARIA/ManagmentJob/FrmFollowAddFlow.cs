@@ -14,6 +14,7 @@ using ALSARIA.Entity;
 using ALSARIA.ManagmentJob_BLL.models;
 using ALSARIA.WorkflowManagement_BLL.Models;
 using ALSARIA.WorkflowManagement_BLL;
+using Task = ALSARIA.Entity.Task;
 
 namespace ALSARIA.ManagmentJob
 {
@@ -166,7 +167,7 @@ namespace ALSARIA.ManagmentJob
                     return;
                 }
             }
-            if (CurrentTask.ID == 10 && EntityRefer == null)
+            if (CurrentTask.ID == 8 && EntityRefer == null)
             {
                 if (!SendReferenceFormAdd.CheckFormFields())
                     return;
