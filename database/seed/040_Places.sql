@@ -613,7 +613,7 @@ INSERT INTO Places (ID, Place_ID, Title, DllName, FormPath, IsActive, Visible, P
 (1527, 62, N'FrmPropertyAdd', N'ALSARIA.Properties', N'ALSARIA.Properties.FrmPropertyAdd', 1, 1, 1, 1519, NULL),
 (1528, 62, N'FrmPropertySelect', N'ALSARIA.Properties', N'ALSARIA.Properties.FrmPropertySelect', 1, 1, 2, 1519, N'0:int'),
 (1529, 62, N'FrmPropertyTreeView', N'ALSARIA.Properties', N'ALSARIA.Properties.FrmPropertyTreeView', 1, 1, 3, 1519, NULL),
-(1530, 62, N'FrmPropertyView', N'ALSARIA.Properties', N'ALSARIA.Properties.FrmPropertyView', 1, 0, 4, 1519, NULL),
+(1530, 62, N'FrmPropertyView', N'ALSARIA.Properties', N'ALSARIA.Properties.FrmPropertyView', 1, 1, 4, 1519, NULL),
 (1531, 63, N'FrmAdditionAdd', N'ALSARIA.StoreRequest.AdditionFolder', N'ALSARIA.StoreRequest.AdditionFolder.FrmAdditionAdd', 1, 1, 1, 1519, N'false:bool'),
 (1532, 63, N'frmKalaItemAddAddition', N'ALSARIA.StoreRequest.AdditionFolder', N'ALSARIA.StoreRequest.AdditionFolder.frmKalaItemAddAddition', 1, 1, 2, 1519, NULL),
 (1533, 63, N'FrmDeductionAdd', N'ALSARIA.StoreRequest.DeductionFolder', N'ALSARIA.StoreRequest.DeductionFolder.FrmDeductionAdd', 1, 1, 3, 1519, N'false:bool'),

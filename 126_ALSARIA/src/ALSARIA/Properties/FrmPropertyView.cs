@@ -19,6 +19,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ALSARIA.Controls;
 using ALSARIA.Properties_BLL;
+using OtherPropertyBll = ALSARIA.Properties_BLL.OtherPropertyBll;
 
 namespace ALSARIA.Properties
 {
