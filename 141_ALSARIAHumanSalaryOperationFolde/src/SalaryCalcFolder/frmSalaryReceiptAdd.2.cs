@@ -149,8 +149,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             if (!CheckFormFields())
                 return;
             // For Add the ID is 0, so the business layer inserts a new row. Any other action keeps
-            // the loaded ID so Update targets the same receipt. Every other field is rebuilt from
-            // the controls, not copied from the old object.
+            // the loaded ID (a copy's is 0, set by the list), and a copy is added as a new receipt
+            // too. Every other field is rebuilt from the controls, not copied from the old object.
             _MyObject = new SalaryReceipt { ID = ActionType == FormActionType.Add ? 0 : this._MyObject.ID };
             _MyObject.FC_ID = ucFinanceCycle.SelectedValue.ToInt();
             _MyObject.Pro_ID_VahedMali = ucOrganization.SelectedValue.ToInt();
@@ -267,7 +267,7 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
                     // The business layer reports failure by returning false, not by throwing. On
                     // false its LastOperationResult is shown and the form stays open so the user
                     // can correct the input.
-                    if (ActionType == FormActionType.Add ? salaryReceiptBll.Add(_MyObject, db) : salaryReceiptBll.Update(_MyObject, db))
+                    if (ActionType == FormActionType.Add || ActionType == FormActionType.Copy ? salaryReceiptBll.Add(_MyObject, db) : salaryReceiptBll.Update(_MyObject, db))
                     {
                         transaction.Commit();
                         OkInfoMessage.ShowMessage();

@@ -198,7 +198,7 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             // 
             // cmbPaymentType
             // 
-            this.cmbPaymentType.DisplayMember = "Text";
+            this.cmbPaymentType.DisplayMember = "Title";
             this.cmbPaymentType.Dock = System.Windows.Forms.DockStyle.Left;
             this.cmbPaymentType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbPaymentType.Font = new System.Drawing.Font("B Yagut", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
@@ -1142,7 +1142,7 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             // 
             // cmbReceiptType
             // 
-            this.cmbReceiptType.DisplayMember = "Text";
+            this.cmbReceiptType.DisplayMember = "Title";
             this.cmbReceiptType.Dock = System.Windows.Forms.DockStyle.Fill;
             this.cmbReceiptType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbReceiptType.Enabled = false;
@@ -1153,7 +1153,7 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
             this.cmbReceiptType.Size = new System.Drawing.Size(244, 26);
             this.cmbReceiptType.TabIndex = 1;
             this.cmbReceiptType.Tag = "2";
-            this.cmbReceiptType.ValueMember = "Code";
+            this.cmbReceiptType.ValueMember = "ID";
             // 
             // toolbarMain
             // 

@@ -941,6 +941,9 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
                 OkErrorMessage.ShowMessage(Resource.Messages.MohasebehHoghooghSelectedNull);
                 return;
             }
+            // The voucher screen takes the voucher's own id: the payslip's voucher is looked up.
+            using (var db = GetDb())
+                id = new SalaryReceiptBll(CurrentUser).GetVoucher(id, db)?.ID ?? 0;
             // The grid is reloaded only when the deletion dialog returns OK.
             if (DeleteVoucher(id) == DialogResult.OK)
                 RefreshDG();
@@ -959,6 +962,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
                 OkErrorMessage.ShowMessage(Resource.Messages.MohasebehHoghooghSelectedNull);
                 return;
             }
+            using (var db = GetDb())
+                id = new SalaryReceiptBll(CurrentUser).GetVoucher(id, db)?.ID ?? 0;
             ViewVoucher(id);
         }
 

@@ -759,7 +759,7 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryTimecardFolder
             // 
             // cboMonth
             // 
-            this.cboMonth.DisplayMember = "Dom_Name";
+            this.cboMonth.DisplayMember = "Title";
             this.cboMonth.Dock = System.Windows.Forms.DockStyle.Left;
             this.cboMonth.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboMonth.Font = new System.Drawing.Font("B Yekan", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
@@ -769,7 +769,7 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryTimecardFolder
             this.cboMonth.Size = new System.Drawing.Size(152, 26);
             this.cboMonth.TabIndex = 1;
             this.cboMonth.Tag = "130";
-            this.cboMonth.ValueMember = "Dom_ID";
+            this.cboMonth.ValueMember = "ID";
             // 
             // grpName
             // 

@@ -529,7 +529,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryTimecardFolder
                 return;
 
             // Only Insert creates a new entity. In every other mode the instance assigned through
-            // MyObject is changed in place, so that instance must already be set before Save.
+            // MyObject is changed in place, so that instance must already be set before Save (a
+            // copy's, with ID 0 from the list, is then added as a new card).
             if (ActionType == FormActionType.Insert)
                 _salaryTimecard = new SalaryTimecard();
 
@@ -566,7 +567,7 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryTimecardFolder
                     // Insert and update receive the same object and the same mode flag. Everything
                     // runs inside one transaction, so either the whole change is committed or none
                     // of it is.
-                    if (ActionType == FormActionType.Insert ?
+                    if (ActionType == FormActionType.Insert || ActionType == FormActionType.Copy ?
                         bll.Add(_salaryTimecard, rdbNameRizeh.Checked, db)
                         :
                         bll.Update(_salaryTimecard, rdbNameRizeh.Checked, db))
