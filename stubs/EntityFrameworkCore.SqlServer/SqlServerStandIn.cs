@@ -13,6 +13,8 @@ namespace Microsoft.EntityFrameworkCore
         {
             optionsBuilder.UseNpgsql(SqlServerConnectionString.ToNpgsql(connectionString));
             optionsBuilder.ReplaceService<IModelCustomizer, LowerCaseModelCustomizer>();
+            optionsBuilder.ReplaceService<Npgsql.EntityFrameworkCore.PostgreSQL.Storage.Internal.INpgsqlRelationalConnection, SqlServerLikeRelationalConnection>();
+            optionsBuilder.ReplaceService<Microsoft.EntityFrameworkCore.Storage.IRelationalDatabaseCreator, SqlServerLikeDatabaseCreator>();
             optionsBuilder.AddInterceptors(new EnumParameterInterceptor());
             return optionsBuilder;
         }
