@@ -84,8 +84,7 @@ namespace ALSARIA.Tests
                 .Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
 
         /// <summary>
-        /// Cars (خودرو): a car saved through the call its add form makes (the form's image list needs the images of its
-        /// missing resource file) is listed by the car list opened from its menu row; a second car with the same plate
+        /// Cars (خودرو): a car saved through the call its add form makes (the form itself: AttachmentTests) is listed by the car list opened from its menu row; a second car with the same plate
         /// is refused.
         /// </summary>
         [Fact]
