@@ -143,7 +143,7 @@ namespace ALSARIA.Users
         /// </summary>
         public override bool CheckFormFields()
         {
-            if (_daldatroTafsiliBox1.MyPeople == null)
+            if (_daldatroTafsiliBox1.MyTafsili == null)
             {
                 _daldatroTafsiliBox1.txtCode.Focus();
                 _daldatroTafsiliBox1.txtCode.RaiseError();
@@ -202,8 +202,6 @@ namespace ALSARIA.Users
             _karbar.IsAdmin = sRadioButton2.Checked;
             _karbar.PasswordHint = txtHint.Text;
             _karbar.Semat = txtSemat.Text;
-            // Uses MyTafsili although CheckFormFields only tested MyPeople; a null MyTafsili would
-            // throw here before any transaction starts.
             _karbar.Taf_ID = _daldatroTafsiliBox1.MyTafsili.ID;
             // An invalid or empty date is saved as 0, the same value the new-user reset gives the
             // date control, so 0 is how "no expiry date" reaches the record.

@@ -4,6 +4,9 @@ public class KarbarView
 {
 	public int ID { get; set; }
 
+	// frmUsersView reads the user's number from its grid by this key.
+	public int Codei => ID;
+
 	public long Mat_ID { get; set; }
 
 	public string Taf_Title { get; set; }

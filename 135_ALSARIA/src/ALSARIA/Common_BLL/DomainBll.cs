@@ -176,12 +176,9 @@ namespace ALSARIA.Common_BLL
 
         public List<Domain> GetByDom_ID(List<int> lstDomIds, System.Data.SqlClient.SqlConnection cnn)
         {
-            // Only null returns early here. An empty list is still passed to the repository.
             if (lstDomIds == null)
                 return new List<Domain>();
-            var o= Domain_DAL.QueryDomainsByOptionalIds(lstDomIds, cnn);
-            JustUserMetn(o);
-            return o;
+            return lstDomIds.SelectMany(id => GetByDom_ID(id, cnn)).ToList();
         }
         public string GetTitleByID(int id, HesabdariDBDataContext db)
         {
