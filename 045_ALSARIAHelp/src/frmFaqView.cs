@@ -111,9 +111,9 @@ namespace ALSARIA.Help
             // detached from this context.
             using (HesabdariDBDataContext db = this.GetDb())
             {
-                // The key comes from the grid column named "code"; Types.ToInt turns the cell
+                // The key comes from the row's ID (FaqView has no code); Types.ToInt turns the cell
                 // value into the record id.
-                frm.MyObject = bll.GetByID(ALSARIA.Utility.Types.ToInt(this.vGridPlus.GetCurrentCode("code")), db);
+                frm.MyObject = bll.GetByID(ALSARIA.Utility.Types.ToInt(this.vGridPlus.GetCurrentCode("ID")), db);
             }
 
             if (frm.ShowDialog() == DialogResult.OK)
@@ -131,7 +131,7 @@ namespace ALSARIA.Help
 
             var bll = new FaqBll(Static.UserStatic.CurrentUser);
 
-            int code = Types.ToInt(this.vGridPlus.GetCurrentCode("code"));
+            int code = Types.ToInt(this.vGridPlus.GetCurrentCode("ID"));
 
             using (var db = this.GetDb())
             {

@@ -107,7 +107,7 @@ namespace ALSARIA.Help
             {
                 // The record is loaded through a context that is disposed before the dialog opens,
                 // so the edit form receives an object no longer attached to that context.
-                frm.MyObject = bll.GetByID(this.ucGrid1.GetCurrentCode("GCode").ToInt(), db);
+                frm.MyObject = bll.GetByID(this.ucGrid1.GetCurrentCode("ID").ToInt(), db);
             }
 
             if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK || frm.Changed)
@@ -132,7 +132,7 @@ namespace ALSARIA.Help
             }
 
             GuildsBll bll = new GuildsBll(CurrentUser);
-            var id = this.ucGrid1.GetCurrentCode("GCode").ToInt();
+            var id = this.ucGrid1.GetCurrentCode("ID").ToInt();
 
             // The context is disposed at the end of this block; on the failure paths the rollback
             // has already run, so nothing from a failed delete is left pending.

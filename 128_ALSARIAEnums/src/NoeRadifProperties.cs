@@ -167,7 +167,7 @@
 	        PRAnbarKala = 4069,
 	        SanadSubject = 4070,
 	        امتیاز_دهی_مشتری = 4071,
-	        خدمات_امتیاز_دهی_مشتری = 4072,
+	        خدمات_امتیاز_دهی_مشتری = ServiceScoring,
 	        Mamooriat = MamooriatType,
 	        شهر = 4074,
 	        گروه_اشخاص = 4075,
