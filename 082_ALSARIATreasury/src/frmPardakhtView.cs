@@ -315,15 +315,17 @@ namespace ALSARIA.Treasury
         }
 
         /// <summary>
-        /// Mat_ID holds the linked voucher; a value of zero or less means none was issued, so there
-        /// is nothing to delete and an error message is shown instead.
+        /// The slip's voucher (BargehPardakhtBll.GetVoucher; the row's Mat_ID is its own matter, not a voucher); none
+        /// issued means there is nothing to delete and an error message is shown instead.
         /// </summary>
         private void btnVoucherDelete_Click(object a, EventArgs b)
         {
             if (dgvPardakht.CurrentRow() == null)
                 return;
 
-            int matId = Types.ToInt(dgvPardakht.GetCurrentCode("Mat_ID"));
+            int matId;
+            using (var db = GetDb())
+                matId = new BargehPardakhtBll(CurrentUser).GetVoucher(Types.ToInt(dgvPardakht.GetCurrentCode(BargehDaryaftPardakhtView2.gn_ID)), db)?.ID ?? 0;
             if (matId <= 0)
             {
                 OkErrorMessage.ShowMessage("سند وارد نشده است");
@@ -336,14 +338,16 @@ namespace ALSARIA.Treasury
         }
 
         /// <summary>
-        /// Opens the linked voucher read-only; the same Mat_ID &gt; 0 check as deletion applies.
+        /// Opens the linked voucher read-only; the same check as deletion applies.
         /// </summary>
         private void btnVoucherView_Click(object a, EventArgs b)
         {
             if (dgvPardakht.CurrentRow() == null)
                 return;
 
-            int matId = Types.ToInt(dgvPardakht.GetCurrentCode("Mat_ID"));
+            int matId;
+            using (var db = GetDb())
+                matId = new BargehPardakhtBll(CurrentUser).GetVoucher(Types.ToInt(dgvPardakht.GetCurrentCode(BargehDaryaftPardakhtView2.gn_ID)), db)?.ID ?? 0;
             if (matId <= 0)
             {
                 OkErrorMessage.ShowMessage("سند وارد نشده است");

@@ -91,7 +91,10 @@ namespace ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder
             if (ucGridJanus.CurrentRow() == null)
                 return;
 
-            int mycode = Types.ToInt(ucGridJanus.GetCurrentCode("CodeBargeh"));
+            // The slip's voucher (its rows hold no CodeBargeh).
+            int mycode;
+            using (var db = GetDb())
+                mycode = new DeductionProjectBll(CurrentUser).GetVoucher(Types.ToInt(ucGridJanus.GetCurrentCode("ID")), db)?.ID ?? 0;
             if (mycode <= 0)
             {
                 OkErrorMessage.ShowMessage("این بار تحویل هنوز برای باربری یک سند ارسال نشده است");
@@ -105,7 +108,9 @@ namespace ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder
             if (ucGridJanus.CurrentRow() == null)
                 return;
 
-            int mycode = Types.ToInt(ucGridJanus.GetCurrentCode("CodeBargeh"));
+            int mycode;
+            using (var db = GetDb())
+                mycode = new DeductionProjectBll(CurrentUser).GetVoucher(Types.ToInt(ucGridJanus.GetCurrentCode("ID")), db)?.ID ?? 0;
             if (mycode <= 0)
             {
                 OkErrorMessage.ShowMessage("این بار تحویل هنوز برای باربری یک سند ارسال نشده است");
