@@ -274,7 +274,13 @@ namespace ALSARIA.Tests
             }
             Assert.Empty(shown);
             using (var db = Global.GetDB())
+            {
                 Assert.Equal("640", db.Settings.Single(x => x.Kar_ID == to.ID && x.FormName == "frm9926" && x.Name == "Width").Value);
+                // The two users go again: users count against the licence's client count that other tests add users under.
+                db.Settings.RemoveRange(db.Settings.Where(x => x.FormName == "frm9926"));
+                db.Karbars.RemoveRange(db.Karbars.Where(k => k.ID == from.ID || k.ID == to.ID));
+                db.SaveChanges();
+            }
         }
     }
 }

@@ -221,6 +221,12 @@ namespace ALSARIA.Tests
                 Assert.Equal(("Day", "Bahman"), rows["شناسه نوع"]);
                 Assert.Equal(("1405/10/01", "1405/11/02"), rows["تاریخ"]);
             }
+            // The user goes again: users count against the licence's client count that other tests add users under.
+            using (var db = Global.GetDB())
+            {
+                db.Karbars.Remove(db.Karbars.Single(k => k.ID == user.ID));
+                db.SaveChanges();
+            }
         }
 
         [Fact]
