@@ -75,7 +75,7 @@ namespace ALSARIA.Tests
                     Assert.Equal(992601, saved.Taf_ID);
                     Assert.True(saved.IsActive);
                     var rows = (List<ALSARIA.Users_BLL.models.KarbarView>)grid.DataSource;
-                    Assert.Contains(rows, r => r.ID == saved.ID);
+                    Assert.Contains(rows, r => r.ID == saved.ID && r.Username == "user9926");
 
                     grid.MoveToRowIndex(rows.FindIndex(r => r.ID == saved.ID));
                     toolbar.Button(ButtonType.Delete).PerformClick();

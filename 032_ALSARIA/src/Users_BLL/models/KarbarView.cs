@@ -13,6 +13,9 @@ public class KarbarView
 
 	public string Username { get; set; }
 
+	// The user list's query (KarbarDal.GetAllView) selects the user name as Name.
+	public string Name { get => Username; set => Username = value; }
+
 	public string Semat { get; set; }
 
 	public bool IsAdmin { get; set; }
