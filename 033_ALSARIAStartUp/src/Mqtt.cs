@@ -18,7 +18,7 @@ namespace ALSARIA.StartUp
     public class Mqtt
     {
         private LicenceConfiguration liconfiguration = null;
-        string HOST = "broker.example";
+        string HOST = ALSARIA.Static.AppConfiguration.App?.MqttHost ?? "broker.example";
         string UserName = "<mqtt-user>";
         string password = "<mqtt-password>";
         int port = 1883;

@@ -182,7 +182,7 @@ namespace MQTTnet.Client
                 WriteString(body, topic);
                 body.WriteByte(0);
             }
-            subAck = new TaskCompletionSource<bool>();
+            subAck = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
             Send(0x82, body.ToArray());
             await Task.WhenAny(subAck.Task, Task.Delay(5000, cancellationToken));
             return new MqttClientSubscribeResult();
@@ -202,7 +202,7 @@ namespace MQTTnet.Client
             if (!IsConnected) return false;
             try
             {
-                pingReply = new TaskCompletionSource<bool>();
+                pingReply = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
                 Send(0xC0, new byte[0]);
                 return await Task.WhenAny(pingReply.Task, Task.Delay(5000, cancellationToken)) == pingReply.Task;
             }

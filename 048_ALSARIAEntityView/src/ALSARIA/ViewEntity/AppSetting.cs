@@ -3,7 +3,7 @@ namespace ALSARIA.ViewEntity
 {
 	/// <summary>
 	/// Application settings: the connection text with its hash, whether this install is a client,
-	/// and the licence hash.
+	/// the licence hash and the host of the MQTT broker.
 	/// </summary>
 	public class AppSetting
 	{
@@ -15,5 +15,6 @@ namespace ALSARIA.ViewEntity
 		public CpuPlatformTargetType Platform { get; set; }
 
 		public string HashLicense { get; set; }
+		public string MqttHost { get; set; }
 	}
 }
