@@ -398,7 +398,7 @@ namespace ALSARIA.StartUp
                                 Kar_ID = UserStatic.CurrentUser.ID,
                                 DaryaftPardakht_ID = item.ID,
                                 Dom_ID_Vaziat = 112,
-                                Tarikh = item.Dom_ID_NoeMaster == ((short)NoeBargehDaryaftPardakht.PardakhtCheck).ToShort() ?
+                                Tarikh = item.Dom_ID_NoeMaster == NoeBargehDaryaftPardakht.PardakhtCheck.ToShort() ?
                                 item.TarikheVosool.GetValueOrDefault() : item.TarikhSodoor.GetValueOrDefault(),
                                 Saat = PersianNowDate.NowTimeInt()
                             };

@@ -46,11 +46,13 @@ public class PlacesBll : ALSARIA.Entity.BLL
 	}
 
 	/// <summary>
-	/// Always requests the Web media type, whatever the caller's login.
+	/// The user's menu rows as the main menus read them (parent, title, form, icon): PlacesDal.GetAllMenu over
+	/// PlaceView. (The repository's GetMenuViews fills only ID of MenuView; the menus read Place_ID, Place_Title, DllName.)
 	/// </summary>
 	public List<ALSARIA.EntityView.MenuView> GetAllMenu(int userId, SqlConnection cnn)
 	{
-		return objData.GetMenuViews((int)LoginMediaType.Web, userId, cnn);
+		using (var db = Global.GetDB())
+			return new ALSARIA.Common_DAL.PlacesDal().GetAllMenu(userId, db);
 	}
 	public bool Delete(int code, HesabdariDBDataContext db)
 	{
