@@ -51,7 +51,7 @@ public class PlacesBll : ALSARIA.Entity.BLL
 	/// </summary>
 	public List<ALSARIA.EntityView.MenuView> GetAllMenu(int userId, SqlConnection cnn)
 	{
-		using (var db = Global.GetDB())
+		using (var db = new HesabdariDBDataContext(cnn.ConnectionString))
 			return new ALSARIA.Common_DAL.PlacesDal().GetAllMenu(userId, db);
 	}
 	public bool Delete(int code, HesabdariDBDataContext db)
