@@ -11,6 +11,7 @@ using ALSARIA.Finance.Coding.FinancialCoding;
 using ALSARIA.Finance.Coding_BLL;
 using ALSARIA.UserControls;
 using Xunit;
+using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
@@ -61,13 +62,8 @@ namespace ALSARIA.Tests
             try
             {
                 timer.Start();
-                Place place;
-                using (var db = Global.GetDB())
-                    place = db.Places.Single(p => p.FormPath == "ALSARIA.Finance.Coding.FinancialCoding.FrmJadvalFareeView");
                 // its row holds no Parameter: the level the list shows is the constructor's (forSearch, noe)
-                var hi = new HIAssembly();
-                var form = hi.LoadFormWithAssembly(place.DllName, place.FormPath, false, (int)NoeAccountItem.Tafsili1);
-                Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+                var form = OpenFromMenu("ALSARIA.Finance.Coding.FinancialCoding.FrmJadvalFareeView", false, (int)NoeAccountItem.Tafsili1);
                 using (form)
                 {
                     form.Show();

@@ -14,6 +14,7 @@ using ALSARIA.Finance.GeneralAccounting_BLL;
 using ALSARIA.Finance.GeneralAccounting_BLL.Models;
 using ALSARIA.UserControls;
 using Xunit;
+using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
@@ -52,12 +53,7 @@ namespace ALSARIA.Tests
         /// <summary>Opens the voucher list from its menu row on the user's fiscal year and waits for its first load.</summary>
         private static Form OpenList()
         {
-            Place place;
-            using (var db = Global.GetDB())
-                place = db.Places.First(p => p.FormPath == "ALSARIA.Finance.GeneralAccounting.frmVoucherView");
-            var hi = new HIAssembly();
-            var form = hi.LoadFormWithAssembly(place.DllName, place.FormPath);
-            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            var form = OpenFromMenu("ALSARIA.Finance.GeneralAccounting.frmVoucherView");
             form.Show();
             WaitLoaded(form);
             return form;
@@ -101,12 +97,7 @@ namespace ALSARIA.Tests
                     Assert.True(bll.Add(sanad, db), bll.LastOperationResult.FarsiMessage);
                 }
             }
-            Place place;
-            using (var db = Global.GetDB())
-                place = db.Places.First(p => p.FormPath == "ALSARIA.Finance.CorporateAccounting.Reports.FrmGozareshTarkibiHesabha");
-            var hi = new HIAssembly();
-            var form = hi.LoadFormWithAssembly(place.DllName, place.FormPath);
-            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            var form = OpenFromMenu("ALSARIA.Finance.CorporateAccounting.Reports.FrmGozareshTarkibiHesabha");
             using (form)
             {
                 form.Show();

@@ -11,6 +11,7 @@ using ALSARIA.Trade.Carwash_BLL.Models;
 using ALSARIA.UserControls;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
+using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
@@ -36,18 +37,6 @@ namespace ALSARIA.Tests
         private static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(form);
 
         private static string Last => ALSARIA.Controls.MessageForms.MessageFormBase.LastMessage;
-
-        /// <summary>Opens a screen from its menu row with the arguments its caller gives.</summary>
-        private static Form Open(string formPath, params object[] args)
-        {
-            Place place;
-            using (var db = Global.GetDB())
-                place = db.Places.First(p => p.FormPath == formPath);
-            var hi = new HIAssembly();
-            var form = hi.LoadFormWithAssembly(place.DllName, place.FormPath, args);
-            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
-            return form;
-        }
 
         /// <summary>Closes message boxes (answering Yes) and hands each other dialog to its handler once it shows; two
         /// timers, as a timer does not fire while its own handler is inside a modal dialog.</summary>
@@ -204,7 +193,7 @@ namespace ALSARIA.Tests
             }
             var shown = new List<string>();
             using (Dialogs(new Dictionary<Type, Action<Form>>(), shown))
-            using (var frm = (ALSARIA.Trade.Carwash.frmKalaItemAddCarwash)Open("ALSARIA.Trade.Carwash.frmKalaItemAddCarwash", false, 0))
+            using (var frm = (ALSARIA.Trade.Carwash.frmKalaItemAddCarwash)OpenFromMenu("ALSARIA.Trade.Carwash.frmKalaItemAddCarwash", false, 0))
             {
                 frm.Show();
                 Find<ucAnbar_DropDownList>(frm, "txtNoeVazn").SelectedValue = 991921;
@@ -239,7 +228,7 @@ namespace ALSARIA.Tests
         /// <summary>The repair list from its menu row, showing the given dashboard.</summary>
         private static Form RepairList(int board)
         {
-            var form = Open("ALSARIA.Repaire.FrmRepairView");
+            var form = OpenFromMenu("ALSARIA.Repaire.FrmRepairView");
             form.Show();
             Application.DoEvents();
             Find<ComboBox>(form, "drpType").SelectedValue = board;
@@ -351,7 +340,7 @@ namespace ALSARIA.Tests
             }
             var shown = new List<string>();
             using (Dialogs(new Dictionary<Type, Action<Form>>(), shown))
-            using (var frm = Open("ALSARIA.Trade.Contractor.BaseFolder.frmCompanyAdd", false))
+            using (var frm = OpenFromMenu("ALSARIA.Trade.Contractor.BaseFolder.frmCompanyAdd", false))
             {
                 frm.Show();
                 var code = Find<ucAutoCodeProperty>(frm, "ucCode");
@@ -403,7 +392,7 @@ namespace ALSARIA.Tests
             using (PersianNumbers())
             using (Dialogs(handlers, shown))
             // The contracts hub opens it with the current contract.
-            using (var frm = Open("ALSARIA.Trade.Contractor.OperationFolder.frmContractExtendAndIncrease", false, 0, contract.ID))
+            using (var frm = OpenFromMenu("ALSARIA.Trade.Contractor.OperationFolder.frmContractExtendAndIncrease", false, 0, contract.ID))
             {
                 frm.Show();
                 var grid = Find<ucGridJanusProperty>(frm, "gridItems");
@@ -450,7 +439,7 @@ namespace ALSARIA.Tests
             };
             using (PersianNumbers())
             using (Dialogs(handlers, shown))
-            using (var list = Open("ALSARIA.Trade.Partner.OperationFolder.frmPartnerList"))
+            using (var list = OpenFromMenu("ALSARIA.Trade.Partner.OperationFolder.frmPartnerList"))
             {
                 list.Show();
                 Application.DoEvents();
@@ -473,7 +462,7 @@ namespace ALSARIA.Tests
             var shown = new List<string>();
             using (Dialogs(new Dictionary<Type, Action<Form>>(), shown))
             {
-                using (var frm = Open("ALSARIA.Trade.Contractor.BaseFolder.frmGradeAdd", false, 0))
+                using (var frm = OpenFromMenu("ALSARIA.Trade.Contractor.BaseFolder.frmGradeAdd", false, 0))
                 {
                     frm.Show();
                     var code = Find<ucAutoCodeProperty>(frm, "ucAutoCode");
@@ -486,7 +475,7 @@ namespace ALSARIA.Tests
                 int id;
                 using (var db = Global.GetDB())
                     id = db.OtherProperties.Single(o => o.Title == "پایه یک 9919").ID;
-                using (var frm = Open("ALSARIA.Trade.Contractor.BaseFolder.frmGradeAdd", true, id))
+                using (var frm = OpenFromMenu("ALSARIA.Trade.Contractor.BaseFolder.frmGradeAdd", true, id))
                 {
                     frm.Show();
                     Assert.Equal("991981", Find<ucAutoCodeProperty>(frm, "ucAutoCode").txtCode.Text);
@@ -513,7 +502,7 @@ namespace ALSARIA.Tests
             var shown = new List<string>();
             // The deduction slip's add-line button opens it (menu row frmKalaItemAddDeduction of the project folder).
             using (Dialogs(new Dictionary<Type, Action<Form>>(), shown))
-            using (var frm = (ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder.frmKalaItemAddDeduction)Open("ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder.frmKalaItemAddDeduction", false))
+            using (var frm = (ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder.frmKalaItemAddDeduction)OpenFromMenu("ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder.frmKalaItemAddDeduction", false))
             {
                 frm.Show();
                 Find<ucAnbar_DropDownList>(frm, "txtNoeVazn").SelectedValue = 991922;
@@ -536,7 +525,7 @@ namespace ALSARIA.Tests
             var shown = new List<string>();
             using (Dialogs(new Dictionary<Type, Action<Form>>(), shown))
             {
-                using (var frm = Open("ALSARIA.IndustrialAccounting.TabdilKala.FrmTabdilConfig"))
+                using (var frm = OpenFromMenu("ALSARIA.IndustrialAccounting.TabdilKala.FrmTabdilConfig"))
                 {
                     frm.Show();
                     Application.DoEvents();
@@ -545,7 +534,7 @@ namespace ALSARIA.Tests
                     Find<ucToolbarProperty>(frm, "ucToolbarProperty1").Button(ButtonType.Ok).PerformClick();
                     Assert.True(frm.DialogResult == DialogResult.OK, Last);
                 }
-                using (var frm = Open("ALSARIA.IndustrialAccounting.TabdilKala.FrmTabdilConfig"))
+                using (var frm = OpenFromMenu("ALSARIA.IndustrialAccounting.TabdilKala.FrmTabdilConfig"))
                 {
                     frm.Show();
                     Application.DoEvents();
@@ -565,7 +554,7 @@ namespace ALSARIA.Tests
             EstateVisit visit;
             using (Dialogs(new Dictionary<Type, Action<Form>>(), new List<string>()))
             // The estate form's add-visit button opens it for the estate.
-            using (var frm = (ALSARIA.Trade.RealEstate.frmEstateVisitAdd)Open("ALSARIA.Trade.RealEstate.frmEstateVisitAdd", false))
+            using (var frm = (ALSARIA.Trade.RealEstate.frmEstateVisitAdd)OpenFromMenu("ALSARIA.Trade.RealEstate.frmEstateVisitAdd", false))
             {
                 frm.SetEstate_ID(estate.ID);
                 frm.Show();

@@ -20,6 +20,7 @@ using ALSARIA.UserControls;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
+using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
@@ -60,12 +61,7 @@ namespace ALSARIA.Tests
         /// <summary>The payslip list from its menu row, showing the month, with the given payslips ticked and the first of them current.</summary>
         private static Form OpenList(int month, params int[] ticked)
         {
-            Place place;
-            using (var db = Global.GetDB())
-                place = db.Places.Single(p => p.FormPath == "ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder.frmSalaryReceiptView");
-            var hi = new HIAssembly();
-            var frm = hi.LoadFormWithAssembly(place.DllName, place.FormPath);
-            Assert.True(frm != null, hi.LastOperationResult?.FarsiMessage);
+            var frm = OpenFromMenu("ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder.frmSalaryReceiptView");
             frm.Show();
             Application.DoEvents();
             Field<ucFinance_CycleProperty>(frm, "ucFinance_CycleView1").SelectedValue = 1;
@@ -303,14 +299,9 @@ namespace ALSARIA.Tests
                 db.SalaryReceiptItems.Add(new SalaryReceiptItem { SR_ID = 991731, Dom_ID_RowType = 319, Price = 700000 });
                 db.SaveChanges();
             }
-            Place place;
-            using (var db = Global.GetDB())
-                place = db.Places.Single(p => p.FormPath == "ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder.FrmMohasebehHoghooghPrescriptionDetail");
             // the list's prescription column opens it with the payslip's id (its menu row's parameter is an int id)
-            var hi = new HIAssembly();
-            using (var frm = hi.LoadFormWithAssembly(place.DllName, place.FormPath, 991731))
+            using (var frm = OpenFromMenu("ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder.FrmMohasebehHoghooghPrescriptionDetail", 991731))
             {
-                Assert.True(frm != null, hi.LastOperationResult?.FarsiMessage);
                 frm.Show();
                 var rows = Field<ucGridJanusProperty>(frm, "UcgrdPreivewData").GetDataRows<ALSARIA.EntityView.KeyValue>();
                 var row = Assert.Single(rows);
@@ -347,13 +338,8 @@ namespace ALSARIA.Tests
             timer.Start();
             try
             {
-                Place place;
-                using (var db = Global.GetDB())
-                    place = db.Places.Single(p => p.FormPath == "ALSARIA.TimeCard.ShiftWorkGroupFolder.FrmShiftWorkGroupList");
-                var hi = new HIAssembly();
-                using (var frm = hi.LoadFormWithAssembly(place.DllName, place.FormPath, false))
+                using (var frm = OpenFromMenu("ALSARIA.TimeCard.ShiftWorkGroupFolder.FrmShiftWorkGroupList", false))
                 {
-                    Assert.True(frm != null, hi.LastOperationResult?.FarsiMessage);
                     frm.Show();
                     var grid = Field<ucGridJanusProperty>(frm, "ucGridProperty1");
                     List<ALSARIA.EntityView.ShiftWorkGroupView> Rows(System.Func<List<ALSARIA.EntityView.ShiftWorkGroupView>, bool> done)
@@ -497,13 +483,8 @@ namespace ALSARIA.Tests
             timer.Start();
             try
             {
-                Place place;
-                using (var db = Global.GetDB())
-                    place = db.Places.Single(p => p.FormPath == "ALSARIA.Human.Salary.OperationFolder.MosaedehFolder.FrmMosaedehView");
-                var hi = new HIAssembly();
-                using (var view = hi.LoadFormWithAssembly(place.DllName, place.FormPath))
+                using (var view = OpenFromMenu("ALSARIA.Human.Salary.OperationFolder.MosaedehFolder.FrmMosaedehView"))
                 {
-                    Assert.True(view != null, hi.LastOperationResult?.FarsiMessage);
                     view.Show();
                     var grid = Field<ucGridJanusProperty>(view, "GridMain");
                     grid.MoveToRowIndex(grid.GetDataRows<MosaedehView>().FindIndex(r => r.ID == sheet.ID));

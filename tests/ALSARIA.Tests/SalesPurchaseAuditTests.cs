@@ -9,6 +9,7 @@ using ALSARIA.Static;
 using ALSARIA.UserControls;
 using ALSARIA.Utility;
 using Xunit;
+using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
@@ -30,17 +31,6 @@ namespace ALSARIA.Tests
         }
 
         private static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
-
-        private static Form FromMenuRow(string formPath, params object[] args)
-        {
-            Place place;
-            using (var db = Global.GetDB())
-                place = db.Places.Single(p => p.FormPath == formPath);
-            var hi = new ALSARIA.Controls.HIAssembly();
-            var form = hi.LoadFormWithAssembly(place.DllName, place.FormPath, args);
-            Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
-            return form;
-        }
 
         /// <summary>Closes the message boxes once they show (noting their kinds) and answers a yes/no question with No.</summary>
         private static System.Windows.Forms.Timer CloseMessages(List<string> shown)
@@ -80,7 +70,7 @@ namespace ALSARIA.Tests
             }
             var shown = new List<string>();
             // Menu row frmMarjooee (no parameter).
-            var form = FromMenuRow("ALSARIA.Sale.FactorForoosh.frmMarjooee");
+            var form = OpenFromMenu("ALSARIA.Sale.FactorForoosh.frmMarjooee");
             using (CloseMessages(shown))
             using (form)
             {
@@ -142,7 +132,7 @@ namespace ALSARIA.Tests
                 }
             };
             var before = PersianNumbers();
-            var form = FromMenuRow("ALSARIA.Purchase.FactorKharid.frmFactorKharidAdd", false);
+            var form = OpenFromMenu("ALSARIA.Purchase.FactorKharid.frmFactorKharidAdd", false);
             try
             {
                 fill.Start();
@@ -193,7 +183,7 @@ namespace ALSARIA.Tests
             }
             var shown = new List<string>();
             // Menu row frmSelectBargeh (no parameter): the kind of slip is the constructor's.
-            var form = (ALSARIA.Trade.Base.frmSelectBargeh)FromMenuRow("ALSARIA.Trade.Base.frmSelectBargeh", NoeBargeh.FactorForoosh);
+            var form = (ALSARIA.Trade.Base.frmSelectBargeh)OpenFromMenu("ALSARIA.Trade.Base.frmSelectBargeh", NoeBargeh.FactorForoosh);
             using (CloseMessages(shown))
             using (form)
             {

@@ -6,6 +6,7 @@ using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.Store.Report_BLL.Models.Automatic;
 using Xunit;
+using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
@@ -85,12 +86,7 @@ namespace ALSARIA.Tests
                 Assert.True(new ALSARIA.Store.Account_BLL.Official.PricingStoreOfficialBll(user).StartPricingStore(sda.ID, db).Result);
             }
 
-            Place place;
-            using (var db = Global.GetDB())
-                place = db.Places.Single(p => p.FormPath == "ALSARIA.Store.Account.frmStoreAccountDetailView");
-            var hi = new ALSARIA.Controls.HIAssembly();
-            var form = hi.LoadFormWithAssembly(place.DllName, place.FormPath, sda.ID);
-            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            var form = OpenFromMenu("ALSARIA.Store.Account.frmStoreAccountDetailView", sda.ID);
             using (form)
             {
                 form.Show();
@@ -115,12 +111,7 @@ namespace ALSARIA.Tests
                 Assert.True(new ALSARIA.Store.Account_BLL.StoreAccountBll(user).Add(sda, db));
                 tx.Commit();
             }
-            Place place;
-            using (var db = Global.GetDB())
-                place = db.Places.Single(p => p.FormPath == "ALSARIA.Finance.Coding.FinancialCoding.FrmSearchStoreAccount");
-            var hi = new ALSARIA.Controls.HIAssembly();
-            var form = hi.LoadFormWithAssembly(place.DllName, place.FormPath, false);
-            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            var form = OpenFromMenu("ALSARIA.Finance.Coding.FinancialCoding.FrmSearchStoreAccount", false);
             using (form)
             {
                 form.Show();

@@ -24,6 +24,7 @@ using ALSARIA.UserControls;
 using Janus.Windows.GridEX;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
+using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
@@ -108,12 +109,7 @@ namespace ALSARIA.Tests
         /// <summary>Opens the list from its menu row for fiscal year 1 and organisation 1; its first showing loads the grid.</summary>
         private static Form OpenTaxList()
         {
-            Place place;
-            using (var db = Global.GetDB())
-                place = db.Places.Single(p => p.FormPath == "ALSARIA.Trade.BargehTax.frmReadyToSendToTax");
-            var hi = new HIAssembly();
-            var form = hi.LoadFormWithAssembly(place.DllName, place.FormPath);
-            Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
+            var form = OpenFromMenu("ALSARIA.Trade.BargehTax.frmReadyToSendToTax");
             ((ucFinance_CycleProperty)form.Controls.Find("ucFinance_Cycle1", true)[0]).SelectedValue = 1;
             ((ucOrganizationProperty)form.Controls.Find("ucOragnization1", true)[0]).SelectedValue = 1;
             form.Show();
@@ -326,12 +322,7 @@ namespace ALSARIA.Tests
             var timers = DialogClosers(shown);
             try
             {
-                Place place;
-                using (var db = Global.GetDB())
-                    place = db.Places.Single(p => p.FormPath == "ALSARIA.Trade.BargehTax.OperationFolder.frmTaxDetailAdd");
-                var hi = new HIAssembly();
-                var form = (ALSARIA.Trade.BargehTax.OperationFolder.frmTaxDetailAdd)hi.LoadFormWithAssembly(place.DllName, place.FormPath, false);
-                Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
+                var form = (ALSARIA.Trade.BargehTax.OperationFolder.frmTaxDetailAdd)OpenFromMenu("ALSARIA.Trade.BargehTax.OperationFolder.frmTaxDetailAdd", false);
                 using (form)
                 {
                     form.Show();
@@ -530,12 +521,7 @@ namespace ALSARIA.Tests
             filler.Start();
             try
             {
-                Place place;
-                using (var db = Global.GetDB())
-                    place = db.Places.Single(p => p.FormPath == "ALSARIA.Trade.BargehTax.OperationFolder.frmTaxGoodsList");
-                var hi = new HIAssembly();
-                var form = (ALSARIA.Trade.BargehTax.OperationFolder.frmTaxGoodsList)hi.LoadFormWithAssembly(place.DllName, place.FormPath, goods);
-                Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
+                var form = (ALSARIA.Trade.BargehTax.OperationFolder.frmTaxGoodsList)OpenFromMenu("ALSARIA.Trade.BargehTax.OperationFolder.frmTaxGoodsList", goods);
                 using (form)
                 {
                     form.Show();
@@ -579,12 +565,7 @@ namespace ALSARIA.Tests
             var timers = DialogClosers(shown);
             try
             {
-                Place place;
-                using (var db = Global.GetDB())
-                    place = db.Places.Single(p => p.FormPath == "ALSARIA.Trade.BargehTax.OperationFolder.frmTaxPaymentAddRow");
-                var hi = new HIAssembly();
-                var form = (ALSARIA.Trade.BargehTax.OperationFolder.frmTaxPaymentAddRow)hi.LoadFormWithAssembly(place.DllName, place.FormPath, false);
-                Assert.True(form != null, hi.LastOperationResult?.FarsiMessage);
+                var form = (ALSARIA.Trade.BargehTax.OperationFolder.frmTaxPaymentAddRow)OpenFromMenu("ALSARIA.Trade.BargehTax.OperationFolder.frmTaxPaymentAddRow", false);
                 using (form)
                 {
                     form.Show();

@@ -14,6 +14,7 @@ using ALSARIA.Finance.GeneralAccounting_BLL.Models;
 using ALSARIA.UserControls;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
+using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
@@ -54,12 +55,7 @@ namespace ALSARIA.Tests
         /// <summary>Opens the voucher list from its menu row (on the user's year) and waits for its load.</summary>
         private static Form OpenList()
         {
-            Place place;
-            using (var db = Global.GetDB())
-                place = db.Places.First(p => p.FormPath == "ALSARIA.Finance.GeneralAccounting.frmVoucherView");
-            var hi = new HIAssembly();
-            var form = hi.LoadFormWithAssembly(place.DllName, place.FormPath);
-            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            var form = OpenFromMenu("ALSARIA.Finance.GeneralAccounting.frmVoucherView");
             form.Show();
             WaitLoaded(form);
             return form;
@@ -202,13 +198,8 @@ namespace ALSARIA.Tests
                     WaitLoaded(list);
                     Assert.Equal(new[] { ids[2] }, Inner<List<VoucherView>>(list, "lstInitVoucher").Select(v => v.ID));
                 }
-                Place place;
-                using (var db = Global.GetDB())
-                    place = db.Places.First(p => p.FormPath == "ALSARIA.Finance.GeneralAccounting.frmVoucherDeleteConfirm");
-                var hi = new HIAssembly();
-                using (var confirm = hi.LoadFormWithAssembly(place.DllName, place.FormPath, ids[2]))
+                using (var confirm = OpenFromMenu("ALSARIA.Finance.GeneralAccounting.frmVoucherDeleteConfirm", ids[2]))
                 {
-                    Assert.True(confirm != null, hi.LastOperationResult.FarsiMessage);
                     confirm.Show();
                     Assert.Equal("3", confirm.Controls.Find("txtCode", true)[0].Text);
                     Assert.Equal("سال " + fc, confirm.Controls.Find("txtFinancialCycle", true)[0].Text);
@@ -540,12 +531,7 @@ namespace ALSARIA.Tests
         /// <summary>Opens a list from its menu row with the row's own parameter (false: not for search).</summary>
         private static Form OpenMenu(string formPath)
         {
-            Place place;
-            using (var db = Global.GetDB())
-                place = db.Places.Single(p => p.FormPath == formPath);
-            var hi = new HIAssembly();
-            var form = hi.LoadFormWithAssembly(place.DllName, place.FormPath, false);
-            Assert.True(form != null, hi.LastOperationResult.FarsiMessage);
+            var form = OpenFromMenu(formPath, false);
             form.Show();
             return form;
         }
