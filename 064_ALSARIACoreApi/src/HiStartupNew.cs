@@ -162,6 +162,7 @@ public static class HiStartupNew
                     context.Response.ContentType = "text/html; charset=utf-8";
                     await context.Response.SendFileAsync(Path.Combine(app.Environment.WebRootPath, "base.html"));
                 });
+            app.MapPost("/login", SignIn);
             app.MapGet("/général",
                 async context =>
                 {
@@ -203,6 +204,34 @@ public static class HiStartupNew
             RegisteredObjects.AddConnection(typeof(MsSqlDataConnection));
             app.UseFastReport();
             app.UseStaticFiles();
+        }
+    }
+
+    /// <summary>
+    /// The sign-in the page at /login posts (Username, Pass): the user, signed in through LoginBll under the
+    /// licence's counts, goes into the session as the LoginCookie HIController.CurrentUser reads ("UserToken"),
+    /// with the page's language, which the Authorized filter asks for ("_langNg"); then the home module's page.
+    /// </summary>
+    public static async Task SignIn(HttpContext context)
+    {
+        var form = await context.Request.ReadFormAsync();
+        var license = AppConfiguration.License;
+        var token = Guid.NewGuid().ToString("N");
+        try
+        {
+            using var db = new Common().GetDb();
+            var user = new LoginBll(LoginMediaType.Site).Login(form["Username"], form["Pass"], true, false, 0,
+                license.ClientCount, license.OrganizationCount, license.FinanceCodingLevelCount, token,
+                context.Connection.RemoteIpAddress?.ToString(), license.lstActivedSystems, db);
+            context.Session.SetString("UserToken", new LoginCookie { Token = token, CurrentUser = user }.Serialize());
+            context.Session.SetString("_langNg", "fa");
+            context.Response.Redirect("/" + AppConfiguration.App.HomeUrl);
+        }
+        catch (HiException e)
+        {
+            context.Response.StatusCode = StatusCodes.Status401Unauthorized;
+            context.Response.ContentType = "text/plain; charset=utf-8";
+            await context.Response.WriteAsync(e.Op.FarsiMessage);
         }
     }
 

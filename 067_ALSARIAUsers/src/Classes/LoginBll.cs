@@ -1,7 +1,8 @@
 /*
- * Signs a desktop user in: finds the active Karbar whose stored password is the MD5 of the typed one
- * (as KarbarBll writes it), checks the licence's limits the login form passes, and builds the
- * CurrentUserView the forms read (user, organisation, fiscal year, licensed systems and counts).
+ * Signs a user in (the desktop, and the web hosts 064 and 011): finds the active Karbar whose stored
+ * password is the MD5 of the typed one (as KarbarBll writes it), checks the licence's limits the login
+ * form passes, and builds the CurrentUserView the forms read (user, organisation, fiscal year, settings,
+ * licensed systems and counts).
  */
 using System;
 using System.Collections.Generic;
@@ -21,6 +22,12 @@ namespace ALSARIA.Users_BLL
         public LoginBll(LoginMediaType media)
         {
             _media = media;
+        }
+
+        /// <summary>The web hosts' sign-in (064, 011): no organisation, the licence's counts set by the caller.</summary>
+        public CurrentUserView Login(string userName, string password, bool checkPassword, HesabdariDBDataContext db)
+        {
+            return Login(userName, password, checkPassword, false, 0, 0, 0, 0, "", "", null, db);
         }
 
         public CurrentUserView Login(string userName, string password, bool checkPassword, bool activeSingleOrganization, int orgId,
@@ -64,6 +71,7 @@ namespace ALSARIA.Users_BLL
                 lstActivedSystem = lstActivedSystems ?? new List<int>(),
                 lstOrgIds = orgId > 0 ? new List<int> { orgId } : new List<int>(),
                 lstUserIds = new List<int> { karbar.ID },
+                lstConfiguration = new ALSARIA.Configuration_BLL.Dal.ConfigurationDal().GetListView(db),
             };
             int today = PersianNowDate.NowInt();
             var cycle = db.Finance_Cycles.Where(f => f.TarikhAz <= today && f.TarikhEla >= today).OrderByDescending(f => f.ID).FirstOrDefault()
