@@ -1,12 +1,12 @@
 -- The admin user and what the start and login read: the main user (password stored as KarbarBll writes it,
--- Types.ToMD5 of the empty password), its Matter record, an admin role holding every operation of
+-- Types.ToMD5 of the password admin, which the README names), its Matter record, an admin role holding every operation of
 -- AmaliateSystem, the fiscal year (Finance_Cycle), the organization (OtherProperties of Dom_ID 444,
 -- NoeRadifProperties.VahedMali) the user may work in (KarbarPermission 820, OrganizationUnit), and the
 -- Configuration row choosing the main menu (MainMenuType 3013 = 2180, frmMainMenuNew).
 INSERT INTO Matter (ID, Description, Dom_ID_Status, Dom_ID_Type, Org_ID, CodeKarbar, SaatSabt, Code, TarikhSabt, CreateDateTime, FC_ID)
 VALUES (1, NULL, 455, 3369, 1, 1, 0, 1, 14050101, '2026-03-21', 1);
 INSERT INTO Karbar (ID, Name, IsActive, IsAdmin, Semat, Password, PasswordHint, Taf_ID, ExpireDate, Mat_ID)
-VALUES (1, N'کاربر اصلی', 1, 1, NULL, 'D41D8CD98F00B204E9800998ECF8427E', NULL, NULL, 0, 1);
+VALUES (1, N'کاربر اصلی', 1, 1, NULL, '21232F297A57A5A743894A0E4A801FC3', NULL, NULL, 0, 1);
 INSERT INTO Role (ID, Title, Kar_ID, TarikhSabt, SaatSabt) VALUES (1, N'مدیر سیستم', 1, 14050101, 0);
 INSERT INTO UserRole (ID, Rol_ID, Kar_ID, TarikhSabt, SaatSabt) VALUES (1, 1, 1, 14050101, 0);
 INSERT INTO RoleItem (ID, Rol_ID, AmaliateSystem_ID, Kar_ID, TarikhSabt, SaatSabt)

@@ -21,8 +21,8 @@ namespace ALSARIA.Tests
             var admin = new CurrentUserView { ID = 1, Name = "کاربر اصلی", UserName = "کاربر اصلی", IsAdmin = true, ClientCount = 10 };
             using (var db = Global.GetDB())
             {
-                // login: the main user with the empty password, stored as KarbarBll stores it
-                Karbar karbar = new KarbarDal().Login("کاربر اصلی", Types.ToMD5(""), db);
+                // login: the main user with the README's password, stored as KarbarBll stores it
+                Karbar karbar = new KarbarDal().Login("کاربر اصلی", Types.ToMD5("admin"), db);
                 Assert.NotNull(karbar);
                 Assert.True(karbar.IsAdmin == true);
                 Assert.Null(new KarbarDal().Login("کاربر اصلی", Types.ToMD5("wrong"), db));

@@ -257,7 +257,7 @@ namespace ALSARIA.Tests
 
                     // the official kardex (store accounting prices the drafts later): the same movements, its own running quantity
                     config.SetConfig(new StoreConfig { StoreType = StorePricingType.Official }, db);
-                    // as FrmKartexAnbarOfficial.RefreshDGTafsili reads it (the form itself stops in 050 ucGroohKalaProperty: a hidden resource name)
+                    // as FrmKartexAnbarOfficial.RefreshDGTafsili reads it
                     var official = new ALSARIA.Store.Report_BLL.Official.KartexAnbarOfficialRialyBll(user).GetList(new StoreCardexFilterView { Fc_ID = 1, Anb_ID_From = store, Anb_ID_To = store, LstKala = new List<int> { kalId } }, db);
                     Assert.Equal(new[] { 10.0, 6.0 }, official.Select(r => r.MeghdarMandeh));
                     Assert.Equal(1200000m, official[0].MablaghJamVaredeh);
