@@ -39,6 +39,7 @@ namespace Janus.Windows.GridEX
         private bool columnsDirty, dataDirty, rowsDirty, updatePosted;
         private GridEXColumn sortColumn;
         private bool sortDescending;
+        private object selected;
 
         public GridEX()
         {
@@ -122,6 +123,7 @@ namespace Janus.Windows.GridEX
         {
             var bs = dataSource as BindingSource;
             var row = CurrentRow;
+            selected = row == null ? null : row.DataRow ?? row;
             if (bs != null && row != null && row.RowType == RowType.Record && row.SourceIndex < bs.Count && bs.Position != row.SourceIndex)
                 bs.Position = row.SourceIndex;
             SelectionChanged?.Invoke(this, e);
@@ -295,7 +297,10 @@ namespace Janus.Windows.GridEX
                 RaiseFormatting(row);
             }
             UpdateTotals();
-            OnSelectionChanged(EventArgs.Empty);
+            // As the Janus grid, SelectionChanged tells of a new current row, not of each filling with or without one.
+            var current = CurrentRowUnchecked();
+            if (current == null) selected = null;
+            else if ((current.DataRow ?? current) != selected) OnSelectionChanged(EventArgs.Empty);
         }
 
         private IEnumerable GetSourceList()

@@ -1,5 +1,5 @@
 // Stand-in for SQL Server: sets a PostgreSQL database up for the program's T-SQL habits (schema dbo
-// first on the search path, an implicit integer -> boolean cast for "bit = 1", text + text, and the
+// first on the search path, an implicit integer -> boolean cast for "bit = 1", text + text, text = number, and the
 // T-SQL functions and sys views the program's SQL calls). Idempotent; run once per database and process.
 using System;
 using System.Collections.Concurrent;
@@ -90,6 +90,13 @@ CREATE OR REPLACE FUNCTION tsql.number_like(a bigint, b text) RETURNS boolean LA
 DO $$ BEGIN
   IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '~~' AND oprleft = 'bigint'::regtype AND oprright = 'text'::regtype) THEN
     CREATE OPERATOR tsql.~~ (LEFTARG = bigint, RIGHTARG = text, FUNCTION = tsql.number_like);
+  END IF;
+END $$;
+-- text = number: SQL Server reads the text as a number (the detail-account picker's cast(Code as varchar(50)) = 1001)
+CREATE OR REPLACE FUNCTION tsql.text_eq_number(a text, b bigint) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a::numeric = b';
+DO $$ BEGIN
+  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '=' AND oprleft = 'text'::regtype AND oprright = 'bigint'::regtype) THEN
+    CREATE OPERATOR tsql.= (LEFTARG = text, RIGHTARG = bigint, FUNCTION = tsql.text_eq_number);
   END IF;
 END $$;
 CREATE OR REPLACE FUNCTION tsql.isnull(a anycompatible, b anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS 'SELECT coalesce(a, b)';

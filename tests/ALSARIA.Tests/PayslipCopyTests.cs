@@ -210,14 +210,14 @@ namespace ALSARIA.Tests
                 db.SaveChanges();
             }
             // The edit log of a received/paid row: its user and kind are ids, shown by the titles of the user's detail
-            // account (none for the admin) and of the domain.
+            // account and of the domain.
             using (var diff = new ALSARIA.Human.UserAudit.Sale.frmAuditBrowserMultiColumnDetail("[{\"Kar_ID\":1,\"Dom_ID_NoeMaster\":1106,\"Tarikh\":14051001}]",
                 "[{\"Kar_ID\":" + user.ID + ",\"Dom_ID_NoeMaster\":1107,\"Tarikh\":14051102}]", "", BrowserDetailTableType.DaryaftPardakht, true))
             {
                 diff.Show();
                 var rows = Field<ucGridJanusProperty>(diff, "ucGridJanus").GetDataRows<ALSARIA.Human.UserAudit_BLL.Models.AuditBrowsView>()
                     .ToDictionary(r => r.DisplayMember, r => (r.ColumnValue1, r.ColumnValue2));
-                Assert.Equal(("", "کاربر 9924"), rows["کاربر ثبت کننده"]);
+                Assert.Equal(("کاربر اصلی", "کاربر 9924"), rows["کاربر ثبت کننده"]);
                 Assert.Equal(("Day", "Bahman"), rows["شناسه نوع"]);
                 Assert.Equal(("1405/10/01", "1405/11/02"), rows["تاریخ"]);
             }

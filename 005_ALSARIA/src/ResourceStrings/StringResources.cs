@@ -1,11 +1,11 @@
 // Hidden-string lookup the store accounting screens call (its table is not in the tree): it
-// decodes nothing; it returns the default value of the type the callers need, and empty text for the names
-// the designers give their controls (Mono's table layout refuses a null name).
+// decodes nothing; it returns empty text, as the designers hand it to their controls (names, fonts, watermarks:
+// Mono's table layout and the text boxes refuse a null).
 namespace ResourceStrings
 {
     internal static class StringResources
     {
         public static string XEtNVcAIZ0(int id) { return string.Empty; }
-        public static string GetString(int id) { return default; }
+        public static string GetString(int id) { return string.Empty; }
     }
 }

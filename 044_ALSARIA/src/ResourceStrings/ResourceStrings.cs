@@ -1,9 +1,10 @@
-// Hidden-string lookup the carwash receipt printer (App.ReceiptPrinting) calls (its table is not in
-// the tree): it decodes nothing and returns the default value of the type the callers need.
+// Hidden-string lookup the carwash receipt printer and settings form (App.ReceiptPrinting) call (its table is not
+// in the tree): it decodes nothing and returns empty text, as frmCarwashConfig hands it to its controls and its
+// resource reader, which refuse a null.
 namespace ResourceStrings
 {
     internal static class ResourceStrings
     {
-        public static string PiuMgnTqy1(int id) { return default; }
+        public static string PiuMgnTqy1(int id) { return string.Empty; }
     }
 }

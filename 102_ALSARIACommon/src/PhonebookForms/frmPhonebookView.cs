@@ -298,11 +298,12 @@ namespace ALSARIA.Common.PhonebookForms
 
         /// <summary>
         /// Returns until RefreshDG has loaded lstPhoneNumbers, which covers the calls made during
-        /// construction and the first binding.
+        /// construction and the first binding, and while no row is current (an empty phonebook),
+        /// whose keys it could not read.
         /// </summary>
         void grPhonebook_SelectionChanged(object sender, EventArgs e)
         {
-            if (lstPhoneNumbers == null)
+            if (lstPhoneNumbers == null || grPhonebook.CurrentRow() == null)
                 return;
 
             List<PhoneNumberView> lstView = new List<PhoneNumberView>();

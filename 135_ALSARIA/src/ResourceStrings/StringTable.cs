@@ -15,7 +15,8 @@ namespace Localization
     internal static class StringTable
     {
         public static string l19QfID3Y3(int id) { return default; }
-        public static string ERKFWcQtqW(int id) { return default; }
+        // frmReceptionItemAdd's designer hands it to its controls (watermarks, names), which refuse a null: empty text.
+        public static string ERKFWcQtqW(int id) { return string.Empty; }
     }
 }
 
