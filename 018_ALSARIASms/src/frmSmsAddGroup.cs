@@ -475,7 +475,7 @@ namespace ALSARIA.Sms
 			txtReceiver.TabIndex = 3;
 			txtReceiver.Tag = "eR";
 			txtReceiver.WaterMark = "وارد کردن ببیشتر از یک موبایل را در خطون مختلف انجام دهید";
-			cmbSystem.DisplayMember = "ServiceName";
+			cmbSystem.DisplayMember = "Value";
 			cmbSystem.Dock = DockStyle.Fill;
 			cmbSystem.DropDownStyle = ComboBoxStyle.DropDownList;
 			cmbSystem.Font = new Font("Tahoma", 11.25f, FontStyle.Regular, GraphicsUnit.Point);
@@ -485,7 +485,7 @@ namespace ALSARIA.Sms
 			cmbSystem.Size = new Size(252, 26);
 			cmbSystem.TabIndex = 0;
 			cmbSystem.Tag = "Mr";
-			cmbSystem.ValueMember = "ID";
+			cmbSystem.ValueMember = "Key";
 			cmbSystem.SelectedValueChanged += new EventHandler(cmbSystem_SelectedValueChanged);
 			label3.Dock = DockStyle.Fill;
 			label3.Font = new Font("Tahoma", 11.25f, FontStyle.Regular, GraphicsUnit.Point);

@@ -171,8 +171,8 @@ namespace ALSARIA.Store.Report_BLL
 
         /// <summary>
         /// Dispatches the grouped summary by pricing type and passes groupType and the
-        /// authentication flag to the Automatic implementation. Unlike GetList, this method does
-        /// not normalize the filter.
+        /// authentication flag to the Automatic or Official implementation. Unlike GetList, this
+        /// method does not normalize the filter.
         /// </summary>
         public List<KartexAnbarKholaseMeghdari_Rialy> GetListGroup(StoreCardexFilterView filter,StoreCardexGroupType groupType, bool chekAuthentication, HesabdariDBDataContext db)
         {
@@ -190,7 +190,8 @@ namespace ALSARIA.Store.Report_BLL
             }
             else if (storeConfig.StoreType == StorePricingType.Official)
             {
-
+                var bll = new ALSARIA.Store.Report_BLL.Official.KartexAnbarOfficialRialyBll(CurrentUser);
+                list = bll.GetListGroup(filter, groupType, chekAuthentication, db);
             }
 
 

@@ -57,7 +57,7 @@ namespace ALSARIA.CallCenter.Campaign
             set
             {
                 myObject = value;
-                var c = value ?? new Entity.Campaign { FromDate = DateTime.Today, ToDate = DateTime.Today.AddDays(7), ChannelCount = 1, CallInterval = 10, RetryCount = 1, RetryInterval = 60, Context = "from-internal", Exten = "s", Priority = 1, Dom_ID_Status = 100, Dom_ID_IsContext = (int)CampaignRowType.DynamicCall };
+                var c = value ?? new Entity.Campaign { FromDate = DateTime.Today, ToDate = DateTime.Today.AddDays(8).AddMinutes(-1), ChannelCount = 1, CallInterval = 10, RetryCount = 1, RetryInterval = 60, Context = "from-internal", Exten = "s", Priority = 1, Dom_ID_Status = 100, Dom_ID_IsContext = (int)CampaignRowType.DynamicCall };
                 txtTitle.Text = c.Title;
                 txtCallerIdNum.Text = c.CallerIdNum;
                 dtFromDate.Value = c.FromDate;
@@ -132,6 +132,11 @@ namespace ALSARIA.CallCenter.Campaign
             tblMain.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
             foreach (var n in new[] { numChannelCount, numCallInterval, numRetryCount, numRetryInterval, numPriority })
                 n.Maximum = 100000;
+            foreach (var d in new[] { dtFromDate, dtToDate })   // the call queue reads the times of day too (calls end at ToDate's hour and minute)
+            {
+                d.Format = DateTimePickerFormat.Custom;
+                d.CustomFormat = "yyyy/MM/dd HH:mm";
+            }
             txtTitle.Name = "txtTitle"; txtCallerIdNum.Name = "txtCallerIdNum"; dtFromDate.Name = "dtFromDate"; dtToDate.Name = "dtToDate";
             numChannelCount.Name = "numChannelCount"; numCallInterval.Name = "numCallInterval"; numRetryCount.Name = "numRetryCount";
             numRetryInterval.Name = "numRetryInterval"; txtTrunk.Name = "txtTrunk"; txtContext.Name = "txtContext"; txtExten.Name = "txtExten";

@@ -431,7 +431,7 @@ public class FrmReportDesignerStimul : frmBaseView
 
         // Every file in MyReport is deleted each time the form opens. Files that are locked are
         // skipped silently.
-        FilePath = Application.StartupPath + "\\MyReport";
+        FilePath = Path.Combine(Application.StartupPath, "MyReport");
         //حذف تمام فایل های درون مسیر استارتاپ
         if (!Directory.Exists(FilePath))
         {
@@ -451,7 +451,7 @@ public class FrmReportDesignerStimul : frmBaseView
         }
         // Each form instance works on its own file under a new GUID name, so a save never reuses
         // an older file.
-        FilePath = Application.StartupPath + "\\MyReport\\" + Guid.NewGuid().ToString() + ".mrt";//هربار فایل جدید لود می کنیم دیگه نیازی به ری فرش نیست
+        FilePath = Path.Combine(Application.StartupPath, "MyReport", Guid.NewGuid().ToString() + ".mrt");//هربار فایل جدید لود می کنیم دیگه نیازی به ری فرش نیست
     }
     //اضافه کردن ستون انتخاب شده به منبع داده گزارش
     private void Button1_Click(object sender, EventArgs e)

@@ -537,7 +537,6 @@ namespace ALSARIA.Tests
                 if (slip != null && saved == DialogResult.None)
                 {
                     slip.MyObject.Tarikh = 14050110;
-                    slip.MyObject.BargehDetails.Single().Mablagh = 1000;   // the kardex price lookup of createObject prices nothing here
                     Find<ucToolbarProperty>(slip, "tb").Button(ButtonType.Save).PerformClick();
                     saved = slip.DialogResult;
                 }

@@ -719,7 +719,6 @@ namespace ALSARIA.Tests
             using (var db = Global.GetDB())
                 slip = new ALSARIA.Store.Stock_TakingBll.StockTakingItemBll(user).createObject(st.ID, items, true, db);   // as the list's surplus button does
             Assert.Equal(3d, Assert.Single(slip.BargehDetails).Tedad);
-            slip.BargehDetails.Single().Mablagh = 1000;   // createObject's kardex lookup (GetListGroup by GoodGroup) prices nothing here
             var shown = new List<string>();
             var timer = CloseMessages(shown);
             using (var add = new ALSARIA.StoreRequest.AdditionFolder.FrmAdditionAdd(false) { MyObject = slip })
