@@ -621,29 +621,26 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (806, 804, 2, N'GroupGoods', N'GroupGoods', 2, 1, N'StoreCardexGroupType'),
 (807, 804, 3, N'Store', N'Store', 3, 1, N'StoreCardexGroupType'),
 (808, 804, 4, N'Person', N'Person', 4, 1, N'StoreCardexGroupType'),
-(836, 804, 5, N'GoodGroup', N'GoodGroup', 5, 1, N'StoreCardexGroupType'),
-(837, 804, 6, N'KalaBargasht', N'KalaBargasht', 6, 1, N'StoreCardexGroupType'),
-(838, 804, 7, N'GroohKala', N'GroohKala', 7, 1, N'StoreCardexGroupType'),
-(839, 804, 8, N'Anbar', N'Anbar', 8, 1, N'StoreCardexGroupType'),
-(840, 804, 9, N'Taf', N'Taf', 9, 1, N'StoreCardexGroupType'),
-(841, 804, 10, N'DirectSummery', N'DirectSummery', 10, 1, N'StoreCardexGroupType'),
-(842, 804, 11, N'Summary', N'Summary', 11, 1, N'StoreCardexGroupType'),
-(843, 804, 12, N'ByGoodGroup', N'ByGoodGroup', 12, 1, N'StoreCardexGroupType'),
-(844, 804, 13, N'ByGood', N'ByGood', 13, 1, N'StoreCardexGroupType'),
-(845, 804, 14, N'ByStore', N'ByStore', 14, 1, N'StoreCardexGroupType'),
-(846, 804, 15, N'GroupKala', N'GroupKala', 15, 1, N'StoreCardexGroupType'),
-(847, 804, 16, N'Kala', N'Kala', 16, 1, N'StoreCardexGroupType'),
-(848, 804, 17, N'Tafsili_Kala_Anbar', N'Tafsili_Kala_Anbar', 17, 1, N'StoreCardexGroupType'),
-(916, 804, 18, N'Dl_Kala_Anbar', N'Dl_Kala_Anbar', 18, 1, N'StoreCardexGroupType'),
-(917, 804, 19, N'Commodity_Kala_Anbar', N'Commodity_Kala_Anbar', 19, 1, N'StoreCardexGroupType'),
-(1019, 804, 20, N'Bab_Kala_Anbar', N'Bab_Kala_Anbar', 20, 1, N'StoreCardexGroupType'),
-(1255, 804, 21, N'Hesab', N'Hesab', 21, 1, N'StoreCardexGroupType'),
-(2593, 804, 22, N'SanadType', N'SanadType', 22, 1, N'StoreCardexGroupType'),
-(2594, 804, 23, N'GroupAnbar', N'GroupAnbar', 23, 1, N'StoreCardexGroupType'),
-(2595, 804, 24, N'GroupDoc', N'GroupDoc', 24, 1, N'StoreCardexGroupType'),
-(2596, 804, 25, N'Istgah', N'Istgah', 25, 1, N'StoreCardexGroupType'),
-(2597, 804, 26, N'Bargeh', N'Bargeh', 26, 1, N'StoreCardexGroupType'),
-(2598, 804, 27, N'ClassKala', N'ClassKala', 27, 1, N'StoreCardexGroupType'),
+(838, 804, 5, N'GroohKala', N'GroohKala', 5, 1, N'StoreCardexGroupType'),
+(839, 804, 6, N'Anbar', N'Anbar', 6, 1, N'StoreCardexGroupType'),
+(840, 804, 7, N'Taf', N'Taf', 7, 1, N'StoreCardexGroupType'),
+(841, 804, 8, N'DirectSummery', N'DirectSummery', 8, 1, N'StoreCardexGroupType'),
+(842, 804, 9, N'Summary', N'Summary', 9, 1, N'StoreCardexGroupType'),
+(843, 804, 10, N'ByGoodGroup', N'ByGoodGroup', 10, 1, N'StoreCardexGroupType'),
+(845, 804, 11, N'ByStore', N'ByStore', 11, 1, N'StoreCardexGroupType'),
+(846, 804, 12, N'GroupKala', N'GroupKala', 12, 1, N'StoreCardexGroupType'),
+(847, 804, 13, N'Kala', N'Kala', 13, 1, N'StoreCardexGroupType'),
+(848, 804, 14, N'Tafsili_Kala_Anbar', N'Tafsili_Kala_Anbar', 14, 1, N'StoreCardexGroupType'),
+(916, 804, 15, N'Dl_Kala_Anbar', N'Dl_Kala_Anbar', 15, 1, N'StoreCardexGroupType'),
+(917, 804, 16, N'Commodity_Kala_Anbar', N'Commodity_Kala_Anbar', 16, 1, N'StoreCardexGroupType'),
+(1019, 804, 17, N'Bab_Kala_Anbar', N'Bab_Kala_Anbar', 17, 1, N'StoreCardexGroupType'),
+(1255, 804, 18, N'Hesab', N'Hesab', 18, 1, N'StoreCardexGroupType'),
+(2593, 804, 19, N'SanadType', N'SanadType', 19, 1, N'StoreCardexGroupType'),
+(2594, 804, 20, N'GroupAnbar', N'GroupAnbar', 20, 1, N'StoreCardexGroupType'),
+(2595, 804, 21, N'GroupDoc', N'GroupDoc', 21, 1, N'StoreCardexGroupType'),
+(2596, 804, 22, N'Istgah', N'Istgah', 22, 1, N'StoreCardexGroupType'),
+(2597, 804, 23, N'Bargeh', N'Bargeh', 23, 1, N'StoreCardexGroupType'),
+(2598, 804, 24, N'ClassKala', N'ClassKala', 24, 1, N'StoreCardexGroupType'),
 (901, 900, 1, N'Manual', N'Manual', 1, 1, N'StoreDocumentRowType'),
 (902, 900, 2, N'Automatic', N'Automatic', 2, 1, N'StoreDocumentRowType'),
 (2599, 900, 3, N'Real', N'Real', 3, 1, N'StoreDocumentRowType'),
@@ -701,9 +698,8 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (922, 908, 10, N'PriceList', N'PriceList', 10, 1, N'StorePriceType'),
 (1246, 1245, 1, N'Automatic', N'Automatic', 1, 1, N'StorePricingType'),
 (1248, 1245, 2, N'Official', N'Official', 2, 1, N'StorePricingType'),
-(2629, 1245, 3, N'Fifo', N'Fifo', 3, 1, N'StorePricingType'),
-(2630, 1245, 4, N'Last', N'Last', 4, 1, N'StorePricingType'),
-(2631, 1245, 5, N'Drafting', N'Drafting', 5, 1, N'StorePricingType'),
+(2630, 1245, 3, N'Last', N'Last', 3, 1, N'StorePricingType'),
+(2631, 1245, 4, N'Drafting', N'Drafting', 4, 1, N'StorePricingType'),
 (896, 895, 1, N'PrimaryInventory', N'PrimaryInventory', 1, 1, N'StoreReceiptType'),
 (897, 895, 2, N'PurchaseReceipt', N'PurchaseReceipt', 2, 1, N'StoreReceiptType'),
 (898, 895, 3, N'TransferReceipt', N'TransferReceipt', 3, 1, N'StoreReceiptType'),
@@ -806,13 +802,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (2235, 1, 56, N'Gold', N'Gold', 56, 1, N'SystemsType'),
 (2663, 1, 57, N'فروش_موقت', N'فروش_موقت', 57, 1, N'SystemsType'),
 (2664, 1, 58, N'Accounting', N'Accounting', 58, 1, N'SystemsType'),
-(2665, 1, 59, N'Community', N'Community', 59, 1, N'SystemsType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(2665, 1, 59, N'Community', N'Community', 59, 1, N'SystemsType'),
 (2666, 1, 60, N'OperationsReport', N'OperationsReport', 60, 1, N'SystemsType'),
 (2667, 1, 61, N'System_BargeCheque_in_ElectricChecks', N'System_BargeCheque_in_ElectricChecks', 61, 1, N'SystemsType'),
 (2668, 1, 62, N'Trade_Business', N'Trade_Business', 62, 1, N'SystemsType'),
-(2669, 1, 63, N'Khazaneh', N'Khazaneh', 63, 1, N'SystemsType'),
+(2669, 1, 63, N'Khazaneh', N'Khazaneh', 63, 1, N'SystemsType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (2670, 1, 64, N'Hesabdari', N'Hesabdari', 64, 1, N'SystemsType'),
 (2671, 1, 65, N'ManagmentCarwash', N'ManagmentCarwash', 65, 1, N'SystemsType'),
 (2672, 1, 66, N'AutoCall', N'AutoCall', 66, 1, N'SystemsType'),
@@ -1008,13 +1004,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (2379, 2378, 1, N'Daryaft', N'Daryaft', 1, 1, N'BargehGoldOperationCodeClassificationType'),
 (2380, 2378, 2, N'Pardakht', N'Pardakht', 2, 1, N'BargehGoldOperationCodeClassificationType'),
 (2381, 2378, 3, N'Purchase', N'Purchase', 3, 1, N'BargehGoldOperationCodeClassificationType'),
-(2382, 2378, 4, N'Sale', N'Sale', 4, 1, N'BargehGoldOperationCodeClassificationType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(2382, 2378, 4, N'Sale', N'Sale', 4, 1, N'BargehGoldOperationCodeClassificationType'),
 (2383, 2378, 5, N'Others', N'Others', 5, 1, N'BargehGoldOperationCodeClassificationType'),
 (2237, 2236, 1, N'SaleWateryMoney', N'SaleWateryMoney', 1, 1, N'BargehGoldRowType'),
 (2239, 2236, 2, N'PurchaseWateryMoney', N'PurchaseWateryMoney', 2, 1, N'BargehGoldRowType'),
-(2241, 2236, 3, N'SaleCoinMoney', N'SaleCoinMoney', 3, 1, N'BargehGoldRowType'),
+(2241, 2236, 3, N'SaleCoinMoney', N'SaleCoinMoney', 3, 1, N'BargehGoldRowType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (2242, 2236, 4, N'PurchaseCoinMoney', N'PurchaseCoinMoney', 4, 1, N'BargehGoldRowType'),
 (2250, 2236, 5, N'ManualVoucher', N'ManualVoucher', 5, 1, N'BargehGoldRowType'),
 (2281, 2236, 6, N'FirstRemindPrice', N'FirstRemindPrice', 6, 1, N'BargehGoldRowType'),
@@ -1210,13 +1206,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1673, 1666, 7, N'همسر', N'Spouse', 7, 1, N'TafsiliRoleType'),
 (1674, 1666, 8, N'اقوام', N'Relatives', 8, 1, N'TafsiliRoleType'),
 (1675, 1666, 9, N'مصرف کننده', N'Consumer', 9, 1, N'TafsiliRoleType'),
-(1676, 1666, 10, N'تولید کننده', N'Producer', 10, 1, N'TafsiliRoleType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1676, 1666, 10, N'تولید کننده', N'Producer', 10, 1, N'TafsiliRoleType'),
 (1948, 1666, 11, N'سرپرست', N'Supervisor', 11, 1, N'TafsiliRoleType'),
 (1972, 1666, 12, N'سهامدار', N'Shareholders', 12, 1, N'TafsiliRoleType'),
 (1978, 1666, 13, N'تنخواه گردان', N'TankhahGardan', 13, 1, N'TafsiliRoleType'),
-(1979, 1666, 14, N'تماشاچی', N'Spectator', 14, 1, N'TafsiliRoleType'),
+(1979, 1666, 14, N'تماشاچی', N'Spectator', 14, 1, N'TafsiliRoleType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (1184, 1183, 1, N'OnePlayer', N'OnePlayer', 1, 1, N'TariffRateTypes'),
 (1185, 1183, 2, N'TwoPlayer', N'TwoPlayer', 2, 1, N'TariffRateTypes'),
 (1186, 1183, 3, N'ThreePlayer', N'ThreePlayer', 3, 1, N'TariffRateTypes'),
@@ -1412,13 +1408,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (285, 284, 1, N'تعمیر نشده', N'TamirNashodeh', 1, 1, N'VaziatTamir'),
 (286, 284, 2, N'ارسال به تکنسین', N'ErsalBeTeknesian', 2, 1, N'VaziatTamir'),
 (287, 284, 3, N'تعمیر شده', N'TamirShodeh', 3, 1, N'VaziatTamir'),
-(288, 284, 4, N'تحویل به مشتری', N'TahvilBeMoshtari', 4, 1, N'VaziatTamir');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(288, 284, 4, N'تحویل به مشتری', N'TahvilBeMoshtari', 4, 1, N'VaziatTamir'),
 (289, 284, 5, N'لغو شده', N'LaghvShodeh', 5, 1, N'VaziatTamir'),
 (290, 284, 6, N'تبدیل به فاکتور فروش', N'TabdilBeFactorForoosh', 6, 1, N'VaziatTamir'),
 (429, 428, 1, N'طبیعی', N'Ok', 1, 1, N'VaziatTaradodGozareshTimeCard'),
-(430, 428, 2, N'ناقص', N'Naghes', 2, 1, N'VaziatTaradodGozareshTimeCard'),
+(430, 428, 2, N'ناقص', N'Naghes', 2, 1, N'VaziatTaradodGozareshTimeCard');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (344, 343, 1, N'ارسال شده', N'Sent', 1, 1, N'VaziatTextMessage'),
 (345, 343, 2, N'در صف ارسال', N'Queued', 2, 1, N'VaziatTextMessage'),
 (346, 343, 3, N'ارسال با خطا', N'Failed', 3, 1, N'VaziatTextMessage'),
@@ -1614,13 +1610,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3052, 632, 105, N'ShenavariMahalKhadamat', N'ShenavariMahalKhadamat', 105, 1, N'ConfigurationType'),
 (3053, 632, 106, N'PlaceOfProvidingServicesinInvoice', N'PlaceOfProvidingServicesinInvoice', 106, 1, N'ConfigurationType'),
 (9701, 632, 107, N'TaxApiConfig', N'TaxApiConfig', 107, 1, N'ConfigurationType'),
-(940, 939, 1, N'DynamicFields', N'DynamicFields', 1, 1, N'ConrtactPropertyType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(940, 939, 1, N'DynamicFields', N'DynamicFields', 1, 1, N'ConrtactPropertyType'),
 (2065, 939, 2, N'ContractCoefficient', N'ContractCoefficient', 2, 1, N'ConrtactPropertyType'),
 (2078, 939, 3, N'AccountItemCode2', N'AccountItemCode2', 3, 1, N'ConrtactPropertyType'),
 (873, 872, 1, N'Asia', N'Asia', 1, 1, N'Continent'),
-(874, 872, 2, N'Europe', N'Europe', 2, 1, N'Continent'),
+(874, 872, 2, N'Europe', N'Europe', 2, 1, N'Continent');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (875, 872, 3, N'Africa', N'Africa', 3, 1, N'Continent'),
 (876, 872, 4, N'America', N'America', 4, 1, N'Continent'),
 (877, 872, 5, N'Oceania', N'Oceania', 5, 1, N'Continent'),
@@ -1816,13 +1812,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (947, 942, 5, N'Char', N'Char', 5, 1, N'DataType'),
 (948, 942, 6, N'Boolean', N'Boolean', 6, 1, N'DataType'),
 (949, 942, 7, N'Object', N'Object', 7, 1, N'DataType'),
-(3123, 942, 8, N'Numberic', N'Numberic', 8, 1, N'DataType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3123, 942, 8, N'Numberic', N'Numberic', 8, 1, N'DataType'),
 (3124, 942, 9, N'TableID', N'TableID', 9, 1, N'DataType'),
 (3125, 942, 10, N'Domain', N'Domain', 10, 1, N'DataType'),
 (3126, 942, 11, N'stNumeric', N'stNumeric', 11, 1, N'DataType'),
-(3127, 942, 12, N'stText', N'stText', 12, 1, N'DataType'),
+(3127, 942, 12, N'stText', N'stText', 12, 1, N'DataType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3128, 942, 13, N'stMoney', N'stMoney', 13, 1, N'DataType'),
 (673, 672, 1, N'Saturday', N'Saturday', 1, 1, N'DayOfWeeks'),
 (674, 672, 2, N'Sunday', N'Sunday', 2, 1, N'DayOfWeeks'),
@@ -2018,13 +2014,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1365, NULL, 157, N'FollowActionStatusType', N'FollowActionStatusType', 157, 1, N'Enums'),
 (1369, NULL, 158, N'FollowActionPriorityType', N'FollowActionPriorityType', 158, 1, N'Enums'),
 (1373, NULL, 159, N'CallResultType', N'CallResultType', 159, 1, N'Enums'),
-(1394, NULL, 160, N'EstateType', N'EstateType', 160, 1, N'Enums');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1394, NULL, 160, N'EstateType', N'EstateType', 160, 1, N'Enums'),
 (1416, NULL, 161, N'EstateRegisterationStatus', N'EstateRegisterationStatus', 161, 1, N'Enums'),
 (1421, NULL, 162, N'EstateVisitResultType', N'EstateVisitResultType', 162, 1, N'Enums'),
 (1428, NULL, 163, N'EstateRowType', N'EstateRowType', 163, 1, N'Enums'),
-(1444, NULL, 164, N'UsedConnectionType', N'UsedConnectionType', 164, 1, N'Enums'),
+(1444, NULL, 164, N'UsedConnectionType', N'UsedConnectionType', 164, 1, N'Enums');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (1450, NULL, 165, N'PostRowType', N'PostRowType', 165, 1, N'Enums'),
 (1453, NULL, 166, N'MatterStatisticRowType', N'MatterStatisticRowType', 166, 1, N'Enums'),
 (1459, NULL, 167, N'VoipIsoType', N'VoipIsoType', 167, 1, N'Enums'),
@@ -2220,13 +2216,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3200, 1505, 11, N'DoNon', N'DoNon', 11, 1, N'FormDialogState'),
 (1914, 1913, 1, N'CustomerCode', N'CustomerCode', 1, 1, N'FormParameterType'),
 (1915, 1913, 2, N'DebitCode', N'DebitCode', 2, 1, N'FormParameterType'),
-(1916, 1913, 3, N'CreditCode', N'CreditCode', 3, 1, N'FormParameterType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1916, 1913, 3, N'CreditCode', N'CreditCode', 3, 1, N'FormParameterType'),
 (1917, 1913, 4, N'Tarikh', N'Tarikh', 4, 1, N'FormParameterType'),
 (2310, 1913, 5, N'OrgCode', N'OrgCode', 5, 1, N'FormParameterType'),
 (3201, 1913, 6, N'Normal', N'Normal', 6, 1, N'FormParameterType'),
-(3202, 1913, 7, N'TafsiliOrProject', N'TafsiliOrProject', 7, 1, N'FormParameterType'),
+(3202, 1913, 7, N'TafsiliOrProject', N'TafsiliOrProject', 7, 1, N'FormParameterType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3203, 1913, 8, N'AccountCode', N'AccountCode', 8, 1, N'FormParameterType'),
 (3204, 1913, 9, N'Date', N'Date', 9, 1, N'FormParameterType'),
 (3205, 1913, 10, N'SaleMaset', N'SaleMaset', 10, 1, N'FormParameterType'),
@@ -2422,13 +2418,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3299, 1769, 18, N'IssueCompleteService', N'IssueCompleteService', 18, 1, N'LicensePropertyRowType'),
 (3300, 1769, 19, N'IssueService', N'IssueService', 19, 1, N'LicensePropertyRowType'),
 (3301, 1769, 20, N'APIStatus', N'APIStatus', 20, 1, N'LicensePropertyRowType'),
-(2201, 2200, 1, N'YearlyExtend', N'YearlyExtend', 1, 1, N'LicenseSupportType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(2201, 2200, 1, N'YearlyExtend', N'YearlyExtend', 1, 1, N'LicenseSupportType'),
 (2202, 2200, 2, N'InitialExtend', N'InitialExtend', 2, 1, N'LicenseSupportType'),
 (2203, 2200, 3, N'SaleExtend', N'SaleExtend', 3, 1, N'LicenseSupportType'),
 (2204, 2200, 4, N'DeadlineExtend', N'DeadlineExtend', 4, 1, N'LicenseSupportType'),
-(2205, 2200, 5, N'EmergencyExtend', N'EmergencyExtend', 5, 1, N'LicenseSupportType'),
+(2205, 2200, 5, N'EmergencyExtend', N'EmergencyExtend', 5, 1, N'LicenseSupportType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (2206, 2200, 6, N'OtherExtend', N'OtherExtend', 6, 1, N'LicenseSupportType'),
 (2207, 2200, 7, N'AgentExtend', N'AgentExtend', 7, 1, N'LicenseSupportType'),
 (2208, 2200, 8, N'GiftExtend', N'GiftExtend', 8, 1, N'LicenseSupportType'),
@@ -2624,13 +2620,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1040, 535, 14, N'Product', N'Product', 14, 1, N'MatterType'),
 (1083, 535, 15, N'Prescription', N'Prescription', 15, 1, N'MatterType'),
 (1128, 535, 16, N'ConvertGoods', N'ConvertGoods', 16, 1, N'MatterType'),
-(1138, 535, 17, N'IDPayPayment', N'IDPayPayment', 17, 1, N'MatterType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1138, 535, 17, N'IDPayPayment', N'IDPayPayment', 17, 1, N'MatterType'),
 (1204, 535, 18, N'SaleFactor', N'SaleFactor', 18, 1, N'MatterType'),
 (1205, 535, 19, N'SaleBackFactor', N'SaleBackFactor', 19, 1, N'MatterType'),
 (1206, 535, 20, N'PreSaleFactor', N'PreSaleFactor', 20, 1, N'MatterType'),
-(1207, 535, 21, N'PurchaseFactor', N'PurchaseFactor', 21, 1, N'MatterType'),
+(1207, 535, 21, N'PurchaseFactor', N'PurchaseFactor', 21, 1, N'MatterType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (1208, 535, 22, N'PurchaseBackFactor', N'PurchaseBackFactor', 22, 1, N'MatterType'),
 (1209, 535, 23, N'PrePurchaseFactor', N'PrePurchaseFactor', 23, 1, N'MatterType'),
 (1210, 535, 24, N'TransferBetweenWarehouse', N'TransferBetweenWarehouse', 24, 1, N'MatterType'),
@@ -2826,13 +2822,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3426, 447, 15, N'Level_1', N'Level_1', 15, 1, N'NoeAccountItem'),
 (3427, 447, 16, N'Level_2', N'Level_2', 16, 1, N'NoeAccountItem'),
 (3428, 447, 17, N'Level_3', N'Level_3', 17, 1, N'NoeAccountItem'),
-(3429, 447, 18, N'Level_4', N'Level_4', 18, 1, N'NoeAccountItem');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3429, 447, 18, N'Level_4', N'Level_4', 18, 1, N'NoeAccountItem'),
 (3430, 447, 19, N'Level_5', N'Level_5', 19, 1, N'NoeAccountItem'),
 (3431, 447, 20, N'Level_6', N'Level_6', 20, 1, N'NoeAccountItem'),
 (3432, 447, 21, N'FaragirForosh', N'FaragirForosh', 21, 1, N'NoeAccountItem'),
-(3433, 447, 22, N'FaragirMosallam', N'FaragirMosallam', 22, 1, N'NoeAccountItem'),
+(3433, 447, 22, N'FaragirMosallam', N'FaragirMosallam', 22, 1, N'NoeAccountItem');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3434, 447, 23, N'Havale', N'Havale', 23, 1, N'NoeAccountItem'),
 (3435, 447, 24, N'Barname', N'Barname', 24, 1, N'NoeAccountItem'),
 (3436, 447, 25, N'Tanzim', N'Tanzim', 25, 1, N'NoeAccountItem'),
@@ -3028,13 +3024,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3593, 37, 7, N'Saier', N'Saier', 7, 1, N'NoeBargehDaryaftPardakht'),
 (3594, 37, 8, N'Daryafti', N'Daryafti', 8, 1, N'NoeBargehDaryaftPardakht'),
 (3595, 37, 9, N'frmOperationPardakht', N'frmOperationPardakht', 9, 1, N'NoeBargehDaryaftPardakht'),
-(3596, 37, 10, N'PardakhtCheck', N'PardakhtCheck', 10, 1, N'NoeBargehDaryaftPardakht');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3596, 37, 10, N'PardakhtCheck', N'PardakhtCheck', 10, 1, N'NoeBargehDaryaftPardakht'),
 (3597, 37, 11, N'Tamin', N'Tamin', 11, 1, N'NoeBargehDaryaftPardakht'),
 (3598, 37, 12, N'Mostaghel', N'Mostaghel', 12, 1, N'NoeBargehDaryaftPardakht'),
 (3599, 37, 13, N'HavalehHesabdari', N'HavalehHesabdari', 13, 1, N'NoeBargehDaryaftPardakht'),
-(3600, 37, 14, N'SabtHesab', N'SabtHesab', 14, 1, N'NoeBargehDaryaftPardakht'),
+(3600, 37, 14, N'SabtHesab', N'SabtHesab', 14, 1, N'NoeBargehDaryaftPardakht');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3601, 37, 15, N'DaryaftException', N'DaryaftException', 15, 1, N'NoeBargehDaryaftPardakht'),
 (3602, 37, 16, N'DaryaftMozaaf', N'DaryaftMozaaf', 16, 1, N'NoeBargehDaryaftPardakht'),
 (3603, 37, 17, N'PardakhtException', N'PardakhtException', 17, 1, N'NoeBargehDaryaftPardakht'),
@@ -3230,13 +3226,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3736, 316, 40, N'HaghNobatkariShabKari', N'HaghNobatkariShabKari', 40, 1, N'NoeDetailMohasebehHoghoogh'),
 (3737, 316, 41, N'Bane_Sekhene', N'Bane_Sekhene', 41, 1, N'NoeDetailMohasebehHoghoogh'),
 (695, 694, 1, N'Global', N'Global', 1, 1, N'NoeEntranceExam'),
-(696, 694, 2, N'Free', N'Free', 2, 1, N'NoeEntranceExam');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(696, 694, 2, N'Free', N'Free', 2, 1, N'NoeEntranceExam'),
 (697, 694, 3, N'PayamNoor', N'PayamNoor', 3, 1, N'NoeEntranceExam'),
 (409, 408, 1, N'Mostaghim', N'Mostaghim', 1, 1, N'NoeEstelak'),
 (410, 408, 2, N'Nozooli', N'Nozooli', 2, 1, N'NoeEstelak'),
-(3738, 74, 4, N'Darramad', N'Darramad', 4, 1, N'NoeFarayand'),
+(3738, 74, 4, N'Darramad', N'Darramad', 4, 1, N'NoeFarayand');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3739, 74, 5, N'Hazineh', N'Hazineh', 5, 1, N'NoeFarayand'),
 (3740, 74, 6, N'OtherAlat', N'OtherAlat', 6, 1, N'NoeFarayand'),
 (267, 266, 1, N'FormulTolid', N'FormulTolid', 1, 1, N'NoeFormFormul'),
@@ -3432,13 +3428,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3885, 2897, 136, N'CrediCard', N'CrediCard', 136, 1, N'NoeHesab'),
 (3886, 2897, 137, N'PurchaseGoldFromCustomer', N'PurchaseGoldFromCustomer', 137, 1, N'NoeHesab'),
 (3887, 2897, 138, N'BargehGold', N'BargehGold', 138, 1, N'NoeHesab'),
-(3888, 2897, 139, N'InprocessCheque', N'InprocessCheque', 139, 1, N'NoeHesab');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3888, 2897, 139, N'InprocessCheque', N'InprocessCheque', 139, 1, N'NoeHesab'),
 (3889, 2897, 140, N'Prsonal', N'Prsonal', 140, 1, N'NoeHesab'),
 (3890, 2897, 141, N'Car', N'Car', 141, 1, N'NoeHesab'),
 (3891, 2897, 142, N'Hazineha', N'Hazineha', 142, 1, N'NoeHesab'),
-(3892, 2897, 143, N'Default', N'Default', 143, 1, N'NoeHesab'),
+(3892, 2897, 143, N'Default', N'Default', 143, 1, N'NoeHesab');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3893, 2897, 144, N'Mokhalefat', N'Mokhalefat', 144, 1, N'NoeHesab'),
 (3894, 2897, 145, N'BedeyatAshkhas', N'BedeyatAshkhas', 145, 1, N'NoeHesab'),
 (3895, 2897, 146, N'BestankaranTejari', N'BestankaranTejari', 146, 1, N'NoeHesab'),
@@ -3634,13 +3630,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4001, 165, 73, N'SanadArzeshdarMaliyatKhalesFoshA_B', N'SanadArzeshdarMaliyatKhalesFoshA_B', 73, 1, N'NoeRadifPersonCard'),
 (4002, 165, 74, N'SanadArzeshdarMaliyatKhalesFoshA', N'SanadArzeshdarMaliyatKhalesFoshA', 74, 1, N'NoeRadifPersonCard'),
 (4003, 165, 75, N'SanadArzeshdarKharidA', N'SanadArzeshdarKharidA', 75, 1, N'NoeRadifPersonCard'),
-(4004, 165, 76, N'SanadArzeshdarKharidA_B', N'SanadArzeshdarKharidA_B', 76, 1, N'NoeRadifPersonCard');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4004, 165, 76, N'SanadArzeshdarKharidA_B', N'SanadArzeshdarKharidA_B', 76, 1, N'NoeRadifPersonCard'),
 (4005, 165, 77, N'SanadArzeshdarMaliyatKhalesKharidA', N'SanadArzeshdarMaliyatKhalesKharidA', 77, 1, N'NoeRadifPersonCard'),
 (4006, 165, 78, N'SanadArzeshdarMaliyatKhalesKharidA_B', N'SanadArzeshdarMaliyatKhalesKharidA_B', 78, 1, N'NoeRadifPersonCard'),
 (4007, 165, 79, N'SanadArzeshdarForoshB', N'SanadArzeshdarForoshB', 79, 1, N'NoeRadifPersonCard'),
-(4008, 165, 80, N'SanadArzeshdarForoshB_A', N'SanadArzeshdarForoshB_A', 80, 1, N'NoeRadifPersonCard'),
+(4008, 165, 80, N'SanadArzeshdarForoshB_A', N'SanadArzeshdarForoshB_A', 80, 1, N'NoeRadifPersonCard');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (4009, 165, 81, N'SanadArzeshdarMaliyatKhalesFoshB', N'SanadArzeshdarMaliyatKhalesFoshB', 81, 1, N'NoeRadifPersonCard'),
 (4010, 165, 82, N'SanadArzeshdarMaliyatKhalesFoshB_A', N'SanadArzeshdarMaliyatKhalesFoshB_A', 82, 1, N'NoeRadifPersonCard'),
 (4011, 165, 83, N'SanadArzeshdarKharidB', N'SanadArzeshdarKharidB', 83, 1, N'NoeRadifPersonCard'),
@@ -3836,13 +3832,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4075, 443, 164, N'گروه_اشخاص', N'گروه_اشخاص', 164, 1, N'NoeRadifProperties'),
 (4076, 443, 165, N'CoefficientRate', N'CoefficientRate', 165, 1, N'NoeRadifProperties'),
 (4077, 443, 166, N'MaliBank', N'MaliBank', 166, 1, N'NoeRadifProperties'),
-(4078, 443, 167, N'BankAccounts', N'BankAccounts', 167, 1, N'NoeRadifProperties');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4078, 443, 167, N'BankAccounts', N'BankAccounts', 167, 1, N'NoeRadifProperties'),
 (4079, 443, 168, N'BankBranchs', N'BankBranchs', 168, 1, N'NoeRadifProperties'),
 (4080, 443, 169, N'BankAccountType', N'BankAccountType', 169, 1, N'NoeRadifProperties'),
 (4081, 443, 170, N'lstBrand', N'lstBrand', 170, 1, N'NoeRadifProperties'),
-(4082, 443, 171, N'lstManufacturingCountries', N'lstManufacturingCountries', 171, 1, N'NoeRadifProperties'),
+(4082, 443, 171, N'lstManufacturingCountries', N'lstManufacturingCountries', 171, 1, N'NoeRadifProperties');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (4083, 443, 172, N'lstColors', N'lstColors', 172, 1, N'NoeRadifProperties'),
 (4084, 443, 173, N'lstBrake', N'lstBrake', 173, 1, N'NoeRadifProperties'),
 (4085, 443, 174, N'lstGearbox', N'lstGearbox', 174, 1, N'NoeRadifProperties'),
@@ -4038,13 +4034,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4802, NULL, 2, N'Visible', N'Visible', 2, 1, N'SettingType'),
 (4803, NULL, 1, N'ModirAmel', N'ModirAmel', 1, 1, N'GroupSabtDomain'),
 (4804, NULL, 2, N'Sarparast', N'Sarparast', 2, 1, N'GroupSabtDomain'),
-(4805, NULL, 1, N'InputObject', N'InputObject', 1, 1, N'eDom');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4805, NULL, 1, N'InputObject', N'InputObject', 1, 1, N'eDom'),
 (1000001, NULL, 1, N'CreatorOfMatter', N'CreatorOfMatter', 1, 1, N'EnumTask'),
 (1000002, NULL, 2, N'Sender', N'Sender', 2, 1, N'EnumTask'),
 (4301, NULL, 1, N'Refer', N'Refer', 1, 1, N'EnumActionDoneType'),
-(4302, NULL, 2, N'Kartable', N'Kartable', 2, 1, N'EnumActionDoneType'),
+(4302, NULL, 2, N'Kartable', N'Kartable', 2, 1, N'EnumActionDoneType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (4303, NULL, 1, N'Suspended', N'Suspended', 1, 1, N'DomRefStatus'),
 (4304, NULL, 1, N'AmadePardaht', N'AmadePardaht', 1, 1, N'B_GENERAL_DOMAIN');
 GO

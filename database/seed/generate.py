@@ -109,12 +109,8 @@ for name, lst in classes.items():
         if is_form(base, 0, d) and full not in forms: forms[full] = d
 print('forms', len(forms))
 folders = sorted(set(forms.values()))
-rows = []
-for i, d in enumerate(folders, 1):
-    title = re.sub(r'^\d+_(ALSARIA)?', '', d) or d
-    rows.append(f"({i}, NULL, {q(title)}, NULL, NULL, 1, 1, {i}, 1518, NULL)")   # MenuType.Folder
 # A form whose only constructors take one bool (forEdit) opens from the menu with the row's Parameter 'false:bool';
-# one taking (bool forEdit, int id) opens as a new entry with 'false:bool;0:int'; a report taking its kind (int noegozaresh), as its first kind '1:int';
+# one taking (bool forEdit, int id or code) opens as a new entry with 'false:bool;0:int'; a report taking its kind (int noegozaresh), as its first kind '1:int';
 # one taking one other int (a parent's id) opens with '0:int' (none chosen).
 ctors = collections.defaultdict(set)
 for d in folders:
@@ -123,26 +119,41 @@ for d in folders:
             if f.endswith('.cs'):
                 for m in re.finditer(r'\b(?:public|internal)\s+(\w+)\s*\(([^)]*)\)\s*(?::\s*(?:base|this)\s*\((?:[^()]|\([^()]*\))*\)\s*)?\{', open(os.path.join(root, f), encoding='utf-8-sig', errors='replace').read()):
                     ctors[(d, m.group(1))].add(m.group(2).strip())
+# Entry screens whose constructors take a reference kind or list that the menu leaves null (all messages, receivers
+# typed in; a part with no type is null, as the start, frmStartup.OpenForm, reads it), or a kind (sub-tables of Tafsili1)
+given = {'frmSmsAdd': 'false:bool;0:int;null;0:int', 'frmSmsAddGroup': 'null', 'frmSmsView': 'null;0:int', 'frmSendEmailGroup': 'null', 'FrmJadvalFareeView': 'false:bool;450:int'}
+# Dialogs that open only from their caller with its record: the picker of an extension DLL's domain row, the card of a
+# production (FrmTolidCombinedView), the sale invoice's title line it edits (it returns the line and saves nothing).
+caller_only = {'frmSelectDllPath', 'frmKartTolidCombined', 'frmTitleItemAddForoosh'}
 def parameter(full, d):
-    lst = ctors.get((d, full.rsplit('.', 1)[-1]), set())
+    name = full.rsplit('.', 1)[-1]
+    lst = ctors.get((d, name), set())
+    if name in given: return q(given[name])
+    if name in caller_only: return None
     if not lst or '' in lst: return 'NULL'
     if any(re.fullmatch(r'(?:bool|Boolean)\s+\w+(\s*=\s*\w+)?', c) for c in lst): return q('false:bool')
     if any(re.fullmatch(r'int\s+noegozaresh', c) for c in lst): return q('1:int')   # a report of several kinds opens as its first
     if any(re.fullmatch(r'int\s+\w+(\s*=\s*\w+)?', c) for c in lst): return q('0:int')
-    return q('false:bool;0:int') if any(re.fullmatch(r'(?:bool|Boolean)\s+forEdit\s*,\s*int\s+id(\s*=\s*\w+)?', c, re.I) for c in lst) else 'NULL'
+    # else no constructor the menu can call (it takes its caller's objects or ids): a dialog that opens only from its caller
+    return q('false:bool;0:int') if any(re.fullmatch(r'(?:bool|Boolean)\s+forEdit\s*,\s*int\s+(?:id|code)(\s*=\s*\w+)?', c, re.I) for c in lst) else None
+rows = []   # a folder none of whose screens is shown is hidden too
+for i, d in enumerate(folders, 1):
+    title = re.sub(r'^\d+_(ALSARIA)?', '', d) or d
+    rows.append(f"({i}, NULL, {q(title)}, NULL, NULL, 1, {int(any(x == d and f in built and parameter(f, d) is not None for f, x in forms.items()))}, {i}, 1518, NULL)")   # MenuType.Folder
 pid = 1000
 for d in folders:
     for k, (full, fd) in enumerate(sorted((f, x) for f, x in forms.items() if x == d), 1):
         pid += 1
         ns = full.rsplit('.', 1)[0] if '.' in full else 'ALSARIA'
-        # a form the program does not build (its files left out) keeps its row, hidden (Visible 0) from the menu
-        rows.append(f"({pid}, {folders.index(d) + 1}, {q(full.rsplit('.', 1)[-1])}, {q(ns)}, {q(full)}, 1, {int(full in built)}, {k}, 1519, {parameter(full, d)})")   # MenuType.Menu
+        # a form the program does not build (its files left out) or that opens only from its caller keeps its row, hidden (Visible 0)
+        p = parameter(full, d)
+        rows.append(f"({pid}, {folders.index(d) + 1}, {q(full.rsplit('.', 1)[-1])}, {q(ns)}, {q(full)}, 1, {int(full in built and p is not None)}, {k}, 1519, {p or 'NULL'})")   # MenuType.Menu
 with open('database/seed/040_Places.sql', 'w') as o:
     o.write("-- The main menu: a parent row per folder holding screens (MenuType.Folder) and a row per form class of the tree\n"
             "-- that derives from Form/frmBase/frmBaseNew/frmBaseView (MenuType.Menu), DllName its namespace and FormPath its\n"
             "-- full type name, as Controls.HIAssembly resolves them; Parameter 'false:bool' for a form with no parameterless\n"
             "-- constructor and one taking one bool, 'false:bool;0:int' (a new entry) for one taking (forEdit, id); Visible 0\n"
-            "-- for a form whose files ALSARIA.csproj leaves out of the build.\n"
+            "-- for a form whose files ALSARIA.csproj leaves out of the build, for a dialog that opens only from its caller and for a folder of such.\n"
             "-- Generated from the sources; titles are the class names.\n")
     for k in range(0, len(rows), 300):
         o.write("INSERT INTO Places (ID, Place_ID, Title, DllName, FormPath, IsActive, Visible, Pririty, Dom_ID_RowType, Parameter) VALUES\n" + ",\n".join(rows[k:k+300]) + ";\nGO\n")

@@ -49,17 +49,19 @@ namespace ALSARIA.Tests
                     // (null where the type does not load under Mono: forms that hold WPF parts)
                     Assert.True(type == null || p.FormPath.EndsWith("." + type.Name), p.FormPath);
                 });
-                // and every screen of the assembly (a frmBase form that is no base form itself) has its row
+                // and every screen of the assembly (a frmBase form that is no base form itself) has its row (a dialog that opens
+                // only from its caller a hidden one)
                 System.Type[] types;
                 try { types = typeof(ALSARIA.Controls.frmBase).Assembly.GetTypes(); }
                 catch (ReflectionTypeLoadException ex) { types = ex.Types.Where(t => t != null).ToArray(); }
                 var screens = types
                     .Where(t => t.IsSubclassOf(typeof(ALSARIA.Controls.frmBase)) && !t.IsAbstract && !t.IsGenericTypeDefinition && !t.Name.StartsWith("frmBase", System.StringComparison.OrdinalIgnoreCase)).ToList();
                 Assert.NotEmpty(screens);
-                Assert.All(screens, t => Assert.Contains(places, p => p.FormPath == t.FullName && find.Invoke(null, new object[] { p.DllName, p.FormPath }) == (object)t));
-                // a screen whose constructor wants one bool (forEdit) gets it from its row's Parameter, as the start parses it
-                var parameters = db.Places.Where(p => p.FormPath != null).ToDictionary(p => p.FormPath, p => p.Parameter);
-                var noDefault = screens.Where(t => t.GetConstructor(System.Type.EmptyTypes) == null).ToList();
+                var rows = db.Places.Where(p => p.FormPath != null).ToList();
+                Assert.All(screens, t => Assert.Contains(rows, p => p.FormPath == t.FullName && find.Invoke(null, new object[] { p.DllName, p.FormPath }) == (object)t));
+                // a shown screen whose constructor wants one bool (forEdit) gets it from its row's Parameter, as the start parses it
+                var parameters = places.ToDictionary(p => p.FormPath, p => p.Parameter);
+                var noDefault = screens.Where(t => t.GetConstructor(System.Type.EmptyTypes) == null && parameters.ContainsKey(t.FullName)).ToList();
                 Assert.All(noDefault.Where(t => t.GetConstructor(new[] { typeof(bool) }) != null),
                     t => Assert.Equal("false:bool", parameters[t.FullName]));
                 // and one that wants (forEdit, id) opens as a new entry
