@@ -164,6 +164,7 @@ namespace ALSARIA.Finance.GeneralAccounting
             if (ucVoucherSubject.MyVoucherSubject != null) _voucher.Pro_ID_Subject = ucVoucherSubject.MyVoucherSubject.ID;
             _voucher.Description = txtDescription.Text.Trim();
             if (noeSanad.HasValue) _voucher.Dom_ID_Noe = (int)noeSanad.Value;
+            else if (_voucher.Dom_ID_Noe == 0) _voucher.Dom_ID_Noe = (int)NoeSanad.TeyDoreh; // a voucher of the period, the kind the reports' kind list offers
             if (_voucher.Dom_ID_Vaziat == 0) _voucher.Dom_ID_Vaziat = (int)VoucherState.Unverified;
         }
 

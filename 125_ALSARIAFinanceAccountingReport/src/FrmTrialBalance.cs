@@ -64,7 +64,7 @@ namespace ALSARIA.Finance.AccountingReport
                 List<SearchView> lstSrch = new List<SearchView>();
                 foreach (var itm in lst)
                     lstSrch.Add(new SearchView { ID = itm.ID, Selected = false, Title = itm.Title });
-                ucCheckedListBoxVaziatTarazeState.Initialize(lstSrch, "Title", "ID", "Title");
+                ucCheckedListBoxVaziatTarazeState.Initialize(lstSrch, "ID", "Title", "Title");
 
                 lst = _domainBll.GetByDom_ID(157, db);
                 lstDM = new List<SearchView>();
@@ -75,8 +75,8 @@ namespace ALSARIA.Finance.AccountingReport
                         Selected = false,
                         Title = itm.Title
                     });
-                ucCheckedListBoxMarjaElaMali.Initialize(lstDM, "Title",
-                    "ID", "Title");
+                ucCheckedListBoxMarjaElaMali.Initialize(lstDM, "ID",
+                    "Title", "Title");
 
                 lst = _domainBll.GetByDom_ID(126, db);
                 lstDM = new List<SearchView>();
@@ -87,8 +87,8 @@ namespace ALSARIA.Finance.AccountingReport
                         Selected = false,
                         Title = itm.Title
                     });
-                ucCheckedListBoxMarjaAkhzTaraz.Initialize(lstDM, "Title",
-    "ID", "Title");
+                ucCheckedListBoxMarjaAkhzTaraz.Initialize(lstDM, "ID",
+    "Title", "Title");
 
             }
 

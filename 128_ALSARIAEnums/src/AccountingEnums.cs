@@ -4,6 +4,6 @@ namespace ALSARIA.Enums
     public enum VoucherState
     {
         /// <summary>ثبت اولیه</summary>
-        Unverified = 162,
+        Unverified = VaziatSanad.SabtAvaliye,
     }
 }

@@ -847,7 +847,6 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1121, 1110, 11, N'Contract', N'Contract', 11, 1, N'AccountTafsiliType'),
 (1122, 1110, 12, N'Project', N'Project', 12, 1, N'AccountTafsiliType'),
 (1123, 1110, 13, N'Other', N'Other', 13, 1, N'AccountTafsiliType'),
-(162, NULL, 1, N'ثبت اولیه', N'Unverified', 1, 1, N'VoucherState'),
 (1308, 1307, 1, N'NoNeedToActivation', N'NoNeedToActivation', 1, 1, N'ActivationLicenseType'),
 (1309, 1307, 2, N'NeededToActivation', N'NeededToActivation', 2, 1, N'ActivationLicenseType'),
 (1310, 1307, 3, N'NeededToActivationWithPayment', N'NeededToActivationWithPayment', 3, 1, N'ActivationLicenseType'),
@@ -1008,10 +1007,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (2383, 2378, 5, N'Others', N'Others', 5, 1, N'BargehGoldOperationCodeClassificationType'),
 (2237, 2236, 1, N'SaleWateryMoney', N'SaleWateryMoney', 1, 1, N'BargehGoldRowType'),
 (2239, 2236, 2, N'PurchaseWateryMoney', N'PurchaseWateryMoney', 2, 1, N'BargehGoldRowType'),
-(2241, 2236, 3, N'SaleCoinMoney', N'SaleCoinMoney', 3, 1, N'BargehGoldRowType');
+(2241, 2236, 3, N'SaleCoinMoney', N'SaleCoinMoney', 3, 1, N'BargehGoldRowType'),
+(2242, 2236, 4, N'PurchaseCoinMoney', N'PurchaseCoinMoney', 4, 1, N'BargehGoldRowType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(2242, 2236, 4, N'PurchaseCoinMoney', N'PurchaseCoinMoney', 4, 1, N'BargehGoldRowType'),
 (2250, 2236, 5, N'ManualVoucher', N'ManualVoucher', 5, 1, N'BargehGoldRowType'),
 (2281, 2236, 6, N'FirstRemindPrice', N'FirstRemindPrice', 6, 1, N'BargehGoldRowType'),
 (2282, 2236, 7, N'FirstRemindGoods', N'FirstRemindGoods', 7, 1, N'BargehGoldRowType'),
@@ -1210,10 +1209,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1948, 1666, 11, N'سرپرست', N'Supervisor', 11, 1, N'TafsiliRoleType'),
 (1972, 1666, 12, N'سهامدار', N'Shareholders', 12, 1, N'TafsiliRoleType'),
 (1978, 1666, 13, N'تنخواه گردان', N'TankhahGardan', 13, 1, N'TafsiliRoleType'),
-(1979, 1666, 14, N'تماشاچی', N'Spectator', 14, 1, N'TafsiliRoleType');
+(1979, 1666, 14, N'تماشاچی', N'Spectator', 14, 1, N'TafsiliRoleType'),
+(1184, 1183, 1, N'OnePlayer', N'OnePlayer', 1, 1, N'TariffRateTypes');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(1184, 1183, 1, N'OnePlayer', N'OnePlayer', 1, 1, N'TariffRateTypes'),
 (1185, 1183, 2, N'TwoPlayer', N'TwoPlayer', 2, 1, N'TariffRateTypes'),
 (1186, 1183, 3, N'ThreePlayer', N'ThreePlayer', 3, 1, N'TariffRateTypes'),
 (1187, 1183, 4, N'FourPlayer', N'FourPlayer', 4, 1, N'TariffRateTypes'),
@@ -1378,29 +1377,29 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (118, 105, 13, N'موجود شدن چک خرج شده', N'MojoodShdanChekKharjShodeh', 13, 1, N'VaziatChek'),
 (119, 105, 14, N'Pas', N'Pas', 14, 1, N'VaziatChek'),
 (120, 105, 15, N'ZemnatiTakhsisDadeShode', N'ZemnatiTakhsisDadeShode', 15, 1, N'VaziatChek'),
-(121, 105, 16, N'TasviyeNashode', N'TasviyeNashode', 16, 1, N'VaziatChek'),
-(123, 105, 17, N'WagozariShode', N'WagozariShode', 17, 1, N'VaziatChek'),
-(124, 105, 18, N'ZemnatiVosolShode', N'ZemnatiVosolShode', 18, 1, N'VaziatChek'),
-(125, 105, 19, N'VagozariShode', N'VagozariShode', 19, 1, N'VaziatChek'),
-(2973, 105, 20, N'TasviyeShode', N'TasviyeShode', 20, 1, N'VaziatChek'),
-(2974, 105, 21, N'Zemanat', N'Zemanat', 21, 1, N'VaziatChek'),
-(2975, 105, 22, N'SanadAkhz', N'SanadAkhz', 22, 1, N'VaziatChek'),
-(2976, 105, 23, N'Vosool', N'Vosool', 23, 1, N'VaziatChek'),
-(2977, 105, 24, N'NaghdShodeh', N'NaghdShodeh', 24, 1, N'VaziatChek'),
-(2978, 105, 25, N'GhateeShodeh', N'GhateeShodeh', 25, 1, N'VaziatChek'),
-(2979, 105, 26, N'NazdeSandogh', N'NazdeSandogh', 26, 1, N'VaziatChek'),
-(2980, 105, 27, N'Naqdshodeh', N'Naqdshodeh', 27, 1, N'VaziatChek'),
-(2981, 105, 28, N'ZeroGardeshHaStatus', N'ZeroGardeshHaStatus', 28, 1, N'VaziatChek'),
-(2982, 105, 29, N'MojoodiKharjShodeh', N'MojoodiKharjShodeh', 29, 1, N'VaziatChek'),
-(2983, 105, 30, N'PasDadahBarghashti', N'PasDadahBarghashti', 30, 1, N'VaziatChek'),
-(2984, 105, 31, N'MablaghPardakhtNaghdiBarAsasChek', N'MablaghPardakhtNaghdiBarAsasChek', 31, 1, N'VaziatChek'),
-(2985, 105, 32, N'ChekVarizeBeMoshtari', N'ChekVarizeBeMoshtari', 32, 1, N'VaziatChek'),
-(2986, 105, 33, N'Pas_Nashodeh', N'Pas_Nashodeh', 33, 1, N'VaziatChek'),
+(123, 105, 16, N'WagozariShode', N'WagozariShode', 16, 1, N'VaziatChek'),
+(124, 105, 17, N'ZemnatiVosolShode', N'ZemnatiVosolShode', 17, 1, N'VaziatChek'),
+(125, 105, 18, N'VagozariShode', N'VagozariShode', 18, 1, N'VaziatChek'),
+(2973, 105, 19, N'TasviyeShode', N'TasviyeShode', 19, 1, N'VaziatChek'),
+(2974, 105, 20, N'Zemanat', N'Zemanat', 20, 1, N'VaziatChek'),
+(2975, 105, 21, N'SanadAkhz', N'SanadAkhz', 21, 1, N'VaziatChek'),
+(2976, 105, 22, N'Vosool', N'Vosool', 22, 1, N'VaziatChek'),
+(2977, 105, 23, N'NaghdShodeh', N'NaghdShodeh', 23, 1, N'VaziatChek'),
+(2978, 105, 24, N'GhateeShodeh', N'GhateeShodeh', 24, 1, N'VaziatChek'),
+(2979, 105, 25, N'NazdeSandogh', N'NazdeSandogh', 25, 1, N'VaziatChek'),
+(2980, 105, 26, N'Naqdshodeh', N'Naqdshodeh', 26, 1, N'VaziatChek'),
+(2981, 105, 27, N'ZeroGardeshHaStatus', N'ZeroGardeshHaStatus', 27, 1, N'VaziatChek'),
+(2982, 105, 28, N'MojoodiKharjShodeh', N'MojoodiKharjShodeh', 28, 1, N'VaziatChek'),
+(2983, 105, 29, N'PasDadahBarghashti', N'PasDadahBarghashti', 29, 1, N'VaziatChek'),
+(2984, 105, 30, N'MablaghPardakhtNaghdiBarAsasChek', N'MablaghPardakhtNaghdiBarAsasChek', 30, 1, N'VaziatChek'),
+(2985, 105, 31, N'ChekVarizeBeMoshtari', N'ChekVarizeBeMoshtari', 31, 1, N'VaziatChek'),
+(2986, 105, 32, N'Pas_Nashodeh', N'Pas_Nashodeh', 32, 1, N'VaziatChek'),
 (295, 294, 1, N'تسویه نشده', N'PardakhtNashodeh', 1, 1, N'VaziatGhest'),
 (296, 294, 2, N'تسویه شده', N'PardakhtShodeh', 2, 1, N'VaziatGhest'),
 (297, 294, 3, N'TabdilBeDaryaftPardakht', N'TabdilBeDaryaftPardakht', 3, 1, N'VaziatGhest'),
 (2987, 294, 4, N'FaalNashode', N'FaalNashode', 4, 1, N'VaziatGhest'),
 (2988, 294, 5, N'NotPardakhtShodeh', N'NotPardakhtShodeh', 5, 1, N'VaziatGhest'),
+(162, 161, 1, N'ثبت اولیه', N'SabtAvaliye', 1, 1, N'VaziatSanad'),
 (163, 161, 2, N'ثبت قطعی', N'SabtGhatee', 2, 1, N'VaziatSanad'),
 (164, 161, 3, N'حذف شده', N'Deleted', 3, 1, N'VaziatSanad'),
 (2989, 161, 4, N'قطعي', N'قطعي', 4, 1, N'VaziatSanad'),
@@ -1412,10 +1411,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (289, 284, 5, N'لغو شده', N'LaghvShodeh', 5, 1, N'VaziatTamir'),
 (290, 284, 6, N'تبدیل به فاکتور فروش', N'TabdilBeFactorForoosh', 6, 1, N'VaziatTamir'),
 (429, 428, 1, N'طبیعی', N'Ok', 1, 1, N'VaziatTaradodGozareshTimeCard'),
-(430, 428, 2, N'ناقص', N'Naghes', 2, 1, N'VaziatTaradodGozareshTimeCard');
+(430, 428, 2, N'ناقص', N'Naghes', 2, 1, N'VaziatTaradodGozareshTimeCard'),
+(344, 343, 1, N'ارسال شده', N'Sent', 1, 1, N'VaziatTextMessage');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(344, 343, 1, N'ارسال شده', N'Sent', 1, 1, N'VaziatTextMessage'),
 (345, 343, 2, N'در صف ارسال', N'Queued', 2, 1, N'VaziatTextMessage'),
 (346, 343, 3, N'ارسال با خطا', N'Failed', 3, 1, N'VaziatTextMessage'),
 (347, 343, 4, N'لغو ارسال', N'Canceled', 4, 1, N'VaziatTextMessage'),
@@ -1614,10 +1613,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (2065, 939, 2, N'ContractCoefficient', N'ContractCoefficient', 2, 1, N'ConrtactPropertyType'),
 (2078, 939, 3, N'AccountItemCode2', N'AccountItemCode2', 3, 1, N'ConrtactPropertyType'),
 (873, 872, 1, N'Asia', N'Asia', 1, 1, N'Continent'),
-(874, 872, 2, N'Europe', N'Europe', 2, 1, N'Continent');
+(874, 872, 2, N'Europe', N'Europe', 2, 1, N'Continent'),
+(875, 872, 3, N'Africa', N'Africa', 3, 1, N'Continent');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(875, 872, 3, N'Africa', N'Africa', 3, 1, N'Continent'),
 (876, 872, 4, N'America', N'America', 4, 1, N'Continent'),
 (877, 872, 5, N'Oceania', N'Oceania', 5, 1, N'Continent'),
 (1013, 1012, 1, N'Primary', N'Primary', 1, 1, N'ContractHistoryActionType'),
@@ -1816,10 +1815,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3124, 942, 9, N'TableID', N'TableID', 9, 1, N'DataType'),
 (3125, 942, 10, N'Domain', N'Domain', 10, 1, N'DataType'),
 (3126, 942, 11, N'stNumeric', N'stNumeric', 11, 1, N'DataType'),
-(3127, 942, 12, N'stText', N'stText', 12, 1, N'DataType');
+(3127, 942, 12, N'stText', N'stText', 12, 1, N'DataType'),
+(3128, 942, 13, N'stMoney', N'stMoney', 13, 1, N'DataType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(3128, 942, 13, N'stMoney', N'stMoney', 13, 1, N'DataType'),
 (673, 672, 1, N'Saturday', N'Saturday', 1, 1, N'DayOfWeeks'),
 (674, 672, 2, N'Sunday', N'Sunday', 2, 1, N'DayOfWeeks'),
 (675, 672, 3, N'Monday', N'Monday', 3, 1, N'DayOfWeeks'),
@@ -2018,10 +2017,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1416, NULL, 161, N'EstateRegisterationStatus', N'EstateRegisterationStatus', 161, 1, N'Enums'),
 (1421, NULL, 162, N'EstateVisitResultType', N'EstateVisitResultType', 162, 1, N'Enums'),
 (1428, NULL, 163, N'EstateRowType', N'EstateRowType', 163, 1, N'Enums'),
-(1444, NULL, 164, N'UsedConnectionType', N'UsedConnectionType', 164, 1, N'Enums');
+(1444, NULL, 164, N'UsedConnectionType', N'UsedConnectionType', 164, 1, N'Enums'),
+(1450, NULL, 165, N'PostRowType', N'PostRowType', 165, 1, N'Enums');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(1450, NULL, 165, N'PostRowType', N'PostRowType', 165, 1, N'Enums'),
 (1453, NULL, 166, N'MatterStatisticRowType', N'MatterStatisticRowType', 166, 1, N'Enums'),
 (1459, NULL, 167, N'VoipIsoType', N'VoipIsoType', 167, 1, N'Enums'),
 (1461, NULL, 168, N'AsteriskCallResultType', N'AsteriskCallResultType', 168, 1, N'Enums'),
@@ -2220,10 +2219,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1917, 1913, 4, N'Tarikh', N'Tarikh', 4, 1, N'FormParameterType'),
 (2310, 1913, 5, N'OrgCode', N'OrgCode', 5, 1, N'FormParameterType'),
 (3201, 1913, 6, N'Normal', N'Normal', 6, 1, N'FormParameterType'),
-(3202, 1913, 7, N'TafsiliOrProject', N'TafsiliOrProject', 7, 1, N'FormParameterType');
+(3202, 1913, 7, N'TafsiliOrProject', N'TafsiliOrProject', 7, 1, N'FormParameterType'),
+(3203, 1913, 8, N'AccountCode', N'AccountCode', 8, 1, N'FormParameterType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(3203, 1913, 8, N'AccountCode', N'AccountCode', 8, 1, N'FormParameterType'),
 (3204, 1913, 9, N'Date', N'Date', 9, 1, N'FormParameterType'),
 (3205, 1913, 10, N'SaleMaset', N'SaleMaset', 10, 1, N'FormParameterType'),
 (3206, 1913, 11, N'CodePardakhtKonande', N'CodePardakhtKonande', 11, 1, N'FormParameterType'),
@@ -2422,10 +2421,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (2202, 2200, 2, N'InitialExtend', N'InitialExtend', 2, 1, N'LicenseSupportType'),
 (2203, 2200, 3, N'SaleExtend', N'SaleExtend', 3, 1, N'LicenseSupportType'),
 (2204, 2200, 4, N'DeadlineExtend', N'DeadlineExtend', 4, 1, N'LicenseSupportType'),
-(2205, 2200, 5, N'EmergencyExtend', N'EmergencyExtend', 5, 1, N'LicenseSupportType');
+(2205, 2200, 5, N'EmergencyExtend', N'EmergencyExtend', 5, 1, N'LicenseSupportType'),
+(2206, 2200, 6, N'OtherExtend', N'OtherExtend', 6, 1, N'LicenseSupportType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(2206, 2200, 6, N'OtherExtend', N'OtherExtend', 6, 1, N'LicenseSupportType'),
 (2207, 2200, 7, N'AgentExtend', N'AgentExtend', 7, 1, N'LicenseSupportType'),
 (2208, 2200, 8, N'GiftExtend', N'GiftExtend', 8, 1, N'LicenseSupportType'),
 (997, 996, 1, N'Windows', N'Windows', 1, 1, N'LoginMediaType'),
@@ -2624,10 +2623,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1204, 535, 18, N'SaleFactor', N'SaleFactor', 18, 1, N'MatterType'),
 (1205, 535, 19, N'SaleBackFactor', N'SaleBackFactor', 19, 1, N'MatterType'),
 (1206, 535, 20, N'PreSaleFactor', N'PreSaleFactor', 20, 1, N'MatterType'),
-(1207, 535, 21, N'PurchaseFactor', N'PurchaseFactor', 21, 1, N'MatterType');
+(1207, 535, 21, N'PurchaseFactor', N'PurchaseFactor', 21, 1, N'MatterType'),
+(1208, 535, 22, N'PurchaseBackFactor', N'PurchaseBackFactor', 22, 1, N'MatterType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(1208, 535, 22, N'PurchaseBackFactor', N'PurchaseBackFactor', 22, 1, N'MatterType'),
 (1209, 535, 23, N'PrePurchaseFactor', N'PrePurchaseFactor', 23, 1, N'MatterType'),
 (1210, 535, 24, N'TransferBetweenWarehouse', N'TransferBetweenWarehouse', 24, 1, N'MatterType'),
 (1211, 535, 25, N'WarehouseAddition', N'WarehouseAddition', 25, 1, N'MatterType'),
@@ -2826,10 +2825,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3430, 447, 19, N'Level_5', N'Level_5', 19, 1, N'NoeAccountItem'),
 (3431, 447, 20, N'Level_6', N'Level_6', 20, 1, N'NoeAccountItem'),
 (3432, 447, 21, N'FaragirForosh', N'FaragirForosh', 21, 1, N'NoeAccountItem'),
-(3433, 447, 22, N'FaragirMosallam', N'FaragirMosallam', 22, 1, N'NoeAccountItem');
+(3433, 447, 22, N'FaragirMosallam', N'FaragirMosallam', 22, 1, N'NoeAccountItem'),
+(3434, 447, 23, N'Havale', N'Havale', 23, 1, N'NoeAccountItem');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(3434, 447, 23, N'Havale', N'Havale', 23, 1, N'NoeAccountItem'),
 (3435, 447, 24, N'Barname', N'Barname', 24, 1, N'NoeAccountItem'),
 (3436, 447, 25, N'Tanzim', N'Tanzim', 25, 1, N'NoeAccountItem'),
 (3437, 447, 26, N'Masraf', N'Masraf', 26, 1, N'NoeAccountItem'),
@@ -3028,10 +3027,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3597, 37, 11, N'Tamin', N'Tamin', 11, 1, N'NoeBargehDaryaftPardakht'),
 (3598, 37, 12, N'Mostaghel', N'Mostaghel', 12, 1, N'NoeBargehDaryaftPardakht'),
 (3599, 37, 13, N'HavalehHesabdari', N'HavalehHesabdari', 13, 1, N'NoeBargehDaryaftPardakht'),
-(3600, 37, 14, N'SabtHesab', N'SabtHesab', 14, 1, N'NoeBargehDaryaftPardakht');
+(3600, 37, 14, N'SabtHesab', N'SabtHesab', 14, 1, N'NoeBargehDaryaftPardakht'),
+(3601, 37, 15, N'DaryaftException', N'DaryaftException', 15, 1, N'NoeBargehDaryaftPardakht');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(3601, 37, 15, N'DaryaftException', N'DaryaftException', 15, 1, N'NoeBargehDaryaftPardakht'),
 (3602, 37, 16, N'DaryaftMozaaf', N'DaryaftMozaaf', 16, 1, N'NoeBargehDaryaftPardakht'),
 (3603, 37, 17, N'PardakhtException', N'PardakhtException', 17, 1, N'NoeBargehDaryaftPardakht'),
 (3604, 37, 18, N'PardakhtMozaaf', N'PardakhtMozaaf', 18, 1, N'NoeBargehDaryaftPardakht'),
@@ -3230,10 +3229,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (697, 694, 3, N'PayamNoor', N'PayamNoor', 3, 1, N'NoeEntranceExam'),
 (409, 408, 1, N'Mostaghim', N'Mostaghim', 1, 1, N'NoeEstelak'),
 (410, 408, 2, N'Nozooli', N'Nozooli', 2, 1, N'NoeEstelak'),
-(3738, 74, 4, N'Darramad', N'Darramad', 4, 1, N'NoeFarayand');
+(3738, 74, 4, N'Darramad', N'Darramad', 4, 1, N'NoeFarayand'),
+(3739, 74, 5, N'Hazineh', N'Hazineh', 5, 1, N'NoeFarayand');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(3739, 74, 5, N'Hazineh', N'Hazineh', 5, 1, N'NoeFarayand'),
 (3740, 74, 6, N'OtherAlat', N'OtherAlat', 6, 1, N'NoeFarayand'),
 (267, 266, 1, N'FormulTolid', N'FormulTolid', 1, 1, N'NoeFormFormul'),
 (268, 266, 2, N'Tolid', N'Tolid', 2, 1, N'NoeFormFormul'),
@@ -3432,10 +3431,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3889, 2897, 140, N'Prsonal', N'Prsonal', 140, 1, N'NoeHesab'),
 (3890, 2897, 141, N'Car', N'Car', 141, 1, N'NoeHesab'),
 (3891, 2897, 142, N'Hazineha', N'Hazineha', 142, 1, N'NoeHesab'),
-(3892, 2897, 143, N'Default', N'Default', 143, 1, N'NoeHesab');
+(3892, 2897, 143, N'Default', N'Default', 143, 1, N'NoeHesab'),
+(3893, 2897, 144, N'Mokhalefat', N'Mokhalefat', 144, 1, N'NoeHesab');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(3893, 2897, 144, N'Mokhalefat', N'Mokhalefat', 144, 1, N'NoeHesab'),
 (3894, 2897, 145, N'BedeyatAshkhas', N'BedeyatAshkhas', 145, 1, N'NoeHesab'),
 (3895, 2897, 146, N'BestankaranTejari', N'BestankaranTejari', 146, 1, N'NoeHesab'),
 (3896, 2897, 147, N'HazineFrowshEjra', N'HazineFrowshEjra', 147, 1, N'NoeHesab'),
@@ -3634,10 +3633,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4005, 165, 77, N'SanadArzeshdarMaliyatKhalesKharidA', N'SanadArzeshdarMaliyatKhalesKharidA', 77, 1, N'NoeRadifPersonCard'),
 (4006, 165, 78, N'SanadArzeshdarMaliyatKhalesKharidA_B', N'SanadArzeshdarMaliyatKhalesKharidA_B', 78, 1, N'NoeRadifPersonCard'),
 (4007, 165, 79, N'SanadArzeshdarForoshB', N'SanadArzeshdarForoshB', 79, 1, N'NoeRadifPersonCard'),
-(4008, 165, 80, N'SanadArzeshdarForoshB_A', N'SanadArzeshdarForoshB_A', 80, 1, N'NoeRadifPersonCard');
+(4008, 165, 80, N'SanadArzeshdarForoshB_A', N'SanadArzeshdarForoshB_A', 80, 1, N'NoeRadifPersonCard'),
+(4009, 165, 81, N'SanadArzeshdarMaliyatKhalesFoshB', N'SanadArzeshdarMaliyatKhalesFoshB', 81, 1, N'NoeRadifPersonCard');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(4009, 165, 81, N'SanadArzeshdarMaliyatKhalesFoshB', N'SanadArzeshdarMaliyatKhalesFoshB', 81, 1, N'NoeRadifPersonCard'),
 (4010, 165, 82, N'SanadArzeshdarMaliyatKhalesFoshB_A', N'SanadArzeshdarMaliyatKhalesFoshB_A', 82, 1, N'NoeRadifPersonCard'),
 (4011, 165, 83, N'SanadArzeshdarKharidB', N'SanadArzeshdarKharidB', 83, 1, N'NoeRadifPersonCard'),
 (4012, 165, 84, N'SanadArzeshdarKharidB_A', N'SanadArzeshdarKharidB_A', 84, 1, N'NoeRadifPersonCard'),
@@ -3836,10 +3835,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4079, 443, 168, N'BankBranchs', N'BankBranchs', 168, 1, N'NoeRadifProperties'),
 (4080, 443, 169, N'BankAccountType', N'BankAccountType', 169, 1, N'NoeRadifProperties'),
 (4081, 443, 170, N'lstBrand', N'lstBrand', 170, 1, N'NoeRadifProperties'),
-(4082, 443, 171, N'lstManufacturingCountries', N'lstManufacturingCountries', 171, 1, N'NoeRadifProperties');
+(4082, 443, 171, N'lstManufacturingCountries', N'lstManufacturingCountries', 171, 1, N'NoeRadifProperties'),
+(4083, 443, 172, N'lstColors', N'lstColors', 172, 1, N'NoeRadifProperties');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(4083, 443, 172, N'lstColors', N'lstColors', 172, 1, N'NoeRadifProperties'),
 (4084, 443, 173, N'lstBrake', N'lstBrake', 173, 1, N'NoeRadifProperties'),
 (4085, 443, 174, N'lstGearbox', N'lstGearbox', 174, 1, N'NoeRadifProperties'),
 (4086, 443, 175, N'lstPowerTransmission', N'lstPowerTransmission', 175, 1, N'NoeRadifProperties'),
@@ -4038,9 +4037,9 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1000001, NULL, 1, N'CreatorOfMatter', N'CreatorOfMatter', 1, 1, N'EnumTask'),
 (1000002, NULL, 2, N'Sender', N'Sender', 2, 1, N'EnumTask'),
 (4301, NULL, 1, N'Refer', N'Refer', 1, 1, N'EnumActionDoneType'),
-(4302, NULL, 2, N'Kartable', N'Kartable', 2, 1, N'EnumActionDoneType');
+(4302, NULL, 2, N'Kartable', N'Kartable', 2, 1, N'EnumActionDoneType'),
+(4303, NULL, 1, N'Suspended', N'Suspended', 1, 1, N'DomRefStatus');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(4303, NULL, 1, N'Suspended', N'Suspended', 1, 1, N'DomRefStatus'),
 (4304, NULL, 1, N'AmadePardaht', N'AmadePardaht', 1, 1, N'B_GENERAL_DOMAIN');
 GO

@@ -73,8 +73,8 @@ namespace ALSARIA.Tests
         }
 
         /// <summary>
-        /// Kol 981 (صندوق) with moin 98101 and kol 982 (درآمد) with moin 98201, in fiscal year 98100 with two vouchers:
-        /// 1000 on 14030105 and 300 on 14030210 (own ids for the report tests; made once for the collection's database).
+        /// Kol 981 (صندوق) with moin 98101 and kol 982 (درآمد) with moin 98201, in fiscal year 98100 with two vouchers of the voucher
+        /// entry (Voucher, which the 164 reports read): 1000 on 14030105 and 300 on 14030210 (own ids for the report tests; made once for the collection's database).
         /// </summary>
         private static int ReportData()
         {
@@ -89,12 +89,14 @@ namespace ALSARIA.Tests
                     new AccountItem { ID = 98104, Code = "98201", Title = "درآمد خدمات", AI_ID = 98103, Dom_ID_Level = (int)NoeAccountItem.Moin });
                 db.Finance_Cycles.Add(new Finance_Cycle { ID = fc, Code = fc, Title = "1403", TarikhAz = 14030101, TarikhEla = 14031230, Serial = 1403 });
                 db.SaveChanges();
-                var bll = new SanadBll(Admin());
+                var bll = new VoucherBll(Admin());
                 foreach (var (tarikh, amount) in new[] { (14030105, 1000m), (14030210, 300m) })
                 {
-                    var sanad = new Sanad { FC_ID = fc, Pro_ID_VahedMali = 1, Tarikh = tarikh, Title = "درآمد " + tarikh,
-                        SanadDetails = new List<SanadDetail> { Row(1, 98101, 98102, amount, 0), Row(2, 98103, 98104, 0, amount) } };
-                    Assert.True(bll.Add(sanad, db), bll.LastOperationResult.FarsiMessage);
+                    var voucher = new Voucher { FC_ID = fc, Pro_ID_VahedMali = 1, Tarikh = tarikh, Description = "درآمد " + tarikh, Dom_ID_Vaziat = 162,
+                        VoucherItems = new List<VoucherItem> {
+                            new VoucherItem { SerialNo = 1, AI_ID_Kol = 98101, AI_ID_Moin = 98102, Title = "ردیف 1", Debit = amount },
+                            new VoucherItem { SerialNo = 2, AI_ID_Kol = 98103, AI_ID_Moin = 98104, Title = "ردیف 2", Credit = amount } } };
+                    Assert.True(bll.Add(voucher, db), bll.LastOperationResult.FarsiMessage);
                 }
             }
             return fc;
@@ -359,9 +361,10 @@ namespace ALSARIA.Tests
                     new AccountItem { ID = 98324, Code = "98401", Title = "فروش کالا", AI_ID = 98323, Dom_ID_Level = (int)NoeAccountItem.Moin });
                 db.Finance_Cycles.Add(new Finance_Cycle { ID = fc, Code = fc, Title = "1404", TarikhAz = 14040101, TarikhEla = 14041229, Serial = 1404, Dom_ID_Visible = (int)E_Visible.True });
                 db.SaveChanges();
-                var sanad = new Sanad { FC_ID = fc, Pro_ID_VahedMali = 1, Tarikh = 14040110, Title = "فروش نقدی", Dom_ID_Vaziat = 162,
-                    SanadDetails = new List<SanadDetail> { Row(1, 98321, 98322, 700, 0), Row(2, 98323, 98324, 0, 700) } };
-                Assert.True(new SanadBll(Admin()).Add(sanad, db));
+                var voucher = new Voucher { FC_ID = fc, Pro_ID_VahedMali = 1, Tarikh = 14040110, Description = "فروش نقدی", Dom_ID_Vaziat = 162,
+                    VoucherItems = new List<VoucherItem> { new VoucherItem { SerialNo = 1, AI_ID_Kol = 98321, AI_ID_Moin = 98322, Debit = 700 },
+                        new VoucherItem { SerialNo = 2, AI_ID_Kol = 98323, AI_ID_Moin = 98324, Credit = 700 } } };
+                Assert.True(new VoucherBll(Admin()).Add(voucher, db));
             }
             ALSARIA.Static.UserStatic.CurrentUser = Admin();
             ALSARIA.Static.UserStatic.CurrentUser.Current.FC_ID = fc;

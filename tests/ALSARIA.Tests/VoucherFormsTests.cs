@@ -5,7 +5,6 @@ using ALSARIA.Enums;
 using ALSARIA.Finance.ContractVoucher_BLL;
 using ALSARIA.Finance.ContractVoucher_BLL.Models;
 using ALSARIA.Finance.VoucherHandler_BLL;
-using ALSARIA.Finance.CorporateAccounting_BLL;
 using ALSARIA.EntityView;
 using ALSARIA.Static;
 using ALSARIA.UserControls;
@@ -81,13 +80,13 @@ namespace ALSARIA.Tests
                     new AccountItem { ID = 98304, Code = "98401", Title = "درآمد خدمات 984", AI_ID = 98303, Dom_ID_Level = (int)NoeAccountItem.Moin });
                 db.Finance_Cycles.Add(new Finance_Cycle { ID = fc, Code = fc, Title = "1403/983", TarikhAz = 14030101, TarikhEla = 14031230, Serial = 1403 });
                 db.SaveChanges();
-                var bll = new SanadBll(user);
+                var bll = new ALSARIA.Finance.GeneralAccounting_BLL.VoucherBll(user);
                 foreach (var (tarikh, debit, credit) in new[] { (14030105, 1000m, 0m), (14030210, 0m, 300m) })
                 {
-                    var sanad = new Sanad { FC_ID = fc, Pro_ID_VahedMali = 1, Tarikh = tarikh, Title = "سند " + tarikh, SanadDetails = new List<SanadDetail> {
-                        new SanadDetail { SerialNo = 1, AI_ID_Kol = 98301, AI_ID_Moin = 98302, Title = "صندوق", Debit = debit, Credit = credit },
-                        new SanadDetail { SerialNo = 2, AI_ID_Kol = 98303, AI_ID_Moin = 98304, Title = "درآمد", Debit = credit, Credit = debit } } };
-                    Assert.True(bll.Add(sanad, db), bll.LastOperationResult.FarsiMessage);
+                    var voucher = new Voucher { FC_ID = fc, Pro_ID_VahedMali = 1, Tarikh = tarikh, Description = "سند " + tarikh, Dom_ID_Vaziat = 162, VoucherItems = new List<VoucherItem> {
+                        new VoucherItem { SerialNo = 1, AI_ID_Kol = 98301, AI_ID_Moin = 98302, Title = "صندوق", Debit = debit, Credit = credit },
+                        new VoucherItem { SerialNo = 2, AI_ID_Kol = 98303, AI_ID_Moin = 98304, Title = "درآمد", Debit = credit, Credit = debit } } };
+                    Assert.True(bll.Add(voucher, db), bll.LastOperationResult.FarsiMessage);
                 }
             }
             var hi = new ALSARIA.Controls.HIAssembly();

@@ -391,6 +391,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
       }
       // LstInsertedId may hold several ids, and all of them are refreshed.
       if (frm.ShowDialog() == DialogResult.OK || frm.Changed) {
+        this.AddCheque(frm);
         this.RefreshWithIds(frm.LstInsertedId);
       }
     }
@@ -408,6 +409,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
           frm.IsAvalDoreh = true;
       
         if (frm.ShowDialog() == DialogResult.OK || frm.Changed) {
+          this.AddCheque(frm);
           this.RefreshWithIds(frm.LstInsertedId);
         }
       }

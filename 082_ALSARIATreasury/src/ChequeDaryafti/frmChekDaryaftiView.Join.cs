@@ -7,8 +7,10 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using ALSARIA.Controls;
+using ALSARIA.Controls.MessageForms;
 using ALSARIA.Enums;
 using ALSARIA.Static;
+using ALSARIA.Treasury.ChequePardakhti;
 using ALSARIA.Treasury_BLL;
 using ALSARIA.Treasury_BLL.Models;
 using ALSARIA.UserControls;
@@ -102,6 +104,24 @@ namespace ALSARIA.Treasury.ChequeDaryafti
         }
 
         private void OnListRefreshed(object sender, EventArgs e) => Grid_SelectionChanged();
+
+        /// <summary>
+        /// Stores the cheque the add dialog built (New and Copy): the dialog only builds it, as an invoice's receipts
+        /// (003 ucDaryaft) keep theirs until the invoice is saved. Its id becomes the dialog's inserted id the list refreshes by.
+        /// </summary>
+        private void AddCheque(frmChekDaryaftiAdd frm)
+        {
+            try
+            {
+                using (var db = GetDb())
+                    if (bargehBll.Add(frm.MyObject, NoeDetailDaryaftPardakht.Chek, db))
+                        frm.LstInsertedId.Add(frm.MyObject.ID);
+            }
+            catch (Exception ex)
+            {
+                OkErrorMessage.ShowMessage(ex);
+            }
+        }
 
         private sealed class AmountFilter
         {

@@ -75,7 +75,7 @@ namespace ALSARIA.Treasury_BLL
         public List<GardesheChek> GetGardeshChek(int daryaftPardakhtId, HesabdariDBDataContext db)
             => new GardesheChekBll(CurrentUser).GetGardeshChek(daryaftPardakhtId, db);
 
-        /// <summary>A row needs a date, a positive amount, its kind and both accounts.</summary>
+        /// <summary>A row needs a date, a positive amount, its kind and an account (a received cheque entered from its list names its payer only).</summary>
         public bool validate(DaryaftPardakht item)
         {
             if (item == null || item.Tarikh <= 0)
@@ -88,7 +88,7 @@ namespace ALSARIA.Treasury_BLL
                 res.FarsiMessage = FarsiMessages.MablaghVaredNashode;
                 return false;
             }
-            if (item.Dom_ID_NoeDetail.GetValueOrDefault() <= 0 || !item.Taf_ID_BedehKar.HasValue || !item.Taf_ID_BestanKar.HasValue)
+            if (item.Dom_ID_NoeDetail.GetValueOrDefault() <= 0 || (!item.Taf_ID_BedehKar.HasValue && !item.Taf_ID_BestanKar.HasValue))
             {
                 res.FarsiMessage = FarsiMessages.KhataDarEtelaatVared;
                 return false;

@@ -18,12 +18,12 @@ namespace ALSARIA.Finance.AccountingReport_DAL
             var lstKols = filter.lstKols ?? new List<int>();
             if (lstKols.Any()) q = q.Where(c => lstKols.Contains(c.d.AI_ID_Kol));
             return q.Join(db.AccountItems, c => c.d.AI_ID_Kol, k => k.ID, (c, k) => new { c.s, c.d, k })
-                .GroupBy(c => new { c.s.Tarikh, c.s.Code, c.s.Title, c.k.ID, KCode = c.k.Code, KTitle = c.k.Title }, c => c.d)
+                .GroupBy(c => new { c.s.Tarikh, c.s.Code, c.s.Description, c.k.ID, KCode = c.k.Code, KTitle = c.k.Title }, c => c.d)
                 .Select(g => new JurnalView
                 {
                     Tarikh = g.Key.Tarikh,
                     Vou_Code = g.Key.Code,
-                    Vou_SubjectTitle = g.Key.Title,
+                    Vou_SubjectTitle = g.Key.Description,
                     Ai_Id1 = g.Key.ID,
                     Ai_Code1 = g.Key.KCode,
                     Ai_Title1 = g.Key.KTitle,

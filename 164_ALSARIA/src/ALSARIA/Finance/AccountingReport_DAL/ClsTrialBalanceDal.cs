@@ -19,28 +19,28 @@ namespace ALSARIA.Finance.AccountingReport_DAL
             if (filter.IsFilterDateTime) q = q.Where(c => c.s.Tarikh <= filter.DateTimeTo);
             var acc = filter.AccountFilter;
             if (acc.IsKolSelect) q = q.Where(c => acc.lstSelectedKol.Contains(c.d.AI_ID_Kol));
-            if (acc.IsMoinSelect && acc.lstSelectedMoin.Any()) q = q.Where(c => acc.lstSelectedMoin.Contains(c.d.AI_ID_Moin));
+            if (acc.IsMoinSelect && acc.lstSelectedMoin.Any()) q = q.Where(c => acc.lstSelectedMoin.Contains(c.d.AI_ID_Moin ?? 0));
             int from = filter.IsFilterDateTime ? filter.DateTimeFrom : 0;
             var rows = q.Join(db.AccountItems, c => c.d.AI_ID_Kol, k => k.ID, (c, k) => new { c.s, c.d, k })
-                .Join(db.AccountItems, c => c.d.AI_ID_Moin, m => m.ID, (c, m) => new { c.s, c.d, c.k, m })
-                .GroupBy(c => new { KCode = c.k.Code, MCode = c.m.Code, MTitle = c.m.Title, c.d.Taf_ID, Before = c.s.Tarikh < from },
+                .Join(db.AccountItems, c => c.d.AI_ID_Moin, m => (int?)m.ID, (c, m) => new { c.s, c.d, c.k, m })
+                .GroupBy(c => new { KCode = c.k.Code, MCode = c.m.Code, MTitle = c.m.Title, Taf_ID = c.d.AI_ID_Taf1, Before = c.s.Tarikh < from },
                     c => c.d)
                 .Select(g => new { g.Key, Debit = g.Sum(d => d.Debit), Credit = g.Sum(d => d.Credit) })
                 .ToList();
             var tafIds = rows.Where(r => r.Key.Taf_ID.HasValue).Select(r => r.Key.Taf_ID.Value).Distinct().ToList();
-            var tafs = db.Tafsilis.Where(t => tafIds.Contains(t.ID)).ToDictionary(t => t.ID, t => t);
+            var tafs = db.AccountItems.Where(t => tafIds.Contains(t.ID)).ToDictionary(t => t.ID, t => t);
             var result = new List<TrialBalanceView>();
             foreach (var r in rows)
             {
                 if (!InRange(r.Key.KCode, acc.KolAz, acc.KolEla, acc.IsKolSelect)) continue;
                 if (!InRange(r.Key.MCode, acc.MoinAz, acc.MoinEla, acc.IsMoinSelect)) continue;
-                Tafsili taf = r.Key.Taf_ID.HasValue && tafs.ContainsKey(r.Key.Taf_ID.Value) ? tafs[r.Key.Taf_ID.Value] : null;
+                AccountItem taf = r.Key.Taf_ID.HasValue && tafs.ContainsKey(r.Key.Taf_ID.Value) ? tafs[r.Key.Taf_ID.Value] : null;
                 var v = new TrialBalanceView
                 {
                     Ai_Code1 = r.Key.KCode,
                     Ai_Code2 = r.Key.MCode,
-                    Ai_Code3 = taf?.Code.ToString(),
-                    Acc_Code = taf != null ? taf.Code.ToString() : r.Key.MCode,
+                    Ai_Code3 = taf?.Code,
+                    Acc_Code = taf != null ? taf.Code : r.Key.MCode,
                     Acc_Title = taf != null ? taf.Title : r.Key.MTitle,
                 };
                 if (r.Key.Before) { v.FDebit = r.Debit; v.FCredit = r.Credit; }
