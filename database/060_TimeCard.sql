@@ -16,10 +16,3 @@ GO
 CREATE VIEW Basic.Tbl_Person AS
 SELECT EmploymentCode AS Code, EmploymentCode AS Number FROM PrescriptionPeopleInfo WHERE EmploymentCode IS NOT NULL
 GO
--- The operations FrmGozareshTimeCardPerseneli (075, the personnel time-card report) shows its load and print buttons
--- by: it reads them by these names (its Mahdoodiatha) among the operations of OperationSystem.TimeCard (4213), and no
--- enum or file holds them.
-INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES
-(42131, N'EnterExitHozoorGhyap', N'EnterExitHozoorGhyap', 4213),
-(42132, N'GozareshErrorPersenelEnterExit', N'GozareshErrorPersenelEnterExit', 4213);
-GO

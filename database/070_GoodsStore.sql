@@ -24,11 +24,3 @@ SELECT COALESCE((SELECT SUM(k.mojoodiavaldoreh * CASE WHEN k.pro_id_unit = g.pro
                     AND (p_anbar = 0 OR d.pro_id_anbar = p_anbar) AND (p_todate = 0 OR d.tarikh <= p_todate)), 0)
 $$
 GO
--- The permissions frmKalaDarAnbarView (061, opening stock) looks up by name (MahdConst.G) in the Goods group
--- (OperationSystem.Goods 4186), which no permission enum of 128 fills.
-INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES
-(98201, N'InsertKalaDarAnbar', N'InsertKalaDarAnbar', 4186),
-(98202, N'UpdateKalaDarAnbar', N'UpdateKalaDarAnbar', 4186),
-(98203, N'DeleteKalaDarAnbar', N'DeleteKalaDarAnbar', 4186),
-(98204, N'ViewKalaDarAnbar', N'ViewKalaDarAnbar', 4186);
-GO

@@ -17,19 +17,6 @@ LEFT JOIN Domain dv ON dv.ID = v.Dom_ID_Vaziat
 LEFT JOIN Karbar k ON k.ID = v.CodeKarbar
 GO
 
--- The permissions the voucher list (123 frmVoucherView.CheckMahdoodiat) looks up by name in the general accounting
--- group (OperationSystem.FinGeneralAccounting 4249), which no permission enum of 128 fills: without them its buttons,
--- Refresh among them, stay hidden and the list never loads.
-INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES
-(98421, N'Sharh_Add', N'Sharh_Add', 4249),
-(98422, N'Sharh_View', N'Sharh_View', 4249),
-(98423, N'Sharh_Delete', N'Sharh_Delete', 4249),
-(98424, N'Sharh_Report', N'Sharh_Report', 4249),
-(98425, N'Sharh_ReportList', N'Sharh_ReportList', 4249),
-(98426, N'Sharh_Refresh', N'Sharh_Refresh', 4249),
-(98427, N'Sharh_RemoveSanadSazi', N'Sharh_RemoveSanadSazi', 4249);
-GO
-
 -- Hi_Prc_GetVoucherDeleteConfirmInfo (154 VoucherService.GetVoucherDeleteConfirmInfo: exec [Hi_Prc_GetVoucherDeleteConfirmInfo] id,
 -- which the delete confirmation 123 frmVoucherDeleteConfirm shows): the voucher with the titles of its year, financial
 -- unit, subject, state, source and kind.

@@ -801,6 +801,8 @@ namespace ALSARIA.Trade.Guarantee.OperationFolder
             // 
             tlpMain.SetColumnSpan(cmbMarja, 4);
             cmbMarja.Dock = DockStyle.Fill;
+            cmbMarja.DisplayMember = "Title";
+            cmbMarja.ValueMember = "ID";
             cmbMarja.DropDownStyle = ComboBoxStyle.DropDownList;
             cmbMarja.Font = new Font(this.Font.FontFamily, 11.25F, FontStyle.Regular, GraphicsUnit.Point);
             cmbMarja.FormattingEnabled = true;
@@ -813,6 +815,8 @@ namespace ALSARIA.Trade.Guarantee.OperationFolder
             // cmbStatus
             // 
             cmbStatus.Dock = DockStyle.Fill;
+            cmbStatus.DisplayMember = "Title";
+            cmbStatus.ValueMember = "ID";
             cmbStatus.DropDownStyle = ComboBoxStyle.DropDownList;
             cmbStatus.Enabled = false;
             cmbStatus.Font = new Font(this.Font.FontFamily, 11.25F, FontStyle.Regular, GraphicsUnit.Point);
@@ -886,6 +890,8 @@ namespace ALSARIA.Trade.Guarantee.OperationFolder
             // cmbType
             // 
             cmbType.Dock = DockStyle.Fill;
+            cmbType.DisplayMember = "Title";
+            cmbType.ValueMember = "ID";
             cmbType.DropDownStyle = ComboBoxStyle.DropDownList;
             cmbType.Font = new Font(this.Font.FontFamily, 11.25F, FontStyle.Regular, GraphicsUnit.Point);
             cmbType.FormattingEnabled = true;

@@ -2112,28 +2112,24 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (2356, NULL, 254, N'GoldGoodsType', N'GoldGoodsType', 254, 1, N'Enums'),
 (2374, NULL, 255, N'WageCalculationType', N'WageCalculationType', 255, 1, N'Enums'),
 (2378, NULL, 256, N'BargehGoldOperationCodeClassificationType', N'BargehGoldOperationCodeClassificationType', 256, 1, N'Enums'),
-(3130, NULL, 257, N'GuaranteeMarja', N'GuaranteeMarja', 257, 1, N'Enums'),
-(3131, NULL, 258, N'GuaranteeRahgiriStatus', N'GuaranteeRahgiriStatus', 258, 1, N'Enums'),
-(3132, NULL, 259, N'GuaranteePeymanKari', N'GuaranteePeymanKari', 259, 1, N'Enums'),
-(3133, NULL, 260, N'GuaranteePishPardakht', N'GuaranteePishPardakht', 260, 1, N'Enums'),
-(3134, NULL, 261, N'GuaranteeInfo', N'GuaranteeInfo', 261, 1, N'Enums'),
-(3135, NULL, 262, N'GuaranteeShahr', N'GuaranteeShahr', 262, 1, N'Enums'),
-(3136, NULL, 263, N'GuaranteeBankName', N'GuaranteeBankName', 263, 1, N'Enums'),
-(3137, NULL, 264, N'GuaranteePersoonal', N'GuaranteePersoonal', 264, 1, N'Enums'),
-(3138, NULL, 265, N'Hs_Moein', N'Hs_Moein', 265, 1, N'Enums'),
-(3139, NULL, 266, N'NoeTedad', N'NoeTedad', 266, 1, N'Enums'),
-(3140, NULL, 267, N'PhoneNumberType', N'PhoneNumberType', 267, 1, N'Enums'),
-(3141, NULL, 268, N'Internet', N'Internet', 268, 1, N'Enums'),
-(3142, NULL, 269, N'RowType', N'RowType', 269, 1, N'Enums'),
-(3143, NULL, 270, N'Media', N'Media', 270, 1, N'Enums'),
-(3144, NULL, 271, N'MenuMedia', N'MenuMedia', 271, 1, N'Enums'),
-(3145, NULL, 272, N'ReportGroup', N'ReportGroup', 272, 1, N'Enums'),
-(3146, NULL, 273, N'Forosh', N'Forosh', 273, 1, N'Enums'),
-(3147, NULL, 274, N'Kharid', N'Kharid', 274, 1, N'Enums'),
-(3148, NULL, 275, N'RadifDaryaft', N'RadifDaryaft', 275, 1, N'Enums'),
-(3149, NULL, 276, N'RadifPardakht', N'RadifPardakht', 276, 1, N'Enums'),
-(3150, NULL, 277, N'RadifHazineh', N'RadifHazineh', 277, 1, N'Enums'),
-(3151, NULL, 278, N'Havaleh', N'Havaleh', 278, 1, N'Enums'),
+(3134, NULL, 257, N'GuaranteeInfo', N'GuaranteeInfo', 257, 1, N'Enums'),
+(3135, NULL, 258, N'GuaranteeShahr', N'GuaranteeShahr', 258, 1, N'Enums'),
+(3136, NULL, 259, N'GuaranteeBankName', N'GuaranteeBankName', 259, 1, N'Enums'),
+(3137, NULL, 260, N'GuaranteePersoonal', N'GuaranteePersoonal', 260, 1, N'Enums'),
+(3138, NULL, 261, N'Hs_Moein', N'Hs_Moein', 261, 1, N'Enums'),
+(3139, NULL, 262, N'NoeTedad', N'NoeTedad', 262, 1, N'Enums'),
+(3140, NULL, 263, N'PhoneNumberType', N'PhoneNumberType', 263, 1, N'Enums'),
+(3141, NULL, 264, N'Internet', N'Internet', 264, 1, N'Enums'),
+(3142, NULL, 265, N'RowType', N'RowType', 265, 1, N'Enums'),
+(3143, NULL, 266, N'Media', N'Media', 266, 1, N'Enums'),
+(3144, NULL, 267, N'MenuMedia', N'MenuMedia', 267, 1, N'Enums'),
+(3145, NULL, 268, N'ReportGroup', N'ReportGroup', 268, 1, N'Enums'),
+(3146, NULL, 269, N'Forosh', N'Forosh', 269, 1, N'Enums'),
+(3147, NULL, 270, N'Kharid', N'Kharid', 270, 1, N'Enums'),
+(3148, NULL, 271, N'RadifDaryaft', N'RadifDaryaft', 271, 1, N'Enums'),
+(3149, NULL, 272, N'RadifPardakht', N'RadifPardakht', 272, 1, N'Enums'),
+(3150, NULL, 273, N'RadifHazineh', N'RadifHazineh', 273, 1, N'Enums'),
+(3151, NULL, 274, N'Havaleh', N'Havaleh', 274, 1, N'Enums'),
 (1904, 1903, 1, N'Affidavit', N'Affidavit', 1, 1, N'EstateFactorRowType'),
 (1905, 1903, 2, N'Mortgage', N'Mortgage', 2, 1, N'EstateFactorRowType'),
 (1417, 1416, 1, N'Available', N'Available', 1, 1, N'EstateRegisterationStatus'),
@@ -2220,13 +2216,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (2310, 1913, 5, N'OrgCode', N'OrgCode', 5, 1, N'FormParameterType'),
 (3201, 1913, 6, N'Normal', N'Normal', 6, 1, N'FormParameterType'),
 (3202, 1913, 7, N'TafsiliOrProject', N'TafsiliOrProject', 7, 1, N'FormParameterType'),
-(3203, 1913, 8, N'AccountCode', N'AccountCode', 8, 1, N'FormParameterType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3203, 1913, 8, N'AccountCode', N'AccountCode', 8, 1, N'FormParameterType'),
 (3204, 1913, 9, N'Date', N'Date', 9, 1, N'FormParameterType'),
 (3205, 1913, 10, N'SaleMaset', N'SaleMaset', 10, 1, N'FormParameterType'),
 (3206, 1913, 11, N'CodePardakhtKonande', N'CodePardakhtKonande', 11, 1, N'FormParameterType'),
-(3207, 1913, 12, N'CodeDaryaftKonandeh', N'CodeDaryaftKonandeh', 12, 1, N'FormParameterType'),
+(3207, 1913, 12, N'CodeDaryaftKonandeh', N'CodeDaryaftKonandeh', 12, 1, N'FormParameterType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3208, 1913, 13, N'TarikhPardakhtDaryaft', N'TarikhPardakhtDaryaft', 13, 1, N'FormParameterType'),
 (3209, 1913, 14, N'ShomareHesab', N'ShomareHesab', 14, 1, N'FormParameterType'),
 (3210, 1913, 15, N'TafsiliType_1_ID', N'TafsiliType_1_ID', 15, 1, N'FormParameterType'),
@@ -2422,13 +2418,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (2203, 2200, 3, N'SaleExtend', N'SaleExtend', 3, 1, N'LicenseSupportType'),
 (2204, 2200, 4, N'DeadlineExtend', N'DeadlineExtend', 4, 1, N'LicenseSupportType'),
 (2205, 2200, 5, N'EmergencyExtend', N'EmergencyExtend', 5, 1, N'LicenseSupportType'),
-(2206, 2200, 6, N'OtherExtend', N'OtherExtend', 6, 1, N'LicenseSupportType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(2206, 2200, 6, N'OtherExtend', N'OtherExtend', 6, 1, N'LicenseSupportType'),
 (2207, 2200, 7, N'AgentExtend', N'AgentExtend', 7, 1, N'LicenseSupportType'),
 (2208, 2200, 8, N'GiftExtend', N'GiftExtend', 8, 1, N'LicenseSupportType'),
 (997, 996, 1, N'Windows', N'Windows', 1, 1, N'LoginMediaType'),
-(998, 996, 2, N'Web', N'Web', 2, 1, N'LoginMediaType'),
+(998, 996, 2, N'Web', N'Web', 2, 1, N'LoginMediaType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (1842, 996, 3, N'WebAgentsPortal', N'WebAgentsPortal', 3, 1, N'LoginMediaType'),
 (1843, 996, 4, N'WebMoadianPortal', N'WebMoadianPortal', 4, 1, N'LoginMediaType'),
 (1844, 996, 5, N'WebCustomerPortal', N'WebCustomerPortal', 5, 1, N'LoginMediaType'),
@@ -2624,13 +2620,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1205, 535, 19, N'SaleBackFactor', N'SaleBackFactor', 19, 1, N'MatterType'),
 (1206, 535, 20, N'PreSaleFactor', N'PreSaleFactor', 20, 1, N'MatterType'),
 (1207, 535, 21, N'PurchaseFactor', N'PurchaseFactor', 21, 1, N'MatterType'),
-(1208, 535, 22, N'PurchaseBackFactor', N'PurchaseBackFactor', 22, 1, N'MatterType');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(1208, 535, 22, N'PurchaseBackFactor', N'PurchaseBackFactor', 22, 1, N'MatterType'),
 (1209, 535, 23, N'PrePurchaseFactor', N'PrePurchaseFactor', 23, 1, N'MatterType'),
 (1210, 535, 24, N'TransferBetweenWarehouse', N'TransferBetweenWarehouse', 24, 1, N'MatterType'),
 (1211, 535, 25, N'WarehouseAddition', N'WarehouseAddition', 25, 1, N'MatterType'),
-(1212, 535, 26, N'WarehouseDeduction', N'WarehouseDeduction', 26, 1, N'MatterType'),
+(1212, 535, 26, N'WarehouseDeduction', N'WarehouseDeduction', 26, 1, N'MatterType');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (1213, 535, 27, N'TrustedGoodsDaryafti', N'TrustedGoodsDaryafti', 27, 1, N'MatterType'),
 (1214, 535, 28, N'TrustedGoodsPardakhti', N'TrustedGoodsPardakhti', 28, 1, N'MatterType'),
 (1215, 535, 29, N'TrustedGoodsPurchase', N'TrustedGoodsPurchase', 29, 1, N'MatterType'),
@@ -2826,13 +2822,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3431, 447, 20, N'Level_6', N'Level_6', 20, 1, N'NoeAccountItem'),
 (3432, 447, 21, N'FaragirForosh', N'FaragirForosh', 21, 1, N'NoeAccountItem'),
 (3433, 447, 22, N'FaragirMosallam', N'FaragirMosallam', 22, 1, N'NoeAccountItem'),
-(3434, 447, 23, N'Havale', N'Havale', 23, 1, N'NoeAccountItem');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3434, 447, 23, N'Havale', N'Havale', 23, 1, N'NoeAccountItem'),
 (3435, 447, 24, N'Barname', N'Barname', 24, 1, N'NoeAccountItem'),
 (3436, 447, 25, N'Tanzim', N'Tanzim', 25, 1, N'NoeAccountItem'),
 (3437, 447, 26, N'Masraf', N'Masraf', 26, 1, N'NoeAccountItem'),
-(3438, 447, 27, N'Moaven', N'Moaven', 27, 1, N'NoeAccountItem'),
+(3438, 447, 27, N'Moaven', N'Moaven', 27, 1, N'NoeAccountItem');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3439, 447, 28, N'Tafsili', N'Tafsili', 28, 1, N'NoeAccountItem'),
 (292, 291, 1, N'Daryafti', N'Daryafti', 1, 1, N'NoeAghsat'),
 (293, 291, 2, N'Pardakhti', N'Pardakhti', 2, 1, N'NoeAghsat'),
@@ -3028,13 +3024,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3598, 37, 12, N'Mostaghel', N'Mostaghel', 12, 1, N'NoeBargehDaryaftPardakht'),
 (3599, 37, 13, N'HavalehHesabdari', N'HavalehHesabdari', 13, 1, N'NoeBargehDaryaftPardakht'),
 (3600, 37, 14, N'SabtHesab', N'SabtHesab', 14, 1, N'NoeBargehDaryaftPardakht'),
-(3601, 37, 15, N'DaryaftException', N'DaryaftException', 15, 1, N'NoeBargehDaryaftPardakht');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3601, 37, 15, N'DaryaftException', N'DaryaftException', 15, 1, N'NoeBargehDaryaftPardakht'),
 (3602, 37, 16, N'DaryaftMozaaf', N'DaryaftMozaaf', 16, 1, N'NoeBargehDaryaftPardakht'),
 (3603, 37, 17, N'PardakhtException', N'PardakhtException', 17, 1, N'NoeBargehDaryaftPardakht'),
 (3604, 37, 18, N'PardakhtMozaaf', N'PardakhtMozaaf', 18, 1, N'NoeBargehDaryaftPardakht'),
-(3605, 37, 19, N'Shenavar', N'Shenavar', 19, 1, N'NoeBargehDaryaftPardakht'),
+(3605, 37, 19, N'Shenavar', N'Shenavar', 19, 1, N'NoeBargehDaryaftPardakht');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3606, 37, 20, N'Kala', N'Kala', 20, 1, N'NoeBargehDaryaftPardakht'),
 (3607, 37, 21, N'VajheNaqd', N'VajheNaqd', 21, 1, N'NoeBargehDaryaftPardakht'),
 (3608, 37, 22, N'PardakhtVajheNaqd', N'PardakhtVajheNaqd', 22, 1, N'NoeBargehDaryaftPardakht'),
@@ -3230,13 +3226,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (409, 408, 1, N'Mostaghim', N'Mostaghim', 1, 1, N'NoeEstelak'),
 (410, 408, 2, N'Nozooli', N'Nozooli', 2, 1, N'NoeEstelak'),
 (3738, 74, 4, N'Darramad', N'Darramad', 4, 1, N'NoeFarayand'),
-(3739, 74, 5, N'Hazineh', N'Hazineh', 5, 1, N'NoeFarayand');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3739, 74, 5, N'Hazineh', N'Hazineh', 5, 1, N'NoeFarayand'),
 (3740, 74, 6, N'OtherAlat', N'OtherAlat', 6, 1, N'NoeFarayand'),
 (267, 266, 1, N'FormulTolid', N'FormulTolid', 1, 1, N'NoeFormFormul'),
 (268, 266, 2, N'Tolid', N'Tolid', 2, 1, N'NoeFormFormul'),
-(269, 266, 3, N'FormulTabdil', N'FormulTabdil', 3, 1, N'NoeFormFormul'),
+(269, 266, 3, N'FormulTabdil', N'FormulTabdil', 3, 1, N'NoeFormFormul');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (270, 266, 4, N'Tabdil', N'Tabdil', 4, 1, N'NoeFormFormul'),
 (256, 255, 1, N'Tolid', N'Tolid', 1, 1, N'NoeFormul'),
 (257, 255, 2, N'Tabdil', N'Tabdil', 2, 1, N'NoeFormul'),
@@ -3432,13 +3428,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3890, 2897, 141, N'Car', N'Car', 141, 1, N'NoeHesab'),
 (3891, 2897, 142, N'Hazineha', N'Hazineha', 142, 1, N'NoeHesab'),
 (3892, 2897, 143, N'Default', N'Default', 143, 1, N'NoeHesab'),
-(3893, 2897, 144, N'Mokhalefat', N'Mokhalefat', 144, 1, N'NoeHesab');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(3893, 2897, 144, N'Mokhalefat', N'Mokhalefat', 144, 1, N'NoeHesab'),
 (3894, 2897, 145, N'BedeyatAshkhas', N'BedeyatAshkhas', 145, 1, N'NoeHesab'),
 (3895, 2897, 146, N'BestankaranTejari', N'BestankaranTejari', 146, 1, N'NoeHesab'),
 (3896, 2897, 147, N'HazineFrowshEjra', N'HazineFrowshEjra', 147, 1, N'NoeHesab'),
-(3897, 2897, 148, N'HesabBankI', N'HesabBankI', 148, 1, N'NoeHesab'),
+(3897, 2897, 148, N'HesabBankI', N'HesabBankI', 148, 1, N'NoeHesab');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (3898, 2897, 149, N'QalamKhadamat', N'QalamKhadamat', 149, 1, N'NoeHesab'),
 (3899, 2897, 150, N'TafsiliShakhsNaghdi', N'TafsiliShakhsNaghdi', 150, 1, N'NoeHesab'),
 (3900, 2897, 151, N'TafsiliShakhs', N'TafsiliShakhs', 151, 1, N'NoeHesab'),
@@ -3634,13 +3630,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4006, 165, 78, N'SanadArzeshdarMaliyatKhalesKharidA_B', N'SanadArzeshdarMaliyatKhalesKharidA_B', 78, 1, N'NoeRadifPersonCard'),
 (4007, 165, 79, N'SanadArzeshdarForoshB', N'SanadArzeshdarForoshB', 79, 1, N'NoeRadifPersonCard'),
 (4008, 165, 80, N'SanadArzeshdarForoshB_A', N'SanadArzeshdarForoshB_A', 80, 1, N'NoeRadifPersonCard'),
-(4009, 165, 81, N'SanadArzeshdarMaliyatKhalesFoshB', N'SanadArzeshdarMaliyatKhalesFoshB', 81, 1, N'NoeRadifPersonCard');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4009, 165, 81, N'SanadArzeshdarMaliyatKhalesFoshB', N'SanadArzeshdarMaliyatKhalesFoshB', 81, 1, N'NoeRadifPersonCard'),
 (4010, 165, 82, N'SanadArzeshdarMaliyatKhalesFoshB_A', N'SanadArzeshdarMaliyatKhalesFoshB_A', 82, 1, N'NoeRadifPersonCard'),
 (4011, 165, 83, N'SanadArzeshdarKharidB', N'SanadArzeshdarKharidB', 83, 1, N'NoeRadifPersonCard'),
 (4012, 165, 84, N'SanadArzeshdarKharidB_A', N'SanadArzeshdarKharidB_A', 84, 1, N'NoeRadifPersonCard'),
-(4013, 165, 85, N'SanadArzeshdarMaliyatKhalesKharidB', N'SanadArzeshdarMaliyatKhalesKharidB', 85, 1, N'NoeRadifPersonCard'),
+(4013, 165, 85, N'SanadArzeshdarMaliyatKhalesKharidB', N'SanadArzeshdarMaliyatKhalesKharidB', 85, 1, N'NoeRadifPersonCard');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (4014, 165, 86, N'SanadArzeshdarMaliyatKhalesKharidB_A', N'SanadArzeshdarMaliyatKhalesKharidB_A', 86, 1, N'NoeRadifPersonCard'),
 (4015, 165, 87, N'SanadArzeshdarKhoroj', N'SanadArzeshdarKhoroj', 87, 1, N'NoeRadifPersonCard'),
 (4016, 165, 88, N'SanadArzeshdarEntezam', N'SanadArzeshdarEntezam', 88, 1, N'NoeRadifPersonCard'),
@@ -3836,13 +3832,13 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4080, 443, 169, N'BankAccountType', N'BankAccountType', 169, 1, N'NoeRadifProperties'),
 (4081, 443, 170, N'lstBrand', N'lstBrand', 170, 1, N'NoeRadifProperties'),
 (4082, 443, 171, N'lstManufacturingCountries', N'lstManufacturingCountries', 171, 1, N'NoeRadifProperties'),
-(4083, 443, 172, N'lstColors', N'lstColors', 172, 1, N'NoeRadifProperties');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4083, 443, 172, N'lstColors', N'lstColors', 172, 1, N'NoeRadifProperties'),
 (4084, 443, 173, N'lstBrake', N'lstBrake', 173, 1, N'NoeRadifProperties'),
 (4085, 443, 174, N'lstGearbox', N'lstGearbox', 174, 1, N'NoeRadifProperties'),
 (4086, 443, 175, N'lstPowerTransmission', N'lstPowerTransmission', 175, 1, N'NoeRadifProperties'),
-(4087, 443, 176, N'lstFuelType', N'lstFuelType', 176, 1, N'NoeRadifProperties'),
+(4087, 443, 176, N'lstFuelType', N'lstFuelType', 176, 1, N'NoeRadifProperties');
+GO
+INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (4088, 443, 177, N'OstanCountry', N'OstanCountry', 177, 1, N'NoeRadifProperties'),
 (4089, 443, 178, N'ShahrestanOstan', N'ShahrestanOstan', 178, 1, N'NoeRadifProperties'),
 (4090, 443, 179, N'Tafsili', N'Tafsili', 179, 1, N'NoeRadifProperties'),
@@ -4038,8 +4034,6 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1000002, NULL, 2, N'Sender', N'Sender', 2, 1, N'EnumTask'),
 (4301, NULL, 1, N'Refer', N'Refer', 1, 1, N'EnumActionDoneType'),
 (4302, NULL, 2, N'Kartable', N'Kartable', 2, 1, N'EnumActionDoneType'),
-(4303, NULL, 1, N'Suspended', N'Suspended', 1, 1, N'DomRefStatus');
-GO
-INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
+(4303, NULL, 1, N'Suspended', N'Suspended', 1, 1, N'DomRefStatus'),
 (4304, NULL, 1, N'AmadePardaht', N'AmadePardaht', 1, 1, N'B_GENERAL_DOMAIN');
 GO

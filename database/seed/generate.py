@@ -65,19 +65,55 @@ for e in perm_enums:
     for n, v, s in enums[e]:
         if v in seen: continue
         seen.add(v); ops_rows.append(v); rows.append(f"({v}, {q(s or n)}, {q(n)}, {ops[e]})")
+# The operations the screens of the build look up by name: a file that reads a group's operations into a list
+# (x = ...GetMahdoodiatView(OperationSystem.X | (OperationSystem)N | N, ...)) and finds one in it by name
+# (x.FirstOrDefault(a => a.Name.Equals(E)) or a.Name == E) gets a row of that name under that group, E a literal,
+# nameof(..Y), ..Y.ToString() (an enum member's name) or a const string of the tree; ids from 2000001 on.
+import glob
+proj = open('ALSARIA.csproj', encoding='utf-8').read()
+built_dirs = set(re.findall(r'<Compile Include="(\d{3}_[^/"]*)/', proj))
+left_out = {os.path.normpath(f) for pat in re.findall(r'<LeftOut Include="([^"]+)"', proj) for f in glob.glob(pat, recursive=True)}
+srcs = {}
+for d in sorted(os.listdir('.')):
+    if not d[:3].isdigit() or d.startswith(('074_', '064_', '011_')): continue
+    for root, _, fs in os.walk(d):
+        for f in sorted(fs):
+            if f.endswith('.cs'): srcs[os.path.normpath(os.path.join(root, f))] = re.sub(r'//[^\n]*|/\*.*?\*/', '', open(os.path.join(root, f), encoding='utf-8-sig', errors='replace').read(), flags=re.S)
+lit = r'@?"(?:[^"\\]|\\.)*"|nameof\s*\([\w.]+\)'
+consts = {}
+for s in srcs.values():
+    for m in re.finditer(r'\bconst\s+string\s+(\w+)\s*=\s*(' + lit + ')', s): consts.setdefault(m.group(1), m.group(2))
+def op_name(e, depth=0):
+    if e.startswith('@"'): return e[2:-1].replace('""', '"')
+    if e.startswith('"'): return re.sub(r'\\(.)', r'\1', e[1:-1])
+    m = re.fullmatch(r'nameof\s*\(([\w.]+)\)|([\w.]+)\.ToString\(\)', e)
+    if m: return (m.group(1) or m.group(2)).split('.')[-1]
+    return op_name(consts[e.split('.')[-1]], depth + 1) if depth < 3 and e.split('.')[-1] in consts else None
+alias = dict(re.findall(r'\b(\w+)\s*=\s*([A-Za-z_]\w*)\s*,', open('128_ALSARIAEnums/src/OperationSystem.cs', encoding='utf-8-sig').read()))
+def op_group(a):
+    a = re.sub(r'\s', '', a)
+    m = re.fullmatch(r'(?:[\w.]*\.)?OperationSystem\.(\w+)|\((?:[\w.]*\.)?OperationSystem\)(\d+)|(\d+)', a)
+    return m and (ops.get(alias.get(m.group(1), m.group(1))) if m.group(1) else int(m.group(2) or m.group(3)))
+have, wanted = {(ops[e], s or n) for e in perm_enums for n, _, s in enums[e]}, set()
+for p, s in srcs.items():
+    if p.split(os.sep)[0] not in built_dirs or p in left_out: continue
+    reads = [(m.start(), m.group(1), op_group(m.group(2))) for m in re.finditer(r'(\w+)\s*=\s*[^;=]*?\bGetMahdoodiatView\s*\(\s*([^,]+?)\s*,', s, re.S)]
+    for m in re.finditer(r'\b(\w+)\s*\.\s*(?:FirstOrDefault|Where|Any|SingleOrDefault|Single|First|Find|Exists|Count)\s*\(\s*\(?\s*(\w+)\s*\)?\s*=>\s*\(?\s*\2\s*\.\s*Name\s*(?:\.\s*Equals\s*\(|==)\s*(' + lit + r'|[\w.]+(?:\(\))?)', s):
+        g = [x for _, v, x in sorted(reads, key=lambda l: (l[0] > m.start(), abs(l[0] - m.start()))) if v == m.group(1)]
+        name = op_name(m.group(3))
+        if g and g[0] and name and (g[0], name) not in have: wanted.add((g[0], name))
+for k, (g, name) in enumerate(sorted(wanted), 2000001):
+    rows.append(f"({k}, {q(name)}, {q(name)}, {g})")
 with open('database/seed/020_AmaliateSystem.sql', 'w') as o:
     o.write("-- Operations the permissions name: a group row per OperationSystem member (AS_ID NULL) and, under it, a row per\n"
-            "-- member of the permission enum of the same name (ID its value, Name its doc summary or name). Generated from 128.\n")
+            "-- member of the permission enum of the same name (ID its value, Name its doc summary or name), and the operations\n"
+            "-- the screens of the build look up by name under the group they read (ID from 2000001). Generated from the sources.\n")
     for k in range(0, len(rows), 300):
         o.write("INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES\n" + ",\n".join(rows[k:k+300]) + ";\nGO\n")
 print('amaliat rows', len(rows), 'operations', len(ops_rows))
 # ---------------- forms
 skip_dirs = ('074_', '064_', '011_')
-# The files the program builds: the folders ALSARIA.csproj compiles, less its LeftOut files.
-import glob
-proj = open('ALSARIA.csproj', encoding='utf-8').read()
-built_dirs = set(re.findall(r'<Compile Include="(\d{3}_[^/"]*)/', proj))
-left_out = {os.path.normpath(f) for pat in re.findall(r'<LeftOut Include="([^"]+)"', proj) for f in glob.glob(pat, recursive=True)}
+# The files the program builds (built_dirs, left_out: read above with the operations).
 built = set()   # full names of classes with a part in a built file
 classes = {}   # simple name -> list of (fullname, base, folder, abstract)
 for d in sorted(os.listdir('.')):

@@ -92,12 +92,16 @@ DO $$ BEGIN
     CREATE OPERATOR tsql.~~ (LEFTARG = bigint, RIGHTARG = text, FUNCTION = tsql.number_like);
   END IF;
 END $$;
--- text = number: SQL Server reads the text as a number (the detail-account picker's cast(Code as varchar(50)) = 1001)
-CREATE OR REPLACE FUNCTION tsql.text_eq_number(a text, b bigint) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a::numeric = b';
-DO $$ BEGIN
-  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '=' AND oprleft = 'text'::regtype AND oprright = 'bigint'::regtype) THEN
-    CREATE OPERATOR tsql.= (LEFTARG = text, RIGHTARG = bigint, FUNCTION = tsql.text_eq_number);
-  END IF;
+-- string compared with a number (cast(Code as varchar(50)) = 65001): SQL Server converts the string to the number
+DO $$ DECLARE o text[]; BEGIN
+  FOREACH o SLICE 1 IN ARRAY ARRAY[['=', 'eq'], ['<>', 'ne'], ['<', 'lt'], ['>', 'gt'], ['<=', 'le'], ['>=', 'ge']] LOOP
+    EXECUTE format('CREATE OR REPLACE FUNCTION tsql.text_%s_number(a text, b numeric) RETURNS boolean LANGUAGE sql IMMUTABLE AS %L', o[2], 'SELECT a::numeric ' || o[1] || ' b');
+    EXECUTE format('CREATE OR REPLACE FUNCTION tsql.number_%s_text(a numeric, b text) RETURNS boolean LANGUAGE sql IMMUTABLE AS %L', o[2], 'SELECT a ' || o[1] || ' b::numeric');
+    IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = o[1] AND oprleft = 'text'::regtype AND oprright = 'numeric'::regtype) THEN
+      EXECUTE format('CREATE OPERATOR tsql.%s (LEFTARG = text, RIGHTARG = numeric, FUNCTION = tsql.text_%s_number)', o[1], o[2]);
+      EXECUTE format('CREATE OPERATOR tsql.%s (LEFTARG = numeric, RIGHTARG = text, FUNCTION = tsql.number_%s_text)', o[1], o[2]);
+    END IF;
+  END LOOP;
 END $$;
 CREATE OR REPLACE FUNCTION tsql.isnull(a anycompatible, b anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS 'SELECT coalesce(a, b)';
 CREATE OR REPLACE FUNCTION tsql.isnull(a boolean, b integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT coalesce(a, b <> 0)';
