@@ -510,7 +510,7 @@ INSERT INTO Places (ID, Place_ID, Title, DllName, FormPath, IsActive, Visible, P
 (1426, 49, N'frmTaxGoodsAdd', N'ALSARIA.Trade.BargehTax.OperationFolder', N'ALSARIA.Trade.BargehTax.OperationFolder.frmTaxGoodsAdd', 1, 1, 3, 1519, N'false:bool'),
 (1427, 49, N'frmTaxGoodsList', N'ALSARIA.Trade.BargehTax.OperationFolder', N'ALSARIA.Trade.BargehTax.OperationFolder.frmTaxGoodsList', 1, 0, 4, 1519, NULL),
 (1428, 49, N'frmTaxPaymentAddRow', N'ALSARIA.Trade.BargehTax.OperationFolder', N'ALSARIA.Trade.BargehTax.OperationFolder.frmTaxPaymentAddRow', 1, 1, 5, 1519, N'false:bool'),
-(1429, 49, N'frmTaxTreeFlow', N'ALSARIA.Trade.BargehTax.OperationFolder', N'ALSARIA.Trade.BargehTax.OperationFolder.frmTaxTreeFlow', 1, 1, 6, 1519, N'0:int'),
+(1429, 49, N'frmTaxTreeFlow', N'ALSARIA.Trade.BargehTax.OperationFolder', N'ALSARIA.Trade.BargehTax.OperationFolder.frmTaxTreeFlow', 1, 0, 6, 1519, NULL),
 (1430, 49, N'frmloadFromExcel', N'ALSARIA.Trade.BargehTax.OperationFolder', N'ALSARIA.Trade.BargehTax.OperationFolder.frmloadFromExcel', 1, 0, 7, 1519, NULL),
 (1431, 49, N'frmErrorViewer', N'ALSARIA.Trade.BargehTax', N'ALSARIA.Trade.BargehTax.frmErrorViewer', 1, 0, 8, 1519, NULL),
 (1432, 49, N'frmInqueryTax', N'ALSARIA.Trade.BargehTax', N'ALSARIA.Trade.BargehTax.frmInqueryTax', 1, 0, 9, 1519, NULL),

@@ -159,8 +159,9 @@ for d in folders:
 # typed in; a part with no type is null, as the start, frmStartup.OpenForm, reads it), or a kind (sub-tables of Tafsili1)
 given = {'frmSmsAdd': 'false:bool;0:int;null;0:int', 'frmSmsAddGroup': 'null', 'frmSmsView': 'null;0:int', 'frmSendEmailGroup': 'null', 'FrmJadvalFareeView': 'false:bool;450:int'}
 # Dialogs that open only from their caller with its record: the picker of an extension DLL's domain row, the card of a
-# production (FrmTolidCombinedView), the sale invoice's title line it edits (it returns the line and saves nothing).
-caller_only = {'frmSelectDllPath', 'frmKartTolidCombined', 'frmTitleItemAddForoosh'}
+# production (FrmTolidCombinedView), the sale invoice's title line it edits (it returns the line and saves nothing), the
+# tax history of an invoice (its id or its caller's list).
+caller_only = {'frmSelectDllPath', 'frmKartTolidCombined', 'frmTitleItemAddForoosh', 'frmTaxTreeFlow'}
 def parameter(full, d):
     name = full.rsplit('.', 1)[-1]
     lst = ctors.get((d, name), set())
