@@ -6,7 +6,8 @@ namespace ResourceStrings
     {
         public static string EkkZTYX4vg(int id) { return default; }
         public static string GetString(int id) { return default; }
-        public static string J8t2rkorhi(int id) { return default; }
+        // frmPosAdd's and ucPos's designers hand it to their controls and frmPosAdd's to its resource reader, which refuse a null: empty text.
+        public static string J8t2rkorhi(int id) { return string.Empty; }
     }
 }
 
