@@ -107,13 +107,13 @@ namespace ALSARIA.Entity {
 
         public static string X6 {
             get {
-                return ResourceManager.GetString("X6", resourceCulture);
+                return ResourceManager.GetString("SelectFinance_Cycle", resourceCulture);
             }
         }
 
         public static string X11 {
             get {
-                return ResourceManager.GetString("X11", resourceCulture);
+                return ResourceManager.GetString("SelectVahedMali", resourceCulture);
             }
         }
 
@@ -143,7 +143,7 @@ namespace ALSARIA.Entity {
 
         public static string Y11 {
             get {
-                return ResourceManager.GetString("Y11", resourceCulture);
+                return ResourceManager.GetString("TarikhBaMohitFasalMofayerAst", resourceCulture);
             }
         }
 
@@ -197,25 +197,25 @@ namespace ALSARIA.Entity {
 
         public static string E5 {
             get {
-                return ResourceManager.GetString("E5", resourceCulture);
+                return ResourceManager.GetString("ProgramRestart", resourceCulture);
             }
         }
 
         public static string Alert {
             get {
-                return ResourceManager.GetString("Alert", resourceCulture);
+                return ResourceManager.GetString("Warning", resourceCulture);
             }
         }
 
         public static string X4 {
             get {
-                return ResourceManager.GetString("X4", resourceCulture);
+                return ResourceManager.GetString("NoSelectedRecord", resourceCulture);
             }
         }
 
         public static string A01 {
             get {
-                return ResourceManager.GetString("A01", resourceCulture);
+                return ResourceManager.GetString("DeleteMessage", resourceCulture);
             }
         }
 

@@ -34,7 +34,7 @@ namespace ALSARIA.Entity {
 
         public static string NoeSabtVareshodeIsValid {
             get {
-                return ResourceManager.GetString("NoeSabtVareshodeIsValid", resourceCulture);
+                return ResourceManager.GetString("EnterTypeNashode", resourceCulture);
             }
         }
 

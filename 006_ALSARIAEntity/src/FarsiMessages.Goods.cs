@@ -4,7 +4,7 @@ namespace ALSARIA.Entity {
 
         public static string AccountingUnitIsEmpty {
             get {
-                return ResourceManager.GetString("AccountingUnitIsEmpty", resourceCulture);
+                return ResourceManager.GetString("SelectVahedMali", resourceCulture);
             }
         }
 
@@ -22,7 +22,7 @@ namespace ALSARIA.Entity {
 
         public static string BaseInformation {
             get {
-                return ResourceManager.GetString("BaseInformation", resourceCulture);
+                return ResourceManager.GetString("BasicInformation", resourceCulture);
             }
         }
 
@@ -82,7 +82,7 @@ namespace ALSARIA.Entity {
 
         public static string EnterValidDate {
             get {
-                return ResourceManager.GetString("EnterValidDate", resourceCulture);
+                return ResourceManager.GetString("TarikhEshtebahAst", resourceCulture);
             }
         }
 
@@ -160,7 +160,7 @@ namespace ALSARIA.Entity {
 
         public static string InvalidQuantity {
             get {
-                return ResourceManager.GetString("InvalidQuantity", resourceCulture);
+                return ResourceManager.GetString("MeghdarSahihNist", resourceCulture);
             }
         }
 
@@ -322,7 +322,7 @@ namespace ALSARIA.Entity {
 
         public static string SelectFinancialDocument {
             get {
-                return ResourceManager.GetString("SelectFinancialDocument", resourceCulture);
+                return ResourceManager.GetString("SelectFinance_Cycle", resourceCulture);
             }
         }
 
@@ -424,7 +424,7 @@ namespace ALSARIA.Entity {
 
         public static string UnitOfMeasureIsEmpty {
             get {
-                return ResourceManager.GetString("UnitOfMeasureIsEmpty", resourceCulture);
+                return ResourceManager.GetString("VahedVaredNashode", resourceCulture);
             }
         }
 
@@ -442,7 +442,7 @@ namespace ALSARIA.Entity {
 
         public static string Value {
             get {
-                return ResourceManager.GetString("Value", resourceCulture);
+                return ResourceManager.GetString("Price", resourceCulture);
             }
         }
 

@@ -10,13 +10,13 @@ namespace ALSARIA.Entity {
 
         public static string C121 {
             get {
-                return ResourceManager.GetString("C121", resourceCulture);
+                return ResourceManager.GetString("SelectFinance_Cycle", resourceCulture);
             }
         }
 
         public static string C122 {
             get {
-                return ResourceManager.GetString("C122", resourceCulture);
+                return ResourceManager.GetString("SelectVahedMali", resourceCulture);
             }
         }
 
@@ -40,7 +40,7 @@ namespace ALSARIA.Entity {
 
         public static string GostareVahedMaliCchoodeBashad {
             get {
-                return ResourceManager.GetString("GostareVahedMaliCchoodeBashad", resourceCulture);
+                return ResourceManager.GetString("SelectVahedMali", resourceCulture);
             }
         }
 
@@ -70,7 +70,7 @@ namespace ALSARIA.Entity {
 
         public static string ShahrestanCchoodeBashad {
             get {
-                return ResourceManager.GetString("ShahrestanCchoodeBashad", resourceCulture);
+                return ResourceManager.GetString("SelectFinance_Cycle", resourceCulture);
             }
         }
 

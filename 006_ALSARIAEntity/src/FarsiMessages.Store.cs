@@ -16,7 +16,7 @@ namespace ALSARIA.Entity {
 
         public static string RowTypeVaredNashode {
             get {
-                return ResourceManager.GetString("RowTypeVaredNashode", resourceCulture);
+                return ResourceManager.GetString("SelectNoeRadif", resourceCulture);
             }
         }
 
@@ -40,7 +40,7 @@ namespace ALSARIA.Entity {
 
         public static string AmaliyatAnjamShod {
             get {
-                return ResourceManager.GetString("AmaliyatAnjamShod", resourceCulture);
+                return ResourceManager.GetString("OperationSuccessful", resourceCulture);
             }
         }
 
@@ -94,7 +94,7 @@ namespace ALSARIA.Entity {
 
         public static string Pyam77 {
             get {
-                return ResourceManager.GetString("Pyam77", resourceCulture);
+                return ResourceManager.GetString("DeleteMessage", resourceCulture);
             }
         }
 

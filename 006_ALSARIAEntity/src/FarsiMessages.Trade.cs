@@ -22,7 +22,7 @@ namespace ALSARIA.Entity {
 
         public static string CodeSalVaredNashodeAst {
             get {
-                return ResourceManager.GetString("CodeSalVaredNashodeAst", resourceCulture);
+                return ResourceManager.GetString("SelectFinance_Cycle", resourceCulture);
             }
         }
 
@@ -76,7 +76,7 @@ namespace ALSARIA.Entity {
 
         public static string VahedMaliVaredNashodeAst {
             get {
-                return ResourceManager.GetString("VahedMaliVaredNashodeAst", resourceCulture);
+                return ResourceManager.GetString("SelectVahedMali", resourceCulture);
             }
         }
 

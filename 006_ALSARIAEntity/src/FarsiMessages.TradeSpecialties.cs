@@ -10,13 +10,13 @@ namespace ALSARIA.Entity {
 
         public static string RecordSaved {
             get {
-                return ResourceManager.GetString("RecordSaved", resourceCulture);
+                return ResourceManager.GetString("RecordAdded", resourceCulture);
             }
         }
 
         public static string AreYouSureForDeletion {
             get {
-                return ResourceManager.GetString("AreYouSureForDeletion", resourceCulture);
+                return ResourceManager.GetString("ConfirmDelete", resourceCulture);
             }
         }
     }

@@ -4,7 +4,7 @@ namespace ALSARIA.Entity {
 
         public static string Edit_Mode {
             get {
-                return ResourceManager.GetString("Edit_Mode", resourceCulture);
+                return ResourceManager.GetString("Edit", resourceCulture);
             }
         }
 
@@ -64,7 +64,7 @@ namespace ALSARIA.Entity {
 
         public static string Area {
             get {
-                return ResourceManager.GetString("Area", resourceCulture);
+                return ResourceManager.GetString("DoYouWantToContinue", resourceCulture);
             }
         }
 

@@ -16,11 +16,11 @@ namespace ALSARIA.PaymentGateway
 
     internal static class gridItemHeaderLangEnum
     {
-        public static string ComHeaderCode { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("ComHeaderCode"); } }
-        public static string ComHeaderName { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("ComHeaderName"); } }
+        public static string ComHeaderCode { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Code"); } }
+        public static string ComHeaderName { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Name"); } }
         public static string ItemNamefieldequiplGatewaytype { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("ItemNamefieldequiplGatewaytype"); } }
         public static string ItemNamefieldequipl23 { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("ItemNamefieldequipl23"); } }
         public static string ItemNamefieldequipl30 { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("ItemNamefieldequipl30"); } }
-        public static string TafsiliNameReport { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("TafsiliNameReport"); } }
+        public static string TafsiliNameReport { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Taf_Title"); } }
     }
 }

@@ -18,10 +18,10 @@ namespace ALSARIA.PaymentGateway
         public static string res_OnlineInvoice_New { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("res_OnlineInvoice_New"); } }
         public static string res_PayUnlimited { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("res_PayUnlimited"); } }
         public static string res_PaymentSourceMustBeSelected { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("res_PaymentSourceMustBeSelected"); } }
-        public static string res_PleaseProvideAmount { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("res_PleaseProvideAmount"); } }
+        public static string res_PleaseProvideAmount { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("MablaghVaredNashode"); } }
         public static string res_PleaseProvideDescription { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("res_PleaseProvideDescription"); } }
         public static string res_PleaseSelectBarcode { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("res_PleaseSelectBarcode"); } }
         public static string res_SmsLineMustBeSelected { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("res_SmsLineMustBeSelected"); } }
-        public static string res_formGuideBoat_StatusMustBeSelected { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("res_formGuideBoat_StatusMustBeSelected"); } }
+        public static string res_formGuideBoat_StatusMustBeSelected { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("StatusCchoodeBashad"); } }
     }
 }

@@ -5,7 +5,7 @@ namespace ALSARIA.PcPos
     internal static class PcPosResource
     {
         public static string DgHelp { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("DgHelp"); } }
-        public static string POS_Code { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("POS_Code"); } }
+        public static string POS_Code { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Code"); } }
         public static string POS_Name { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("POS_Name"); } }
         public static string POS_serial { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("POS_serial"); } }
         public static string POS_CalcAsOnline { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("POS_CalcAsOnline"); } }

@@ -5,7 +5,7 @@ namespace HI.Language
 {
     public static class Language
     {
-        public static string DoYouWantDelete() { return FarsiMessages.GetLocalizedString("DoYouWantDelete"); }
+        public static string DoYouWantDelete() { return FarsiMessages.GetLocalizedString("ConfirmDelete"); }
 
         public static string DoYouWantDelete2(int count)
         {

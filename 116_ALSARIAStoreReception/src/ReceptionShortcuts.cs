@@ -24,8 +24,8 @@ namespace ALSARIA.Store.Reception
     internal static class Resources
     {
         public static string Refresh => FarsiMessages.GetLocalizedString("Refresh");
-        public static string PleaseSelectFinance_Cycle => FarsiMessages.GetLocalizedString("PleaseSelectFinance_Cycle");
-        public static string PleaseSelectOrganization => FarsiMessages.GetLocalizedString("PleaseSelectOrganization");
+        public static string PleaseSelectFinance_Cycle => FarsiMessages.GetLocalizedString("SelectFinance_Cycle");
+        public static string PleaseSelectOrganization => FarsiMessages.GetLocalizedString("SelectOrganization");
         public static string PleaseSelectAnbar => FarsiMessages.GetLocalizedString("PleaseSelectAnbar");
     }
 }

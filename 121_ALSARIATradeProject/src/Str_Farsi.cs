@@ -3,9 +3,9 @@ namespace ALSARIA.Trade.Project
 {
     internal static class Str_Farsi
     {
-        internal static string W1176 => ALSARIA.Entity.FarsiMessages.GetLocalizedString(nameof(W1176));
-        internal static string W1242 => ALSARIA.Entity.FarsiMessages.GetLocalizedString(nameof(W1242));
-        internal static string W1436 => ALSARIA.Entity.FarsiMessages.GetLocalizedString(nameof(W1436));
-        internal static string W1476 => ALSARIA.Entity.FarsiMessages.GetLocalizedString(nameof(W1476));
+        internal static string W1176 => ALSARIA.Entity.FarsiMessages.GetLocalizedString("SelectFinance_Cycle");
+        internal static string W1242 => ALSARIA.Entity.FarsiMessages.GetLocalizedString("SelectOrganization");
+        internal static string W1436 => ALSARIA.Entity.FarsiMessages.GetLocalizedString("TarikhEshtebahAst");
+        internal static string W1476 => ALSARIA.Entity.FarsiMessages.GetLocalizedString("TarikhBaMohitFasalMofayerAst");
     }
 }

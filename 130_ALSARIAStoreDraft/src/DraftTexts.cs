@@ -15,7 +15,7 @@ namespace ALSARIA.Store.Draft
         public static string FinanceCycle => FarsiMessages.GetLocalizedString("FinanceCycle");
         public static string Organization => FarsiMessages.GetLocalizedString("Organization");
         public static string Anbar => FarsiMessages.GetLocalizedString("Anbar");
-        public static string Good => FarsiMessages.GetLocalizedString("Good");
+        public static string Good => FarsiMessages.GetLocalizedString("Kala");
         public static string Goods => FarsiMessages.GetLocalizedString("Goods");
         public static string CheckedList => FarsiMessages.GetLocalizedString("CheckedList");
     }

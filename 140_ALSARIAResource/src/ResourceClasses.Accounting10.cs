@@ -5,7 +5,7 @@ namespace ALSARIA.Resource
     public static partial class R
     {
         public static string M_Please_Select { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("M_Please_Select"); } }
-        public static string Financial_ProtocolBook { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Financial_ProtocolBook"); } }
+        public static string Financial_ProtocolBook { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("FinanceCycle"); } }
         public static string NaN { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("NaN"); } }
     }
 }

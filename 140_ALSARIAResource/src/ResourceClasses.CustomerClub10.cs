@@ -8,7 +8,7 @@ namespace ALSARIA.Resource
         public static string F3 { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("F3"); } }
         public static string F5 { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("F5"); } }
         public static string Del { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Del"); } }
-        public static string AreYouSureForDelete { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("AreYouSureForDelete"); } }
+        public static string AreYouSureForDelete { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("ConfirmDelete"); } }
         public static string GridErrorSendToSms { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("GridErrorSendToSms"); } }
     }
 }

@@ -17,9 +17,9 @@ namespace ALSARIA.Resource
 
     public static partial class ModelPropertiesDisplayName
     {
-        public static string PlanningProgram_FinanceCycleTitle { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("PlanningProgram_FinanceCycleTitle"); } }
-        public static string PlanningProgram_OrganizationName { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("PlanningProgram_OrganizationName"); } }
-        public static string PlanningProgram_GoodName { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("PlanningProgram_GoodName"); } }
+        public static string PlanningProgram_FinanceCycleTitle { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("FinanceCycle"); } }
+        public static string PlanningProgram_OrganizationName { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Organization"); } }
+        public static string PlanningProgram_GoodName { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("KalaName"); } }
         public static string PlanningProgram_Count { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("PlanningProgram_Count"); } }
         public static string PlanningProgram_FinancialCycleName { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("PlanningProgram_FinancialCycleName"); } }
         public static string PlanningProgram_FinancialPriority { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("PlanningProgram_FinancialPriority"); } }
@@ -28,11 +28,11 @@ namespace ALSARIA.Resource
 
     public static partial class Messages
     {
-        public static string Main_DeleteMessage { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Main_DeleteMessage"); } }
+        public static string Main_DeleteMessage { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("DeleteMessage"); } }
     }
 
     public static partial class Captions
     {
-        public static string Main_Question { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Main_Question"); } }
+        public static string Main_Question { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Soal"); } }
     }
 }

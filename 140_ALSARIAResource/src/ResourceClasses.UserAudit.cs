@@ -13,7 +13,7 @@ namespace ALSARIA.Resource
 
     public static class PublicCaption
     {
-        public static string RadifAuto { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("RadifAuto"); } }
+        public static string RadifAuto { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Radif"); } }
         public static string DateTime { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("DateTime"); } }
     }
 
@@ -26,7 +26,7 @@ namespace ALSARIA.Resource
     public static partial class Messages
     {
         public static string NoBillFound { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("NoBillFound"); } }
-        public static string MsgAreYouSureForDelete { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("MsgAreYouSureForDelete"); } }
+        public static string MsgAreYouSureForDelete { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("ConfirmDelete"); } }
         public static string Erorr_KodTafsiliIsNull { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Erorr_KodTafsiliIsNull"); } }
         public static string Erorr_TarikhAzIsNull { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Erorr_TarikhAzIsNull"); } }
         public static string Erorr_TarikhElaIsNull { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Erorr_TarikhElaIsNull"); } }

@@ -7,7 +7,7 @@ namespace ALSARIA.Resource
 {
     public static class TextMessages
     {
-        public static string DataNotFound => ALSARIA.Entity.FarsiMessages.GetLocalizedString("DataNotFound");
+        public static string DataNotFound => ALSARIA.Entity.FarsiMessages.GetLocalizedString("NoDataFind");
 
         public static Keys GetShortcut(ShortcutItem item)
         {

@@ -12,7 +12,7 @@ namespace ALSARIA.Finance.TreasuryVoucher
 
     internal static class TranslateConstants
     {
-        internal const string SelectFC = nameof(SelectFC), SelectOrganization = nameof(SelectOrganization), Windows430 = nameof(Windows430);
+        internal const string SelectFC = "SelectFinance_Cycle", SelectOrganization = nameof(SelectOrganization), Windows430 = nameof(Windows430);
     }
 
     /// <summary>frmFirstPeriodNoVoucher's column names (also its text keys).</summary>
@@ -22,8 +22,8 @@ namespace ALSARIA.Finance.TreasuryVoucher
             ShomareHesabVam = nameof(ShomareHesabVam), ShomareHesabAvalVamieNaghdi = nameof(ShomareHesabAvalVamieNaghdi),
             ShomareMoshtari = nameof(ShomareMoshtari), ShomareNamayandegi = nameof(ShomareNamayandegi),
             CorporateOrganization = nameof(CorporateOrganization), Branch = nameof(Branch);
-        internal static string DataIsEmpty => FarsiMessages.GetLocalizedString(nameof(DataIsEmpty));
-        internal static string NoRowIsSelected => FarsiMessages.GetLocalizedString(nameof(NoRowIsSelected));
+        internal static string DataIsEmpty => FarsiMessages.GetLocalizedString("ListIsEmpty");
+        internal static string NoRowIsSelected => FarsiMessages.GetLocalizedString("NoSelectedRecord");
     }
 
     /// <summary>frmVojoohDaryaftiNoVoucher's column names.</summary>
@@ -42,18 +42,18 @@ namespace ALSARIA.Finance.TreasuryVoucher
     internal static class Terms
     {
         internal static string NoSanadHazineh => FarsiMessages.GetLocalizedString(nameof(NoSanadHazineh));
-        internal static string Corporative => FarsiMessages.GetLocalizedString(nameof(Corporative));
+        internal static string Corporative => FarsiMessages.GetLocalizedString("CorporateOrganization");
         internal static string Personal => FarsiMessages.GetLocalizedString(nameof(Personal));
-        internal static string PleaseSelectYear => FarsiMessages.GetLocalizedString(nameof(PleaseSelectYear));
-        internal static string ChooseOrgFirstPlease => FarsiMessages.GetLocalizedString(nameof(ChooseOrgFirstPlease));
-        internal static string PleaseEnterData => FarsiMessages.GetLocalizedString(nameof(PleaseEnterData));
-        internal static string Please_SelectDataRow => FarsiMessages.GetLocalizedString(nameof(Please_SelectDataRow));
+        internal static string PleaseSelectYear => FarsiMessages.GetLocalizedString("SelectFinance_Cycle");
+        internal static string ChooseOrgFirstPlease => FarsiMessages.GetLocalizedString("SelectOrganization");
+        internal static string PleaseEnterData => FarsiMessages.GetLocalizedString("ListIsEmpty");
+        internal static string Please_SelectDataRow => FarsiMessages.GetLocalizedString("NoSelectedRecord");
     }
 
     internal static class MyResources
     {
         internal static string GardeshChequePardakhtiNoVoucher_frmGardeshChequePardakhtiNoVoucher => FarsiMessages.GetLocalizedString(nameof(GardeshChequePardakhtiNoVoucher_frmGardeshChequePardakhtiNoVoucher));
-        internal static string ShSazman => FarsiMessages.GetLocalizedString(nameof(ShSazman));
+        internal static string ShSazman => FarsiMessages.GetLocalizedString("CorporateOrganization");
         internal static string ShGhayreSazman => FarsiMessages.GetLocalizedString(nameof(ShGhayreSazman));
         internal static string Entekhab => FarsiMessages.GetLocalizedString(nameof(Entekhab));
         internal static string Bank => FarsiMessages.GetLocalizedString(nameof(Bank));
@@ -63,11 +63,11 @@ namespace ALSARIA.Finance.TreasuryVoucher
         internal static string Takhir => FarsiMessages.GetLocalizedString(nameof(Takhir));
         internal static string XMarkaz => FarsiMessages.GetLocalizedString(nameof(XMarkaz));
         internal static string ProjectX => FarsiMessages.GetLocalizedString(nameof(ProjectX));
-        internal static string Mablagh => FarsiMessages.GetLocalizedString(nameof(Mablagh));
+        internal static string Mablagh => FarsiMessages.GetLocalizedString("Price");
         internal static string ShGardeshChequePardakhti => FarsiMessages.GetLocalizedString(nameof(ShGardeshChequePardakhti));
         internal static string HichsanadiDKhrdidkardeidExist => FarsiMessages.GetLocalizedString(nameof(HichsanadiDKhrdidkardeidExist));
-        internal static string LtfanSazmanraEntekhabKonidaLtfanDobareSeyError => FarsiMessages.GetLocalizedString(nameof(LtfanSazmanraEntekhabKonidaLtfanDobareSeyError));
-        internal static string LtfanYekBazeMaliiraEntekhabKon => FarsiMessages.GetLocalizedString(nameof(LtfanYekBazeMaliiraEntekhabKon));
-        internal static string Sanadhaxaliast => FarsiMessages.GetLocalizedString(nameof(Sanadhaxaliast));
+        internal static string LtfanSazmanraEntekhabKonidaLtfanDobareSeyError => FarsiMessages.GetLocalizedString("SelectOrganization");
+        internal static string LtfanYekBazeMaliiraEntekhabKon => FarsiMessages.GetLocalizedString("SelectFinance_Cycle");
+        internal static string Sanadhaxaliast => FarsiMessages.GetLocalizedString("ListIsEmpty");
     }
 }

@@ -5,7 +5,7 @@ namespace ALSARIA.Sale.PeikFolder
     internal static class Messages
     {
         internal static string HasNotData { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("HasNotData"); } }
-        internal static string DeleteWarning { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("DeleteWarning"); } }
+        internal static string DeleteWarning { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("ConfirmDelete"); } }
         internal static string YesOrNo { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("YesOrNo"); } }
     }
 

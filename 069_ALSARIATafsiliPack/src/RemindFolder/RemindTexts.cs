@@ -9,17 +9,17 @@ namespace ALSARIA.TafsiliPack.RemindFolder
     {
         internal static string frmSunandesadiMazad_Text => FarsiMessages.GetLocalizedString(nameof(frmSunandesadiMazad_Text));
         internal static string frmSunandesadiMazad_Text_ForEdit => FarsiMessages.GetLocalizedString(nameof(frmSunandesadiMazad_Text_ForEdit));
-        internal static string frmSunandesadiMazad_NotExist_Cycle => FarsiMessages.GetLocalizedString(nameof(frmSunandesadiMazad_NotExist_Cycle));
-        internal static string frmSunandesadiMazad_NotExist_Unit => FarsiMessages.GetLocalizedString(nameof(frmSunandesadiMazad_NotExist_Unit));
-        internal static string frmSunandesadiMazad_Price_EmptyValue => FarsiMessages.GetLocalizedString(nameof(frmSunandesadiMazad_Price_EmptyValue));
+        internal static string frmSunandesadiMazad_NotExist_Cycle => FarsiMessages.GetLocalizedString("SelectFinance_Cycle");
+        internal static string frmSunandesadiMazad_NotExist_Unit => FarsiMessages.GetLocalizedString("SelectVahedMali");
+        internal static string frmSunandesadiMazad_Price_EmptyValue => FarsiMessages.GetLocalizedString("MablaghVaredNashode");
         internal static string frmSunandesadiMazad_Price_NegativeValue => FarsiMessages.GetLocalizedString(nameof(frmSunandesadiMazad_Price_NegativeValue));
-        internal static string frmSunandesadiMazad_DateNotValid => FarsiMessages.GetLocalizedString(nameof(frmSunandesadiMazad_DateNotValid));
-        internal static string frmTafsiliRemindAdd_NotExist_MyTafsili => FarsiMessages.GetLocalizedString(nameof(frmTafsiliRemindAdd_NotExist_MyTafsili));
+        internal static string frmSunandesadiMazad_DateNotValid => FarsiMessages.GetLocalizedString("TarikhEshtebahAst");
+        internal static string frmTafsiliRemindAdd_NotExist_MyTafsili => FarsiMessages.GetLocalizedString("message_TafsiliNotSelected");
         internal static string frmTafsiliRemindAdd_NotSelect_mhNatureID => FarsiMessages.GetLocalizedString(nameof(frmTafsiliRemindAdd_NotSelect_mhNatureID));
-        internal static string frmTafsiliRemindAdd_NotSelect_udRowTypuID => FarsiMessages.GetLocalizedString(nameof(frmTafsiliRemindAdd_NotSelect_udRowTypuID));
+        internal static string frmTafsiliRemindAdd_NotSelect_udRowTypuID => FarsiMessages.GetLocalizedString("SelectNoeRadif");
         internal static string frmTafsiliRemindAdd_NotSelect_NatureRemind => FarsiMessages.GetLocalizedString(nameof(frmTafsiliRemindAdd_NotSelect_NatureRemind));
         internal static string MessageCanNotDelete => FarsiMessages.GetLocalizedString(nameof(MessageCanNotDelete));
-        internal static string MessageDeleteTitle => FarsiMessages.GetLocalizedString(nameof(MessageDeleteTitle));
+        internal static string MessageDeleteTitle => FarsiMessages.GetLocalizedString("Delete");
         internal static string YesNoMessage_MessageSureOperation => FarsiMessages.GetLocalizedString(nameof(YesNoMessage_MessageSureOperation));
     }
 

@@ -12,7 +12,7 @@ namespace ALSARIA.TimeCard.OperationFolder.Resources
         public static string ForSomeOfEmploymentCodeNoPrescriptionManInfoFind => FarsiMessages.GetLocalizedString("ForSomeOfEmploymentCodeNoPrescriptionManInfoFind");
         public static string ImportProcessIsStillRunning => FarsiMessages.GetLocalizedString("ImportProcessIsStillRunning");
         public static string LogReadRow => FarsiMessages.GetLocalizedString("LogReadRow");
-        public static string LogResultOFConvertingIs => FarsiMessages.GetLocalizedString("LogResultOFConvertingIs");
+        public static string LogResultOFConvertingIs => FarsiMessages.GetLocalizedString("ResultOFConvertingIs");
         public static string LogRowEmpCodeIsNotFoundInDB => FarsiMessages.GetLocalizedString("LogRowEmpCodeIsNotFoundInDB");
         public static string LogRowEmpCodeIsNull => FarsiMessages.GetLocalizedString("LogRowEmpCodeIsNull");
         public static string NoDataFind => FarsiMessages.GetLocalizedString("NoDataFind");

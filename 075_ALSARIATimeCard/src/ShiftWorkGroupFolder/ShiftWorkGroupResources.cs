@@ -4,8 +4,8 @@ namespace ALSARIA.TimeCard.ShiftWorkGroupFolder
 {
     internal static class TitleMessage
     {
-        internal static string Adding { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Adding"); } }
-        internal static string Editing { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Editing"); } }
+        internal static string Adding { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Add"); } }
+        internal static string Editing { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Edit"); } }
     }
 
     internal static class Messages

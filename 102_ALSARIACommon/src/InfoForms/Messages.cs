@@ -3,7 +3,7 @@ namespace ALSARIA.Common.InfoForms
 {
     internal class Messages
     {
-        public static string DoYouWantToDelete { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("DoYouWantToDelete"); } }
+        public static string DoYouWantToDelete { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("ConfirmDelete"); } }
         public static string MsgSetDownloadConfig { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("MsgSetDownloadConfig", ALSARIA.Entity.FarsiMessages.Culture); } }
         public static string MsgConnectionNotEstablished { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("MsgConnectionNotEstablished", ALSARIA.Entity.FarsiMessages.Culture); } }
         public static string MsgCycleDataReceivedSuccessfully { get { return ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("MsgCycleDataReceivedSuccessfully", ALSARIA.Entity.FarsiMessages.Culture); } }

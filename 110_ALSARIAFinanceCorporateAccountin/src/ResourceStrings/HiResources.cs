@@ -4,9 +4,9 @@ namespace ALSARIA.Finance.CorporateAccounting
 {
     internal static class HiResources
     {
-        internal static string FinanceYearClosed { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("FinanceYearClosed"); } }
-        internal static string GeneralValidationErrorNeedMali { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("GeneralValidationErrorNeedMali"); } }
-        internal static string GeneralValidationErrorNeedSazman { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("GeneralValidationErrorNeedSazman"); } }
+        internal static string FinanceYearClosed { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("FinanYearIsClose"); } }
+        internal static string GeneralValidationErrorNeedMali { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("SelectFinance_Cycle"); } }
+        internal static string GeneralValidationErrorNeedSazman { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("SelectOrganization"); } }
         internal static string GeneralValidationErrorNeedYearIfterKhateemeh { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("GeneralValidationErrorNeedYearIfterKhateemeh"); } }
         internal static string GeneralValidationErrorYearAfterNeed { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("GeneralValidationErrorYearAfterNeed"); } }
     }

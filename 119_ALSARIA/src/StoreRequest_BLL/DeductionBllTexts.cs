@@ -7,9 +7,9 @@ namespace ALSARIA.StoreRequest_BLL
     {
         public static string abtadaBayadSanadIEmaliMorodNazarHazfGardad => FarsiMessages.GetLocalizedString(nameof(abtadaBayadSanadIEmaliMorodNazarHazfGardad));
         public static string azKalaHayeRadshodeMeghdarEdadeVaznYaDaKhelvajoodNadarad_LTRBayadDarMorediKeyab => FarsiMessages.GetLocalizedString(nameof(azKalaHayeRadshodeMeghdarEdadeVaznYaDaKhelvajoodNadarad_LTRBayadDarMorediKeyab));
-        public static string behdaBayadSalEMalieLTerRaVared_LTRSalEMaliNamoshakasAst => FarsiMessages.GetLocalizedString(nameof(behdaBayadSalEMalieLTerRaVared_LTRSalEMaliNamoshakasAst));
-        public static string behdaBayadTarikhPeydaKard_LTRTarikhESanadDarSalEMaliBayadDorostVarede => FarsiMessages.GetLocalizedString(nameof(behdaBayadTarikhPeydaKard_LTRTarikhESanadDarSalEMaliBayadDorostVarede));
-        public static string behdaBayadVahedEMaliLTerraVared_LTRVahedEMaliNamoshakasAst => FarsiMessages.GetLocalizedString(nameof(behdaBayadVahedEMaliLTerraVared_LTRVahedEMaliNamoshakasAst));
+        public static string behdaBayadSalEMalieLTerRaVared_LTRSalEMaliNamoshakasAst => FarsiMessages.GetLocalizedString("SelectFinance_Cycle");
+        public static string behdaBayadTarikhPeydaKard_LTRTarikhESanadDarSalEMaliBayadDorostVarede => FarsiMessages.GetLocalizedString("TarikhBaMohitFasalMofayerAst");
+        public static string behdaBayadVahedEMaliLTerraVared_LTRVahedEMaliNamoshakasAst => FarsiMessages.GetLocalizedString("SelectVahedMali");
         public static string hichKalaiAzVahedEMaliIntekhabNashode_LTRBayadHadeseleMakhamNama => FarsiMessages.GetLocalizedString(nameof(hichKalaiAzVahedEMaliIntekhabNashode_LTRBayadHadeseleMakhamNama));
         public static string mablaghTakimShodeKeMostanadatKhorojEMaliFaalivojodDarad_LTRBayadTasvieshavad => FarsiMessages.GetLocalizedString(nameof(mablaghTakimShodeKeMostanadatKhorojEMaliFaalivojodDarad_LTRBayadTasvieshavad));
         public static string sanadIEmaliFaalIJahtINoSanadMorodNazarVojodDarad => FarsiMessages.GetLocalizedString(nameof(sanadIEmaliFaalIJahtINoSanadMorodNazarVojodDarad));

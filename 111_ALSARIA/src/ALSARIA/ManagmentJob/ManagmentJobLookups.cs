@@ -13,6 +13,6 @@ namespace ALSARIA.ManagmentJob
 {
     internal static class MessagesStrings
     {
-        internal static string DeleteWarning { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("DeleteWarning"); } }
+        internal static string DeleteWarning { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("ConfirmDelete"); } }
     }
 }

@@ -4,8 +4,8 @@ namespace ALSARIA.Finance.PlanningProgramVoucher
 {
     internal static class LanguageSource
     {
-        internal static string CyclePleaseSelect { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("CyclePleaseSelect"); } }
-        internal static string Organization_please_select { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Organization_please_select"); } }
+        internal static string CyclePleaseSelect { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("SelectFinance_Cycle"); } }
+        internal static string Organization_please_select { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("SelectOrganization"); } }
         internal static string Error_No_Item_Selected { get { return ALSARIA.Entity.FarsiMessages.GetLocalizedString("Error_No_Item_Selected"); } }
     }
 }
