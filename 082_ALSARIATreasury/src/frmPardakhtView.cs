@@ -951,6 +951,7 @@ namespace ALSARIA.Treasury
                             // changes saved before a cancel still appear.
                             if (frmchAdd.ShowDialog() == DialogResult.OK || frmchAdd.Changed)
                             {
+                                SaveCheque(frmchAdd);
                                 RefreshWithIds(frmchAdd.LstInsertedId);
                                 FixYearRow();
                             }
@@ -1186,6 +1187,7 @@ namespace ALSARIA.Treasury
             {
                 if (s.ShowDialog() == DialogResult.OK || s.Changed)
                 {
+                    SaveCheque(s);
                     RefreshWithIds(s.LstInsertedId);
                 }
             }
@@ -1210,6 +1212,33 @@ namespace ALSARIA.Treasury
                 {
                     RefreshWithIds(s.LstInsertedId);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Stores the paid cheque its dialog built (New, Copy and Edit): the dialog only builds it, as an invoice's payments
+        /// (003 ucPardakht) keep theirs until the invoice is saved. Its id becomes the dialog's inserted id the list refreshes by.
+        /// An edit's dialog rebuilds the cheque from its boxes (keeping only id, code, matter and state), so the boxes' values
+        /// go onto the stored cheque, which keeps its fiscal year, unit, creator, payee and the rest.
+        /// </summary>
+        private void SaveCheque(frmChekPardakhtiAdd frm)
+        {
+            var bll = new BargehPardakhtBll(CurrentUser);
+            try
+            {
+                using (var db = GetDb())
+                {
+                    var c = frm.MyObject;
+                    var cheque = frm.ForEdit ? bll.GetByID(c.ID, db) : c;
+                    if (frm.ForEdit)
+                        db.Entry(cheque).CurrentValues.SetValues(new { c.Taf_ID_BestanKar, c.Mablagh, c.Sharh, c.ShebaCode, c.ShomarehSanad, c.Tarikh, c.TarikhSodoor });
+                    if (frm.ForEdit ? bll.Update(cheque, NoeDetailDaryaftPardakht.Chek, db) : bll.Add(cheque, NoeDetailDaryaftPardakht.Chek, db))
+                        frm.LstInsertedId.Add(cheque.ID);
+                }
+            }
+            catch (Exception ex)
+            {
+                OkErrorMessage.ShowMessage(ex);
             }
         }
         #endregion
@@ -1333,6 +1362,7 @@ namespace ALSARIA.Treasury
                     frmChekPardakhtiAdd frm = new frmChekPardakhtiAdd(false) { MyObject = obj };
                     if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
                     {
+                        SaveCheque(frm);
                         RefreshWithIds(frm.LstInsertedId);
                         FixYearRow();
                     }

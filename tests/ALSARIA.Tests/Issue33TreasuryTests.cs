@@ -24,7 +24,7 @@ namespace ALSARIA.Tests
     [Collection("database")]
     public class Issue33TreasuryTests
     {
-        private static CurrentUserView Admin()
+        internal static CurrentUserView Admin()
         {
             var user = new CurrentUserView
             {
@@ -37,11 +37,11 @@ namespace ALSARIA.Tests
             return user;
         }
 
-        private static T Field<T>(object owner, string name) =>
+        internal static T Field<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
 
         /// <summary>Every tick hands the first open form of type T to act once, and closes (noting) the message boxes.</summary>
-        private static Timer OnDialog<T>(List<string> shown, Action<T> act) where T : Form
+        internal static Timer OnDialog<T>(List<string> shown, Action<T> act) where T : Form
         {
             var handled = new HashSet<Form>();
             var timer = new Timer { Interval = 250 };
@@ -61,7 +61,7 @@ namespace ALSARIA.Tests
             return timer;
         }
 
-        private static CheckViewDaryafti Listed(Form list, string chequeNumber)
+        internal static CheckViewDaryafti Listed(Form list, string chequeNumber)
         {
             Field<sTextBox>(list, "txtSearchKey").Text = chequeNumber;
             return Assert.Single((IEnumerable<CheckViewDaryafti>)Field<ucGridJanusProperty>(list, "ucGridJanusProperty1").DataSource);

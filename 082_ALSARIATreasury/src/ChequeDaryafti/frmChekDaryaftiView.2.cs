@@ -92,6 +92,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti
                 // it saved something. LstInsertedId decides which rows get reloaded.
                 if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
                 {
+                    SaveCheque(frm);
                     RefreshWithIds(frm.LstInsertedId);
                 }
             }

@@ -391,7 +391,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
       }
       // LstInsertedId may hold several ids, and all of them are refreshed.
       if (frm.ShowDialog() == DialogResult.OK || frm.Changed) {
-        this.AddCheque(frm);
+        this.SaveCheque(frm);
         this.RefreshWithIds(frm.LstInsertedId);
       }
     }
@@ -409,7 +409,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
           frm.IsAvalDoreh = true;
       
         if (frm.ShowDialog() == DialogResult.OK || frm.Changed) {
-          this.AddCheque(frm);
+          this.SaveCheque(frm);
           this.RefreshWithIds(frm.LstInsertedId);
         }
       }

@@ -106,16 +106,24 @@ namespace ALSARIA.Treasury.ChequeDaryafti
         private void OnListRefreshed(object sender, EventArgs e) => Grid_SelectionChanged();
 
         /// <summary>
-        /// Stores the cheque the add dialog built (New and Copy): the dialog only builds it, as an invoice's receipts
+        /// Stores the cheque the add dialog built (New, Copy and Edit): the dialog only builds it, as an invoice's receipts
         /// (003 ucDaryaft) keep theirs until the invoice is saved. Its id becomes the dialog's inserted id the list refreshes by.
+        /// An edit's dialog rebuilds the cheque from its boxes (keeping only id, code, guid, matter and state), so the boxes'
+        /// values go onto the stored cheque, which keeps its fiscal year, unit, creator, slip and opening-period mark.
         /// </summary>
-        private void AddCheque(frmChekDaryaftiAdd frm)
+        private void SaveCheque(frmChekDaryaftiAdd frm)
         {
             try
             {
                 using (var db = GetDb())
-                    if (bargehBll.Add(frm.MyObject, NoeDetailDaryaftPardakht.Chek, db))
-                        frm.LstInsertedId.Add(frm.MyObject.ID);
+                {
+                    var c = frm.MyObject;
+                    var cheque = frm.ForEdit ? bargehBll.GetByID(c.ID, db) : c;
+                    if (frm.ForEdit)
+                        db.Entry(cheque).CurrentValues.SetValues(new { c.Taf_ID_BedehKar, c.Mablagh, c.ShebaCode, c.Sharh, c.ShomarehSanad, c.Tarikh, c.TarikheVosool, c.NameBank, c.NameShobe, c.ShomareHesab });
+                    if (frm.ForEdit ? bargehBll.Update(cheque, NoeDetailDaryaftPardakht.Chek, db) : bargehBll.Add(cheque, NoeDetailDaryaftPardakht.Chek, db))
+                        frm.LstInsertedId.Add(cheque.ID);
+                }
             }
             catch (Exception ex)
             {
