@@ -67,11 +67,11 @@ namespace ALSARIA.Tests
         public void APaidChequeEnteredThroughThePaymentsListsNewIsStoredAndListed()
         {
             Admin();
-            AddTafsilis((993401, "بانک ۳۴۰۱", NoeHesab.Tafsil_Bank));
+            AddTafsilis((993501, "بانک ۳۴۰۱", NoeHesab.Tafsil_Bank));
             var shown = new List<string>();
             PersianNumbers(() =>
             {
-                using (OnDialog(shown, PaidCheque(993401, "890101", "5100000")))
+                using (OnDialog(shown, PaidCheque(993501, "890101", "5100000")))
                 using (var list = MenuRow.OpenFromMenu("ALSARIA.Treasury.frmPardakhtView"))
                 {
                     list.Show();
@@ -98,9 +98,9 @@ namespace ALSARIA.Tests
         public void APaidChequeEditedFromThePaymentsListKeepsItsOtherFields()
         {
             var user = Admin();
-            AddTafsilis((993402, "بانک ۳۴۰۲", NoeHesab.Tafsil_Bank), (993403, "فروشنده ۳۴۰۳", NoeHesab.Person));
+            AddTafsilis((993502, "بانک ۳۴۰۲", NoeHesab.Tafsil_Bank), (993503, "فروشنده ۳۴۰۳", NoeHesab.Person));
             var cheque = new DaryaftPardakht { Dom_ID_NoeMaster = (short)NoeBargehDaryaftPardakht.Pardakht, Dom_ID_NoeDetail = (short)NoeDetailDaryaftPardakht.Chek,
-                Taf_ID_BedehKar = 993403, Taf_ID_BestanKar = 993402, Mablagh = 6200000, ShomarehSanad = "890102", Tarikh = 14050315, TarikhSodoor = 14050415 };
+                Taf_ID_BedehKar = 993503, Taf_ID_BestanKar = 993502, Mablagh = 6200000, ShomarehSanad = "890102", Tarikh = 14050315, TarikhSodoor = 14050415 };
             using (var db = Global.GetDB())
                 Assert.True(new BargehPardakhtBll(user).Add(cheque, NoeDetailDaryaftPardakht.Chek, db));
             var shown = new List<string>();
@@ -119,7 +119,7 @@ namespace ALSARIA.Tests
             using (var db = Global.GetDB())
             {
                 var stored = db.DaryaftPardakhts.Single(c => c.ID == cheque.ID);
-                Assert.Equal((6300000m, "چک 6300000", 993402L, 993403L), (stored.Mablagh.Value, stored.Sharh, stored.Taf_ID_BestanKar.Value, stored.Taf_ID_BedehKar.Value));
+                Assert.Equal((6300000m, "چک 6300000", 993502L, 993503L), (stored.Mablagh.Value, stored.Sharh, stored.Taf_ID_BestanKar.Value, stored.Taf_ID_BedehKar.Value));
                 Assert.Equal((cheque.Code, 1, 1, 1, cheque.TarikhSabt, (short?)VaziatChek.Pas_Nashodeh),
                     (stored.Code, stored.FC_ID, stored.Pro_ID_VahedMali, stored.Kar_ID, stored.TarikhSabt, stored.Dom_ID_VaziatChek));
             }
@@ -133,9 +133,9 @@ namespace ALSARIA.Tests
         public void AReceivedChequeEditedFromItsListKeepsItsOtherFields()
         {
             var user = Admin();
-            AddTafsilis((993404, "مشتری ۳۴۰۴", NoeHesab.Person), (993405, "اسناد دریافتنی ۳۴۰۵", NoeHesab.Person));
+            AddTafsilis((993504, "مشتری ۳۴۰۴", NoeHesab.Person), (993505, "اسناد دریافتنی ۳۴۰۵", NoeHesab.Person));
             var cheque = new DaryaftPardakht { Dom_ID_NoeMaster = (short)CurrentSanadType.Daryaft, Dom_ID_NoeDetail = (short)CurrentSanadDaryaftType.Cheque,
-                Taf_ID_BedehKar = 993404, Taf_ID_BestanKar = 993405, Mablagh = 2400000, ShomarehSanad = "880201", NameBank = "ملت", NameShobe = "مرکزی",
+                Taf_ID_BedehKar = 993504, Taf_ID_BestanKar = 993505, Mablagh = 2400000, ShomarehSanad = "880201", NameBank = "ملت", NameShobe = "مرکزی",
                 ShomareHesab = "3404", Tarikh = 14050315, TarikheVosool = 14050415, IsAvalDoreh = false, AutoPasChek = false };
             using (var db = Global.GetDB())
                 Assert.True(new BargehDaryaftBll(user).Add(cheque, NoeDetailDaryaftPardakht.Chek, db));
@@ -162,7 +162,7 @@ namespace ALSARIA.Tests
             using (var db = Global.GetDB())
             {
                 var stored = db.DaryaftPardakhts.Single(c => c.ID == cheque.ID);
-                Assert.Equal((2500000m, 993404L, 993405L, "ملت"), (stored.Mablagh.Value, stored.Taf_ID_BedehKar.Value, stored.Taf_ID_BestanKar.Value, stored.NameBank));
+                Assert.Equal((2500000m, 993504L, 993505L, "ملت"), (stored.Mablagh.Value, stored.Taf_ID_BedehKar.Value, stored.Taf_ID_BestanKar.Value, stored.NameBank));
                 Assert.Equal((cheque.Code, 1, 1, 1, cheque.TarikhSabt, (short?)VaziatChek.Mojood),
                     (stored.Code, stored.FC_ID, stored.Pro_ID_VahedMali, stored.Kar_ID, stored.TarikhSabt, stored.Dom_ID_VaziatChek));
             }
