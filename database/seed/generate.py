@@ -73,7 +73,7 @@ import glob
 proj = open('ALSARIA.csproj', encoding='utf-8').read()
 built_dirs = set(re.findall(r'<Compile Include="(\d{3}_[^/"]*)/', proj))
 left_out = {os.path.normpath(f) for pat in re.findall(r'<LeftOut Include="([^"]+)"', proj) for f in glob.glob(pat, recursive=True)}
-srcs = {}
+srcs = {}   # the program's sources (the three programs of their own aside), comments dropped
 for d in sorted(os.listdir('.')):
     if not d[:3].isdigit() or d.startswith(('074_', '064_', '011_')): continue
     for root, _, fs in os.walk(d):
@@ -112,23 +112,17 @@ with open('database/seed/020_AmaliateSystem.sql', 'w') as o:
         o.write("INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES\n" + ",\n".join(rows[k:k+300]) + ";\nGO\n")
 print('amaliat rows', len(rows), 'operations', len(ops_rows))
 # ---------------- forms
-skip_dirs = ('074_', '064_', '011_')
 # The files the program builds (built_dirs, left_out: read above with the operations).
 built = set()   # full names of classes with a part in a built file
 classes = {}   # simple name -> list of (fullname, base, folder, abstract)
-for d in sorted(os.listdir('.')):
-    if not d[:3].isdigit() or d.startswith(skip_dirs): continue
-    for root, _, fs in os.walk(d):
-        for f in sorted(fs):
-            if not f.endswith('.cs'): continue
-            s = open(os.path.join(root, f), encoding='utf-8-sig', errors='replace').read()
-            s = re.sub(r'/\*.*?\*/', '', s, flags=re.S); s = re.sub(r'//[^\n]*', '', s)
-            nss = [(m.start(), m.group(1)) for m in re.finditer(r'\bnamespace\s+([\w.]+)', s)]
-            for m in re.finditer(r'((?:\b(?:public|internal|partial|abstract|sealed|static)\s+)*)class\s+(\w+)\s*(?::\s*([\w.]+))?', s):
-                ns = [n for p, n in nss if p < m.start()]
-                full = (ns[-1] + '.' if ns else '') + m.group(2)
-                classes.setdefault(m.group(2), []).append((full, (m.group(3) or '').split('.')[-1], d, 'abstract' in m.group(1)))
-                if d in built_dirs and os.path.normpath(os.path.join(root, f)) not in left_out: built.add(full)
+for path, s in srcs.items():   # the sources read above, comments dropped
+    d = path.split(os.sep)[0]
+    nss = [(m.start(), m.group(1)) for m in re.finditer(r'\bnamespace\s+([\w.]+)', s)]
+    for m in re.finditer(r'((?:\b(?:public|internal|partial|abstract|sealed|static)\s+)*)class\s+(\w+)\s*(?::\s*([\w.]+))?', s):
+        ns = [n for p, n in nss if p < m.start()]
+        full = (ns[-1] + '.' if ns else '') + m.group(2)
+        classes.setdefault(m.group(2), []).append((full, (m.group(3) or '').split('.')[-1], d, 'abstract' in m.group(1)))
+        if d in built_dirs and path not in left_out: built.add(full)
 bases = {'Form'}
 ctl_dirs = ('146_', '050_', '036_', '124_', '155_', '057_')
 def is_form(name, depth=0, d=''):
@@ -149,12 +143,10 @@ folders = sorted(set(forms.values()))
 # one taking (bool forEdit, int id or code) opens as a new entry with 'false:bool;0:int'; a report taking its kind (int noegozaresh), as its first kind '1:int';
 # one taking one other int (a parent's id) opens with '0:int' (none chosen).
 ctors = collections.defaultdict(set)
-for d in folders:
-    for root, _, fs in os.walk(d):
-        for f in fs:
-            if f.endswith('.cs'):
-                for m in re.finditer(r'\b(?:public|internal)\s+(\w+)\s*\(([^)]*)\)\s*(?::\s*(?:base|this)\s*\((?:[^()]|\([^()]*\))*\)\s*)?\{', open(os.path.join(root, f), encoding='utf-8-sig', errors='replace').read()):
-                    ctors[(d, m.group(1))].add(m.group(2).strip())
+for path, s in srcs.items():
+    d = path.split(os.sep)[0]
+    for m in re.finditer(r'\b(?:public|internal)\s+(\w+)\s*\(([^)]*)\)\s*(?::\s*(?:base|this)\s*\((?:[^()]|\([^()]*\))*\)\s*)?\{', s):
+        ctors[(d, m.group(1))].add(m.group(2).strip())
 # Entry screens whose constructors take a reference kind or list that the menu leaves null (all messages, receivers
 # typed in; a part with no type is null, as the start, frmStartup.OpenForm, reads it), or a kind (sub-tables of Tafsili1)
 given = {'frmSmsAdd': 'false:bool;0:int;null;0:int', 'frmSmsAddGroup': 'null', 'frmSmsView': 'null;0:int', 'frmSendEmailGroup': 'null', 'FrmJadvalFareeView': 'false:bool;450:int'}
@@ -173,17 +165,18 @@ def parameter(full, d):
     if any(re.fullmatch(r'int\s+\w+(\s*=\s*\w+)?', c) for c in lst): return q('0:int')
     # else no constructor the menu can call (it takes its caller's objects or ids): a dialog that opens only from its caller
     return q('false:bool;0:int') if any(re.fullmatch(r'(?:bool|Boolean)\s+forEdit\s*,\s*int\s+(?:id|code)(\s*=\s*\w+)?', c, re.I) for c in lst) else None
+params = {f: parameter(f, d) for f, d in forms.items()}
 rows = []   # a folder none of whose screens is shown is hidden too
 for i, d in enumerate(folders, 1):
     title = re.sub(r'^\d+_(ALSARIA)?', '', d) or d
-    rows.append(f"({i}, NULL, {q(title)}, NULL, NULL, 1, {int(any(x == d and f in built and parameter(f, d) is not None for f, x in forms.items()))}, {i}, 1518, NULL)")   # MenuType.Folder
+    rows.append(f"({i}, NULL, {q(title)}, NULL, NULL, 1, {int(any(x == d and f in built and params[f] is not None for f, x in forms.items()))}, {i}, 1518, NULL)")   # MenuType.Folder
 pid = 1000
 for d in folders:
     for k, (full, fd) in enumerate(sorted((f, x) for f, x in forms.items() if x == d), 1):
         pid += 1
         ns = full.rsplit('.', 1)[0] if '.' in full else 'ALSARIA'
         # a form the program does not build (its files left out) or that opens only from its caller keeps its row, hidden (Visible 0)
-        p = parameter(full, d)
+        p = params[full]
         rows.append(f"({pid}, {folders.index(d) + 1}, {q(full.rsplit('.', 1)[-1])}, {q(ns)}, {q(full)}, 1, {int(full in built and p is not None)}, {k}, 1519, {p or 'NULL'})")   # MenuType.Menu
 with open('database/seed/040_Places.sql', 'w') as o:
     o.write("-- The main menu: a parent row per folder holding screens (MenuType.Folder) and a row per form class of the tree\n"
