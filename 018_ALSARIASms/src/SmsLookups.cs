@@ -1,46 +1,48 @@
-// The message resources and hidden-string lookups the SMS forms name and no file declares: their
-// tables/resx are missing, so each decodes nothing and reads as null (the default of string).
+// The message resources and hidden-string lookups the SMS forms name and no file declares. The resources' resx
+// is missing: each reads its text from FarsiMessages. The hidden-string lookup decodes nothing (null).
+using ALSARIA.Entity;
+
 namespace ALSARIA.Sms
 {
     internal static class DicAndMessage
     {
-        internal static string IDS_MessageListCantBeEmpty { get { return default; } }
-        internal static string IDS_MessageNotSelectSmsServiceCompany { get { return default; } }
-        internal static string IDS_MessageSavedSuccessfull { get { return default; } }
-        internal static string IDS_MessageSendMessageKind { get { return default; } }
-        internal static string IDS_MessageSendOrNot { get { return default; } }
-        internal static string IDS_MessageSmsTextIsnull { get { return default; } }
-        internal static string IDS_Message_02_26_21_26_11_52 { get { return default; } }
-        internal static string IDS_Message_07_39_20_17_11_52 { get { return default; } }
-        internal static string IDS_Message_15_21_11_17_11_52 { get { return default; } }
-        internal static string IDS_Message_15_21_11_17_11_53 { get { return default; } }
-        internal static string IDS_Message_15_21_11_17_11_54 { get { return default; } }
+        internal static string IDS_MessageListCantBeEmpty { get { return FarsiMessages.ResourceManager.GetString("ListIsEmpty"); } }
+        internal static string IDS_MessageNotSelectSmsServiceCompany { get { return FarsiMessages.ResourceManager.GetString("IDS_MessageNotSelectSmsServiceCompany"); } }
+        internal static string IDS_MessageSavedSuccessfull { get { return FarsiMessages.ResourceManager.GetString("SabtShod"); } }
+        internal static string IDS_MessageSendMessageKind { get { return FarsiMessages.ResourceManager.GetString("IDS_MessageSendMessageKind"); } }
+        internal static string IDS_MessageSendOrNot { get { return FarsiMessages.ResourceManager.GetString("IDS_MessageSendOrNot"); } }
+        internal static string IDS_MessageSmsTextIsnull { get { return FarsiMessages.ResourceManager.GetString("HesabdariVaziateHesabErr2"); } }
+        internal static string IDS_Message_02_26_21_26_11_52 { get { return FarsiMessages.ResourceManager.GetString("IDS_Message_02_26_21_26_11_52"); } }
+        internal static string IDS_Message_07_39_20_17_11_52 { get { return FarsiMessages.ResourceManager.GetString("IDS_Message_07_39_20_17_11_52"); } }
+        internal static string IDS_Message_15_21_11_17_11_52 { get { return FarsiMessages.ResourceManager.GetString("IDS_Message_15_21_11_17_11_52"); } }
+        internal static string IDS_Message_15_21_11_17_11_53 { get { return FarsiMessages.ResourceManager.GetString("IDS_Message_15_21_11_17_11_53"); } }
+        internal static string IDS_Message_15_21_11_17_11_54 { get { return FarsiMessages.ResourceManager.GetString("IDS_Message_15_21_11_17_11_54"); } }
     }
     internal static class FarsiLanguageString
     {
-        internal static string DeleteMessage { get { return default; } }
+        internal static string DeleteMessage { get { return FarsiMessages.ResourceManager.GetString("DeleteMessage"); } }
     }
     internal static class LNG
     {
-        internal static string BtnAddNew { get { return default; } }
-        internal static string BtnEdit { get { return default; } }
-        internal static string ConfirmAfterInputBarcode { get { return default; } }
-        internal static string ElementSavedSuccessfuly { get { return default; } }
-        internal static string ErrorInGettingCharge { get { return default; } }
-        internal static string ExecutionMethod { get { return default; } }
-        internal static string ReceiptDateIsNotValid { get { return default; } }
-        internal static string ReceiverMandatory { get { return default; } }
-        internal static string RemainingChargeOfService { get { return default; } }
-        internal static string SmsAddGroupInputMobileList { get { return default; } }
-        internal static string TextMessageBodyMandatory { get { return default; } }
+        internal static string BtnAddNew { get { return FarsiMessages.ResourceManager.GetString("Add"); } }
+        internal static string BtnEdit { get { return FarsiMessages.ResourceManager.GetString("Edit"); } }
+        internal static string ConfirmAfterInputBarcode { get { return FarsiMessages.ResourceManager.GetString("YesNoMessage_MessageSureOperation"); } }
+        internal static string ElementSavedSuccessfuly { get { return FarsiMessages.ResourceManager.GetString("SabtShod"); } }
+        internal static string ErrorInGettingCharge { get { return FarsiMessages.ResourceManager.GetString("ErrorInGettingCharge"); } }
+        internal static string ExecutionMethod { get { return FarsiMessages.ResourceManager.GetString("res_SmsLineMustBeSelected"); } }
+        internal static string ReceiptDateIsNotValid { get { return FarsiMessages.ResourceManager.GetString("TarikhEshtebahAst"); } }
+        internal static string ReceiverMandatory { get { return FarsiMessages.ResourceManager.GetString("RecieverNumberRequired"); } }
+        internal static string RemainingChargeOfService { get { return FarsiMessages.ResourceManager.GetString("RemainingChargeOfService"); } }
+        internal static string SmsAddGroupInputMobileList { get { return FarsiMessages.ResourceManager.GetString("res_MobileNumberMustBeEntered"); } }
+        internal static string TextMessageBodyMandatory { get { return FarsiMessages.ResourceManager.GetString("HesabdariVaziateHesabErr2"); } }
     }
     internal static class ResourceHelper
     {
-        internal static string fill_your_input_requierment_tarikh { get { return default; } }
+        internal static string fill_your_input_requierment_tarikh { get { return FarsiMessages.ResourceManager.GetString("TarikhCchoodeBashad"); } }
     }
     internal static class StringResources
     {
-        internal static string Are_you_sure_you_want_to_delete { get { return default; } }
+        internal static string Are_you_sure_you_want_to_delete { get { return FarsiMessages.ResourceManager.GetString("ConfirmDelete"); } }
     }
 
     internal static class SmsFormExtensions
