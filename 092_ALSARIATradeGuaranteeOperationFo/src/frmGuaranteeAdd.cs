@@ -915,6 +915,8 @@ namespace ALSARIA.Trade.Guarantee.OperationFolder
             // cmbBank
             // 
             cmbBank.Dock = DockStyle.Fill;
+            cmbBank.DisplayMember = "Title";
+            cmbBank.ValueMember = "ID";
             cmbBank.DropDownStyle = ComboBoxStyle.DropDownList;
             cmbBank.Font = new Font(this.Font.FontFamily, 11.25F, FontStyle.Regular, GraphicsUnit.Point);
             cmbBank.FormattingEnabled = true;

@@ -268,7 +268,7 @@ namespace ALSARIA.Enums
         GuaranteePishPardakht = (int)global::ALSARIA.Enums.GuaranteeReferenceType.OnAccount,
         GuaranteeInfo = 3134,
         GuaranteeShahr = 3135,
-        GuaranteeBankName = 3136,
+        GuaranteeBankName = (int)global::ALSARIA.Enums.GuaranteeType.Cheque,
         GuaranteePersoonal = 3137,
         Hs_Moein = 3138,
         NoeTedad = 3139,

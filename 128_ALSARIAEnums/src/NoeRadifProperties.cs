@@ -238,6 +238,6 @@
 	        Guilds = 4126,
 	        ProductDetail = 4127,
 	        PaymentGatewayConfig = 4128,
-	        PGWayArzeshha = 4129,
+	        PGWayArzeshha = PaymentGateway,
 	    }
 	}

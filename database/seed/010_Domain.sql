@@ -2114,22 +2114,21 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (2378, NULL, 256, N'BargehGoldOperationCodeClassificationType', N'BargehGoldOperationCodeClassificationType', 256, 1, N'Enums'),
 (3134, NULL, 257, N'GuaranteeInfo', N'GuaranteeInfo', 257, 1, N'Enums'),
 (3135, NULL, 258, N'GuaranteeShahr', N'GuaranteeShahr', 258, 1, N'Enums'),
-(3136, NULL, 259, N'GuaranteeBankName', N'GuaranteeBankName', 259, 1, N'Enums'),
-(3137, NULL, 260, N'GuaranteePersoonal', N'GuaranteePersoonal', 260, 1, N'Enums'),
-(3138, NULL, 261, N'Hs_Moein', N'Hs_Moein', 261, 1, N'Enums'),
-(3139, NULL, 262, N'NoeTedad', N'NoeTedad', 262, 1, N'Enums'),
-(3140, NULL, 263, N'PhoneNumberType', N'PhoneNumberType', 263, 1, N'Enums'),
-(3141, NULL, 264, N'Internet', N'Internet', 264, 1, N'Enums'),
-(3142, NULL, 265, N'RowType', N'RowType', 265, 1, N'Enums'),
-(3143, NULL, 266, N'Media', N'Media', 266, 1, N'Enums'),
-(3144, NULL, 267, N'MenuMedia', N'MenuMedia', 267, 1, N'Enums'),
-(3145, NULL, 268, N'ReportGroup', N'ReportGroup', 268, 1, N'Enums'),
-(3146, NULL, 269, N'Forosh', N'Forosh', 269, 1, N'Enums'),
-(3147, NULL, 270, N'Kharid', N'Kharid', 270, 1, N'Enums'),
-(3148, NULL, 271, N'RadifDaryaft', N'RadifDaryaft', 271, 1, N'Enums'),
-(3149, NULL, 272, N'RadifPardakht', N'RadifPardakht', 272, 1, N'Enums'),
-(3150, NULL, 273, N'RadifHazineh', N'RadifHazineh', 273, 1, N'Enums'),
-(3151, NULL, 274, N'Havaleh', N'Havaleh', 274, 1, N'Enums'),
+(3137, NULL, 259, N'GuaranteePersoonal', N'GuaranteePersoonal', 259, 1, N'Enums'),
+(3138, NULL, 260, N'Hs_Moein', N'Hs_Moein', 260, 1, N'Enums'),
+(3139, NULL, 261, N'NoeTedad', N'NoeTedad', 261, 1, N'Enums'),
+(3140, NULL, 262, N'PhoneNumberType', N'PhoneNumberType', 262, 1, N'Enums'),
+(3141, NULL, 263, N'Internet', N'Internet', 263, 1, N'Enums'),
+(3142, NULL, 264, N'RowType', N'RowType', 264, 1, N'Enums'),
+(3143, NULL, 265, N'Media', N'Media', 265, 1, N'Enums'),
+(3144, NULL, 266, N'MenuMedia', N'MenuMedia', 266, 1, N'Enums'),
+(3145, NULL, 267, N'ReportGroup', N'ReportGroup', 267, 1, N'Enums'),
+(3146, NULL, 268, N'Forosh', N'Forosh', 268, 1, N'Enums'),
+(3147, NULL, 269, N'Kharid', N'Kharid', 269, 1, N'Enums'),
+(3148, NULL, 270, N'RadifDaryaft', N'RadifDaryaft', 270, 1, N'Enums'),
+(3149, NULL, 271, N'RadifPardakht', N'RadifPardakht', 271, 1, N'Enums'),
+(3150, NULL, 272, N'RadifHazineh', N'RadifHazineh', 272, 1, N'Enums'),
+(3151, NULL, 273, N'Havaleh', N'Havaleh', 273, 1, N'Enums'),
 (1904, 1903, 1, N'Affidavit', N'Affidavit', 1, 1, N'EstateFactorRowType'),
 (1905, 1903, 2, N'Mortgage', N'Mortgage', 2, 1, N'EstateFactorRowType'),
 (1417, 1416, 1, N'Available', N'Available', 1, 1, N'EstateRegisterationStatus'),
@@ -2220,10 +2219,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3204, 1913, 9, N'Date', N'Date', 9, 1, N'FormParameterType'),
 (3205, 1913, 10, N'SaleMaset', N'SaleMaset', 10, 1, N'FormParameterType'),
 (3206, 1913, 11, N'CodePardakhtKonande', N'CodePardakhtKonande', 11, 1, N'FormParameterType'),
-(3207, 1913, 12, N'CodeDaryaftKonandeh', N'CodeDaryaftKonandeh', 12, 1, N'FormParameterType');
+(3207, 1913, 12, N'CodeDaryaftKonandeh', N'CodeDaryaftKonandeh', 12, 1, N'FormParameterType'),
+(3208, 1913, 13, N'TarikhPardakhtDaryaft', N'TarikhPardakhtDaryaft', 13, 1, N'FormParameterType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(3208, 1913, 13, N'TarikhPardakhtDaryaft', N'TarikhPardakhtDaryaft', 13, 1, N'FormParameterType'),
 (3209, 1913, 14, N'ShomareHesab', N'ShomareHesab', 14, 1, N'FormParameterType'),
 (3210, 1913, 15, N'TafsiliType_1_ID', N'TafsiliType_1_ID', 15, 1, N'FormParameterType'),
 (3211, 1913, 16, N'TarikhText2', N'TarikhText2', 16, 1, N'FormParameterType'),
@@ -2422,10 +2421,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (2207, 2200, 7, N'AgentExtend', N'AgentExtend', 7, 1, N'LicenseSupportType'),
 (2208, 2200, 8, N'GiftExtend', N'GiftExtend', 8, 1, N'LicenseSupportType'),
 (997, 996, 1, N'Windows', N'Windows', 1, 1, N'LoginMediaType'),
-(998, 996, 2, N'Web', N'Web', 2, 1, N'LoginMediaType');
+(998, 996, 2, N'Web', N'Web', 2, 1, N'LoginMediaType'),
+(1842, 996, 3, N'WebAgentsPortal', N'WebAgentsPortal', 3, 1, N'LoginMediaType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(1842, 996, 3, N'WebAgentsPortal', N'WebAgentsPortal', 3, 1, N'LoginMediaType'),
 (1843, 996, 4, N'WebMoadianPortal', N'WebMoadianPortal', 4, 1, N'LoginMediaType'),
 (1844, 996, 5, N'WebCustomerPortal', N'WebCustomerPortal', 5, 1, N'LoginMediaType'),
 (1966, 996, 6, N'WebStaffPortal', N'WebStaffPortal', 6, 1, N'LoginMediaType'),
@@ -2624,10 +2623,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (1209, 535, 23, N'PrePurchaseFactor', N'PrePurchaseFactor', 23, 1, N'MatterType'),
 (1210, 535, 24, N'TransferBetweenWarehouse', N'TransferBetweenWarehouse', 24, 1, N'MatterType'),
 (1211, 535, 25, N'WarehouseAddition', N'WarehouseAddition', 25, 1, N'MatterType'),
-(1212, 535, 26, N'WarehouseDeduction', N'WarehouseDeduction', 26, 1, N'MatterType');
+(1212, 535, 26, N'WarehouseDeduction', N'WarehouseDeduction', 26, 1, N'MatterType'),
+(1213, 535, 27, N'TrustedGoodsDaryafti', N'TrustedGoodsDaryafti', 27, 1, N'MatterType');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(1213, 535, 27, N'TrustedGoodsDaryafti', N'TrustedGoodsDaryafti', 27, 1, N'MatterType'),
 (1214, 535, 28, N'TrustedGoodsPardakhti', N'TrustedGoodsPardakhti', 28, 1, N'MatterType'),
 (1215, 535, 29, N'TrustedGoodsPurchase', N'TrustedGoodsPurchase', 29, 1, N'MatterType'),
 (1216, 535, 30, N'TrustedGoodsSale', N'TrustedGoodsSale', 30, 1, N'MatterType'),
@@ -2826,10 +2825,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3435, 447, 24, N'Barname', N'Barname', 24, 1, N'NoeAccountItem'),
 (3436, 447, 25, N'Tanzim', N'Tanzim', 25, 1, N'NoeAccountItem'),
 (3437, 447, 26, N'Masraf', N'Masraf', 26, 1, N'NoeAccountItem'),
-(3438, 447, 27, N'Moaven', N'Moaven', 27, 1, N'NoeAccountItem');
+(3438, 447, 27, N'Moaven', N'Moaven', 27, 1, N'NoeAccountItem'),
+(3439, 447, 28, N'Tafsili', N'Tafsili', 28, 1, N'NoeAccountItem');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(3439, 447, 28, N'Tafsili', N'Tafsili', 28, 1, N'NoeAccountItem'),
 (292, 291, 1, N'Daryafti', N'Daryafti', 1, 1, N'NoeAghsat'),
 (293, 291, 2, N'Pardakhti', N'Pardakhti', 2, 1, N'NoeAghsat'),
 (272, 271, 1, N'Kol', N'Kol', 1, 1, N'NoeAlrifenTarazAzmayeshi'),
@@ -3028,10 +3027,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3602, 37, 16, N'DaryaftMozaaf', N'DaryaftMozaaf', 16, 1, N'NoeBargehDaryaftPardakht'),
 (3603, 37, 17, N'PardakhtException', N'PardakhtException', 17, 1, N'NoeBargehDaryaftPardakht'),
 (3604, 37, 18, N'PardakhtMozaaf', N'PardakhtMozaaf', 18, 1, N'NoeBargehDaryaftPardakht'),
-(3605, 37, 19, N'Shenavar', N'Shenavar', 19, 1, N'NoeBargehDaryaftPardakht');
+(3605, 37, 19, N'Shenavar', N'Shenavar', 19, 1, N'NoeBargehDaryaftPardakht'),
+(3606, 37, 20, N'Kala', N'Kala', 20, 1, N'NoeBargehDaryaftPardakht');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(3606, 37, 20, N'Kala', N'Kala', 20, 1, N'NoeBargehDaryaftPardakht'),
 (3607, 37, 21, N'VajheNaqd', N'VajheNaqd', 21, 1, N'NoeBargehDaryaftPardakht'),
 (3608, 37, 22, N'PardakhtVajheNaqd', N'PardakhtVajheNaqd', 22, 1, N'NoeBargehDaryaftPardakht'),
 (3609, 37, 23, N'AllBargehSanad', N'AllBargehSanad', 23, 1, N'NoeBargehDaryaftPardakht'),
@@ -3230,10 +3229,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3740, 74, 6, N'OtherAlat', N'OtherAlat', 6, 1, N'NoeFarayand'),
 (267, 266, 1, N'FormulTolid', N'FormulTolid', 1, 1, N'NoeFormFormul'),
 (268, 266, 2, N'Tolid', N'Tolid', 2, 1, N'NoeFormFormul'),
-(269, 266, 3, N'FormulTabdil', N'FormulTabdil', 3, 1, N'NoeFormFormul');
+(269, 266, 3, N'FormulTabdil', N'FormulTabdil', 3, 1, N'NoeFormFormul'),
+(270, 266, 4, N'Tabdil', N'Tabdil', 4, 1, N'NoeFormFormul');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(270, 266, 4, N'Tabdil', N'Tabdil', 4, 1, N'NoeFormFormul'),
 (256, 255, 1, N'Tolid', N'Tolid', 1, 1, N'NoeFormul'),
 (257, 255, 2, N'Tabdil', N'Tabdil', 2, 1, N'NoeFormul'),
 (259, 258, 1, N'Zayeaat', N'Zayeaat', 1, 1, N'NoeFormulDetail'),
@@ -3432,10 +3431,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (3894, 2897, 145, N'BedeyatAshkhas', N'BedeyatAshkhas', 145, 1, N'NoeHesab'),
 (3895, 2897, 146, N'BestankaranTejari', N'BestankaranTejari', 146, 1, N'NoeHesab'),
 (3896, 2897, 147, N'HazineFrowshEjra', N'HazineFrowshEjra', 147, 1, N'NoeHesab'),
-(3897, 2897, 148, N'HesabBankI', N'HesabBankI', 148, 1, N'NoeHesab');
+(3897, 2897, 148, N'HesabBankI', N'HesabBankI', 148, 1, N'NoeHesab'),
+(3898, 2897, 149, N'QalamKhadamat', N'QalamKhadamat', 149, 1, N'NoeHesab');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(3898, 2897, 149, N'QalamKhadamat', N'QalamKhadamat', 149, 1, N'NoeHesab'),
 (3899, 2897, 150, N'TafsiliShakhsNaghdi', N'TafsiliShakhsNaghdi', 150, 1, N'NoeHesab'),
 (3900, 2897, 151, N'TafsiliShakhs', N'TafsiliShakhs', 151, 1, N'NoeHesab'),
 (3901, 2897, 152, N'TafsiliHesab', N'TafsiliHesab', 152, 1, N'NoeHesab'),
@@ -3634,10 +3633,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4010, 165, 82, N'SanadArzeshdarMaliyatKhalesFoshB_A', N'SanadArzeshdarMaliyatKhalesFoshB_A', 82, 1, N'NoeRadifPersonCard'),
 (4011, 165, 83, N'SanadArzeshdarKharidB', N'SanadArzeshdarKharidB', 83, 1, N'NoeRadifPersonCard'),
 (4012, 165, 84, N'SanadArzeshdarKharidB_A', N'SanadArzeshdarKharidB_A', 84, 1, N'NoeRadifPersonCard'),
-(4013, 165, 85, N'SanadArzeshdarMaliyatKhalesKharidB', N'SanadArzeshdarMaliyatKhalesKharidB', 85, 1, N'NoeRadifPersonCard');
+(4013, 165, 85, N'SanadArzeshdarMaliyatKhalesKharidB', N'SanadArzeshdarMaliyatKhalesKharidB', 85, 1, N'NoeRadifPersonCard'),
+(4014, 165, 86, N'SanadArzeshdarMaliyatKhalesKharidB_A', N'SanadArzeshdarMaliyatKhalesKharidB_A', 86, 1, N'NoeRadifPersonCard');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(4014, 165, 86, N'SanadArzeshdarMaliyatKhalesKharidB_A', N'SanadArzeshdarMaliyatKhalesKharidB_A', 86, 1, N'NoeRadifPersonCard'),
 (4015, 165, 87, N'SanadArzeshdarKhoroj', N'SanadArzeshdarKhoroj', 87, 1, N'NoeRadifPersonCard'),
 (4016, 165, 88, N'SanadArzeshdarEntezam', N'SanadArzeshdarEntezam', 88, 1, N'NoeRadifPersonCard'),
 (4017, 165, 89, N'SanadArzeshdarForush4_KhorojEntezam', N'SanadArzeshdarForush4_KhorojEntezam', 89, 1, N'NoeRadifPersonCard'),
@@ -3836,10 +3835,10 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4084, 443, 173, N'lstBrake', N'lstBrake', 173, 1, N'NoeRadifProperties'),
 (4085, 443, 174, N'lstGearbox', N'lstGearbox', 174, 1, N'NoeRadifProperties'),
 (4086, 443, 175, N'lstPowerTransmission', N'lstPowerTransmission', 175, 1, N'NoeRadifProperties'),
-(4087, 443, 176, N'lstFuelType', N'lstFuelType', 176, 1, N'NoeRadifProperties');
+(4087, 443, 176, N'lstFuelType', N'lstFuelType', 176, 1, N'NoeRadifProperties'),
+(4088, 443, 177, N'OstanCountry', N'OstanCountry', 177, 1, N'NoeRadifProperties');
 GO
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
-(4088, 443, 177, N'OstanCountry', N'OstanCountry', 177, 1, N'NoeRadifProperties'),
 (4089, 443, 178, N'ShahrestanOstan', N'ShahrestanOstan', 178, 1, N'NoeRadifProperties'),
 (4090, 443, 179, N'Tafsili', N'Tafsili', 179, 1, N'NoeRadifProperties'),
 (4091, 443, 180, N'واحد_کالا', N'واحد_کالا', 180, 1, N'NoeRadifProperties'),
@@ -3879,7 +3878,6 @@ INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Descripti
 (4126, 443, 214, N'Guilds', N'Guilds', 214, 1, N'NoeRadifProperties'),
 (4127, 443, 215, N'ProductDetail', N'ProductDetail', 215, 1, N'NoeRadifProperties'),
 (4128, 443, 216, N'PaymentGatewayConfig', N'PaymentGatewayConfig', 216, 1, N'NoeRadifProperties'),
-(4129, 443, 217, N'PGWayArzeshha', N'PGWayArzeshha', 217, 1, N'NoeRadifProperties'),
 (421, 420, 1, N'TakhsisAmvalBePersenel', N'TakhsisAmvalBePersenel', 1, 1, N'NoeRadifTakhsisAmvalBePersenel'),
 (458, 457, 1, N'Code', N'Code', 1, 1, N'NoeRelation'),
 (459, 457, 2, N'Table', N'Table', 2, 1, N'NoeRelation'),

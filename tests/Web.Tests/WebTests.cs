@@ -7,6 +7,9 @@ using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Mvc.Testing;
 using MQTTnet;
 using Xunit;
+using ALSARIA.Enums;
+using ALSARIA.PcPos_BLL;
+using ALSARIA.Static;
 using PayDb = pay::ALSARIA.Core.Api.Common;
 
 namespace ALSARIA.Web.Tests
@@ -125,12 +128,22 @@ namespace ALSARIA.Web.Tests
         private readonly WebFixture _web;
         public OnlinePaymentTests(WebFixture web) { _web = web; }
 
-        /// <summary>An unpaid invoice and a SEP gateway (OtherProperty of the gateway kind, its terminal in Name).</summary>
+        /// <summary>A SEP gateway (its terminal in Name, the site's callback in SystemTitle), active, stored as the desktop's
+        /// gateway form stores it: through 159 PaymentGatewayBll.Add.</summary>
+        private static void AddGateway(int id)
+        {
+            var user = new Entity.CurrentUserView { ID = 1, IsAdmin = true, lstActivedSystem = new List<int> { (int)SystemsType.PaymentGateway }, Current = new Entity.CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 } };
+            using (var db = new PayDb().GetDb())
+                Assert.True(new PaymentGatewayBll(user).Add(new Entity.OtherProperty { ID = id, Code = id, Taf_ID = 1, Dom_ID_Detail = (int)OnlinePaymentGatewayProviders.ZarrinPal, Title = "SEP " + id, Name = "T" + id,
+                    Url = "http://127.0.0.1:18082", SystemTitle = "http://localhost/Invoice/Callback", Dom_ID_Status = (int)VariableStatic.Setting.Payment_Gateway_Status.Active }, db));
+        }
+
+        /// <summary>An unpaid invoice and its gateway.</summary>
         private static void AddInvoice(long matId, int gatewayId, int status)
         {
+            AddGateway(gatewayId);
             using (var db = new PayDb().GetDb())
             {
-                db.OtherProperties.Add(new pay::ALSARIA.Entity.OtherProperty { ID = gatewayId, Code = gatewayId, Name = "T" + gatewayId, Title = "SEP", Dom_ID = 2104, Dom_ID_Status = 455 });
                 db.OnlineInvoices.Add(new pay::ALSARIA.Entity.OnlineInvoice { Mat_ID = matId, Price = 125000, Dom_ID_Status = status, JsonItems = "[]" });
                 db.SaveChanges();
             }
@@ -186,7 +199,7 @@ namespace ALSARIA.Web.Tests
             Assert.Equal(4170, Status(9102));
         }
         [Fact]
-        public async Task TheInvoicePageHasItsCaptchaAndThePreviewListsTheInvoice()
+        public async Task TheInvoicePageHasItsCaptchaAndThePreviewListsTheInvoiceAndOffersItsGateway()
         {
             var site = _web.Pay.CreateClient();
             var captcha = await site.GetAsync("/i/captcha/1");
@@ -200,12 +213,15 @@ namespace ALSARIA.Web.Tests
                 db.Bargehs.Add(new pay::ALSARIA.Entity.Bargeh { ID = (int)matId, Code = (int)matId, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050320, Tavasot = "مشتری وب", Sharh = "فاکتور وب" });
                 db.BargehDetails.Add(new pay::ALSARIA.Entity.BargehDetail { Bar_ID = (int)matId, Dom_ID_Noe = 2074, Title = "خدمت وب", Tedad = 2, Mablagh = 125000, Pro_ID_Unit = 1 });
                 db.OnlineInvoices.Add(new pay::ALSARIA.Entity.OnlineInvoice { Mat_ID = matId, Bar_ID = (int)matId, Price = 125000, Dom_ID_Status = 4169, JsonItems = "[]" });
+                db.OtherProperties.Add(new Entity.OtherProperty { ID = 994104, Code = 994104, Title = "localhost", Dom_ID = (int)NoeRadifProperties.Website });   // no screen writes the site's web sites
                 db.SaveChanges();
             }
+            AddGateway(994103);
             string page = WebUtility.HtmlDecode(await site.GetStringAsync("/i/preview/" + pay::ALSARIA.Utility.Security.Encrypt(matId.ToString())));
             Assert.Contains("مشتری وب", page);
             Assert.Contains("خدمت وب", page);
             Assert.Contains("قابل پرداخت: 125000", page);
+            Assert.Contains(">SEP 994103</button>", page);   // the gateway the desktop stored is offered
         }
     }
 }
