@@ -337,8 +337,8 @@ namespace ALSARIA.Entity
                             // Example: a column "CustomerId" fills a property named "customerid".
                             var p = props.FirstOrDefault(prop => prop.Name.ToLower().Equals(name.ToLower()));
                             if (p is null) continue;
-                            var val = reader.IsDBNull(i) ? null : reader[i];
-                            // The raw reader value is assigned without conversion. The column's
+                            var val = reader.IsDBNull(i) ? null : p.PropertyType == typeof(string) ? Convert.ToString(reader[i], System.Globalization.CultureInfo.InvariantCulture) : reader[i];
+                            // A string property takes the value's text; any other raw reader value is assigned without conversion. The column's
                             // CLR type must fit the property; for example, an int column into a
                             // long property makes SetValue throw.
                             p.SetValue(item, val);

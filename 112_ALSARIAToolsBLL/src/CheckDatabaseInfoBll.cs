@@ -37,7 +37,7 @@ F.size/1024 AS 'size',CASE F.maxsize WHEN -1 THEN 'UNLIMITED'
 			   WHEN 0 THEN 'No growth is allowed'
 			   ELSE STR(F.maxsize/128) END  AS 'maxsize', CASE (F.status & 0x100000)
 			   WHEN 0 THEN LTRIM(STR(F.growth)) + '%'
-			   ELSE LTRIM(STR(F.growth/128)) END  AS 'growth',CONVERT(VARCHAR(50),F.CONVERTtype) 'usage'
+			   ELSE LTRIM(STR(F.growth/128)) END  AS 'growth',CONVERT(VARCHAR(50),F.status) 'usage'
 FROM (sys.sysfilegroups FG RIGHT JOIN sys.sysfiles F ON FG.groupid = F.groupid)").ToList();
 
             if (res == null)

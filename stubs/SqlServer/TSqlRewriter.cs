@@ -952,7 +952,7 @@ namespace SqlServerStandIn
                         t.RemoveRange(s, 2);
                         t[s].Pre = pre;
                     }
-                    else if (t[e].Kind == TK.Str && e > s && (t[e - 1].Is("as") || t[e - 1].IsOp(")") || t[e - 1].Kind == TK.QId || t[e - 1].Kind == TK.Num || t[e - 1].Is("end") || t[e - 1].Kind == TK.Word && !IsKeyword(t[e - 1])))
+                    else if (t[e].Kind == TK.Str && e > s && (t[e - 1].Is("as") || t[e - 1].IsOp(")") || t[e - 1].Kind == TK.QId || t[e - 1].Kind == TK.Raw || t[e - 1].Kind == TK.Num || t[e - 1].Is("end") || t[e - 1].Kind == TK.Word && !IsKeyword(t[e - 1])))
                     {
                         t[e].Text = Quote(t[e].Text.Trim('\''));
                         t[e].Kind = TK.QId;

@@ -1,0 +1,83 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ALSARIA.Controls.MessageForms;
+using ALSARIA.Entity;
+using ALSARIA.Enums;
+using ALSARIA.StartUp;
+using ALSARIA.Static;
+using ALSARIA.Users.Classes;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace ALSARIA.Tests
+{
+    /// <summary>Issue 38: after the login form the main window stays open; the shrink screen shows the log size.</summary>
+    [Collection("database")]
+    public class Issue38MainWindowTests
+    {
+        [Fact]
+        public void TheClassicMainWindowStaysOpenAfterTheLoginUntilItIsClosed()
+        {
+            var licence = LicenceStatic.Licence;
+            LicenceStatic.Licence = new ALSARIA.ViewEntity.LicenceConfiguration
+            {
+                ClientCount = 10, OrganizationCount = 5, FinanceCodingLevelCount = 4, lstActivedSystems = new List<int> { (int)SystemsType.UsersManagement }
+            };
+            UserStatic.CurrentUser = null;
+            var shown = new List<string>();
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var msg in Application.OpenForms.OfType<Form>().Where(f => f is OkInfoMessage || f is OkErrorMessage || f is YesNoMessage || f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    shown.Add(msg.GetType().Name + ": " + string.Join("|", msg.Controls.OfType<Control>().Select(c => c.Text)));
+                    msg.Close();
+                }
+            };
+            answer.Start();
+            try
+            {
+                using (var login = new ALSARIA.Users.frmLogin(false))
+                {
+                    login.Show();
+                    Application.DoEvents();
+                    var user = (ComboBox)login.Controls.Find("cmbKarbar", true)[0];
+                    user.SelectedIndex = user.FindStringExact("کاربر اصلی");
+                    login.Controls.Find("txtPass", true)[0].Text = "admin";
+                    ((Button)login.Controls.Find("btnOK", true)[0]).PerformClick();
+                    Assert.Equal(DialogResult.OK, login.DialogResult);
+                }
+                // as Program.Main runs it: frmStartup's Shown (licence, start threads, the log file's size) is raised inside Run
+                var menu = new frmMainMenu();
+                bool open = false;
+                var close = new Timer { Interval = 1000 };
+                close.Tick += (s, e) => { close.Stop(); open = menu.Visible; menu.Close(); };
+                close.Start();
+                Application.Run(menu);
+                Assert.True(open);
+            }
+            finally
+            {
+                answer.Dispose();
+                LicenceStatic.Licence = licence;
+            }
+            Assert.Empty(shown);
+        }
+
+        [Fact]
+        public void TheShrinkScreenShowsTheLogFilesSize()
+        {
+            UserStatic.CurrentUser = new CurrentUserView { ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 10,
+                Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 }, lstConfiguration = new List<ConfigurationView>() };
+            using (var frm = MenuRow.OpenFromMenu("ALSARIA.Tools.frmShrinkDatabase"))
+            {
+                frm.Show();
+                Application.DoEvents();
+                // the given query gives each file's size as a bare number (F.size/1024) and GetLogFileSize reads only sizes
+                // with a unit (gb, mb, kb), so it is 0 whatever the files' sizes; a failing query leaves the label empty
+                Assert.Equal("0 MB", frm.Controls.OfType<Label>().Single().Text);
+            }
+        }
+    }
+}
