@@ -62,41 +62,21 @@ namespace ALSARIA.Tests
             return timer;
         }
 
-        /// <summary>Runs a query through the stand-in and gives its first value.</summary>
-        private static object Scalar(string sql)
-        {
-            using (var cnn = Global.GetSqlConnection())
-            {
-                if (cnn.State != System.Data.ConnectionState.Open) cnn.Open();
-                var cmd = cnn.CreateCommand();
-                cmd.CommandText = sql;
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        /// <summary>The attachment database holding the contents (AttachmentImag), as setting 633 names it; under the
-        /// stand-in another database is a schema of the company database.</summary>
-        private const string AttachmentDatabase = "Alsaria_Attach9923";
-
         /// <summary>
-        /// A file is attached to a goods from its form (the attachment button opens frmAttachment): its row stays in the
-        /// company database and its bytes go to the attachment database of setting 633 (OtherProperty 664); the
-        /// attachment window opened again lists it from there, and deleting it there removes both.
+        /// On a fresh database a file is attached to a goods from its form (the attachment button opens frmAttachment):
+        /// its row and its bytes go to the attachment database the created database gives (setting 633 names
+        /// OtherProperty 664: the company database itself); the attachment window opened again lists it from there, and
+        /// deleting it there removes both.
         /// </summary>
         [Fact]
         public void AFileIsAttachedToAGoodsListedFromItsDatabaseAndDeleted()
         {
             Admin();
-            Scalar("CREATE SCHEMA " + AttachmentDatabase.ToLowerInvariant());
-            Scalar("CREATE TABLE " + AttachmentDatabase + ".dbo.AttachmentImag (ID INT NOT NULL PRIMARY KEY, ATT_ID INT NOT NULL, Value VARBINARY(MAX) NULL)");
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "scan9923.pdf");
             System.IO.File.WriteAllBytes(file, new byte[] { 9, 9, 2, 3 });
             using (var db = Global.GetDB())
             {
                 db.kalas.Add(new kala { ID = 992301, Code = "992301", Name = "کالا ۹۹۲۳", Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true });
-                db.OtherProperties.Add(new OtherProperty { ID = 992300, Code = 992300, Dom_ID = 664, Title = "پیوست ۹۹۲۳", Name = AttachmentDatabase });
-                db.Configurations.Add(new Configuration { ID = 992301, Dom_ID = (int)ConfigurationType.AttachmentDataBase, Value = "992300" });
-                db.Configurations.Add(new Configuration { ID = 992302, Dom_ID = (int)ConfigurationType.IsActiveAttachment, Value = "1" });
                 db.SaveChanges();
             }
             var shown = new List<string>();
@@ -138,16 +118,16 @@ namespace ALSARIA.Tests
                     using (var db = Global.GetDB())
                         row = db.Attachments.AsNoTracking().Single(a => a.Reference_ID == 992301 && a.Dom_ID_AttachmentType == (int)AttachmentType.Kala);
                     Assert.Equal(new[] { "scan9923", "PDF", "662" }, new[] { row.FileName, row.FileExtension, row.Dom_ID_FileType.ToString() });
-                    Assert.Equal(992300, row.Pro_ID_DB);
-                    Assert.Equal(new byte[] { 9, 9, 2, 3 }, (byte[])Scalar("SELECT Value FROM " + AttachmentDatabase + ".dbo.AttachmentImag WHERE ATT_ID = " + row.ID));
                     using (var db = Global.GetDB())
-                        Assert.False(db.AttachmentImags.Any(i => i.ATT_ID == row.ID));
+                    {
+                        Assert.Equal(db.Database.GetDbConnection().Database, db.OtherProperties.Single(o => o.ID == row.Pro_ID_DB && o.Dom_ID == 664).Name);
+                        Assert.Equal(new byte[] { 9, 9, 2, 3 }, db.AttachmentImags.Single(i => i.ATT_ID == row.ID).Value);
+                    }
                     step = 2;
                     attach.PerformClick();
                     Assert.Equal(new[] { "added 1", "scan9923 2", "left 0" }, listed);
                     using (var db = Global.GetDB())
-                        Assert.False(db.Attachments.Any(a => a.Reference_ID == 992301));
-                    Assert.Equal(0, System.Convert.ToInt32(Scalar("SELECT COUNT(*) FROM " + AttachmentDatabase + ".dbo.AttachmentImag")));
+                        Assert.False(db.Attachments.Any(a => a.Reference_ID == 992301) || db.AttachmentImags.Any(i => i.ATT_ID == row.ID));
                 }
                 Assert.StartsWith(nameof(YesNoMessage), Assert.Single(shown));
             }
@@ -155,12 +135,6 @@ namespace ALSARIA.Tests
             {
                 driver.Dispose();
                 answer.Dispose();
-                using (var db = Global.GetDB())
-                {
-                    db.Configurations.RemoveRange(db.Configurations.Where(c => c.ID == 992301 || c.ID == 992302));
-                    db.OtherProperties.RemoveRange(db.OtherProperties.Where(o => o.ID == 992300));
-                    db.SaveChanges();
-                }
             }
         }
 

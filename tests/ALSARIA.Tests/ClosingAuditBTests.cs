@@ -516,9 +516,7 @@ namespace ALSARIA.Tests
             {
                 Assert.True(new ALSARIA.Trade.RealEstate_BLL.EstateBll(user).Add(estate, new List<EstateProperty>(), db));
                 // A stored FastReport layout of the estate note; report files are kept in the attachment database that
-                // setting 633 names (here this same database, through OtherProperty 664).
-                db.OtherProperties.Add(new OtherProperty { ID = 992760, Code = 992760, Dom_ID = 664, Title = "پایگاه پیوست 992760", Name = db.Database.GetDbConnection().Database });
-                db.Configurations.Add(new Configuration { ID = 992760, Dom_ID = (int)ConfigurationType.AttachmentDataBase, Value = "992760" });
+                // setting 633 names (the created database gives this same database, through OtherProperty 664).
                 db.Attachments.Add(new Attachment { ID = 992760, Title = "قالب 992760", Reference_ID = (long)ReportType.RealEstateNarm_Note, Dom_ID = (int)ReportBuilderType.Fast, Dom_ID_FileType = (int)ReportBuilderType.Fast,
                     Dom_ID_AttachmentType = (int)AttachmentType.Report, FilePath = "", FileName = "992760.frx", FileExtension = ".frx", CodeKarbar = 1 });
                 db.AttachmentImags.Add(new AttachmentImag { ID = 992760, ATT_ID = 992760, Value = System.Text.Encoding.UTF8.GetBytes(new FastReport.Report().SaveToString()) });
@@ -568,12 +566,6 @@ namespace ALSARIA.Tests
             {
                 timer.Dispose();
                 ALSARIA.Users.Classes.LicenceStatic.Licence = licence;
-                using (var db = Global.GetDB())
-                {
-                    db.Configurations.RemoveRange(db.Configurations.Where(c => c.ID == 992760));
-                    db.OtherProperties.RemoveRange(db.OtherProperties.Where(o => o.ID == 992760));
-                    db.SaveChanges();
-                }
             }
         }
     }

@@ -48,17 +48,12 @@ namespace ALSARIA.Tests
 
         /// <summary>
         /// A stored FastReport layout (an attachment with its file) of the type; the report files are kept in the
-        /// attachment database the setting 633 names (here this same database, through OtherProperty 664).
+        /// attachment database the setting 633 names (the created database gives this same database, through OtherProperty 664).
         /// </summary>
         private static void StoreLayout(int id, ReportType type)
         {
             using (var db = Global.GetDB())
             {
-                if (!db.Configurations.Any(c => c.Dom_ID == (int)ConfigurationType.AttachmentDataBase))
-                {
-                    db.OtherProperties.Add(new OtherProperty { ID = 99600, Code = 99600, Dom_ID = 664, Title = "پایگاه پیوست 99600", Name = db.Database.GetDbConnection().Database });
-                    db.Configurations.Add(new Configuration { ID = 99600, Dom_ID = (int)ConfigurationType.AttachmentDataBase, Value = "99600" });
-                }
                 db.Attachments.Add(new Attachment { ID = id, Title = "قالب " + id, Reference_ID = (long)type, Dom_ID = (int)ReportBuilderType.Fast, Dom_ID_FileType = (int)ReportBuilderType.Fast,
                     Dom_ID_AttachmentType = (int)AttachmentType.Report, FilePath = "", FileName = id + ".frx", FileExtension = ".frx", CodeKarbar = 1 });
                 db.AttachmentImags.Add(new AttachmentImag { ID = id, ATT_ID = id, Value = Encoding.UTF8.GetBytes(new FastReport.Report().SaveToString()) });
@@ -92,17 +87,6 @@ namespace ALSARIA.Tests
                 }
             };
             return timer;
-        }
-
-        /// <summary>Takes the attachment-database setting away again: other tests run without it.</summary>
-        private static void DropAttachmentDatabase()
-        {
-            using (var db = Global.GetDB())
-            {
-                db.Configurations.RemoveRange(db.Configurations.Where(c => c.ID == 99600));
-                db.OtherProperties.RemoveRange(db.OtherProperties.Where(o => o.ID == 99600));
-                db.SaveChanges();
-            }
         }
 
         [Fact]
@@ -143,7 +127,6 @@ namespace ALSARIA.Tests
             {
                 timer.Dispose();
                 LicenceStatic.Licence = licence;
-                DropAttachmentDatabase();
             }
         }
 
@@ -192,7 +175,6 @@ namespace ALSARIA.Tests
             {
                 timer.Dispose();
                 LicenceStatic.Licence = licence;
-                DropAttachmentDatabase();
             }
         }
 
@@ -240,7 +222,6 @@ namespace ALSARIA.Tests
             {
                 timer.Dispose();
                 LicenceStatic.Licence = licence;
-                DropAttachmentDatabase();
             }
         }
     }

@@ -307,12 +307,6 @@ namespace ALSARIA.Tests
             {
                 db.Attachments.Add(new Attachment { ID = report, Title = "گزارش 993405", Reference_ID = (long)ReportType.PrintTax, Dom_ID = (int)ReportBuilderType.Stimul, Dom_ID_FileType = (int)ReportBuilderType.Stimul,
                     Dom_ID_AttachmentType = (int)AttachmentType.Report, FilePath = "", FileName = "993405.mrt", FileExtension = ".mrt", CodeKarbar = 1 });
-                bool attachments = !db.Configurations.Any(c => c.Dom_ID == (int)ConfigurationType.AttachmentDataBase);
-                if (attachments)   // the attachment database is this one (taken away again below)
-                {
-                    db.OtherProperties.Add(new OtherProperty { ID = report, Code = report, Dom_ID = 664, Title = "پایگاه پیوست " + report, Name = db.Database.GetDbConnection().Database });
-                    db.Configurations.Add(new Configuration { ID = report, Dom_ID = (int)ConfigurationType.AttachmentDataBase, Value = report.ToString() });
-                }
                 db.SaveChanges();
             }
             var shown = new List<string>();
@@ -333,12 +327,6 @@ namespace ALSARIA.Tests
             finally
             {
                 answer.Dispose();
-                using (var db = Global.GetDB())
-                {
-                    db.Configurations.RemoveRange(db.Configurations.Where(c => c.ID == report));
-                    db.OtherProperties.RemoveRange(db.OtherProperties.Where(o => o.ID == report));
-                    db.SaveChanges();
-                }
             }
         }
     }

@@ -249,11 +249,6 @@ namespace ALSARIA.Tests
                 // the rows the report's load reads (its date boxes read hidden format strings, so the range is given here)
                 days = new ALSARIA.TimeCard_BLL.GozareshTimeCardPerseneliBll(user).GetAllView(14050401, 14050431, person, true, db);
                 // a stored FastReport layout of the time-card report type, its file kept in the attachment database (here this one)
-                if (!db.Configurations.Any(c => c.Dom_ID == (int)ConfigurationType.AttachmentDataBase))
-                {
-                    db.OtherProperties.Add(new OtherProperty { ID = 992400, Code = 992400, Dom_ID = 664, Title = "پایگاه پیوست 992400", Name = db.Database.GetDbConnection().Database });
-                    db.Configurations.Add(new Configuration { ID = 992400, Dom_ID = (int)ConfigurationType.AttachmentDataBase, Value = "992400" });
-                }
                 db.Attachments.Add(new Attachment { ID = 992420, Title = "کارت 992420", Reference_ID = (long)ReportType.GozareshTimeCardPersenel, Dom_ID = (int)ReportBuilderType.Fast,
                     Dom_ID_FileType = (int)ReportBuilderType.Fast, Dom_ID_AttachmentType = (int)AttachmentType.Report, FilePath = "", FileName = "992420.frx", FileExtension = ".frx", CodeKarbar = 1 });
                 db.AttachmentImags.Add(new AttachmentImag { ID = 992420, ATT_ID = 992420, Value = System.Text.Encoding.UTF8.GetBytes(new FastReport.Report().SaveToString()) });
@@ -299,12 +294,6 @@ namespace ALSARIA.Tests
             {
                 timer.Dispose();
                 ALSARIA.Users.Classes.LicenceStatic.Licence = licence;
-                using (var db = Global.GetDB())
-                {
-                    db.Configurations.RemoveRange(db.Configurations.Where(c => c.ID == 992400));
-                    db.OtherProperties.RemoveRange(db.OtherProperties.Where(o => o.ID == 992400));
-                    db.SaveChanges();
-                }
             }
             Assert.Empty(shown);
             Assert.Equal(((object)person, 1), (printedPerson, printedRows));

@@ -108,11 +108,6 @@ namespace ALSARIA.Tests
             using (var db = Global.GetDB())
             {
                 // a stored FastReport layout of the payslip type, its file kept in the attachment database (here this one)
-                if (!db.Configurations.Any(c => c.Dom_ID == (int)ConfigurationType.AttachmentDataBase))
-                {
-                    db.OtherProperties.Add(new OtherProperty { ID = 991700, Code = 991700, Dom_ID = 664, Title = "پایگاه پیوست 991700", Name = db.Database.GetDbConnection().Database });
-                    db.Configurations.Add(new Configuration { ID = 991700, Dom_ID = (int)ConfigurationType.AttachmentDataBase, Value = "991700" });
-                }
                 db.Attachments.Add(new Attachment { ID = 991701, Title = "فیش 991701", Reference_ID = (long)ReportType.SalaryReceipt, Dom_ID = (int)ReportBuilderType.Fast, Dom_ID_FileType = (int)ReportBuilderType.Fast,
                     Dom_ID_AttachmentType = (int)AttachmentType.Report, FilePath = "", FileName = "991701.frx", FileExtension = ".frx", CodeKarbar = 1 });
                 db.AttachmentImags.Add(new AttachmentImag { ID = 991701, ATT_ID = 991701, Value = Encoding.UTF8.GetBytes(new FastReport.Report().SaveToString()) });
@@ -154,12 +149,6 @@ namespace ALSARIA.Tests
             {
                 timer.Dispose();
                 LicenceStatic.Licence = licence;
-                using (var db = Global.GetDB())
-                {
-                    db.Configurations.RemoveRange(db.Configurations.Where(c => c.ID == 991700));
-                    db.OtherProperties.RemoveRange(db.OtherProperties.Where(o => o.ID == 991700));
-                    db.SaveChanges();
-                }
             }
             Assert.Single(shown);
             Assert.Equal(new object[] { "991701,991702" }, printed);

@@ -101,16 +101,11 @@ namespace ALSARIA.Tests
             return before;
         }
 
-        /// <summary>A stored FastReport layout (attachment with its file, in the attachment database setting 633 names: this same database).</summary>
+        /// <summary>A stored FastReport layout (attachment with its file, in the attachment database setting 633 names: the created database gives this same database).</summary>
         private static void StoreLayout(int id, ReportType type)
         {
             using (var db = Global.GetDB())
             {
-                if (!db.Configurations.Any(c => c.Dom_ID == (int)ConfigurationType.AttachmentDataBase))
-                {
-                    db.OtherProperties.Add(new OtherProperty { ID = 991390, Code = 991390, Dom_ID = 664, Title = "پایگاه پیوست 991390", Name = db.Database.GetDbConnection().Database });
-                    db.Configurations.Add(new Configuration { ID = 991390, Dom_ID = (int)ConfigurationType.AttachmentDataBase, Value = "991390" });
-                }
                 db.Attachments.Add(new Attachment { ID = id, Title = "قالب " + id, Reference_ID = (long)type, Dom_ID = (int)ReportBuilderType.Fast, Dom_ID_FileType = (int)ReportBuilderType.Fast,
                     Dom_ID_AttachmentType = (int)AttachmentType.Report, FilePath = "", FileName = id + ".frx", FileExtension = ".frx", CodeKarbar = 1 });
                 db.AttachmentImags.Add(new AttachmentImag { ID = id, ATT_ID = id, Value = Encoding.UTF8.GetBytes(new FastReport.Report().SaveToString()) });
@@ -118,13 +113,11 @@ namespace ALSARIA.Tests
             }
         }
 
-        /// <summary>Takes the attachment-database setting (and the user's print setting) away again: other tests run without them.</summary>
+        /// <summary>Takes the user's print setting away again: other tests run without it.</summary>
         private static void DropSettings()
         {
             using (var db = Global.GetDB())
             {
-                db.Configurations.RemoveRange(db.Configurations.Where(c => c.ID == 991390));
-                db.OtherProperties.RemoveRange(db.OtherProperties.Where(o => o.ID == 991390));
                 db.Settings.RemoveRange(db.Settings.Where(o => o.ID == 991331));
                 db.SaveChanges();
             }

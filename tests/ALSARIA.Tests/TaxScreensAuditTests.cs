@@ -367,7 +367,6 @@ namespace ALSARIA.Tests
             using (var db = Global.GetDB())
             {
                 // A FastReport layout of the tax print, kept in the attachment database.
-                UseAttachmentDatabase(991405, db);
                 db.Attachments.Add(new Attachment { ID = 991405, Title = "چاپ صورتحساب 991405", Reference_ID = (long)ReportType.PrintTax, Dom_ID = (int)ReportBuilderType.Fast, Dom_ID_FileType = (int)ReportBuilderType.Fast,
                     Dom_ID_AttachmentType = (int)AttachmentType.Report, FilePath = "", FileName = "991405.frx", FileExtension = ".frx", CodeKarbar = 1 });
                 db.AttachmentImags.Add(new AttachmentImag { ID = 991405, ATT_ID = 991405, Value = Encoding.UTF8.GetBytes(new FastReport.Report().SaveToString()) });
@@ -411,27 +410,6 @@ namespace ALSARIA.Tests
                 printer.Dispose();
                 foreach (var t in timers) t.Dispose();
                 LicenceStatic.Licence = licence;
-                DropAttachmentDatabase(991405);
-            }
-        }
-
-        /// <summary>Names this database as the attachment database (setting 633, through OtherProperty 664), where report layouts are kept.</summary>
-        private static void UseAttachmentDatabase(int id, HesabdariDBDataContext db)
-        {
-            if (db.Configurations.Any(c => c.Dom_ID == (int)ConfigurationType.AttachmentDataBase))
-                return;
-            db.OtherProperties.Add(new OtherProperty { ID = id, Code = id, Dom_ID = 664, Title = "پایگاه پیوست " + id, Name = db.Database.GetDbConnection().Database });
-            db.Configurations.Add(new Configuration { ID = id, Dom_ID = (int)ConfigurationType.AttachmentDataBase, Value = id.ToString() });
-        }
-
-        /// <summary>Takes the setting away again: other tests run without it.</summary>
-        private static void DropAttachmentDatabase(int id)
-        {
-            using (var db = Global.GetDB())
-            {
-                db.Configurations.RemoveRange(db.Configurations.Where(c => c.ID == id));
-                db.OtherProperties.RemoveRange(db.OtherProperties.Where(o => o.ID == id));
-                db.SaveChanges();
             }
         }
 
@@ -650,7 +628,6 @@ namespace ALSARIA.Tests
             {
                 db.Attachments.Add(new Attachment { ID = 991412, Title = "گزارش 991412", Reference_ID = (long)ReportType.PrintTax, Dom_ID = (int)ReportBuilderType.Stimul, Dom_ID_FileType = (int)ReportBuilderType.Stimul,
                     Dom_ID_AttachmentType = (int)AttachmentType.Report, FilePath = "", FileName = "991412.mrt", FileExtension = ".mrt", CodeKarbar = 1 });
-                UseAttachmentDatabase(991412, db);
                 db.SaveChanges();
             }
             var shown = new List<string>();
@@ -670,7 +647,6 @@ namespace ALSARIA.Tests
             finally
             {
                 foreach (var t in timers) t.Dispose();
-                DropAttachmentDatabase(991412);
             }
         }
     }

@@ -58,11 +58,6 @@ namespace ALSARIA.Tests
                 db.Tafsilis.Add(new Tafsili { ID = 992201, Code = 992201, Title = "مشتری 9922", Pro_ID_VahedMali = 1 });
                 db.Tafsilis.Add(new Tafsili { ID = 992202, Code = 992202, Title = "بانک 9922", Pro_ID_VahedMali = 1, Dom_ID_Noe = (short)NoeHesab.Bank });
                 // the sale-invoice layout the order print takes, kept in the attachment database (this same database)
-                if (!db.Configurations.Any(c => c.Dom_ID == (int)ConfigurationType.AttachmentDataBase))
-                {
-                    db.OtherProperties.Add(new OtherProperty { ID = 992290, Code = 992290, Dom_ID = 664, Title = "پایگاه پیوست 9922", Name = db.Database.GetDbConnection().Database });
-                    db.Configurations.Add(new Configuration { ID = 992290, Dom_ID = (int)ConfigurationType.AttachmentDataBase, Value = "992290" });
-                }
                 db.Attachments.Add(new Attachment { ID = 992201, Title = "قالب 992201", Reference_ID = (long)ReportType.FactorForoosh, Dom_ID = (int)ReportBuilderType.Fast, Dom_ID_FileType = (int)ReportBuilderType.Fast,
                     Dom_ID_AttachmentType = (int)AttachmentType.Report, FilePath = "", FileName = "992201.frx", FileExtension = ".frx", CodeKarbar = 1 });
                 db.AttachmentImags.Add(new AttachmentImag { ID = 992201, ATT_ID = 992201, Value = Encoding.UTF8.GetBytes(new FastReport.Report().SaveToString()) });
@@ -141,12 +136,6 @@ namespace ALSARIA.Tests
             finally
             {
                 closer.Dispose();
-                using (var db = Global.GetDB())
-                {
-                    db.Configurations.RemoveRange(db.Configurations.Where(c => c.ID == 992290));
-                    db.OtherProperties.RemoveRange(db.OtherProperties.Where(o => o.ID == 992290));
-                    db.SaveChanges();
-                }
             }
             Assert.Empty(shown);
             var printed = Assert.Single(previews);

@@ -435,11 +435,6 @@ namespace ALSARIA.Tests
             ALSARIA.Users.Classes.LicenceStatic.Licence = new ALSARIA.ViewEntity.LicenceConfiguration();
             using (var db = Global.GetDB())
             {
-                if (!db.Configurations.Any(c => c.Dom_ID == (int)ConfigurationType.AttachmentDataBase))
-                {
-                    db.OtherProperties.Add(new OtherProperty { ID = 991570, Code = 991570, Dom_ID = 664, Title = "پایگاه پیوست 991570", Name = Microsoft.EntityFrameworkCore.RelationalDatabaseFacadeExtensions.GetDbConnection(db.Database).Database });
-                    db.Configurations.Add(new Configuration { ID = 991570, Dom_ID = (int)ConfigurationType.AttachmentDataBase, Value = "991570" });
-                }
                 db.Attachments.Add(new Attachment { ID = layout, Title = "قالب " + layout, Reference_ID = (long)ReportType.VouchersConnectedToReport, Dom_ID = (int)ReportBuilderType.Fast, Dom_ID_FileType = (int)ReportBuilderType.Fast,
                     Dom_ID_AttachmentType = (int)AttachmentType.Report, FilePath = "", FileName = layout + ".frx", FileExtension = ".frx", CodeKarbar = 1 });
                 db.AttachmentImags.Add(new AttachmentImag { ID = layout, ATT_ID = layout, Value = System.Text.Encoding.UTF8.GetBytes(new FastReport.Report().SaveToString()) });
@@ -476,12 +471,6 @@ namespace ALSARIA.Tests
                 print.Dispose();
                 messages.Dispose();
                 ALSARIA.Users.Classes.LicenceStatic.Licence = licence;
-                using (var db = Global.GetDB())
-                {
-                    db.Configurations.RemoveRange(db.Configurations.Where(c => c.ID == 991570));
-                    db.OtherProperties.RemoveRange(db.OtherProperties.Where(o => o.ID == 991570));
-                    db.SaveChanges();
-                }
             }
             Assert.Empty(shown);
             Assert.Equal(new[] { "1 سند " + fc, "2 سند " + fc }, printed);
