@@ -143,7 +143,7 @@ namespace ALSARIA.Finance.GeneralAccounting
             // A voucher needs lines, and its debits must equal its credits.
             if (!items.Any() || items.Sum(i => i.Debit) != items.Sum(i => i.Credit))
             {
-                MessageForms.OkErrorMessage.ShowMessage(FarsiMessages.NoRecordFound);
+                MessageForms.OkErrorMessage.ShowMessage(items.Any() ? FarsiMessages.GetLocalizedString("VoucherNotBalanced") : FarsiMessages.NoRecordFound);
                 return false;
             }
             return true;

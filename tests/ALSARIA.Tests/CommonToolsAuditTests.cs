@@ -350,6 +350,7 @@ namespace ALSARIA.Tests
                 using (var view = OpenFromMenu("ALSARIA.WorkflowManagement.Tasks.FrmTaskDependencyView"))
                 {
                     view.Show();
+                    Find<ComboBox>(view, "cmb").SelectedValue = tasks[0].ID; // the list shows the picked process's transitions
                     var rows = ((IEnumerable<object>)Find<ucGridJanusProperty>(view, "CTG").DataSource).Cast<ALSARIA.EntityView.TaskDependencyView>();
                     var row = rows.Single(r => r.Tas_ID_From == tasks[1].ID);
                     Assert.Equal((tasks[0].ID, tasks[2].ID), (row.Tas_ID_Process, row.Tas_ID_To));
