@@ -161,9 +161,12 @@ namespace ALSARIA.Controls.MessageForms
             return Show(() => new YesNoMessage(message, title));
         }
 
-        /// <summary>The third text is the caption of the yes button.</summary>
+        /// <summary>The third text is the caption of the yes button. Callers that give an empty second text pass the
+        /// question first and the title last.</summary>
         public static DialogResult ShowMessage(string title, string message, string yesText)
         {
+            if (string.IsNullOrEmpty(message))
+                return ShowMessage(title, yesText);
             return Show(() =>
             {
                 var f = new YesNoMessage(message, title);
