@@ -632,8 +632,8 @@ namespace ALSARIA.Treasury
             btnHavalehNew.Enabled = btnHavalehNew.Visible = IsAllowed(lstMahdoodiatHavaleh, "جدید-insert");
 
             // Copy is hidden when either the cheque or the cash New button is hidden; it is never
-            // re-enabled here once hidden.
-            if (!btnChequeNew.Visible || !btnVajheNaghdNew.Visible)
+            // re-enabled here once hidden. (Available: their Visible reads false until the list is shown.)
+            if (!btnChequeNew.Available || !btnVajheNaghdNew.Available)
             {
                 tscToolBar.Button(ButtonType.Copy).Enabled = tscToolBar.Button(ButtonType.Copy).Visible = false;
             }

@@ -12,9 +12,10 @@ namespace ALSARIA.Enums
         jadvalMaliat = NoeRadifProperties.JadvalMaliatAnvaEzafatKsoorat,
         /// <summary>Domain.Dom_ID of the POS providers (frmPosAdd's list).</summary>
         Pos = Enums.PosCompanyType,
-        /// <summary>Report catalogue (117 FrmReportAdd): the report-type list (Attachment.Reference_ID), the attachment-type
-        /// list, a template's attachment type and its file type (a Stimulsoft layout).</summary>
-        AttachmentReferId = Enums.ReportType,
+        /// <summary>Report catalogue (117 FrmReportAdd): the list of a report's category (Attachment.Reference_ID, the ReportGroup
+        /// member the report list, FrmReportGeneratorList, hands it), the attachment-type list, a template's attachment type
+        /// and its file type (a Stimulsoft layout).</summary>
+        AttachmentReferId = Enums.ReportGroup,
         AttachmentType = Enums.AttachmentType,
         Fixed_Reports = ALSARIA.Enums.AttachmentType.ReportsFile,
         AttachmentStimulsoft = ReportBuilderType.StimulsoftReport,

@@ -42,13 +42,16 @@ for n, v, _ in enums.get('Enums', []):
 # Lists whose ids stand below 100 too: the invoice kinds (NoeBargeh 28 sale invoice, 31 purchase invoice, ...) and the
 # account group kinds (NoeGrooheHesab 57 profit and loss, 58 balance sheet) that header stages and moin accounts are of.
 small_ids = {'NoeBargeh', 'NoeGrooheHesab'}
+# The report kinds 2483-2491 (TaghviemOlAbou_Moshakhase ...) are the categories of the report list (117
+# FrmReportGeneratorList), their one reader, which looks them up under the list ReportGroup (Enums.ReportGroup = 3145).
+report_group = next(v for n, v, _ in enums['Enums'] if n == 'ReportGroup')
 rows, seen = [], set()
 for e, members in enums.items():
     if e == 'OperationSystem' or e in ops: continue
     for i, (n, v, s) in enumerate(members, 1):
         if (v < 100 and e not in small_ids) or v in seen: continue
         seen.add(v)
-        rows.append(f"({v}, {lists.get(e, 'NULL')}, {i}, {q(s or n)}, {q(n)}, {i}, 1, {q(e)})")
+        rows.append(f"({v}, {report_group if e == 'ReportType' and 2483 <= v <= 2491 else lists.get(e, 'NULL')}, {i}, {q(s or n)}, {q(n)}, {i}, 1, {q(e)})")
 with open('database/seed/010_Domain.sql', 'w') as o:
     o.write("-- Domain lists by numeric id: one row per member (id >= 100) of the enums in 128_ALSARIAEnums, Title/Name the\n"
             "-- member's name (or its doc summary), Description the enum's name, Dom_ID the list the enum stands for. Generated from the enums; first id wins.\n")
@@ -94,13 +97,31 @@ def op_group(a):
     a = re.sub(r'\s', '', a)
     m = re.fullmatch(r'(?:[\w.]*\.)?OperationSystem\.(\w+)|\((?:[\w.]*\.)?OperationSystem\)(\d+)|(\d+)', a)
     return m and (ops.get(alias.get(m.group(1), m.group(1))) if m.group(1) else int(m.group(2) or m.group(3)))
+# A screen's own helper that is handed the name (082 frmPardakhtView: IsAllowed(lst, name), and isAllowedInAll(name),
+# which hands it on to IsAllowed over three lists) looks up, at each call, the name and the list handed to it there.
+look = r'\b(\w+)\s*\.\s*(?:FirstOrDefault|Where|Any|SingleOrDefault|Single|First|Find|Exists|Count)\s*\(\s*\(?\s*(\w+)\s*\)?\s*=>\s*\(?\s*\2\s*\.\s*Name\s*(?:\.\s*Equals\s*\(|==)\s*(' + lit + r'|[\w.]+(?:\(\))?)'
+def close(s, i, b='()'):   # the index after the bracket that closes the one opened just before i
+    d = 1
+    while d and i < len(s): d += (s[i] == b[0]) - (s[i] == b[1]); i += 1
+    return i
+def uses(s, defs, memo, depth=0):   # (position, list, name) of each look-up in s, directly or through the helpers it calls
+    r = [(m.start(), m.group(1), m.group(3)) for m in re.finditer(look, s)]
+    for c in re.finditer(r'\b(\w+)\s*\(', s) if depth < 3 else []:
+        if c.group(1) not in defs: continue
+        ps, body = defs[c.group(1)]
+        if body not in memo: memo[body] = uses(body, defs, memo, depth + 1)
+        a = dict(zip(ps, re.findall(r'(?:' + lit + r'|\((?:[^()]|\([^()]*\))*\)|[^,()"])+', s[c.end():close(s, c.end()) - 1])))
+        r += [(c.start(), a.get(l, l).strip(), a[n].strip()) for _, l, n in memo[body] if n in a]
+    return r
 have, wanted = {(ops[e], s or n) for e in perm_enums for n, _, s in enums[e]}, set()
 for p, s in srcs.items():
     if p.split(os.sep)[0] not in built_dirs or p in left_out: continue
     reads = [(m.start(), m.group(1), op_group(m.group(2))) for m in re.finditer(r'(\w+)\s*=\s*[^;=]*?\bGetMahdoodiatView\s*\(\s*([^,]+?)\s*,', s, re.S)]
-    for m in re.finditer(r'\b(\w+)\s*\.\s*(?:FirstOrDefault|Where|Any|SingleOrDefault|Single|First|Find|Exists|Count)\s*\(\s*\(?\s*(\w+)\s*\)?\s*=>\s*\(?\s*\2\s*\.\s*Name\s*(?:\.\s*Equals\s*\(|==)\s*(' + lit + r'|[\w.]+(?:\(\))?)', s):
-        g = [x for _, v, x in sorted(reads, key=lambda l: (l[0] > m.start(), abs(l[0] - m.start()))) if v == m.group(1)]
-        name = op_name(m.group(3))
+    defs = {m.group(1): ([x.split()[-1] for x in m.group(2).split(',')], s[m.end():s.find(';', m.end()) if m.group(3) == '=>' else close(s, m.end(), '{}')])
+            for m in re.finditer(r'\b(\w+)\s*\(([^()]*)\)\s*(=>|\{)', s) if re.search(r'\bstring\s+\w', m.group(2))}
+    for at, lst, e in uses(s, defs, {}):
+        g = [x for _, v, x in sorted(reads, key=lambda l: (l[0] > at, abs(l[0] - at))) if v == lst]
+        name = op_name(e)
         if g and g[0] and name and (g[0], name) not in have: wanted.add((g[0], name))
 for k, (g, name) in enumerate(sorted(wanted), 2000001):
     rows.append(f"({k}, {q(name)}, {q(name)}, {g})")
