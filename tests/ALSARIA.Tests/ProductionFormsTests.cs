@@ -71,7 +71,7 @@ namespace ALSARIA.Tests
                         || f is ALSARIA.Controls.MessageForms.YesNoMessage
                         || (f is IndustrialAccounting.Tolid.frmKartTolidCombined && !shown.Contains("frmKartTolidCombined")))
                     {
-                        shown.Add(f.GetType().Name + (f is ALSARIA.Controls.MessageForms.OkErrorMessage ? ":" + Text(f) : ""));
+                        shown.Add(f.GetType().Name + (f is ALSARIA.Controls.MessageForms.OkErrorMessage ? ":" + Text(f) : f is ALSARIA.Controls.MessageForms.YesNoMessage ? ":" + ALSARIA.Controls.MessageForms.MessageFormBase.LastMessage : ""));
                         f.Close();
                     }
                 }
@@ -192,6 +192,8 @@ namespace ALSARIA.Tests
                     grid.DG.MoveToRowIndex(((List<IndustrialAccounting_BLL.Models.TolidView>)grid.DataSource).FindIndex(r => r.ID == product.ID));
                     delete.Invoke(view, new object[] { view, System.EventArgs.Empty });
                     Assert.DoesNotContain((List<IndustrialAccounting_BLL.Models.TolidView>)grid.DataSource, r => r.ID == product.ID);
+                    // the question (given first, with an empty second text and the title last) stands in the box
+                    Assert.Contains("YesNoMessage:" + ALSARIA.Entity.FarsiMessages.ResourceManager.GetString("DeleteWarining"), shown);
                 }
             }
             finally
