@@ -325,6 +325,9 @@ namespace ALSARIA.Tests
             }
             timer.Dispose();
             Assert.Empty(shown);
+            // stored under the gateway rows the payment site (011 InvoiceController) reads
+            using (var db = Global.GetDB())
+                Assert.True(db.OtherProperties.Any(p => p.Taf_ID == 11501 && p.Dom_ID == (int)ALSARIA.Enums.NoeRadifProperties.PaymentGateway));
             using (var list = new ALSARIA.PaymentGateway.frmPaymentGatewayList())
             {
                 list.Show();
