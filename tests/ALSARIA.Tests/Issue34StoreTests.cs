@@ -18,7 +18,7 @@ namespace ALSARIA.Tests
     [Collection("database")]
     public class Issue34StoreTests
     {
-        private static CurrentUserView Admin()
+        internal static CurrentUserView Admin()
         {
             var user = new CurrentUserView
             {
@@ -32,7 +32,7 @@ namespace ALSARIA.Tests
         }
 
         /// <summary>Closes the message boxes (noting kind and text) and answers Yes to a question.</summary>
-        private static Timer Answer(List<string> shown)
+        internal static Timer Answer(List<string> shown)
         {
             var timer = new Timer { Interval = 150 };
             timer.Tick += (s, e) =>
@@ -48,7 +48,7 @@ namespace ALSARIA.Tests
             return timer;
         }
 
-        private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
+        internal static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
         private static void Wait(Func<bool> done)
         {

@@ -7,6 +7,7 @@ using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.UserControls;
 using Xunit;
+using static ALSARIA.Tests.Issue34StoreTests;
 using Timer = System.Windows.Forms.Timer;
 
 namespace ALSARIA.Tests
@@ -15,38 +16,6 @@ namespace ALSARIA.Tests
     [Collection("database")]
     public class Issue39ResourceClassesTests
     {
-        private static CurrentUserView Admin()
-        {
-            var user = new CurrentUserView
-            {
-                ID = 1, Name = "admin", UserName = "admin", IsAdmin = true, ClientCount = 10,
-                lstActivedSystem = new List<int> { (int)SystemsType.Hesabdari, (int)SystemsType.Sms },
-                lstConfiguration = new List<ConfigurationView>(),
-                Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 }
-            };
-            ALSARIA.Static.UserStatic.CurrentUser = user;
-            return user;
-        }
-
-        /// <summary>Closes the message boxes (noting kind and text) and answers Yes to a question.</summary>
-        private static Timer Answer(List<string> shown)
-        {
-            var timer = new Timer { Interval = 150 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (var msg in Application.OpenForms.OfType<MessageFormBase>().ToList())
-                {
-                    shown.Add(msg.GetType().Name + ": " + MessageFormBase.LastMessage);
-                    msg.DialogResult = msg is YesNoMessage ? DialogResult.Yes : DialogResult.OK;
-                    msg.Close();
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
-
         /// <summary>The group SMS form refuses a send without a service, then one without a receiver, each with its text.</summary>
         [Fact]
         public void TheGroupSmsFormNamesTheMissingServiceAndTheMissingReceiver()

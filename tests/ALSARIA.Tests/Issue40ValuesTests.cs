@@ -8,6 +8,7 @@ using ALSARIA.Enums;
 using ALSARIA.Trade.Guarantee.OperationFolder;
 using ALSARIA.UserControls;
 using Xunit;
+using static ALSARIA.Tests.Issue34StoreTests;
 using Timer = System.Windows.Forms.Timer;
 
 namespace ALSARIA.Tests
@@ -28,8 +29,6 @@ namespace ALSARIA.Tests
             ALSARIA.Static.UserStatic.CurrentUser = user;
             return user;
         }
-
-        private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
         /// <summary>Closes the message boxes, noting their texts.</summary>
         private static Timer Messages(List<string> shown)
