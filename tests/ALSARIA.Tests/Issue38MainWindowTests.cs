@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;
@@ -7,6 +8,7 @@ using ALSARIA.Enums;
 using ALSARIA.StartUp;
 using ALSARIA.Static;
 using ALSARIA.Users.Classes;
+using ALSARIA.Utility;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
 
@@ -49,12 +51,33 @@ namespace ALSARIA.Tests
                     Assert.Equal(DialogResult.OK, login.DialogResult);
                 }
                 // as Program.Main runs it: frmStartup's Shown (licence, start threads, the log file's size) is raised inside Run
+                // closed only once its Load's threads are done: a slide panel for each top-level row and the desktop
+                // shortcuts (added through Invoke), the due-cheque pass, the start's own threads and its settings worker
                 var menu = new frmMainMenu();
-                bool open = false;
-                var close = new Timer { Interval = 1000 };
-                close.Tick += (s, e) => { close.Stop(); open = menu.Visible; menu.Close(); };
+                var flow = (Control)typeof(frmMainMenu).GetField("mFlow", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu);
+                var shortcuts = (Control)typeof(frmMainMenu).GetField("pnlShortcut", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu);
+                bool Loaded()
+                {
+                    using (var db = Global.GetDB())
+                        if (new ALSARIA.Treasury_BLL.BargehDaryaftBll(UserStatic.CurrentUser).GetCheksForPass(PersianNowDate.NowInt(), db).Any())
+                            return false;
+                    return flow.Controls.Count == menu.LstMenu.Count(m => m.Place_ID == null) && shortcuts.Controls.Count == menu.lstShortcut.Count
+                        && MenuRow.Settled(menu);
+                }
+                bool open = false, loaded = false;
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                var close = new Timer { Interval = 100 };
+                close.Tick += (s, e) =>
+                {
+                    if (!(loaded = menu.LstMenu != null && Loaded()) && watch.Elapsed.TotalSeconds < 120)
+                        return;
+                    close.Stop();
+                    open = menu.Visible;
+                    menu.Close();
+                };
                 close.Start();
                 Application.Run(menu);
+                Assert.True(loaded);
                 Assert.True(open);
             }
             finally

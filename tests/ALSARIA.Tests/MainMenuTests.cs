@@ -52,7 +52,7 @@ namespace ALSARIA.Tests
         }
 
         /// <summary>Raises the menu's Load (frmStartup's menu and shortcuts, then the variant's own), then pumps messages
-        /// until the start's background pass has no due cheque left and the given check holds.</summary>
+        /// until the start's background pass has no due cheque left, the given check holds and the menu's threads and workers are done.</summary>
         private static void Load(frmStartup menu, Func<bool> done = null)
         {
             var handle = menu.Handle; // Load comes once the window is made, as Show makes it
@@ -63,7 +63,7 @@ namespace ALSARIA.Tests
                 using (var db = Global.GetDB())
                     return new ALSARIA.Treasury_BLL.BargehDaryaftBll(Admin()).GetCheksForPass(PersianNowDate.NowInt(), db).Any();
             }
-            while ((Due() || (done != null && !done())) && watch.ElapsedMilliseconds < 20000)
+            while ((Due() || (done != null && !done()) || !MenuRow.Settled(menu)) && watch.ElapsedMilliseconds < 60000)
                 Application.DoEvents();
             for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(25); }
         }
@@ -87,7 +87,8 @@ namespace ALSARIA.Tests
                 using (var menu = new frmMainMenu())
                 {
                     var flow = Field<Control>(menu, "mFlow");
-                    Load(menu, () => flow.Controls.Count == menu.LstMenu.Count(m => m.Place_ID == null));
+                    var shortcuts = Field<Control>(menu, "pnlShortcut");
+                    Load(menu, () => flow.Controls.Count == menu.LstMenu.Count(m => m.Place_ID == null) && shortcuts.Controls.Count == menu.lstShortcut.Count);
                     Assert.Contains(menu.LstMenu, m => m.ID == users.ID && m.Place_Title == users.Title);
                     var strip = Field<MenuStrip>(menu, "mnuDefault");
                     var folder = strip.Items.OfType<ToolStripMenuItem>().Single(i => i.Tag.ToString() == users.Place_ID.ToString());

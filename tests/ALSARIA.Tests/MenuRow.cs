@@ -1,4 +1,8 @@
+using System;
+using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using ALSARIA.Controls;
 using ALSARIA.Entity;
@@ -22,6 +26,33 @@ namespace ALSARIA.Tests
             var frm = hi.LoadFormWithAssembly(row.DllName, row.FormPath, args);
             Assert.True(frm != null, hi.LastOperationResult?.FarsiMessage);
             return frm;
+        }
+
+        /// <summary>Pumps the message loop until done holds or the time is up, and says whether it holds: a screen whose
+        /// Load or Shown starts a thread that calls back into it is closed only after that.</summary>
+        internal static bool Until(Func<bool> done, int seconds = 60)
+        {
+            var until = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        /// <summary>True once every thread the screen keeps in a field (its own or its bases' above WinForms) has ended and every
+        /// background worker it keeps has finished, its completion included.</summary>
+        internal static bool Settled(object screen)
+        {
+            for (var type = screen.GetType(); type != null && type.Assembly != typeof(Control).Assembly; type = type.BaseType)
+                foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    var value = field.GetValue(screen);
+                    if (value is Thread thread && thread.IsAlive || value is BackgroundWorker worker && worker.IsBusy)
+                        return false;
+                }
+            return true;
         }
     }
 }
