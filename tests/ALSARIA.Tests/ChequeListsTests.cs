@@ -30,15 +30,11 @@ namespace ALSARIA.Tests
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = before; }
         }
 
-        /// <summary>The payments list's rows, once its load thread has bound them.</summary>
+        /// <summary>The payments list's rows, once its load thread has bound them and ended.</summary>
         private static List<BargehDaryaftPardakhtView2> Loaded(Form list)
         {
             var grid = Field<ucGridJanusProperty>(list, "dgvPardakht");
-            for (var until = DateTime.Now.AddSeconds(30); DateTime.Now < until && !(grid.DataSource is List<BargehDaryaftPardakhtView2>);)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(50);
-            }
+            Assert.True(MenuRow.Until(() => grid.DataSource is List<BargehDaryaftPardakhtView2> && MenuRow.Settled(list)));
             return (List<BargehDaryaftPardakhtView2>)grid.DataSource;
         }
 

@@ -126,11 +126,8 @@ namespace ALSARIA.Tests
                     ((ALSARIA.UserControls.ucFinance_CycleProperty)frm.Controls.Find("init_accountYear", true)[0]).SelectedValue = 1;
                     ((ALSARIA.UserControls.ucOrganizationProperty)frm.Controls.Find("init_productOrganization", true)[0]).SelectedValue = 1;
                     ((ALSARIA.UserControls.ucToolbarProperty)frm.Controls.Find("tlbExtend", true)[0]).Button(ALSARIA.UserControls.ButtonType.SearchGrid).PerformClick();
-                    var loader = (System.Threading.Thread)frm.GetType().GetField("_threadLoadData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
-                    Assert.NotNull(loader);
-                    while (loader.IsAlive) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-                    System.Windows.Forms.Application.DoEvents();
                     var grid = (ALSARIA.UserControls.ucGridJanusProperty)frm.Controls.Find("dg", true)[0];
+                    Assert.True(MenuRow.Until(() => grid.DataSource != null && MenuRow.Settled(frm)));
                     var row = ((IEnumerable<ALSARIA.Trade.Booth_BLL.Models.BoothKartHesabMasterView>)grid.DataSource).Single(r => r.Booth_ID == 976101);
                     Assert.Equal((30000m, 12000m, 18000m), (row.MablaghForoosh, row.MablaghPardakht, row.Mande));
                 }

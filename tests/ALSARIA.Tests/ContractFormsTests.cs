@@ -225,11 +225,8 @@ namespace ALSARIA.Tests
                     var grid = Find<ucGridJanusProperty>(list, "ucGridBillProjectCost");
                     Func<List<ALSARIA.Trade.Project_BLL.Models.CostBillView>> rows = () =>
                     {
-                        for (int i = 0; i < 100 && !list.Controls.Find("ucToolbar", true).Cast<ucToolbarProperty>().Single().Button(ButtonType.Search).Enabled; i++)
-                        {
-                            Application.DoEvents();
-                            System.Threading.Thread.Sleep(100);
-                        }
+                        // its Load and its Delete load the rows on its own thread
+                        Assert.True(MenuRow.Until(() => Find<ucToolbarProperty>(list, "ucToolbar").Button(ButtonType.Search).Enabled && MenuRow.Settled(list)));
                         return grid.GetDataRows<ALSARIA.Trade.Project_BLL.Models.CostBillView>();
                     };
                     var listed = Assert.Single(rows(), r => r.ID == bill.ID);

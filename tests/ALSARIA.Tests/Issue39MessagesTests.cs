@@ -130,8 +130,7 @@ namespace ALSARIA.Tests
                 list.Show();
                 Field<ToolStripButton>(list, "btnChequeNew").PerformClick();
                 var grid = Field<ucGridJanusProperty>(list, "dgvPardakht");
-                for (var until = DateTime.Now.AddSeconds(30); DateTime.Now < until && grid.DataSource == null; System.Threading.Thread.Sleep(50))
-                    Application.DoEvents();
+                Assert.True(MenuRow.Until(() => grid.DataSource != null && MenuRow.Settled(list))); // its Load's thread binds the rows
             }
             Assert.Equal(("OkErrorMessage", "شماره چک وارد نشده"), (string.Join("|", shown), refusal));
             using (var db = Global.GetDB())

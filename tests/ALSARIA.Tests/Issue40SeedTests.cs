@@ -52,7 +52,7 @@ namespace ALSARIA.Tests
             using (var list = MenuRow.OpenFromMenu("ALSARIA.Treasury.frmPardakhtView"))
             {
                 list.Show();
-                Application.DoEvents();
+                Assert.True(MenuRow.Until(() => MenuRow.Settled(list))); // its Load's thread loads the rows and enables Refresh again
                 var toolbar = Field<ucToolbarProperty>(list, "tscToolBar");
                 var buttons = new[] { "btnVajheNaghdNew", "btnChequeNew", "btnHavalehNew", "btnRasGiri" }.Select(b => Field<ToolStripItem>(list, b))
                     .Concat(new[] { ButtonType.Copy, ButtonType.Delete, ButtonType.Excel, ButtonType.Refresh }.Select(b => (ToolStripItem)toolbar.Button(b)));

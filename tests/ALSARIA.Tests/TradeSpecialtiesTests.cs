@@ -216,9 +216,7 @@ namespace ALSARIA.Tests
             {
                 Assert.True(frm != null, hi.LastOperationResult.FarsiMessage);
                 frm.Show(); // loads the list on the form's own thread, which hands the rows back through Invoke
-                var loader = (System.Threading.Thread)frm.GetType().GetField("_thread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
-                while (loader.IsAlive) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-                System.Windows.Forms.Application.DoEvents();
+                Assert.True(MenuRow.Until(() => MenuRow.Settled(frm)));
                 var grid = (ALSARIA.UserControls.ucGridJanusProperty)frm.Controls.Find("dg", true)[0];
                 Assert.Contains((IEnumerable<ALSARIA.Company_BLL.Models.CompanyView>)grid.DataSource, c => c.Code == "C18101" && c.IsActive);
             }
@@ -423,7 +421,7 @@ namespace ALSARIA.Tests
                 Assert.True(list != null, hi.LastOperationResult.FarsiMessage);
                 list.Show();
                 var grid = (ALSARIA.UserControls.ucGridJanusProperty)list.Controls.Find("dgList", true)[0];
-                for (int i = 0; i < 100 && grid.DataSource == null; i++) { System.Threading.Thread.Sleep(100); System.Windows.Forms.Application.DoEvents(); }
+                Assert.True(MenuRow.Until(() => grid.DataSource != null && MenuRow.Settled(list))); // its Load's thread binds the rows
                 var project = Assert.Single((IEnumerable<ALSARIA.Trade.Project_BLL.Models.PlanningProgramView>)grid.DataSource, p => p.Code == 18801);
                 Assert.Equal("پروژه 188", project.Title);
             }
@@ -510,13 +508,10 @@ namespace ALSARIA.Tests
             {
                 Assert.True(list != null, hi.LastOperationResult.FarsiMessage);
                 list.Show();
+                Assert.True(MenuRow.Until(() => MenuRow.Settled(list))); // its Load's load thread, before the next one replaces it
                 list.RefreshDG();
                 var grid = (ALSARIA.UserControls.ucGridJanusProperty)list.Controls.Find("ucGridJanus", true)[0];
-                for (int i = 0; i < 100 && grid.DataSource == null; i++)
-                {
-                    System.Windows.Forms.Application.DoEvents();
-                    System.Threading.Thread.Sleep(100);
-                }
+                Assert.True(MenuRow.Until(() => grid.DataSource != null && MenuRow.Settled(list)));
                 var listed = Assert.Single((List<ALSARIA.Trade.Project_BLL.Models.StoreDeductionView>)grid.DataSource, r => r.Code == slipCode);
                 Assert.Equal(7m, listed.JamKala);
             }

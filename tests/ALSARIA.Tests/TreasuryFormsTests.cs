@@ -140,14 +140,8 @@ namespace ALSARIA.Tests
                 form.Show();
                 // the list loads on its own thread and binds through Invoke
                 var grid = Field<ucGridJanusProperty>(form, "dgvPardakht");
-                var until = System.DateTime.Now.AddSeconds(30);
                 List<BargehDaryaftPardakhtView2> rows = null;
-                while (System.DateTime.Now < until && ((rows = grid.DataSource as List<BargehDaryaftPardakhtView2>) == null || rows.Count == 0))
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(50);
-                }
-                Assert.NotNull(rows);
+                Assert.True(MenuRow.Until(() => (rows = grid.DataSource as List<BargehDaryaftPardakhtView2>) != null && rows.Count > 0 && MenuRow.Settled(form)));
                 var row = Assert.Single(rows, r => r.ID == id);
                 Assert.Equal(1300000m, row.Mablagh);
                 Assert.Equal("تامین کننده ۱۳۰", row.Taf_Title_Debit);

@@ -120,16 +120,12 @@ namespace ALSARIA.Tests
                 var grid = Field<ucGridJanusProperty>(form, "dgvPardakht");
                 var toolbar = Field<ucToolbarProperty>(form, "tscToolBar");
                 // the list loads on its own thread and binds through Invoke
-                var until = DateTime.Now.AddSeconds(30);
                 List<BargehDaryaftPardakhtView2> rows = null;
-                while (DateTime.Now < until && ((rows = grid.DataSource as List<BargehDaryaftPardakhtView2>) == null || !rows.Any(r => r.ID == slip.ID)))
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(50);
-                }
+                Assert.True(MenuRow.Until(() => (rows = grid.DataSource as List<BargehDaryaftPardakhtView2>) != null && rows.Any(r => r.ID == slip.ID) && MenuRow.Settled(form)));
                 grid.MoveToRowIndex(rows.FindIndex(r => r.ID == slip.ID));
                 var (viewed, shown) = ViewAndDelete(() => toolbar.Button(ButtonType.PrintSanadJamEtebar).PerformClick(),
                     () => toolbar.Button(ButtonType.PrintSanadRizEteebar).PerformClick());
+                Assert.True(MenuRow.Until(() => MenuRow.Settled(form))); // the delete reloads the list on its own thread
                 Assert.Empty(shown);
                 Assert.Equal(voucher.ID, viewed);
             }
@@ -170,18 +166,16 @@ namespace ALSARIA.Tests
             using (var list = (frmBaseView)MenuRow.OpenFromMenu("ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder.frmDeductionProjectList"))
             {
                 list.Show();
+                Assert.True(MenuRow.Until(() => MenuRow.Settled(list))); // its Load's load thread, before the next one replaces it
                 list.RefreshDG();
                 var grid = Field<ucGridJanusProperty>(list, "ucGridJanus");
                 var toolbar = Field<ucToolbarProperty>(list, "ucToolbar");
                 List<ALSARIA.Trade.Project_BLL.Models.StoreDeductionView> rows = null;
-                for (int i = 0; i < 300 && ((rows = grid.DataSource as List<ALSARIA.Trade.Project_BLL.Models.StoreDeductionView>) == null || !rows.Any(r => r.ID == slip.ID)); i++)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(100);
-                }
+                Assert.True(MenuRow.Until(() => (rows = grid.DataSource as List<ALSARIA.Trade.Project_BLL.Models.StoreDeductionView>) != null && rows.Any(r => r.ID == slip.ID) && MenuRow.Settled(list)));
                 grid.MoveToRowIndex(rows.FindIndex(r => r.ID == slip.ID));
                 var (viewed, shown) = ViewAndDelete(() => toolbar.Button(ButtonType.ViewVoucher).PerformClick(),
                     () => toolbar.Button(ButtonType.DeleteVoucher).PerformClick());
+                Assert.True(MenuRow.Until(() => MenuRow.Settled(list))); // the delete reloads the list on its own thread
                 Assert.Empty(shown);
                 Assert.Equal(voucher.ID, viewed);
             }
