@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using ALSARIA.Controls;
 using ALSARIA.Controls.MessageForms;
@@ -47,25 +46,6 @@ namespace ALSARIA.Tests
                     Assert.True(bll.Add(voucher, db));
                     return voucher.ID;
                 }).ToArray();
-            }
-        }
-
-        /// <summary>Opens the voucher list from its menu row on the user's fiscal year and waits for its first load.</summary>
-        private static Form OpenList()
-        {
-            var form = OpenFromMenu("ALSARIA.Finance.GeneralAccounting.frmVoucherView");
-            form.Show();
-            WaitLoaded(form);
-            return form;
-        }
-
-        private static void WaitLoaded(Form list)
-        {
-            var refresh = Inner<ucToolbarProperty>(list, "ucToolbarPropertyUp1").Button(ButtonType.Refresh);
-            for (int i = 0; i < 500 && (!refresh.Enabled || Inner<List<VoucherView>>(list, "lstInitVoucher") == null); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
             }
         }
 

@@ -307,11 +307,11 @@ namespace ALSARIA.Tests
             using (list)
             {
                 // the list loads on its own thread (HI_Vw_Sanad); its Refresh button is off until the rows are bound
+                // and the thread has ended
                 list.Show();
                 var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
                 var refresh = ((ucToolbarProperty)list.GetType().GetField("ucToolbarPropertyUp1", flags).GetValue(list)).Button(ButtonType.Refresh);
-                var until = System.DateTime.Now.AddSeconds(20);
-                do Application.DoEvents(); while (!refresh.Enabled && System.DateTime.Now < until);
+                Assert.True(MenuRow.Until(() => refresh.Enabled && MenuRow.Settled(list)));
                 var rows = (List<ALSARIA.Finance.GeneralAccounting_BLL.Models.VoucherView>)list.GetType().GetField("lstInitVoucher", flags).GetValue(list);
                 Assert.Contains(rows, v => v.ID == voucher.ID && v.Sharh == "سند 93301");
             }

@@ -163,7 +163,7 @@ namespace ALSARIA.Tests
                         Field<ucTafsiliProperty>("ucTafsili").MyTafsili = db.Tafsilis.Single(t => t.ID == 99602);
                     var toolbar = Field<ucToolbarProperty>("ucToolbar");
                     toolbar.Button(ButtonType.Search).PerformClick();
-                    for (int i = 0; i < 100 && !toolbar.Button(ButtonType.Search).Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                    Assert.True(Until(() => toolbar.Button(ButtonType.Search).Enabled && Settled(form)));
                     var rows = (List<ALSARIA.CommercialReport_BLL.Models.VisitorSaleReportView>)Field<ucGridJanusProperty>("ucGrid").DataSource;
                     Assert.Equal(80000m, Assert.Single(rows).MablaghFinal);
                     toolbar.Button(ButtonType.Print).PerformClick();

@@ -56,6 +56,8 @@ namespace ALSARIA.Tests
             {
                 frm.Show();
                 Assert.Equal(314102L, TypeCode(Field<ucTafsiliProperty>(frm, "ucTafsili"), 314102));
+                // closed only once the list its Load fills on its own thread is bound
+                Assert.True(Until(() => Settled(frm)));
             }
             long? found = null;
             var fill = new Timer { Interval = 300 };

@@ -426,8 +426,7 @@ namespace ALSARIA.Tests
                     // The form reports on its first showing, on a worker thread.
                     form.Show();
                     var bar = (ALSARIA.Controls.MProgressBar)form.Controls.Find("progressBar", true)[0];
-                    for (int i = 0; i < 100 && bar.Visible; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
-                    Assert.False(bar.Visible);
+                    Assert.True(MenuRow.Until(() => !bar.Visible && MenuRow.Settled(form)));
                     Assert.Empty(shown);
                 }
             }

@@ -65,10 +65,7 @@ namespace ALSARIA.Tests
             {
                 form.Show();
                 // The form loads on a worker and marks its title until it is done.
-                var until = System.DateTime.Now.AddSeconds(30);
-                while (form.Text.Contains("(بارگذاری)") && System.DateTime.Now < until)
-                    Application.DoEvents();
-                Assert.DoesNotContain("(بارگذاری)", form.Text);
+                Assert.True(MenuRow.Until(() => !form.Text.Contains("(بارگذاری)")));
                 Assert.True(Find<ALSARIA.UserControls.ucAutoCodeProperty>(form, "ucCode").txtCode.Text.Length > 0);
 
                 Find<ALSARIA.UserControls.ucTafsiliProperty>(form, "nsTanzimatFactor_Taf_ID_Moshtari").SetTafsili(9101);
@@ -110,9 +107,7 @@ namespace ALSARIA.Tests
             using (var frm = new ALSARIA.Sale.FactorForoosh.frmFactorForooshAdd(true, bargeh.ID))
             {
                 frm.Show();
-                var until = System.DateTime.Now.AddSeconds(30);
-                while (frm.Text.Contains("(بارگذاری)") && System.DateTime.Now < until)
-                    Application.DoEvents();
+                Assert.True(MenuRow.Until(() => !frm.Text.Contains("(بارگذاری)")));
                 Assert.Equal(bargeh.Code.ToString(), Find<ALSARIA.UserControls.ucAutoCodeProperty>(frm, "ucCode").txtCode.Text);
                 Assert.Equal(9101, Find<ALSARIA.UserControls.ucTafsiliProperty>(frm, "nsTanzimatFactor_Taf_ID_Moshtari").MyTafsili.ID);
                 var rows = (IEnumerable<BargehDetail>)Find<ALSARIA.UserControls.ucGridJanusProperty>(frm, "dgBargehDetails").DataSource;

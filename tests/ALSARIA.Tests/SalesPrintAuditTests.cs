@@ -226,9 +226,7 @@ namespace ALSARIA.Tests
                     using (var frm = hi.LoadFormWithAssembly("ALSARIA.Sale.FactorForoosh", "ALSARIA.Sale.FactorForoosh.frmFactorForooshAdd", true, sale.ID))
                     {
                         frm.Show();
-                        var until = System.DateTime.Now.AddSeconds(30);
-                        while (frm.Text.Contains("(بارگذاری)") && System.DateTime.Now < until)
-                            Application.DoEvents();
+                        Assert.True(MenuRow.Until(() => !frm.Text.Contains("(بارگذاری)")));
                         // What DoPayAndPrint does after its commit when the setting Printing is on (the form's own save stops at its date box here).
                         frm.GetType().GetMethod("Print", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(bool) }, null).Invoke(frm, new object[] { false });
                     }
@@ -311,9 +309,7 @@ namespace ALSARIA.Tests
                 // Shown starts the retrieve on a worker that reports back on the UI thread.
                 frm.Show();
                 var grid = Find<ucGridJanusProperty>(frm, "dg");
-                var until = System.DateTime.Now.AddSeconds(30);
-                while (grid.DataSource == null && System.DateTime.Now < until)
-                    Application.DoEvents();
+                Assert.True(MenuRow.Until(() => grid.DataSource != null && MenuRow.Settled(frm)));
                 // No store system here: each goods line is costed at the goods' purchase price.
                 Assert.True(Find<RadioButton>(frm, "rdbtnMoshtari").Checked);
                 var row = Assert.Single((IEnumerable<ALSARIA.Sale_BLL.Models.SoodFactorView>)grid.DataSource);
@@ -505,9 +501,7 @@ namespace ALSARIA.Tests
                 using (var frm = new ALSARIA.Controls.HIAssembly().LoadFormWithAssembly("ALSARIA.Sale.FactorForoosh", "ALSARIA.Sale.FactorForoosh.frmFactorForooshAdd", false))
                 {
                     frm.Show();
-                    var until = System.DateTime.Now.AddSeconds(30);
-                    while (frm.Text.Contains("(بارگذاری)") && System.DateTime.Now < until)
-                        Application.DoEvents();
+                    Assert.True(MenuRow.Until(() => !frm.Text.Contains("(بارگذاری)")));
                     Find<ucTafsiliProperty>(frm, "nsTanzimatFactor_Taf_ID_Moshtari").SetTafsili(991397);
                     var receipts = Find<ALSARIA.Trade.Base.ucDaryaft>(frm, "ucDaryaft1");
                     Find<ucToolbarProperty>(receipts, "ToolbrUcGrid").Button("Havaleh").PerformClick();
@@ -612,9 +606,7 @@ namespace ALSARIA.Tests
                 using (var frm = new ALSARIA.Controls.HIAssembly().LoadFormWithAssembly("ALSARIA.Sale.FactorForoosh", "ALSARIA.Sale.FactorForoosh.frmFactorForooshAdd", false))
                 {
                     frm.Show();
-                    var until = System.DateTime.Now.AddSeconds(30);
-                    while (frm.Text.Contains("(بارگذاری)") && System.DateTime.Now < until)
-                        Application.DoEvents();
+                    Assert.True(MenuRow.Until(() => !frm.Text.Contains("(بارگذاری)")));
                     Find<ucTafsiliProperty>(frm, "nsTanzimatFactor_Taf_ID_Moshtari").SetTafsili(991393);
                     Find<ALSARIA.Controls.sTextBox>(frm, "J4Wc5YgwxT").Text = "991393001";
                     Find<ALSARIA.Controls.sButton>(frm, "btnCode").PerformClick();

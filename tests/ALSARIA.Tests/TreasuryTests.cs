@@ -395,11 +395,12 @@ namespace ALSARIA.Tests
             using (form)
             {
                 form.Show();
+                // the load on show runs on the screen's thread: it has ended before this one starts
+                Assert.True(MenuRow.Until(() => MenuRow.Settled(form)));
                 var grid = (ucGridJanusProperty)form.Controls.Find("ucGridView", true)[0];
                 grid.DataSource = null;
                 ((ALSARIA.Controls.frmBaseView)form).RefreshDG();
-                // (the load on show and this one fill one list in turn: wait for the row, not for the first binding)
-                for (int i = 0; i < 300 && !((grid.DataSource as List<ALSARIA.TafsiliPack_BLL.Models.TafsiliRemindView>)?.ToList().Any(r => r.ID == id) ?? false); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                Assert.True(MenuRow.Until(() => grid.DataSource is List<ALSARIA.TafsiliPack_BLL.Models.TafsiliRemindView> && MenuRow.Settled(form)));
                 var row = ((List<ALSARIA.TafsiliPack_BLL.Models.TafsiliRemindView>)grid.DataSource).Single(r => r.ID == id);
                 Assert.Equal(4500000m, row.Price);
                 Assert.Equal("حساب 12101", row.Taf_Title);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using ALSARIA.Controls;
 using ALSARIA.Controls.MessageForms;
@@ -61,24 +60,20 @@ namespace ALSARIA.Tests
             return form;
         }
 
+        /// <summary>Waits until the list's load thread has bound its rows and ended.</summary>
         private static void WaitLoaded(Form list)
         {
             var refresh = Inner<ucToolbarProperty>(list, "ucToolbarPropertyUp1").Button(ButtonType.Refresh);
-            for (int i = 0; i < 1000 && (!refresh.Enabled || Inner<List<VoucherView>>(list, "lstInitVoucher") == null); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
+            Assert.True(Until(() => refresh.Enabled && Inner<List<VoucherView>>(list, "lstInitVoucher") != null && Settled(list)));
         }
 
         /// <summary>
         /// Answers yes to every question and closes every message; a group dialog (form type, its toolbar, its start
-        /// button, its worker thread) is started once and closed when its worker has ended.
+        /// button) is started once and closed when its worker thread has ended (or a minute after its start).
         /// </summary>
-        private static Timer Driver(List<string> shown, params (Type form, string toolbar, ButtonType start, string worker)[] groups)
+        private static Timer Driver(List<string> shown, params (Type form, string toolbar, ButtonType start)[] groups)
         {
-            var started = new HashSet<Form>();
-            var until = DateTime.Now.AddSeconds(60);
+            var started = new Dictionary<Form, DateTime>();
             var timer = new Timer { Interval = 150 };
             timer.Tick += (s, e) =>
             {
@@ -92,12 +87,13 @@ namespace ALSARIA.Tests
                 foreach (var g in groups)
                     foreach (var dlg in Application.OpenForms.OfType<Form>().Where(f => f.GetType() == g.form).ToList())
                     {
-                        if (started.Add(dlg))
+                        if (!started.ContainsKey(dlg))
                         {
+                            started[dlg] = DateTime.Now.AddSeconds(60);
                             shown.Add(g.form.Name);
                             Inner<ucToolbarProperty>(dlg, g.toolbar).Button(g.start).PerformClick();
                         }
-                        else if (Inner<Thread>(dlg, g.worker)?.IsAlive != true || DateTime.Now > until)
+                        else if (Settled(dlg) || DateTime.Now > started[dlg])
                             dlg.Close();
                     }
             };
@@ -148,8 +144,8 @@ namespace ALSARIA.Tests
             const int fc = 991502;
             var ids = Vouchers(fc, (1, 14030105, 900), (2, 14030106, 900), (3, 14030107, 900));
             var shown = new List<string>();
-            var timer = Driver(shown, (typeof(frmVoucherFinalizeGroup), "ucToolbarProperty1", ButtonType.Save, "thr"),
-                (typeof(frmVoucherFinalizeBackGroup), "ucToolbar", ButtonType.DoWork, "_thread"));
+            var timer = Driver(shown, (typeof(frmVoucherFinalizeGroup), "ucToolbarProperty1", ButtonType.Save),
+                (typeof(frmVoucherFinalizeBackGroup), "ucToolbar", ButtonType.DoWork));
             Func<int[]> states = () =>
             {
                 using (var db = Global.GetDB())
@@ -185,7 +181,7 @@ namespace ALSARIA.Tests
             const int fc = 991503;
             var ids = Vouchers(fc, (1, 14030105, 900), (2, 14030106, 900), (3, 14030107, 900), (4, 14030108, 900));
             var shown = new List<string>();
-            var timer = Driver(shown, (typeof(frmVoucherDeleteGroup), "ucToolbarProperty1", ButtonType.Delete, "thrDelete"));
+            var timer = Driver(shown, (typeof(frmVoucherDeleteGroup), "ucToolbarProperty1", ButtonType.Delete));
             try
             {
                 using (var list = OpenList())
