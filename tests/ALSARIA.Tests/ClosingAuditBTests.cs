@@ -269,16 +269,6 @@ namespace ALSARIA.Tests
             Assert.Equal("09120992706", receiver);
         }
 
-        private static void WaitFor(Func<bool> done, int seconds = 30)
-        {
-            var until = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
         [Fact]
         public void AFolderIsCreatedRenamedAndRemovedInTheRemoteFolderBrowser()
         {
@@ -300,7 +290,7 @@ namespace ALSARIA.Tests
                 {
                     frm.Show();
                     var tree = Find<TreeView>(frm, "tvwRemotePath");
-                    WaitFor(() => tree.Nodes.Count > 0);
+                    Until(() => tree.Nodes.Count > 0 && Settled(frm));
                     var toolbar = Find<ucToolbarProperty>(frm, "ucToolbar");
                     // The label edit the tree ends with, as the user's typing ends it.
                     var endEdit = frm.GetType().GetMethod("tvwRemotePath_AfterLabelEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
@@ -308,18 +298,18 @@ namespace ALSARIA.Tests
 
                     toolbar.Button("btnCreateDirectory").PerformClick();
                     endEdit.Invoke(frm, new object[] { tree, new NodeLabelEditEventArgs(tree.Nodes.Cast<TreeNode>().Last(), "docs9927") });
-                    WaitFor(() => Node("docs9927") != null);
+                    Until(() => Node("docs9927") != null && Settled(frm));
                     Assert.True(System.IO.Directory.Exists("/home/voip/" + folder + "/docs9927"));
 
                     tree.SelectedNode = Node("docs9927");
                     toolbar.Button("btnEdit").PerformClick();
                     endEdit.Invoke(frm, new object[] { tree, new NodeLabelEditEventArgs(tree.SelectedNode, "guide9927") });
-                    WaitFor(() => Node("guide9927") != null);
+                    Until(() => Node("guide9927") != null && Settled(frm));
                     Assert.Equal(new[] { "guide9927" }, System.IO.Directory.GetDirectories("/home/voip/" + folder).Select(System.IO.Path.GetFileName));
 
                     tree.SelectedNode = Node("guide9927");
                     toolbar.Button("btnRemove").PerformClick();
-                    WaitFor(() => Node("guide9927") == null && Node("..") != null);
+                    Until(() => Node("guide9927") == null && Node("..") != null && Settled(frm));
                     Assert.Empty(System.IO.Directory.GetDirectories("/home/voip/" + folder));
                 }
                 Assert.Equal(new[] { nameof(YesNoMessage) }, shown);

@@ -72,16 +72,6 @@ namespace ALSARIA.Tests
             return timer;
         }
 
-        private static void WaitFor(List<string> shown)
-        {
-            var until = DateTime.Now.AddSeconds(60);
-            while (shown.Count == 0 && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
         [Fact]
         public void GoodsFromAnExcelSheetAreSavedWithTheirOpeningStock()
         {
@@ -107,7 +97,7 @@ namespace ALSARIA.Tests
                 var grid = (ucGridJanusProperty)frm.Controls.Find("ucGridJanusProperty1", true)[0];
                 Assert.Equal(2, ((System.Data.DataTable)grid.DataSource).Rows.Count);
                 ((ucToolbarProperty)frm.Controls.Find("ucToolbarProperty1", true)[0]).Button(ButtonType.Save).PerformClick();
-                WaitFor(shown);
+                Until(() => shown.Count > 0 && Settled(frm));
             }
             timer.Dispose();
             File.Delete(path);
@@ -143,7 +133,7 @@ namespace ALSARIA.Tests
                 var grid = (ucGridJanusProperty)frm.Controls.Find("ucGridJanusProperty1", true)[0];
                 Assert.Equal(2, ((System.Data.DataTable)grid.DataSource).Rows.Count);
                 ((ucToolbarProperty)frm.Controls.Find("ucToolbarProperty1", true)[0]).Button(ButtonType.btnSave).PerformClick();
-                WaitFor(shown);
+                Until(() => shown.Count > 0 && Settled(frm));
             }
             timer.Dispose();
             File.Delete(path);

@@ -410,14 +410,8 @@ namespace ALSARIA.Tests
             {
                 view.Show();
                 var grid = Field<ALSARIA.UserControls.ucGridJanusProperty>(view, "ucGridJanusProperty1");
-                var until = System.DateTime.Now.AddSeconds(10);
                 List<ALSARIA.TimeCard_BLL.Models.TimeCardShiftChangeView> rows = null;
-                while ((rows == null || !rows.Any(r => r.ID == change.ID)) && System.DateTime.Now < until)
-                {
-                    System.Windows.Forms.Application.DoEvents();
-                    System.Threading.Thread.Sleep(50);
-                    rows = grid.GetDataRows<ALSARIA.TimeCard_BLL.Models.TimeCardShiftChangeView>();
-                }
+                MenuRow.Until(() => (rows = grid.GetDataRows<ALSARIA.TimeCard_BLL.Models.TimeCardShiftChangeView>()) != null && rows.Any(r => r.ID == change.ID) && MenuRow.Settled(view));
                 var row = rows.Single(r => r.ID == change.ID);
                 Assert.Equal("شب کار", row.Shift_Title);
                 Assert.Equal("پرسنل 9571", row.Title);
@@ -692,7 +686,8 @@ namespace ALSARIA.Tests
             {
                 frm.Show();
                 var grid = Field<ALSARIA.UserControls.ucGridJanusProperty>(frm, "gridList");
-                for (int i = 0; i < 50 && grid.DataSource == null; i++) { System.Threading.Thread.Sleep(100); System.Windows.Forms.Application.DoEvents(); }
+                // its Load lists the calendars on a thread of its own
+                Assert.True(MenuRow.Until(() => grid.DataSource != null && MenuRow.Settled(frm)));
                 Assert.Contains(grid.GetDataRows<Calendar>(), r => r.Code == 9701);
             }
             // The menu row of a single day's entry opens too.

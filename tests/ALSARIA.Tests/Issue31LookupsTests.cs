@@ -166,7 +166,7 @@ namespace ALSARIA.Tests
                 var grid = Find<ucGridJanusProperty>(frm, "datagList");
                 for (int round = 0; round < 2; round++)
                 {
-                    for (int i = 0; i < 150 && (!search.Enabled || grid.DataSource == null); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                    Until(() => search.Enabled && grid.DataSource != null && Settled(frm));
                     Assert.NotNull(grid.DataSource);
                     frm.Activate();
                     grid.DG.Focus();

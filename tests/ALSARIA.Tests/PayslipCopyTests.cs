@@ -286,6 +286,9 @@ namespace ALSARIA.Tests
                 {
                     frm.Show();
                     Field<ucTafsiliProperty>(frm, "ucTafsili1").SetTafsili(person);
+                    // the person's change loads the report's rows on a thread of its own: waited for, so that they do not
+                    // replace the rows given here and the thread does not call back into the closed form
+                    Assert.True(MenuRow.Until(() => MenuRow.Settled(frm)));
                     frm.GetType().GetField("lstAllView", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(frm, days);
                     Field<sButton>(frm, "btnPrint").PerformClick();
                 }

@@ -334,15 +334,11 @@ namespace ALSARIA.Tests
                     List<ALSARIA.EntityView.ShiftWorkGroupView> Rows(System.Func<List<ALSARIA.EntityView.ShiftWorkGroupView>, bool> done)
                     {
                         // the list loads on a thread of its own and binds on the form's thread
-                        for (int i = 0; i < 100; i++)
-                        {
-                            Application.DoEvents();
-                            var now = grid.DataSource as List<ALSARIA.EntityView.ShiftWorkGroupView>;
-                            if (now != null && done(now)) return now;
-                            System.Threading.Thread.Sleep(50);
-                        }
+                        Until(() => grid.DataSource is List<ALSARIA.EntityView.ShiftWorkGroupView> now && done(now) && Settled(frm));
                         return grid.DataSource as List<ALSARIA.EntityView.ShiftWorkGroupView>;
                     }
+                    // the Load's own load ends before the group is picked, so that its rows do not come after the group's
+                    Rows(l => true);
                     Field<ALSARIA.Controls.sComboBox>(frm, "comboboxWorkGroup").SelectedValue = group.ID;
                     var row = Assert.Single(Rows(l => l.Any()));
                     Assert.Equal((link.ID, shift.ID, group.ID), (row.ID, row.Shi_ID, row.WG_ID));

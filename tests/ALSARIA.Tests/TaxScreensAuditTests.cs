@@ -121,7 +121,7 @@ namespace ALSARIA.Tests
         {
             var search = ((ucToolbarProperty)form.Controls.Find("Toolbar", true)[0]).Button(ButtonType.Search);
             var grid = (ucGridJanusProperty)form.Controls.Find("datagList", true)[0];
-            for (int i = 0; i < 150 && (!search.Enabled || grid.DataSource == null); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+            Until(() => search.Enabled && grid.DataSource != null && Settled(form));
             Assert.NotNull(grid.DataSource);
         }
 
@@ -284,7 +284,7 @@ namespace ALSARIA.Tests
                 {
                     form.Show();
                     var grid = (ucGridJanusProperty)form.Controls.Find("ucGrid", true)[0];
-                    for (int i = 0; i < 100 && grid.DataSource == null && !shown.Any(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                    Until(() => grid.DataSource != null || shown.Any());
                     var row = Assert.Single((List<ReportJsonFile>)grid.DataSource);
                     Assert.Equal("g991403a", row.Guid);
                     Assert.True(row.Selected);

@@ -69,16 +69,6 @@ namespace ALSARIA.Tests
 
         private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
-        private static void WaitFor(System.Func<bool> done, int seconds = 30)
-        {
-            var until = System.DateTime.Now.AddSeconds(seconds);
-            while (!done() && System.DateTime.Now < until)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
         private static void Click(Control map, int x, int y) =>
             typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
@@ -299,11 +289,11 @@ namespace ALSARIA.Tests
                 {
                     frm.Show();
                     var tree = Find<TreeView>(frm, "tvwRemotePath");
-                    WaitFor(() => tree.Nodes.Count > 0);
+                    Until(() => tree.Nodes.Count > 0 && Settled(frm));
                     Assert.Equal(new[] { ".." }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
                     var toolbar = Find<ucToolbarProperty>(frm, "ucToolbar");
                     toolbar.Button("btnUpload").PerformClick();
-                    WaitFor(() => tree.Nodes.Cast<TreeNode>().Any(n => n.Text == "guide9918.png"));
+                    Until(() => tree.Nodes.Cast<TreeNode>().Any(n => n.Text == "guide9918.png") && Settled(frm));
                     tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "guide9918.png");
                     toolbar.Button(ButtonType.Accept).PerformClick();
                     Assert.Equal(DialogResult.OK, frm.DialogResult);
