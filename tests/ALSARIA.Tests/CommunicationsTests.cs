@@ -325,11 +325,7 @@ namespace ALSARIA.Tests
                     var caller = new AsterNET.NetStandard.Manager.ManagerConnection("127.0.0.1", 5038, "admin", "amp");
                     caller.Login();
                     caller.SendAction(new AsterNET.NetStandard.Manager.Action.OriginateAction { Channel = "SIP/216", Context = "from-internal", Exten = "100", Priority = "1", CallerId = "216 <216>", Async = true });
-                    for (int i = 0; i < 60 && tiles.Controls.Count == 0; i++)
-                    {
-                        Application.DoEvents();
-                        System.Threading.Thread.Sleep(50);
-                    }
+                    MenuRow.Until(() => tiles.Controls.Count > 0);   // the tile comes from the connection's event thread
                     caller.Logoff();
                     Assert.Equal(" / 216", tiles.Controls[0].Controls.Find("labelTitle", true)[0].Text);
                 }
@@ -462,9 +458,12 @@ namespace ALSARIA.Tests
             using (var frm = new frmCampaignCallQueue())
             {
                 frm.Show();
+                // its Load's AGI listener serves until the window is closed: closed once it listens (or could not), so the close ends it
+                Assert.True(MenuRow.Until(() => Issue34StoreTests.AgiListens() || MenuRow.Settled(frm)));
                 ((ComboBox)frm.Controls.Find("cboCamapign", true)[0]).SelectedValue = campaignId;
                 ((ucToolbarProperty)frm.Controls.Find("tbMain", true)[0]).Button("btnStartCalling").PerformClick();
                 frm.Close();
+                Assert.True(MenuRow.Until(() => MenuRow.Settled(frm)));
             }
             timer.Dispose();
             Assert.Equal(new[] { nameof(OkErrorMessage) }, shown);

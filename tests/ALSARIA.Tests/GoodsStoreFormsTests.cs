@@ -548,28 +548,20 @@ namespace ALSARIA.Tests
                 using (var frm = hi.LoadFormWithAssembly("ALSARIA.Store.Stock_Taking", "ALSARIA.Store.Stock_Taking.frmStockTakingItemList"))
                 {
                     frm.Show();
+                    // binding its combo started a load of the first stock taking; it ends before another is chosen (both loads fill one list)
+                    Assert.True(MenuRow.Until(() => MenuRow.Settled(frm)));
                     Find<ComboBox>(frm, "cmbGheymatForush").SelectedValue = st.ID;
                     var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
                     frm.GetType().GetMethod("btnNew_Click", flags).Invoke(frm, new object[] { frm, EventArgs.Empty });   // its add button: goods picked in FrmKalaSearch
                     var grid = Find<ucGridJanusProperty>(frm, "ucGridGheymatForush");
                     List<ALSARIA.Store.Stock_TakingBll.Models.StockTakingItemView> items = null;
-                    for (int i = 0; i < 100 && !(items?.Any() ?? false); i++)
-                    {
-                        Application.DoEvents();
-                        System.Threading.Thread.Sleep(100);
-                        items = grid.DataSource as List<ALSARIA.Store.Stock_TakingBll.Models.StockTakingItemView>;
-                    }
+                    Assert.True(MenuRow.Until(() => ((items = grid.DataSource as List<ALSARIA.Store.Stock_TakingBll.Models.StockTakingItemView>)?.Any() ?? false) && MenuRow.Settled(frm)));
                     var item = Assert.Single(items);
                     Assert.Equal((kalId, 5d), (item.Kal_ID, item.Deductions));
                     frm.GetType().GetMethod("ToolbarButonCorrectRemain_Click", flags).Invoke(frm, new object[] { frm, EventArgs.Empty });   // its shortage button
                     Assert.True(grid.DG.MoveTo((object)item));
                     frm.GetType().GetMethod("btnDelete_Click", flags).Invoke(frm, new object[] { frm, EventArgs.Empty });   // its delete button on the count line
-                    var reload = (System.Threading.Thread)frm.GetType().GetField("_thLoadData", flags).GetValue(frm);
-                    for (int i = 0; i < 100 && reload != null && reload.IsAlive; i++)   // the list reloads on its own thread; let it end before the form goes
-                    {
-                        Application.DoEvents();
-                        System.Threading.Thread.Sleep(100);
-                    }
+                    Assert.True(MenuRow.Until(() => MenuRow.Settled(frm)));   // the list reloads on its own thread; let it end before the form goes
                     Application.DoEvents();
                 }
             }

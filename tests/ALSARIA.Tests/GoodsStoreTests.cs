@@ -665,11 +665,8 @@ namespace ALSARIA.Tests
             {
                 frm.Show();
                 var grid = (ucGridJanusProperty)frm.Controls.Find("ucGridJanusProperty", true)[0];
-                for (int i = 0; i < 100 && grid.DataSource == null; i++)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(100);
-                }
+                // its Load's refresh fills the grid on its own thread, through Invoke
+                Assert.True(MenuRow.Until(() => grid.DataSource != null && MenuRow.Settled(frm)));
                 var row = Assert.Single((List<ALSARIA.Base.Goods_BLL.Models.KalaDarAnbarView>)grid.DataSource, r => r.Kal_ID == kalId);
                 Assert.Equal((15d, 1200000m), (row.MojoodiAvalDoreh, row.SumPrice));
             }
@@ -702,17 +699,11 @@ namespace ALSARIA.Tests
             {
                 frm.Show();
                 // binding its combo started a load of the first stock taking; it ends before another is chosen (both loads fill one list)
-                var first = (System.Threading.Thread)frm.GetType().GetField("_thLoadData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
-                for (int i = 0; i < 300 && first != null && first.IsAlive; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                Assert.True(MenuRow.Until(() => MenuRow.Settled(frm)));
                 Application.DoEvents();
                 ((ComboBox)frm.Controls.Find("cmbGheymatForush", true)[0]).SelectedValue = st.ID;
                 var grid = (ucGridJanusProperty)frm.Controls.Find("ucGridGheymatForush", true)[0];
-                for (int i = 0; i < 300 && items.Count == 0; i++)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(100);
-                    items = grid.DataSource as List<ALSARIA.Store.Stock_TakingBll.Models.StockTakingItemView> ?? items;
-                }
+                Assert.True(MenuRow.Until(() => (items = grid.DataSource as List<ALSARIA.Store.Stock_TakingBll.Models.StockTakingItemView> ?? items).Count > 0 && MenuRow.Settled(frm)));
             }
             Assert.Equal(3, Assert.Single(items).Additions);
             Bargeh slip;

@@ -50,14 +50,8 @@ namespace ALSARIA.Tests
 
         internal static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
-        private static void Wait(Func<bool> done)
-        {
-            for (int i = 0; i < 300 && !done(); i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(100);
-            }
-        }
+        /// <summary>True once the campaign call queue's AGI listener listens: its Load starts it on a thread that serves until the window is closed.</summary>
+        internal static bool AgiListens() => System.Net.NetworkInformation.IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpListeners().Any(l => l.Port == 4573);
 
         /// <summary>A goods with an opening stock in the store (its kardex price is the opening price).</summary>
         private static int GoodsInStore(CurrentUserView user, string code, int store, double quantity, decimal price)
@@ -125,11 +119,10 @@ namespace ALSARIA.Tests
                 using (var frm = MenuRow.OpenFromMenu("ALSARIA.Store.Stock_Taking.frmStockTakingItemList"))
                 {
                     frm.Show();
-                    var load = frm.GetType().GetField("_thLoadData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                    Wait(() => !(load.GetValue(frm) as System.Threading.Thread)?.IsAlive ?? true);
+                    Assert.True(MenuRow.Until(() => MenuRow.Settled(frm)));
                     Find<ComboBox>(frm, "cmbGheymatForush").SelectedValue = st.ID;
                     var grid = Find<ucGridJanusProperty>(frm, "ucGridGheymatForush");
-                    Wait(() => (grid.DataSource as List<ALSARIA.Store.Stock_TakingBll.Models.StockTakingItemView>)?.Count == 2);
+                    Assert.True(MenuRow.Until(() => (grid.DataSource as List<ALSARIA.Store.Stock_TakingBll.Models.StockTakingItemView>)?.Count == 2 && MenuRow.Settled(frm)));
                     var toolbar = Find<ucToolbarProperty>(frm, "toolbarSituation");
                     toolbar.Button("اصلاح تعداد").PerformClick();        // the surplus slip
                     toolbar.Button("معدل میزان موجودی").PerformClick();  // the deficit slip
@@ -208,7 +201,7 @@ namespace ALSARIA.Tests
                     Find<TextBox>(frm, "txtReceiver").Text = "09121993401" + Environment.NewLine + "09121993402";
                     Find<TextBox>(frm, "txtBody").Text = "گروهی 993402";
                     Find<ucToolbarProperty>(frm, "ucToolbarProperty1").Button(ButtonType.Ok).PerformClick();
-                    Wait(() => shown.Count >= 2);
+                    MenuRow.Until(() => shown.Count >= 2);
                 }
             }
             finally { answer.Dispose(); }
@@ -244,12 +237,16 @@ namespace ALSARIA.Tests
                 using (var queue = MenuRow.OpenFromMenu("ALSARIA.CallCenter.Campaign.frmCampaignCallQueue"))
                 {
                     queue.Show();
+                    // its Load's AGI listener serves until the window is closed: closed once it listens (or could not), so the close ends it
+                    Assert.True(MenuRow.Until(() => AgiListens() || MenuRow.Settled(queue)));
                     Find<ComboBox>(queue, "cboCamapign").SelectedValue = id;
                     var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
                     // the campaign its start button reads once the licence allows auto-calling (no licence here does)
                     using (var db = Global.GetDB())
                         queue.GetType().GetField("Selectedcampaign", flags).SetValue(queue, new ALSARIA.CallCenter.Campaign_BLL.CampaignBll(user).GetByID(id, db));
                     Assert.True((bool)queue.GetType().GetMethod("CanCall", flags).Invoke(queue, null));
+                    queue.Close();
+                    Assert.True(MenuRow.Until(() => MenuRow.Settled(queue)));
                 }
             }
             finally { answer.Dispose(); }

@@ -475,9 +475,9 @@ namespace ALSARIA.Tests
                 var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
                 ((System.Windows.Forms.RadioButton)form.GetType().GetField("rbset2", flags).GetValue(form)).Checked = true;   // Increase
                 ((ALSARIA.Controls.frmBaseView)form).RefreshDG();
-                var f = form.GetType().GetField("lst", flags);
-                for (int i = 0; i < 100 && f.GetValue(form) == null; i++) { System.Threading.Thread.Sleep(100); System.Windows.Forms.Application.DoEvents(); }
-                var shown = (List<ALSARIA.TrustedGoods_BLL.Models.TrustedGoodsReport>)f.GetValue(form);
+                // the search runs on its own thread, which fills lst and then the grid (through Invoke)
+                Assert.True(MenuRow.Until(() => MenuRow.Settled(form)));
+                var shown = (List<ALSARIA.TrustedGoods_BLL.Models.TrustedGoodsReport>)form.GetType().GetField("lst", flags).GetValue(form);
                 Assert.Contains(shown, r => r.Kal_ID == 1 && r.Count >= 4);
             }
         }

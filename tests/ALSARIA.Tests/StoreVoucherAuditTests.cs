@@ -461,16 +461,13 @@ namespace ALSARIA.Tests
                     var grid = (ucGridJanusProperty)form.Controls.Find("uChart", true)[0];
                     var toolbar = (ucToolbarProperty)form.Controls.Find("ucToolbarProperty1", true)[0];
                     Func<int> index = () => ((grid.DataSource as List<ALSARIA.Store.Stock_TakingBll.Models.StockTakingPeriodView>) ?? new List<ALSARIA.Store.Stock_TakingBll.Models.StockTakingPeriodView>()).FindIndex(p => p.ID == period.ID);
-                    var until = DateTime.Now.AddSeconds(20);
-                    while (index() < 0 && DateTime.Now < until) Application.DoEvents();
+                    Assert.True(Until(() => index() >= 0 && Settled(form)));
                     grid.MoveToRowIndex(index());
                     toolbar.Button(ButtonType.Edit).PerformClick();
                     Assert.Equal(period.ID, opened);
                     toolbar.Button(ButtonType.Delete).PerformClick();
                     // the list reloads on its thread without the period (the screen stays open until it has)
-                    until = DateTime.Now.AddSeconds(20);
-                    while (index() >= 0 && DateTime.Now < until) Application.DoEvents();
-                    Assert.True(index() < 0);
+                    Assert.True(Until(() => index() < 0 && Settled(form)));
                 }
             }
             finally
