@@ -458,6 +458,8 @@ namespace ALSARIA.Store.Stock_Taking
                 return;
             }
             dataGridView1.ShowLoading();
+            // the constructor's combo binding comes here before the window is made; the load hands its rows back through Invoke, which needs it
+            var handle = Handle;
 
             _thLoadData = new Thread(LoadDataForDGThread);
             _thLoadData.IsBackground = true;

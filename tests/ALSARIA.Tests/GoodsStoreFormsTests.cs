@@ -505,6 +505,21 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void TheStockTakingListStartedOnASlowMachineBindsTheLoadItsConstructorStarted()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = User();
+            using (var db = Global.GetDB())
+                Assert.True(new ALSARIA.Store.Stock_TakingBll.StockTakingBll(User()).Add(new StockTaking { FC_ID = 1, Pro_ID_VahedMali = 1, Pro_ID_Anbar = NewStore("انبار 98042"), Title = "انبارگردانی 98042", FromDate = 14050101, ToDate = 14050110 }, db));
+            using (var frm = new HIAssembly().LoadFormWithAssembly("ALSARIA.Store.Stock_Taking", "ALSARIA.Store.Stock_Taking.frmStockTakingItemList"))
+            {
+                // binding its combo started a load; here it ends before the window is shown, as when showing it is slow
+                Assert.True(MenuRow.Until(() => MenuRow.Settled(frm)));
+                frm.Show();
+                Assert.NotNull(Find<ucGridJanusProperty>(frm, "ucGridGheymatForush").DataSource);
+            }
+        }
+
+        [Fact]
         public void Goods_picked_in_FrmKalaSearch_are_counted_in_frmStockTakingItemList_the_shortage_is_saved_in_FrmDeductionAdd_and_the_count_line_deleted()
         {
             var user = User();
