@@ -125,17 +125,13 @@ namespace ALSARIA.Tests
             }
 
             System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
-            try
+            using (var form = new TimeCard.OperationFolder.frmGetInfoFromDevice())
             {
-                using (var form = new TimeCard.OperationFolder.frmGetInfoFromDevice())
-                {
-                    var transfer = typeof(TimeCard.OperationFolder.frmGetInfoFromDevice).GetMethod("TransferInfoFromDevice", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                    Assert.True(((System.Threading.Tasks.Task<bool>)transfer.Invoke(form, new object[] { device.ID, 14050311, 14050311, "" })).Result);
-                    // A second read of the same day adds nothing.
-                    Assert.True(((System.Threading.Tasks.Task<bool>)transfer.Invoke(form, new object[] { device.ID, 14050311, 14050311, "" })).Result);
-                }
+                var transfer = typeof(TimeCard.OperationFolder.frmGetInfoFromDevice).GetMethod("TransferInfoFromDevice", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                Assert.True(((System.Threading.Tasks.Task<bool>)transfer.Invoke(form, new object[] { device.ID, 14050311, 14050311, "" })).Result);
+                // A second read of the same day adds nothing.
+                Assert.True(((System.Threading.Tasks.Task<bool>)transfer.Invoke(form, new object[] { device.ID, 14050311, 14050311, "" })).Result);
             }
-            finally { System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = true; } // the later screens' workers complete on the UI thread again
             using (var db = Global.GetDB())
             {
                 Assert.Equal(new short[] { 485, 990 }, db.PersenelEnterExits.Where(p => p.Taf_ID == 9541 && p.Tarikh == 14050311).Select(p => p.Saat).OrderBy(s => s).ToArray());
