@@ -8,7 +8,6 @@ using ALSARIA.Enums;
 using ALSARIA.StartUp;
 using ALSARIA.Static;
 using ALSARIA.Users.Classes;
-using ALSARIA.Utility;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
 
@@ -56,14 +55,8 @@ namespace ALSARIA.Tests
                 var menu = new frmMainMenu();
                 var flow = (Control)typeof(frmMainMenu).GetField("mFlow", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu);
                 var shortcuts = (Control)typeof(frmMainMenu).GetField("pnlShortcut", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu);
-                bool Loaded()
-                {
-                    using (var db = Global.GetDB())
-                        if (new ALSARIA.Treasury_BLL.BargehDaryaftBll(UserStatic.CurrentUser).GetCheksForPass(PersianNowDate.NowInt(), db).Any())
-                            return false;
-                    return flow.Controls.Count == menu.LstMenu.Count(m => m.Place_ID == null) && shortcuts.Controls.Count == menu.lstShortcut.Count
-                        && MenuRow.Settled(menu);
-                }
+                bool Loaded() => !MainMenuTests.DueChequesLeft() && flow.Controls.Count == menu.LstMenu.Count(m => m.Place_ID == null)
+                    && shortcuts.Controls.Count == menu.lstShortcut.Count && MenuRow.Settled(menu);
                 bool open = false, loaded = false;
                 var watch = System.Diagnostics.Stopwatch.StartNew();
                 var close = new Timer { Interval = 100 };

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -57,15 +56,15 @@ namespace ALSARIA.Tests
         {
             var handle = menu.Handle; // Load comes once the window is made, as Show makes it
             typeof(Form).GetMethod("OnLoad", Hidden).Invoke(menu, new object[] { EventArgs.Empty });
-            var watch = Stopwatch.StartNew();
-            bool Due()
-            {
-                using (var db = Global.GetDB())
-                    return new ALSARIA.Treasury_BLL.BargehDaryaftBll(Admin()).GetCheksForPass(PersianNowDate.NowInt(), db).Any();
-            }
-            while ((Due() || (done != null && !done()) || !MenuRow.Settled(menu)) && watch.ElapsedMilliseconds < 60000)
-                Application.DoEvents();
+            Assert.True(MenuRow.Until(() => !DueChequesLeft() && (done == null || done()) && MenuRow.Settled(menu)));
             for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(25); }
+        }
+
+        /// <summary>Whether a cheque whose date has come is still waiting for the start's background pass.</summary>
+        internal static bool DueChequesLeft()
+        {
+            using (var db = Global.GetDB())
+                return new ALSARIA.Treasury_BLL.BargehDaryaftBll(Admin()).GetCheksForPass(PersianNowDate.NowInt(), db).Any();
         }
 
         private static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, Hidden).GetValue(form);
