@@ -1,6 +1,6 @@
 -- User audit flow report (گزارش فلوی لاگ کاربر): the procedure the given SQL names and no file defines. Caller:
 --   view_report_userauditflow_ask <- 001 Dal/UserAuditFlowReportDal.GetUserAuditFlow: EXEC view_report_userauditflow_ask N'1'
---                                    followed by the user id, start date and end date, as text, each only when it is > 0;
+--                                    followed by the user id, start date and end date, as text, each only when it is > 0 (NULL holds the place of one left out before a later one);
 --                                    rows as Human.UserAudit_BLL.Models.UserAuditFlowReportView. frmUserAuditFlowReport opens
 --                                    a row by its ID in frmAuditBrowserMultiColumn, which reads a MatterProperties row.
 -- The audit rows (MatterProperty) of the user between the dates, with the titles (Domain) of the matter's type and of the

@@ -18,10 +18,18 @@ public class UserAuditFlowReportDal
            sql += " ,@karId";
            parameters.Add("@karId", karId.ToString());
         }
+        else if (sDate > 0 || eDate > 0)
+        {
+           sql += " ,NULL";
+        }
         if (sDate > 0)
         {
             sql +=   ",@sDate";
             parameters.Add("@sDate", sDate.ToString());
+        }
+        else if (eDate > 0)
+        {
+            sql +=   ",NULL";
         }
         if (eDate > 0)
         {
