@@ -136,7 +136,8 @@ namespace ALSARIA.Trade.Scales.BaseFolder
                     txtCode.Text = "";
                     cmbScale.SelectedValue = 0;
                     cbStatus.Checked = true;
-                    ucCalbevan.SetData(Resource.Production_Source_ScoreList);
+                    if (ucCalbevan != null)
+                        ucCalbevan.SetData(Resource.Production_Source_ScoreList);
                 }
             }
         }
@@ -214,12 +215,22 @@ namespace ALSARIA.Trade.Scales.BaseFolder
                             {
                                 tr.Commit();
                             }
+                            else
+                            {
+                                tr.Rollback();
+                                return;
+                            }
                             break;
 
                         case FormActionType.EditTemplate:
                             if (bl.Update(_MyObject, db))
                             {
                                 tr.Commit();
+                            }
+                            else
+                            {
+                                tr.Rollback();
+                                return;
                             }
                             break;
 
@@ -297,6 +308,11 @@ namespace ALSARIA.Trade.Scales.BaseFolder
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+
+            if (disposing && ucCalbevan != null)
+            {
+                ucCalbevan.Dispose();
             }
 
             base.Dispose(disposing);
