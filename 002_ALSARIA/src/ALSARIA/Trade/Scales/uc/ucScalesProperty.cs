@@ -40,18 +40,31 @@ namespace ALSARIA.Trade.Scales.uc
             if(this.Height <= 26)
             {
                 lblScales.Image = Images.Png(ImageType.ScalesImage_21x26_Red);
-                lblScales.Font = new Font(fontName, 12, FontStyle.Bold);
+                SetScalesFont(12);
             }
             else if(this.Height >= 26 && this.Height <= 39)
             {
                 lblScales.Image = Images.Png(ImageType.ScalesImage_26x32_Red);
-                lblScales.Font = new Font(fontName, 16, FontStyle.Bold);
+                SetScalesFont(16);
             }
             else if(this.Height >= 39)
             {
                 lblScales.Image = Images.Png(ImageType.ScalesImage_433x544_Red);
-                lblScales.Font = new Font(fontName, 22, FontStyle.Bold);
+                SetScalesFont(22);
             }
+        }
+
+        private void SetScalesFont(float size)
+        {
+            Font newFont = new Font(fontName, size, FontStyle.Bold);
+            if (newFont.Equals(lblScales.Font))
+            {
+                newFont.Dispose();
+                return;
+            }
+            Font oldFont = lblScales.Font;
+            lblScales.Font = newFont;
+            oldFont.Dispose();
         }
         #endregion
 
