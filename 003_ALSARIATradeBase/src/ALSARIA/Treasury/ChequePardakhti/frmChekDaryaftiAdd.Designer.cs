@@ -365,7 +365,7 @@ namespace ALSARIA.Treasury.ChequePardakhti
             this.txtShabaCode.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.txtShabaCode.HelpIndex = null;
             this.txtShabaCode.Location = new System.Drawing.Point(202, 99);
-            this.txtShabaCode.MaxLength = 20;
+            this.txtShabaCode.MaxLength = 26;
             this.txtShabaCode.Multiline = true;
             this.txtShabaCode.Name = "txtShabaCode";
             this.txtShabaCode.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
