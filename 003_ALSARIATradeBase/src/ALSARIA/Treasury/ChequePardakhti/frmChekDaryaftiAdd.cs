@@ -268,7 +268,7 @@ namespace ALSARIA.Treasury.ChequePardakhti
                 // is empty. A match only shows a message with the existing entry's Code; it does
                 // not block saving.
                 DaryaftPardakht pardakht = pardakhtBll.ChekNumberExistsDaryaft(txtShomarehSanad.Text,Db);
-                if(pardakht != null)
+                if(pardakht != null && !(ForEdit && _myObject != null && pardakht.ID == _myObject.ID))
                 {
                     // The warning cites the stored record's Code so the user can locate the
                     // earlier receipt.
