@@ -251,11 +251,15 @@ namespace ALSARIA.Treasury.ChequePardakhti
         }
 
         /// <summary>
-        /// Wired to the Leave events of both the serial box and the account box, but it always
-        /// checks the serial text. The duplicate check only warns; saving is still allowed.
+        /// Wired to the Leave events of both the serial box and the account box; only a leave
+        /// from the serial box runs the check. The duplicate check only warns; saving is still allowed.
         /// </summary>
         private void txtShomarehSandoogh_Leave(object sender, EventArgs e)
         {
+            if (sender != txtSerialNo)
+                return;
+            if (ForEdit && DlcSainBF != null && txtSerialNo.Text.Trim() == (DlcSainBF.ShomarehSanad ?? string.Empty).Trim())
+                return;
             ALSARIA.Trade.Base_BLL.PardakhtBll bll = new ALSARIA.Trade.Base_BLL.PardakhtBll(UserStatic.CurrentUser);
             // A fresh context is created for each check and disposed right away, so nothing is
             // cached between leaves.
