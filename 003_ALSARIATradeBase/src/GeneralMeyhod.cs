@@ -18,9 +18,8 @@ namespace ALSARIA.Trade.Base
         {
         }
         /// <summary>
-        /// Returns true on every path: when the voucher form is confirmed, when it is cancelled,
-        /// and after any error has been shown. A caller cannot use the result to tell whether a
-        /// voucher was issued.
+        /// Returns true when the voucher form is confirmed, and false when it is cancelled or
+        /// after any error has been shown.
         /// </summary>
         public bool VoucherIssue(int id, NoeBargeh noe)
         {
@@ -128,7 +127,7 @@ namespace ALSARIA.Trade.Base
                 }
             }
 
-            return true;
+            return false;
         }
         // ReSharper disable once InconsistentNaming
         public void FillDataMapper(FactorDetailMapperView dataMapper, List<BargehDetail> LstDetail)
