@@ -64,7 +64,8 @@ namespace ALSARIA.Trade.Base
             // Order matters: the full forms are rewritten before the shorter ones, and the last
             // two patterns also catch strings already matched, so each spelling variant ends up as
             // the single joined form.
-            myString=myString.Replace("اردرکا", "اردرکار")
+            myString=myString.Replace("اردرکار", "اردرکا")
+                .Replace("اردرکا", "اردرکار")
                 .Replace("اردركار", "اردرکار")
                 .Replace("اردركا", "اردرکار")
                 .Replace("اردر كار", "اردرکار")
