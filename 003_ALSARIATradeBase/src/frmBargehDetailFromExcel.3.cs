@@ -81,7 +81,17 @@ public partial class frmBargehDetailFromExcel : frmBaseNew
 
         // The button stays disabled while rows are read. SaveBarghehFromFileExcel turns it back on
         // once it finishes.
-        bool result = await SaveBarghehFromFileExcel();
+        bool result;
+        try
+        {
+            result = await SaveBarghehFromFileExcel();
+        }
+        catch (Exception exception)
+        {
+            MessageForms.OkErrorMessage.ShowMessage(exception);
+            toolbarButtons.Button(ButtonType.OK).Enabled = true;
+            return;
+        }
         if (result)
         {
             MessageForms.OkMessage.ShowMessage(Translation.SuccessAddBarghe + "\n" + Translation.ConfirmBarghe);
@@ -227,7 +237,7 @@ public partial class frmBargehDetailFromExcel : frmBaseNew
 
             ListBargehDetails.Add(readyBargeKala);
             // Pauses 20 ms after every row, so 500 rows add about 10 seconds.
-            Thread.Sleep(20);
+            await Task.Delay(20);
         }
 
         ChangeProgressLable(Translation.InProgressSavingBar);
