@@ -81,10 +81,11 @@ namespace ALSARIA.Trade.Base
         #region Private Methods
         private void BindGrid()
         {
-            // Clearing the document also clears the grid, but _Entity keeps the previous list.
+            // Clearing the document also clears the grid and the previously loaded list.
             if (ucBargehProperty1.MyBargeh == null)
             {
                 ucGridJanusProperty1.DataSource = null;
+                _Entity = null;
 
                 return;
             }
@@ -101,8 +102,9 @@ namespace ALSARIA.Trade.Base
                 }
                 catch (Exception ex)
                 {
-                    // On a failed load, _Entity keeps the list from the previous document, and
-                    // that old list is bound below.
+                    // On a failed load, the list from the previous document is dropped, so an
+                    // empty list is bound below.
+                    _Entity = null;
                     OkErrorMessage.ShowMessage(ex);
                 }
 
