@@ -62,6 +62,7 @@ namespace ALSARIA.Trade.Base
             try
             {
                 TafIdMoshtari = tafIdMoshtari;
+                KindBargeh = noe;
                 ucfc.Initialize();
                 ucfc.DisplayMember = "سال مالی";
                
@@ -69,7 +70,6 @@ namespace ALSARIA.Trade.Base
                 ucOrganization.Initialize();
                 ucfc.SelectedValue= UserStatic.CurrentUser.Current.FC_ID;
                 ucOrganization.SelectedValue = UserStatic.CurrentUser.Current.Pro_ID_VahedMali;
-                KindBargeh = noe;
                 using (var db = GetDb())
                 {
                     // The heading shows the title of the document kind. That title is looked up
@@ -477,7 +477,7 @@ namespace ALSARIA.Trade.Base
             {
                 btnSearch.PerformClick();
             }
-            if (e.Control && e.KeyCode == Keys.Space)
+            else if (e.Control && e.KeyCode == Keys.Space)
             {
                 btnSearch.PerformClick();
             }
