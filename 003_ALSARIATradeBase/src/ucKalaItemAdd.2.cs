@@ -33,7 +33,7 @@ namespace ALSARIA.Trade.Base
             set
             {
                 yAh5uqMDLq = value;
-                // Any exception while filling the controls is swallowed, so a failure partway
+                // Any exception while filling the controls is shown to the user; a failure partway
                 // leaves some controls showing this line and others showing older values, while
                 // the stored entity is already the new one.
                 try
@@ -102,10 +102,10 @@ namespace ALSARIA.Trade.Base
 
                         if (value.TedadVahedMotevaset != null)
                         {
-                            if (value.AverageUnitValue > 0) CNG50YWvY5.Text = value.AverageUnitValue.Value.ToString(true);
+                            CNG50YWvY5.Text = value.AverageUnitValue > 0 ? value.AverageUnitValue.Value.ToString(true) : string.Empty;
                             MNn5jcTQoO.Text = value.TedadVahedMotevaset.Value.ToString(true);
-                            // When AverageUnitValue is not positive the size box keeps its
-                            // previous text, so this product uses whatever was there before.
+                            // When AverageUnitValue is not positive the size box is emptied,
+                            // so this product is 0.
                             TedadEnteha = MNn5jcTQoO.DoubleValue * (CNG50YWvY5.Text).ToDouble();
                         }
                         else
@@ -139,13 +139,20 @@ namespace ALSARIA.Trade.Base
                         LN051k7B20.txt.Text = (TedadKol - TedadEnteha).ToString(true, 4);
                         var tafsiliBLL = new HesabhayeTafsiliBll(UserStatic.CurrentUser);
                         // Visitor controls are filled only when a visitor is set; otherwise they
-                        // keep what they held before and are not cleared here.
+                        // are cleared here.
                         if (value.Taf_ID_Visitor != null)
                         {
                             ljpqI9nBrH.SetTafsili(value.Taf_ID_Visitor);
                             uHpqAN9qdw.SetTafsili(value.Taf_ID_HazinehVisitor);
                             ikF5GrC0Oc.Text = value.MablagheVisitor == null ? string.Empty : value.MablagheVisitor.Value.ToString("n");
                             pBf5WO1GBC.Text = (value.DarsadeVisitor == 0 || value.DarsadeVisitor == null) ? string.Empty : value.DarsadeVisitor.ToString();
+                        }
+                        else
+                        {
+                            ljpqI9nBrH.MyTafsili = null;
+                            uHpqAN9qdw.MyTafsili = null;
+                            ikF5GrC0Oc.Clear();
+                            pBf5WO1GBC.Clear();
                         }
 
                         CTFqpIDSnO.SelectedValue = value.Taf_ID_Takhfif.GetValueOrDefault();
@@ -197,8 +204,9 @@ namespace ALSARIA.Trade.Base
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex.Message);
                 }
             }
         }
