@@ -121,7 +121,7 @@ namespace ALSARIA.Trade.Base
                 }
                 else if ((TedeKalaForAlarm - Fee) < 0)
                 {
-                    if (YesNoMessage.ShowMessage(string.Format("پخش موجودی مثبت می باشد ولی در صورت ثبت این فاکتور میزان موجودی \"{0}\" می شود...", (TedeKalaForAlarm.ToString())) + Environment.NewLine + "آیا می خواهید فاکتور را ثبت نمائید؟")
+                    if (YesNoMessage.ShowMessage(string.Format("پخش موجودی مثبت می باشد ولی در صورت ثبت این فاکتور میزان موجودی \"{0}\" می شود...", ((TedeKalaForAlarm - Fee).ToString())) + Environment.NewLine + "آیا می خواهید فاکتور را ثبت نمائید؟")
                         != DialogResult.Yes)
                     {
                         return null;
@@ -185,14 +185,14 @@ namespace ALSARIA.Trade.Base
                 _BargehDetail.Pro_ID_UnitLarge = null;
             }
 
-            // When a visitor is chosen, the visitor-cost selector is read without a null check, so
-            // it must also have a selection. Otherwise this throws.
+            // When a visitor is chosen, the visitor-cost selector is read too. An empty selection
+            // stores no cost account.
             if (UC_TafsiliProperty_Visitor.MyTafsili != null)
             {
                 _BargehDetail.Taf_ID_Visitor = UC_TafsiliProperty_Visitor.MyTafsili.ID;
                 _BargehDetail.MablagheVisitor = txtMablagheVisitor.DecimalValue;
                 _BargehDetail.DarsadeVisitor = txtDarsadVisitor.DoubleValue;
-                _BargehDetail.Taf_ID_HazinehVisitor = UC_TafsiliProperty_VisitorHazineh.MyTafsili.ID;
+                _BargehDetail.Taf_ID_HazinehVisitor = UC_TafsiliProperty_VisitorHazineh.MyTafsili?.ID;
             }
             else
             {
