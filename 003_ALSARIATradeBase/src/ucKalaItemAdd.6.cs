@@ -39,6 +39,10 @@ namespace ALSARIA.Trade.Base
                     // A line with no KS_ID is looked up as serial ID 0; each line costs its own
                     // database query, all sharing the one context opened above.
                     KalaSerial current = db.KalaSerials.FirstOrDefault(q => q.ID == (item.KS_ID ?? 0));
+                    if (current == null)
+                    {
+                        continue;
+                    }
                     BargehPropertyItem_DataSource.Add(new KalaSerialAddView
                         {
                             Serial =current.Serial,
