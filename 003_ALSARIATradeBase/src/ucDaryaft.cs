@@ -144,7 +144,7 @@ public class ucDaryaft : ALSARIA.Controls.ucBase
         {
             NameEnglishCol = "Mablagh",
             NameFarsiCol = "مبلغ",
-            SumCol = false
+            SumCol = true
         });
         intializeGrids.Add(new ALSARIA.EntityView.IntializeGrid
         {
@@ -156,7 +156,7 @@ public class ucDaryaft : ALSARIA.Controls.ucBase
         {
             NameEnglishCol = "Sharh",
             NameFarsiCol = "شرح",
-            SumCol = true
+            SumCol = false
         });
         intializeGrids.Add(new ALSARIA.EntityView.IntializeGrid
         {

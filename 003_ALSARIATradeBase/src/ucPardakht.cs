@@ -93,10 +93,10 @@ namespace ALSARIA.Trade.Base
             List<EntityView.IntializeGrid> colsName = new List<EntityView.IntializeGrid>();
             // NameEnglishCol must match a property name of PardakhtView, or the column has no data
             // to show.
-            colsName.Add(new EntityView.IntializeGrid() { NameEnglishCol = "Mablagh", NameFarsiCol = "مبلغ", SumCol = false });
+            colsName.Add(new EntityView.IntializeGrid() { NameEnglishCol = "Mablagh", NameFarsiCol = "مبلغ", SumCol = true });
             colsName.Add(new EntityView.IntializeGrid() { NameEnglishCol = "Dom_Title_NoeDetail", NameFarsiCol = "شرح نوع پرداخت", SumCol = false });
             colsName.Add(new EntityView.IntializeGrid() { NameEnglishCol = "Sharh", NameFarsiCol = "شرح", SumCol = false });
-            colsName.Add(new EntityView.IntializeGrid() { NameEnglishCol = "Tarikh", NameFarsiCol = "تاریخ", SumCol = true });
+            colsName.Add(new EntityView.IntializeGrid() { NameEnglishCol = "Tarikh", NameFarsiCol = "تاریخ", SumCol = false });
             colsName.Add(new EntityView.IntializeGrid() { NameEnglishCol = "Dom_Title_Vaziat", NameFarsiCol = "وضعیت", SumCol = false });
             colsName.Add(new EntityView.IntializeGrid() { NameEnglishCol = "Taf_Title_Debit", NameFarsiCol = "از حساب", SumCol = false });
             colsName.Add(new EntityView.IntializeGrid() { NameEnglishCol = "Taf_Title_Credit", NameFarsiCol = "به حساب", SumCol = false });
