@@ -80,8 +80,8 @@ namespace ALSARIA.Trade.Base
             set
             {
                 myBargehDetail = value;
-                // Any failure while loading is swallowed, leaving the fields filled up to the step
-                // that failed.
+                // Any failure while loading is reported to the user, leaving the fields filled up
+                // to the step that failed.
                 try
                 {
                     HesabdariDBDataContext db = Global.GetDB();
@@ -125,7 +125,7 @@ namespace ALSARIA.Trade.Base
                         ucUnit.SelectedValue = value.Pro_ID_Unit;
                         HesabhayeTafsiliBll TafsiliBLL = new HesabhayeTafsiliBll(UserStatic.CurrentUser);
                         // Visitor fields are loaded only when the line has a visitor. Otherwise
-                        // the controls keep whatever they held before.
+                        // the visitor, its amount and its percent are cleared.
                         if (value.Taf_ID_Visitor != null)
                         {
                             ucVisitor.SetTafsili(value.Taf_ID_Visitor);
@@ -133,6 +133,12 @@ namespace ALSARIA.Trade.Base
                             // This format shows zero as empty text.
                             txtMablagheVisitor.Text = value.MablagheVisitor != null ? value.MablagheVisitor.Value.ToString("###,###,###,###,###") : string.Empty;
                             txtDarsadeVisitor.Text = value.DarsadeVisitor == 0 ? string.Empty : value.DarsadeVisitor.ToString();
+                        }
+                        else
+                        {
+                            ucVisitor.MyTafsili = null;
+                            txtMablagheVisitor.Clear();
+                            txtDarsadeVisitor.Clear();
                         }
 
                         ucTafsiliTakhfif.SelectedValue = value.Taf_ID_Takhfif.GetValueOrDefault();
@@ -142,6 +148,7 @@ namespace ALSARIA.Trade.Base
                 }
                 catch (Exception)
                 {
+                    OkErrorMessage.ShowMessage("خطا در بارگیری اطلاعات");
                 }
             }
         }
