@@ -358,7 +358,7 @@ namespace ALSARIA.Store.Account.Official
                         (ALSARIA.Controls.frmBase.delVoid)(() =>
                         {
                             ucToolbar.Enabled = ucToolbar.Visible = true;
-                            lblLoading.Visible = prgLoadingBarcode.Visible = true;
+                            lblLoading.Visible = prgLoadingBarcode.Visible = false;
                             OkErrorMessage.ShowMessage(bll.LastOperationResult);
                         }));
                         return false;
@@ -381,7 +381,7 @@ namespace ALSARIA.Store.Account.Official
                             if (!this.Disposing)
                             {
                                 ucToolbar.Enabled = ucToolbar.Visible = true;
-                                lblLoading.Visible = prgLoadingBarcode.Visible = true;
+                                lblLoading.Visible = prgLoadingBarcode.Visible = false;
                             }
                             OkErrorMessage.ShowMessage(ex);
                         }));
