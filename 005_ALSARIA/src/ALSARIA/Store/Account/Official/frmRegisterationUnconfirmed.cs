@@ -306,7 +306,7 @@ public partial class frmRegisterationUnconfirmed : frmBaseNew
             else
             {
                 OkErrorMessage.ShowMessage(string.Format("مشخصات کالای {0} کد {1} نوع سند {2} تعریف نشده است", item.Kal_Title, item.Kal_Code,item.Dom_Title_Noe+" با شماره "+item.Bar_Code.ToString()+ " در جدول نتایج موجود می باشد "));
-
+                return;
             }
             // A row whose document type is zero or negative stops the loop and returns with
             // nothing saved. Rows before it are dropped as well, because nothing is written until
