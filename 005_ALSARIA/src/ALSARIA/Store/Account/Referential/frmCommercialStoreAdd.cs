@@ -300,7 +300,7 @@ namespace ALSARIA.Store.Account.Referential
             this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
             this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel3.Controls.Add(this.ucAnbarProperty1, 0, 2);
-            this.tableLayoutPanel3.Controls.Add(this.ucDate1, 0, 3);
+            this.tableLayoutPanel3.Controls.Add(this.ucDate1, 1, 3);
             this.tableLayoutPanel3.Controls.Add(this.ucFinance_CycleProperty1, 0, 0);
             this.tableLayoutPanel3.Controls.Add(this.txtDesc, 1, 4);
             this.tableLayoutPanel3.Controls.Add(this.ucAutoCodeProperty1, 0, 1);
