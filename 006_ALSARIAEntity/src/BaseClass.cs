@@ -144,7 +144,7 @@ namespace ALSARIA.Entity
 
             int k = cnn.Execute(cmdstr);
 
-            return true;
+            return k > 0;
         }
         
         #endregion
