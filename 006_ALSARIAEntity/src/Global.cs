@@ -123,7 +123,7 @@ namespace ALSARIA.Entity
 
         public static int GetClientConnectionCount()
         {
-            HesabdariDBDataContext db = GetDB();
+            using HesabdariDBDataContext db = GetDB();
             string DatabaseName = db.Database.GetDbConnection().Database;
 
             string Query = @"
