@@ -392,41 +392,45 @@ namespace ALSARIA.Entity
         }
 
         /// <summary>
-        /// A null result, which means no rows, becomes 0. Any other value goes through
+        /// No rows or a NULL value gives 0. Any other value goes through
         /// Convert.ToInt32, which rounds fractional numbers to the nearest even integer on ties
         /// (2.5 gives 2) and throws when the value is out of range.
         /// </summary>
         public int ExecuteScalarInt(string query)
         {
-            var value = Convert.ToInt32(ExecuteScalar(query) ?? 0);
+            var res = ExecuteScalar(query);
+            var value = Convert.ToInt32(res is DBNull ? 0 : res ?? 0);
 
             return value;
         }
 
         public double ExecuteScalarDouble(string query)
         {
-            var value = Convert.ToDouble(ExecuteScalar(query) ?? 0);
+            var res = ExecuteScalar(query);
+            var value = Convert.ToDouble(res is DBNull ? 0 : res ?? 0);
 
             return value;
         }
 
         /// <summary>
-        /// A null result, which means no rows, becomes 0. A SQL bigint is returned without loss.
+        /// No rows or a NULL value gives 0. A SQL bigint is returned without loss.
         /// </summary>
         public long ExecuteScalarLong(string query)
         {
-            var value = Convert.ToInt64(ExecuteScalar(query) ?? 0);
+            var res = ExecuteScalar(query);
+            var value = Convert.ToInt64(res is DBNull ? 0 : res ?? 0);
 
             return value;
         }
 
         /// <summary>
-        /// A null result, which means no rows, becomes 0. The value is then rounded to 4 decimal
+        /// No rows or a NULL value gives 0. The value is then rounded to 4 decimal
         /// places.
         /// </summary>
         public decimal ExecuteScalarDecimal(string query)
         {
-            var value = Convert.ToDecimal(ExecuteScalar(query) ?? 0);
+            var res = ExecuteScalar(query);
+            var value = Convert.ToDecimal(res is DBNull ? 0 : res ?? 0);
 
             // Rounding is away from zero, not banker's rounding. Example: 2.34565 gives 2.3457 and
             // -1.00005 gives -1.0001. Callers comparing amounts should expect at most 4 decimal
