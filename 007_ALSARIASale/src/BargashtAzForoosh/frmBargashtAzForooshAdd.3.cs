@@ -21,8 +21,10 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                 var id = Utility.Types.ToInt(
                     BargashtAddJGrdBargashtDetail.GetCurrentCode(BargashtAddColFkFactorId.Caption.ToString()));
 
-                var ffAdd = new Sale.FactorForoosh.frmFactorForooshAdd(true, id);
-                ffAdd.ShowDialog();
+                using (var ffAdd = new Sale.FactorForoosh.frmFactorForooshAdd(true, id))
+                {
+                    ffAdd.ShowDialog();
+                }
             }
             else
             {
