@@ -314,7 +314,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         #region Set Setting User
         private void btnSettingUser_Click(object sender, EventArgs e)
         {
-            frmSettings frm = new frmSettings("ResetSettingUser");
+            using (frmSettings frm = new frmSettings("ResetSettingUser"))
             if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 if (YesNoMessage.ShowMessage("آیا میخواهید از تنظبمات کاربر استفاده کنید؟", "تنظبمات مراجع") == DialogResult.Yes)
@@ -460,6 +460,11 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             {
                 // This branch reads EYEOkiUGnC.MyTafsili.ID directly, unlike the other branch's 0L
                 // fallback, so it needs a tafsili to be selected.
+                if (EYEOkiUGnC.MyTafsili == null)
+                {
+                    OkErrorMessage.ShowMessage("لطفا ابتدا مشتری را انتخاب نمائید");
+                    return;
+                }
                 frm = new frmPardakhtAdd(true, EYEOkiUGnC.MyTafsili.ID);
                 if (Os0mpD9H03 != null)
                     frm.LstPardakht = Os0mpD9H03;
@@ -529,7 +534,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                     oNamrhoXmP.PerformClick();
                 }
             }
-            else if (e.KeyCode == Keys.Delete && q1dOsCYh4H.Focused == true)
+            else if (e.KeyCode == Keys.Delete && q1dOsCYh4H.DG.Focused == true)
             {
                 L1vmVutcCJ.PerformClick();
             }
