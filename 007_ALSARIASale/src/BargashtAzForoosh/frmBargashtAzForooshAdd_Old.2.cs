@@ -284,7 +284,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                     MeghdarPack1 = item.AverageUnitValue ?? 0,
                     MeghdarPack2 = item.LargeUnitValue ?? 0,
                     NameAnbar = item.Pro_ID_Anbar == null ? string.Empty : anbarBll.GetNameByID(item.Pro_ID_Anbar.Value, db) + " (" + item.Pro_ID_Anbar + ")",
-                    NameKala = item.Dom_ID_Noe != 666 ? HesabBLL.GetNameByID(item.Taf_ID_Khadamat ?? 0, db) + " (" + item.Taf_ID_Khadamat + ")" : KalaBll.GetNameByID(item.Kal_ID ?? 0, db) + " (" + KalaBll.GetCodeByID(item.Kal_ID ?? 0, db) + ")",
+                    NameKala = item.Dom_ID_Noe != 666 ? HesabBLL.GetNameByID(item.Taf_ID_Khadamat ?? 0, db) + " (" + HesabBLL.GetCodeByID(item.Taf_ID_Khadamat ?? 0, db) + ")" : KalaBll.GetNameByID(item.Kal_ID ?? 0, db) + " (" + KalaBll.GetCodeByID(item.Kal_ID ?? 0, db) + ")",
                     Sharh = item.SharheRadif,
                     Tedad = item.Tedad,
                     Tool = item.Meghdar1,
@@ -292,8 +292,8 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                     DarsadArzeshAfzoodeh = item.DarsadeArzeshAfzoodeh ?? 0,
                     Jam = item.Mablagh * (decimal)item.Tedad * (decimal)item.Meghdar1 * (decimal)item.Meghdar2 + (item.MablaghArzeshAfzoodeh ?? 0) - (item.MablagheTakhfif ?? 0),
                     Serial = item.BargehDetailProperties != null && item.BargehDetailProperties.Any(n => n.Pro_ID > 0),
-                    Pro_Title_Color = (item.Pro_ID_Color ?? 0) > 0 ? colorPropertiesList.FirstOrDefault(n => n.ID == item.Pro_ID_Color).Title : "",
-                    Pro_Title_Size = (item.Pro_ID_Size ?? 0) > 0 ? sizePropertiesList.FirstOrDefault(n => n.ID == item.Pro_ID_Size).Title : "",
+                    Pro_Title_Color = (item.Pro_ID_Color ?? 0) > 0 ? (colorPropertiesList.Where(n => n.ID == item.Pro_ID_Color).Select(n => n.Title).FirstOrDefault() ?? "") : "",
+                    Pro_Title_Size = (item.Pro_ID_Size ?? 0) > 0 ? (sizePropertiesList.Where(n => n.ID == item.Pro_ID_Size).Select(n => n.Title).FirstOrDefault() ?? "") : "",
                 });
             }
 
