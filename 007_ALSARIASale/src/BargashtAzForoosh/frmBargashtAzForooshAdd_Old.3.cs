@@ -234,7 +234,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         }
         private void btnCostSetting_Click(object sender, EventArgs e)
         {
-            var frm = new frmSettings(BaseValues.SettingTemplate.Frosh_WithoutFactor.ToString());
+            using (var frm = new frmSettings(BaseValues.SettingTemplate.Frosh_WithoutFactor.ToString()))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 DialogResult Result = YesNoMessage.ShowMessage("آیا مایل به اعمال تنظیمات هستید؟", "اعمال تنظیمات");
@@ -405,7 +405,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             }
             else if (e.KeyCode == System.Windows.Forms.Keys.Delete)
             {
-                if (Si1noDUBC4.Focused)
+                if (Si1noDUBC4.DG.Focused)
                 {
                     this.ETT0B5F3Fq.PerformClick();
                 }
@@ -433,8 +433,9 @@ namespace ALSARIA.Sale.BargashtAzForoosh
 
         private void frmRadifVaredehKala_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (fwt0aUeRaS != null && fwt0aUeRaS.Any() && !N2i0i5Uupx)
+            if (fwt0aUeRaS != null && fwt0aUeRaS.Any() && !N2i0i5Uupx && this.DialogResult != DialogResult.OK)
             {
+                e.Cancel = true;
                 if (YesNoMessage.ShowMessage("آیا مایل به ترک این قسمت می باشید؟", "اعمال تنظیمات") == DialogResult.Yes)
                 {
                     wyenPAZEmB.PerformClick();
