@@ -101,6 +101,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                     // demand, so the setting and report queries below still run on this context.
                     if (dbHesabdari.Database.GetDbConnection().State == ConnectionState.Open)
                         dbHesabdari.Database.CloseConnection();
+                    dbTransaction.Dispose();
                 }
             }
 
@@ -474,6 +475,8 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                 report.Show();
             else
                 report.Print();
+            report.Dispose();
+            stream.Dispose();
             // This is reached only after the report is shown or printed. Setting DialogResult
             // before Close tells the caller the print went through.
             DialogResult = DialogResult.OK;
