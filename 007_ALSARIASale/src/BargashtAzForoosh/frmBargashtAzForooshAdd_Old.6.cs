@@ -84,7 +84,8 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                 return;
             }
             #endregion
-            HesabdariDBDataContext db = Global.GetDB();
+            using (HesabdariDBDataContext db = Global.GetDB())
+            {
             KalaBll MyKalaBll = new KalaBll(UserStatic.CurrentUser);
             kala MyKala = MyKalaBll.GetKalaByBarCode(NNB0odaK0G.Text.Trim(), Types.ToInt(P5qnzRK845.SelectedValue), db);
             if (MyKala == null)
@@ -135,6 +136,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             this.CalculationSumOver();
             NNB0odaK0G.Clear();
             NNB0odaK0G.Focus();
+            }
         }
 
         private void btnViewEditKala_Click(object sender, EventArgs e)
