@@ -94,6 +94,8 @@ namespace ALSARIA.Sale.FactorForoosh
                 ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(" نحوه گزارش گیری  را انتخاب نمائید.");
                 return;
             }
+            if (thrMain != null && thrMain.IsAlive)
+                return;
             _IsMoshtari = rdbtnMoshtari.Checked;
             thrMain = new Thread(new ThreadStart(Retrive));
             thrMain.Start();
@@ -127,7 +129,8 @@ namespace ALSARIA.Sale.FactorForoosh
 
         /// <summary>
         /// The BLL objects and one db context are shared by every invoice in the loop. If an
-        /// exception escapes, the finally block still disposes db, but the grid is never assigned.
+        /// exception is raised in the loop, it is reported, the finally block still disposes db,
+        /// and the grid is never assigned.
         /// </summary>
         private void Retrive()
         {
@@ -281,15 +284,41 @@ namespace ALSARIA.Sale.FactorForoosh
                     }
                 }
             }
+            catch (ThreadInterruptedException)
+            {
+                return;
+            }
+            catch (ObjectDisposedException)
+            {
+                return;
+            }
+            catch (Exception ex)
+            {
+                try
+                {
+                    this.BeginInvoke(new delVoid(delegate
+                    {
+                        ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex.Message);
+                    }));
+                }
+                catch { }
+                return;
+            }
             finally
             {
                 db?.Dispose();
             }
             // Binds a copy of lstFac, assigned on the UI thread.
-            dg.Invoke(new delVoid(delegate
+            try
             {
-                dg.DataSource = lstFac.ToList();
-            }));
+                dg.Invoke(new delVoid(delegate
+                {
+                    dg.DataSource = lstFac.ToList();
+                }));
+            }
+            catch (ThreadInterruptedException) { }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
         }
 
         /// <summary>
