@@ -104,14 +104,14 @@ namespace ALSARIA.Sale.FactorForoosh.Reports
             this.ucToolbarProperty1.Size = new System.Drawing.Size(589, 31);
             this.ucToolbarProperty1.TabIndex = 38;
             // 
-            // frmBasePhysicalStatus
+            // frmCombinedSaleReport
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(589, 314);
             this.Controls.Add(this.tableLayoutPanel1);
             this.Controls.Add(this.ucToolbarProperty1);
-            this.Name = "frmBasePhysicalStatus";
-            this.Text = "کارت کالای فیزیکی";
+            this.Name = "frmCombinedSaleReport";
+            this.Text = "گزارش ترکیبی فروش";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmBasePhysicalStatus_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmBasePhysicalStatus_FormClosed);
             this.Load += new System.EventHandler(this.CombinedSaleReport_Load);
