@@ -205,7 +205,7 @@ namespace ALSARIA.Sale.FactorForoosh
                 }
                 else
                 {
-                    this.txtMablaghTakhfif.Text = ALSARIA.Utility.Types.ToString(Math.Round(this.priceFactor / this.ucPopularityCouponProperty.MyPopularityCoupon.Value), true);
+                    this.txtMablaghTakhfif.Text = ALSARIA.Utility.Types.ToString(Math.Round(this.priceFactor * this.ucPopularityCouponProperty.MyPopularityCoupon.Value / 100m), true);
                 }
             }
         }
