@@ -217,9 +217,9 @@ namespace ALSARIA.Sale.FactorForoosh
                         {
                             setting = settingStatic.GetUserSetting(SettingKey.ReminderForSaleFactorList, DefaultFormName, SettingKey.ForooshAfterSaveOpenForm, db);
                             YadAvari reminder = new YadAvari();
-                            // Here the code goes through Types.ToShort before printing, unlike the
-                            // reminder dialog branch above, which prints Code directly.
-                            reminder.Title = "فاکتور فروش " + Types.ToShort(MyObject.Code).ToString() + " ثبت گردید";
+                            // Here the code is printed directly, as in the reminder dialog branch
+                            // above.
+                            reminder.Title = "فاکتور فروش " + MyObject.Code.ToString() + " ثبت گردید";
                             reminder.Sharh = " به مشتری " + customerTitle;
                             reminder.Tarikh = PersianNowDate.NowInt();
                             // The due date is today plus the configured number of days; with no
@@ -248,7 +248,9 @@ namespace ALSARIA.Sale.FactorForoosh
                                 OkErrorMessage.ShowMessage(reminderBll.LastOperationResult);
                                 // Returning on failure skips print, notices, loyalty points, the
                                 // data event and the reset, even though the invoice itself is
-                                // already saved.
+                                // already saved; the form is kept in edit mode for that invoice.
+                                ReceivedPayments = ReceivedPayments.Where(c => c.IsTransfer(DaryaftPardakhtType.ChargeCheck) == false).ToList();
+                                ForEdit = true;
                                 return;
                             }
                         }
@@ -256,6 +258,8 @@ namespace ALSARIA.Sale.FactorForoosh
                         {
                             reminderTransaction.Rollback();
                             OkErrorMessage.ShowMessage(x.Message);
+                            ReceivedPayments = ReceivedPayments.Where(c => c.IsTransfer(DaryaftPardakhtType.ChargeCheck) == false).ToList();
+                            ForEdit = true;
                             return;
                         }
                     }
@@ -376,7 +380,7 @@ namespace ALSARIA.Sale.FactorForoosh
 
         private void OpenSettingsDialog(object a, EventArgs b)
         {
-            Base.SettingManagement.frmSettings settingsForm = new Base.SettingManagement.frmSettings(SubSystemType.Trade);
+            using (Base.SettingManagement.frmSettings settingsForm = new Base.SettingManagement.frmSettings(SubSystemType.Trade))
             if (settingsForm.ShowDialog() == DialogResult.OK)
             {
                 if (YesNoMessage.ShowMessage(QuestionRes.SaaveSita, CaptionRes.Question) == DialogResult.Yes)
@@ -472,6 +476,10 @@ namespace ALSARIA.Sale.FactorForoosh
                     if (YesNoMessage.ShowMessage(MessageRes.IsSavePrimaryFactor, CaptionRes.Question) == DialogResult.Yes)
                     {
                         SaveButton.PerformClick();
+                        if (!ForEdit && InvoiceItems != null && InvoiceItems.Any())
+                        {
+                            b.Cancel = true;
+                        }
                     }
                 }
             }
@@ -481,9 +489,9 @@ namespace ALSARIA.Sale.FactorForoosh
         {
             if (!(InvoiceItems != null && InvoiceItems.Any()) || ItemsGrid.CurrentRow() == null) return;
             int rowIndex = ItemsGrid.DG.CurrentRow.RowIndex;
-            // The row is found by the ID in the grid cell, but the edited object is written back
-            // by grid row index, so grid order must match InvoiceItems.
-            var Entity = InvoiceItems.FirstOrDefault(detail => detail.ID == Types.ToInt(ItemsGrid.CurrentRow().Cells[DBConstName.ID].Value));
+            // The row is found and the edited object is written back by grid row index, so grid
+            // order must match InvoiceItems.
+            var Entity = InvoiceItems[rowIndex];
             if (Entity != null)
             {
                 switch ((BargehDetailRowType)Entity.Dom_ID_Noe)
