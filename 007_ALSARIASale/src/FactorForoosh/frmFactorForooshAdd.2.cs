@@ -666,6 +666,7 @@ namespace ALSARIA.Sale.FactorForoosh
             var list = model.GetGroupKalaList(db);
             // The same group list instance is bound to both combo boxes.
             cboKalaGroup.DataSource = list;
+            cboGroupKalaRestooran.BindingContext = new BindingContext();
             cboGroupKalaRestooran.DataSource = list;
         }
 
