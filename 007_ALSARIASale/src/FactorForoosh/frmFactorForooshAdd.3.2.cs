@@ -303,7 +303,7 @@ namespace ALSARIA.Sale.FactorForoosh
                             // recomputed for lines that had VAT when they were first added.
                             if ((srd.DarsadeArzeshAfzoodeh ?? 0) > 0)
                             {
-                                srd.MablaghArzeshAfzoodeh = ((decimal)srd.Tedad * srd.Mablagh-MablaghTakhfif) * (decimal)(srd.DarsadeArzeshAfzoodeh ?? 0) / 100;
+                                srd.MablaghArzeshAfzoodeh = ((decimal)srd.Tedad * (srd.Mablagh - MablaghTakhfif)) * (decimal)(srd.DarsadeArzeshAfzoodeh ?? 0) / 100;
                             }
                         }
                     }
@@ -350,7 +350,7 @@ namespace ALSARIA.Sale.FactorForoosh
                 decimal v = DiscountValueBox.DecimalValue;
                 // Uses the same base as the amount calculation, which keeps the two in step. For
                 // example, 9000 × 100 / 180000 = 5. The result is rounded to 3 decimals.
-                v = v * 100 / (TotalAmountBox.DecimalValue - DiscountAmountBox.DecimalValue);
+                v = (TotalAmountBox.DecimalValue - DiscountAmountBox.DecimalValue) != 0 ? v * 100 / (TotalAmountBox.DecimalValue - DiscountAmountBox.DecimalValue) : 0;
                 DiscountPercentBox.Text = v != 0 ? System.Math.Round(v, 3).ToString() : "0";
             }
             else
