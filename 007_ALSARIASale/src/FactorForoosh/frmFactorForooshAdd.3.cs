@@ -370,7 +370,7 @@ namespace ALSARIA.Sale.FactorForoosh
 		/// </summary>
 		private void txtProduct_Mashmol_TextChanged(object sender, EventArgs e)
 		{
-			if (y33aX9Bqmo.DecimalValue == 0)
+			if (y33aX9Bqmo.DecimalValue == 0 || y33aX9Bqmo.DecimalValue - ye3aY4rXLK.DecimalValue == 0)
 			{
 				W0oa8m17M6.Text = "0";
 				return;
