@@ -38,6 +38,12 @@ namespace ALSARIA.Sale.FactorForoosh
 
         private void LoadWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs a)
         {
+            if (a.Error != null)
+            {
+                MessageBox.Show(this, a.Error.Message);
+                this.Close();
+                return;
+            }
             XNDvSl8lU2();
             this.Text = this.Text.Replace(ResourceStrings.Lookup.uL3PTsKe3W(21788), string.Empty);
         }
