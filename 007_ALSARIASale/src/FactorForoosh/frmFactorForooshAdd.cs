@@ -139,9 +139,9 @@ namespace ALSARIA.Sale.FactorForoosh
             vSh = lstSetting.FirstOrDefault(c => c.Name == Tags.ProjectDana);
             if (vSh != null) { D6PcigSCCb = vSh.Value == "1"; }
 
-            vSh = lstSetting.FirstOrDefault(c => c.Name == Tags.grpcalc);
+            vSh = lstSetting.FirstOrDefault(c => c.Name == Tags.SaleAutoCalcVaznBarAsaseDaftareKol);
             if (vSh != null) { hujcDwTV1B = vSh.Value.ToBool(); }
-            vSh = lstSetting.FirstOrDefault(c => c.Name == Tags.grpcalc);
+            vSh = lstSetting.FirstOrDefault(c => c.Name == Tags.SaleAutoCalcIncomeOutcome);
             if (vSh != null) { zgEcL58f2U = vSh.Value.ToBool(); }
             // The value stored under this name is used as a numeric account ID rather than as an
             // on/off switch.
