@@ -118,6 +118,13 @@ namespace ALSARIA.Sale.FactorForoosh
 
                     res = bllForoosh.Delete(forooshId, db);
 
+                    if (!res)
+                    {
+                        trn.Rollback();
+                        OkErrorMessage.ShowMessage("حذف فاکتور انجام نشد");
+                        return;
+                    }
+
                     trn.Commit();
                     OkInfoMessage.ShowMessage();
                 }
@@ -169,7 +176,8 @@ namespace ALSARIA.Sale.FactorForoosh
                     ALSARIA.Entity.Setting item = new ALSARIA.Entity.Setting();
                     ALSARIA.Entity.Setting Default = new ALSARIA.Entity.Setting();
                     ReportGeneratorBll ReportBll = new ReportGeneratorBll(CurrentUser);
-                    FastReport.Report oRpt = new FastReport.Report();
+                    using (FastReport.Report oRpt = new FastReport.Report())
+                    {
 
                   
                     int ReportId = 0;
@@ -215,6 +223,7 @@ namespace ALSARIA.Sale.FactorForoosh
 
                     Stream stream = new MemoryStream(rpt.ToArray <byte>());
                     oRpt.Load(stream);
+                    stream.Dispose();
                     // Header code 1 supplies the shop name, plus the address and phone joined by a
                     // line break. Without it the name falls back to a fixed text and the title to
                     // empty.
@@ -259,6 +268,7 @@ namespace ALSARIA.Sale.FactorForoosh
                             oRpt.PrintSettings.Printer = item.Value;
 
                         oRpt.Print();
+                    }
                     }
                 }
             
