@@ -117,7 +117,7 @@ namespace ALSARIA.Sale.FactorForoosh
 
             if (this.tafsiliComboSandogh.SelectedValue <= 0)
             {
-                txtMablagh.Focus();
+                tafsiliComboSandogh.Focus();
                 OkErrorMessage.ShowMessage("لطفا صندوق را تعیین نمایید");
                 return false;
             }
@@ -209,13 +209,13 @@ namespace ALSARIA.Sale.FactorForoosh
             if (popularityCoupon.MyPopularityCoupon == null)
                 return;
 
-            // Type 1697 copies the card's Value as the amount; type 1698 divides the invoice total
-            // by Value.
+            // Type 1697 copies the card's Value as the amount; type 1698 takes Value percent of the
+            // invoice total.
             if (popularityCoupon.MyPopularityCoupon.Dom_ID == 1697)
                 this.txtMablagh.Text = popularityCoupon.MyPopularityCoupon.Value.ToString(true);
             else if (popularityCoupon.MyPopularityCoupon.Dom_ID == 1698)
             {
-                // Without a positive invoice total there is nothing to divide, so the amount is
+                // Without a positive invoice total there is nothing to take, so the amount is
                 // cleared and CheckFormFields will reject it.
                 if (_priceFactor <= 0)
                 {
@@ -224,9 +224,9 @@ namespace ALSARIA.Sale.FactorForoosh
                     return;
                 }
 
-                // Math.Round rounds halves to even by default, so a total of 1250 with Value 100
+                // Math.Round rounds halves to even by default, so a total of 1250 with Value 1
                 // gives 12.5, stored as 12.
-                this.txtMablagh.Text = Math.Round(_priceFactor / popularityCoupon.MyPopularityCoupon.Value).ToString(true);
+                this.txtMablagh.Text = Math.Round(_priceFactor * popularityCoupon.MyPopularityCoupon.Value / 100m).ToString(true);
             }
         }
 
