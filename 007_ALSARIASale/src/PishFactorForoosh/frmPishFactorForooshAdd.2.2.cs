@@ -45,15 +45,14 @@ namespace ALSARIA.Sale.PishFactorForoosh
             ALSARIA.Common_BLL.HesabhayeTafsiliBll HesabhayeTafsiliBll = new Common_BLL.HesabhayeTafsiliBll(Static.UserStatic.CurrentUser);
             int i = 0;
             double JozMeghdar = 0;
-            // Radif is taken from i, which is never incremented here, so every row gets the same
-            // value; any numbering the layout shows has to come from the report itself.
+            // Radif numbers the rows from 1.
             foreach (ALSARIA.Entity.BargehDetail item in BargehDetailList)
             {
                 // Only rows of type 666 load a kala; for every other row kala stays null, which
                 // sends the quantity split below to its last branch.
                 ALSARIA.Entity.kala kala = item.Dom_ID_Noe == 666 ? KalaBll.GetByID(item.Kal_ID.Value, db) : null;
                 NewVewFactorForooshPrint = new ALSARIA.Sale_BLL.Models.FactorForooshPrint();
-                NewVewFactorForooshPrint.Radif = i;
+                NewVewFactorForooshPrint.Radif = ++i;
                 if (item.Dom_ID_Noe == 666)
                 {
                     NewVewFactorForooshPrint.CodeAnbar = item.Pro_ID_Anbar.GetValueOrDefault();
@@ -71,9 +70,8 @@ namespace ALSARIA.Sale.PishFactorForoosh
                 else
                 {
                     // This path uses Taf_ID_Khadamat.Value, so a non-666 row without a service id
-                    // throws. The += also writes the suffix into the fetched entity's Title, not
-                    // only into the print row.
-                    NewVewFactorForooshPrint.SharhKala = HesabhayeTafsiliBll.GetByID(item.Taf_ID_Khadamat.Value, db).Title += (UserSetting != null && UserSetting.Value == ResourceStrings.Lookup.GetString(644) ? ResourceStrings.Lookup.GetString(5722) + item.SharheRadif : "");
+                    // throws.
+                    NewVewFactorForooshPrint.SharhKala = HesabhayeTafsiliBll.GetByID(item.Taf_ID_Khadamat.Value, db).Title + (UserSetting != null && UserSetting.Value == ResourceStrings.Lookup.GetString(644) ? ResourceStrings.Lookup.GetString(5722) + item.SharheRadif : "");
                     NewVewFactorForooshPrint.MeghdarMotevaset = 0;
                     NewVewFactorForooshPrint.MeghdarBozorg = 0;
                     NewVewFactorForooshPrint.VahedMotevaset = string.Empty;
@@ -87,10 +85,9 @@ namespace ALSARIA.Sale.PishFactorForoosh
                 // 150, 1 large and 2 medium: 10*1*12 + 12*2 = 144, so 150 - 144 = 6.
                 if (kala != null && kala.Pro_ID_VahedMotevaset.HasValue && kala.Pro_ID_VahedBozorg.HasValue && item.TedadVahedBozorg.HasValue)
                 {
-                    // This reads kala.TedadVahedMotevaset.Value and item.TedadVahedMotevaset.Value
-                    // without checking them, so either being null throws even though the condition
-                    // above allows it.
-                    JozMeghdar = ((kala.TedadVahedBozorg.Value * item.TedadVahedBozorg.Value) * kala.TedadVahedMotevaset.Value) + (kala.TedadVahedMotevaset.Value * item.TedadVahedMotevaset.Value);
+                    // This reads kala.TedadVahedMotevaset.Value without checking it, so a null there
+                    // throws even though the condition above allows it; an empty medium count is zero.
+                    JozMeghdar = ((kala.TedadVahedBozorg.Value * item.TedadVahedBozorg.Value) * kala.TedadVahedMotevaset.Value) + (kala.TedadVahedMotevaset.Value * item.TedadVahedMotevaset.GetValueOrDefault());
                     JozMeghdar = item.Tedad - JozMeghdar;
                 }
                 else if (kala != null && kala.TedadVahedMotevaset.HasValue && !kala.Pro_ID_VahedBozorg.HasValue && item.TedadVahedMotevaset.HasValue)
@@ -632,8 +629,8 @@ namespace ALSARIA.Sale.PishFactorForoosh
             // This shows the small-unit remainder of the last item row only, not a total over all
             // rows.
             FactorReport.SetParameterValue(ResourceStrings.Lookup.GetString(6280), ALSARIA.Utility.Types.ToString(JozMeghdar, true));
-            // This result is overwritten on the next line before it is read.
-            UserSetting = SettingStatic.GetUserSetting(ResourceStrings.Lookup.GetString(6306), ResourceStrings.Lookup.GetString(5092), ResourceStrings.Lookup.GetString(5154), db);
+            // This result decides whether the customer code is shown below.
+            ALSARIA.Entity.Setting CustomerCodeSetting = SettingStatic.GetUserSetting(ResourceStrings.Lookup.GetString(6306), ResourceStrings.Lookup.GetString(5092), ResourceStrings.Lookup.GetString(5154), db);
             UserSetting = SettingStatic.GetUserSetting(ResourceStrings.Lookup.GetString(10342), ResourceStrings.Lookup.GetString(5092), ResourceStrings.Lookup.GetString(5154), db);
             if (UserSetting != null && UserSetting.Value == ResourceStrings.Lookup.GetString(644))
             {
@@ -658,9 +655,9 @@ namespace ALSARIA.Sale.PishFactorForoosh
                     FactorReport.SetParameterValue(ResourceStrings.Lookup.GetString(10376), taf.Title);
                 }
             }
-            // This reads the visitor setting from two lines above, not a setting of its own. The
-            // customer code is added only when that setting has the 644 value.
-            FactorReport.SetParameterValue(ResourceStrings.Lookup.GetString(6306), (UserSetting != null && UserSetting.Value == ResourceStrings.Lookup.GetString(644) ? ResourceStrings.Lookup.GetString(6334) + ucCustomer.MyTafsili.Code.ToString() + ResourceStrings.Lookup.GetString(6362) : ""));
+            // This reads the customer-code setting fetched above. The customer code is added only
+            // when that setting has the 644 value.
+            FactorReport.SetParameterValue(ResourceStrings.Lookup.GetString(6306), (CustomerCodeSetting != null && CustomerCodeSetting.Value == ResourceStrings.Lookup.GetString(644) ? ResourceStrings.Lookup.GetString(6334) + ucCustomer.MyTafsili.Code.ToString() + ResourceStrings.Lookup.GetString(6362) : ""));
             // This assumes ucCustomer.MyTafsili is set; with no customer selected it throws before
             // anything is shown or printed.
             FactorReport.SetParameterValue(ResourceStrings.Lookup.GetString(6368), ucCustomer.MyTafsili.Title);
