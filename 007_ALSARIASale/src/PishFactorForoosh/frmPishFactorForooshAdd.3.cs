@@ -414,7 +414,7 @@ namespace ALSARIA.Sale.PishFactorForoosh
 
             // The test sums CalculateLineTotal, but the value shown sums CalculateLineAmount.
             // Likewise the discount box tests GetDiscountAmount but shows GetDiscountValue. With
-            // no detail rows, only txtMablagh is reset to "0".
+            // no detail rows, txtMablagh and txtMablaghTakhfifAghlam are reset to "0".
             if (lstBargehDetail != null && lstBargehDetail.Count > 0)
             {
                 txtMablagh.Text = lstFactorDetailMapperView.Sum(FactorDelegates.Instance.CalculateLineTotal) != 0
@@ -427,6 +427,7 @@ namespace ALSARIA.Sale.PishFactorForoosh
             else
             {
                 txtMablagh.Text = "0";
+                txtMablaghTakhfifAghlam.Text = "0";
             }
 
             // Line-level discount and added-value totals get the header discount and surcharge
