@@ -85,7 +85,7 @@ namespace ALSARIA.Sale.PishFactorForoosh
 
                 factorForooshPrint = new FactorForooshPrint();
 
-                factorForooshPrint.Radif = Radif;
+                factorForooshPrint.Radif = ++Radif;
 
                 if (item.Dom_ID_Noe == NoeKala)
                 {
@@ -107,7 +107,7 @@ namespace ALSARIA.Sale.PishFactorForoosh
                     // For a service row, the description is the Title of the service's detail
                     // account. When the length setting is Yes, "-" plus SharheRadif is appended to
                     // that Title, and the combined text is used.
-                    factorForooshPrint.SharhKala = TafsiliBLL.GetByID(item.Taf_ID_Khadamat.Value, contex).Title += SettingSaleLength != null && SettingSaleLength.Value == Setting.Yes ? "-" + item.SharheRadif : "";
+                    factorForooshPrint.SharhKala = TafsiliBLL.GetByID(item.Taf_ID_Khadamat.Value, contex).Title + (SettingSaleLength != null && SettingSaleLength.Value == Setting.Yes ? "-" + item.SharheRadif : "");
 
                     // Service rows have no unit split, so the quantity and unit-name columns are
                     // blanked.
@@ -127,7 +127,7 @@ namespace ALSARIA.Sale.PishFactorForoosh
                 // units.
                 if (selectkala != null && selectkala.Pro_ID_VahedMotevaset.HasValue && selectkala.Pro_ID_VahedBozorg.HasValue && item.TedadVahedBozorg.HasValue)
                 {
-                    PishFactorjoz = (selectkala.TedadVahedBozorg.Value * item.TedadVahedBozorg.Value * selectkala.TedadVahedMotevaset.Value) + (selectkala.TedadVahedMotevaset.Value * item.TedadVahedMotevaset.Value);
+                    PishFactorjoz = (selectkala.TedadVahedBozorg.Value * item.TedadVahedBozorg.Value * selectkala.TedadVahedMotevaset.Value) + (selectkala.TedadVahedMotevaset.Value * item.TedadVahedMotevaset.GetValueOrDefault());
                     PishFactorjoz = item.Tedad - PishFactorjoz;
                 }
                 else if (selectkala != null && selectkala.TedadVahedMotevaset.HasValue && !selectkala.Pro_ID_VahedBozorg.HasValue && item.TedadVahedMotevaset.HasValue)
@@ -325,11 +325,11 @@ namespace ALSARIA.Sale.PishFactorForoosh
             Setting _SettingName = _settingList.GetUserSetting("PishFactorJadid_Tarikh", UserStatic.CurrentUser.Code.ToString(), UserStatic.CurrentUser.Fin_ID.ToString(), contex);
             if (_SettingName == null)
             {
-                MyReport.SetParameterValue("PishFactorJadid_Tarikh", PersianNowDate.NowTimeInt().ToString(@"yyyy/MM/dd - hh:mm"));
+                MyReport.SetParameterValue("PishFactorJadid_Tarikh", PersianNowDate.NowTimeInt().ToString(@"yyyy/MM/dd - HH:mm"));
             }
             else if (_SettingName.Value == Setting.Yes)
             {
-                MyReport.SetParameterValue("PishFactorJadid_Tarikh", PersianNowDate.NowTimeInt().ToString(@"yyyy/MM/dd - hh:mm"));
+                MyReport.SetParameterValue("PishFactorJadid_Tarikh", PersianNowDate.NowTimeInt().ToString(@"yyyy/MM/dd - HH:mm"));
             }
             else
             {
@@ -670,15 +670,14 @@ namespace ALSARIA.Sale.PishFactorForoosh
             // Takhfif adds up the discount amounts, with missing values counted as zero.
             MyReport.SetParameterValue("Fi", Types.ToString(ListBargehDetail.Sum(c => (double)c.Mablagh), true));
             MyReport.SetParameterValue("Takhfif", Types.ToString(ListBargehDetail.Sum(c => (double)c.MablagheTakhfif.GetValueOrDefault()), true));
-            // PishFactorjoz still holds the value from the loop's final pass. It is therefore the
-            // last row's remainder, or 0 when ListBargehDetail has no rows.
-            MyReport.SetParameterValue("Mandeh", Types.ToString(PishFactorjoz, true));
+            // Mandeh is the balance value read from DoubleValue_Mandeh above.
+            MyReport.SetParameterValue("Mandeh", Types.ToString(intMandehe, true));
 
             Setting SettingName = _settingList.GetUserSetting("SettingNameSaleTaklifJadid", UserStatic.CurrentUser.Code.ToString(), UserStatic.CurrentUser.Fin_ID.ToString(), contex);
-            // The variable is immediately given the SettingTabidZarfDorBaran setting. That later
-            // value is the one tested here and again for the code suffix below.
-            SettingName = _settingList.GetUserSetting("SettingTabidZarfDorBaran", UserStatic.CurrentUser.Code.ToString(), UserStatic.CurrentUser.Fin_ID.ToString(), contex);
-            if (SettingName != null && SettingName.Value == Setting.Yes)
+            // The visitor block is governed by the SettingTabidZarfDorBaran setting, while
+            // SettingName is used for the code suffix below.
+            Setting SettingVisitor = _settingList.GetUserSetting("SettingTabidZarfDorBaran", UserStatic.CurrentUser.Code.ToString(), UserStatic.CurrentUser.Fin_ID.ToString(), contex);
+            if (SettingVisitor != null && SettingVisitor.Value == Setting.Yes)
             {
                 Tafsili VisitorTafsili = new Tafsili();
                 // The visitor is taken from the invoice's own visitor id when one is set.
