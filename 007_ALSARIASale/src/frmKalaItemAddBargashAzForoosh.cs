@@ -370,7 +370,9 @@ namespace ALSARIA.Sale
             // The form's Name, cls_Kala_Item_Add, is the same section that ApplySettings reads, so
             // the dialog edits those stored values.
             var setting = new frmSettings(this.Name);
-            if (setting.ShowDialog() == DialogResult.OK)
+            var result = setting.ShowDialog();
+            setting.Dispose();
+            if (result == DialogResult.OK)
             {
                 // Changes are applied now only if the user agrees; otherwise they take effect the
                 // next time the form opens.
