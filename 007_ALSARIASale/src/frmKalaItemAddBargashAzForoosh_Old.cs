@@ -113,7 +113,7 @@ namespace ALSARIA.Sale
 
                         this.VZGDZZhXvl.Text = WTEDLNiVej.MyKala.TedadVahedBozorg.Value.ToString();
                         this.gpwD6IGhpy.Text = "به واحد  " + optMotavaset2.Name + " :";
-                        this.MXLDAnDTh7.Text = "ضریب واحد " + optMotavaset2.Name + " واحد " + WTEDLNiVej.MyKala.TedadVahedBozorg.Value.ToString()+ " "+ optMotavaset.Name;
+                        this.MXLDAnDTh7.Text = "ضریب واحد " + optMotavaset2.Name + " واحد " + WTEDLNiVej.MyKala.TedadVahedBozorg.Value.ToString()+ " "+ (optMotavaset != null && WTEDLNiVej.MyKala.Pro_ID_VahedMotevaset != null ? optMotavaset.Name : otherProperty.Name);
                     }
                     else
                     {
