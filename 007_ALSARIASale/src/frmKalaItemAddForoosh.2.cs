@@ -578,7 +578,7 @@ namespace ALSARIA.Sale
         /// </summary>
         private void btnSettings_Click(object sender, EventArgs e)
         {
-            var frm = new ALSARIA.Base.SettingManagement.frmSettings("selling");
+            using (var frm = new ALSARIA.Base.SettingManagement.frmSettings("selling"))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage("آیا مایلید تغییرات اعمال شود؟", "ثبت تغییرات") == DialogResult.Yes)
