@@ -547,13 +547,14 @@ namespace ALSARIA.Sale
 		/// </summary>
 		private void Click_Setting(object sender, EventArgs e)
 		{
-			frmSettings f = new frmSettings(SubSystemName);
-
-			if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			using (frmSettings f = new frmSettings(SubSystemName))
 			{
-				if (YesNoMessage.ShowMessage("محدودیت های این فرم جمع و جور شوند؟ ", "سوال") == System.Windows.Forms.DialogResult.Yes)
+				if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
-					PrepareSettings();
+					if (YesNoMessage.ShowMessage("محدودیت های این فرم جمع و جور شوند؟ ", "سوال") == System.Windows.Forms.DialogResult.Yes)
+					{
+						PrepareSettings();
+					}
 				}
 			}
 		}
