@@ -325,8 +325,17 @@ namespace ALSARIA.Sale
         private void BtnSettings_Click(object sender, System.EventArgs e)
         {
             var frm = new frmSettings(Lookup.uL3PTsKe3W(2940));
+            DialogResult settingsResult;
+            try
+            {
+                settingsResult = frm.ShowDialog();
+            }
+            finally
+            {
+                frm.Dispose();
+            }
             // Nothing is reloaded if the settings dialog is closed without OK.
-            if (frm.ShowDialog() != DialogResult.OK) return;
+            if (settingsResult != DialogResult.OK) return;
 
             // Even after OK, the new settings are applied to this open form only if the user
             // answers Yes.
