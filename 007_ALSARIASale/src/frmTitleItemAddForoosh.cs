@@ -137,11 +137,12 @@ namespace ALSARIA.Sale
         /// </summary>
         private void BtnFinish_Click(object sender, EventArgs e)
         {
-            _MyObject = titleItemAddAscx.GetData();
-            if (_MyObject == null)
+            ALSARIA.Entity.BargehDetail data = titleItemAddAscx.GetData();
+            if (data == null)
             {
                 return;
             }
+            _MyObject = data;
             // Changed is set before DialogResult, because setting DialogResult on a modal form
             // ends the dialog.
             Changed = true;
@@ -421,12 +422,14 @@ namespace ALSARIA.Sale
         {
             // A reload happens only when the settings dialog returns OK and the user confirms.
             // Otherwise the editor keeps its current settings.
-            ALSARIA.Base.SettingManagement.frmSettings frm = new ALSARIA.Base.SettingManagement.frmSettings("SaleKala");
-            if (frm.ShowDialog() == DialogResult.OK)
+            using (ALSARIA.Base.SettingManagement.frmSettings frm = new ALSARIA.Base.SettingManagement.frmSettings("SaleKala"))
             {
-                if (YesNoMessage.ShowMessage("می خواهید تنظیمات حال حاضر باز نشانی شوند؟", "تنظیمات پیشفرض") == DialogResult.Yes)
+                if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    LoadSetting();
+                    if (YesNoMessage.ShowMessage("می خواهید تنظیمات حال حاضر باز نشانی شوند؟", "تنظیمات پیشفرض") == DialogResult.Yes)
+                    {
+                        LoadSetting();
+                    }
                 }
             }
         }
