@@ -3,7 +3,7 @@
  * running the raw query through the context. Search loads the chosen estate. For each criterion
  * enabled in RobotSetting it appends one line that bounds a column between the estate's value
  * minus and plus the same percentage Telorance. It then keeps only the IDs of the returned rows.
- * The blocks run in a fixed order: the sale-price block opens the where clause, and every later
+ * The blocks run in a fixed order: the query opens with an always-true where clause, and every
  * block adds its condition with And.
  */
 using System.Collections.Generic;
@@ -32,6 +32,7 @@ namespace ALSARIA.Trade.RealEstate_BLL.Dal
 
             StringBuilder st = new StringBuilder();
             st.Append("select * from Estate" + Environment.NewLine);
+            st.Append("where 1 = 1" + Environment.NewLine);
 
             decimal res2, res3;
             double res22, res33;
@@ -45,7 +46,7 @@ namespace ALSARIA.Trade.RealEstate_BLL.Dal
 
                 // ToString follows the current culture, so any comma is replaced by a point to
                 // form an SQL number literal.
-                st.Append("where (PriceSale >= " + res2.ToString().Replace(",", ".") + " and PriceSale <= " + res3.ToString().Replace(",", ".") + ")" + Environment.NewLine);
+                st.Append("And (PriceSale >= " + res2.ToString().Replace(",", ".") + " and PriceSale <= " + res3.ToString().Replace(",", ".") + ")" + Environment.NewLine);
             }
             if (filter.ApplyRent)
             {
