@@ -20,7 +20,7 @@ namespace bYY7Txm6i62gxRcNr5
         /// </summary>
         public List<EstateFactorView> QueryEstateFactors(int estatepid, int saleAgencyPid, int agent1Pid, int agent2Pid, HesabdariDBDataContext myContext)
         {
-            var query = $@"Select * from estatefactor_view";
+            var query = $@"Select * from estatefactor_view where 1 = 1";
             query = query + "  and [EstatePid] = " + estatepid;
             query = query + "  and [SaleAgencyPid] = " + saleAgencyPid;
             // Each agent filter is added only for a positive pid, so zero or a negative value
