@@ -140,7 +140,7 @@ namespace ALSARIA.TafsiliPack_BLL
                 ms.Pro_Title_Anbar = lstAnbar.FirstOrDefault(a => a.ID == g.Key.Anb_ID).Name;
 
                 ms.Dom_ID_Restoration = g.Key.Dom_ID_Restoration;
-                ms.Dom_Title_Restoration = lstKarton.FirstOrDefault(x => x.ID == ms.Dom_ID_Restoration).Title;
+                ms.Dom_Title_Restoration = lstKarton.Where(x => x.ID == ms.Dom_ID_Restoration).Select(x => x.Title).FirstOrDefault();
 
                 ms.Pro_ID_Size = g.Key.Pro_ID_Size;
                 ms.Pro_ID_Color = g.Key.Pro_ID_Color;
