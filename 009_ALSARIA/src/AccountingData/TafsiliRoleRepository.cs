@@ -36,7 +36,7 @@ namespace AccountingData
         {
             var AR = GetById(entity.ID, Context);
             AR.Taf_ID = entity.Taf_ID;
-            AR.Dom_ID = AR.Dom_ID;
+            AR.Dom_ID = entity.Dom_ID;
             Context.SaveChanges();
         }
 
