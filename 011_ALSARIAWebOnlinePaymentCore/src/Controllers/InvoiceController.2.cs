@@ -24,17 +24,25 @@ namespace ALSARIA.Web.OnlinePayment.Core.Controllers
             using (var db = new Common().GetDb())
             {
                 invoice = db.OnlineInvoices.FirstOrDefault(x => x.Mat_ID == id.Decrypt().ToLong());
+                if (invoice == null)
+                {
+                    return NotFound();
+                }
 
                 var bar = db.Bargehs
                   .Include(x => x.BargehDetails)
                   .FirstOrDefault(x => x.ID == (invoice.Bar_ID ?? 0));
+                if (bar == null)
+                {
+                    return NotFound();
+                }
                 model.ID = bar.ID;
                 model.Mat_ID = invoice.Mat_ID;
                 model.Tarikh = bar.Tarikh;
                 model.CustomerTitle = bar.Tavasot ?? "";
                 if ((bar.Tavasot ?? "").Trim().Length == 0)
                 {
-                    model.CustomerTitle = db.Tafsilis.FirstOrDefault(x => x.ID == (bar.Taf_ID_Moshtari ?? 0)).Title;
+                    model.CustomerTitle = db.Tafsilis.FirstOrDefault(x => x.ID == (bar.Taf_ID_Moshtari ?? 0))?.Title ?? "";
                 }
 
                 if (bar.BargehDetails == null)
