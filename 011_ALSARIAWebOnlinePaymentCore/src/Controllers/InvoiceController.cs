@@ -43,17 +43,17 @@ namespace ALSARIA.Web.OnlinePayment.Core.Controllers
             HttpContext.Session.SetString("captcha" + DateTime.Now.Hour.ToString(), txt2.Replace(" ", ""));
             string backg = "789cde";
             CaptchaGen.NetCore.ImageFactory.BackgroundColor = ColorTranslator.FromHtml("#" + backg[random.Next(0, backg.Length)].ToString() + backg[random.Next(0, backg.Length)].ToString() + backg[random.Next(0, backg.Length)].ToString());
-            MemoryStream memoryStream = CaptchaGen.NetCore.ImageFactory.BuildImage(txt2, 55, 120, int.Parse("22"), 1, ImageFormat.Jpeg);
-            var bmp = Image.FromStream(memoryStream);
-            var g = Graphics.FromImage(bmp);
+            using MemoryStream memoryStream = CaptchaGen.NetCore.ImageFactory.BuildImage(txt2, 55, 120, int.Parse("22"), 1, ImageFormat.Jpeg);
+            using var bmp = Image.FromStream(memoryStream);
+            using var g = Graphics.FromImage(bmp);
             backg = "abcdef";
             for (int i = 0; i < 3; i++)
             {
                 int v1 = random.Next(0, backg.Length);
-                var d = new Pen(ColorTranslator.FromHtml("#" + backg[v1].ToString() + backg[v1].ToString() + backg[v1].ToString()), int.Parse(random.Next(1, 2).ToString()));
+                using var d = new Pen(ColorTranslator.FromHtml("#" + backg[v1].ToString() + backg[v1].ToString() + backg[v1].ToString()), int.Parse(random.Next(1, 2).ToString()));
                 g.DrawLine(d, 0, int.Parse(random.Next(0, 55).ToString()), 120, int.Parse(random.Next(0, 55).ToString()));
             }
-            MemoryStream memoryStream2 = new MemoryStream();
+            using MemoryStream memoryStream2 = new MemoryStream();
             bmp.Save(memoryStream2, ImageFormat.Jpeg);
             return File(memoryStream2.GetBuffer(), "image/jpeg");
         }
