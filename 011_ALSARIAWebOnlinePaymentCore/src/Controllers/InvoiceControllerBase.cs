@@ -223,7 +223,7 @@ namespace ALSARIA.Web.OnlinePayment.Core.Controllers
 
                         string message = UpdateInvoiceStatus(matId, OnlineInvoiceStatus.PaymentFailed);
                         message = "SameMessage" + System.Environment.NewLine + message;
-                        ViewBag.Message = message;
+                        ViewBag.Message = ViewBag.Message + System.Environment.NewLine + message;
                         AddInvoiceLog(matId, message);
                         return View("Status");
                     }
@@ -240,7 +240,7 @@ namespace ALSARIA.Web.OnlinePayment.Core.Controllers
 
                     string message = UpdateInvoiceStatus(matId, OnlineInvoiceStatus.PaymentFailed);
                     message = "SameMessageError" + System.Environment.NewLine + message;
-                    ViewBag.Message = message;
+                    ViewBag.Message = ViewBag.Message + System.Environment.NewLine + message;
                     AddInvoiceLog(matId, message);
                     return View("Status");
                 }
