@@ -33,6 +33,7 @@ public bool UpdatePrescription(Prescription a, HesabdariDBDataContext f)
 {
 var 
 q = GetPrescriptionById(a.ID, f);
+if (q == null) return false;
 q.Code = a.Code;
 q.Pro_ID_Type = a.Pro_ID_Type;
 q.Taf_ID = a.Taf_ID;
@@ -56,7 +57,9 @@ public bool DeletePrescription(int a, HesabdariDBDataContext f)
 {
 
 // FirstOrDefault yields null when no prescription has this ID.
-f.Prescriptions.Remove(f.Prescriptions.FirstOrDefault(p => p.ID == a));
+var d = f.Prescriptions.FirstOrDefault(p => p.ID == a);
+if (d == null) return false;
+f.Prescriptions.Remove(d);
 f.SaveChanges();
 return true; 
 }
