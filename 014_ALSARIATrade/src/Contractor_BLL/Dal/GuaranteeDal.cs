@@ -70,9 +70,9 @@ namespace ALSARIA.Trade.Contractor_BLL.Dal
             // Left joins keep guarantees that have no matching organisation, fiscal year or
             // voucher reference. Organisations are limited to Org_FK 1 in the given fiscal year,
             // and references to the given orgId.
-            string sql = " Select g.*,o.Org_Name as OrgName,o.Org_Code as OrgCode,f.Nvc_DateFrom,Count(v.Vou_ID) as UseCount " +
+            string sql = " Select g.*,o.Org_Name as OrgName,o.Org_Code as OrgCode,f.Nvc_DateFrom,ISNULL(v.UseCount,0) as UseCount " +
                     " From Guarantee as g left join(Select * From Organizations Where Org_FK = 1 and Fc_ID = @fcId) as o on g.Pro_ID_VahedMali = o.Org_ID " +
-                    " left Join Financial as f on g.Fc_id = f.Fc_Id left Join VoucherRefrenceID as v on v.Gua_ID = g.[ID] and v.Org_id = @orgId ";
+                    " left Join Financial as f on g.Fc_id = f.Fc_Id left Join (Select Gua_ID, Count(Vou_ID) as UseCount From VoucherRefrenceID Where Org_id = @orgId Group By Gua_ID) as v on v.Gua_ID = g.[ID] ";
             // A domIdRowType of zero or less lists every row type; the parameter is still sent but
             // unused.
             if (domIdRowType > 0)
