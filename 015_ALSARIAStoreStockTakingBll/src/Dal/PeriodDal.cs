@@ -25,6 +25,8 @@ namespace ALSARIA.Store.Stock_TakingBll.Dal
         public bool Update(OtherProperty entity, HesabdariDBDataContext db)
         {
             var my = GetByID(entity.ID, db);
+            if (my == null)
+                return false;
             my.Code = entity.Code;
             my.Title = entity.Title;
             my.Description = entity.Description;
@@ -34,7 +36,10 @@ namespace ALSARIA.Store.Stock_TakingBll.Dal
 
         public bool Delete(int code, HesabdariDBDataContext db)
         {
-            db.OtherProperties.Remove(db.OtherProperties.FirstOrDefault(p => p.ID == code));
+            var row = db.OtherProperties.FirstOrDefault(p => p.ID == code);
+            if (row == null)
+                return false;
+            db.OtherProperties.Remove(row);
             db.SaveChanges();
             return true;
         }
