@@ -182,8 +182,8 @@ namespace ALSARIA.Finance.PurchaseVoucher
             // voucher.
             if (IsCorporate)
             {
-                var frm = new frmSanadSettings(MarjaSanad.FaktorKharid,
-                    SanadPatternType.ExportExcel, data.Select(p => p.ID).ToList());
+                using (var frm = new frmSanadSettings(MarjaSanad.FaktorKharid,
+                    SanadPatternType.ExportExcel, data.Select(p => p.ID).ToList()))
 
                 // Reloads only when the dialog returns OK, so returns that now have a voucher
                 // leave the list. Cancelling keeps the current ticks.
@@ -206,7 +206,7 @@ namespace ALSARIA.Finance.PurchaseVoucher
                     param.LstVocuherSettingInfo.Add(
                         new VocuherSettingInfo { ID = item.ID, Tarikh = item.Tarikh });
 
-                var frm = new frmVocuherSettings(param);
+                using (var frm = new frmVocuherSettings(param))
                 if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     SetDataToGrid();
             }
