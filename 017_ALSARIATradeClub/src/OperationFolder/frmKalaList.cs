@@ -46,7 +46,7 @@ namespace ALSARIA.Trade.Club.OperationFolder
             grdDetail1Col_Income.Add(new IntializeGrid { NameEnglishCol = "WGHNo", NameFarsiCol = "تعداد" });
             grdDetail1Col_Income.Add(new IntializeGrid { NameEnglishCol = "Weight", NameFarsiCol = "وزن", SumCol = true });
             grdDetail1Col_Income.Add(new IntializeGrid { NameEnglishCol = "Amount", NameFarsiCol = "مبلغ", SumCol = true });
-            grdDetail1Col_Income.Add(new IntializeGrid { NameEnglishCol = "Description", NameFarsiCol = "شرح", SumCol = true });
+            grdDetail1Col_Income.Add(new IntializeGrid { NameEnglishCol = "Description", NameFarsiCol = "شرح", SumCol = false });
             foreach (var item in grdDetail1Col_Income)
             {
                 item.Width = 100;
