@@ -78,8 +78,8 @@ namespace ALSARIA.Sms
                 OkErrorMessage.ShowMessage("نوع سرور را مشخص کنید");
                 return false;
             }
-            // These checks reject only empty text. Whitespace-only input passes here and is
-            // trimmed to an empty string on save.
+            // These checks reject only empty text. Whitespace-only input passes here and, except
+            // for the password, is trimmed to an empty string on save.
             if (string.IsNullOrEmpty(this.txtTitle.Text))
             {
                 this.txtTitle.Focus();
@@ -126,7 +126,7 @@ namespace ALSARIA.Sms
                 Title = this.txtTitle.Text.Trim(),
                 Description = this.txtServerName.Text.Trim(),
                 Name = this.txtEmail.Text.Trim(),
-                Value = this.txtPassword.Text.Trim(),
+                Value = this.txtPassword.Text,
                 flag = this.chkDefault.Checked,
                 Dom_ID_Status = this.chkActive.Checked ? 100 : 0x65
             };
