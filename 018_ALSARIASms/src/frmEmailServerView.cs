@@ -92,9 +92,11 @@ namespace ALSARIA.Sms
 
         private void ClickNewButton(object sender, EventArgs e)
         {
-            var c = new frmEmailServerAdd(false);
-            if (c.ShowDialog() == DialogResult.OK)
-                RefreshDG();
+            using (var c = new frmEmailServerAdd(false))
+            {
+                if (c.ShowDialog() == DialogResult.OK)
+                    RefreshDG();
+            }
         }
 
         private void ClickEditButton(object sender, EventArgs e)
@@ -103,9 +105,11 @@ namespace ALSARIA.Sms
                 return;
             // Edit needs a selected row; the form is opened in edit mode with that row's Id, and
             // the grid is reloaded only when the dialog returns OK.
-            var c = new frmEmailServerAdd(true, Types.ToInt(dgMailServer.GetCurrentCode("Id")));
-            if (c.ShowDialog() == DialogResult.OK)
-                RefreshDG();
+            using (var c = new frmEmailServerAdd(true, Types.ToInt(dgMailServer.GetCurrentCode("Id"))))
+            {
+                if (c.ShowDialog() == DialogResult.OK)
+                    RefreshDG();
+            }
         }
 
         private void ClickDeleteButton(object sender, EventArgs e)
@@ -122,17 +126,20 @@ namespace ALSARIA.Sms
                 // The delete runs inside an explicit transaction so that a failure inside the
                 // business layer can be rolled back as a whole before the error is shown.
                 var transaction = db.Database.BeginTransaction();
+                var committed = false;
                 try
                 {
                     bll.Delete(Types.ToInt(dgMailServer.GetCurrentCode("Id")), db);
                     transaction.Commit();
+                    committed = true;
                     // The grid is reloaded only after a successful commit; on failure the rows
                     // stay as they were.
                     RefreshDG();
                 }
                 catch (Exception ex)
                 {
-                    transaction.Rollback();
+                    if (!committed)
+                        transaction.Rollback();
                     OkErrorMessage.ShowMessage(ex.Message);
                 }
             }
