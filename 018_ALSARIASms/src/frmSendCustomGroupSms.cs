@@ -29,6 +29,7 @@ namespace ALSARIA.Sms
 
         int _smsTarikh;
         int _smsSaat;
+        bool _isSending;
 
         Thread _getSharj;
         List<CustomGroupSmsView> _list4Insert;
@@ -151,10 +152,11 @@ namespace ALSARIA.Sms
         }
         void acbtnSmsSend_Click(object sender, System.EventArgs e)
         {
-            if (!CheckFormFields())
+            if (_isSending || !CheckFormFields())
             {
                 return;
             }
+            _isSending = true;
             _serviceID = cbo_services.SelectedValue.ToInt();
             _fromSendIndex = 0;
             // The send range covers the whole rendered list; the progress bar's Maximum is set
@@ -184,6 +186,9 @@ namespace ALSARIA.Sms
             // and the completion message can appear before all sends finish.
             _sendSmsThread = new Thread(async () =>
             {
+                bool hasFailed = false;
+                try
+                {
                 foreach (var cs in _list4Insert)
                 {
                     // A fixed two-second pause before each message paces the sends; with N
@@ -242,6 +247,7 @@ namespace ALSARIA.Sms
                         catch (Exception ex)
                         {
                             tr.Rollback();
+                            hasFailed = true;
                             // Re-enables the toolbar and combos after a failure even though the
                             // loop keeps running, so they can be used again before the run ends.
                             Invoke(new delVoid(() =>
@@ -256,9 +262,17 @@ namespace ALSARIA.Sms
                 Invoke(new delVoid(() =>
                 {
 
-                    lbl.Text = "ارسال پیامک با موفقیت به اتمام رسید";
+                    if (!hasFailed)
+                    {
+                        lbl.Text = "ارسال پیامک با موفقیت به اتمام رسید";
+                    }
                     toolbarProperty1.Enabled = cbo_services.Enabled = cboTemplate.Enabled = true;
+                    _isSending = false;
                 }));
+                }
+                catch (ObjectDisposedException) { }
+                catch (InvalidOperationException) { }
+                catch (ThreadInterruptedException) { }
 
 
             });
