@@ -218,8 +218,9 @@ namespace ALSARIA.Sms
                 }
             }
             // Only one credit lookup runs at a time from this form. The previous thread is
-            // interrupted before a new one starts, so that an older result cannot overwrite the
-            // label for the newly chosen service.
+            // interrupted before a new one starts, and a result is shown only while its service
+            // is still selected, so that an older result cannot overwrite the label for the
+            // newly chosen service.
             if (DealerTimer != null)
             {
                 try { DealerTimer.Interrupt(); }
@@ -264,7 +265,7 @@ namespace ALSARIA.Sms
                 {
                     // Invoke throws if the form was closed or disposed while the lookup ran. That
                     // exception is swallowed, so a late result is simply dropped.
-                    this.Invoke(new frmBase.delString(this.Done), new object[] { result });
+                    this.Invoke(new Action(() => { if (Types.ToInt(cmbService.SelectedValue) == id) this.Done(result); }));
                 }
                 catch (Exception) { }
                 BLL = null;
