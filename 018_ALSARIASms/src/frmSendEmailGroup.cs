@@ -72,7 +72,7 @@ namespace ALSARIA.Sms
             lstEmails = lstEmails.Where(p => p.Contains("@")).ToList();
             lstEmails = lstEmails.Where(p => p.Trim().Length > 0).ToList();
             // The count shown at open is the filtered list; after the box is left it is recomputed
-            // from the raw line count.
+            // from the non-blank lines of the box.
             lblTotalEmails.Text = DicAndMessage.IDS_Message_07_39_20_17_11_52 + lstEmails.Count.ToString();
 
             emails = lstEmails;
@@ -157,18 +157,19 @@ namespace ALSARIA.Sms
             }
 
 
-            // The bar maximum counts every line in the box, blank ones included, while only
-            // non-blank lines are sent. With 5 lines of which 2 are blank, three mails go out and
-            // the bar stops at 3 of 5.
-            AllEmailsCount = prgSendProgress.Maximum = txtTomails.Lines.Count();
+            // The bar maximum counts only the non-blank lines, which are the ones sent.
+            AllEmailsCount = prgSendProgress.Maximum = lstEmails.Count;
 
             setProgress = new frmBase.delProgress(SetProgress);
 
 
             setProgLbl = new frmBase.delString(SetSendProgLabel);
 
+            // The toolbar stays off while the sends run, so a second send cannot start meanwhile.
+            ucToolbarProperty1.Enabled = false;
             bool isSuccess = await Send(lstEmails, Types.ToInt(cmbMailServices.SelectedValue), txtSubject.Text.Trim(), ucTextEditor1.Text.Trim());
 
+            ucToolbarProperty1.Enabled = true;
             if (isSuccess)
             {
                 OkInfoMessage.ShowMessage(DicAndMessage.IDS_MessageSavedSuccessfull);
@@ -189,8 +190,8 @@ namespace ALSARIA.Sms
         {
             try
             {
-                // Only this await yields; everything after it, including each SmtpClient.Send and
-                // both Thread.Sleep calls, runs on the calling UI thread.
+                // The sends and pauses below are awaited, so the UI thread keeps processing
+                // messages between them.
                 await System.Threading.Tasks.Task.Delay(10);
 
                 MailServerBll bllE = new MailServerBll(CurrentUser);
@@ -232,10 +233,9 @@ namespace ALSARIA.Sms
                                 // count never goes past the bar's range.
                                 setProgress(count);
                                 prgSendProgress.Invoke(setProgress, count);
-                                Thread.Sleep(10);
+                                await System.Threading.Tasks.Task.Delay(10);
                                 // count is raised before the send, so the label built after it
-                                // shows one more than the number sent: after the first address it
-                                // reads 2.
+                                // uses count - 1, the number sent.
                                 int j = count + 1;
                                 count = j;
 
@@ -246,11 +246,11 @@ namespace ALSARIA.Sms
                                 mailMessage.To.Add(item);
                                 // A malformed address makes To.Add throw and stops the loop, since
                                 // there is no per-address catch.
-                                smtpClient.Send(mailMessage);
+                                await smtpClient.SendMailAsync(mailMessage);
 
-                                lblSendProgress.Invoke(setProgLbl, DicAndMessage.IDS_Message_15_21_11_17_11_52 + count.ToString() + DicAndMessage.IDS_Message_15_21_11_17_11_53 + AllEmailsCount + DicAndMessage.IDS_Message_15_21_11_17_11_54 + item);
+                                lblSendProgress.Invoke(setProgLbl, DicAndMessage.IDS_Message_15_21_11_17_11_52 + (count - 1).ToString() + DicAndMessage.IDS_Message_15_21_11_17_11_53 + AllEmailsCount + DicAndMessage.IDS_Message_15_21_11_17_11_54 + item);
 
-                                Thread.Sleep(301);
+                                await System.Threading.Tasks.Task.Delay(301);
                             }
 
                         }
@@ -345,8 +345,8 @@ namespace ALSARIA.Sms
 
         private void txtTomails_Leave(object sender, EventArgs e)
         {
-            // Counts every line, blank ones included.
-            lblTotalEmails.Text = DicAndMessage.IDS_Message_07_39_20_17_11_52 + txtTomails.Lines.Count().ToString();
+            // Counts non-blank lines only.
+            lblTotalEmails.Text = DicAndMessage.IDS_Message_07_39_20_17_11_52 + txtTomails.Lines.Count(p => p.Trim().Length > 0).ToString();
         }
     }
 }
