@@ -220,9 +220,11 @@ namespace ALSARIA.Sms
         }
 
         Thread th;
+        int priceServiceId;
         private void cboCompanyService_SelectedValueChanged(object a, EventArgs b)
         {
             int id = Types.ToInt(cboCompanyService.SelectedValue);
+            priceServiceId = id;
             // Clearing the selection or picking a service with no stored record blanks the credit
             // label and starts no lookup.
             if (id <= 0)
@@ -243,8 +245,8 @@ namespace ALSARIA.Sms
             }
 
             // A new selection interrupts the previous lookup before starting another, so only the
-            // latest thread is tracked in th; an earlier lookup that still finishes can overwrite
-            // the label.
+            // latest thread is tracked in th; an earlier lookup that still finishes is ignored
+            // unless its service is still the selected one.
             if (th != null)
             {
                 try { th.Interrupt(); }
@@ -285,7 +287,7 @@ namespace ALSARIA.Sms
                 {
                     // ShowPrice runs off the UI thread, so the label must be updated through
                     // Invoke; the call fails once the form is closed, and that failure is ignored.
-                    this.Invoke(new frmBase.delString(ShowResult), new object[] { price });
+                    this.Invoke(new Action(() => { if (id == priceServiceId) ShowResult(price); }));
                 }
                 catch (Exception ex)
                 {
