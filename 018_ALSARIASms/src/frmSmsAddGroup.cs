@@ -32,6 +32,8 @@ namespace ALSARIA.Sms
 
 		private Thread thrd;
 
+		private int sharjSenderId;
+
 		private IContainer components;
 
 		private ucToolbarProperty ucToolbarProperty1;
@@ -193,14 +195,14 @@ namespace ALSARIA.Sms
 				_date = 0;
 				_time = 0;
 			}
-			List<string> list2 = txtReceiver.Lines.ToList();
+			List<string> list2 = txtReceiver.Lines.Where((string p) => p.Trim().Length > 0).ToList();
 			if (list2 == null || list2.Count == 0)
 			{
 				OkErrorMessage.ShowMessage(LNG.SmsAddGroupInputMobileList);
 				return;
 			}
-			// Blank lines are dropped after the empty check, so a box holding only blank lines
-			// still reaches confirmation with an empty list.
+			// Blank lines are dropped before the empty check, so a box holding only blank lines
+			// is rejected.
 			list2 = list2.Where((string p) => p.Trim().Length > 0).ToList();
 			if (YesNoMessage.ShowMessage(LNG.ConfirmAfterInputBarcode) != DialogResult.Yes)
 			{
@@ -263,6 +265,7 @@ namespace ALSARIA.Sms
 		private void cmbSystem_SelectedValueChanged(object sender, EventArgs e)
 		{
 			int iD_Sender = cmbSystem.SelectedValue.ToInt();
+			sharjSenderId = iD_Sender;
 			if (iD_Sender <= 0)
 			{
 				lblPrice.Text = string.Empty;
@@ -328,7 +331,13 @@ namespace ALSARIA.Sms
 					// This runs on a background thread, so the label is updated through Invoke on
 					// the UI thread. Exceptions are swallowed because the form may already be
 					// closed or disposed when the reply arrives.
-					Invoke(new frmBase.delString(lblChargeShow), result);
+					Invoke(new Action(delegate()
+					{
+						if (Iri_ID == sharjSenderId)
+						{
+							lblChargeShow(result);
+						}
+					}));
 				}
 				catch (Exception)
 				{
