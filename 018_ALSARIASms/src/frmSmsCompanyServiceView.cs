@@ -124,9 +124,11 @@ namespace ALSARIA.Sms
         /// </summary>
         private void BtnAddNew_Click(object sender, EventArgs e)
         {
-            frmSmsCompanyServiceAdd frm = new frmSmsCompanyServiceAdd(false);
-            if (frm.ShowDialog() == DialogResult.OK)
-                RefreshDG();
+            using (frmSmsCompanyServiceAdd frm = new frmSmsCompanyServiceAdd(false))
+            {
+                if (frm.ShowDialog() == DialogResult.OK)
+                    RefreshDG();
+            }
         }
 
 
@@ -137,10 +139,12 @@ namespace ALSARIA.Sms
 
             // The row key is read from the same column registered first in the grid header, so
             // that column must stay in the header list for edit and delete to find the code.
-            frmSmsCompanyServiceAdd frm = new frmSmsCompanyServiceAdd(true,
-                Types.ToInt(ucGrid1.GetCurrentCode(alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(650))));
-            if (frm.ShowDialog() == DialogResult.OK)
-                RefreshDG();
+            using (frmSmsCompanyServiceAdd frm = new frmSmsCompanyServiceAdd(true,
+                Types.ToInt(ucGrid1.GetCurrentCode(alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(650)))))
+            {
+                if (frm.ShowDialog() == DialogResult.OK)
+                    RefreshDG();
+            }
         }
 
         private void BtnRemove_Click(object sender, EventArgs e)
@@ -159,18 +163,21 @@ namespace ALSARIA.Sms
                 // as one unit; the grid is refreshed only after commit, so a failed delete leaves
                 // the displayed rows unchanged.
                 var transaction = db.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
                     SmsCompanyServiceBLL.Delete(
                         Types.ToInt(ucGrid1.GetCurrentCode(alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(650))), db);
                     transaction.Commit();
+                    committed = true;
                     RefreshDG();
                 }
                 catch (Exception ex)
                 {
                     // On failure the transaction is rolled back and the message shown; the grid is
                     // not refreshed, so the row stays selected for another try.
-                    transaction.Rollback();
+                    if (!committed)
+                        transaction.Rollback();
                     OkErrorMessage.ShowMessage(ex.Message);
                     return;
                 }
