@@ -137,18 +137,20 @@ namespace ALSARIA.Sms
             TextMessageBll bank = new TextMessageBll(CurrentUser);
             using (HesabdariDBDataContext _db = GetDb())
             {
-                // The delete runs in a transaction; any exception rolls it back, shows the message
-                // and skips the refresh.
+                // The delete runs in a transaction; an exception before the commit rolls it back,
+                // and any exception shows the message.
                 var trans = _db.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
                     bank.Delete(Types.ToInt(dataGridViewEx1.GetCurrentCode("ID")), _db);
                     trans.Commit();
+                    committed = true;
                     RefreshDG();
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (!committed) trans.Rollback();
                     OkErrorMessage.ShowMessage(ex.Message);
                     return;
                 }
