@@ -360,6 +360,9 @@ namespace ALSARIA.Trade.Carwash.Control
 
         #region "Convert Icon"
 
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         private BitmapSource GetImage(System.Drawing.Image img)
         {
             if (img == null)
@@ -368,7 +371,15 @@ namespace ALSARIA.Trade.Carwash.Control
 
             // The GDI handle from GetHbitmap is passed straight to WPF, and the bitmap is copied
             // into a BitmapSource.
-            return System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(bitmap.GetHbitmap(), IntPtr.Zero, Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+            IntPtr hBitmap = bitmap.GetHbitmap();
+            try
+            {
+                return System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+            }
+            finally
+            {
+                DeleteObject(hBitmap);
+            }
         }
 
         #endregion
