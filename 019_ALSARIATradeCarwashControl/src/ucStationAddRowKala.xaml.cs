@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
+using System.Runtime.InteropServices;
 using Entity = ALSARIA.Entity;
 using Utility = ALSARIA.Utility;
 using Resource = ALSARIA.Resource;
@@ -188,14 +189,26 @@ namespace ALSARIA.Trade.Carwash.Control
         return null;
 
       var bitmap = (System.Drawing.Bitmap)image;
-      var bitmapSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-          bitmap.GetHbitmap(),
-          IntPtr.Zero,
-          Int32Rect.Empty,
-          System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+      var hBitmap = bitmap.GetHbitmap();
+      System.Windows.Media.Imaging.BitmapSource bitmapSource;
+      try
+      {
+        bitmapSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
+            hBitmap,
+            IntPtr.Zero,
+            Int32Rect.Empty,
+            System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+      }
+      finally
+      {
+        DeleteObject(hBitmap);
+      }
 
       return bitmapSource;
     }
+
+    [DllImport("gdi32.dll")]
+    private static extern bool DeleteObject(IntPtr hObject);
 
     public void Init(TimeControlActionView action, Action<ServiceView> deleteAction, Action updateAction)
     {
