@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
+using System.Runtime.InteropServices;
 using Entity = ALSARIA.Entity;
 using Utility = ALSARIA.Utility;
 using Resource = ALSARIA.Resource;
@@ -200,14 +201,26 @@ namespace ALSARIA.Trade.Carwash.Control
         return null;
 
       var bitmap = (System.Drawing.Bitmap)image;
-      var bitmapSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-          bitmap.GetHbitmap(),
-          IntPtr.Zero,
-          Int32Rect.Empty,
-          System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+      var hBitmap = bitmap.GetHbitmap();
+      try
+      {
+        var bitmapSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
+            hBitmap,
+            IntPtr.Zero,
+            Int32Rect.Empty,
+            System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
 
-      return bitmapSource;
+        return bitmapSource;
+      }
+      finally
+      {
+        DeleteObject(hBitmap);
+      }
     }
+
+    [DllImport("gdi32.dll")]
+    [return: MarshalAs(UnmanagedType.Bool)]
+    private static extern bool DeleteObject(IntPtr hObject);
 
     public void Init(TimeControlActionView action, Action<ServiceView> deleteAction, Action updateAction)
     {
