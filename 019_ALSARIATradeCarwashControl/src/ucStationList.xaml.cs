@@ -37,13 +37,14 @@ namespace ALSARIA.Trade.Carwash.Control
 
     /// <summary>
     /// Adds one ucStation per entry in lst, each with a margin of 15, and passes the shared action
-    /// set and the two lookup lists to every station. The items are added to spMain, but only
-    /// wrapPanel is cleared here, so calling Init again adds to the stations already shown.
+    /// set and the two lookup lists to every station. The items are added to spMain, which is
+    /// cleared first, so calling Init again replaces the stations already shown.
     /// </summary>
     public void Init(List<StationView> lst, List<TafsiliCodeNameView> lstSandoogh, List<TafsiliCodeNameView> lstTakhfif, TimeControlActionView action)
     {
 
       wrapPanel.Children.Clear();
+      spMain.Children.Clear();
       foreach (var w in lst)
       {
         var uc = new ucStation() { Margin = new Thickness(15) };
