@@ -40,13 +40,13 @@ namespace ALSARIA.Finance_ManagementAccounting
         {
             get { return isEkhtetamieh; }
             // The setter touches MyBtnSave and ucFinance_CycleProperty2, so it must run after
-            // InitializeComponent; when false the save button text is set to empty and the
+            // InitializeComponent; when false the save button names the opening voucher and the
             // next-period picker is shown.
             set
             {
                 isEkhtetamieh = value;
-                Text = value ? ("بستن حسابهای موقت") : ("بستن حسابهای موقت");
-                MyBtnSave.Text = value ? ("افتتاحیه دوره مالی بعدی") : ("");
+                Text = value ? ("بستن حسابهای موقت") : ("افتتاحیه دوره مالی بعدی");
+                MyBtnSave.Text = value ? ("ایجاد سند بستن حسابهای موقت") : ("افتتاحیه دوره مالی بعدی");
                 ucFinance_CycleProperty2.Visible = !value;
             }
         }
@@ -210,6 +210,7 @@ namespace ALSARIA.Finance_ManagementAccounting
         {
             InitializeComponent();
             ucFinance_CycleProperty1.Initialize();
+            ucFinance_CycleProperty2.Initialize();
             ucOrganizationProperty1.Initialize();
             IsEkhtetamieh = isEkhtetamieh;
         }
