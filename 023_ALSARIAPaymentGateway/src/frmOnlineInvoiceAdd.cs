@@ -65,7 +65,7 @@ namespace ALSARIA.PaymentGateway
                 // null for the proxy.
                 tmp.Insert(0, new PaymentGatewayView { ID = -1, Dom_Title_Detail = lang.res_PayUnlimited });
                 cmbMainGateway.DataSource = tmp;
-                cmbProxyGateway.DataSource = tmp;
+                cmbProxyGateway.DataSource = new List<PaymentGatewayView>(tmp);
 
                 List<SearchView> list = new List<SearchView>();
                 // The placeholder is not active, so it never enters the allowed-gateways list.
@@ -422,9 +422,8 @@ namespace ALSARIA.PaymentGateway
 
             using (ALSARIA.Entity.HesabdariDBDataContext hesabdariDB = GetDb())
             {
-                // A commit happens only when Add or Update returns true. A false return leaves the
-                // transaction uncommitted, with no error shown, and the code below still marks the
-                // form as changed.
+                // A commit happens only when Add or Update returns true. A false return rolls the
+                // transaction back and returns early, so the form is not marked as changed.
                 var dbTransaction = hesabdariDB.Database.BeginTransaction();
                 try
                 {
@@ -435,11 +434,21 @@ namespace ALSARIA.PaymentGateway
                             {
                                 dbTransaction.Commit();
                             }
+                            else
+                            {
+                                dbTransaction.Rollback();
+                                return;
+                            }
                             break;
                         case FormActionType.Edit:
                             if (OnlineInvoiceBll.Update(iMyObject, hesabdariDB))
                             {
                                 dbTransaction.Commit();
+                            }
+                            else
+                            {
+                                dbTransaction.Rollback();
+                                return;
                             }
                             break;
                         default:
