@@ -203,7 +203,7 @@ namespace ALSARIA.PaymentGateway
             // Rebuilt from scratch on every save so KS_ID and Pro_ID left over from a previous
             // group are never carried along; only ID and the owning invoice are kept, ID 0 when
             // adding.
-            MyObject = new OnlineInvoiceParameter {
+            _myObject = new OnlineInvoiceParameter {
                 ID = this.MyObject != null ? this.MyObject.ID : 0,
                 OI_ID = this._oiId
             };
@@ -447,7 +447,7 @@ namespace ALSARIA.PaymentGateway
             // 
             // CMB_TYPE
             // 
-            this.CMB_TYPE.DisplayMember = "Desc1";
+            this.CMB_TYPE.DisplayMember = "Title";
             this.CMB_TYPE.Dock = System.Windows.Forms.DockStyle.Fill;
             this.CMB_TYPE.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.CMB_TYPE.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
@@ -457,7 +457,7 @@ namespace ALSARIA.PaymentGateway
             this.CMB_TYPE.Size = new System.Drawing.Size(194, 26);
             this.CMB_TYPE.TabIndex = 8;
             this.CMB_TYPE.Tag = "NOT IS NOT NULL";
-            this.CMB_TYPE.ValueMember = "Dom_ID";
+            this.CMB_TYPE.ValueMember = "ID";
             this.CMB_TYPE.SelectedValueChanged += new System.EventHandler(this.CMB_TYPE_SelectedValueChanged);
             // 
             // frmOnlineInvoiceParameterAdd
