@@ -232,7 +232,7 @@ namespace ALSARIA.PaymentGateway
 
             #region Action ...
             // The add or update runs inside one transaction. It commits only when the BLL call
-            // returns true; on false nothing is committed and the dialog still closes with OK.
+            // returns true; on false it rolls back and the form stays open with the user's input.
             using (var hd = GetDb())
             using (var transaction = hd.Database.BeginTransaction())
             {
@@ -246,6 +246,11 @@ namespace ALSARIA.PaymentGateway
                                 {
                                     transaction.Commit();
                                 }
+                                else
+                                {
+                                    transaction.Rollback();
+                                    return;
+                                }
                                 break;
                             }
                         case FormActionType.Edit:
@@ -253,6 +258,11 @@ namespace ALSARIA.PaymentGateway
                                 if (bllPaymentGateway.Update(obj, hd))
                                 {
                                     transaction.Commit();
+                                }
+                                else
+                                {
+                                    transaction.Rollback();
+                                    return;
                                 }
                                 break;
                             }
