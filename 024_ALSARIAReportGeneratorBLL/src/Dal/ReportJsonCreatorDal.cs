@@ -15,7 +15,7 @@ namespace ALSARIA.ReportGenerator_BLL.Dal
                 Dom_ID = a.Dom_ID ?? 766,
                 Dom_ID_FileType = a.Dom_ID_FileType,
                 Guid = a.Guid,
-                Reference_ID = (int)a.Reference_ID,
+                Reference_ID = (int)((long?)a.Reference_ID ?? 0),
                 Title = a.Title
 
             }).ToList();
