@@ -336,7 +336,7 @@ namespace ALSARIA.ReportGenerator_BLL
             Header h = hBll.GetByCode(1, db);
 
             List<Models.ReportParameterModelView> lstParams = new List<Models.ReportParameterModelView>();
-            lstParams.Add(new Models.ReportParameterModelView { Key = "Address", Value = h != null ? h.Name : "" });
+            lstParams.Add(new Models.ReportParameterModelView { Key = "Name", Value = h != null ? h.Name : "" });
             lstParams.Add(new Models.ReportParameterModelView { Key = "Address", Value = h != null ? h.Adress : "" });
             lstParams.Add(new Models.ReportParameterModelView { Key = "Tel", Value = h != null ? h.Tel : "" });
             lstParams.Add(new Models.ReportParameterModelView { Key = "EconomicCode", Value = h != null ? h.EconomicCode : "" });
