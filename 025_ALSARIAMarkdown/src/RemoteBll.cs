@@ -42,9 +42,8 @@ namespace ALSARIA.Markdown
 
         public bool Exists(string path)
         {
-            // A null config throws NullReferenceException here, because Control is not called
-            // first.
-            if (_config.IsLinux)
+            // Control throws HiException first when the config is null or incomplete.
+            if (Control() && _config.IsLinux)
             {
                 SshBll oSshBll = new SshBll(this.CurrentUser, _config);
                 return oSshBll.Exists(path);
@@ -58,7 +57,7 @@ namespace ALSARIA.Markdown
 
         public bool CreateDirectory(string path)
         {
-            if (_config.IsLinux)
+            if (Control() && _config.IsLinux)
             {
                 SshBll oSshBll = new SshBll(this.CurrentUser, _config);
                 return oSshBll.CreateDirectory(path);
@@ -73,7 +72,7 @@ namespace ALSARIA.Markdown
         public bool UploadFile(string sourceFilename, string remoteFilename)
         {
 
-            if (_config.IsLinux)
+            if (Control() && _config.IsLinux)
             {
                 SshBll oSshBll = new SshBll(this.CurrentUser, _config);
                 return oSshBll.UploadFile(sourceFilename, remoteFilename);
@@ -92,7 +91,7 @@ namespace ALSARIA.Markdown
         public List<SshFile> GetFiles(string path)
         {
 
-            if (_config.IsLinux)
+            if (Control() && _config.IsLinux)
             {
                 SshBll oSshBll = new SshBll(this.CurrentUser, _config);
                 return oSshBll.GetFiles(path);
@@ -107,7 +106,7 @@ namespace ALSARIA.Markdown
         public List<SshDirecrory> GetDirectories(string path)
         {
 
-            if (_config.IsLinux)
+            if (Control() && _config.IsLinux)
             {
                 SshBll oSshBll = new SshBll(this.CurrentUser, _config);
                 return oSshBll.GetDirectories(path);
@@ -125,7 +124,7 @@ namespace ALSARIA.Markdown
         public List<SshDirecrory> GetAllFileAndDirectories(string path)
         {
 
-            if (_config.IsLinux)
+            if (Control() && _config.IsLinux)
             {
                 SshBll oSshBll = new SshBll(this.CurrentUser, _config);
                 return oSshBll.GetAllFileAndDirectories(path);
@@ -144,7 +143,7 @@ namespace ALSARIA.Markdown
         /// </summary>
         public bool Remove(string path,bool isDirectory)
         {
-            if (_config.IsLinux)
+            if (Control() && _config.IsLinux)
             {
                 SshBll oSshBll = new SshBll(this.CurrentUser, _config);
                 return oSshBll.Remove(path);
@@ -170,7 +169,7 @@ namespace ALSARIA.Markdown
         public bool RenameDirectory(string oldFilePath, string newFilePath)
         {
 
-            if (_config.IsLinux)
+            if (Control() && _config.IsLinux)
             {
                 SshBll oSshBll = new SshBll(this.CurrentUser, _config);
                 return oSshBll.RenameDirectory(oldFilePath, newFilePath);
