@@ -49,9 +49,9 @@ namespace ALSARIA.Markdown
         public bool Connect()
         {
             Control();
-            // The port is hard-coded to 21 in every method here, and the null fallbacks to "" only
+            // The port is hard-coded to 22 in every method here, and the null fallbacks to "" only
             // ever feed the SftpClient constructor.
-            using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(21), _config.Username ?? "", _config.Password ?? ""))
+            using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(22), _config.Username ?? "", _config.Password ?? ""))
             {
                 try
                 {
@@ -99,7 +99,7 @@ namespace ALSARIA.Markdown
         {
             bool result = false;
 
-            using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(21), _config.Username ?? "", _config.Password ?? ""))
+            using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(22), _config.Username ?? "", _config.Password ?? ""))
             {
                 sftp.Connect();
                 result = sftp.Exists(path);
@@ -115,7 +115,7 @@ namespace ALSARIA.Markdown
         /// </summary>
         public bool CreateDirectory(string path)
         {
-            using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(21), _config.Username ?? "", _config.Password ?? ""))
+            using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(22), _config.Username ?? "", _config.Password ?? ""))
             {
                 sftp.Connect();
                 if (!sftp.Exists(path))
@@ -133,7 +133,7 @@ namespace ALSARIA.Markdown
         /// </summary>
         public bool UploadFile(string sourceFilename,string remoteFilename)
         {
-            using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(21), _config.Username ?? "", _config.Password ?? ""))
+            using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(22), _config.Username ?? "", _config.Password ?? ""))
             {
                 sftp.Connect();
                 using (var fileStream = File.OpenRead(sourceFilename))
@@ -156,7 +156,7 @@ namespace ALSARIA.Markdown
 
         public List<SshFile> GetFiles(string path)
         {
-            using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(21), _config.Username ?? "", _config.Password ?? ""))
+            using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(22), _config.Username ?? "", _config.Password ?? ""))
             {
                 sftp.Connect();
                 // The listing may include the "." and ".." entries; they are directories, so this
@@ -174,7 +174,7 @@ namespace ALSARIA.Markdown
 
         public List<SshDirecrory> GetDirectories(string path)
         {
-            using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(21), _config.Username ?? "", _config.Password ?? ""))
+            using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(22), _config.Username ?? "", _config.Password ?? ""))
             {
                 sftp.Connect();
                 IEnumerable<SftpFile> lst = sftp.ListDirectory(path).Cast<SftpFile>();
@@ -194,7 +194,7 @@ namespace ALSARIA.Markdown
 
         public List<SshDirecrory> GetAllFileAndDirectories(string path)
         {
-            using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(21), _config.Username ?? "", _config.Password ?? ""))
+            using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(22), _config.Username ?? "", _config.Password ?? ""))
             {
                 sftp.Connect();
                 IEnumerable<SftpFile> lst = sftp.ListDirectory(path).Cast<SftpFile>();
@@ -210,7 +210,7 @@ namespace ALSARIA.Markdown
 
         public bool Remove(string path)
         {
-            using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(21), _config.Username ?? "", _config.Password ?? ""))
+            using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(22), _config.Username ?? "", _config.Password ?? ""))
             {
                 sftp.Connect();
                 // Delete is called with no check on whether the path exists or is a folder, so any
@@ -222,7 +222,7 @@ namespace ALSARIA.Markdown
 
         public bool RenameDirectory(string oldFilePath,string newFilePath)
         {
-            using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(21), _config.Username ?? "", _config.Password ?? ""))
+            using (var sftp = new SftpClient(_config.Host ?? "", Convert.ToInt32(22), _config.Username ?? "", _config.Password ?? ""))
             {
                 sftp.Connect();
                 sftp.RenameFile(oldFilePath, newFilePath);
