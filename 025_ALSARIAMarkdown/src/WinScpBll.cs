@@ -199,9 +199,10 @@ namespace ALSARIA.Markdown
             {
                 session.Open(getSessionOptions());
                 // EscapeFileMask makes wildcard characters in path literal, so only the named item
-                // is targeted. The removal result is not inspected, and true is returned whenever
-                // no exception occurs.
+                // is targeted. Check throws when the removal reports any failure, and true is
+                // returned otherwise.
                 RemovalOperationResult result = session.RemoveFiles(RemotePath.EscapeFileMask(path));
+                result.Check();
                 return true;
             }
         }
