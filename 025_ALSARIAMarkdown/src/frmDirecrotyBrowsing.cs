@@ -192,7 +192,7 @@ namespace ALSARIA.Markdown
             // base. For example, with _URLPath "/srv/" and a remote path of "/srv/docs", subfolder
             // is "docs". With UrlPath "site/files", the URL for file a.pdf becomes
             // "site/files/docs/a.pdf".
-            var subfolder = GetRemotePath().Replace(_URLPath, "");
+            var subfolder = GetRemotePath().Replace(_URLPath, "").TrimStart('/');
 
             _URL = currentConfig.UrlPath + (!currentConfig.UrlPath.EndsWith("/") ? "/" : "") + subfolder;
             _URL = _URL + (!_URL.EndsWith("/") ? "/" : "") + file.Name;
@@ -237,11 +237,17 @@ namespace ALSARIA.Markdown
                 }
                 catch (Exception ex)
                 {
-                    Invoke(new delVoid(() =>
+                    try
                     {
-                        WaitBag.Hide();
-                        OkErrorMessage.ShowMessage(ex);
-                    }));
+                        Invoke(new delVoid(() =>
+                        {
+                            WaitBag.Hide();
+                            OkErrorMessage.ShowMessage(ex);
+                        }));
+                    }
+                    catch
+                    {
+                    }
                 }
             });
             uploadThread.Start();
@@ -292,11 +298,17 @@ namespace ALSARIA.Markdown
                 }
                 catch (Exception ex)
                 {
-                    Invoke(new delVoid(() =>
+                    try
                     {
-                        WaitBag.Hide();
-                        OkErrorMessage.ShowMessage(ex);
-                    }));
+                        Invoke(new delVoid(() =>
+                        {
+                            WaitBag.Hide();
+                            OkErrorMessage.ShowMessage(ex);
+                        }));
+                    }
+                    catch
+                    {
+                    }
                 }
             });
             RemovedThread.Start();
@@ -349,6 +361,7 @@ namespace ALSARIA.Markdown
                     {
                         Invoke(new delVoid(() =>
                         {
+                            WaitBag.Visible = false;
                             OkErrorMessage.ShowMessage(ex);
                             allItem = new List<SshDirecrory>();
                         }));
@@ -426,7 +439,11 @@ namespace ALSARIA.Markdown
         /// </summary>
         private void tvwRemotePath_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
-            if (e.Label == null || e.Label.Trim().Length <= 0) return;
+            if (e.Label == null || e.Label.Trim().Length <= 0)
+            {
+                if (e.Node.Tag == null) BeginInvoke(new delVoid(() => tvwRemotePath.Nodes.Remove(e.Node)));
+                return;
+            }
             var updated = e.Node.Tag != null;
             var p = (SshDirecrory) e.Node.Tag;
             if (updated)
@@ -442,8 +459,8 @@ namespace ALSARIA.Markdown
                 if (!remotePath.EndsWith("/")) remotePath = remotePath + "/";
 
                 // The server call runs off the UI thread, and every control update goes back
-                // through Invoke. If the call fails or throws, the edited node is removed so the
-                // tree does not show a folder that does not exist.
+                // through Invoke. If the call fails or throws, a new node is removed and a renamed
+                // node gets its old name back, so the tree does not show a folder that does not exist.
                 Renamed = new Thread(() =>
                 {
                     try
@@ -464,7 +481,10 @@ namespace ALSARIA.Markdown
                             else
                             {
                                 OkErrorMessage.ShowMessage(bll.LastOperationResult);
-                                tvwRemotePath.Nodes.Remove(e.Node);
+                                if (updated)
+                                    e.Node.Text = p.Name;
+                                else
+                                    tvwRemotePath.Nodes.Remove(e.Node);
                             }
                         }));
                     }
@@ -472,8 +492,13 @@ namespace ALSARIA.Markdown
                     {
                         Invoke(new delVoid(() =>
                         {
+                            WaitBag.Hide();
+                            tvwRemotePath.LabelEdit = false;
                             OkErrorMessage.ShowMessage(ex);
-                            tvwRemotePath.Nodes.Remove(e.Node);
+                            if (updated)
+                                e.Node.Text = p.Name;
+                            else
+                                tvwRemotePath.Nodes.Remove(e.Node);
                         }));
                     }
                 });
