@@ -234,16 +234,16 @@ namespace ALSARIA.Markdown
             {
                 wrapChar += "###";
             }
-            // The mark counts as already present only when the selection both starts and ends with
-            // it. Otherwise " " plus the mark is appended right after the selection.
-            if (!raw.StartsWith(wrapChar) || !raw.EndsWith(wrapChar))
+            // The mark counts as already present only when the selection starts with it. Otherwise
+            // the mark plus " " is inserted at the start of the selection's line.
+            if (!raw.StartsWith(wrapChar))
             {
-
-                text = this.txt.Text.Insert(si + sl, " " + wrapChar);
+                int ls = this.txt.GetFirstCharIndexFromLine(this.txt.GetLineFromCharIndex(si));
+                text = this.txt.Text.Insert(ls, wrapChar + " ");
                 this.txt.Text = text;
 
-                this.txt.SelectionStart = si;
-                this.txt.SelectionLength = sl + 2;
+                this.txt.SelectionStart = ls;
+                this.txt.SelectionLength = sl + (si - ls) + wrapChar.Length + 1;
             }
             else
             {
@@ -345,13 +345,15 @@ namespace ALSARIA.Markdown
             // The link is inserted at the caret; any selected text is left in place, not replaced.
             // There is no explicit RefreshHtml here because the Text assignment triggers
             // txt_TextChanged.
-            frmInsertLink frm = new frmInsertLink();
-            if (frm.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
-            string url = frm.SelectedUrl;
-            string title = frm.SelectedTitle;
-            int si = this.txt.SelectionStart;
-            string text = this.txt.Text.Insert(si, "[" + title + "]" + "(" + url + ")");
-            this.txt.Text = text;
+            using (frmInsertLink frm = new frmInsertLink())
+            {
+                if (frm.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
+                string url = frm.SelectedUrl;
+                string title = frm.SelectedTitle;
+                int si = this.txt.SelectionStart;
+                string text = this.txt.Text.Insert(si, "[" + title + "]" + "(" + url + ")");
+                this.txt.Text = text;
+            }
 
         }
         /// <summary>
@@ -362,13 +364,15 @@ namespace ALSARIA.Markdown
         private void BarButtonClicked_InsertImage(object sender, EventArgs e)
         {
             // The dialog receives _config, which is null until Init has been called.
-            frmInsertImage frm = new frmInsertImage(this._config);
-            if (frm.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
-            string url = frm.SelectedUrl;
-            string title = frm.SelectedTitle;
-            int si = this.txt.SelectionStart;
-            string text = this.txt.Text.Insert(si, "![" + title + "]" + "(" + url + ")");
-            this.txt.Text = text;
+            using (frmInsertImage frm = new frmInsertImage(this._config))
+            {
+                if (frm.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
+                string url = frm.SelectedUrl;
+                string title = frm.SelectedTitle;
+                int si = this.txt.SelectionStart;
+                string text = this.txt.Text.Insert(si, "![" + title + "]" + "(" + url + ")");
+                this.txt.Text = text;
+            }
 
         }
         /// <summary>
@@ -412,12 +416,12 @@ namespace ALSARIA.Markdown
 
             if (sl == 0 || first == last)
             {
-                string text = this.txt.Text.Insert(si, " | \r\n | ");
+                string text = this.txt.Text.Insert(si + sl, " | \r\n | ");
                 this.txt.Text = text;
-                text = this.txt.Text.Insert(si + sl + 1, " | \r\n | ");
+                text = this.txt.Text.Insert(si, " | \r\n | ");
                 this.txt.Text = text;
                 this.txt.SelectionStart = si;
-                this.txt.SelectionLength = sl + 2;
+                this.txt.SelectionLength = sl + 16;
             }
             else
             {
@@ -491,7 +495,7 @@ namespace ALSARIA.Markdown
                     if (si != -1)
                     {
                         s = this.txt.Text.Substring(si, 1);
-                        if (s != "\r\n") //下一行不是空行補上
+                        if (s != "\r" && s != "\n") //下一行不是空行補上
                         {
                             text = this.txt.Text.Insert(si, "\r\n");
                             this.txt.Text = text;
@@ -544,7 +548,7 @@ namespace ALSARIA.Markdown
                     if (si != -1)
                     {
                         s = this.txt.Text.Substring(si, 1);
-                        if (s != "\r\n") //下一行不是空行補上
+                        if (s != "\r" && s != "\n") //下一行不是空行補上
                         {
                             text = this.txt.Text.Insert(si, "\r\n");
                             this.txt.Text = text;
@@ -611,22 +615,22 @@ namespace ALSARIA.Markdown
             // text and ends with "</Left>".
             if (raw.StartsWith("<center>__Top__ </center>") && raw.EndsWith("</Left>"))
             {
-                text = this.txt.Text.Remove(si, 15);
+                text = this.txt.Text.Remove(si, 25);
                 this.txt.Text = text;
-                text = this.txt.Text.Remove(si + sl - 21, 6);
+                text = this.txt.Text.Remove(si + sl - 32, 7);
                 this.txt.Text = text;
                 this.txt.SelectionStart = si;
-                this.txt.SelectionLength = sl - 21;
+                this.txt.SelectionLength = sl - 32;
             }
             else
             {
                 text = this.txt.Text.Insert(si, "<center>__Top__ </center>");
                 this.txt.Text = text;
-                text = this.txt.Text.Insert(si + sl + 15, "</Left>");
+                text = this.txt.Text.Insert(si + sl + 25, "</Left>");
                 this.txt.Text = text;
 
                 this.txt.SelectionStart = si;
-                this.txt.SelectionLength = sl + 21;
+                this.txt.SelectionLength = sl + 32;
             }
             RefreshHtml();
         }
@@ -646,22 +650,22 @@ namespace ALSARIA.Markdown
             // text and ends with "</Left>".
             if (raw.StartsWith("<left>__Undo__ </left>") && raw.EndsWith("</Left>"))
             {
-                text = this.txt.Text.Remove(si, 15);
+                text = this.txt.Text.Remove(si, 22);
                 this.txt.Text = text;
-                text = this.txt.Text.Remove(si + sl - 21, 6);
+                text = this.txt.Text.Remove(si + sl - 29, 7);
                 this.txt.Text = text;
                 this.txt.SelectionStart = si;
-                this.txt.SelectionLength = sl - 21;
+                this.txt.SelectionLength = sl - 29;
             }
             else
             {
                 text = this.txt.Text.Insert(si, "<left>__Undo__ </left>");
                 this.txt.Text = text;
-                text = this.txt.Text.Insert(si + sl + 15, "</Left>");
+                text = this.txt.Text.Insert(si + sl + 22, "</Left>");
                 this.txt.Text = text;
 
                 this.txt.SelectionStart = si;
-                this.txt.SelectionLength = sl + 21;
+                this.txt.SelectionLength = sl + 29;
             }
             RefreshHtml();
         }
@@ -681,22 +685,22 @@ namespace ALSARIA.Markdown
             // text and ends with "</Left>".
             if (raw.StartsWith("<right>__right__ </right>") && raw.EndsWith("</Left>"))
             {
-                text = this.txt.Text.Remove(si, 30);
+                text = this.txt.Text.Remove(si, 25);
                 this.txt.Text = text;
-                text = this.txt.Text.Remove(si + sl - 36, 6);
+                text = this.txt.Text.Remove(si + sl - 32, 7);
                 this.txt.Text = text;
                 this.txt.SelectionStart = si;
-                this.txt.SelectionLength = sl - 36;
+                this.txt.SelectionLength = sl - 32;
             }
             else
             {
                 text = this.txt.Text.Insert(si, "<right>__right__ </right>");
                 this.txt.Text = text;
-                text = this.txt.Text.Insert(si + sl + 30, "</Left>");
+                text = this.txt.Text.Insert(si + sl + 25, "</Left>");
                 this.txt.Text = text;
 
                 this.txt.SelectionStart = si;
-                this.txt.SelectionLength = sl + 36;
+                this.txt.SelectionLength = sl + 32;
             }
             RefreshHtml();
         }
@@ -716,22 +720,22 @@ namespace ALSARIA.Markdown
             // text and ends with "</Left>". The opening text includes a trailing space.
             if (raw.StartsWith("<left>__left__</left > ") && raw.EndsWith("</Left>"))
             {
-                text = this.txt.Text.Remove(si, 32);
+                text = this.txt.Text.Remove(si, 23);
                 this.txt.Text = text;
-                text = this.txt.Text.Remove(si + sl - 38, 6);
+                text = this.txt.Text.Remove(si + sl - 30, 7);
                 this.txt.Text = text;
                 this.txt.SelectionStart = si;
-                this.txt.SelectionLength = sl - 38;
+                this.txt.SelectionLength = sl - 30;
             }
             else
             {
                 text = this.txt.Text.Insert(si, "<left>__left__</left > ");
                 this.txt.Text = text;
-                text = this.txt.Text.Insert(si + sl + 32, "</Left>");
+                text = this.txt.Text.Insert(si + sl + 23, "</Left>");
                 this.txt.Text = text;
 
                 this.txt.SelectionStart = si;
-                this.txt.SelectionLength = sl + 38;
+                this.txt.SelectionLength = sl + 30;
             }
             RefreshHtml();
         }
@@ -751,22 +755,22 @@ namespace ALSARIA.Markdown
             // text and ends with "</Left>".
             if (raw.StartsWith("<center>__Center__ </center>") && raw.EndsWith("</Left>"))
             {
-                text = this.txt.Text.Remove(si, 31);
+                text = this.txt.Text.Remove(si, 28);
                 this.txt.Text = text;
-                text = this.txt.Text.Remove(si + sl - 37, 6);
+                text = this.txt.Text.Remove(si + sl - 35, 7);
                 this.txt.Text = text;
                 this.txt.SelectionStart = si;
-                this.txt.SelectionLength = sl - 37;
+                this.txt.SelectionLength = sl - 35;
             }
             else
             {
                 text = this.txt.Text.Insert(si, "<center>__Center__ </center>");
                 this.txt.Text = text;
-                text = this.txt.Text.Insert(si + sl + 31, "</Left>");
+                text = this.txt.Text.Insert(si + sl + 28, "</Left>");
                 this.txt.Text = text;
 
                 this.txt.SelectionStart = si;
-                this.txt.SelectionLength = sl + 37;
+                this.txt.SelectionLength = sl + 35;
             }
             RefreshHtml();
         }
