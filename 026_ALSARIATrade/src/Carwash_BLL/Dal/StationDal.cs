@@ -16,6 +16,8 @@ namespace ALSARIA.Trade.Carwash_BLL.Dal
         public bool UpdateJson(int id, String json, HesabdariDBDataContext db)
         {
             OtherProperty entity = db.OtherProperties.FirstOrDefault(q => q.ID == id);
+            if (entity == null)
+                return false;
             entity.SystemTitle=json;
             db.SaveChanges();
             return true;
