@@ -305,9 +305,9 @@ namespace ALSARIA.Store.Report_BLL.Automatic
             // lists are loaded once per call. Every row then reads its titles from these lists
             // instead of from the database.
             var lstDomRestoration = new DomainBll(CurrentUser).GetByDom_ID(787, db);
-            var lstOtherPropertyColor = new OtherPropertyBll(CurrentUser, Enums.NoeRadifProperties.SizeGood)
+            var lstOtherPropertyColor = new OtherPropertyBll(CurrentUser, Enums.NoeRadifProperties.RangeOfColorGood)
                 .GetCodeTitleView(db);
-            var lstOtherPropertySize = new OtherPropertyBll(CurrentUser, Enums.NoeRadifProperties.RangeOfColorGood)
+            var lstOtherPropertySize = new OtherPropertyBll(CurrentUser, Enums.NoeRadifProperties.SizeGood)
                 .GetCodeTitleView(db);
 
 
@@ -647,8 +647,8 @@ namespace ALSARIA.Store.Report_BLL.Automatic
             KartexAnbarKholaseMeghdari_Rialy item;
             List<KartexAnbarKholaseMeghdari_Rialy> lstRetrun = new List<KartexAnbarKholaseMeghdari_Rialy>();
             var lstDomRestoration = new DomainBll(CurrentUser).GetByDom_ID(787, db);
-            var lstOtherPropertyColor = new OtherPropertyBll(CurrentUser, Enums.NoeRadifProperties.SizeGood).GetCodeTitleView(db);
-            var lstOtherPropertySize = new OtherPropertyBll(CurrentUser, Enums.NoeRadifProperties.RangeOfColorGood).GetCodeTitleView(db);
+            var lstOtherPropertyColor = new OtherPropertyBll(CurrentUser, Enums.NoeRadifProperties.RangeOfColorGood).GetCodeTitleView(db);
+            var lstOtherPropertySize = new OtherPropertyBll(CurrentUser, Enums.NoeRadifProperties.SizeGood).GetCodeTitleView(db);
 
             // Groups by item, restoration, size and colour. Code, name and technical code come
             // from the first row of the item whatever the other keys are, and Code is read by
@@ -703,7 +703,7 @@ namespace ALSARIA.Store.Report_BLL.Automatic
                     lstRetrun.Add(item);
                 }
                 radif = 0;
-                lstRetrun.OrderBy(c => c.Code)
+                lstRetrun = lstRetrun.OrderBy(c => c.Code)
                          .ThenBy(b => b.Dom_ID_Restoration)
                          .ThenBy(v => v.Pro_ID_Size)
                          .ThenBy(n => n.Pro_ID_Color)
@@ -821,8 +821,8 @@ namespace ALSARIA.Store.Report_BLL.Automatic
             KartexAnbarKholaseMeghdari_Rialy item;
             List<KartexAnbarKholaseMeghdari_Rialy> lstRetrun = new List<KartexAnbarKholaseMeghdari_Rialy>();
             var lstDomRestoration = new DomainBll(CurrentUser).GetByDom_ID(787, db);
-            var lstOtherPropertyColor = new OtherPropertyBll(CurrentUser, Enums.NoeRadifProperties.SizeGood).GetCodeTitleView(db);
-            var lstOtherPropertySize = new OtherPropertyBll(CurrentUser, Enums.NoeRadifProperties.RangeOfColorGood).GetCodeTitleView(db);
+            var lstOtherPropertyColor = new OtherPropertyBll(CurrentUser, Enums.NoeRadifProperties.RangeOfColorGood).GetCodeTitleView(db);
+            var lstOtherPropertySize = new OtherPropertyBll(CurrentUser, Enums.NoeRadifProperties.SizeGood).GetCodeTitleView(db);
             var kalaGrps = lst.GroupBy(a => new
             {
                 a.Pro_ID_Anbar, a.Pro_Title_Anbar, a.Kal_ID, a.Dom_ID_Restoration, a.Pro_ID_Size, a.Pro_ID_Color
@@ -871,7 +871,7 @@ namespace ALSARIA.Store.Report_BLL.Automatic
                 lstRetrun.Add(item);
             }
             radif = 0;
-            lstRetrun.OrderBy(c => c.Code)
+            lstRetrun = lstRetrun.OrderBy(c => c.Code)
                 .ThenBy(b => b.Dom_ID_Restoration)
                 .ThenBy(v => v.Pro_ID_Size)
                 .ThenBy(n => n.Pro_ID_Color)
