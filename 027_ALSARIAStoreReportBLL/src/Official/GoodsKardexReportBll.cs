@@ -50,8 +50,8 @@ namespace ALSARIA.Store.Report_BLL.Official
             intializeGrids.Add(new IntializeGrid { NameEnglishCol = nameof(StoreKardexReportView.QuantityReceipt), NameFarsiCol = "ورودی", SumCol = true });
             intializeGrids.Add(new IntializeGrid { NameEnglishCol = nameof(StoreKardexReportView.PriceReceipt), NameFarsiCol = "مبلغ وردی", SumCol = true });
 
-            intializeGrids.Add(new IntializeGrid { NameEnglishCol = nameof(StoreKardexReportView.QuantityDraft), NameFarsiCol = "خروجی" });
-            intializeGrids.Add(new IntializeGrid { NameEnglishCol = nameof(StoreKardexReportView.PriceDraft), NameFarsiCol = "مبلغ خروجی", SumCol = false });
+            intializeGrids.Add(new IntializeGrid { NameEnglishCol = nameof(StoreKardexReportView.QuantityDraft), NameFarsiCol = "خروجی", SumCol = true });
+            intializeGrids.Add(new IntializeGrid { NameEnglishCol = nameof(StoreKardexReportView.PriceDraft), NameFarsiCol = "مبلغ خروجی", SumCol = true });
 
             intializeGrids.Add(new IntializeGrid { NameEnglishCol = nameof(StoreKardexReportView.QuantityRemind), NameFarsiCol = "مانده تعدادی", SumCol = true });
             intializeGrids.Add(new IntializeGrid { NameEnglishCol = nameof(StoreKardexReportView.PriceRemind), NameFarsiCol = "مانده مبلغی", SumCol = true });
