@@ -129,11 +129,12 @@ namespace ALSARIA.Common.Excel
                 _dtExcel = frmLoadExcel.dtExcel;
                 _dtData = frmLoadExcel.dtData;
             }
-            else
+            else if (_dtData == null)
             {
                 _lstExcelStructure = new List<ExcelStructure>();
                 _dtData = new DataTable();
             }
+            frmLoadExcel.Dispose();
 
             ucGridProperty1.DataSource = _dtData;
         }
@@ -163,10 +164,23 @@ namespace ALSARIA.Common.Excel
             if (this._fixedFucn == null)
             {
                 OkErrorMessage.ShowMessage("Chưa implement function");
+                this.ProgressBar.Enabled = false;
+                this.Extract.Enabled = true;
+                this.ucToolbarProperty2.Enabled = true;
+                this.ucToolbarProperty1.Button(ButtonType.Import).Enabled = true;
                 return;
             }
 
-            var success = await this._fixedFucn(this._lstData, UpdateProgressBar, UpdateLabel);
+            bool success;
+            try
+            {
+                success = await this._fixedFucn(this._lstData, UpdateProgressBar, UpdateLabel);
+            }
+            catch (Exception ex)
+            {
+                OkErrorMessage.ShowMessage(ex.Message);
+                success = false;
+            }
 
             if (success)
             {
