@@ -88,7 +88,7 @@ namespace ALSARIA.Common.Excel
                 this._dtJson = json.dtJson;
                 this._dtData = json.dtData;
             }
-            else
+            else if (this._dtData == null)
             {
                 this._lstExcelStructure = new List<ExcelStructure>();
                 this._dtData = new DataTable();
