@@ -300,14 +300,14 @@ namespace ALSARIA.Users_BLL
             }
 
             dal.Delete(id, db);
-            res.FarsiMessage = FarsiMessages.CannotDeleteRecord;
+            res.FarsiMessage = FarsiMessages.RecordDeleted;
             return true;
         }
 
         public bool DeleteByOrg_ID(int userId, KarbarPermissionType rowType, int orgId, HesabdariDBDataContext db)
         {
             dal.DeleteByOrg_ID(userId, rowType, orgId, db);
-            res.FarsiMessage = FarsiMessages.CannotDeleteRecord;
+            res.FarsiMessage = FarsiMessages.RecordDeleted;
             return true;
         }
 
