@@ -97,8 +97,7 @@ namespace ALSARIA.Users_BLL
             }
 
             dal.Delete(id, db);
-            res.FarsiMessage = FarsiMessages.CannotDeleteRecord;
-            return false;
+            return true;
         }
 
         public List<KarbarProperty> GetByType(int userId, KarbarPropertyType type, HesabdariDBDataContext db)
