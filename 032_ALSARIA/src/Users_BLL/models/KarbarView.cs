@@ -58,5 +58,5 @@ public class KarbarView
 
 	public int? NoteCount { get; set; }
 
-	public string CreateDateTime => TarikhSabt.ToString("yyyy/MM/dd") + " " + ALSARIA.Utility.Types.ConvertIntTimeTotring(SaatSabt);
+	public string CreateDateTime => TarikhSabt.ToString("0000/00/00") + " " + ALSARIA.Utility.Types.ConvertIntTimeTotring(SaatSabt);
 }
