@@ -13,5 +13,5 @@ public class UserSignInOutDetailView
 
 	public string Saat { get; set; }
 
-	public string FullDateTime => Tarikh.ToString("yyyy/MM/dd") + " " + Saat;
+	public string FullDateTime => Tarikh.ToString("0000/00/00") + " " + Saat;
 }
