@@ -16,6 +16,8 @@ public class UserSignInOutDal
     public bool Delete(int id,HesabdariDBDataContext db)
     {
         var res=db.UserSignInOuts.FirstOrDefault(x=>x.ID==id);
+        if (res == null)
+            return false;
         db.UserSignInOuts.Remove(res);
         db.SaveChanges();
         return true;
