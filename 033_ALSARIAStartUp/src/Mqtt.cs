@@ -28,6 +28,7 @@ namespace ALSARIA.StartUp
         string PublishTopicForCallerId = "ASR/Clients/";
         public int CurrentVersion = 0;
         static IMqttClient mqttClient;
+        MqttClientSubscribeOptions mqttSubscribeOptions;
         bool ConnectionOk = false;
         public async Task Connect(LicenceConfiguration l)
         {
@@ -36,7 +37,7 @@ namespace ALSARIA.StartUp
             SubcribedTopic = SubcribedTopic + "/" + l.SerialNumber;
             var mqttFactory = new MqttFactory();
             mqttClient = mqttFactory.CreateMqttClient();
-            var mqttSubscribeOptions = mqttFactory.CreateSubscribeOptionsBuilder().WithTopicFilter(FillOptions).Build();
+            mqttSubscribeOptions = mqttFactory.CreateSubscribeOptionsBuilder().WithTopicFilter(f => f.WithTopic(ForOldCallerId)).WithTopicFilter(FillOptions).Build();
             mqttClient.ApplicationMessageReceivedAsync += MqttClientApplicationMessageReceivedAsync;
             var mqttClientOptions = new MqttClientOptionsBuilder().WithTcpServer(HOST, port).WithCredentials(UserName, password).WithClientId(USER).Build();
 
@@ -63,7 +64,7 @@ namespace ALSARIA.StartUp
 
             mqttClient.DisconnectedAsync += delegate (MqttClientDisconnectedEventArgs e) { return MqttClient_DisConnectedAsync(e); };
             mqttClient.ConnectedAsync += delegate (MqttClientConnectedEventArgs e) { return MqttClient_ConnectedAsync(e); };
-            await Task.Run(() => NodeWatcher());
+            _ = Task.Run(() => NodeWatcher());
         }
       
         public async Task Disconnect()
@@ -80,7 +81,6 @@ namespace ALSARIA.StartUp
                         await publish2(Security.Encrypt(Utility.Common.Serialize(m)));
 
                         await mqttClient.DisconnectAsync(new MqttClientDisconnectOptionsBuilder().WithReason(MqttClientDisconnectOptionsReason.NormalDisconnection).Build());
-                        await publish2("BYE");
                         m = null;
                     }
                 }
@@ -139,6 +139,7 @@ namespace ALSARIA.StartUp
 
         private async Task MqttClient_ConnectedAsync(MqttClientConnectedEventArgs e)
         {
+            await mqttClient.SubscribeAsync(mqttSubscribeOptions, CancellationToken.None);
             var m = new MqttPublishView() { Token = USER, Type = MqttDataPublishType.Reconnected, Value = USER + "-CONNECTED" };
             await publish2(Security.Encrypt(Utility.Common.Serialize(m)));
             m = null;
@@ -157,6 +158,16 @@ namespace ALSARIA.StartUp
                 }
                 else
                 {
+                    if (ConnectionOk == true && mqttClient.IsConnected == false)
+                    {
+                        try
+                        {
+                            await mqttClient.ConnectAsync(mqttClient.Options, CancellationToken.None);
+                        }
+                        catch (Exception er)
+                        {
+                        }
+                    }
                     System.Threading.Thread.Sleep(1 * 1000);
                 }
             }
