@@ -397,8 +397,9 @@ namespace ALSARIA.StartUp
                     }
 
                 }
-                if (!string.IsNullOrEmpty(ex.StackTrace))
+                if (!string.IsNullOrEmpty(ex2.StackTrace))
                     strError += Environment.NewLine + ex2.StackTrace;
+                Trace.WriteLine(ex.ToString() + Environment.NewLine + strError);
             }
         }
         private static void ThreadExceptionEvent(object sender, ThreadExceptionEventArgs e)
