@@ -523,6 +523,12 @@ namespace ALSARIA.StartUp
 
             lblLoad1.Hide();
 
+            if (e.Error != null)
+            {
+                OkErrorMessage.ShowMessage(e.Error);
+                SettingValue = new Dictionary<string, string>();
+            }
+
             if (!SettingValue.ContainsKey("IsFitSplashToBackground"))
             {
                 BackgroundImageLayout = ImageLayout.Zoom;
@@ -770,7 +776,12 @@ namespace ALSARIA.StartUp
                     splashScreenImage = System.Drawing.Image.FromFile(file);
                     this.Invoke(new delSplashChanged(delegate
                         {
+                            var oldImage = this.BackgroundImage;
                             this.BackgroundImage = splashScreenImage;
+                            if (oldImage != null && oldImage != splashScreenImage)
+                            {
+                                oldImage.Dispose();
+                            }
                             this.BackColor = Utility.Common.GetAverageColor(this.BackgroundImage);
                             this.ForeColor = Utility.Common.InvertToBlackOrWhite(this.BackColor);
 
@@ -801,7 +812,12 @@ namespace ALSARIA.StartUp
             if (File.Exists(file))
             {
                 this.isActiveSplashScreen = true;
+                var oldImage = this.BackgroundImage;
                 this.BackgroundImage = System.Drawing.Image.FromFile(file);
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
                 this.BackColor = Utility.Common.GetAverageColor(this.BackgroundImage);
                 this.ForeColor = Utility.Common.InvertToBlackOrWhite(this.BackColor);
             }
