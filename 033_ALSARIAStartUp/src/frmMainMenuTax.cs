@@ -89,7 +89,7 @@ namespace ALSARIA.StartUp
             }
           
 
-            List<ToolbarButton> rightButtons = new List<ToolbarButton>();
+            List<ToolbarButton> rightButtons = new List<ToolbarButton>(Buttons);
             infoUC = new ucInfo
             {
                 Dock = System.Windows.Forms.DockStyle.Bottom,
