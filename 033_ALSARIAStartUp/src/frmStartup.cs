@@ -289,6 +289,7 @@ namespace ALSARIA.StartUp
                     {
                         if (!(pPlace.MaxFormCount > 1))
                         {
+                            ALSARIA.Static.FormsManager.ActiveFormChanged -= new ALSARIA.Static.FormsManager.delActiveForm(FormsManager_ActiveFormChanged);
                             frm.Dispose();
                             opennnForm.Show();
                             opennnForm.BringToFront();
@@ -303,6 +304,7 @@ namespace ALSARIA.StartUp
 
                             if (open_form_count >= (pPlace.MaxFormCount == null ? 1 : pPlace.MaxFormCount))
                             {
+                                ALSARIA.Static.FormsManager.ActiveFormChanged -= new ALSARIA.Static.FormsManager.delActiveForm(FormsManager_ActiveFormChanged);
                                 frm.Dispose();
                                 opennnForm.Show();
                                 opennnForm.BringToFront();
@@ -648,13 +650,12 @@ namespace ALSARIA.StartUp
             catch (Exception ex)
             {
                 obj = null;
-            }
-            if (obj == null)
                 return;
+            }
 
             try
             {
-                if (obj.Code != YEAR)
+                if (obj == null || obj.Code != YEAR)
                 {
                     this.Invoke(new delVoid(delegate
                     {
@@ -1145,11 +1146,11 @@ namespace ALSARIA.StartUp
                 return;
             }
             string sC_Key = string.Empty;
-            if (e.Key == System.Windows.Input.Key.LeftCtrl || e.Key == System.Windows.Input.Key.RightCtrl)
+            if ((System.Windows.Input.Keyboard.Modifiers & System.Windows.Input.ModifierKeys.Control) != 0)
             {
                 sC_Key += "Ctrl + ";
             }
-            if (e.Key == System.Windows.Input.Key.LeftShift || e.Key == System.Windows.Input.Key.RightShift)
+            if ((System.Windows.Input.Keyboard.Modifiers & System.Windows.Input.ModifierKeys.Shift) != 0)
             {
                 sC_Key += "Shift + ";
             }
@@ -1277,6 +1278,7 @@ namespace ALSARIA.StartUp
             }
             frm.FormClosed += delegate (object s, FormClosedEventArgs e)
             {
+                ALSARIA.Static.FormsManager.ActiveFormChanged -= new ALSARIA.Static.FormsManager.delActiveForm(FormsManager_ActiveFormChanged);
                 GC.Collect();
             };
 
@@ -1317,6 +1319,7 @@ namespace ALSARIA.StartUp
             }
             frm.FormClosed += delegate (object s, FormClosedEventArgs e)
             {
+                ALSARIA.Static.FormsManager.ActiveFormChanged -= new ALSARIA.Static.FormsManager.delActiveForm(FormsManager_ActiveFormChanged);
                 GC.Collect();
             };
 
