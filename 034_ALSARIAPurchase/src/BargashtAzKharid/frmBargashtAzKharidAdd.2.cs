@@ -22,8 +22,8 @@ namespace ALSARIA.Purchase.BargashtAzKharid
 
             int Bd_ID = sjggxJmhug.GetCurrentCode("BD_ID").ToInt();
 
-            frmFactorKharidAdd frm = new frmFactorKharidAdd(true, Bd_ID);
-            frm.ShowDialog();
+            using (frmFactorKharidAdd frm = new frmFactorKharidAdd(true, Bd_ID))
+                frm.ShowDialog();
         }
         #endregion
         /// <summary>
