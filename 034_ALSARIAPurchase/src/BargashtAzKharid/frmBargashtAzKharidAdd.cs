@@ -260,6 +260,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
                     return;
                 }
             }
+            bool wasForEdit = ForEdit;
             using (var dbContext = GetDb())
             {
                 // The transaction covers everything Save writes. When Save returns false or
@@ -285,7 +286,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
             }
             // This line is reached only after a commit. Observers get the header ID, and then the
             // form closes with OK.
-            DataManager.RaiseDataEvent(DataManagerType.Bargeh, ForEdit ? DataManagerDetailType.BargehUpdate : DataManagerDetailType.BargehInsert, XhBPNqiA9s.ID);
+            DataManager.RaiseDataEvent(DataManagerType.Bargeh, wasForEdit ? DataManagerDetailType.BargehUpdate : DataManagerDetailType.BargehInsert, XhBPNqiA9s.ID);
             DialogResult = DialogResult.OK;
             Close();
         }
