@@ -41,11 +41,11 @@ namespace ALSARIA.Purchase.BargashtAzKharid
             P53pGq62NZ = new List<Purchase_BLL.Models.FactorKharidDetailView>();
             List<EntityView.IDCodeTitleView> itemsColors = new List<EntityView.IDCodeTitleView>();
             List<EntityView.IDCodeTitleView> itemsSizes = new List<EntityView.IDCodeTitleView>();
-            if (ListOfBargehDetails.Where(x => x.Taf_ID_Khadamat == (int)KalaTypeEnum.Khadamat).Any())
+            if (ListOfBargehDetails.Where(x => x.Pro_ID_Size.GetValueOrDefault() > 0).Any())
             {
                 itemsSizes = new OtherPropertyBll(CurrentUser, NoeRadifProperties.KhadamatSarnakhSize).GetCodeTitleView(db);
             }
-            if (ListOfBargehDetails.Where(x => x.Taf_ID_Khadamat == (int)KalaTypeEnum.Kala).Any())
+            if (ListOfBargehDetails.Where(x => x.Pro_ID_Color.GetValueOrDefault() > 0).Any())
             {
                 itemsColors = new OtherPropertyBll(CurrentUser, NoeRadifProperties.KalaSarnakhColor).GetCodeTitleView(db);
             }
@@ -84,11 +84,15 @@ namespace ALSARIA.Purchase.BargashtAzKharid
                 if (item.Pro_ID_Color.GetValueOrDefault() > 0)
                 {
 
-                    m.Pro_Title_Color = itemsColors.FirstOrDefault(x => x.ID == item.Pro_ID_Color).Title;
+                    var color = itemsColors.FirstOrDefault(x => x.ID == item.Pro_ID_Color);
+                    if (color != null)
+                        m.Pro_Title_Color = color.Title;
                 }
                 if (item.Pro_ID_Size.GetValueOrDefault() > 0)
                 {
-                    m.Pro_Title_Size = itemsSizes.FirstOrDefault(x => x.ID == item.Pro_ID_Size).Title;
+                    var size = itemsSizes.FirstOrDefault(x => x.ID == item.Pro_ID_Size);
+                    if (size != null)
+                        m.Pro_Title_Size = size.Title;
                 }
                 P53pGq62NZ.Add(m);
             }
@@ -132,7 +136,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
             Ddkc4Wcfs4.Text = Utility.Types.ToString(P53pGq62NZ.Sum(x => x.MablaghTakhfif) + hNGcTp5nTE.DecimalValue, true);
             aSwcm80xFJ.Text = Utility.Types.ToString(P53pGq62NZ.Sum(x => x.MablaghArzeshAfzoodeh) + yiNr5KBxAt.DecimalValue, true);
 
-            tO2pJHDVoN = P53pGq62NZ.Sum(x => x.Mablagh) - Ddkc4Wcfs4.DecimalValue + aSwcm80xFJ.DecimalValue;
+            tO2pJHDVoN = P53pGq62NZ.Sum(x => x.Mablagh * (decimal)x.Tedad * (decimal)x.Tool * (decimal)x.Arz) - Ddkc4Wcfs4.DecimalValue + aSwcm80xFJ.DecimalValue;
 
             //Calculate MablaghKhales
             MEgcPaWG7R.Text = tO2pJHDVoN != 0 ? Utility.Types.ToString(tO2pJHDVoN, true) : "0";
