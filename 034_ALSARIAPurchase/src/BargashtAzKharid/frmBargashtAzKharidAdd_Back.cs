@@ -194,6 +194,15 @@ namespace ALSARIA.Purchase.BargashtAzKharid
                     ucDateTime1.dtTarikh.SetIntegerDate(0);
                     ucTafsiliProperty1.MyTafsili = null;
                     txtMablaghSandoogh.Text = string.Empty;
+                    ckhVisitor.Checked = false;
+                    ucTafsiliProperty2.MyTafsili = null;
+                    txtDarsadVisitor.Text = string.Empty;
+                    txtMablaghVisitor.Text = string.Empty;
+                    ucTafsiliProperty3.MyTafsili = null;
+                    ucTafsiliProperty4.MyTafsili = null;
+                    txtMablaghTakhfif.Text = string.Empty;
+                    ucTafsiliProperty5.MyTafsili = null;
+                    txtMablaghEzafeh.Text = string.Empty;
                     lstDaryaftPardakht = new List<DaryaftPardakht>();
                     _lstSubGood_BargehtDetail = new List<BargehDetail>();
                     ShowDaryaftPardakht();
@@ -221,15 +230,33 @@ namespace ALSARIA.Purchase.BargashtAzKharid
                         txtMablaghVisitor.Text = value.MablagheVisitor != null ? Types.ToString(value.MablagheVisitor.Value, true) : string.Empty;
                         ucTafsiliProperty3.MyTafsili = hesabhayeTafsiliBll.GetByID(value.Taf_ID_HazineVisitor.Value, hesabdariDB);
                     }
+                    else
+                    {
+                        ckhVisitor.Checked = false;
+                        ucTafsiliProperty2.MyTafsili = null;
+                        txtDarsadVisitor.Text = string.Empty;
+                        txtMablaghVisitor.Text = string.Empty;
+                        ucTafsiliProperty3.MyTafsili = null;
+                    }
                     if (value.Taf_ID_Takhfif != null)
                     {
                         ucTafsiliProperty4.SetTafsili(value.Taf_ID_Takhfif ?? 0, hesabdariDB);
                         txtMablaghTakhfif.Text = Types.ToString(value.MablaghTakhfif ?? 0, true);
                     }
+                    else
+                    {
+                        ucTafsiliProperty4.MyTafsili = null;
+                        txtMablaghTakhfif.Text = string.Empty;
+                    }
                     if (value.Taf_ID_Ezafeh != null)
                     {
                         ucTafsiliProperty5.SetTafsili(value.Taf_ID_Ezafeh ?? 0, hesabdariDB);
                         txtMablaghEzafeh.Text = Types.ToString(value.MablaghEzafeh ?? 0, true);
+                    }
+                    else
+                    {
+                        ucTafsiliProperty5.MyTafsili = null;
+                        txtMablaghEzafeh.Text = string.Empty;
                     }
                     if (value.Taf_ID_Sandoogh != null)
                     {
