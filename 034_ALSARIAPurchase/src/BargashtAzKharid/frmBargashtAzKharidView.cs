@@ -370,6 +370,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
 
             if (frm.ShowDialog() == DialogResult.OK)
                 RefreshWithIds(frm.LstInsertedId);
+            frm.Dispose();
         }
 
         private void frmBargashtAzKharidView_FormClosed(object sender, FormClosedEventArgs e)
@@ -395,9 +396,9 @@ namespace ALSARIA.Purchase.BargashtAzKharid
         #endregion
         public override void RefreshWithIds(List<int> lstIds)
         {
-            // A null or empty id list does nothing. The method also expects MainDataSource to be
-            // loaded already.
-            if (lstIds == null || !lstIds.Any()) return;
+            // A null or empty id list does nothing, and nothing is done before MainDataSource has
+            // been loaded.
+            if (lstIds == null || !lstIds.Any() || MainDataSource == null) return;
 
             int index = ucGridJanusProperty1.GetRowIndex();
             var bll = new FactorBargashtAzKharidBll(CurrentUser);
@@ -516,12 +517,24 @@ namespace ALSARIA.Purchase.BargashtAzKharid
                 // Errors are shown through Invoke on the UI thread. MainDataSource becomes an
                 // empty list only if nothing was loaded before, otherwise the earlier data is kept
                 // and bound again.
-                Invoke(new Controls.frmBase.delVoid(() => OkErrorMessage.ShowMessage(ex)));
+                try
+                {
+                    Invoke(new Controls.frmBase.delVoid(() => OkErrorMessage.ShowMessage(ex)));
+                }
+                catch (ObjectDisposedException) { return; }
+                catch (InvalidOperationException) { return; }
+                catch (ThreadInterruptedException) { return; }
                 if (MainDataSource == null)
                     MainDataSource = new List<FactorBargashAzKharidView>();
             }
             // bindData must run on the UI thread because it touches controls.
-            ucGridJanusProperty1.Invoke(new Controls.frmBase.delVoid(bindData));
+            try
+            {
+                ucGridJanusProperty1.Invoke(new Controls.frmBase.delVoid(bindData));
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
+            catch (ThreadInterruptedException) { }
         }
         void bindData()
         {
@@ -682,9 +695,9 @@ namespace ALSARIA.Purchase.BargashtAzKharid
                     {
                         transaction.Commit();
                         // After a commit, the row leaves the cached list and the grid is rebound
-                        // to the full list without re-running FilterDatagrid.
+                        // through FilterDatagrid.
                         MainDataSource.Remove(MainDataSource.FirstOrDefault(a => a.ID == id));
-                        ucGridJanusProperty1.DataSource = MainDataSource.ToList();
+                        FilterDatagrid();
                     }
                     else
                     {
@@ -697,6 +710,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
                 {
                     transaction.Rollback();
                     OkErrorMessage.ShowMessage(ex);
+                    return;
                 }
             }
             ucGridJanusProperty1.MoveToRowIndex(index);
