@@ -424,6 +424,7 @@ namespace ALSARIA.Purchase.FactorKharid
                 if (YesNoMessage.ShowMessage("تنظیمات بروز رسانی شد.آیا مایلید تنظیمات در این پنجره هم بروز رسانی شوند؟", "پیغام سیستم") == DialogResult.Yes)
                     Settings();
             }
+            frm.Dispose();
         }
         /// <summary>
         /// Settings load here rather than in Load, so the database is read only after the form is
