@@ -158,7 +158,7 @@ namespace ALSARIA.Purchase.Reports
             this.tlpMablagh.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 130F));
             this.tlpMablagh.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
             this.tlpMablagh.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 130F));
-            this.tlpMablagh.Controls.Add(this.txtMablagh, 0, 0);
+            this.tlpMablagh.Controls.Add(this.txtMablagh, 1, 0);
             this.tlpMablagh.Controls.Add(this.lblMablaghTa, 2, 0);
             this.tlpMablagh.Controls.Add(this.chkJamFactor, 0, 0);
             this.tlpMablagh.Controls.Add(this.txtMablaghTa, 3, 0);
