@@ -47,7 +47,7 @@ namespace ALSARIA.UserControls_BLL.Dal
                 + ", " + orgId.ToString()
                 + ", " + toDate.ToString()
                 + ", " + tafId.ToString()
-                + ",0)+ISNULL(dbo.fn_MandeBedBestanKol("+ tafId.ToString();
+                + ",0)+ISNULL(dbo.fn_MandeBedBestanKol("+ tafId.ToString() + "),0)";
 
 
             var r= ALSARIA.Utility.Types.ToDecimal(cnn.ExecuteScalar(q));
@@ -97,7 +97,7 @@ namespace ALSARIA.UserControls_BLL.Dal
         {
             // Returns one row per role of the account, joined to the role's setting title and its
             // account item.
-            var q = "select c.HesabItemID,b.ID,ID as TafsiliRoleID, b.RoleTypeID,CommissionAmount,b.CommissionDarsadKol,b.TafsiliID,a.Title from dbo.TafsiliRole b inner join dbo.ApplicationSetting a on a.ID=b.RoleTypeID inner join dbo.HesabItem c on c.ID=b.HesabItemID where TafsiliID="+tafId.ToString();
+            var q = "select c.HesabItemID,b.ID,b.ID as TafsiliRoleID, b.RoleTypeID,CommissionAmount,b.CommissionDarsadKol,b.TafsiliID,a.Title from dbo.TafsiliRole b inner join dbo.ApplicationSetting a on a.ID=b.RoleTypeID inner join dbo.HesabItem c on c.ID=b.HesabItemID where TafsiliID="+tafId.ToString();
 
             var result = cnn.Query<TafsiliRole>(q).ToList();
             return result;
