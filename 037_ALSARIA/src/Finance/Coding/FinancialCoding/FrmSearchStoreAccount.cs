@@ -154,12 +154,12 @@ namespace ALSARIA.Finance.Coding.FinancialCoding
             ucFinance_CycleProperty1.Initialize();
             List<ALSARIA.EntityView.IntializeGrid> lstGrdProperty = new List<ALSARIA.EntityView.IntializeGrid>();
 
-            // The first column is the editable check box bound to ID, the rows' selection mark
-            // used in multi-select mode; the second column shows the same ID as the document
+            // The first column is the editable check box bound to Selected, the rows' selection mark
+            // used in multi-select mode; the second column shows the ID as the document
             // number.
-            lstGrdProperty.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = "ID", NameFarsiCol = ResCommonWord.Code, ColumnType = ALSARIA.Enums.JanusColumnType.Bit, SumCol = false, CanEdit = true });
+            lstGrdProperty.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = "Selected", NameFarsiCol = ResCommonWord.Code, ColumnType = ALSARIA.Enums.JanusColumnType.Bit, SumCol = false, CanEdit = true });
             lstGrdProperty.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = "ID", NameFarsiCol = ResFinance.DocumentNumber, SumCol = false });
-            lstGrdProperty.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = "Code", NameFarsiCol = ResFinance.Description, SumCol = false });
+            lstGrdProperty.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = "Title", NameFarsiCol = ResFinance.Description, SumCol = false });
             foreach (ALSARIA.EntityView.IntializeGrid item in lstGrdProperty)
             {
                 item.Width = 100;
