@@ -308,6 +308,7 @@ namespace ALSARIA.Store.Base.Controls
                         i++;
                     }
                 }
+                frm.Dispose();
             }
             else
             {
@@ -345,6 +346,7 @@ namespace ALSARIA.Store.Base.Controls
                         i++;
                     }
                 }
+                frm.Dispose();
             }
             else
             {
@@ -382,6 +384,7 @@ namespace ALSARIA.Store.Base.Controls
                         i++;
                     }
                 }
+                frm.Dispose();
             }
             else
             {
