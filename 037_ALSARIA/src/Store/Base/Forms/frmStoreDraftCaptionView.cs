@@ -112,6 +112,7 @@ namespace ALSARIA.Store.Base.Forms
             {
                 RefreshDG();
             }
+            frm.Dispose();
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
@@ -126,6 +127,7 @@ namespace ALSARIA.Store.Base.Forms
             {
                 RefreshDG();
             }
+            dlg.Dispose();
         }
 
         private void frmStoreDraftView_KeyDown(object sender, KeyEventArgs e)
