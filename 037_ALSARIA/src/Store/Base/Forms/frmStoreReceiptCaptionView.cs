@@ -157,12 +157,14 @@ namespace ALSARIA.Store.Base.Forms
 
         private void btnAdd_Click( object sender, System.EventArgs e )
         {
-            var obj = new frmStoreReceiptCaptionAdd( false, 0 );
-            // Refreshes on OK or when the editor reports Changed, so rows saved before the user
-            // cancels the dialog still show up.
-            if( obj.ShowDialog( ) == DialogResult.OK || obj.Changed )
+            using( var obj = new frmStoreReceiptCaptionAdd( false, 0 ) )
             {
-                RefreshDG( );
+                // Refreshes on OK or when the editor reports Changed, so rows saved before the user
+                // cancels the dialog still show up.
+                if( obj.ShowDialog( ) == DialogResult.OK || obj.Changed )
+                {
+                    RefreshDG( );
+                }
             }
         }
 
@@ -177,10 +179,12 @@ namespace ALSARIA.Store.Base.Forms
             // what the add path passes.
             var code = ucMainGrid.GetCurrentCode("Code").ToInt( );
 
-            var obj = new frmStoreReceiptCaptionAdd( true, code );
-            if( obj.ShowDialog( ) == DialogResult.OK || obj.Changed )
+            using( var obj = new frmStoreReceiptCaptionAdd( true, code ) )
             {
-                RefreshDG( );
+                if( obj.ShowDialog( ) == DialogResult.OK || obj.Changed )
+                {
+                    RefreshDG( );
+                }
             }
         }
 
