@@ -43,7 +43,7 @@ namespace ALSARIA.Trade.Control
                 }
                 grcCTFlow.Initialize(lstC);
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex); }
         }
 
         #endregion
@@ -67,6 +67,7 @@ namespace ALSARIA.Trade.Control
                     }
                     catch (System.Exception ex)
                     {
+                        lst_cf = null;
                         ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
                     }
 
