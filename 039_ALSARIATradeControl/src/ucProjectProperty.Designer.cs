@@ -40,6 +40,7 @@ namespace ALSARIA.Trade.Control {
         private Entity.PlanningProgram myPlanningProgram;
         public Entity.PlanningProgram MyPlanningProgram {
             set {
+                var oldPlanningProgram = myPlanningProgram;
                 myPlanningProgram = value;
 
                 if (value == null) {
@@ -50,6 +51,10 @@ namespace ALSARIA.Trade.Control {
                 } else {
                     if (PlanningProgramChanged != null) {
                         PlanningProgramChanged ();
+                    }
+
+                    if (oldPlanningProgram != null && oldPlanningProgram.ID != value.ID) {
+                        MyPlanningProgramDetail = null;
                     }
 
                     ChangedPlanningProgram = true;
@@ -202,6 +207,7 @@ namespace ALSARIA.Trade.Control {
 
                 SendKeys.Send ("{TAB}");
             }
+            frmSearch.Dispose ();
         }
 
         private void txtCode_Leave (Object sender, EventArgs e) {
@@ -236,7 +242,7 @@ namespace ALSARIA.Trade.Control {
                 }
             }
 
-            if (e.KeyCode == Keys.Space) {
+            if (e.KeyCode == Keys.Space && !e.Control) {
                 this.btnSearch.PerformClick ();
             }
 
@@ -277,6 +283,7 @@ namespace ALSARIA.Trade.Control {
                 if (frmSearch.ShowDialog () == DialogResult.OK) {
                     SetPlanningProgramDetail (frmSearch.SelectedID);
                 }
+                frmSearch.Dispose ();
             }
         }
 
