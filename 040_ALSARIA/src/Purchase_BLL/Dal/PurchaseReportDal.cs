@@ -17,7 +17,8 @@ LEFT JOIN [Base_Goods_v].[GoodsForView] gf on gf.Id=r.BD_ID
 LEFT JOIN [Base_Goods_v].[GroupView] g on g.nGPID=r.IndexTD_ID
 LEFT JOIN [Store_v].[OrganizationView] o on o.ID= r.Org_ID
 LEFT JOIN [WorkflowManagement_v].[DocumentNumberView] du on du.ID=r.NumberID
-LEFT JOIN [Authentication_v].[SecurityPersonnelView] se on se.ID=r.BuyerID";
+LEFT JOIN [Authentication_v].[SecurityPersonnelView] se on se.ID=r.BuyerID
+WHERE 1=1";
 
             if (sDate > 0)
             {
