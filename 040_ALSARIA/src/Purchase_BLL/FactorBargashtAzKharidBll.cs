@@ -261,6 +261,7 @@ namespace ALSARIA.Purchase_BLL
             var ncount = 0;
             var ncountHavale = 0;
 
+            if (lstDaryaft != null)
             foreach (var item in lstDaryaft)
             {
                 item.FC_ID = entity.FC_ID;
@@ -396,6 +397,7 @@ namespace ALSARIA.Purchase_BLL
             }
 
             entity.DaryaftPardakhts = new List<DaryaftPardakht>();
+            if (lstDaryaft != null)
             foreach (var item in lstDaryaft)
             {
                 entity.DaryaftPardakhts.Add(item.Clone());
@@ -726,6 +728,7 @@ namespace ALSARIA.Purchase_BLL
                     }
 
                 entity.DaryaftPardakhts = new List<DaryaftPardakht>();
+                if (lstDaryaft != null)
                 foreach (var item in lstDaryaft)
                 {
 
@@ -818,7 +821,12 @@ namespace ALSARIA.Purchase_BLL
             var lstHavaleDaryaft = bargehDaryaftBill.GetByCodeBargehParent(id, db);
             foreach (var item in lstHavaleDaryaft)
             {
-                bargehDaryaftBill.Delete(item.ID, false, false, NoeDetailDaryaftPardakht.PrintSanad, db);
+                bool del = bargehDaryaftBill.Delete(item.ID, false, false, NoeDetailDaryaftPardakht.PrintSanad, db);
+                if (!del)
+                {
+                    res.FarsiMessage = (" واحد های چاپ دریافت/پرداخت از این حواله قبلا در  تشخیص قطعی و یا صدور سند حسابداری استفاده شده است.به همین دلیل امکان حذف پرینت دریافت / پرداخت با حواله برای این ردیف فراهم نیست .");
+                    throw new HiException(res);
+                }
 
             }
             var attachmentBll = new AttachmentBll(this.CurrentUser);
