@@ -99,7 +99,7 @@ left join
 	 GROUP BY  BargehSaf.Bar_ID 
         )
 )  TblSaf 
- on Bargeh.ID=TblSaf.Bar_ID
+ on Bargeh.ID=TblSaf.Saf_Idanbarhavaleh
 
 
 
@@ -189,7 +189,7 @@ WHERE  Dom_ID_Noe  = {2}  and Dom_ID_Vaziat<>{3}
         public decimal GetMablaghFactor(int id, NoeBargeh Noe, HesabdariDBDataContext db)
         {
             string sql = @"select top (1)  SUM(Bargeh.Mablagh_Pish_Radif) over() from Bargeh
-            WHERE  Bargeh.ID=" + id + ((short)Noe).ToString() + ")";
+            WHERE  Bargeh.ID=" + id + " and Bargeh.Dom_ID_Noe=" + ((short)Noe).ToString();
 
             // SUM over() with top (1) returns the total of Mablagh_Pish_Radif across all matched
             // rows as a single value.
