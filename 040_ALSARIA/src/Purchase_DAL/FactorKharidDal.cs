@@ -156,7 +156,7 @@ WHERE
         /// </summary>
         public decimal GetMablaghFactor(int id, NoeBargeh Noe, HesabdariDBDataContext db)
         {
-            return db.ExecuteScalarDecimal("Select SUM(Mablagh) From PUR.Bargeh_tDetail where BD_ID = " + id + "," + (short)Noe + ")");
+            return db.ExecuteScalarDecimal("Select SUM(TD_Mablagh) From PUR.Bargeh_tDetail where BD_ID = " + id + " and BD_ID IN (Select ID From PUR.Bargeh where Dom_ID_Noe = " + (short)Noe + ")");
         }
 
         /// <summary>
@@ -175,10 +175,9 @@ WHERE
             string txt = "";
             foreach (var item in lst)
             {
-                // The new amount is the old amount divided by the net quantity, times the new
-                // price. For example, TD_Mablagh 500 with TD_MeghdarKhales 5 and Value 120 gives
-                // 500 / 5 * 120 = 12000.
-                txt += "update PUR.Bargeh_tDetail set TD_Mablagh = (TD_Mablagh/TD_MeghdarKhales) * " + item.Value + @"
+                // The new amount is the net quantity times the new price. For example,
+                // TD_MeghdarKhales 5 and Value 120 gives 5 * 120 = 600.
+                txt += "update PUR.Bargeh_tDetail set TD_Mablagh = TD_MeghdarKhales * " + item.Value + @"
                 where ID = " + item.Key + @"
 " + Environment.NewLine;
             }
