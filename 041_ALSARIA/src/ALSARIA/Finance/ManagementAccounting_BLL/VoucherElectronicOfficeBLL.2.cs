@@ -79,9 +79,9 @@ namespace ALSARIA.Finance.ManagementAccounting_BLL
         }
         public List<VoucherElectronicOfficeView> GetList(int fromDate, int toDate, SqlConnection connection)
         {
-            var sql = "SELECT ID,Fl_ID,FromDate,ToDate,TrackingCode,Project,Activity,Description FROM VoucherElectronicOfficeView WHERE FromDate >= @FromDate AND FromDate <= @ToDate ";
+            var sql = "SELECT ID,Fl_ID,FromDate,ToDate,TrackingCode,Project,Activity,Description FROM VoucherElectronicOfficeView WHERE FromDate >= @FromDate ";
             if (toDate > 0)
-                sql = sql + " AND Fl_ID = @ToDate";
+                sql = sql + " AND FromDate <= @ToDate";
 
             // Dapper binds the anonymous object's properties to @FromDate and @ToDate, so the
             // values go in as parameters rather than as SQL text.
