@@ -53,7 +53,9 @@ namespace AccountHeaderData
         {
 
             var header = db.AccountHeaders.FirstOrDefault(q => q.ID == id);
-            db.AccountHeaders.Remove(db.AccountHeaders.FirstOrDefault(q => q.ID == id));
+            if (header == null)
+                return false;
+            db.AccountHeaders.Remove(header);
 
             db.SaveChanges();
             return true;
