@@ -243,7 +243,7 @@ namespace ALSARIA.Utility
             {
                 return objs;
             }
-            IEnumerable<PropertyInfo> propertyInfos = u.GetType().GetProperties().Where(a => !a.PropertyType.FullName.ToLower().StartsWith("system.colle")).Where(b => b.PropertyType.FullName.ToLower().StartsWith("system.colle"));
+            IEnumerable<PropertyInfo> propertyInfos = u.GetType().GetProperties().Where(a => !a.PropertyType.FullName.ToLower().StartsWith("system.colle")).Where(b => b.PropertyType.FullName.ToLower().StartsWith("system."));
             foreach (var prop in propertyInfos)
             {
                 object obj_member = prop.GetValue(u, null);
