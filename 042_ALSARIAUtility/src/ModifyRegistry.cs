@@ -58,7 +58,8 @@ namespace ALSARIA.Utility
 				Microsoft.Win32.RegistryKey rk = this.__BaseRegistryKey;
 				// OpenSubKey opens read-only and returns null for a missing subkey, which is
 				// reported as null with no error recorded.
-				Microsoft.Win32.RegistryKey sk1 = rk.OpenSubKey(this.SubKey);
+				using (Microsoft.Win32.RegistryKey sk1 = rk.OpenSubKey(this.SubKey))
+				{
 
 				// If the RegistrySubKey doesn't exist -> (null)
 				if (sk1 == null)
@@ -69,6 +70,7 @@ namespace ALSARIA.Utility
 				// The name is uppercased as Write does. A missing value gives null, and a
 				// non-string value fails the cast and ends in the catch, also returning null.
 				return (string)sk1.GetValue(KeyName.ToUpper());
+				}
 			}
 			catch (Exception exp)
 			{
@@ -85,12 +87,14 @@ namespace ALSARIA.Utility
 				Microsoft.Win32.RegistryKey rk = this.__BaseRegistryKey;
 				// CreateSubKey opens the subkey for writing and creates it if missing. Failures,
 				// such as lacking rights on LocalMachine, return false.
-				Microsoft.Win32.RegistryKey sk1 = rk.CreateSubKey(this.SubKey);
+				using (Microsoft.Win32.RegistryKey sk1 = rk.CreateSubKey(this.SubKey))
+				{
 
 				// Save the value
 				sk1.SetValue(KeyName.ToUpper(), Value);
 
 				return true;
+				}
 			}
 			catch (Exception exp)
 			{
@@ -108,7 +112,8 @@ namespace ALSARIA.Utility
 				// CreateSubKey creates a missing subkey before the deletion, and KeyName is passed
 				// as given, not uppercased. DeleteValue throws when the value is absent, which
 				// ends in the catch and returns false.
-				Microsoft.Win32.RegistryKey sk1 = rk.CreateSubKey(this.SubKey);
+				using (Microsoft.Win32.RegistryKey sk1 = rk.CreateSubKey(this.SubKey))
+				{
 
 				// If the RegistrySubKey doesn't exist -> (true)
 				if (sk1 == null)
@@ -117,6 +122,7 @@ namespace ALSARIA.Utility
 					sk1.DeleteValue(KeyName);
 
 				return true;
+				}
 			}
 			catch (Exception exp)
 			{
@@ -133,13 +139,15 @@ namespace ALSARIA.Utility
 				Microsoft.Win32.RegistryKey rk = this.__BaseRegistryKey;
 				// An absent subkey counts as success; otherwise the subkey is removed with all its
 				// children and values.
-				Microsoft.Win32.RegistryKey sk1 = rk.OpenSubKey(this.SubKey);
+				using (Microsoft.Win32.RegistryKey sk1 = rk.OpenSubKey(this.SubKey))
+				{
 
 				// If the RegistryKey exists, I delete it
 				if (sk1 != null)
 					rk.DeleteSubKeyTree(this.SubKey);
 
 				return true;
+				}
 			}
 			catch (Exception exp)
 			{
@@ -156,13 +164,15 @@ namespace ALSARIA.Utility
 				Microsoft.Win32.RegistryKey rk = this.__BaseRegistryKey;
 				// Returns 0 both when the subkey is missing and when an error occurs. Only
 				// LastOperationResult, with ShowError on, tells these apart.
-				Microsoft.Win32.RegistryKey sk1 = rk.OpenSubKey(this.SubKey);
+				using (Microsoft.Win32.RegistryKey sk1 = rk.OpenSubKey(this.SubKey))
+				{
 
 				// If the RegistrySubKey doesn't exists -> (0)
 				if (sk1 != null)
 					return sk1.SubKeyCount;
 				else
 					return 0;
+				}
 			}
 			catch (Exception exp)
 			{
@@ -177,13 +187,15 @@ namespace ALSARIA.Utility
 			{
 				// Setting
 				Microsoft.Win32.RegistryKey rk = this.__BaseRegistryKey;
-				Microsoft.Win32.RegistryKey sk1 = rk.OpenSubKey(this.SubKey);
+				using (Microsoft.Win32.RegistryKey sk1 = rk.OpenSubKey(this.SubKey))
+				{
 
 				// If the RegistryKey exists...
 				if (sk1 != null)
 					return sk1.ValueCount;
 				else
 					return 0;
+				}
 			}
 			catch (Exception exp)
 			{
