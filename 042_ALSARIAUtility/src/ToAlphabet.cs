@@ -9,6 +9,7 @@
  * Result is read.
  */
 using System;
+using System.Globalization;
 using System.Linq;
 
 namespace ALSARIA.Utility
@@ -71,8 +72,9 @@ namespace ALSARIA.Utility
 
                     // Parsing and reformatting drops leading zeros, so the length switch sees only
                     // significant digits. Text that double cannot parse throws into the catch
-                    // below. Both steps use the current culture.
-                    number = double.Parse(number).ToString();
+                    // below. Parsing uses the current culture; the text is rewritten with the
+                    // invariant culture so the decimal separator is always a dot.
+                    number = double.Parse(number).ToString(CultureInfo.InvariantCulture);
 
                     string longinter = number;
 
@@ -97,8 +99,7 @@ namespace ALSARIA.Utility
                             result = ChangeNumberToZH(longinter);
                             break;
                         case 4:
-                            if (longinter.Substring(0, 1) != "1") result = ChangeNumberToZH(longinter.Substring(0, 1)) + "千";
-                            else result = string.Empty;
+                            result = ChangeNumberToZH(longinter.Substring(0, 1)) + "千";
 
                             // The last three digits are added with 零 only when they are not all
                             // zero, so 4000 ends at the thousands marker.
