@@ -22,7 +22,10 @@ namespace ALSARIA.Utility
             if (nationalCode.Length != 10)
                 return false;
 
-            Regex regex = new Regex(@"\d{10}");
+            // Persian digits are read as their ASCII digits; any other non-ASCII digit fails the
+            // pattern below instead of the digit conversion.
+            nationalCode = nationalCode.ReplacePersianNumber();
+            Regex regex = new Regex(@"^[0-9]{10}$");
 
             if (!regex.IsMatch(nationalCode))
             {
