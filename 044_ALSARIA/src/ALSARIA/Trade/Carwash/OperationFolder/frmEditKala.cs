@@ -98,7 +98,7 @@ namespace ALSARIA.Trade.Carwash.OperationFolder
             if (!CheckFormFields()) return ;
             // This only runs after CheckFormFields has passed, so MyKala is not null at this
             // point.
-            _MyObject.Kal_ID = ucItemProperty1.MyKala.ID;
+            MyObject.Kal_ID = ucItemProperty1.MyKala.ID;
             _MyObject.Kal_Code = ucItemProperty1.MyKala.Code;
             _MyObject.Kal_Title = ucItemProperty1.MyKala.Name;
             _MyObject.Tedad = tstCountTashrif.DoubleValue;
