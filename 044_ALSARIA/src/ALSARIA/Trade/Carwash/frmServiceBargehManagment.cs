@@ -184,6 +184,7 @@ namespace ALSARIA.Trade.Carwash
             {
                 LoadData();
             }
+            frm.Dispose();
           
         }
         private void Edit_Click(object sender, EventArgs e)
@@ -197,6 +198,7 @@ namespace ALSARIA.Trade.Carwash
             frm.CallFromStation = true; 
             if (frm.ShowDialog() == DialogResult.OK)
                 LoadData();
+            frm.Dispose();
         }
 
         private void Print_Click(object sender, EventArgs e)
@@ -341,8 +343,8 @@ namespace ALSARIA.Trade.Carwash
                 {
                     BargehServiceBll bll = new BargehServiceBll(CurrentUser);
 
-                    // Unlike voiding, a failed Delete rolls back without showing a message, so the
-                    // user sees no feedback when the BLL refuses.
+                    // As with voiding, a failed Delete rolls back and shows the BLL's
+                    // LastOperationResult when the BLL refuses.
                     if (bll.Delete(Code, db))
                     {
                         dbTran.Commit();
@@ -352,6 +354,7 @@ namespace ALSARIA.Trade.Carwash
                     else
                     {
                         dbTran.Rollback();
+                        OkErrorMessage.ShowMessage(bll.LastOperationResult);
                     }
                 }
                 catch (Exception ex)
