@@ -150,7 +150,7 @@ namespace ALSARIA.Trade.Carwash
         {
             // Edits to a single row are not stored here; the callback receives the dialog's result
             // and the board saves later through UpdateData.
-            var frm = new frmEditService(view);
+            using (var frm = new frmEditService(view))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 if (act != null)
@@ -391,6 +391,7 @@ namespace ALSARIA.Trade.Carwash
                 {
                     transaction.Rollback();
                     OkErrorMessage.ShowMessage(exception);
+                    return;
                 }
             }
             // Print runs after the using block has closed, so the receipt is read through its own
