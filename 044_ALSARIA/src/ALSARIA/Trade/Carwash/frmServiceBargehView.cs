@@ -232,10 +232,11 @@ namespace ALSARIA.Trade.Carwash
         /// <param name="e"></param>
         private void add_Click(object sender, EventArgs e)
         {
-            var frm = new frmServiceBargehAdd(false);
-
-            if (frm.ShowDialog() == DialogResult.OK)
-                this.LoadInformation();
+            using (var frm = new frmServiceBargehAdd(false))
+            {
+                if (frm.ShowDialog() == DialogResult.OK)
+                    this.LoadInformation();
+            }
         }
 
         /// <summary>
@@ -256,9 +257,11 @@ namespace ALSARIA.Trade.Carwash
 
             var id = this.GridManager.GetCurrentCode("Fkbargeh").ToInt();
 
-            var frm = new frmServiceBargehAdd(true, id);
-            if (frm.ShowDialog() == DialogResult.OK)
-            { this.LoadInformation(); }
+            using (var frm = new frmServiceBargehAdd(true, id))
+            {
+                if (frm.ShowDialog() == DialogResult.OK)
+                { this.LoadInformation(); }
+            }
         }
 
         /// <summary>
@@ -384,9 +387,9 @@ namespace ALSARIA.Trade.Carwash
             using (var db = GetDb())
             {
                 var setting1 = setStatic.GetUserSetting(name: "ShowLinesReceipt", key: key, type: "bool", db: db);
-                // Lines show by default. They are hidden only when the stored value equals that
-                // exact text.
-                if (setting1 != null && setting1.Value == "بله") ShowLine = false;
+                // Lines show by default. They are hidden only when a stored value differs from
+                // that exact text.
+                if (setting1 != null && setting1.Value != "بله") ShowLine = false;
 
                 var manager = new CarwashReportPrinter(CurrentUser);
                 // The printer shares this context. Anything it writes through the context commits
@@ -446,9 +449,10 @@ namespace ALSARIA.Trade.Carwash
                     }
                     else
                     {
-                        // When Delete returns false, the work is rolled back and no message is
-                        // shown.
+                        // When Delete returns false, the work is rolled back and the business
+                        // layer's reason is shown.
                         tran.Rollback();
+                        OkErrorMessage.ShowMessage(blService.LastOperationResult);
                     }
                 }
                 catch (Exception ex)
