@@ -125,7 +125,7 @@ namespace ALSARIA.Trade.Carwash
             // Select is both hidden and disabled outside search mode, so it cannot be clicked
             // there.
             this.tlbButtons.Button(ALSARIA.UserControls.ButtonType.Select).Enabled = this.tlbButtons.Button(ALSARIA.UserControls.ButtonType.Select).Visible = ForSearch;
-            this.tvPercent.Enabled = this.tvPercent.Visible = this.tvpercentLabel.Enabled = this.tvPercent.Visible = ForSearch;
+            this.tvPercent.Enabled = this.tvPercent.Visible = this.tvpercentLabel.Enabled = this.tvpercentLabel.Visible = ForSearch;
             // Sets the price/percent row to zero height when not picking, leaving the space to the
             // grid.
             this.tableLayoutPanel1.RowStyles[1].Height = ForSearch ? 32 : 0;
