@@ -124,8 +124,10 @@ namespace App.ReceiptPrinting
                 parameterValues.Add(item.Key, item.Value);
             }
 
-            var previewForm = new ALSARIA.ReportGenerator.FrmReportPreview(reportId, null, string.Empty, parameterValues);
-            previewForm.ShowDialog();
+            using (var previewForm = new ALSARIA.ReportGenerator.FrmReportPreview(reportId, null, string.Empty, parameterValues))
+            {
+                previewForm.ShowDialog();
+            }
 
             return true;
         }
