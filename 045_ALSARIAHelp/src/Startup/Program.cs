@@ -35,6 +35,7 @@ namespace Startup
 
         private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
+            MessageBox.Show(e.Exception.ToString(), "Unhandled exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 }
