@@ -95,6 +95,7 @@ namespace ALSARIA.Help
         {
             var vrFaqAdd = new frmFaqAdd(false) { };
             DialogResult result = vrFaqAdd.ShowDialog();
+            vrFaqAdd.Dispose();
             if (result == DialogResult.OK)
                 this.RefreshDG();
         }
@@ -116,7 +117,9 @@ namespace ALSARIA.Help
                 frm.MyObject = bll.GetByID(ALSARIA.Utility.Types.ToInt(this.vGridPlus.GetCurrentCode("ID")), db);
             }
 
-            if (frm.ShowDialog() == DialogResult.OK)
+            DialogResult dlgResult = frm.ShowDialog();
+            frm.Dispose();
+            if (dlgResult == DialogResult.OK)
                 this.RefreshDG();
 
         }
@@ -138,6 +141,7 @@ namespace ALSARIA.Help
                 // The transaction is opened here rather than inside the BLL so that Delete runs on
                 // this same context and one Commit or Rollback covers all of its changes.
                 var tran = db.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
 
@@ -147,6 +151,7 @@ namespace ALSARIA.Help
                     if (bll.Delete(code, db))
                     {
                         tran.Commit();
+                        committed = true;
                         // The grid is reloaded only after Commit, so the deleted row disappears
                         // only once the delete is durable.
                         this.RefreshDG();
@@ -161,7 +166,8 @@ namespace ALSARIA.Help
                 {
                     // Any exception during the delete undoes the partial work before the error
                     // text is shown; the grid is left unchanged.
-                    tran.Rollback();
+                    if (!committed)
+                        tran.Rollback();
                     OkErrorMessage.ShowMessage(ex.Message);
                     return;
                 }
