@@ -361,7 +361,7 @@ namespace ALSARIA.Help
             this.label3.Size = new System.Drawing.Size(124, 32);
             this.label3.TabIndex = 22;
             this.label3.Tag = "0";
-            this.label3.Text = "نام (انگلیسی)";
+            this.label3.Text = "Cta";
             this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             //
             // frmNewsAdd
