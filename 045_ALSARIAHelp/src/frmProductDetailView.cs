@@ -42,6 +42,7 @@ namespace ALSARIA.Help
             // carries its own name and title for the percentage increase action.
             this.ucToolbarProperty1.Init( new List<ALSARIA.UserControls.ToolbarButton>(){
             new ALSARIA.UserControls.ToolbarButton(){Type= ALSARIA.UserControls.ButtonType.Edit, Click = EditToolStripButton_Click},
+            new ALSARIA.UserControls.ToolbarButton(){Type= ALSARIA.UserControls.ButtonType.Delete, Click = DeleteToolStripButton_Click},
             new ALSARIA.UserControls.ToolbarButton(){Type= ALSARIA.UserControls.ButtonType.Refresh, Click = RefreshToolStripButton_Click},
             new ALSARIA.UserControls.ToolbarButton(){Type= ALSARIA.UserControls.ButtonType.Other, Name= "BtnFullDescription",Title="محاسبه درصد تغییر قیمت", Click = btnIncreaseF_Click},
             });
