@@ -104,7 +104,7 @@ public partial class frmAllocationGoods : frmBaseView
 
         if (YesNoMessage.ShowMessage() != DialogResult.Yes)
             return;
-        var lst2 = lst.Where(a => !a.Selected).Select(b => b.ID).ToList();
+        var lst2 = lst.Where(a => a.Selected).Select(b => b.ID).ToList();
         if (Save(lst2))
         {
             RefresgDgKala();
@@ -113,7 +113,7 @@ public partial class frmAllocationGoods : frmBaseView
 
     private void BtnAdd(object? a, EventArgs e)
     {
-        var f = new frmSearchKalaAdvance(true);
+        using var f = new frmSearchKalaAdvance(true);
         if (f.ShowDialog() != DialogResult.OK) return;
 
         if (Save(f.lstSelectedID))
