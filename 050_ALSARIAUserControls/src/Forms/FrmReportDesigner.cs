@@ -192,6 +192,7 @@ namespace ALSARIA.UserControls.Forms
         void btnOk_Click(object sender, EventArgs e)
         {
             designerControl1.AskSave = true;
+            designerControl1.Report?.Save(_ReportPath);
             // New records get ID 0 and Dom_ID_Detail 0, and edits keep both from the loaded
             // record. Dom_ID is always 472. Value is the scratch file's contents at the moment of
             // clicking.
