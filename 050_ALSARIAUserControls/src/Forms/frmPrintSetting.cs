@@ -533,7 +533,6 @@ namespace ALSARIA.UserControls.Forms
             chkTel.Tag = "CheckBox";
             chkTel.Text = "Phone";
             chkTel.UseVisualStyleBackColor = true;
-            chkTel.CheckedChanged += new EventHandler(chkAlrifenGozaresh_CheckedChanged);
             //
             // chkAlrifenGozaresh
             //
