@@ -19,7 +19,7 @@ namespace ALSARIA.UserControls
                 // Zero or a negative date means no date is set, so the text is empty and the time
                 // is ignored even if it is nonzero.
                 if (this.ReferDate > 0)
-                    return this.ReferDate.ToString("yyyy/MM/dd") + " " + ALSARIA.Utility.Types.ConvertIntTimeTotring(this.ReferTime);
+                    return this.ReferDate.ToString("0000/00/00") + " " + ALSARIA.Utility.Types.ConvertIntTimeTotring(this.ReferTime);
                 else
                     return string.Empty;
             }
@@ -33,7 +33,7 @@ namespace ALSARIA.UserControls
                 // The same rule as the referral pair applies: a view date of zero or less gives
                 // empty text.
                 if (this.ViewDate > 0)
-                    return this.ViewDate.ToString("yyyy/MM/dd") + " " + ALSARIA.Utility.Types.ConvertIntTimeTotring(this.ViewTime);
+                    return this.ViewDate.ToString("0000/00/00") + " " + ALSARIA.Utility.Types.ConvertIntTimeTotring(this.ViewTime);
                 else
                     return string.Empty;
             }
@@ -46,7 +46,7 @@ namespace ALSARIA.UserControls
             {
                 // The same rule applies to the send pair.
                 if (this.SendDate > 0)
-                    return this.SendDate.ToString("yyyy/MM/dd") + " " + ALSARIA.Utility.Types.ConvertIntTimeTotring(this.SendTime);
+                    return this.SendDate.ToString("0000/00/00") + " " + ALSARIA.Utility.Types.ConvertIntTimeTotring(this.SendTime);
                 else
                     return string.Empty;
             }
