@@ -33,6 +33,9 @@ namespace ALSARIA.UserControls
         [DllImport("user32.dll")]
         static extern IntPtr SendMessage(IntPtr hWnd, int Msg, IntPtr wParam, int lParam);
 
+        [DllImport("gdi32.dll")]
+        static extern bool DeleteObject(IntPtr hObject);
+
         private Image GetWindowImage(IntPtr hWnd, int width, int height)
         {
             // The screen DC is used only to make a bitmap of matching format; it is released
@@ -46,6 +49,8 @@ namespace ALSARIA.UserControls
             // device context.
             SendMessage(hWnd, 792, drawerDC, 22);
             drawer.ReleaseHdc(drawerDC);
+            drawer.Dispose();
+            DeleteObject(handle);
             ReleaseDC(IntPtr.Zero, windowDC);
             return image;
         }
@@ -123,6 +128,8 @@ namespace ALSARIA.UserControls
             tree.Width = maxTreeWidth + _widthOffset;
             tree.BorderStyle = BorderStyle.None;
             tree.Dock = DockStyle.None;
+            if (_treeImage != null)
+                _treeImage.Dispose();
             _treeImage = GetWindowImage(tree.Handle, tree.Width, tree.Height);
             tree.BorderStyle = oldBorderStyle;
             tree.Width = oldWidth;
@@ -135,12 +142,11 @@ namespace ALSARIA.UserControls
         }
 
         /// <summary>
-        /// The image is created per print or preview run, so each run must call CalculateSize again
-        /// first.
+        /// The image is kept after a run so a preview can be followed by a print; it is replaced
+        /// on the next call to CalculateSize.
         /// </summary>
         void _printDocument_EndPrint(object sender, PrintEventArgs e)
         {
-            _treeImage.Dispose();
         }
 
         private void _printDocument_BeginPrint(object sender, PrintEventArgs e)
@@ -158,14 +164,15 @@ namespace ALSARIA.UserControls
             Graphics g = e.Graphics;
 
             Rectangle drawRect = new Rectangle(_printDocumentLocation, e.MarginBounds.Size);
-            // Source rectangle walks the captured image in page-sized steps; the destination is
-            // always the margin area, so one image pixel maps to one page unit.
+            // Source rectangle walks the captured image in page-sized steps; the destination starts
+            // at the margin area and matches the slice size, so one image pixel maps to one page unit.
             Rectangle destRect = e.MarginBounds;
 
             // Trims the slice to a whole number of rows so no node is cut across pages; e.g. a
             // height of 1000 with 18-pixel rows becomes 990 (55 rows).
             if (drawRect.Height % _rowOffset > 0)
                 drawRect.Height -= drawRect.Height % _rowOffset;
+            destRect.Size = drawRect.Size;
 
             g.DrawImage(_treeImage, destRect, drawRect, GraphicsUnit.Pixel);
 
@@ -214,7 +221,10 @@ namespace ALSARIA.UserControls
                 // Title goes only on the first page, vertically centred in the top margin.
                 PointF p1 = new PointF(e.MarginBounds.Left, (e.MarginBounds.Top - e.PageBounds.Top) / 2 - s1.Height / 2);
                 g.DrawString(_reportTitle, f1, b, p1);
+                f1.Dispose();
             }
+            f.Dispose();
+            b.Dispose();
         }
     }
 }
