@@ -556,14 +556,14 @@ namespace ALSARIA.UserControls
             try
             {
                 Clipboard.SetText(this.Text);
+                // The boxes are cleared only when the clipboard write above succeeded.
+                this.txtDay.Clear();
+                this.txtMonth.Clear();
+                this.txtYear.Clear();
             }
             catch 
             {
             }
-            // The boxes are cleared even if the clipboard write above failed.
-            this.txtDay.Clear();
-            this.txtMonth.Clear();
-            this.txtYear.Clear();
         }
         private void cmnuPaste_Click(object sender, EventArgs e)
         {
@@ -728,11 +728,16 @@ namespace ALSARIA.UserControls
         }
         public void SetIntegerDate(int date)
         {
-            // Numbers below 13000000 are passed to the setter as an empty string. Larger numbers
+            // Numbers below 13000000 clear the boxes and are passed to the setter as an empty string. Larger numbers
             // such as 14020315 take its positional branch, and the selections are then cleared so
             // no box shows highlighted text.
             if (date < 13000000)
+            {
+                this.txtDay.Clear();
+                this.txtMonth.Clear();
+                this.txtYear.Clear();
                 this.Text = string.Empty;
+            }
             else
             {
                 this.Text = date.ToString();
