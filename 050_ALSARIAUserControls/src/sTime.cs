@@ -148,7 +148,7 @@ namespace ALSARIA.UserControls
         public bool IsValidTime()
         {
 
-            if (string.IsNullOrEmpty(this.Text) || this.Text.Equals("__:__")) return false;
+            if (string.IsNullOrEmpty(this.Text) || this.Text.Equals("__:__") || !this.MaskCompleted) return false;
 
 
             string[] lstTime = this.Text.Split(':');
