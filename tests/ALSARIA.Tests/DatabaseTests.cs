@@ -99,6 +99,13 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void ANullScalarReadsAsZero()
+        {
+            using (var db = Global.GetDB())
+                Assert.Equal(0m, db.ExecuteScalarDecimal("SELECT SUM(Code) FROM [Shift] WHERE ID < 0"));
+        }
+
+        [Fact]
         public void DapperAndTheGenericCrudRunOnGlobalsConnection()
         {
             using (SqlConnection cnn = Global.GetSqlConnection())

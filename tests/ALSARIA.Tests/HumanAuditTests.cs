@@ -208,6 +208,9 @@ namespace ALSARIA.Tests
                 Assert.Equal((saved.Mat_ID, saved.TarikhSabt, string.Format("{0:00}:{1:00}", saved.SaatSabt / 60, saved.SaatSabt % 60)),
                     (row.Mat_ID, row.TarikhSabt, row.SaatSabtString));
             }
+            // Every user's rows from its date on, as the form asks when no user is picked (its date boxes read 0 here).
+            using (var cnn = Global.GetSqlConnection())
+                Assert.Contains(new ALSARIA.Human.UserAudit_BLL.UserAuditFlowReportBll(user).GetUserAuditFlow(0, saved.TarikhSabt, 0, cnn), r => r.ID == saved.ID);
         }
     }
 }

@@ -150,6 +150,7 @@ namespace ALSARIA.Tests
                     Assert.Equal((short)DaryaftPardakhtDetail.Havaleh, row.Dom_ID_NoeDetail);
                     Assert.Equal(50000m, row.Mablagh);
                     Assert.Equal("حواله 98213", row.Sharh);
+                    Assert.Equal(50000m, Find<ucGridJanusProperty>(payments, "DG").DG.GetTotalRow().Cells["Mablagh"].Value);
                 }
             }
             finally
