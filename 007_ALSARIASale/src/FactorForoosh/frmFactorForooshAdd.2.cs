@@ -265,7 +265,7 @@ namespace ALSARIA.Sale.FactorForoosh
                     {
                         var daysSetting = ss.GetUserSetting("DaysForReminderAfterFactorForoosh", BargehType_Value, "HasReminderAfterFactorForoosh", db);
                         YadAvari newYadAvari = new YadAvari();
-                        newYadAvari.Title = "فاکتور فروش پردازش " + MyObject.Code.ToShort().ToString() + "  ثبت گردید";
+                        newYadAvari.Title = "فاکتور فروش پردازش " + MyObject.Code.ToString() + "  ثبت گردید";
                         newYadAvari.Sharh = " برای مشتری " + factorParticularity;
                         newYadAvari.Tarikh = PersianNowDate.NowInt();
                         // The due date is today plus the configured number of days, counted from
@@ -288,7 +288,8 @@ namespace ALSARIA.Sale.FactorForoosh
                             MessageForms.OkInfoMessage.ShowMessage("با موفقیت به یاداوری های شما اضافه گردید");
                             // A successful direct reminder marks the form as OK and closes it. A
                             // failed one rolls back and returns, so printing, export, analysis and
-                            // the data event are skipped.
+                            // the data event are skipped; the form stays on the saved invoice in
+                            // edit mode, as with remainAfterSave.
                             base.DialogResult = DialogResult.OK;
                             base.Close();
                         }
@@ -296,6 +297,8 @@ namespace ALSARIA.Sale.FactorForoosh
                         {
                             tran1.Rollback();
                             MessageForms.OkErrorMessage.ShowMessage(bll.LastOperationResult);
+                            DaryaftPardakhts = DaryaftPardakhts.Where(o => o.Dom_ID_NoeDetail == (short)ALSARIA.Enums.NoeDetailDaryaftPardakht.Vajh).ToList();
+                            this.ForEdit = true;
                             return;
                         }
                     }
@@ -303,6 +306,8 @@ namespace ALSARIA.Sale.FactorForoosh
                     {
                         tran1.Rollback();
                         MessageForms.OkErrorMessage.ShowMessage(ex.Message);
+                        DaryaftPardakhts = DaryaftPardakhts.Where(o => o.Dom_ID_NoeDetail == (short)ALSARIA.Enums.NoeDetailDaryaftPardakht.Vajh).ToList();
+                        this.ForEdit = true;
                         return;
                     }
                 }
@@ -434,7 +439,7 @@ namespace ALSARIA.Sale.FactorForoosh
 
         private void btnSettings_Click(object sender, EventArgs e)
         {
-            var frm = new frmSettings("frmFactorForooshAdd");
+            using (var frm = new frmSettings("frmFactorForooshAdd"))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 // New settings are applied only if the user confirms. Declining keeps the values
@@ -449,7 +454,7 @@ namespace ALSARIA.Sale.FactorForoosh
         private void frmFactorForooshAdd_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Only new invoices with at least one row get the prompt. A Yes triggers btnSaveOnly's
-            // click before the form closes. The close itself is never cancelled here, so a No
+            // click; when that saved nothing (the rows are still new), the close is cancelled. A No
             // discards the rows.
             if (!this.IsInModifyMode)
             {
@@ -459,6 +464,7 @@ namespace ALSARIA.Sale.FactorForoosh
                         DialogResult.Yes)
                     {
                         this.btnSaveOnly.PerformClick();
+                        e.Cancel = !this.IsInModifyMode && BargehDetails != null && BargehDetails.Any();
                     }
                 }
             }
