@@ -287,7 +287,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         void btnSettings_Click(
             object sender, EventArgs e)
         {
-            frmSettings fr = new frmSettings(ResourceStrings.Lookup.uL3PTsKe3W(35012));
+            using (frmSettings fr = new frmSettings(ResourceStrings.Lookup.uL3PTsKe3W(35012)))
             if (fr.ShowDialog() == DialogResult.OK)
             {
                 if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage(ResourceStrings.Lookup.uL3PTsKe3W(2484), ResourceStrings.Lookup.uL3PTsKe3W(2572)) == DialogResult.Yes)
@@ -417,8 +417,12 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             }
             else
             {
-                // In this branch the customer is read without a null check, unlike the other
-                // branch.
+                // This branch needs a customer, unlike the other branch's 0 fallback.
+                if (ucCustomer.MyTafsili == null)
+                {
+                    ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.Lookup.uL3PTsKe3W(34936));
+                    return;
+                }
                 frm = new frmPardakhtAdd(true, ucCustomer.MyTafsili.ID);
                 if (BTrFgXj6RI != null)
                     frm.LstPardakht = BTrFgXj6RI;
