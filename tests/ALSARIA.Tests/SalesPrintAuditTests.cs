@@ -468,6 +468,37 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void APercentCouponOrCardOnTheSaleTakesThatPercentOfTheInvoiceTotal()
+        {
+            Admin();
+            using (var db = Global.GetDB())
+            {
+                db.PopularityCoupons.AddRange(new PopularityCoupon { ID = 991307, Code = "C991307", Dom_ID_RowType = (int)PopularityCouponRowType.AfsaneyeShekstanPorTakhfif, Dom_ID = (int)CouponType.Darsad,
+                    Value = 20, FromDate = 14050101, ToDate = 14051229, Description = "بن 991307" },
+                    new PopularityCoupon { ID = 991308, Code = "K991308", Dom_ID_RowType = (int)PopularityCouponRowType.Purchase, Dom_ID = (int)CouponType.Darsad, Value = 20, Taf_ID = 991308, Description = "کارت 991308" });
+                db.SaveChanges();
+            }
+            var before = PersianNumbers();
+            try
+            {
+                // The coupon dialog (menu row 1026) and the purchase-card dialog (menu row 1030): 20 percent of 50000 is 10000.
+                foreach (var (form, coupon, box) in new[] { ("frmDiscountCouponAdd", "ucPopularityCouponProperty", "txtMablaghTakhfif"), ("frmPurchaseCouponAdd", "popularityCoupon", "txtMablagh") })
+                    using (Answer(new List<string>(), form == "frmDiscountCouponAdd" ? "C991307" : "K991308", new List<FastReport.PreparedReport>()))
+                    using (var frm = new ALSARIA.Controls.HIAssembly().LoadFormWithAssembly("ALSARIA.Sale.FactorForoosh", "ALSARIA.Sale.FactorForoosh." + form, false, 991308L, 14050320, 50000m, new List<BargehProperty>()))
+                    {
+                        frm.Show();
+                        Application.DoEvents();
+                        Find<ucPopularityCouponProperty>(frm, coupon).btnSearch.PerformClick();
+                        Assert.Equal(10000m, Find<ALSARIA.Controls.sTextBox>(frm, box).DecimalValue);
+                    }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = before;
+            }
+        }
+
+        [Fact]
         public void AnAccountingTransferIsAddedToTheSaleInvoicesReceiptsFromItsDialogAndCountsAsReceived()
         {
             Admin();
