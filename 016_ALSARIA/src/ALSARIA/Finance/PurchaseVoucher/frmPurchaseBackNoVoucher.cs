@@ -398,6 +398,7 @@ namespace ALSARIA.Finance.PurchaseVoucher
             this.Name = "frmPurchaseBackNoVoucher";
             this.Text = "گروه: تفصیلی ";
             this.Shown += new System.EventHandler(this.frmPurchaseBackNoVoucher_Shown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmDrpExcel_KeyDown);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.ResumeLayout(false);
 
