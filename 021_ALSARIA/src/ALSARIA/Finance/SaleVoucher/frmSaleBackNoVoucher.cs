@@ -202,10 +202,10 @@ namespace ALSARIA.Finance.SaleVoucher
             // organisation and fiscal year.
             if (IsCorporate)
             {
-                frmSanadSettings frm = new frmSanadSettings(
+                using (frmSanadSettings frm = new frmSanadSettings(
                     MarjaSanad.SanadeKotahMoamelgarane,
                     SanadPatternType.MarjoohiForosh,
-                    lst.Select(a => a.ID).ToList());
+                    lst.Select(a => a.ID).ToList()))
                 // The list reloads only on OK, so rows that now have a voucher drop out; on cancel
                 // the ticks stay as they were.
                 if (frm.ShowDialog() == DialogResult.OK)
@@ -232,7 +232,7 @@ namespace ALSARIA.Finance.SaleVoucher
                         Tarikh = item.Tarikh
                     });
                 }
-                frmVocuherSettings frm = new frmVocuherSettings(p);
+                using (frmVocuherSettings frm = new frmVocuherSettings(p))
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     ShowData();
