@@ -159,6 +159,9 @@ namespace ALSARIA.Startup.Control
             openForm(ID);
         }
 
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         public System.Windows.Media.Imaging.BitmapSource CreateBitmapSourceFromBitmap(System.Drawing.Image img)
         {
             if (img == null)
@@ -168,9 +171,17 @@ namespace ALSARIA.Startup.Control
 
 
                 System.Drawing.Bitmap bmp = (System.Drawing.Bitmap)img;
-                return System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(bmp.GetHbitmap(),
-                    IntPtr.Zero, Int32Rect.Empty,
-                    System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+                IntPtr hBitmap = bmp.GetHbitmap();
+                try
+                {
+                    return System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(hBitmap,
+                        IntPtr.Zero, Int32Rect.Empty,
+                        System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+                }
+                finally
+                {
+                    DeleteObject(hBitmap);
+                }
             }
             catch (Exception)
             {
@@ -188,9 +199,17 @@ namespace ALSARIA.Startup.Control
                 using (System.Drawing.Bitmap bmp = (System.Drawing.Bitmap)Resource.Images.Png(img))
                 {
 
-                    return System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(bmp.GetHbitmap(),
-                        IntPtr.Zero, Int32Rect.Empty,
-                        System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+                    IntPtr hBitmap = bmp.GetHbitmap();
+                    try
+                    {
+                        return System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(hBitmap,
+                            IntPtr.Zero, Int32Rect.Empty,
+                            System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+                    }
+                    finally
+                    {
+                        DeleteObject(hBitmap);
+                    }
                 }
             }
             catch (Exception)
