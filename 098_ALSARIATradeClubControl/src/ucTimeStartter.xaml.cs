@@ -445,6 +445,9 @@ namespace ALSARIA.Trade.ClubControl
 		}
 
 
+		[System.Runtime.InteropServices.DllImport("gdi32.dll")]
+		private static extern bool DeleteObject(IntPtr hObject);
+
 		/// <summary>
 		/// Convert an IImage to a WPF BitmapSource. The result can be used in the Source property of an Image control
 		/// </summary>
@@ -458,7 +461,15 @@ namespace ALSARIA.Trade.ClubControl
 			var bitmap = (System.Drawing.Bitmap)image;
 
 			BitmapSource retval;
-			retval = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(bitmap.GetHbitmap(), IntPtr.Zero, Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+			IntPtr hBitmap = bitmap.GetHbitmap();
+			try
+			{
+				retval = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+			}
+			finally
+			{
+				DeleteObject(hBitmap);
+			}
 
 			return retval;
 		}
