@@ -345,6 +345,9 @@ namespace ALSARIA.Trade.Sale.Wpf.Control
             return uc;
         }
 
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         public BitmapSource CreateBitmapSourceFromBitmap(string img)
         {
             if (string.IsNullOrEmpty(img))
@@ -356,11 +359,19 @@ namespace ALSARIA.Trade.Sale.Wpf.Control
             {
                 using (System.Drawing.Bitmap bitmap = (System.Drawing.Bitmap)Images.Png(img))
                 {
-                    return System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                        bitmap.GetHbitmap(),
-                        IntPtr.Zero,
-                        Int32Rect.Empty,
-                        BitmapSizeOptions.FromEmptyOptions());
+                    IntPtr hBitmap = bitmap.GetHbitmap();
+                    try
+                    {
+                        return System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
+                            hBitmap,
+                            IntPtr.Zero,
+                            Int32Rect.Empty,
+                            BitmapSizeOptions.FromEmptyOptions());
+                    }
+                    finally
+                    {
+                        DeleteObject(hBitmap);
+                    }
                 }
             }
             catch (Exception)
