@@ -223,5 +223,14 @@ namespace ALSARIA.Web.Tests
             Assert.Contains("قابل پرداخت: 125000", page);
             Assert.Contains(">SEP 994103</button>", page);   // the gateway the desktop stored is offered
         }
+
+        [Fact]
+        public async Task ThePreviewOfAnUnknownInvoiceIsNotFound()
+        {
+            long matId = 9190;
+            while (pay::ALSARIA.Utility.Security.Encrypt(matId.ToString()).Contains('/')) matId++;
+            var answer = await _web.Pay.CreateClient().GetAsync("/i/preview/" + pay::ALSARIA.Utility.Security.Encrypt(matId.ToString()));
+            Assert.Equal(HttpStatusCode.NotFound, answer.StatusCode);
+        }
     }
 }
