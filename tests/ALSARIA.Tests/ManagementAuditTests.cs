@@ -305,6 +305,20 @@ namespace ALSARIA.Tests
             }
         }
 
+        /// <summary>The opening-voucher screen, as its menu row opens it, lets the next fiscal year be picked.</summary>
+        [Fact]
+        public void TheOpeningVoucherScreenLetsTheNextFiscalYearBePicked()
+        {
+            Admin(SystemsType.ManagementAccount);
+            using (var form = OpenFromMenu("ALSARIA.Finance_ManagementAccounting.FrmCloseFinance_CycleDaem"))
+            {
+                form.Show();
+                var next = Find<ucFinance_CycleProperty>(form, "ucFinance_CycleProperty2");
+                next.drp.SelectedValue = 1;
+                Assert.Equal((true, 1), (next.Visible, next.SelectedYear?.ID));
+            }
+        }
+
         [Fact]
         public void ATemplateIsExportedToXmlWithItsDetails()
         {
