@@ -166,18 +166,20 @@ namespace ALSARIA.Sms
             SmsTemplateBll bank = new SmsTemplateBll(CurrentUser);
             using (HesabdariDBDataContext _db = GetDb())
             {
-                // The delete runs in a transaction on the same context; any exception rolls it
-                // back, shows the message and skips the refresh.
+                // The delete runs in a transaction on the same context; an exception before the
+                // commit rolls it back, and any exception shows the message.
                 var trans = _db.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
                     bank.Delete(Types.ToInt(ucGrid.GetCurrentCode("ID")), _db);
                     trans.Commit();
+                    committed = true;
                     RefreshDG();
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (!committed) trans.Rollback();
                     OkErrorMessage.ShowMessage(ex.Message);
                     return;
                 }
