@@ -378,9 +378,12 @@ namespace ALSARIA.Sms
                 try
                 {
                     // Invoke throws if the form has been closed or its handle destroyed before the
-                    // balance arrives; that exception is swallowed.
+                    // balance arrives; that exception is swallowed. A balance whose service is no
+                    // longer selected is dropped.
                     Invoke((delString)(a =>
                     {
+                        if (cbo_services.SelectedValue.ToInt() != id)
+                            return;
                         lblPrice.Text = a;
                         lblPrice.Image = null;
                     }), new object[] { result });
