@@ -224,5 +224,19 @@ namespace ALSARIA.Tests
                 LicenceStatic.Licence = licence;
             }
         }
+
+        /// <summary>Every report gets the company's name and address from the header (ReportGeneratorBll.GetDefaultParams).</summary>
+        [Fact]
+        public void EveryReportGetsTheCompanyNameAndAddress()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                var header = new ALSARIA.Common_BLL.HeaderBLL(user).GetByCode(1, db);
+                var parameters = new ALSARIA.ReportGenerator_BLL.ReportGeneratorBll(user).GetDefaultParams(db);
+                Assert.Equal(header.Name, Assert.Single(parameters, p => p.Key == "Name").Value);
+                Assert.Equal(header.Adress, Assert.Single(parameters, p => p.Key == "Address").Value);
+            }
+        }
     }
 }

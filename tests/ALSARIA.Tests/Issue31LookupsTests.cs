@@ -205,5 +205,36 @@ namespace ALSARIA.Tests
             }
             Assert.Empty(shown);
         }
+
+        /// <summary>An organisation parameter saved in frmOnlineInvoiceParameterAdd (as the list's add button opens it) keeps its group and counterparty.</summary>
+        [Fact]
+        public void AnOnlineInvoiceParameterIsSavedFromItsForm()
+        {
+            var user = Admin();
+            var invoice = new OnlineInvoice
+            {
+                Dom_ID_RowType = (int)OnlineInvoice_RowType.Amount, Dom_ID_Action = (int)OnlineInvoiceAction.ConvertToSaleFactor,
+                Dom_ID_Status = (int)OnlineInvoiceStatus.UnPayment, Serial = "OI-3132", ReturnUrl = "", Price = 1000, JsonItems = "",
+                Pro_ID_Gateway = -1, Dom_ID_SendSms = (int)OnlineInvoice_SendSms.No, MobileNumber = "", AllowedGateways = ""
+            };
+            using (var db = Global.GetDB())
+                Assert.True(new ALSARIA.PaymentGateway_BLL.OnlineInvoiceBll(user).Add(invoice, db));
+            var shown = new List<string>();
+            using (CloseMessages(shown))
+            using (var frm = new ALSARIA.PaymentGateway.frmOnlineInvoiceParameterAdd(FormActionType.New, invoice.ID, 0))
+            {
+                frm.Show();
+                Find<ComboBox>(frm, "CMB_TYPE").SelectedValue = 2176;
+                Find<ucOrganizationProperty>(frm, "UcOrganization").SelectedValue = 1;
+                Find<ucToolbarProperty>(frm, "ucToolbarProperty1").Button(ButtonType.Save).PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Empty(shown);
+            using (var db = Global.GetDB())
+            {
+                var saved = db.OnlineInvoiceParameters.Single(p => p.OI_ID == invoice.ID);
+                Assert.Equal((2176, (int?)1, (int?)null), (saved.Dom_ID_Type, saved.Pro_ID, saved.KS_ID));
+            }
+        }
     }
 }

@@ -70,6 +70,21 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void TheMarkdownEditorsRightButtonWrapsTheSelectionAndUnwrapsIt()
+        {
+            using (var editor = new ALSARIA.Markdown.ucMarkdowm())
+            {
+                editor.MdText = "راهنما";
+                editor.txt.Select(0, 6);
+                var right = editor.Controls.Find("toolStrip1", true).Cast<ToolStrip>().Single().Items.OfType<ToolStripButton>().Single(b => b.ToolTipText == "靠右");
+                right.PerformClick();
+                Assert.Equal("<right>__right__ </right>راهنما</Left>", editor.MdText);
+                right.PerformClick();
+                Assert.Equal("راهنما", editor.MdText);
+            }
+        }
+
+        [Fact]
         public void AGuildIsAddedInItsFormAndListed()
         {
             UserStatic.CurrentUser = Admin();
