@@ -323,7 +323,7 @@ namespace ALSARIA.Treasury.Controls
                     // Builds the summary line from the amount and date. A date suffix is added
                     // only when DetailNoe is ChequeElectronic. For DaryaftException that suffix
                     // uses TarikheVosool; for every other master type it uses TarikhSodoor.
-                    lblName.Text= info + " به مبلغ " + value.Mablagh.GetValueOrDefault().ToString(true) + " مورخ " + value.Tarikh.ToString("yyyy/MM/dd") + ((MasterNoe == NoeBargehDaryaftPardakht.DaryaftException) ? ((DetailNoe == NoeDetailDaryaftPardakht.ChequeElectronic) ? " وصول " + value.TarikheVosool.GetValueOrDefault().ToString("yyyy/MM/dd") : "") : ((DetailNoe == NoeDetailDaryaftPardakht.ChequeElectronic) ? " سررسید " + value.TarikhSodoor.GetValueOrDefault().ToString("yyyy/MM/dd") : ""));
+                    lblName.Text= info + " به مبلغ " + value.Mablagh.GetValueOrDefault().ToString(true) + " مورخ " + value.Tarikh.ToString("0000/00/00") + ((MasterNoe == NoeBargehDaryaftPardakht.DaryaftException) ? ((DetailNoe == NoeDetailDaryaftPardakht.ChequeElectronic) ? " وصول " + value.TarikheVosool.GetValueOrDefault().ToString("0000/00/00") : "") : ((DetailNoe == NoeDetailDaryaftPardakht.ChequeElectronic) ? " سررسید " + value.TarikhSodoor.GetValueOrDefault().ToString("0000/00/00") : ""));
 
                     lblName.Image = Resource.Images.Png(ImageType.ok4);
                 }
