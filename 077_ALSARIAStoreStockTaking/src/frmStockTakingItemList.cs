@@ -228,7 +228,7 @@ namespace ALSARIA.Store.Stock_Taking
             var data = bll.GetAllList(dbContext);
             // Each session becomes one combo entry: its ID as the key, and its title followed by
             // its start and end dates in yyyy/MM/dd as the text.
-            List<KeyValue<int, string>> DataSourceGheymat = data.Select(c=> new KeyValue<int, string>(c.ID, c.Title + " تاریخ:" + c.FromDate.ToString("yyyy/MM/dd") + " تا: " + c.ToDate.ToString("yyyy/MM/dd"))).ToList();
+            List<KeyValue<int, string>> DataSourceGheymat = data.Select(c=> new KeyValue<int, string>(c.ID, c.Title + " تاریخ:" + c.FromDate.ToString("0000/00/00") + " تا: " + c.ToDate.ToString("0000/00/00"))).ToList();
             cmbStockTaking.DataSource = DataSourceGheymat;
             // A positive ID preselects that session and locks the combo, so this form then shows
             // only that session.
