@@ -30,7 +30,7 @@ namespace ALSARIA.Voip.Report_BLL.Models
             {
                 // Unlike CallLogReportView, the Persian date comes first and the zero-padded time
                 // follows it.
-                return PersianNowDate.CastToPersianDate(calldate).ToString("yyyy/MM/dd") + " " + calldate.Hour.ToString("00") + ":" + calldate.Minute.ToString("00")
+                return PersianNowDate.CastToPersianDate(calldate).ToString("0000/00/00") + " " + calldate.Hour.ToString("00") + ":" + calldate.Minute.ToString("00")
                     + ":" + calldate.Second.ToString("00");
             }
         }
