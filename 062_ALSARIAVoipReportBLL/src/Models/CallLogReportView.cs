@@ -23,7 +23,7 @@ namespace ALSARIA.Voip.Report_BLL.Models
                 // The zero-padded time comes first, then the Persian date; for example, 9:05:03
                 // becomes "09:05:03 " followed by the yyyy/MM/dd Persian date.
                 return calldate.Hour.ToString("00") + ":" + calldate.Minute.ToString("00") + ":" + calldate.Second.ToString("00")
-                    + " " + PersianNowDate.CastToPersianDate(calldate).ToString("yyyy/MM/dd");
+                    + " " + PersianNowDate.CastToPersianDate(calldate).ToString("0000/00/00");
             }
         }
 
