@@ -345,7 +345,7 @@ namespace ALSARIA.CommercialReport
         }
         private void btnPrint(object sender, EventArgs e)
         {
-            var paramsList = new Dictionary<string, object> { { "SaatString", ucDate.GetIntegerDate().ToString("yyyy/MM/dd") } };
+            var paramsList = new Dictionary<string, object> { { "SaatString", ucDate.GetIntegerDate().ToString("0000/00/00") } };
 
             var reportSetting = new ReportSettingModelView()
             {
