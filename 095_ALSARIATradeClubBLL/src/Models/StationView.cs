@@ -31,7 +31,7 @@ namespace ALSARIA.Trade.Club_BLL.Models
         {
                 string oo = "";
                 if (PersianNowDate.IsValidDate(Start))
-                    oo =this.Start.CastToPersianDate().ToString("yyyy/MM/dd") + " " + this.Start.CastToPersianTime().ConvertIntTimeTotring();
+                    oo =this.Start.CastToPersianDate().ToString("0000/00/00") + " " + this.Start.CastToPersianTime().ConvertIntTimeTotring();
                 return oo; }
         }
         /// <summary>
@@ -41,7 +41,7 @@ namespace ALSARIA.Trade.Club_BLL.Models
         {
                 string oo = "";
                 if (PersianNowDate.IsValidDate(End))
-                    oo = this.End.CastToPersianDate().ToString("yyyy/MM/dd") + " " + this.End.CastToPersianTime().ConvertIntTimeTotring();
+                    oo = this.End.CastToPersianDate().ToString("0000/00/00") + " " + this.End.CastToPersianTime().ConvertIntTimeTotring();
                 return oo; }
         }
         public string TimeDuration { get
