@@ -472,8 +472,8 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
                 Dictionary<string, object> Parameters = new Dictionary<string, object>();
                 Parameters.Add("txtStartCodeAccount", CodeFromBox.Text.Trim());
                 Parameters.Add("txtEndCodeAccount", CodeToBox.Text.Trim());
-                Parameters.Add("rdDateSearch", DateFromPicker.GetIntegerDate().ToString("yyyy/MM/dd"));
-                Parameters.Add("pdcEndDate", DateToPicker.GetIntegerDate().ToString("yyyy/MM/dd"));
+                Parameters.Add("rdDateSearch", DateFromPicker.GetIntegerDate().ToString("0000/00/00"));
+                Parameters.Add("pdcEndDate", DateToPicker.GetIntegerDate().ToString("0000/00/00"));
                 if (rbCodeRange.Checked)
                 {
                     Parameters.Add("rdTafsiliMoein1", "همه گروهها");
