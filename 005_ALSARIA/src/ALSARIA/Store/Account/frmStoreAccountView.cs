@@ -337,7 +337,7 @@ namespace ALSARIA.Store.Account
             {
                 // The message includes the existing voucher's Code and its Tarikh formatted as
                 // yyyy/MM/dd.
-                OkErrorMessage.ShowMessage($"این رسید قبلا برای کد سند شماره {voucher.Code} در تاریخ {voucher.Tarikh.ToString("yyyy/MM/dd")} صادر شده است");
+                OkErrorMessage.ShowMessage($"این رسید قبلا برای کد سند شماره {voucher.Code} در تاریخ {voucher.Tarikh.ToString("0000/00/00")} صادر شده است");
                 return;
             }
             if (IssueVoucher(MarjaSanad.Store, SanadPatternType.Store_Sale, NoeSanad.Sanad, id, acc.FC_ID, acc.Pro_ID_VahedMali, acc.ToDate, 0) == DialogResult.OK)
