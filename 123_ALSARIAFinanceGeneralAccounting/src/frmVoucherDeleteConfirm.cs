@@ -124,7 +124,7 @@ namespace ALSARIA.Finance.GeneralAccounting
                     txtCode.Text = value.Code.ToString();
                     // A fixed pattern is used, so a date in the 15th of March 2023 always shows as
                     // 2023/03/15, whatever the culture's separator.
-                    txtDate.Text = value.Tarikh.ToString("yyyy/MM/dd");
+                    txtDate.Text = value.Tarikh.ToString("0000/00/00");
                     txtSubject.Text = value.Pro_Title_Subject;
                     txtReference.Text = value.Dom_Title_Marja;
                     txtType.Text = value.Dom_Title_Type;
