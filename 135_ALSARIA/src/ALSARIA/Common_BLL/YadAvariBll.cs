@@ -176,7 +176,7 @@ namespace ALSARIA.Common_BLL
                     ynew.ID = 0;
                     ynew.Reference_ID = item.ID;
                     ynew.Noe = Types.ToShort(ALSARIA.Enums.NoeYadAvari.SarResideCheck);
-                    ynew.NoeString = "سررسید چک بستانکاران" +( new HesabhayeTafsiliBll(CurrentUser).GetByID(item.Taf_ID_BestanKar.GetValueOrDefault(), db)).Title + " به مبلغ " + Types.ToString(item.Mablagh.GetValueOrDefault(), true) + "    بانک:" + item.NameBank + "    شماره چک:" + item.ShomarehSanad+" بارگه شماره "+item.Tarikh.ToString("yyyy/MM/dd");
+                    ynew.NoeString = "سررسید چک بستانکاران" +( new HesabhayeTafsiliBll(CurrentUser).GetByID(item.Taf_ID_BestanKar.GetValueOrDefault(), db)).Title + " به مبلغ " + Types.ToString(item.Mablagh.GetValueOrDefault(), true) + "    بانک:" + item.NameBank + "    شماره چک:" + item.ShomarehSanad+" بارگه شماره "+item.Tarikh.ToString("0000/00/00");
                     ynew.Tarikh = item.TarikheVosool.GetValueOrDefault();
                     ynew.Sharh = item.Sharh;
                     result.Add(ynew);
@@ -255,7 +255,7 @@ namespace ALSARIA.Common_BLL
                 yy.Noe = Types.ToShort(NoeYadAvari.KarkardMoshtari);
                 // The title account is looked up again by Code for each customer, which means one
                 // query per listed entry.
-                yy.NoeString = "کارکرد حساب تحفیلی " + item.TarikhAkharinFaaliat.ToString("yyyy/MM/dd") + " " + new HesabhayeTafsiliBll(CurrentUser).GetByID(item.Code, db).Title;
+                yy.NoeString = "کارکرد حساب تحفیلی " + item.TarikhAkharinFaaliat.ToString("0000/00/00") + " " + new HesabhayeTafsiliBll(CurrentUser).GetByID(item.Code, db).Title;
                 yy.Reference_ID = item.Code;
                 yy.Sharh = "تلفن:" + item.Tel1 + " همراه:" + item.Tel2 + " تلفن همراه:" + item.Mobile + " نشانی محل کار:" + item.Adress + " " + " نشانی منزل:" + item.AdressHome;
                 yy.Tarikh = item.TarikhAkharinFaaliat;
@@ -344,7 +344,7 @@ namespace ALSARIA.Common_BLL
                 yy.Reference_ID = item.Code;
                 yy.Noe = Types.ToShort(ALSARIA.Enums.NoeYadAvari.KarkardMoshtari);
                 // The Mahiat text is appended so the user can see which rule matched.
-                yy.NoeString = "کارکرد حساب تحفیلی " + item.TarikhAkharinFaaliat.ToString("yyyy/MM/dd") + " " + new HesabhayeTafsiliBll(CurrentUser).GetByID(item.Code, db).Title + " - " + item.Mahiat;
+                yy.NoeString = "کارکرد حساب تحفیلی " + item.TarikhAkharinFaaliat.ToString("0000/00/00") + " " + new HesabhayeTafsiliBll(CurrentUser).GetByID(item.Code, db).Title + " - " + item.Mahiat;
                 yy.Reference_ID = item.Code;
                 yy.Sharh = "تلفن:" + item.Tel1 + " همراه:" + item.Tel2 + " تلفن همراه:" + item.Mobile + " نشانی محل کار:" + item.Adress + " " + " نشانی منزل:" + item.AdressHome;
                 yy.Tarikh = item.TarikhAkharinFaaliat;
