@@ -192,7 +192,7 @@ namespace ALSARIA.Repaire
                 using (HesabdariDBDataContext db = Global.GetDB())
                 {
                     lblName.Text = "کد لاستیک: " + value.Code.ToString() + " نام ناظر: " + new HesabhayeTafsiliBll(ALSARIA.Static.UserStatic.CurrentUser).GetNameByID(value.Taf_ID,db) + " تاریخ: این" +
-                           value.Tarikh.ToString("yyyy/MM/dd");
+                           value.Tarikh.ToString("0000/00/00");
                 }
                 // The icon marks a loaded record; the clearing path sets it back to null.
                 lblName.Image = Images.Png(ImageType.AssignmentMain);
