@@ -14,7 +14,7 @@ namespace ALSARIA.Store.Account_BLL.Models
         /// Computed on every read and never stored. Saat goes through the utility's time
         /// conversion.
         /// </summary>
-        public string TarikhSaat { get => Tarikh.ToString("yyyy/MM/dd") + " " + Utility.Types.ConvertIntTimeTotring(Saat); }
+        public string TarikhSaat { get => Tarikh.ToString("0000/00/00") + " " + Utility.Types.ConvertIntTimeTotring(Saat); }
         public string Pro_Title_VahedMali { get; set; }
         public int ItemCount { get; set; }
         public string Description { get; set; }
