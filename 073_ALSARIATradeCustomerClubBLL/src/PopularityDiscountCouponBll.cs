@@ -119,7 +119,7 @@ namespace ALSARIA.Trade.CustomerClub_BLL
             var barmeh = dalPopularityDiscountCoupon.GetInUse(entity.ID, db);
             if (barmeh != null)
             {
-                res.FarsiMessage = string.Format("امکان ویرایش وجود ندارد، این کد تخفیف در سند کد {0} مورخ {1} استفاده شده است.", barmeh.Code.ToString(), barmeh.Tarikh.ToString("yyyy/MM/dd"));
+                res.FarsiMessage = string.Format("امکان ویرایش وجود ندارد، این کد تخفیف در سند کد {0} مورخ {1} استفاده شده است.", barmeh.Code.ToString(), barmeh.Tarikh.ToString("0000/00/00"));
                 throw new HiException(res);
             }
 
@@ -147,7 +147,7 @@ namespace ALSARIA.Trade.CustomerClub_BLL
             var barmeh = dalPopularityDiscountCoupon.GetInUse(id, db);
             if (barmeh != null)
             {
-                res.FarsiMessage = string.Format("امکان ویرایش وجود ندارد، این کد تخفیف در سند کد {0} مورخ {1} استفاده شده است.", barmeh.Code.ToString(), barmeh.Tarikh.ToString("yyyy/MM/dd"));
+                res.FarsiMessage = string.Format("امکان ویرایش وجود ندارد، این کد تخفیف در سند کد {0} مورخ {1} استفاده شده است.", barmeh.Code.ToString(), barmeh.Tarikh.ToString("0000/00/00"));
                 throw new HiException(res);
             }
 
