@@ -51,7 +51,7 @@ namespace ALSARIA.Trade.CustomerClub_BLL
             var used = dal.GetInUse(entity.ID, db);
             if (used != null)
             {
-                res.FarsiMessage = string.Format("امکان ویرایش وجود ندارد، این کد تخفیف در سند کد {0} مورخ {1} استفاده شده است.", used.Code.ToString(), used.Tarikh.ToString("yyyy/MM/dd"));
+                res.FarsiMessage = string.Format("امکان ویرایش وجود ندارد، این کد تخفیف در سند کد {0} مورخ {1} استفاده شده است.", used.Code.ToString(), used.Tarikh.ToString("0000/00/00"));
                 throw new HiException(res);
             }
             if (entity.Mat_ID <= 0)
