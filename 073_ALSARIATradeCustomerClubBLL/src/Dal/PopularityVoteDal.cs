@@ -95,7 +95,7 @@ namespace ALSARIA.Trade.CustomerClub_BLL.Dal
                 return result;
             result.Add(new KeyValue() { Key = "BCode", Value = q.Code });
             // In a .NET format string, "/" is replaced by the current culture's date separator.
-            result.Add(new KeyValue() { Key = "BDate", Value = q.Tarikh.ToString("yyyy/MM/dd") });
+            result.Add(new KeyValue() { Key = "BDate", Value = q.Tarikh.ToString("0000/00/00") });
             result.Add(new KeyValue() { Key = "BFullName", Value = q.Title });
 
             return result;
@@ -115,7 +115,7 @@ namespace ALSARIA.Trade.CustomerClub_BLL.Dal
             if (q == null)
                 return result;
             result.Add(new KeyValue() { Key = "MatCode", Value = q.Mat_ID });
-            result.Add(new KeyValue() { Key = "BDate", Value = q.Tarikh.ToString("yyyy/MM/dd") });
+            result.Add(new KeyValue() { Key = "BDate", Value = q.Tarikh.ToString("0000/00/00") });
             result.Add(new KeyValue() { Key = "SupportType", Value = q.Title });
 
             return result;
