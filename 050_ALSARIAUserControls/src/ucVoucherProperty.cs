@@ -302,7 +302,7 @@ namespace ALSARIA.UserControls
                         txtCode.Text = value.Code.ToString();
                         string title = "شماره سند: " + value.Code.ToString() + "   "
                             + " سند";
-                        lblName.Text = title + " تاریخ : " + value.Tarikh.ToString("yyyy/MM/dd");
+                        lblName.Text = title + " تاریخ : " + value.Tarikh.ToString("0000/00/00");
 
                         lblName.Image = ALSARIA.Resource.Images.Png(ALSARIA.Resource.ImageType.SmallChecked);
 
