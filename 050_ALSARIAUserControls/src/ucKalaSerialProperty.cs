@@ -97,7 +97,7 @@ namespace ALSARIA.UserControls
                         // Name and Code come from the kala row whose ID equals Kal_ID. The
                         // warranty start and day count are appended only when StartDate is above
                         // zero, so a null StartDate drops that part.
-                        this.lblInfo.Text = "کد فرعی: " + value.Mat_ID + "-" + "کالا: " + k.Name + "-" + "کد کالا: " + k.Code + "-" + "پین ۱: " + value.Pin1 + "-" + "پین ۲: " + value.Pin2 + (value.StartDate.GetValueOrDefault() > 0 ? "-" + "تاریخ شروع گارانتی: " + value.StartDate.GetValueOrDefault().ToString("yyyy/MM/dd") + "-" + ": تعداد روز گارانتی" + value.WarrantyDays.GetValueOrDefault().ToString() : "");
+                        this.lblInfo.Text = "کد فرعی: " + value.Mat_ID + "-" + "کالا: " + k.Name + "-" + "کد کالا: " + k.Code + "-" + "پین ۱: " + value.Pin1 + "-" + "پین ۲: " + value.Pin2 + (value.StartDate.GetValueOrDefault() > 0 ? "-" + "تاریخ شروع گارانتی: " + value.StartDate.GetValueOrDefault().ToString("0000/00/00") + "-" + ": تعداد روز گارانتی" + value.WarrantyDays.GetValueOrDefault().ToString() : "");
                     }
 
 
