@@ -166,6 +166,15 @@ namespace ALSARIA.Tests
                 Assert.Equal(("991911", 25000m, 2d, 1), (goods.Kal_Code, goods.Price, goods.Tedad, goods.Pro_ID_Unit));
                 Assert.False(string.IsNullOrEmpty(goods.Pro_Title_Unit));
 
+                // Opened without a row, the dialog makes one on save.
+                using (var frm = new ALSARIA.Trade.Carwash.OperationFolder.frmEditKala(null))
+                {
+                    frm.Show();
+                    Find<ucKalaProperty>(frm, "ucKalaProperty1").SetKala(991911);
+                    Find<ucToolbarProperty>(frm, "ucToolbarProperty1").Button(ButtonType.Save).PerformClick();
+                    Assert.Equal(("991911", 25000m), (frm.MyObject.Kal_Code, frm.MyObject.Price));
+                }
+
                 // The station's customer, with the mobile of its person.
                 var station = new StationView { ID = 991911, Title = "جایگاه ۹۹۱۹" };
                 using (var frm = new ALSARIA.Trade.Carwash.OperationFolder.frmEditMoshtari(station))

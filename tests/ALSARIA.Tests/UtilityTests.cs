@@ -59,6 +59,18 @@ namespace ALSARIA.Tests
             Assert.True("0013542419".IsValidNationalCode());
             Assert.False("0013542418".IsValidNationalCode());
         }
+
+        [Fact]
+        public void ChecksANationalCodeTypedInPersianDigits()
+        {
+            Assert.True("۰۰۱۳۵۴۲۴۱۹".IsValidNationalCode());
+        }
+
+        [Fact]
+        public void SpellsOutARoundThousand()
+        {
+            Assert.Equal("一千 ", ToAlphabet.Convert("1000"));
+        }
     }
 
     public class SecurityTests
