@@ -12,8 +12,12 @@ dotnet build tests/ALSARIA.Tests/ALSARIA.Tests.csproj -nologo -v q -clp:ErrorsOn
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ] && command -v xvfb-run >/dev/null; then wrap=(xvfb-run -a); else wrap=(); fi
+# The runner runs from the tests' folder, with their config, in that one AppDomain: unloading a second domain makes
+# Mono finalize every live font at once, and libgdiplus at times frees one twice there, ending the runner before its summary.
+bin=tests/ALSARIA.Tests/bin/Debug/net48
+cp "$(dirname "$runner")"/xunit.runner.*.dll "$bin"/ && cp "$runner" "$bin"/xunit.console.exe && cp "$bin"/ALSARIA.Tests.dll.config "$bin"/xunit.console.exe.config
 set +e
-"${wrap[@]}" mono "$runner" tests/ALSARIA.Tests/bin/Debug/net48/ALSARIA.Tests.dll -noshadow -parallel none "$@" | tee /tmp/alsaria-tests.log
+"${wrap[@]}" mono "$bin"/xunit.console.exe "$bin"/ALSARIA.Tests.dll -noshadow -noappdomain -parallel none "$@" | tee /tmp/alsaria-tests.log
 rc=${PIPESTATUS[0]}
 # The web programs (064, 011) are tested on .NET with their own project.
 dotnet test tests/Web.Tests/Web.Tests.csproj -nologo | tee /tmp/alsaria-web-tests.log
