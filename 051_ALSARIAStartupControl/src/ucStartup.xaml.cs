@@ -244,19 +244,7 @@ namespace ALSARIA.Startup.Control
             {
                 using (System.Drawing.Bitmap bmp = (System.Drawing.Bitmap)Images.Png(img))
                 {
-                    IntPtr hBitmap = bmp.GetHbitmap();
-                    try
-                    {
-                        return Imaging.CreateBitmapSourceFromHBitmap(
-                            hBitmap,
-                            IntPtr.Zero,
-                            Int32Rect.Empty,
-                            BitmapSizeOptions.FromEmptyOptions());
-                    }
-                    finally
-                    {
-                        DeleteObject(hBitmap);
-                    }
+                    return CreateBitmapSourceFromBitmap(bmp);
                 }
             }
             catch (Exception)

@@ -199,17 +199,7 @@ namespace ALSARIA.Startup.Control
                 using (System.Drawing.Bitmap bmp = (System.Drawing.Bitmap)Resource.Images.Png(img))
                 {
 
-                    IntPtr hBitmap = bmp.GetHbitmap();
-                    try
-                    {
-                        return System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(hBitmap,
-                            IntPtr.Zero, Int32Rect.Empty,
-                            System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
-                    }
-                    finally
-                    {
-                        DeleteObject(hBitmap);
-                    }
+                    return CreateBitmapSourceFromBitmap(bmp);
                 }
             }
             catch (Exception)
