@@ -32,7 +32,7 @@ namespace ALSARIA.UserControls
             }
             else
             {
-                tlpMain.ColumnStyles[2].Width = 200;
+                tlpMain.ColumnStyles[2].Width = ShowGroupAccountItemDropdown ? 200 : 0;
                 if (ShowGroupAccountItemDropdown)
                     drp.Enabled = drp.Visible = true;
 
@@ -93,6 +93,9 @@ namespace ALSARIA.UserControls
                     lblName.Text = string.Empty;
                     txtCode.Text = string.Empty;
                     lblName.Image = ALSARIA.Resource.Images.Png(ImageType.Empty);
+
+                    if (AccountItemChanged != null)
+                        AccountItemChanged();
                 }
                 else
                 {
@@ -190,9 +193,12 @@ namespace ALSARIA.UserControls
             if (form == null)
                 return;
 
-            if (form.ShowDialog() == DialogResult.OK)
+            using (form)
             {
-                SetAccountItem(form.CurrentID);
+                if (form.ShowDialog() == DialogResult.OK)
+                {
+                    SetAccountItem(form.CurrentID);
+                }
             }
         }
 
