@@ -221,7 +221,7 @@ namespace ALSARIA.UserControls
 
             object[] args = new object[] { true };
             HIAssembly myApp = new HIAssembly();
-            ALSARIA.Controls.frmBaseView pfrmBaseView = (ALSARIA.Controls.frmBaseView)(myApp.LoadHIFormWithAssembly("frmAreaTreeView", "HI.Common", args));
+            using (ALSARIA.Controls.frmBaseView pfrmBaseView = (ALSARIA.Controls.frmBaseView)(myApp.LoadHIFormWithAssembly("frmAreaTreeView", "HI.Common", args)))
             if ((pfrmBaseView != null))
             {
                 if (pfrmBaseView.ShowDialog() == DialogResult.OK)
@@ -277,9 +277,9 @@ namespace ALSARIA.UserControls
                 }
                
             }
-            // Space on its own also opens the search, so the Ctrl+Space check below opens the
-            // dialog a second time after the first one closes.
-            if (e.KeyCode == Keys.Space)
+            // Space on its own also opens the search; with Ctrl held, only the Ctrl+Space check
+            // below opens the dialog.
+            if (e.KeyCode == Keys.Space && !e.Control)
             {
                 btnSearch.PerformClick();
             }
