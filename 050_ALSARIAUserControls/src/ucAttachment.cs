@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -104,9 +105,9 @@ namespace ALSARIA.UserControls
             //---------- Create ContextMenuStrip
             cms = new ContextMenuStrip();
             cms.Items.Add(CResource.sAccAttachment, Images.Png(ImageType.AttachNew_16X16), new EventHandler(btnAddAttachment_Click));
-            cms.Items.Add(CResource.sAccFolder, Images.Png(ImageType.ExolorerFolderNew_16X16), new EventHandler(btnRename_Click));
+            cms.Items.Add(CResource.sAccFolder, Images.Png(ImageType.ExolorerFolderNew_16X16), new EventHandler(btnAddFolder_Click));
             cms.Items.Add(CResource.sAccDelete, Images.Png(ImageType.Delete_16X16), new EventHandler(btnDeleteNode_Click));
-            cms.Items.Add(CResource.sAccRename, Images.Png(ImageType.FolderRename_16X16), new EventHandler(btnAddFolder_Click));
+            cms.Items.Add(CResource.sAccRename, Images.Png(ImageType.FolderRename_16X16), new EventHandler(btnRename_Click));
             // The same menu serves every node, so each handler works on tvMain.SelectedNode rather
             // than on the clicked item.
             tvMain.ContextMenuStrip = cms;
@@ -135,7 +136,8 @@ namespace ALSARIA.UserControls
                     return;
                 }
                 // Writes the Bitmap copy shown in picMain, not the stored Content bytes.
-                picMain.Image.Save(sfd.FileName);
+                string saveExt = Path.GetExtension(sfd.FileName).ToUpper();
+                picMain.Image.Save(sfd.FileName, (saveExt == ".JPG" || saveExt == ".JPEG") ? ImageFormat.Jpeg : saveExt == ".GIF" ? ImageFormat.Gif : saveExt == ".BMP" ? ImageFormat.Bmp : ImageFormat.Png);
             };
             toolStrip2.Items.Add(tb);
             toolStrip2.Items.Add(new ToolStripSeparator());
@@ -195,7 +197,7 @@ namespace ALSARIA.UserControls
                 {
                     // Joins every part except the last with dots and then drops the trailing dot,
                     // so "report.final.pdf" gives "report.final".
-                    for (int i = 0; i < (ary.Count() - 1); i++)
+                    for (int i = 0; i < Math.Max(ary.Count() - 1, 1); i++)
                     {
                         str += ary[i] + ".";
                     }
@@ -223,7 +225,7 @@ namespace ALSARIA.UserControls
                 string str = string.Empty;
                 // Like GetFileName, this reads ofd.SafeFileName rather than path.
                 string[] ary = ofd.SafeFileName.Split('.');
-                if (ary.Count() > 0)
+                if (ary.Count() > 1)
                 {
                     // Upper-casing matters because the type checks here and in CreateNode compare
                     // against upper-case names only; "photo.Png" gives "PNG".
@@ -374,7 +376,12 @@ namespace ALSARIA.UserControls
                     {
                         // The folder entity in node.Tag is the one handed to Add, so whatever Add
                         // sets on it is what the node later holds.
-                        bll.Add(lstAttachments, Dom_ID_AttachmentType, Reference_ID, _db);
+                        if (!bll.Add(lstAttachments, Dom_ID_AttachmentType, Reference_ID, _db))
+                        {
+                            _transaction.Rollback();
+                            OkErrorMessage.ShowMessage(bll.LastOperationResult);
+                            return;
+                        }
                         _transaction.Commit();
                         node.Tag = newAttachment;
                     }
@@ -636,10 +643,16 @@ namespace ALSARIA.UserControls
                 picMain.Image = null;
                 return;
             }
-            MemoryStream ms = new MemoryStream();
+            Image oldImage = picMain.Image;
+            MemoryStream ms = new MemoryStream(item.Content.ToArray());
             // Copying into a new Bitmap leaves the displayed picture independent of the
             // MemoryStream, which Image.FromStream would otherwise need to keep open.
-            picMain.Image = new Bitmap(Image.FromStream(new MemoryStream(item.Content.ToArray())));
+            using (Image source = Image.FromStream(ms))
+            {
+                picMain.Image = new Bitmap(source);
+            }
+            ms.Dispose();
+            oldImage?.Dispose();
         }
         /// <summary>
         /// حرکت موس بر روی تصویر سطر نمایش مشخصات
@@ -672,8 +685,14 @@ namespace ALSARIA.UserControls
             // Delete must come before Add: the whole stored set for this type and reference is
             // replaced by the tree's current contents, so rows removed in the tree disappear and
             // no row is stored twice. The caller owns db and any transaction around it.
-            bll.Delete(Dom_ID_AttachmentType, Reference_ID, db);
-            bll.Add(lstAttachments, Dom_ID_AttachmentType, Reference_ID, db);
+            if (!bll.Delete(Dom_ID_AttachmentType, Reference_ID, db))
+            {
+                return false;
+            }
+            if (!bll.Add(lstAttachments, Dom_ID_AttachmentType, Reference_ID, db))
+            {
+                return false;
+            }
             return true;
         }
         /// <summary>
@@ -1000,6 +1019,7 @@ namespace ALSARIA.UserControls
             this.btnEdit.Size = new System.Drawing.Size(24, 24);
             this.btnEdit.ThemeIconID = "100";
             this.btnEdit.ToolTipText = "ایجاد پوشه جدید";
+            this.btnEdit.Click += new System.EventHandler(this.btnAddFolder_Click);
             // 
             // sToolbarSeperator22
             // 
