@@ -86,7 +86,7 @@ namespace ALSARIA.UserControls
             set { txtCode.Text = value; }
         }
         //============================================================================
-        [DefaultValue("کد برگه")]
+        [DefaultValue("(کد برگه)")]
         public string txtWaterMarkText
         {
             get { return txtCode.WaterMark; }
