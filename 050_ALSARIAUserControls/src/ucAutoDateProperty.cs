@@ -26,7 +26,7 @@ namespace ALSARIA.UserControls
             labelTarikh.Text = "تاریخ";
         }
 
-        [DefaultValue("کد")]
+        [DefaultValue("تاریخ")]
         public string LabelText
         {
             get => labelTarikh.Text;
