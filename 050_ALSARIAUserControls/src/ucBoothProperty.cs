@@ -91,8 +91,8 @@ namespace ALSARIA.UserControls
 
         #region Booth
         /// <summary>
-        /// Reference booth for the change check in MyBooth; it moves only in Change_Current_Booth,
-        /// not on every assignment.
+        /// Reference booth for the change check in MyBooth; it moves only in Change_Current_Booth
+        /// and before a Ctrl+Z step, not on every assignment.
         /// </summary>
         Booth OldBooth { get; set; }
 
@@ -352,12 +352,13 @@ namespace ALSARIA.UserControls
                     return;
                 else
                     this.oldBoothIndex--;
+                this.OldBooth = this.MyBooth;
                 using (HesabdariDBDataContext db = ALSARIA.Entity.Global.GetDB())
                     MyBooth = GetBooth(this.oldBoothIndexList[this.oldBoothIndex], db);
             }
 
             // Space opens the search list, the same path as clicking the button.
-            if (e.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space && !e.Control)
             {
                 btnSearch.PerformClick();
             }
