@@ -243,11 +243,12 @@ namespace ALSARIA.UserControls
             {
                 ReDo();
                 using (var db = Global.GetDB())
-                    MyCar = FindCarById(frm.CurrentID, db);
+                    MyCar = db.Cars.FirstOrDefault(x => x.Taf_ID == frm.CurrentID);
 
                 // Moves focus to the next control once a choice is made.
                 SendKeys.Send("{TAB}");
             }
+            frm.Dispose();
         }
 
         private Car FindCarById(int id, HesabdariDBDataContext db)
