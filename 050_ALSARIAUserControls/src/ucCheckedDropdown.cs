@@ -38,6 +38,7 @@ namespace ALSARIA.UserControls
                     DisplayMember = "Name"
                 };
                 tbl.Controls.Add(_chkCombo, 1, 0);
+                _chkCombo.SelectedIndexChanged += _chkCombo_ChangedSelectedIndex;
              }
         }
 
