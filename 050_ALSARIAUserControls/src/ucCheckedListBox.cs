@@ -283,7 +283,7 @@ namespace ALSARIA.UserControls
         /// <summary>
         /// Copies the list with ToList before binding. Value and display members are set both
         /// before and after binding, and any exception from binding is caught, so the fields and
-        /// closing hook are still set up. Each call adds another FormClosing handler.
+        /// closing hook are still set up. Each call replaces the earlier FormClosing handler.
         /// </summary>
         public void Initialize<T>(List<T> dataSource, string valueField, string textField, string checkBoxField)
         {
@@ -302,6 +302,8 @@ namespace ALSARIA.UserControls
             _valueField = valueField;
             _textField = textField;
             _textOrValue = checkBoxField;
+            if (_FormParent != null)
+                _FormParent.FormClosing -= _FormParent_FormClosing;
 
             // FindForm only succeeds once the control is inside a form, so Initialize must run
             // after the control is added.
@@ -410,6 +412,10 @@ namespace ALSARIA.UserControls
             if (disposing && this.components != null)
             {
                 this.components.Dispose();
+            }
+            if (disposing && _FormParent != null)
+            {
+                _FormParent.FormClosing -= _FormParent_FormClosing;
             }
             base.Dispose(disposing);
         }
