@@ -44,8 +44,8 @@ namespace ALSARIA.UserControls
         }
 
         /// <summary>
-        /// The setter writes the box's Checked, but the box's own handler never updates this field,
-        /// so a click by the user leaves the getter returning the old value.
+        /// The setter writes the box's Checked, and the box's own handler keeps this field in step
+        /// when the user clicks.
         /// </summary>
         private bool _IsChecked = false;
         public bool ChkChecked
@@ -117,8 +117,8 @@ namespace ALSARIA.UserControls
         {
             InitializeComponent();
             lstColumnsSize = new int[] { 100, 40, 140, 40, 140 };
-            this.lblTarikhAz.Text = "Label Datafrom";
-            this.lblTarikhEla.Text = "Label Datato";
+            this.lblTarikhAz.Text = "از";
+            this.lblTarikhEla.Text = "الی";
             this.chkMahdoodiat.Text = "کد";
         }
 
@@ -128,6 +128,7 @@ namespace ALSARIA.UserControls
 
         private void chkMahdoodiat_CheckedChanged(object sender, EventArgs e)
         {
+            this._IsChecked = this.chkMahdoodiat.Checked;
             // Subscribers are called before the fields are enabled, so they still see the old
             // Enabled state.
             if (CheckedChanged != null)
@@ -178,8 +179,8 @@ namespace ALSARIA.UserControls
             this.tblMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tblMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 140F));
             this.tblMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tblMain.Controls.Add(this.txtCodeEla, 3, 0);
-            this.tblMain.Controls.Add(this.txtCodeAz, 1, 0);
+            this.tblMain.Controls.Add(this.txtCodeEla, 4, 0);
+            this.tblMain.Controls.Add(this.txtCodeAz, 2, 0);
             this.tblMain.Controls.Add(this.chkMahdoodiat, 0, 0);
             this.tblMain.Controls.Add(this.lblTarikhAz, 1, 0);
             this.tblMain.Controls.Add(this.lblTarikhEla, 3, 0);
