@@ -153,6 +153,11 @@ namespace ALSARIA.UserControls
 
             // Removes the previous build first, so a call with no definitions or an unknown
             // structure leaves the group box empty rather than showing stale inputs.
+            if (tabpgControlData != null)
+            {
+                tabpgControlData.Dispose();
+                tabpgControlData = null;
+            }
             grpControlData.Controls.Clear();
             if (lstStruct == null || lstStruct.Count == 0) return;
 
@@ -279,7 +284,7 @@ namespace ALSARIA.UserControls
                             txt.ValidationCheck = ValidationStates.NonNegativeInteger;
                         else
                         {
-                            if (item.Dom_ID_Validation != (int)ValidationType.Required)
+                            if (item.Dom_ID_Validation == (int)ValidationType.Required)
                                 txt.ValidationCheck = ValidationStates.RequiredField;
                         }
 
