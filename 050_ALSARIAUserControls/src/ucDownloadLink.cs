@@ -42,11 +42,22 @@ namespace ALSARIA.UserControls
         public ucDownloadLink()
         {
             InitializeComponent();
-            // The closing handler is attached only if the control already belongs to a form when
-            // it is built.
+            // The closing handler is attached here if the control already belongs to a form when
+            // it is built; otherwise it is attached once the control's handle is created.
+            this.HandleCreated += new EventHandler(this.ucDownloadLink_HandleCreated);
             System.Windows.Forms.Form form = this.FindForm();
             if (form != null)
             {
+                form.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ucDownloadLink_FormClosing);
+            }
+        }
+
+        private void ucDownloadLink_HandleCreated(object sender, EventArgs e)
+        {
+            System.Windows.Forms.Form form = this.FindForm();
+            if (form != null)
+            {
+                form.FormClosing -= new System.Windows.Forms.FormClosingEventHandler(this.ucDownloadLink_FormClosing);
                 form.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ucDownloadLink_FormClosing);
             }
         }
@@ -149,6 +160,7 @@ namespace ALSARIA.UserControls
 
                     webResponse = (HttpWebResponse)webRequest.GetResponse();
                     Int64 fileSize = webResponse.ContentLength;
+                    webResponse.Close();
                     wStream = client.OpenRead(_Link);
 
                     proxyFileStream = new System.IO.FileStream(_LocalPath + _FileName, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None);
@@ -173,6 +185,7 @@ namespace ALSARIA.UserControls
                 {
                     // Any failure, including streams closed by Stop, ends the thread here, so
                     // DownloadCompleted is not raised.
+                    _Downloading = false;
                     return;
                 }
                 finally
@@ -216,13 +229,13 @@ namespace ALSARIA.UserControls
         private void HtmlExport(Int64 BytesRead, Int64 TotalBytes)
         {
             // Integer percent of bytes written, e.g. 1536 of 3072 gives 50.
-            int percent = Convert.ToInt32(BytesRead * 100 / TotalBytes);
+            int percent = TotalBytes > 0 ? Convert.ToInt32(BytesRead * 100 / TotalBytes) : 0;
             this.pb1.Value = percent;
             if (TotalBytes < 1024) //小於1K
             {
                 this.lblStatus.Text = SystemMsg.MSG_HAS_COMPLETED + BytesRead.ToString("N0") + " / " + TotalBytes.ToString("N0");
             }
-            else if (TotalBytes > 1024 && TotalBytes <= 1048576)
+            else if (TotalBytes >= 1024 && TotalBytes <= 1048576)
             {
                 // Whole kilobytes by integer division, e.g. 5,000 of 20,000 bytes shows "4K /
                 // 19K".
