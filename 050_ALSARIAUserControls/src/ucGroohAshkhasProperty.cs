@@ -227,7 +227,7 @@ public class ucGroohAshkhasProperty : ucBase
 	private void btnSearch_Click(object sender, EventArgs e)
 	{
 		object[] parameters = new object[1] { true };
-		frmBaseView frmBaseView = (frmBaseView)new HIAssembly().LoadHIFormWithAssembly("HI.ngroohashkhas.frmGroohAshkhasView", "HI.UserControls", parameters);
+		using frmBaseView frmBaseView = (frmBaseView)new HIAssembly().LoadHIFormWithAssembly("HI.ngroohashkhas.frmGroohAshkhasView", "HI.UserControls", parameters);
 		if (frmBaseView != null && frmBaseView.ShowDialog() == DialogResult.OK)
 		{
 			// History is recorded before the dialog's pick is loaded, otherwise the pick itself
@@ -273,12 +273,11 @@ public class ucGroohAshkhasProperty : ucBase
 			using HesabdariDBDataContext db = GetDb();
 			MyGroohAshkhas = new GroohAshkhasBll(UserStatic.CurrentUser).GetByID(MyActiveList[MyActiveIndex], db);
 		}
-		if (e.KeyCode == Keys.Space)
+		if (!e.Control && e.KeyCode == Keys.Space)
 		{
 			btnSearch.PerformClick();
 		}
-		// Space alone already opens the search, so Ctrl+Space leads to a second PerformClick after
-		// the first.
+		// Space alone opens the search above; Ctrl+Space opens it here.
 		if (e.Control && e.KeyCode == Keys.Space)
 		{
 			btnSearch.PerformClick();
