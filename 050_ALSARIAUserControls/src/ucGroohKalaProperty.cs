@@ -77,6 +77,7 @@ namespace ALSARIA.UserControls
                         if (value.ID != _MyGroohKala.ID)
                             _PreviousSelectedGroohKala.Add(value.ID);
                     }
+                    _CurrentIndexGroohKala = _PreviousSelectedGroohKala.Count - 1;
                 }
                 _MyGroohKala = value;
                 if (value is null)
@@ -216,6 +217,7 @@ namespace ALSARIA.UserControls
                 using HesabdariDBDataContext db = GetDb();
                 MyGroohKala = new GroohKalaBll(UserStatic.CurrentUser).GetByID(frmGroohKala.CurrentCode.ToInt(), db);
             }
+            frmGroohKala?.Dispose();
         }
 
         private void txtCode_Leave(object sender, EventArgs e)
@@ -247,9 +249,10 @@ namespace ALSARIA.UserControls
             if (e.Control && e.KeyCode == Keys.Z && _PreviousSelectedGroohKala.Any())
             {
                 if (_CurrentIndexGroohKala == 0) return;
-                _CurrentIndexGroohKala--;
+                int index = --_CurrentIndexGroohKala;
                 using HesabdariDBDataContext db = GetDb();
-                MyGroohKala = (new GroohKalaBll(UserStatic.CurrentUser).GetByID(_PreviousSelectedGroohKala[_CurrentIndexGroohKala], db));
+                MyGroohKala = (new GroohKalaBll(UserStatic.CurrentUser).GetByID(_PreviousSelectedGroohKala[index], db));
+                _CurrentIndexGroohKala = index;
             }
             // Space, with or without Ctrl, opens the same search as the button.
             if (e.KeyCode == Keys.Space && !e.Control)
