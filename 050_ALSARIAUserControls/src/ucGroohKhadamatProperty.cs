@@ -89,7 +89,7 @@ namespace ALSARIA.UserControls
                 lblName.Image = Images.Png(ImageType.confirm);
             }
         }
-        [DefaultValue("نام")]
+        [DefaultValue("درمان")]
         public string LabelText
         {
             get { return LabelName.Text; }
@@ -168,6 +168,7 @@ namespace ALSARIA.UserControls
             frmS.LastKeyPressed = txtCode.GetLastPressedKey();
             if (frmS.ShowDialog() == DialogResult.OK)
             {
+                AddToHistory();
                 using (var db = GetDb())
                     MyGroohKhadamat = new GrooheKhadamatBll(UserStatic.CurrentUser).GetByID(frmS.CurrentID, db);
                 // Moves focus past the code box once a pick is made. Its Leave handler then runs,
@@ -199,8 +200,8 @@ namespace ALSARIA.UserControls
         }
 
         /// <summary>
-        /// Ctrl+Space also matches the plain Space check above, since KeyCode ignores modifiers, so
-        /// it opens the search twice.
+        /// Ctrl+Space would also match a plain Space check, since KeyCode ignores modifiers, so
+        /// the plain check skips it and the search opens once.
         /// </summary>
         private void txtCode_KeyDown(object sender, KeyEventArgs e)
         {
@@ -213,7 +214,7 @@ namespace ALSARIA.UserControls
                 using (var db = GetDb())
                     MyGroohKhadamat = new GrooheKhadamatBll(UserStatic.CurrentUser).GetByID(history[historyIndex], db);
             }
-            if (e.KeyCode == Keys.Space)
+            if (!e.Control && e.KeyCode == Keys.Space)
                 btnSearch.PerformClick();
             if (e.Control && e.KeyCode == Keys.Space)
                 btnSearch.PerformClick();
