@@ -85,12 +85,12 @@ namespace ALSARIA.UserControls
                 }
                 else
                 {
-                    if (EventGroohPhonebookChanged != null)
-                        EventGroohPhonebookChanged();
                     ChangedGroohPhonebook = true;
                     txtCode.Text = value.Code.ToString();
                     lblName.Text = value.Name;
                     lblName.Image = Images.Png(ImageType.Check);
+                    if (EventGroohPhonebookChanged != null)
+                        EventGroohPhonebookChanged();
                 }
             }
         }
@@ -198,13 +198,15 @@ namespace ALSARIA.UserControls
         private void BtnSearch_Click(object sender, EventArgs e)
         {
             object[] obj = { true };
-            var frm = (frmBaseView)new HIAssembly().LoadHIFormWithAssembly("HI.UserControls_BLL", "HI.Common_BLL.frmGroohPhonebookManagment", obj);
-            if ((frm != null) && (frm.ShowDialog() == DialogResult.OK))
+            using (var frm = (frmBaseView)new HIAssembly().LoadHIFormWithAssembly("HI.UserControls_BLL", "HI.Common_BLL.frmGroohPhonebookManagment", obj))
             {
-                keepHistory();
-                using (var myDB = GetDb())
-                    MyGroohPhonebook = new ALSARIA.Common_BLL.GroohPhonebookBll(ALSARIA.Static.UserStatic.CurrentUser).GetByID(frm.CurrentID, myDB);
-                SendKeys.Send("{TAB}");
+                if ((frm != null) && (frm.ShowDialog() == DialogResult.OK))
+                {
+                    keepHistory();
+                    using (var myDB = GetDb())
+                        MyGroohPhonebook = new ALSARIA.Common_BLL.GroohPhonebookBll(ALSARIA.Static.UserStatic.CurrentUser).GetByID(frm.CurrentID, myDB);
+                    SendKeys.Send("{TAB}");
+                }
             }
         }
 
@@ -237,7 +239,7 @@ namespace ALSARIA.UserControls
                 btnSearch.PerformClick();
 
             }
-            if (e.Control && e.KeyCode == Keys.Space)
+            else if (e.Control && e.KeyCode == Keys.Space)
             {
                 btnSearch.PerformClick();
 
