@@ -55,7 +55,7 @@ namespace ALSARIA.UserControls
             this.tbl.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 93F));
             this.tbl.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 93F));
             this.tbl.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 47F));
-            this.tbl.Controls.Add(this.txtCode, 0, 0);
+            this.tbl.Controls.Add(this.txtCode, 1, 0);
             this.tbl.Controls.Add(this.cmbRestoration, 6, 0);
             this.tbl.Controls.Add(this.btnSearch, 2, 0);
             this.tbl.Controls.Add(this.LabelName, 0, 0);
