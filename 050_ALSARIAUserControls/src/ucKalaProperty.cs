@@ -455,7 +455,7 @@ namespace ALSARIA.UserControls
         /// </summary>
         void btnSearch_Click(object sender, EventArgs e)
         {
-            FrmSearchKala frm = new FrmSearchKala();
+            using FrmSearchKala frm = new FrmSearchKala();
             frm.SetFrmAlign(frm, this, this.Width - this.LabelName.Width);
             frm.txtWidth = txtCode.Width;
             frm.LastKeyPressed = txtCode.GetLastPressedKey();
@@ -529,7 +529,7 @@ namespace ALSARIA.UserControls
                     MyKala = new KalaBll (UserStatic.CurrentUser).GetByID(KalaLst[KalaLstLevel], cnn);
                 }
             }
-            if (e.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space && !e.Control)
                 btnSearch.PerformClick();
 
             if (e.Control && e.KeyCode == Keys.Space)
