@@ -1,9 +1,9 @@
 /*
  * Shows a fixed caption beside a read-only text box that holds a name read from the Karbars table,
- * laid out in a two-column table. On Load the box is always filled with the current user's name
- * from the database, or cleared if no row matches. Assigning CodeKarbar afterwards replaces that
- * with the name for the given ID, or with the current user's in-memory name for 0. If CodeKarbar
- * is set before the control first loads, the stored ID stays but Load overwrites the shown name.
+ * laid out in a two-column table. On Load the box is filled with the name for CodeKarbar, or the
+ * current user's name if it is 0, from the database, or cleared if no row matches. Assigning
+ * CodeKarbar afterwards replaces that with the name for the given ID, or with the current user's
+ * in-memory name for 0. If CodeKarbar is set before the control first loads, Load keeps its name.
  * The label column's width comes from lstColumnsSize and is reapplied on every paint.
  */
 using ALSARIA.Entity;
@@ -145,8 +145,9 @@ namespace ALSARIA.UserControls
             {
                 using (HesabdariDBDataContext db = GetDb())
                 {
-                    // Looks up the current user, not CodeKarbar.
-                    Karbar karbar = db.Karbars.FirstOrDefault(a => a.ID == UserStatic.CurrentUser.ID);
+                    // Looks up CodeKarbar, or the current user when it is zero.
+                    int id = _CodeKarbar != 0 ? _CodeKarbar : UserStatic.CurrentUser.ID;
+                    Karbar karbar = db.Karbars.FirstOrDefault(a => a.ID == id);
                     if (karbar != null)
                     {
                         txt.Text = karbar.Name;
