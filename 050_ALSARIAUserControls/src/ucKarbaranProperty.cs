@@ -121,13 +121,17 @@ namespace ALSARIA.UserControls
         {
             if (!DesignMode)
             {
-                // Any failure in the fill is swallowed, which leaves the control showing its
-                // design-time items instead of stopping the form.
+                // Any failure in the fill is swallowed, which leaves the control empty instead
+                // of stopping the form.
                 try
                 {
                     FillKarbar();
                 }
-                catch (Exception) { }
+                catch (Exception)
+                {
+                    _comKarbaran.DataSource = null;
+                    _comKarbaran.Items.Clear();
+                }
             }
         }
         #region Public Properties
