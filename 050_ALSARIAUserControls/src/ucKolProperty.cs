@@ -33,14 +33,15 @@ public partial class ucKolProperty : ucBase
     public AccountItem MyKol
     {
         // KolChanged is raised before the text and label change, so handlers still see the old
-        // text; clearing raises it only once Save_Stack has recorded an earlier account, so
-        // clearing a never-filled control stays silent.
+        // text; clearing raises it only when an account was held or Save_Stack has recorded an
+        // earlier account, so clearing a never-filled control stays silent.
         set
         {
+            var before = _MyKol;
             _MyKol = value;
             if (value == null)
             {
-                if (this.KolChanged != null && this._MyKolBefore != null)
+                if (this.KolChanged != null && (before != null || this._MyKolBefore != null))
                     this.KolChanged();
                 txtCode.Text = string.Empty;
                 lblName.Text = String.Empty;
@@ -221,6 +222,7 @@ public partial class ucKolProperty : ucBase
             // The Tab keystroke moves focus onward, as if the user had pressed Tab after choosing.
             SendKeys.Send("{Tab}");
         }
+        frm.Dispose();
     }
     private void txtCode_Leave(object sender, EventArgs e)
     {
