@@ -71,7 +71,7 @@ namespace ALSARIA.UserControls
         public bool ChkChecked
         {
             // Only this setter writes _ChkChecked.
-            get { return _ChkChecked; }
+            get { return chkMahdoodiat.Checked; }
             set
             {
                 _ChkChecked = value;
