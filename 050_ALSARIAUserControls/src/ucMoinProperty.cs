@@ -104,14 +104,15 @@ namespace ALSARIA.UserControls
             }
             set
             {
+                var previousMoin = _MyMoin;
                 _MyMoin = value;
-                // A null selection raises MoinChanged only if an earlier account was saved for
-                // undo, then blanks the code box and shows the unknown image.
+                // A null selection raises MoinChanged only if an account was selected before,
+                // then blanks the code box and shows the unknown image.
                 if (value == null)
                 {
                     if (MoinChanged != null)
                     {
-                        if (m_MyMoin != null)
+                        if (previousMoin != null)
                         {
                             MoinChanged();
                         }
@@ -312,7 +313,7 @@ namespace ALSARIA.UserControls
                 }
             }
             // Space opens the search dialog as if the button were clicked.
-            if (e.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space && !e.Control)
             {
                 btnSearch.PerformClick();
             }
