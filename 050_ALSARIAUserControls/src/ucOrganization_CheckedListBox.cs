@@ -167,8 +167,8 @@ namespace ALSARIA.UserControls
 
         public void Initialize(HesabdariDBDataContext db)
         {
-            // Any exception is swallowed. If the query throws, the row list keeps its previous
-            // value, which is null on the first call.
+            // Any exception is passed on to the caller. If the query throws, the row list keeps its
+            // previous value, which is null on the first call.
             try
             {
                 // Loads the matching rows into memory once. The inner control then uses ID as each
@@ -178,6 +178,7 @@ namespace ALSARIA.UserControls
             }
             catch
             {
+                throw;
             }
         }
 
