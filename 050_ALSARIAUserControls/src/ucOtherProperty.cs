@@ -108,7 +108,7 @@ namespace ALSARIA.UserControls
                 }
             }
         }
-        [DefaultValue("منطقه")]
+        [DefaultValue("--")]
         public string LabelText
         {
             get { return LabelName.Text; }
@@ -213,11 +213,13 @@ namespace ALSARIA.UserControls
                     // database.
                     MyOtherProperties = new ALSARIA.Controls_BLL.OtherPropertiesBll(UserStatic.CurrentUser).GetByID(frmS.CurrentID, db);
                 }
+                frmS.Dispose();
                 //شبیه سازی فشردن دکمه تب برای آیتم های بعدی
                 //دلیل انتخاب سند من نتوانستم پیدا کنم چه زمان تحقق پدا کند انتخاب این سند عدم استفاده از شمارنده جدید 
                 SendKeys.Send("{TAB}");
                 return;
             }
+            frmS.Dispose();
 
         }
         private void txtCode_Leave(object sender, EventArgs e)
@@ -263,9 +265,8 @@ namespace ALSARIA.UserControls
                     MyOtherProperties = new ALSARIA.Controls_BLL.OtherPropertiesBll(UserStatic.CurrentUser).GetByID(_ListAreaID[_AppCnt], db);
                 }
             }
-            // Space opens the search dialog. The Ctrl+Space test below also matches Space, so
-            // Ctrl+Space runs PerformClick twice.
-            if (e.KeyCode == Keys.Space)
+            // Space opens the search dialog. Ctrl+Space is handled by the test below.
+            if (!e.Control && e.KeyCode == Keys.Space)
             {
                 btnSearch.PerformClick();
 
