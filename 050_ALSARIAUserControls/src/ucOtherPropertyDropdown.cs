@@ -222,7 +222,7 @@ public class ucOtherPropertyDropdown : ALSARIA.Controls.ucBase
         this.tbl.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 35F));
         this.tbl.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 35F));
         this.tbl.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 35F));
-        this.tbl.Controls.Add(this.drpType, 0, 0);
+        this.tbl.Controls.Add(this.drpType, 1, 0);
         this.tbl.Controls.Add(this.btnEdit, 3, 0);
         this.tbl.Controls.Add(this.LabelName, 0, 0);
         this.tbl.Controls.Add(this.btnAdd, 2, 0);
