@@ -64,22 +64,27 @@ namespace ALSARIA.UserControls
         {
             frmPhotoViewer f = new frmPhotoViewer(lst);
             f.ShowDialog();
+            f.Dispose();
             // Recounts after the dialog closes so the label matches the list as it then stands.
             _SetCount();
         }
 
         private void BtnAttachment_Click(object sender, EventArgs e)
         {
-            OpenFileDialog fd = new OpenFileDialog();
-            fd.Filter = "Photo|*.jpg;*.png;*.gif|PDF|*.pdf";
-            fd.Multiselect = true;
-            // Cancelling the dialog leaves both the list and the label unchanged.
-            if (fd.ShowDialog() != DialogResult.OK) return;
+            string[] files;
+            using (OpenFileDialog fd = new OpenFileDialog())
+            {
+                fd.Filter = "Photo|*.jpg;*.png;*.gif|PDF|*.pdf";
+                fd.Multiselect = true;
+                // Cancelling the dialog leaves both the list and the label unchanged.
+                if (fd.ShowDialog() != DialogResult.OK) return;
+                files = fd.FileNames;
+            }
             if (lst == null)
             {
                 lst = new List<ucFileViewerView>();
             }
-            foreach (var item in fd.FileNames)
+            foreach (var item in files)
             {
                 // Each ID is one more than the current maximum, or 0 for an empty list. Max is
                 // re-evaluated for every file, so adding two files when the IDs are 0 and 3 gives
