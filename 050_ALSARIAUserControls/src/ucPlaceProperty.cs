@@ -203,13 +203,15 @@ namespace ALSARIA.UserControls
                     }
                     SendKeys.Send("{TAB}");
                 }
+                frmShow.Dispose();
             }
         }
 
 
         /// <summary>
         /// An empty box clears the place without touching the undo list. Any other text is read as
-        /// an integer code and looked up after the current place has been recorded.
+        /// an integer code and looked up after the current place, unless it is the one typed, has
+        /// been recorded.
         /// </summary>
         void txtCode_Leave(object sender, EventArgs e)
         {
@@ -217,7 +219,8 @@ namespace ALSARIA.UserControls
                 MyPlace = null;
             else
             {
-                AddCache();
+                if (MyPlace == null || MyPlace.ID != txtCode.IntegerValue)
+                    AddCache();
                 using (var db = GetDb())
                 {
                     MyPlace = new PlacesBll(UserStatic.CurrentUser).GetByID(txtCode.IntegerValue, db);
@@ -255,7 +258,7 @@ namespace ALSARIA.UserControls
                 }
             }
             // Space, with or without Ctrl, opens the picker.
-            if (e.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space && !e.Control)
                 btnSearch.PerformClick();
             if (e.Control && e.KeyCode == Keys.Space)
                 btnSearch.PerformClick();
