@@ -276,7 +276,7 @@ namespace ALSARIA.UserControls {
             List<ucPopularityCouponView>? lst_ucPopularityCoupon = null;
             using(HesabdariDBDataContext db = GetDb())
                 lst_ucPopularityCoupon = new ucPopularityCouponBll(CurrentUser).GetListView(Type , TafId, 0 ,0, db);
-            FrmSearch frmsearch = new FrmSearch(lst , lst_ucPopularityCoupon , "ID" , nameof(ucPopularityCouponView.Code) , nameof(ucPopularityCouponView.Code));
+            using FrmSearch frmsearch = new FrmSearch(lst , lst_ucPopularityCoupon , "ID" , nameof(ucPopularityCouponView.Code) , nameof(ucPopularityCouponView.Code));
             frmsearch.SetFrmAlign(frmsearch , this , this.Width - this.LabelName.Width);
             frmsearch.txtWidth = this.txtCode.Width;
             frmsearch.LastKeyPressed = txtCode.GetLastPressedKey();
@@ -361,7 +361,7 @@ namespace ALSARIA.UserControls {
                     this.MyPopularityCoupon = new ucPopularityCouponBll(CurrentUser).GetByID(lstIds[currentId] , db);
             }
             // Space opens the search list from the code box.
-            if(e.KeyCode == Keys.Space)
+            if(!e.Control && e.KeyCode == Keys.Space)
                 this.btnSearch.PerformClick();
             if(e.Control && e.KeyCode == Keys.Space)
                 this.btnSearch.PerformClick();
