@@ -290,6 +290,8 @@ set {
 				}
 				System.Windows.Forms.SendKeys.Send(val_140(71512));
 			}
+			if (frmBaseView != null)
+				frmBaseView.Dispose();
 		}
 
 		private void txtCode_Leave(object a, System.EventArgs b)
@@ -343,7 +345,7 @@ set {
 
 			if (b.KeyCode == System.Windows.Forms.Keys.Space)
 				btnSearch.PerformClick();
-			if (b.Control && b.KeyCode == System.Windows.Forms.Keys.Space)
+			else if (b.Control && b.KeyCode == System.Windows.Forms.Keys.Space)
 				btnSearch.PerformClick();
 		}
 
