@@ -794,22 +794,22 @@ namespace ALSARIA.UserControls
                         switch ((NoeHesab)MyTafsili.Dom_ID_Noe)
                         {
                             case NoeHesab.Cost:
-                                mycode = MyCost.Code.ToString();
+                                mycode = MyCost?.Code.ToString() ?? string.Empty;
                                 break;
                             case NoeHesab.BankAccount:
-                                mycode = MyBankAccount.Code;
+                                mycode = MyBankAccount?.Code ?? string.Empty;
                                 break;
                             case NoeHesab.People:
-                                mycode = MyPeople.Code;
+                                mycode = MyPeople?.Code ?? string.Empty;
                                 break;
                             case NoeHesab.Sandoogh:
-                                mycode = MySandoogh.Code.ToString();
+                                mycode = MySandoogh?.Code.ToString() ?? string.Empty;
                                 break;
                             case NoeHesab.Service:
-                                mycode = MyService.Code.ToString();
+                                mycode = MyService?.Code.ToString() ?? string.Empty;
                                 break;
                             case NoeHesab.Company:
-                                mycode = MyCompany.Code.ToString();
+                                mycode = MyCompany?.Code.ToString() ?? string.Empty;
                                 break;
                             case NoeHesab.Taf:
                             case NoeHesab.All:
@@ -952,7 +952,7 @@ namespace ALSARIA.UserControls
             {
                 btnSearch.PerformClick();
             }
-            if (e.Control && e.KeyCode == Keys.Space)
+            else if (e.Control && e.KeyCode == Keys.Space)
             {
                 btnSearch.PerformClick();
             }
