@@ -78,14 +78,13 @@ namespace ALSARIA.UserControls
         }
 
         /// <summary>
-        /// The getter returns the last value assigned here, so a user click on the box does not
-        /// change what it reports.
+        /// The getter reads the box itself, so a user click on the box changes what it reports.
         /// </summary>
         public bool ChkChecked
         {
             get
             {
-                return this._chkChecked;
+                return this.chkMahdoodiat.Checked;
             }
             set
             {
