@@ -220,6 +220,7 @@ namespace ALSARIA.UserControls
                 // Moves focus on to the next control once a choice is made.
                 SendKeys.Send("{TAB}");
             }
+            frm.Dispose();
 
         }
 
@@ -295,7 +296,7 @@ namespace ALSARIA.UserControls
             }
 
             // Space opens the search dialog as if the button were clicked.
-            if (e.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space && !e.Control)
             {
                 btnSearch.PerformClick();
             }
