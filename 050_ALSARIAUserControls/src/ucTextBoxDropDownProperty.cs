@@ -38,6 +38,7 @@ namespace ALSARIA.UserControls
             {
                 txt.Text = f.SelectedText;
             }
+            f.Dispose();
         }
     }
 }
