@@ -311,8 +311,9 @@ public class ucTime : ucBase
 
 	private void PressNow_Click(object sender, EventArgs e)
 	{
-		// Hour and minute come from two separate reads of DateTime.Now.
-		Text = DateTime.Now.Hour.ToString("00") + ":" + DateTime.Now.Minute.ToString("00");
+		// Hour and minute come from a single read of DateTime.Now.
+		DateTime now = DateTime.Now;
+		Text = now.Hour.ToString("00") + ":" + now.Minute.ToString("00");
 		sTxtMin.SelectionLength = 0;
 		sTxtHour.Focus();
 		sTxtHour.SelectAll();
