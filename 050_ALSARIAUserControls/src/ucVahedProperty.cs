@@ -281,6 +281,7 @@ namespace ALSARIA.UserControls
                 }
                 SendKeys.Send("{Tab}");
             }
+            frmSearch.Dispose();
         }
 
         /// <summary>
