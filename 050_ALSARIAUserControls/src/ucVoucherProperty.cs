@@ -180,9 +180,9 @@ namespace ALSARIA.UserControls
 
                 }
             }
-            // Space opens the search on its own, so the Ctrl+Space branch below opens it a second
-            // time when Ctrl is held.
-            if (e.KeyCode == Keys.Space)
+            // Space opens the search on its own; when Ctrl is held, the Ctrl+Space branch below
+            // opens it instead.
+            if (e.KeyCode == Keys.Space && !e.Control)
                 btnSearch.PerformClick();
 
             if (e.Control && e.KeyCode == Keys.Space)
