@@ -250,7 +250,7 @@ namespace ALSARIA.UserControls
             }
 
 
-            var Frm = new FrmSearch(col, lst, "Json", "Code", "Title");
+            using var Frm = new FrmSearch(col, lst, "Json", "Code", "Title");
             Frm.SetFrmAlign(Frm, this, this.Width - LabelName.Width);
             Frm.txtWidth = txtCode.Width;
             Frm.LastKeyPressed = txtCode.GetLastPressedKey();
@@ -313,7 +313,7 @@ namespace ALSARIA.UserControls
             }
 
             //فاکتور جدید
-            if (e.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space && !e.Control)
             {
                 //ترکیب کلید های اسپیس بار
                 btnSearch.PerformClick();
@@ -346,7 +346,7 @@ namespace ALSARIA.UserControls
         {
             // The entry form is created by name through HIAssembly with one false argument. A null
             // result skips the dialog.
-            frmBaseNew f = (frmBaseNew)new ALSARIA.Controls.HIAssembly().LoadFormWithAssembly("HI.UserControls", "HI.UserControls.Item.Forms.FrmOtherProperty_New", new object[] { false });
+            using frmBaseNew f = (frmBaseNew)new ALSARIA.Controls.HIAssembly().LoadFormWithAssembly("HI.UserControls", "HI.UserControls.Item.Forms.FrmOtherProperty_New", new object[] { false });
 
             // After a successful add the selection is cleared rather than set to the new row, so
             // the user still has to enter or search for it.
