@@ -110,13 +110,13 @@ namespace ALSARIA.UserControls
             this.tableLayoutPanel1.Controls.Add(this.sLabel12, 0, 6);
             this.tableLayoutPanel1.Controls.Add(this.sLabel13, 0, 7);
 
-            this.tableLayoutPanel1.Controls.Add(this.txtReferComment, 1, 1);
-            this.tableLayoutPanel1.Controls.Add(this.txtReferDateTime, 1, 2);
-            this.tableLayoutPanel1.Controls.Add(this.txtViewDateTime, 1, 3);
-            this.tableLayoutPanel1.Controls.Add(this.txtSendDateTime, 1, 4);
-            this.tableLayoutPanel1.Controls.Add(this.txtUserTitleSender, 1, 5);
-            this.tableLayoutPanel1.Controls.Add(this.txtActionType, 1, 6);
-            this.tableLayoutPanel1.Controls.Add(this.sTextBox7, 1, 7);
+            this.tableLayoutPanel1.Controls.Add(this.txtReferComment, 1, 2);
+            this.tableLayoutPanel1.Controls.Add(this.txtReferDateTime, 1, 3);
+            this.tableLayoutPanel1.Controls.Add(this.txtViewDateTime, 1, 4);
+            this.tableLayoutPanel1.Controls.Add(this.txtSendDateTime, 1, 5);
+            this.tableLayoutPanel1.Controls.Add(this.txtUserTitleSender, 1, 6);
+            this.tableLayoutPanel1.Controls.Add(this.txtActionType, 1, 7);
+            this.tableLayoutPanel1.Controls.Add(this.sTextBox7, 1, 1);
 
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
