@@ -152,6 +152,7 @@ namespace ALSARIA.UserControls
             using (HesabdariDBDataContext db = GetDb())
             {
                 SetWorkflow(Mat_ID, db);
+                this.db = null;
             }
         }
 
