@@ -217,10 +217,18 @@ namespace ALSARIA.PcPos {
                             if(posBll.Add(MyObject, db)) {
                                 transaction.Commit();
                             }
+                            else {
+                                transaction.Rollback();
+                                return;
+                            }
                             break;
                         case FormActionType.EDIT:
                             if(posBll.Update(MyObject, db)) {
                                 transaction.Commit();
+                            }
+                            else {
+                                transaction.Rollback();
+                                return;
                             }
                             break;
                         default:
