@@ -195,6 +195,7 @@ namespace ALSARIA.PcPos
                 // The lookup and the delete share this context, so the transaction covers only
                 // work done through db inside the try block.
                 IDbContextTransaction _tran = db.Database.BeginTransaction();
+                bool _committed = false;
 
                 try
                 {
@@ -204,6 +205,7 @@ namespace ALSARIA.PcPos
                     if (bll.Delete(Types.ToInt(dg.GetCurrentCode("POS_Code")), db))
                     {
                         _tran.Commit();
+                        _committed = true;
                         // The grid is reloaded only after a successful commit; on failure it keeps
                         // showing the old list.
                         RefreshDG();
@@ -220,7 +222,10 @@ namespace ALSARIA.PcPos
                 {
                     // Any exception from the delete or the commit rolls back, so no partial delete
                     // is kept in the database.
-                    _tran.Rollback();
+                    if (!_committed)
+                    {
+                        _tran.Rollback();
+                    }
                     OkErrorMessage.ShowMessage(ex.Message);
                     return;
                 }
