@@ -253,11 +253,15 @@ namespace ALSARIA.PcPos
             }
             if (!init)
                 return;
-            this.Invoke(new MethodInvoker(() => 
+            try
             {
-                btnStart.Visible = true;
-                btnStart.PerformClick();
-            }));
+                this.Invoke(new MethodInvoker(() => 
+                {
+                    btnStart.Visible = true;
+                    btnStart.PerformClick();
+                }));
+            }
+            catch { }
         }
 
         /// <summary>
