@@ -165,12 +165,14 @@ namespace ALSARIA.Support
                 frmSms.Dock = DockStyle.Fill;
                 frmSms.Show();
                 tabPage4.Controls.Add(frmSms);
+                sTabControl1.Controls.Remove(tabPage3);
 
             }
             else
             {
                 sTabControl1.Controls.Remove(tabPage2);
                 sTabControl1.Controls.Remove(tabPage3);
+                sTabControl1.Controls.Remove(tabPage4);
             }
         }
         public ALSARIA.Entity.Task CurrentTask
@@ -278,6 +280,7 @@ namespace ALSARIA.Support
                     else
                     {
                         dbcxtr.Rollback();
+                        OkErrorMessage.ShowMessage(flow.LastOperationResult);
                     }
                 }
                 catch (Exception ex)
