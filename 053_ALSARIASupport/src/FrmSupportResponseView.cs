@@ -96,9 +96,11 @@ namespace ALSARIA.Support
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            FrmSupportItemAdd frm = new FrmSupportItemAdd(FormActionType.Add, 0, _supId);
-            if (frm.ShowDialog() == DialogResult.OK)
-                RefreshDG();
+            using (FrmSupportItemAdd frm = new FrmSupportItemAdd(FormActionType.Add, 0, _supId))
+            {
+                if (frm.ShowDialog() == DialogResult.OK)
+                    RefreshDG();
+            }
         }
 
         private void frmSupportItem_Load(object sender, EventArgs e)
@@ -122,12 +124,14 @@ namespace ALSARIA.Support
             int itemId = Types.ToInt(ucGridItems.GetCurrentCode(ConstDtColumn.SupportItem.ID));
 
             //نمایش فرم
-            FrmSupportItemAdd frm = new FrmSupportItemAdd(FormActionType.Edit, itemId, _supId);
-            SupportItemBll itemBll = new SupportItemBll(CurrentUser);
+            using (FrmSupportItemAdd frm = new FrmSupportItemAdd(FormActionType.Edit, itemId, _supId))
+            {
+                SupportItemBll itemBll = new SupportItemBll(CurrentUser);
 
-            frm.ShowDialog();
-            if (frm.Changed || frm.DialogResult == DialogResult.OK)
-                RefreshDG();
+                frm.ShowDialog();
+                if (frm.Changed || frm.DialogResult == DialogResult.OK)
+                    RefreshDG();
+            }
         }
        
         private void btnDelete_Click(object sender, EventArgs e)
