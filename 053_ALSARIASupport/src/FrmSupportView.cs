@@ -151,9 +151,12 @@ namespace ALSARIA.Support
         }
         void FrmSupportView_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.F2)
+            // The toolbar has already run the button of its own shortcut.
+            if (e.Handled)
+                return;
+            if (e.KeyCode == Keys.F1)
                 tbToolbar.Button(ButtonType.New).PerformClick();
-            if (e.KeyCode == Keys.F3)
+            if (e.KeyCode == Keys.F2)
                 tbToolbar.Button(ButtonType.Edit).PerformClick();
             if (e.KeyCode == Keys.Delete)
                 tbToolbar.Button(ButtonType.Delete).PerformClick();
