@@ -348,7 +348,7 @@ namespace ALSARIA.Purchase.FactorKharid
             // amount the user typed is never overwritten.
             if (Types.ToDecimal(mainTxt.txt.Text) > 0 && cash_DarsadTxt.DecimalValue > 0 && cashTxt.DecimalValue == 0)
             {
-                cashTxt.Text = Types.ToString(Types.ToDecimal(mainTxt.txt.Text) * cash_DarsadTxt.DecimalValue / 100, true);
+                cashTxt.Text = Types.ToString((rialiTxt.DecimalValue - saghf_hesab1Txt.DecimalValue) * cash_DarsadTxt.DecimalValue / 100, true);
             }
            
             calcAbadKala();
