@@ -275,6 +275,10 @@ namespace ALSARIA.Purchase.FactorKharid
                     txtVahedBozorg.Clear();
                     ucTafsiliProperty_Takhfif.MyTafsili = null;
                     ucTafsiliProperty_Visitor.MyTafsili = null;
+                    ucTafsiliProperty_HazinehVisitor.MyTafsili = null;
+                    ucTafsiliProperty_ArzeshAfzoodeh.MyTafsili = null;
+                    txtDarsadArzeshAfzoodeh.Clear();
+                    txtMablaghArzeshAfzoodeh.Clear();
                     txtDarsadTakhfif.Clear();
                     txt_DarsadVisitor.Clear();
                     txtMablgh.txt.Text = string.Empty;
