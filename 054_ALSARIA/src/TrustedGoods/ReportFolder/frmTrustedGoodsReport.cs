@@ -65,8 +65,8 @@ namespace ALSARIA.TrustedGoods.ReportFolder
             InitializeComponent();
             List<ToolbarButton> lstTlb = new List<ToolbarButton>();
             lstTlb.Add(new ToolbarButton() { Type = ButtonType.NewSearch, Shortcut = "F5", Click = tlb_Click });
-            lstTlb.Add(new ToolbarButton() { Type = ButtonType.Back, Shortcut = "", Click = tlb_Click });
-            lstTlb.Add(new ToolbarButton() { Type = ButtonType.Exit, Shortcut = "Esc", Click = tlb_Click });
+            lstTlb.Add(new ToolbarButton() { Type = ButtonType.Back, Shortcut = "", Click = btnOk_Click });
+            lstTlb.Add(new ToolbarButton() { Type = ButtonType.Exit, Shortcut = "Esc", Click = btnOk_Click });
             tlb.Init(lstTlb, true, "");
 
             // The grid is configured from the business layer's Init result before any data is
