@@ -413,7 +413,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsDaryaftiFolder
                         Pro_Title_Anbar = bargehdetail.Pro_ID_Anbar != null ? _anbarBll.GetNameByID((int)bargehdetail.Pro_ID_Anbar, context) + " (" + _anbarBll.GetCodeByID((int)bargehdetail.Pro_ID_Anbar, context).ToString() + ")" : "",
                         NameVahedBozorg = bargehdetail.TedadVahedBozorg != null && bargehdetail.Dom_ID_Noe == (int)KalaNoe.Kala ? _vahedBll.GetName(_vahedBll.GetByID(_kalaBll.GetByID((int)bargehdetail.Kal_ID, context).Pro_ID_VahedBozorg ?? 0, context)) : "",
                         NameVahedMotevaset = bargehdetail.TedadVahedMotevaset != null && bargehdetail.Dom_ID_Noe == (int)KalaNoe.Kala ? _vahedBll.GetName(_vahedBll.GetByID(_kalaBll.GetByID((int)bargehdetail.Kal_ID, context).Pro_ID_VahedMotevaset ?? 0, context)) : "",
-                        NameVahed = _vahedBll.GetName(_vahedBll.GetByID(_kalaBll.GetByID((int)bargehdetail.Kal_ID, context).Pro_ID_Vahed, context)),
+                        NameVahed = bargehdetail.Kal_ID != null ? _vahedBll.GetName(_vahedBll.GetByID(_kalaBll.GetByID((int)bargehdetail.Kal_ID, context).Pro_ID_Vahed, context)) : "",
                         Sharh = bargehdetail.SharheRadif,
                         Tedad = bargehdetail.Tedad,
                         Price = bargehdetail.Mablagh,
@@ -638,6 +638,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsDaryaftiFolder
                 using (var _db = GetDb())
                     MyObject = _sdrBll.GetByID(_sdrSelect.SelectedId, _db);
                 ForEdit = true;
+                CheckMahdoodiat();
             }
         }
 
@@ -698,6 +699,8 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsDaryaftiFolder
                 if (YesNoMessage.ShowMessage("برای چاپ ابتدا باید رسید ذخیره شود. آیا ذخیره انجام شود؟") != System.Windows.Forms.DialogResult.Yes)
                     return;
                 toolStripSdrProperty.Button(ButtonType.ذخیره).PerformClick();
+                if (!_forEdit)
+                    return;
             }
 
             var _BargehBl = new TrustedGoodsPardakhtiBll(CurrentUser);
