@@ -78,7 +78,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
                             this.iiYIl50x9U.Text = vBozorg.Code.ToString();
                             w8eI3qBPij.Text = this.Pa0IHyY3JU.MyKala.TedadVahedBozorg.Value.ToString();
 
-                            Q3jIpx2Xa9.Text = "ضریب تبدیل " + vBozorg.Name + "به ازای هر " + this.Pa0IHyY3JU.MyKala.TedadVahedBozorg.Value + " " + vMotevaset.Name;
+                            Q3jIpx2Xa9.Text = "ضریب تبدیل " + vBozorg.Name + "به ازای هر " + this.Pa0IHyY3JU.MyKala.TedadVahedBozorg.Value + " " + (vMotevaset != null ? vMotevaset.Name : string.Empty);
                             tvhn4IJngW.Text = "تعداد " + vBozorg.Name  + "به ازای هر ";
                         }
                         else
