@@ -358,7 +358,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
                         new ToolbarButton
                         {
                             Image = Images.Png(ImageType.receipt140_32),
-                            Title = "صدور حواله موقت",
+                            Title = "حذف سند موقت",
                             Click = btnDraftDelete_Click
 
                         },
