@@ -125,9 +125,13 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
             xrRwVWNMja.Text = oSxwSPAWwT.DecimalValue + yaSwxnCU5d.DecimalValue == 0 ? "0" : Types.ToString((oSxwSPAWwT.DecimalValue + yaSwxnCU5d.DecimalValue), true);
             if (jWHwYxqhMf != null && jWHwYxqhMf.Count > 0)
             {
-                // The items total is written only when there is at least one line, so after the
-                // last line is removed this box keeps its previous value.
+                // The items total is summed only when there is at least one line; with no lines
+                // the box shows zero.
                 W4Zw3QlOrc.Text = ODdwXP7OWs.Sum(l => l.Jam) == 0 ? "0" : Types.ToString(ODdwXP7OWs.Sum(l => l.Jam), true);
+            }
+            else
+            {
+                W4Zw3QlOrc.Text = "0";
             }
             IdiwUEDIEW.Text = Types.ToString(ODdwXP7OWs.Sum(l => l.MablaghArzeshAfzoodeh) + VRxwcpl0nZ.DecimalValue, true);
             wM9wtNpt0q.Text = Types.ToString(ODdwXP7OWs.Sum(l => l.MablaghTakhfif) + F0xZHaCG9A.DecimalValue, true);
@@ -216,9 +220,9 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
                     case BargehDetailRowType.Goods:
                         {
                             var BazControl = true;
-                            // Unlike adding, when no price level is set this falls back to the
-                            // party's id, or 0 when no party is chosen.
-                            var ID = uMrwNBedKy.MyTafsili == null || !uMrwNBedKy.MyTafsili.SatheGheymatForoosh.HasValue ? (int)(uMrwNBedKy.MyTafsili?.ID ?? 0) : uMrwNBedKy.MyTafsili.SatheGheymatForoosh.Value;
+                            // As when adding, price level 1 is used when no party is chosen or
+                            // the party has no price level set.
+                            var ID = uMrwNBedKy.MyTafsili == null || !uMrwNBedKy.MyTafsili.SatheGheymatForoosh.HasValue ? 1 : uMrwNBedKy.MyTafsili.SatheGheymatForoosh.Value;
                             f = new frmKalaItemAddTrustedGoodsSale(BazControl, ID)
                             {
                                 MyObject = b,
