@@ -149,6 +149,8 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
         void GetDataAsync()
         {
             TrustedGoodsSaleBll s = new TrustedGoodsSaleBll(UserStatic.CurrentUser);
+            Thread current = Thread.CurrentThread;
+            List<TrustedGoodsSaleView> rows = null;
 
             try
             {
@@ -156,7 +158,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
                 // touched.
                 using (var db = GetDb())
                 {
-                    _srcRows = s.GetAllView(_Year, _Organization, _Karbars, _Date_From, _Date_To,db);                    
+                    rows = s.GetAllView(_Year, _Organization, _Karbars, _Date_From, _Date_To,db);
                 }
             }
             catch (Exception ex)
@@ -173,14 +175,27 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
                 catch { }
             }
 
-            if (_srcRows == null)
-            {
-                _srcRows = new List<TrustedGoodsSaleView>();
-            }
+            // The rows are published on the UI thread, and only while this load is still the
+            // latest one started by RefreshDG.
        
             try
             {
-                DG.Invoke(new delVoid(fillData));
+                DG.Invoke(new delVoid(delegate
+                {
+                    if (_RefreshThread != current)
+                    {
+                        return;
+                    }
+                    if (rows != null)
+                    {
+                        _srcRows = rows;
+                    }
+                    if (_srcRows == null)
+                    {
+                        _srcRows = new List<TrustedGoodsSaleView>();
+                    }
+                    fillData();
+                }));
             }
             catch { }
         }
@@ -897,6 +912,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
             this.cmbSearchType.Size = new System.Drawing.Size(124, 26);
             this.cmbSearchType.TabIndex = 0;
             this.cmbSearchType.Tag = "";
+            this.cmbSearchType.SelectedIndexChanged += new System.EventHandler(this.cmbSearchType_SelectedIndexChanged);
             // 
             // UC_KarbaranProperty
             // 
