@@ -435,8 +435,10 @@ namespace ALSARIA.TrustedGoods
                         MablaghVahed += this.ucMablagh.txt.Text.Substring(Index, this.ucMablagh.txt.Text.Length - Index);
                     }
                 }
-                // Writing the text back raises TextChanged again on the same box.
-                this.ucMablagh.txt.Text = Types.ToString(Types.ToDecimal(MablaghVahed), true, 4);
+                // Text holding a decimal separator is left as typed so a fraction can be entered;
+                // otherwise writing the text back raises TextChanged again on the same box.
+                if (Index < 0)
+                    this.ucMablagh.txt.Text = Types.ToString(Types.ToDecimal(MablaghVahed), true, 4);
             }
             // Runs even when the price box is empty, so totals follow a cleared price.
             UpdateTedad();
