@@ -88,7 +88,7 @@ namespace ALSARIA.Trade.Tariff.Dal
         public int GetCreditCharjOfUser(int userId ,int proIdVahedMali ,HesabdariDBDataContext db)
         {
             var query = db.TariffPrices.Where(c => c.Kar_ID == userId && c.Pro_ID_VahedMali==proIdVahedMali);
-            return query.Select(c => c.ToDate).Max();
+            return query.Select(c => (int?)c.ToDate).Max() ?? 0;
         }
     }
 }
