@@ -93,6 +93,11 @@ namespace ALSARIA.Trade.Tariff
                 throw new HiException(res);
             }
 
+            if (IDal.Exists(entity.ID, db) == false)
+            {
+                res.FarsiMessage = FarsiMessages.NoRecordFound;
+                throw new HiException(res);
+            }
             IDal.Update(entity, db);
 
             res.FarsiMessage = FarsiMessages.RecordUpdated;
