@@ -80,8 +80,9 @@ namespace ALSARIA.CallCenter.Campaign
                 res.EnglishMessage = exp.Message + (exp.InnerException != null ? Environment.NewLine + exp.InnerException.Message : "");
                 return false;
             }
-            // Each successful Init adds the handlers again, so calling it twice raises
-            // IncomingCall twice per ring.
+            // Handlers from an earlier Init are detached first, so each ring raises IncomingCall once.
+            manager.NewState -= new NewStateEventHandler(Manager_NewState);
+            manager.Hangup -= new HangupEventHandler(Manager_Hangup);
             manager.NewState += new NewStateEventHandler(Manager_NewState);
             manager.Hangup += new HangupEventHandler(Manager_Hangup);
             return true;
