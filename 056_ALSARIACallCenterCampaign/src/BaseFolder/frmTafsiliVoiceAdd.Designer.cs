@@ -50,7 +50,7 @@ namespace ALSARIA.CallCenter.Campaign.BaseFolder
             this.tableLayoutPanel1.ColumnCount = 2;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel1.Controls.Add(this.txtCaller, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.txtCaller, 1, 1);
             this.tableLayoutPanel1.Controls.Add(this.utucTafsiliProperty1, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.label1, 0, 1);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
