@@ -101,7 +101,7 @@ namespace ALSARIA.CallCenter.Campaign.BaseFolder
                 OkErrorMessage.ShowMessage("شماره ورودی خالیست");
                 return false;
             }
-            if (string.IsNullOrEmpty(txtCaller.Text))
+            if (string.IsNullOrWhiteSpace(txtCaller.Text))
             {
                 OkErrorMessage.ShowMessage("شماره تماس برای شماره ورودی خالیست");
                 return false;
@@ -121,8 +121,8 @@ namespace ALSARIA.CallCenter.Campaign.BaseFolder
             if (!ForEdit)
                 _MyObject = new TafsiliProperty();
             _MyObject.Taf_ID = utucTafsiliProperty1.MyTafsili.ID;
-            // Only the saved value is trimmed. A field holding only spaces passes CheckFormFields
-            // and is stored as an empty string.
+            // Only the saved value is trimmed. A field holding only spaces is rejected by
+            // CheckFormFields.
             _MyObject.Value = txtCaller.Text.Trim();
             TafsiliVoiceBll _BLL = new TafsiliVoiceBll(CurrentUser);
 
