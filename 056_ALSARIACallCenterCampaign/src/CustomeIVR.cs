@@ -9,7 +9,7 @@ namespace ALSARIA.CallCenter.Campaign
     public class CustomeIVR : AGIScript
     {
 
-        string IVR_RECORD = "CustomeIVR";
+        string IVR_RECORD = "0123456789*#";
 
         //override Service Method
         public override void Service(AGIRequest param1, AGIChannel param2)
