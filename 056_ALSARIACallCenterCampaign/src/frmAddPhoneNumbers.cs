@@ -51,9 +51,9 @@ namespace ALSARIA.CallCenter.Campaign
             if (!CheckFormFields())
                 return;
             List<CampaignItem> campaignItems = new List<CampaignItem>();
-            // Splitting keeps empty entries and surrounding spaces or line breaks, so "a,,b" gives
-            // three items, one with an empty number.
-            List<string> phones = this.txtSearch.Text.Trim().Split(",", StringSplitOptions.None).ToList();
+            // Numbers may be separated by commas or line breaks; entries are trimmed and empty ones
+            // are skipped.
+            List<string> phones = this.txtSearch.Text.Split(new[] { ',', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(p => p.Trim()).Where(p => p.Length > 0).ToList();
             foreach (var phone in phones)
             {
                 CampaignItem campaignItem = new CampaignItem();
