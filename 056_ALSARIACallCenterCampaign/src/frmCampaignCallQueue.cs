@@ -236,7 +236,12 @@ namespace ALSARIA.CallCenter.Campaign
                     returnValue = ReturnType.Error;
                 }
             }
-            DisplayResult(returnValue);
+            try
+            {
+                DisplayResult(returnValue);
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
         }
 
         public enum ReturnType
@@ -498,14 +503,14 @@ namespace ALSARIA.CallCenter.Campaign
                                 callcenter.Dom_ID_Status = (int)CampaignItemRowStatus.END;
                             }
                         }
-                        if (b.Reason == 4)
+                        if (b.Reason == 4 && callcenter != null)
                         {
                             Invoke(new delVoid(() =>
                             {
                                 lblMessage.Text = "تماس با " + callcenter.PhoneNumber + " برقرار شد";
                             }));
                         }
-                        else
+                        else if (b.Reason != 4)
                         {
                             Invoke(new delVoid(() =>
                             {
@@ -583,8 +588,9 @@ namespace ALSARIA.CallCenter.Campaign
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    lblMessage.Text = "بروزرسانی تماس ها با خطا مواجه گردید" + System.Environment.NewLine + ex.Message;
                 }
             }
         }
@@ -647,7 +653,7 @@ namespace ALSARIA.CallCenter.Campaign
         }
         private void btnStopCalling_Click(object sender, EventArgs e)
         {
-            btnStartCalling.Enabled = true;
+            btnStartCalling.Enabled = false;
             btnStopCalling.Enabled = false;
             // This only sets the flag. The worker thread notices it at its next check, and
             // DisplayResult then resets the buttons.
@@ -725,8 +731,8 @@ namespace ALSARIA.CallCenter.Campaign
                 selectedvoip = voip_ConfigBLL.GetConfig(db);
             }
 
-            // The connection is built once and reused on later starts, so its handlers are
-            // attached only once.
+            // The connection is built once and reused on later starts. The hangup and originate
+            // handlers are attached again before each new login.
             if (manager == null)
             {
                 manager = new ManagerConnection(selectedvoip.Voip_IP, Types.ToInt(selectedvoip.Ami_Port), selectedvoip.Ami_UserName, selectedvoip.Ami_Password);
@@ -739,6 +745,10 @@ namespace ALSARIA.CallCenter.Campaign
             {
                 if (manager.IsConnected() == false)
                 {
+                    manager.OriginateResponse -= ManagerConnection_OriginateResponse;
+                    manager.OriginateResponse += ManagerConnection_OriginateResponse;
+                    manager.Hangup -= ManagerConnection_Hangup;
+                    manager.Hangup += ManagerConnection_Hangup;
                     manager.Login();
                 }
 
