@@ -100,8 +100,8 @@ namespace ALSARIA.CallCenter.Campaign
 
         public override bool CheckFormFields()
         {
-            // Only an empty box is rejected here; the value is trimmed later in Save.
-            if (string.IsNullOrEmpty(txtPhone.Text))
+            // An empty or blank box is rejected here; the value is trimmed later in Save.
+            if (string.IsNullOrWhiteSpace(txtPhone.Text))
             {
                 OkErrorMessage.ShowMessage(resCampaignItemAdd.Phone_ValidationMsg);
                 txtPhone.Focus();
@@ -120,7 +120,7 @@ namespace ALSARIA.CallCenter.Campaign
             // when editing; in add mode ID 0 marks it as new.
             myObject = new CampaignItem()
             {
-                ID = ForEdit ? myObject.ID : 0
+                ID = ForEdit && myObject != null ? myObject.ID : 0
             };
             myObject.PhoneNumber = txtPhone.Text.Trim();
             myObject.Campaign_ID = Campaign_ID;
