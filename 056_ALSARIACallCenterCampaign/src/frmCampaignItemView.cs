@@ -481,9 +481,9 @@ namespace ALSARIA.CallCenter.Campaign
                 count = items.Where(a => a.Dom_ID_CallResult == (int)AsteriskCallResultType.InternalBusy).Count();
                 if (count > 0)
                 {
-                    // This label uses fixed text instead of the domain title looked up for the
+                    // This label uses the domain title looked up, as for the
                     // other results.
-                    str = "نا مشخص" + " : " + count.ToString() + ((allCount > 0) ? "   " + (count * 100 / allCount).ToString() + "%" : "");
+                    str = domainBll.GetByID((int)AsteriskCallResultType.InternalBusy, db).Title + " : " + count.ToString() + ((allCount > 0) ? "   " + (count * 100 / allCount).ToString() + "%" : "");
                     this.ssMain.Items.Add(new ToolStripStatusLabel
                     {
                         Text = str,
@@ -597,6 +597,7 @@ namespace ALSARIA.CallCenter.Campaign
             frm.SetDialogStatteForm(FormDialogState.RowForeignID);
 
             frm.ShowDialog();
+            frm.Dispose();
 
         }
     }
