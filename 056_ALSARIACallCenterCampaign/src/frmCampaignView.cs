@@ -67,7 +67,7 @@ namespace ALSARIA.CallCenter.Campaign
                         Type = ALSARIA.UserControls.ButtonType.Custom,
                         Name = "btnItemView",
                         Title = "BtnItemView",
-                        Click = (x, y) => Delete_Click(x, y),
+                        Click = (x, y) => BtnItemView_Click(x, y),
                         Image = Images.Png(ImageType.Doc48)
                     }
                 };
