@@ -56,10 +56,11 @@ namespace ALSARIA.CallCenter.Campaign
         {
             // A new dialog is created on each click, so a cancelled browse leaves the previous
             // selection in place only if one was made before.
-            openFileDialog1 = new OpenFileDialog();
-            openFileDialog1.Filter = "Bak Files (.Bak)|*.Bak|All Files (*.*)|*.*";
-            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+            var dialog = new OpenFileDialog();
+            dialog.Filter = "Bak Files (.Bak)|*.Bak|All Files (*.*)|*.*";
+            if (dialog.ShowDialog() != DialogResult.OK)
                 return;
+            openFileDialog1 = dialog;
             sTxtFileName.Text = openFileDialog1.FileName;
         }
 
@@ -106,10 +107,13 @@ namespace ALSARIA.CallCenter.Campaign
             // Only the bare file name is kept for the remote path, so the local directory
             // structure never reaches the server.
             var remoteFileName = openFileDialog1.SafeFileName;
+            SshBll ssh = null;
+            var connected = false;
             try
             {
-                var ssh = new SshBll(CurrentUser, Setting);
+                ssh = new SshBll(CurrentUser, Setting);
                 ssh.Connect();
+                connected = true;
                 // The folder is created before the upload because the upload targets a path inside
                 // it.
                 if (!ssh.Exists(BaseRemoteFolder))
@@ -125,6 +129,8 @@ namespace ALSARIA.CallCenter.Campaign
             {
                 // Any failure in connect, create or upload ends here; the message shows the
                 // exception and the dialog stays open.
+                if (connected)
+                    ssh.DisConnect();
                 OkErrorMessage.ShowMessage(exception);
                 return false;
             }
