@@ -42,7 +42,7 @@ namespace ALSARIA.CallCenter.Campaign
         /// </summary>
         void ButtonRefresh_Click(object? sender, EventArgs e)
         {
-            frmUpload f = new frmUpload(_baseFolder);
+            using frmUpload f = new frmUpload(_baseFolder);
             if (f.ShowDialog() == DialogResult.OK)
             {
                 Fill();
@@ -80,10 +80,15 @@ namespace ALSARIA.CallCenter.Campaign
             {
                 var bll = new SshBll(UserStatic.CurrentUser, s);
                 bll.Connect();
-                l = bll.GetFiles(_baseFolder);
-                // If listing fails, DisConnect is skipped, because the exception jumps straight to
-                // the catch block.
-                bll.DisConnect();
+                try
+                {
+                    l = bll.GetFiles(_baseFolder);
+                }
+                finally
+                {
+                    // DisConnect runs even when listing fails, before the catch block is reached.
+                    bll.DisConnect();
+                }
             }
             catch (Exception ex)
             {
