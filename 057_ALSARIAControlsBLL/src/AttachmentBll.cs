@@ -135,19 +135,24 @@ namespace ALSARIA.Controls_BLL
 
             // IDs are read before switching, while the connection still points at the database
             // holding the attachment rows.
-            List<int> lstIDs = db.Attachments.Where(c => c.Reference_ID == Reference_ID && c.Dom_ID_AttachmentType == (int)Attachment_Type).Select(oo => oo.ID).ToList();
-            // The switch is skipped when the contents share the starting database.
-            if (firstDB != changeDB)
-            {
-                SetDataBase(changeDB, db);
-            }
+            var lstAtts = db.Attachments.Where(c => c.Reference_ID == Reference_ID && c.Dom_ID_AttachmentType == (int)Attachment_Type).Select(oo => new { oo.ID, oo.Pro_ID_DB }).ToList();
+            List<int> lstIDs = lstAtts.Select(oo => oo.ID).ToList();
             AttachmentImageBll sibll = new AttachmentImageBll(this.CurrentUser);
-            foreach (var c in lstIDs)
+            foreach (var c in lstAtts)
             {
-                sibll.DeleteByAtt_ID(c, db);
+                // Each content is deleted from the database stored at insert time. Rows without a
+                // stored database use the current setting.
+                OtherProperty pdb = lstDataBases.FirstOrDefault(a => a.ID == (c.Pro_ID_DB ?? 0));
+                string attDB = pdb != null ? pdb.Name : changeDB;
+                // The switch is skipped when the connection is already on that database.
+                if (db.Database.GetDbConnection().Database != attDB)
+                {
+                    SetDataBase(attDB, db);
+                }
+                sibll.DeleteByAtt_ID(c.ID, db);
             }
             // Switch back before removing the rows, which exist only in the starting database.
-            if (firstDB != changeDB)
+            if (firstDB != db.Database.GetDbConnection().Database)
             {
                 SetDataBase(firstDB, db);
             }
@@ -168,6 +173,11 @@ namespace ALSARIA.Controls_BLL
             List<OtherProperty> lstDataBases = db.OtherProperties.Where(a => a.Dom_ID == 664).ToList();
             string firstDB = db.Database.GetDbConnection().Database;
             Attachment att = db.Attachments.FirstOrDefault(a => a.ID ==id);
+            if (att == null)
+            {
+                res.FarsiMessage = StaticMessages.AttachmentNotFound;
+                throw new HiException(res);
+            }
             // The database is taken from what was stored at insert time, not from the current
             // setting.
             string changeDB = db.OtherProperties.FirstOrDefault(a => a.ID == (att.Pro_ID_DB ?? 0)).Name;
