@@ -179,24 +179,28 @@ namespace ALSARIA.Trade.CustomerClub.BaseFolder.CouponFolder
         private void OnBtnAddClick(object sender, EventArgs e)
         {
 
-            frmDiscountCouponAdd frmDiscountCoupon = new frmDiscountCouponAdd(false,0);
-            // Changed is checked as well as OK because the add form can save and then be closed
-            // without OK; reloading in either case keeps the grid current.
-            if (frmDiscountCoupon.ShowDialog() == DialogResult.OK || frmDiscountCoupon.Changed)
+            using (frmDiscountCouponAdd frmDiscountCoupon = new frmDiscountCouponAdd(false,0))
             {
-                RefreshDG();
+                // Changed is checked as well as OK because the add form can save and then be closed
+                // without OK; reloading in either case keeps the grid current.
+                if (frmDiscountCoupon.ShowDialog() == DialogResult.OK || frmDiscountCoupon.Changed)
+                {
+                    RefreshDG();
+                }
             }
         }
         private void OnBtnEditClick(object sender, EventArgs e)
         {
             if (ucGridJanusProperty1.CurrentRow() == null)
                 return;
-            frmDiscountCouponAdd frmDiscountCoupon = new frmDiscountCouponAdd(true,Types.ToInt(ucGridJanusProperty1.GetCurrentCode(Properties.Resources.pnlID)));
-            // Same rule as add: reload when the dialog returned OK or reports that it saved
-            // something.
-            if (frmDiscountCoupon.ShowDialog() == DialogResult.OK || frmDiscountCoupon.Changed)
+            using (frmDiscountCouponAdd frmDiscountCoupon = new frmDiscountCouponAdd(true,Types.ToInt(ucGridJanusProperty1.GetCurrentCode(Properties.Resources.pnlID))))
             {
-                RefreshDG();
+                // Same rule as add: reload when the dialog returned OK or reports that it saved
+                // something.
+                if (frmDiscountCoupon.ShowDialog() == DialogResult.OK || frmDiscountCoupon.Changed)
+                {
+                    RefreshDG();
+                }
             }
         }
         private void OnBtnDeleteClick(object sender, EventArgs e)
