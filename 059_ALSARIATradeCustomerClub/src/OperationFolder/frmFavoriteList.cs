@@ -74,11 +74,12 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
             }
             catch (Exception ex)
             {
+                MyFavorites = null;
                 OkErrorMessage.ShowMessage(ex);
             }
 
-            // If loading throws, MyFavorites keeps whatever the last successful load left, or
-            // stays null on first load; null is replaced by an empty list so the grid binding
+            // If loading throws, MyFavorites is cleared so no rows from an earlier filter remain;
+            // null is replaced by an empty list so the grid binding
             // below never receives null.
             if (MyFavorites == null)
                 MyFavorites = new List<ALSARIA.Trade.CustomerClub_BLL.Models.FavoriteView>();
