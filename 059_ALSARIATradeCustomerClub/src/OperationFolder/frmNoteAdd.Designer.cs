@@ -48,7 +48,7 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
             this.tableLayoutPanel1.ColumnCount = 2;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel1.Controls.Add(this.txtText, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.txtText, 1, 1);
             this.tableLayoutPanel1.Controls.Add(this.ucTafsili1, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.label2, 0, 1);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
