@@ -19,7 +19,7 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
         {
             InitializeComponent();
 
-            // Set after InitializeComponent, because the setter overwrites the title that the
+            // Set after InitializeComponent, because the setter builds on the title that the
             // designer assigned.
             ForEdit = forEdit;
 
@@ -60,7 +60,7 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
             set
             {
                 base.ForEdit = value;
-                Text = value ? "ویرایش " : "ایجاد ";
+                Text = (value ? "ویرایش " : "ایجاد ") + Text;
             }
         }
 
@@ -95,7 +95,7 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
                 OkErrorMessage.ShowMessage("حساب تفصیلی محل رکورد را به درستی وارد کنید");
                 return false;
             }
-            if (string.IsNullOrEmpty(txtText.Text))
+            if (string.IsNullOrWhiteSpace(txtText.Text))
             {
                 OkErrorMessage.ShowMessage("متن یادآوری را به درستی وارد کنید");
                 return false;
