@@ -406,9 +406,11 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
                 return;
             }
 
-            // SelectedItem is cast to ScoreWeightSelectItemView, so this only works when the combo
+            // SelectedItem is read as ScoreWeightSelectItemView, so the check only runs when the combo
             // box is bound to that type rather than the Domain list that InitForm binds.
-            ScoreWeightSelectItemView item = (ScoreWeightSelectItemView)cmbDom_ID.SelectedItem;
+            ScoreWeightSelectItemView item = cmbDom_ID.SelectedItem as ScoreWeightSelectItemView;
+            if (item == null)
+                return;
             if (type == PopularityVoteType.UpVote)
             {
                 if (!(item.UpVote > 0))
