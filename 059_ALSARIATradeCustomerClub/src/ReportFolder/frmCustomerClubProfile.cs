@@ -160,7 +160,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             {
                 // The dialog is opened with true and the row ID, which puts it on the existing
                 // record. The toolbar buttons instead pass false and then attach the customer.
-                var frm = new frmNoteAdd(true, curRow.ID);
+                using (var frm = new frmNoteAdd(true, curRow.ID))
                 // The grid is reloaded when the dialog returns OK or reports Changed. A change
                 // saved inside the dialog still shows up even if staff then close it without OK.
                 if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
@@ -215,7 +215,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             }
             else if (key == LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1636))
             {
-                var frm = new frmFavoriteAdd(true, curRow.ID);
+                using (var frm = new frmFavoriteAdd(true, curRow.ID))
                 if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
                 {
                     LoadFavorites();
@@ -461,7 +461,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
         void btnAddCardNumber_Click(object sender, EventArgs e)
         {
             if (ucTafsili1.MyTafsili == null) return;
-            var frm = new frmCustomerCardNumber(ucTafsili1.MyTafsili.ID);
+            using (var frm = new frmCustomerCardNumber(ucTafsili1.MyTafsili.ID))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 // Only the text box is updated from the dialog. The rest of the profile is not
@@ -473,7 +473,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
         void btnAddFamiliar_Click(object sender, EventArgs e)
         {
             if (ucTafsili1.MyTafsili == null) return;
-            var frm = new frmCustomerFamiliar(ucTafsili1.MyTafsili.ID);
+            using (var frm = new frmCustomerFamiliar(ucTafsili1.MyTafsili.ID))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 // The familiar value is copied from the dialog's dropdown into the read-only
@@ -485,7 +485,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
         void btnEditTag_Click(object sender, EventArgs e)
         {
             if (ucTafsili1.MyTafsili == null) return;
-            var frm = new frmCustomerTag(ucTafsili1.MyTafsili.ID);
+            using (var frm = new frmCustomerTag(ucTafsili1.MyTafsili.ID))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 LoadTags();
@@ -497,33 +497,39 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             if (ucTafsili1.MyTafsili == null) return;
             // The dialog is built with false and then bound to the current customer through
             // SetTafsili, so whatever it creates belongs to that customer.
-            var frm = new frmFavoriteAdd(false);
-            frm.SetTafsili(ucTafsili1.MyTafsili.ID);
-            if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
+            using (var frm = new frmFavoriteAdd(false))
             {
-                LoadFavorites();
+                frm.SetTafsili(ucTafsili1.MyTafsili.ID);
+                if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
+                {
+                    LoadFavorites();
+                }
             }
         }
 
         void btnEditNote_Click(object sender, EventArgs e)
         {
             if (ucTafsili1.MyTafsili == null) return;
-            var frm = new frmNoteAdd(false);
-            frm.SetTafsili(ucTafsili1.MyTafsili.ID);
-            if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
+            using (var frm = new frmNoteAdd(false))
             {
-                LoadNotes();
+                frm.SetTafsili(ucTafsili1.MyTafsili.ID);
+                if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
+                {
+                    LoadNotes();
+                }
             }
         }
 
         void btnEditMedal_Click(object sender, EventArgs e)
         {
             if (ucTafsili1.MyTafsili == null) return;
-            var frm = new frmPopularityBadgeAdd(false);
-            frm.SetTafsili(ucTafsili1.MyTafsili.ID);
-            if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
+            using (var frm = new frmPopularityBadgeAdd(false))
             {
-                LoadMedals();
+                frm.SetTafsili(ucTafsili1.MyTafsili.ID);
+                if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
+                {
+                    LoadMedals();
+                }
             }
         }
 
@@ -569,7 +575,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             }
             else if (key == LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1636))
             {
-                var frm = new frmPopularityBadgeAdd(true, curRow.ID);
+                using (var frm = new frmPopularityBadgeAdd(true, curRow.ID))
                 if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
                 {
                     LoadMedals();
@@ -582,7 +588,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
         void btnAddRepresentative_Click(object sender, EventArgs e)
         {
             if (ucTafsili1.MyTafsili == null) return;
-            var frm = new frmCustomerRepresentative(ucTafsili1.MyTafsili.ID);
+            using (var frm = new frmCustomerRepresentative(ucTafsili1.MyTafsili.ID))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 // The representative title is read from the profile view, so the whole profile is
@@ -594,7 +600,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
         void btnEditGuilds_Click(object sender, EventArgs e)
         {
             if (ucTafsili1.MyTafsili == null) return;
-            var frm = new frmCustomerGuilds(ucTafsili1.MyTafsili.ID);
+            using (var frm = new frmCustomerGuilds(ucTafsili1.MyTafsili.ID))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 // The guild title also comes from the profile view, so the profile is reloaded
