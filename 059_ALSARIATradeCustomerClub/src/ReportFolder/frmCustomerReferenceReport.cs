@@ -270,7 +270,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
 
              var hiAssembly = new HIAssembly();
 
-                var form = hiAssembly.LoadHIFormWithAssembly(
+                using var form = hiAssembly.LoadHIFormWithAssembly(
                     HesabdariConstants.NameSpaceName,
                     HesabdariConstants.FormNames.frmPersonCard,
                     UserStatic.CurrentUser.Current.FC_ID,
