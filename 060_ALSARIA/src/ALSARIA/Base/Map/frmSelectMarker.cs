@@ -72,11 +72,11 @@ namespace ALSARIA.Base.Map
             _YourMap.MouseClick += YourMap_MouseClick;
             IsMultiple = a;
 
-            // The caller's list is kept by reference, so clicks add to or clear that same list and
-            // callers see the changes without copying.
+            // The caller's list is copied, so clicks change only this dialog's list and callers
+            // read the chosen points from SelectedPoints.
             if (l != null)
             {
-                _points = l;
+                _points = new List<SelectMarkerView>(l);
             }
             if (_points == null)
             {
