@@ -87,11 +87,11 @@ namespace ALSARIA.Base.Map
             gMapControl1.Position = new PointLatLng(Latitude, Longitude);
             gMapControl1.Zoom = 14;
             gMapControl1.MouseClick += GMapControl1_MouseClick;
-            // The field takes the caller's list object itself, not a copy, so clicked points go
-            // into that same list; a null argument gets a new empty list.
+            // The field takes a copy of the caller's list, so clicked points do not go into the
+            // caller's list; a null argument gets a new empty list.
             if (lst != null)
             {
-                lstData = lst;
+                lstData = new List<SelectPolygonView>(lst);
             }
             if (lstData == null)
             {
@@ -251,6 +251,15 @@ namespace ALSARIA.Base.Map
             }
         }
 
+        private void DisposePolygonGraphics()
+        {
+            foreach (var old in overlay.Polygons)
+            {
+                old.Fill?.Dispose();
+                old.Stroke?.Dispose();
+            }
+        }
+
         /// <summary>
         /// Redraws from scratch, so the map always matches lstData.
         /// </summary>
@@ -266,6 +275,7 @@ namespace ALSARIA.Base.Map
             if (lstData == null || lstData.Count == 0)
             {
                 overlay.Markers.Clear();
+                DisposePolygonGraphics();
                 overlay.Polygons.Clear();
                 gMapControl1.Overlays.Clear();
                 return;
@@ -297,6 +307,7 @@ namespace ALSARIA.Base.Map
                 Fill = new SolidBrush(Color.FromArgb(50, Color.Red)),
                 Stroke = new Pen(Color.Red, 1)
             };
+            DisposePolygonGraphics();
             overlay.Polygons.Clear();
             overlay.Polygons.Add(polygons);
 
