@@ -364,7 +364,7 @@ namespace ALSARIA.Base.Goods
                     {
                         if (item.Equals(GFxLfsSbtC.Text.Trim()))
                         {
-                            OkErrorMessage.ShowMessage(FarsiMessages.BarCodeTekrariAst);
+                            OkErrorMessage.ShowMessage(string.Format(FarsiMessages.BarCodeTekrariAst, BPVLI7WY7h.Text.Trim()));
                             GFxLfsSbtC.Focus();
                             return;
                         }
