@@ -186,8 +186,10 @@ namespace ALSARIA.Base.Goods
             }
             int MyKalaId = Sl7LNOeIWw.ID;
 
-            var mm = new frmAttachment(AttachmentType.Kala, MyKalaId);
-            mm.ShowDialog();
+            using (var mm = new frmAttachment(AttachmentType.Kala, MyKalaId))
+            {
+                mm.ShowDialog();
+            }
         }
         #endregion Events
 
