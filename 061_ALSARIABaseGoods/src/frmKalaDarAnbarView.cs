@@ -45,6 +45,7 @@ namespace ALSARIA.Base.Goods
                 ucKalaProperty1.SetKala(kalId);
 
             Initialize();
+            ForSearch = forSearch;
 
 
         }
@@ -90,23 +91,38 @@ namespace ALSARIA.Base.Goods
         public void LoadDataForDGThread()
         {
             KalaDarAnbarBll cBll = new KalaDarAnbarBll(UserStatic.CurrentUser);
-            if (fullList != null)
-                fullList.Clear();
+            Thread self = Thread.CurrentThread;
+            List<KalaDarAnbarView> result;
             try
             {
                 using (HesabdariDBDataContext dbx = GetDb())
                 {
-                    fullList = cBll.GetAllView(FyearID, OrganizationId, KalaId, null, dbx);
+                    result = cBll.GetAllView(FyearID, OrganizationId, KalaId, null, dbx);
                 }
             }
             catch (Exception ex)
             {
                 Invoke(new Action(() => { OkErrorMessage.ShowMessage(ex); }));
-                fullList = new List<KalaDarAnbarView>();
+                result = new List<KalaDarAnbarView>();
             }
 
-            if (!Disposing)
-                ucGridJanusProperty.Invoke(new delVoid(ShowDataInDG));
+            if (!Disposing && !IsDisposed)
+            {
+                try
+                {
+                    ucGridJanusProperty.Invoke(new Action(() =>
+                    {
+                        if (thread != self || IsDisposed)
+                            return;
+                        if (fullList != null)
+                            fullList.Clear();
+                        fullList = result;
+                        ShowDataInDG();
+                    }));
+                }
+                catch (ObjectDisposedException) { }
+                catch (InvalidOperationException) { }
+            }
         }
 
         void DGSum()
