@@ -86,7 +86,7 @@ namespace ALSARIA.Base.Goods
                     ucMarkdowm1.MdText = "";
                 foreach (var itm in value.Where(a => a.Dom_ID == (int)KalaPropertyType.PictureUrl).ToList())
                 {
-                    goodsPictures.Add(new GoodsPictureWebView() { Url = itm.Value ?? "", ID = itm.ID });
+                    goodsPictures.Add(new GoodsPictureWebView() { Url = itm.Value ?? "", ID = itm.ID, IsMainPic = itm.Percent == 1 });
                 }
                 SetDataSource();
             }
