@@ -60,7 +60,7 @@ namespace ALSARIA.Static
             var query = new StringBuilder();
             var parameters = new DynamicParameters();
             parameters.Add("KarId", UserStatic.CurrentUser.ID);
-            query.Append("(Kar_ID=0 OR Kar_ID = @KarId");
+            query.Append("((Kar_ID=0 OR Kar_ID = @KarId)");
 
             if (!string.IsNullOrEmpty(formName))
             {
