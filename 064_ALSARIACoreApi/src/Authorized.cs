@@ -42,7 +42,8 @@ namespace ALSARIA.Core.Api
             }
             else
             {
-                if (String.IsNullOrEmpty(_langNg))
+                var langNg = filterContext.HttpContext.Session.GetString(nameof(_langNg));
+                if (String.IsNullOrEmpty(langNg))
                 {
                     var Router = filterContext.HttpContext.Request.Path.HasValue ? filterContext.HttpContext.Request.Path.Value : "";
                     if (!Router.ToLower().Equals("/login"))
@@ -75,6 +76,8 @@ namespace ALSARIA.Core.Api
                                 {
                                     return;
                                 }
+                                filterContext.Result = new Microsoft.AspNetCore.Mvc.RedirectResult(AppConfiguration.App.LoginUrl, false);
+                                return;
                         }
                         else
                         {
