@@ -327,11 +327,11 @@ namespace ALSARIA.Core.Api
                 }
 
                 // Keeps only .js and .css files whose names start, ignoring case, with inline,
-                // polyfills, scripts, styles, vendor or runtime. For example 'styles.abc.css' and
+                // polyfills, scripts, styles, vendor, main or runtime. For example 'styles.abc.css' and
                 // 'runtime.abc.js' stay, while 'favicon.ico' and 'assets.json' are dropped.
                 Files = Files.Where(a => (a.ToLower().EndsWith(".js") || a.ToLower().EndsWith(".css"))
                     && ((a.ToLower().StartsWith("inline") || a.ToLower().StartsWith("polyfills") || a.ToLower().StartsWith("scripts")
-                    || a.ToLower().StartsWith("styles") || a.ToLower().StartsWith("vendor"))
+                    || a.ToLower().StartsWith("styles") || a.ToLower().StartsWith("vendor") || a.ToLower().StartsWith("main"))
                      || (a.ToLower().StartsWith("runtime")))
                 ).ToList();
 
@@ -348,7 +348,7 @@ namespace ALSARIA.Core.Api
                     }
                 }
 
-                // Script load order is styles 5, polyfills 10, runtime 11, vendor 15, and 100 for
+                // Script load order is styles 5, polyfills 10, runtime 11, vendor 15, main 20, and 100 for
                 // every other kept name such as inline or scripts. For example, runtime, vendor,
                 // scripts and polyfills files are emitted as polyfills, runtime, vendor, scripts.
                 for (int i = 0; i < JsFiles.Count; i++)
