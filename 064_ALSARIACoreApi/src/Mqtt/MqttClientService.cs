@@ -25,6 +25,7 @@ namespace ALSARIA.Core.Api.Mqtt
         private string IssueCompleteTopic = "";
         private string PriceTopic = "";
         private string ResponseTopic = "";
+        private CancellationTokenSource _reconnectCts;
         public MqttClientService(MqttClientOptions options, ILogger<MqttClientService> logger)
         {
             ApiStatusTopic = "";
@@ -261,21 +262,22 @@ namespace ALSARIA.Core.Api.Mqtt
             catch (Exception)
             {
             }
-            // Fire-and-forget loop with no exit condition. It ignores the cancellation token and
-            // keeps running after StopAsync. Each pass pings the broker, reconnects with the
-            // client's stored options when the ping fails, then waits 5 seconds even after an
-            // error.
+            // Fire-and-forget loop that runs until StopAsync cancels it. Each pass pings the
+            // broker, reconnects with the client's stored options when the ping fails, then waits
+            // 5 seconds even after an error.
+            _reconnectCts = new CancellationTokenSource();
+            var reconnectToken = _reconnectCts.Token;
             _ = Task.Run(async () =>
            {
-               while (true)
+               while (!reconnectToken.IsCancellationRequested)
                {
                    try
                    {
-                       if (!await mqttClient.TryPingAsync())
+                       if (!await mqttClient.TryPingAsync(reconnectToken) && !reconnectToken.IsCancellationRequested)
                        {
                            try
                            {
-                               await mqttClient.ConnectAsync(mqttClient.Options);
+                               await mqttClient.ConnectAsync(mqttClient.Options, reconnectToken);
                            }
                            catch (Exception)
                            {
@@ -290,10 +292,10 @@ namespace ALSARIA.Core.Api.Mqtt
                    }
                    finally 
                    {
-                       await Task.Delay(TimeSpan.FromSeconds(5));
+                       await Task.Delay(TimeSpan.FromSeconds(5), reconnectToken);
                    }
                }
-           });
+           }, reconnectToken);
 
 
         }
@@ -302,6 +304,7 @@ namespace ALSARIA.Core.Api.Mqtt
         {
             // A graceful disconnect with a reason is only sent when the token is already
             // cancelled. A plain disconnect follows in both cases.
+            _reconnectCts?.Cancel();
             if (cancellationToken.IsCancellationRequested)
             {
                 var disconnectOption = new MqttClientDisconnectOptions
@@ -309,7 +312,7 @@ namespace ALSARIA.Core.Api.Mqtt
                     Reason = MqttClientDisconnectOptionsReason.NormalDisconnection,
                     ReasonString = "NormalDiconnection"
                 };
-                await mqttClient.DisconnectAsync(disconnectOption, cancellationToken);
+                await mqttClient.DisconnectAsync(disconnectOption, CancellationToken.None);
                 disconnectOption = null;
             }
             await mqttClient.DisconnectAsync();
