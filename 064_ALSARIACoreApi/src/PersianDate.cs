@@ -31,7 +31,7 @@ namespace ALSARIA.Core.Api
 
         public static long NowLong()
         {
-            return ALSARIA.Utility.Types.ToLong(PersianDate.Now());
+            return ALSARIA.Utility.Types.ToLong(PersianDate.Now().Replace("/", "").Replace(" ", "").Replace(":", ""));
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace ALSARIA.Core.Api
         {
             try
             {
-                DateTime dt = new DateTime(GetYear(persianDate), GetMonth(persianDate), GetDay(persianDate), GetHour(persianDate), GetMin(persianDate), GetSecond(persianDate));
+                DateTime dt = new DateTime(GetYear(persianDate), GetMonth(persianDate), GetDay(persianDate), GetHour(persianDate), GetMin(persianDate), GetSecond(persianDate), new PersianCalendar());
                 return dt;
             }
             catch
