@@ -261,7 +261,8 @@ namespace ALSARIA.Core.Api
 
                 // A new client is made per call; the ten-minute timeout below bounds the whole
                 // post.
-                var httpClient = new System.Net.Http.HttpClient();
+                using (var httpClient = new System.Net.Http.HttpClient())
+                {
 
                 // The JSON object is the body itself, sent as UTF-8 application/json, unlike the
                 // multipart form in CallServiceFormDataContent.
@@ -277,6 +278,7 @@ namespace ALSARIA.Core.Api
                 var response = await httpClient.PostAsync(route.Trim(), content);
 
                 return response;
+                }
             }
             catch (Exception ex)
             {
@@ -292,6 +294,17 @@ namespace ALSARIA.Core.Api
 
         private async Task<OperationResult> GenerateOperationResult(HttpResponseMessage response, bool isFree)
         {
+            if (response == null)
+            {
+                return new OperationResult()
+                {
+                    Data = null,
+                    EnglishMessage = "Server connection error",
+                    FarsiMessage = "خطای ارتباط با سرور",
+                    ErrorCode = 500
+                };
+            }
+
             //دریافت پاسخ وب سرویس
             var s = await response.Content.ReadAsStringAsync();
 
