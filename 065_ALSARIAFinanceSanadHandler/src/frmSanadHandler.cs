@@ -295,6 +295,10 @@ namespace ALSARIA.Finance.SanadHandler
                 trans.Rollback();
                 OkErrorMessage.ShowMessage(e);
             }
+            finally
+            {
+                trans.Dispose();
+            }
         }
 
         public override bool CheckFormFields()
