@@ -87,7 +87,7 @@ namespace ALSARIA.Finance.SanadHandler
             ucToolbar.SetTitle(ButtonType.Save, "ذخیره پارامترها");
 
 
-            HesabdariDBDataContext db = Global.GetDB();
+            using (HesabdariDBDataContext db = Global.GetDB())
             {
                 drpMarja.DataSource = new DomainBll(UserStatic.CurrentUser).GetByDom_ID((int)DomainType.MarjaSanad, db);
                 drpMarja.DisplayMember = "Title";
@@ -166,7 +166,7 @@ namespace ALSARIA.Finance.SanadHandler
 
             Dictionary<string, string> dctUserParams = GetValuesUserParameter();
 
-            HesabdariDBDataContext db = Global.GetDB();
+            using (HesabdariDBDataContext db = Global.GetDB())
             {
 
                 SanadFormatBll bll = new SanadFormatBll(UserStatic.CurrentUser);
@@ -427,8 +427,13 @@ namespace ALSARIA.Finance.SanadHandler
         /// </summary>
         public void LoadUserParameter()
         {
-            HesabdariDBDataContext db = Global.GetDB();
+            using HesabdariDBDataContext db = Global.GetDB();
 
+            if (flowLayoutPanel1 != null)
+            {
+                flowLayoutPanel1.Dispose();
+                flowLayoutPanel1 = null;
+            }
             grpUserParameter.Controls.Clear();
             // ------ دریافت پارامترهای کاربر از الگو ------ // 
             SanadFormat format = new SanadFormatBll(CurrentUser).GetByID(Types.ToInt(drpPattern.SelectedValue), db);
