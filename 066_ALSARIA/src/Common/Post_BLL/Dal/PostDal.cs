@@ -26,7 +26,7 @@ namespace ALSARIA.Common.Post_BLL.Dal
 ,Dom_ID_Status
  from Post a   	
  where 1=1 ", fillBody == true ? @"a.* " : @"'' Content ",
-                showPageViewed == true ? "cast((select 1+count(*) from Log_PageViewed where loopID = (select loopID maxLoopID from post where post_id=(select  Post_id from Post ppp where ppp.id = a.id))) as nvarchar(10)) + ' / ' + cast((select count(*) from Log_PageViewed where Post_ID = a.Post_ID) as nvarchar(10)) ViewCount" : @" '' ViewCount "
+                showPageViewed == true ? "cast((select 1+count(*) from Log_PageViewed where loopID = (select max(loopID) maxLoopID from post where post_id=(select  Post_id from Post ppp where ppp.id = a.id))) as nvarchar(10)) + ' / ' + cast((select count(*) from Log_PageViewed where Post_ID = a.Post_ID) as nvarchar(10)) ViewCount" : @" '' ViewCount "
                 );
             // When checkStatus is true, rows whose Dom_ID_Status equals 100 are left out.
             if (checkStatus)
