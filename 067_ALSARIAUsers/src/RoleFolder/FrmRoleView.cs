@@ -117,8 +117,15 @@ public class FrmRoleView : frmBaseView
             MyList = new List<RoleView>();
         }
         // The grid is updated only through Invoke because this method runs off the UI thread.
-        if (!Disposing)
-            ucGridJanusProperty1.Invoke(new frmBase.delVoid(getData));
+        if (!Disposing && !IsDisposed && ucGridJanusProperty1.IsHandleCreated)
+        {
+            try
+            {
+                ucGridJanusProperty1.Invoke(new frmBase.delVoid(getData));
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
+        }
     }
 
     public override void RefreshDG()
