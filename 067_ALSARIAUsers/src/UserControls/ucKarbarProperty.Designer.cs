@@ -104,7 +104,7 @@ namespace ALSARIA.Users.UserControls
 				{
 					ALSARIA.Entity.Tafsili tafsili = new ALSARIA.Common_BLL.HesabhayeTafsiliBll(ALSARIA.Static.UserStatic.CurrentUser).GetByID(value.Taf_ID.GetValueOrDefault(), db);
 					txtUserName.Text = value.Name.ToString();
-					lblName.Text = tafsili.Title + " - " + value.Semat;
+					lblName.Text = (tafsili != null ? tafsili.Title : string.Empty) + " - " + value.Semat;
 				}
 				lblName.Image = ALSARIA.Resource.Images.Png(ALSARIA.Resource.ImageType.User);
 			}
@@ -279,7 +279,7 @@ namespace ALSARIA.Users.UserControls
 			{
 				btnSearch.PerformClick();
 			}
-			if (e.Control && e.KeyCode == Keys.Space)
+			else if (e.Control && e.KeyCode == Keys.Space)
 			{
 				btnSearch.PerformClick();
 			}
