@@ -217,7 +217,7 @@ public class ucRoleProperty : ucBase
 			if (frmSearch.ShowDialog() == DialogResult.OK)
 			{
 				MyRole = new ALSARIA.Users_BLL.RoleBll(ALSARIA.Static.UserStatic.CurrentUser).GetByID(frmSearch.CurrentID, db);
-				SendKeys.Send("{TAB^}");
+				SendKeys.Send("{TAB}");
 			}
 		}
 		finally
