@@ -223,9 +223,9 @@ namespace ALSARIA.Users.UserRoleFolder
                 // code can call ToList on DataSource without a null check.
                 this.DataSource = new System.Collections.Generic.List<ALSARIA.Users_BLL.models.UserRoleView>();
             }
-            // Skips the UI update when the form is being disposed, because Invoke on a disposed
-            // control throws.
-            if (!base.Disposing)
+            // Skips the UI update when the form is being or has been disposed, because Invoke on a
+            // disposed control throws.
+            if (!base.Disposing && !base.IsDisposed)
             {
                 // This method runs on a background thread, so grid and button updates are
                 // marshalled back to the UI thread; touching DG directly from here would throw a
@@ -236,6 +236,7 @@ namespace ALSARIA.Users.UserRoleFolder
         public override void RefreshDG()
         {
             this.DG.ShowLoading();
+            this.BtnRefresh.Enabled = false;
             // Each refresh starts a new background thread, and this field only keeps the latest
             // one, so the close handler can abort only that thread.
             this.ThForFillCunstomers = new System.Threading.Thread(new System.Threading.ThreadStart(this.LoadDataForDGThread));
