@@ -522,7 +522,7 @@ namespace ALSARIA.Users
             this.txtPass.HelpIndex = null;
             this.txtPass.Location = new Point(47, 67);
             this.txtPass.MaxLength = 300;
-            this.txtPass.Multiline = true;
+            this.txtPass.Multiline = false;
             this.txtPass.Name = "txtPass";
             this.txtPass.PasswordChar = '●';
             this.txtPass.RightToLeft = RightToLeft.Yes;
