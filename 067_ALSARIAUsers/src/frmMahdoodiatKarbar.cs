@@ -134,8 +134,9 @@ namespace ALSARIA.Users
             List<AmaliateSystem> amaliatList = amaliateSystemBLL.GetAllAmaliat(db);
 
             MahdoodiatBll mahdoodiatBLL = new MahdoodiatBll(UserStatic.CurrentUser);
-            // This dereferences _karbar, so if GetByID returned null in the constructor, loading
-            // fails here.
+            // If GetByID returned null in the constructor, the form stays empty with OK disabled.
+            if (_karbar is null)
+                return;
             _mahdoodiatList = mahdoodiatBLL.GetAllMahdoodiat(_karbar.ID, db);
 
             // Every operation gets an entry, and a missing one is created as not allowed. Saving
@@ -240,6 +241,7 @@ namespace ALSARIA.Users
         {
             if (e.KeyCode == Keys.Enter)
             {
+                e.SuppressKeyPress = true;
                 SearchNodes();
             }
         }
