@@ -365,7 +365,7 @@ namespace ALSARIA.Users
             // started and this process is ended.
             if (File.Exists(filePath))
             {
-                Process process = Process.Start("notepad.exe");
+                Process process = Process.Start("notepad.exe", "\"" + filePath + "\"");
 
                 Application.ExitThread();
                 System.Diagnostics.Process.GetCurrentProcess().Kill();
