@@ -40,7 +40,7 @@ namespace ALSARIA.Finance.CorporateAccounting_BLL.Dal
                 .GroupBy(c => new { San_ID = c.s.ID, San_Code = c.s.Code, Tarikh = c.s.Tarikh, Dom_ID_Vaziat = c.s.Dom_ID_Vaziat, Kol_ID = c.d.AI_ID_Kol, Moin_ID = c.d.AI_ID_Moin, Taf_ID = c.d.Taf_ID ?? 0, Taf2_ID = c.d.Taf2_ID ?? 0 }, c => c.d)
                 .Select(c => new GardeshTafsili2
                 {
-                    San_ID = c.Key.San_Code,
+                    San_ID = c.Key.San_ID,
                     San_Code = c.Key.San_Code,
                     Tarikh = c.Key.Tarikh,
                     GardeshBedehKar = c.Sum(d => d.Debit),
