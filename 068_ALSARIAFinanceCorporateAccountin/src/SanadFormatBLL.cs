@@ -96,7 +96,7 @@ namespace ALSARIA.Finance.CorporateAccounting_BLL
       while (query.Contains("@"))
       {
         startIndex = query.IndexOf("@");
-        int num = query.IndexOf("$");
+        int num = query.IndexOf("$", startIndex);
         if (num > 0)
         {
           string str2 = query.Substring(startIndex, num - startIndex + 1);
