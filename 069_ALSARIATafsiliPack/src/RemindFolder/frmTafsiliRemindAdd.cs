@@ -385,6 +385,7 @@ namespace ALSARIA.TafsiliPack.RemindFolder
                     {
                         transation.Rollback();
                         OkErrorMessage.ShowMessage(bll.LastOperationResult);
+                        return;
                     }
                 }
                 catch (Exception ex)
@@ -394,7 +395,7 @@ namespace ALSARIA.TafsiliPack.RemindFolder
                     return;
                 }
             }
-            // This runs only after a successful commit or a rolled-back failure; an exception
+            // This runs only after a successful commit; a rolled-back failure or an exception
             // returns early, so the form stays in edit mode with the record still shown.
             this.Changed = true;
             // Clearing the object empties the account, date and amount fields but leaves the
