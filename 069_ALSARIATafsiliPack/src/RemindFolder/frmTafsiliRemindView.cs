@@ -37,6 +37,7 @@ namespace ALSARIA.TafsiliPack.RemindFolder
         {
             InitializeComponent();
             InitForm();
+            ForSearch = forSearch;
             if (tafId > 0)
             {
                 ucTafsili.SetTafsili(tafId);
@@ -110,15 +111,14 @@ namespace ALSARIA.TafsiliPack.RemindFolder
         public void LoadDataForDGThread()
         {
             TafsiliRemindBll tafsiliBll = new TafsiliRemindBll(UserStatic.CurrentUser);
-            // Clearing the old list while the grid may still be bound to a copy is harmless,
-            // because the grid gets its own copy in ShowData.
-            if (remindList != null)
-                remindList.Clear();
+            // Each load fills its own list and assigns it once, so a list that another load has
+            // already published is never emptied.
+            List<TafsiliRemindView> loadedList;
             try
             {
                 using (HesabdariDBDataContext db = this.GetDb())
                 {
-                    remindList = tafsiliBll.GetAllView(_prId, _rgId, _tafId, db);
+                    loadedList = tafsiliBll.GetAllView(_prId, _rgId, _tafId, db);
                 }
             }
             catch (Exception ex)
@@ -126,8 +126,9 @@ namespace ALSARIA.TafsiliPack.RemindFolder
                 OkErrorMessage.ShowMessage(ex);
                 // The error message is shown from the background thread. An empty list is assigned
                 // so that ShowData can still hide the loading indicator and re-enable Refresh.
-                remindList = new List<TafsiliRemindView>();
+                loadedList = new List<TafsiliRemindView>();
             }
+            remindList = loadedList;
 
             // Invoke on a disposed control throws, so the marshal back is skipped once the form is
             // closing. A form disposed between this check and the Invoke call is not covered.
@@ -208,6 +209,7 @@ namespace ALSARIA.TafsiliPack.RemindFolder
             {
                 RefreshDG();
             }
+            frmAdd.Dispose();
         }
 
         private void toolbtnEdit_Click(object sender, EventArgs e)
@@ -225,6 +227,7 @@ namespace ALSARIA.TafsiliPack.RemindFolder
             {
                 RefreshDG();
             }
+            frmEdit.Dispose();
         }
         private void frmTafsiliRemindView_Load(object sender, EventArgs e)
         {
