@@ -194,11 +194,13 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
                 // Delete runs inside a transaction on the same context. It is committed only when
                 // Delete returns true, and the grid is reloaded only after that commit.
                 var transaction = db.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
                     if (bll.Delete(ALSARIA.Utility.Types.ToInt(this.ucGrid.GetCurrentCode(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1136))), db))
                     {
                         transaction.Commit();
+                        committed = true;
                         this.RefreshDG();
                     }
                     else
@@ -211,9 +213,12 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
                 }
                 catch (System.Exception ex)
                 {
-                    // Any exception rolls back and shows only the exception message. The list is
-                    // not reloaded.
-                    transaction.Rollback();
+                    // Any exception before the commit rolls back. Only the exception message is
+                    // shown. The list is not reloaded.
+                    if (!committed)
+                    {
+                        transaction.Rollback();
+                    }
                     ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage("", ex.Message);
                     return;
                 }
@@ -250,7 +255,7 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
             // does not select or edit a row.
             if (e.KeyCode == System.Windows.Forms.Keys.Enter)
             {
-                if (this.ucGrid.Focused)
+                if (this.ucGrid.ContainsFocus)
                 {
                     if (this.ForSearch)
                     {
