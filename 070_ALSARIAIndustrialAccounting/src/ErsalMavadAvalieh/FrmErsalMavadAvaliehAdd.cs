@@ -478,6 +478,7 @@ namespace ALSARIA.IndustrialAccounting.ErsalMavadAvalieh
                         {
                             scop.Rollback();
                             OkErrorMessage.ShowMessage(MyBll.LastOperationResult);
+                            return;
                         }
                     }
                     catch (Exception ex)
@@ -488,7 +489,7 @@ namespace ALSARIA.IndustrialAccounting.ErsalMavadAvalieh
                     }
                 }
             }
-            // This runs after the transaction block unless an exception returned early. The form
+            // This runs after the transaction block only when the delete was committed. The form
             // then drops back to new-record mode, and Changed tells the caller the data was
             // modified.
             Changed = true;
