@@ -143,8 +143,9 @@ namespace ALSARIA.IndustrialAccounting.ErsalMavadAvalieh
             toolbar.Button(ButtonType.Add).Enabled = toolbar.Button(ButtonType.Add).Visible = current != null && current.IsAllowed;
             current = ListMahdoodiat.FirstOrDefault(a => a.Name.Equals("uc_Review"));
             current = ListMahdoodiat.FirstOrDefault(a => a.Name.Equals("uc_Update"));
-            toolbar.Button(ButtonType.Delete).Enabled = toolbar.Button(ButtonType.Delete).Visible = current != null && current.IsAllowed;
+            toolbar.Button(ButtonType.Update).Enabled = toolbar.Button(ButtonType.Update).Visible = current != null && current.IsAllowed;
             current = ListMahdoodiat.FirstOrDefault(a => a.Name.Equals("uc_Delete"));
+            toolbar.Button(ButtonType.Delete).Enabled = toolbar.Button(ButtonType.Delete).Visible = current != null && current.IsAllowed;
             current = ListMahdoodiat.FirstOrDefault(a => a.Name.Equals("uc_Search"));
             toolbar.Button(ButtonType.Search).Enabled = toolbar.Button(ButtonType.Search).Visible = current != null && current.IsAllowed;
         }
