@@ -457,6 +457,11 @@ namespace ALSARIA.IndustrialAccounting.FormulTolid
                 ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage("آیا از حذف این کالای مصرفی برای این خط تولید، مطمئن هستید؟");
             if (result != DialogResult.Yes)
                 return;
+            if (IsEditKalaMasrafi && ViewKalaMasrafiList[gridMaghadir.CurrentRowIndex()] == ViewKalaMasrafi)
+            {
+                IsEditKalaMasrafi = false;
+                btnSaveMaghadir.Text = @"ثبت";
+            }
             ViewKalaMasrafiList.RemoveAt(gridMaghadir.CurrentRowIndex());
             FillKalaMasrafGrid();
         }
@@ -857,19 +862,19 @@ namespace ALSARIA.IndustrialAccounting.FormulTolid
                 // themselves.
                 if (e.Shift)
                 {
-                    if (gpZayeaat.Focused)
+                    if (gpZayeaat.ContainsFocus)
                     {
                         btnDeleteSarbar.PerformClick();
                     }
-                    else if (gpHazineh.Focused)
+                    else if (gpHazineh.ContainsFocus)
                     {
                         btnDeleteHazineh.PerformClick();
                     }
-                    else if (gpMaghadir.Focused)
+                    else if (gpMaghadir.ContainsFocus)
                     {
                         btnDeleteKalaMasrafi.PerformClick();
                     }
-                    else if (gpDastmozd.Focused)
+                    else if (gpDastmozd.ContainsFocus)
                     {
                         btnDeleteDastmozd.PerformClick();
                     }
