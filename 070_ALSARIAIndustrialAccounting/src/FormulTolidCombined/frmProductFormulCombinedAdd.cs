@@ -51,6 +51,7 @@ namespace ALSARIA.IndustrialAccounting.FormulTolidCombined
                     ucCode.txtCode.Text = value.Code.ToString();
                     txtTitle.Text = value.Title;
                     txtDescription.Text = value.Description;
+                    chStatus.Checked = value.Dom_ID_Status == 100;
                     // The components are read with their own context, and it is disposed before
                     // RefreshTree opens another one.
                     using (var db = GetDb())
