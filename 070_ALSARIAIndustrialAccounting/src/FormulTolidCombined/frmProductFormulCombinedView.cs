@@ -103,7 +103,7 @@ namespace ALSARIA.IndustrialAccounting.FormulTolidCombined
             mhddv = mhdd.FirstOrDefault(a => a.Name.Equals("navaridForoshPage_btnIns"));
             toolbar.Button(ButtonType.Add).Enabled = toolbar.Button(ButtonType.Add).Visible = mhddv != null && mhddv.IsAllowed;
             mhddv = mhdd.FirstOrDefault(a => a.Name.Equals("navaridForoshPage_btnUpd"));
- 
+            toolbar.Button(ButtonType.Edit).Enabled = toolbar.Button(ButtonType.Edit).Visible = mhddv != null && mhddv.IsAllowed;
             mhddv = mhdd.FirstOrDefault(a => a.Name.Equals("navaridForoshPage_btnDel"));
             toolbar.Button(ButtonType.Delete).Enabled = toolbar.Button(ButtonType.Delete).Visible = mhddv != null && mhddv.IsAllowed;
             mhddv = mhdd.FirstOrDefault(a => a.Name.Equals("navaridForoshPage_btnRefreshList"));
