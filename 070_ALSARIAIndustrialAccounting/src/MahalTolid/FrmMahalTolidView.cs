@@ -279,7 +279,7 @@ namespace ALSARIA.IndustrialAccounting.MahalTolid
             // editing.
             if (e.KeyCode == Keys.Enter)
             {
-                if (grdList.Focused)
+                if (grdList.ContainsFocus)
                 {
                     if (ForSearch)
                     {
