@@ -114,7 +114,11 @@ namespace ALSARIA.IndustrialAccounting.Report
 			// nothing to return for a type that was not registered, as with F2 in the finalize
 			// constructor.
 			if (e.KeyCode == Keys.F2)
-				ucToolbarProperty1.Button(ButtonType.Reoprt).PerformClick();
+			{
+				var btnReoprt = ucToolbarProperty1.Button(ButtonType.Reoprt);
+				if (btnReoprt != null)
+					btnReoprt.PerformClick();
+			}
 			if (e.KeyCode == Keys.Escape)
 				ucToolbarProperty1.Button(ButtonType.Exit).PerformClick();
 			if (e.KeyCode == Keys.P && e.Control)
