@@ -125,9 +125,8 @@ namespace ALSARIA.IndustrialAccounting.Report
             {
                 // Each filter's checkbox and a selected item must both hold, or its ID is sent as
                 // 0. Zero therefore stands for "no filter" on product, warehouse, production line
-                // and workshop. The date bounds are always sent, even when chbDate is unchecked
-                // and the date panel is disabled.
-                lstKala = bll.GetGozareshVoroodKhoroojKarghTolid(ucDate1.GetIntegerDate(), ucDate2.GetIntegerDate(), (chbKala.Checked && ucKala.MyKala != null) ? ucKala.MyKala.ID : 0, (chbAnbar.Checked && ucAnbar.MyAnbar != null) ? ucAnbar.MyAnbar.ID : 0, (chbTolid.Checked && ucTolid.MyTolid != null) ? ucTolid.MyTolid.ID : 0, (chbKargah.Checked && ucKargah.MyObject != null) ? ucKargah.MyObject.ID : 0, db);
+                // and workshop, and on both dates while chbDate is unchecked.
+                lstKala = bll.GetGozareshVoroodKhoroojKarghTolid(chbDate.Checked ? ucDate1.GetIntegerDate() : 0, chbDate.Checked ? ucDate2.GetIntegerDate() : 0, (chbKala.Checked && ucKala.MyKala != null) ? ucKala.MyKala.ID : 0, (chbAnbar.Checked && ucAnbar.MyAnbar != null) ? ucAnbar.MyAnbar.ID : 0, (chbTolid.Checked && ucTolid.MyTolid != null) ? ucTolid.MyTolid.ID : 0, (chbKargah.Checked && ucKargah.MyObject != null) ? ucKargah.MyObject.ID : 0, db);
             }
 
             // A null list means the query failed. The error message is shown, then an empty list
