@@ -106,6 +106,7 @@ namespace ALSARIA.IndustrialAccounting.ResidZayeat
 
 
             Nam = NamMahdodiat.FirstOrDefault(a => a.Name.Equals(Names.Edit));
+            ucToolbar.Button(ButtonType.Edit).Enabled = ucToolbar.Button(ButtonType.Edit).Visible = Nam != null && Nam.IsAllowed;
 
             Nam = NamMahdodiat.FirstOrDefault(a => a.Name.Equals(Names.Inquiry));
 
