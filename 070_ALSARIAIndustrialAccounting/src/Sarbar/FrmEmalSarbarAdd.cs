@@ -346,6 +346,7 @@ namespace ALSARIA.IndustrialAccounting.Sarbar
                     {
                         dbTran.Rollback();
                         OkErrorMessage.ShowMessage(bll.LastOperationResult);
+                        return;
                     }
                 }
                 catch (Exception err)
