@@ -102,6 +102,7 @@ namespace ALSARIA.IndustrialAccounting.Sarbar
             ucToolbarProperty1.Button(ButtonType.New).Enabled = ucToolbarProperty1.Button(ButtonType.New).Visible = mahd != null && mahd.IsAllowed;
 
             mahd = mahdoodiat.FirstOrDefault(a => a.Name.Equals("IsEditAllowed"));
+            ucToolbarProperty1.Button(ButtonType.Edit).Enabled = ucToolbarProperty1.Button(ButtonType.Edit).Visible = mahd != null && mahd.IsAllowed;
 
             mahd = mahdoodiat.FirstOrDefault(a => a.Name.Equals("IsDeleteAllowed"));
             ucToolbarProperty1.Button(ButtonType.Delete).Enabled = ucToolbarProperty1.Button(ButtonType.Delete).Visible = mahd != null && mahd.IsAllowed;
@@ -170,12 +171,14 @@ namespace ALSARIA.IndustrialAccounting.Sarbar
             using (Entity.HesabdariDBDataContext db = GetDb())
             {
                 var tr = db.Database.BeginTransaction();
+                bool committed = false;
 
                 try
                 {
                     if (BLL.Delete(ucGridJanusProperty1.GetCurrentCode("!!!Id").ToInt(), db))
                     {
                         tr.Commit();
+                        committed = true;
                         RefreshDG();
                     }
                     else
@@ -186,7 +189,8 @@ namespace ALSARIA.IndustrialAccounting.Sarbar
                 }
                 catch (Exception ex)
                 {
-                    tr.Rollback();
+                    if (!committed)
+                        tr.Rollback();
                     OkErrorMessage.ShowMessage("", ex.Message);
                 }
             }
