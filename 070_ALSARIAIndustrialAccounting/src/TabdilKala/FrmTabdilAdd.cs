@@ -690,6 +690,7 @@ namespace ALSARIA.IndustrialAccounting.TabdilKala
                         {
                             tran.Rollback();
                             OkErrorMessage.ShowMessage(itemBll.LastOperationResult);
+                            return;
                         }
                     }
                     catch (Exception ex)
@@ -700,8 +701,8 @@ namespace ALSARIA.IndustrialAccounting.TabdilKala
                     }
                 }
 
-                // This reset runs after any outcome except an exception, including a failed
-                // delete. Clearing MyObject empties the form, and ForEdit false turns it back into
+                // This reset runs only after a successful delete.
+                // Clearing MyObject empties the form, and ForEdit false turns it back into
                 // a new-document form.
                 Changed = true;
                 MyObject = null;
