@@ -101,17 +101,16 @@ namespace ALSARIA.IndustrialAccounting.TabdilKala
                     txtAnbar.MyAnbar = null;
                     kalaTX1.MyKala = null;
                     txtTedad.Text = "";
-                    txtprice.Text = "قیمت واحد";
+                    txtprice.Text = "";
                 }
                 else
                 {
                     txtAnbar.SetAnbar(value.Anb_ID);
                     kalaTX1.SetKala(value.Kal_ID);
                     kalaTX1.Restoration_ID = value.Dom_ID_Restoration;
-                    // The "0" format drops decimals, so a fractional quantity or price is shown
-                    // rounded.
-                    txtTedad.Text = value.Tedad.ToString("0");
-                    txtprice.Text = value.Price.ToString("0");
+                    // The quantity and price are shown in full, decimals included.
+                    txtTedad.Text = value.Tedad.ToString();
+                    txtprice.Text = value.Price.ToString();
                     txtDesc.Text = value.Description;
                 }
             }
