@@ -154,7 +154,9 @@ namespace ALSARIA.IndustrialAccounting.TabdilKala
 
             // The review form is modal; only when it returns OK does this screen close with OK, so
             // a cancelled review leaves the selection and filters in place for another try.
-            if (frm.ShowDialog() == DialogResult.OK)
+            DialogResult result = frm.ShowDialog();
+            frm.Dispose();
+            if (result == DialogResult.OK)
             {
                 this.DialogResult = DialogResult.OK;
                 Close();
