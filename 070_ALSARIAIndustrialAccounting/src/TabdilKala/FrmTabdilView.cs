@@ -71,6 +71,7 @@ namespace ALSARIA.IndustrialAccounting.TabdilKala
         }
 
         List<TabdilView> Lst;
+        bool confirmAllowed;
 
         /// <summary>
         /// Reloads Lst from the database for the current financial year and organization, then
@@ -155,7 +156,7 @@ namespace ALSARIA.IndustrialAccounting.TabdilKala
             toolbarProperty1.Button(ButtonType.Delete).Visible = toolbarProperty1.Button(ButtonType.Delete).Enabled = (TabdilList != null && TabdilList.IsAllowed);
 
             TabdilList = mahdodiatList.FirstOrDefault(a => a.Name.Equals(CommandName.FormTaeedTabdilMat));
-            toolbarProperty1.Button(ButtonType.Refresh).Visible = toolbarProperty1.Button(ButtonType.Refresh).Enabled = (TabdilList != null && TabdilList.IsAllowed);
+            confirmAllowed = (TabdilList != null && TabdilList.IsAllowed);
         }
 
 
@@ -241,7 +242,7 @@ namespace ALSARIA.IndustrialAccounting.TabdilKala
 
         void btnFinalize_Click(object sender, EventArgs e)
         {
-            if (this.gridJanusProperty1.CurrentRow() == null)
+            if (!confirmAllowed || this.gridJanusProperty1.CurrentRow() == null)
             {
                 return;
             }
@@ -282,11 +283,11 @@ namespace ALSARIA.IndustrialAccounting.TabdilKala
 
         void btnOpenCloseSanad_Click(object sender, EventArgs e)
         {
-            if (this.gridJanusProperty1.CurrentRow() == null)
+            if (!confirmAllowed || this.gridJanusProperty1.CurrentRow() == null)
             {
                 return;
             }
-            if (MessageForms.YesNoMessage.ShowMessage(Str.SureToCloseMoament) == DialogResult.Yes)
+            if (MessageForms.YesNoMessage.ShowMessage(Str.OpenMoament) == DialogResult.Yes)
             {
                 TabdilBll bll = new TabdilBll(UserStatic.CurrentUser);
                 using (var db = GetDb())
@@ -434,7 +435,7 @@ namespace ALSARIA.IndustrialAccounting.TabdilKala
         {
             // When the form closes with OK, CurrentCode is taken from the selected row, or Str.ALL
             // when no row is selected.
-            CurrentCode = this.gridJanusProperty1.CurrentRow() != null ? gridJanusProperty1.GetCurrentCode(Str.TitleVahed) : Str.ALL;
+            CurrentCode = this.gridJanusProperty1.CurrentRow() != null ? gridJanusProperty1.GetCurrentCode(Str.COD) : Str.ALL;
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();
         }
