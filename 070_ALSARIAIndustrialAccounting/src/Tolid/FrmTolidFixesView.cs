@@ -57,6 +57,9 @@ namespace ALSARIA.IndustrialAccounting.Tolid
         {
             InitializeComponent();
             LstItems = new List<TolidView>();
+            txtSearch.TextChanged += new System.EventHandler(Filter_Changed);
+            cmbField.SelectedIndexChanged += new System.EventHandler(Filter_Changed);
+            cmbVaziat.SelectedIndexChanged += new System.EventHandler(Filter_Changed);
 
             #region collumn set on select column for show cartable reporting
             // The Name values here must match the ColumnSetName of the grid entries below. Every
@@ -318,6 +321,11 @@ namespace ALSARIA.IndustrialAccounting.Tolid
             ucGrdDocument.MoveToRowIndex(lastRowIndex);
         }
 
+        private void Filter_Changed(object sender, EventArgs e)
+        {
+            FilterData();
+        }
+
         #region Toolbar button funcitons
 
         private void btnNew_Click(object sender, EventArgs e)
@@ -346,14 +354,16 @@ namespace ALSARIA.IndustrialAccounting.Tolid
             // Types.ToInt converts the grid's Code cell. The order is loaded from that code before
             // the dialog opens.
             int CodeValue = Types.ToInt(ucGrdDocument.GetCurrentCode("Code"));
-            FrmTolidAddFixed frm = new FrmTolidAddFixed(true);
-            using (var db = GetDb())
+            using (FrmTolidAddFixed frm = new FrmTolidAddFixed(true))
             {
-                frm.MyObject = new ProductFixedBll(CurrentUser).GetByID(CodeValue, db); ;
-            }
-            if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
-            {
-                RefreshDG();
+                using (var db = GetDb())
+                {
+                    frm.MyObject = new ProductFixedBll(CurrentUser).GetByID(CodeValue, db); ;
+                }
+                if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
+                {
+                    RefreshDG();
+                }
             }
         }
         /// <summary>
@@ -455,7 +465,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
             // otherwise it opens the edit form.
             if (e.KeyCode == Keys.Return)
             {
-                if (ucGrdDocument.Focused)
+                if (ucGrdDocument.ContainsFocus)
                 {
                     if (ForSearch)
                     {
@@ -487,7 +497,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
         }
 
         /// <summary>
-        /// When the period checkbox is checked, both dates are sent as 0. The report receives the
+        /// When the period checkbox is unchecked, both dates are sent as 0. The report receives the
         /// rows currently shown in the grid, after filtering, not LstItems.
         /// </summary>
         private void FilterExportToExcel()
@@ -495,7 +505,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
             int FromDate = ucDateFrom.GetIntegerDate();
             int ToDate = ucDateTo.GetIntegerDate();
 
-            if (chkDatePeriod.Checked)
+            if (!chkDatePeriod.Checked)
             {
                 FromDate = 0; ToDate = 0;
             }
