@@ -361,14 +361,16 @@ namespace ALSARIA.IndustrialAccounting.Tolid
             {
                 // MyObject is loaded on a context that is disposed before the dialog is shown, so
                 // the form works on an object detached from that context.
-                var f = new FrmTolidAddFixed(true);
-                using (HesabdariDBDataContext db = GetDb())
+                using (var f = new FrmTolidAddFixed(true))
                 {
-                    f.MyObject = new ProductFloatBll(base.CurrentUser).GetByID(IDSelected, db);
-                }
-                if (f.ShowDialog() == DialogResult.OK)
-                {
-                    RefreshDG();
+                    using (HesabdariDBDataContext db = GetDb())
+                    {
+                        f.MyObject = new ProductFloatBll(base.CurrentUser).GetByID(IDSelected, db);
+                    }
+                    if (f.ShowDialog() == DialogResult.OK)
+                    {
+                        RefreshDG();
+                    }
                 }
             }
             else
@@ -522,13 +524,18 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                 }
             };
 
-            var f = new ReportGenerator.FrmSelectReport(st.ReportType, st);
-            if (f.ShowDialog() != DialogResult.OK)
-                return;
-            int reportId = f.SelectedId;
+            int reportId;
+            using (var f = new ReportGenerator.FrmSelectReport(st.ReportType, st))
+            {
+                if (f.ShowDialog() != DialogResult.OK)
+                    return;
+                reportId = f.SelectedId;
+            }
 
-            var f1 = new ReportGenerator.FrmReportPreview(reportId, st);
-            f1.ShowDialog();
+            using (var f1 = new ReportGenerator.FrmReportPreview(reportId, st))
+            {
+                f1.ShowDialog();
+            }
         }
         /// <summary>
         /// Without a current row the dialog still returns OK, with CurrentCode set to an empty
