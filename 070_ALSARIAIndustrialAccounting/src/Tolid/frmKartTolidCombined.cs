@@ -111,9 +111,12 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                 using (var db = GetDb())
                 {
                     var pf = new FormulTolidBll(CurrentUser).GetByID(value.PF_ID ?? 0, db);
-                    // If no formula is found, the product label keeps the text from the previous
-                    // stage rather than being cleared.
-                    if (pf == null) return;
+                    // If no formula is found, the product label is cleared.
+                    if (pf == null)
+                    {
+                        lblKala.Text = "";
+                        return;
+                    }
                     lblKala.Text = "محصول مرجع : " + new KalaBll(CurrentUser).GetNameByID(pf.Kal_ID, db);
                 }
             }
@@ -169,7 +172,11 @@ namespace ALSARIA.IndustrialAccounting.Tolid
 
         private void Fill()
         {
+            var old = pnl.Controls.Cast<Control>().ToList();
             pnl.Controls.Clear();
+            old.ForEach(c => c.Dispose());
+            if (CurrentState == null)
+                return;
             using (var db = GetDb())
             {
                 // An existing product row for this parent and stage opens in edit mode. Otherwise
@@ -281,8 +288,10 @@ namespace ALSARIA.IndustrialAccounting.Tolid
         /// </summary>
         private void RecordSaved(FormActionType actionType, int id)
         {
+            var old = pnl.Controls.Cast<Control>().ToList();
             pnl.Controls.Clear();
             pnl.Controls.Add(GetFinalMessage());
+            BeginInvoke(new Action(() => old.ForEach(c => c.Dispose())));
         }
 
         protected override void Dispose(bool disposing)
