@@ -210,7 +210,7 @@ namespace ALSARIA.IndustrialAccounting.uc
             }
             if (e.KeyCode == Keys.Space)
                 btnSearch.PerformClick();
-            if (e.Control && e.KeyCode == Keys.Space)
+            else if (e.Control && e.KeyCode == Keys.Space)
                 btnSearch.PerformClick();
         }
 
