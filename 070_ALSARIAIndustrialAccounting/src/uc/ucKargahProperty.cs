@@ -194,6 +194,7 @@ namespace ALSARIA.IndustrialAccounting.uc
                     MyObject = db.OtherProperties.FirstOrDefault(c => c.ID == _Form.CurrentID);
                 }
             }
+            _Form.Dispose();
         }
 
         private void txtCode_Leave(object sender, EventArgs e)
@@ -245,7 +246,7 @@ namespace ALSARIA.IndustrialAccounting.uc
             {
                 btnSearch.PerformClick();
             }
-            if (e.Control && e.KeyCode == Keys.Space)
+            else if (e.Control && e.KeyCode == Keys.Space)
             {
                 btnSearch.PerformClick();
             }
