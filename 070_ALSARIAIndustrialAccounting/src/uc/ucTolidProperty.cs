@@ -175,9 +175,9 @@ namespace ALSARIA.IndustrialAccounting.uc
                     this.lblName.Text = string.Empty;
                     this.lblName.Image = Resource.Images.Png(Resource.ImageType.no_image);
 
-                    // Clearing raises TolidChanged only after at least one pick has been pushed,
+                    // Clearing raises TolidChanged only after at least one product has been shown,
                     // so clearing an untouched control stays silent.
-                    bool changedTolid = TolidChangedEvent != null && SearchHistory != null && SearchHistory.Count > 0;
+                    bool changedTolid = TolidChangedEvent != null && ChangedTolid;
                     if (changedTolid)
                     {
                         TolidChangedEvent();
@@ -186,13 +186,8 @@ namespace ALSARIA.IndustrialAccounting.uc
                 else
                 {
                     {
-                        // Subscribers are notified before the name label and txtCode are
-                        // refreshed. At that moment MyTolid already holds the new product, but the
-                        // displayed text is still the old one.
-                        if (this.TolidChangedEvent != null)
-                        {
-                            this.TolidChangedEvent();
-                        }
+                        // Subscribers are notified after the name label and txtCode are
+                        // refreshed, so the displayed text matches MyTolid.
                         ChangedTolid = true;
                         using (HesabdariDBDataContext db = base.GetDb())
                         {
@@ -213,6 +208,10 @@ namespace ALSARIA.IndustrialAccounting.uc
                         }
                         this.txtCode.Text = value.Code.ToString();
                         this.lblName.Image = Resource.Images.Gif(Resource.GifType.Success);
+                        if (this.TolidChangedEvent != null)
+                        {
+                            this.TolidChangedEvent();
+                        }
                     }
                 }
             }
@@ -353,7 +352,7 @@ namespace ALSARIA.IndustrialAccounting.uc
         {
             // Opens the picker as a dialog. The current pick is pushed to the history and replaced
             // only when the user confirms with OK; a cancel leaves both unchanged.
-            ALSARIA.IndustrialAccounting.Tolid.FrmTolidView frmView = new ALSARIA.IndustrialAccounting.Tolid.FrmTolidView(true);
+            using (ALSARIA.IndustrialAccounting.Tolid.FrmTolidView frmView = new ALSARIA.IndustrialAccounting.Tolid.FrmTolidView(true))
             if (frmView.ShowDialog() == DialogResult.OK)
             {
                 // Push the outgoing pick before MyTolid is overwritten, so Ctrl+Z can return to
@@ -432,7 +431,7 @@ namespace ALSARIA.IndustrialAccounting.uc
             {
                 this.btnSearch.PerformClick();
             }
-            if (e.Control && e.KeyCode == Keys.Space)
+            else if (e.Control && e.KeyCode == Keys.Space)
             {
                 this.btnSearch.PerformClick();
             }
