@@ -13,7 +13,7 @@ namespace ALSARIA.Trade.CustomerClub_BLL.Dal
         /// </summary>
         public List<CustomerReferenceReportView> GetAllView(List<int> lstFcIds, List<int> lstOrgIds, int sDate, int eDate, SqlConnection cnn)
         {
-            // Two columns are aliased ReferenceOrgPersonId, so the view gets only one of them when
+            // Each column is aliased with its own name, so the view maps each one by name when
             // the rows are mapped.
             var query = @"select 	
  
@@ -22,8 +22,8 @@ namespace ALSARIA.Trade.CustomerClub_BLL.Dal
             CCSR.ReferenceOrgPersonId as ReferenceOrgPersonId,
             CCSR.ReferencePromotionId as ReferencePromotionId,
             CCSR.ReferenceSourceId as ReferenceSourceId,
-            CCSRR.CreatorFcUserId as CreatorFcUserId,
-            CCSR.CreatorOrgPersonId as ReferenceOrgPersonId,
+            CCSR.CreatorFcUserId as CreatorFcUserId,
+            CCSR.CreatorOrgPersonId as CreatorOrgPersonId,
             CCSR.ErjaToScId as ErjaToScId,
             CCSR.CiReceptionId as CiReceptionId,
             CCSR.CustomerOrgPersonId as CustomerOrgPersonId,
