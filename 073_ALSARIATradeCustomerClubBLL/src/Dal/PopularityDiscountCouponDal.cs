@@ -71,7 +71,7 @@ namespace ALSARIA.Trade.CustomerClub_BLL.Dal
                                 inner join Acc_Tafsili as TTA on TTA.Taf_ID=P.Taf_ID
                                 inner join Acc_Tafsili as TTB on TTB.Taf_ID=P.Taf_ID_TafsiliForooshandeh
                                 where p.ID_HamkaranType={0} and TTA.Code=e.Code order by p.FromDate desc),-1) as CustomerMojazeSellCode,
-                                isnull((select TTB.Name+N' '+TTB.Family from Man_HamkaranSookht as P
+                                isnull((select top 1 TTB.Name+N' '+TTB.Family from Man_HamkaranSookht as P
                                 inner join Acc_Tafsili as TTA on TTA.Taf_ID=P.Taf_ID
                                 inner join Man_Person as TTB on TTB.Person_ID=P.Person_ID_TafsiliForooshandeh
                                 where p.ID_HamkaranType={1} and TTA.Code=e.Code order by p.FromDate desc),-1) as CustomerMojazeSellName
