@@ -93,7 +93,7 @@ namespace ALSARIA.Trade.CustomerClub_BLL.Dal
             var query = @"
             SELECT		dblcode.AccountCode + '-' + dblcode.TafsiliCode As PersonCode, pn.PN as PersonName,
 						c.ID, c.Code, c.Taf_ID, c.FromDate, c.ToDate, c.Value, c.Description, c.Dom_ID_RowType, c.PCV_Id, c.PWV_Id,
-						Dom_ID, Mat_ID, 
+						c.Dom_ID, c.Mat_ID, 
 						ISNULL(
 							STUFF(
 							(SELECT DISTINCT ', ' + ddef.Title
