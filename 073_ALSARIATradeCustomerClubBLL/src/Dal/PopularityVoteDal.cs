@@ -167,11 +167,12 @@ namespace ALSARIA.Trade.CustomerClub_BLL.Dal
             {
                 typeId = (int)type;
             }
-            // The join uses status only, so each vote pairs with every 1039 row whose status
-            // equals its vote type. A 1035 row with Code 5 gives -5, and two 1034 rows with Codes
+            // The join uses status, and the filter keeps 1039 rows whose detail equals the vote's
+            // reference type, so each vote pairs with those rows whose status equals its vote
+            // type. A 1035 row with Code 5 gives -5, and two 1034 rows with Codes
             // 3 and 4 give [3, 4] for one vote.
             var q = db.PopularityVotes.Join(db.OtherProperties, a => a.Dom_ID_VoteType, p => p.Dom_ID_Status, (a, p) => new { a, p })
-                                  .Where(a => a.a.Taf_ID == tafId && a.p.Dom_ID == 1039)
+                                  .Where(a => a.a.Taf_ID == tafId && a.p.Dom_ID == 1039 && a.p.Dom_ID_Detail == a.a.Dom_ID && (typeId == 0 || a.a.Dom_ID == typeId))
                                   .Select(a => a.a.Dom_ID_VoteType == 1035 ? (a.p.Code * -1) : (a.a.Dom_ID_VoteType == 1034 ? a.p.Code : 0)).ToList();
             return q;
         }
@@ -186,7 +187,7 @@ namespace ALSARIA.Trade.CustomerClub_BLL.Dal
             // Runs the same projection but sums it in the database. For example, an up weight of 3
             // and a down weight of 2 give 3 + (-2) = 1.
             int result = db.PopularityVotes.Join(db.OtherProperties, a => a.Dom_ID_VoteType, p => p.Dom_ID_Status, (a, p) => new { a, p })
-                                  .Where(a => a.a.Taf_ID == tafId && a.p.Dom_ID == 1039)
+                                  .Where(a => a.a.Taf_ID == tafId && a.p.Dom_ID == 1039 && a.p.Dom_ID_Detail == a.a.Dom_ID && (typeId == 0 || a.a.Dom_ID == typeId))
                                   .Select(a => new
                                   {
                                       Score = a.a.Dom_ID_VoteType == 1035 ? (a.p.Code * -1) : (a.a.Dom_ID_VoteType == 1034 ? a.p.Code : 0)
