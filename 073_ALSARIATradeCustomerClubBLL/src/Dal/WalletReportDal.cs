@@ -44,6 +44,7 @@ namespace ALSARIA.Trade.CustomerClub_BLL.Dal {
             var upVote =
                 (from a in db.PopularityVotes
                 where
+                    a.Dom_ID_RowType == (int)Enums.Domain.DomainValues.Wallet &&
                     a.Dom_ID_VoteType == (int)Enums.Domain.DomainValues.UpVote &&
                     a.Taf_ID == tafId &&
                     (a.Bar_ID == null || a.Bar_ID != barIdExpect)
@@ -51,6 +52,7 @@ namespace ALSARIA.Trade.CustomerClub_BLL.Dal {
             var downVote =
                             (from a in db.PopularityVotes
                              where
+                                 a.Dom_ID_RowType == (int)Enums.Domain.DomainValues.Wallet &&
                                  a.Dom_ID_VoteType == (int)Enums.Domain.DomainValues.DownVote &&
                                  a.Taf_ID == tafId &&
                                  (a.Bar_ID == null || a.Bar_ID != barIdExpect)
