@@ -152,9 +152,18 @@ namespace ALSARIA.Trade.CustomerClub_BLL
                 throw new HiException(res);
             }
 
-            // As with medals, update fills a zero code but never rejects a duplicate code.
+            // Update fills a zero code and rejects a code already used by another badge.
             if (entity.Code == 0)
                 entity.Code = dal.FindFreeCode(db);
+            else
+            {
+                PopularityBadge other = dal.GetByCode(entity.Code, db);
+                if (other != null && other.ID != entity.ID)
+                {
+                    res.FarsiMessage = FarsiMessages.CodeTekrariAst;
+                    throw new HiException(res);
+                }
+            }
             CheckBeforeSave(entity, true, db);
             dal.Update(entity, db);
 
