@@ -28,9 +28,9 @@ namespace ALSARIA.Trade.CustomerClub_BLL
             result.Add(new IntializeGrid { NameEnglishCol = "Cus_Name", NameFarsiCol = "مشتری", CanEdit = true, ColumnType = ALSARIA.Enums.JanusColumnType.AutocompleteGridComboColumn});
             result.Add(new IntializeGrid { NameEnglishCol = "NameScore", NameFarsiCol = "نام وزن امتیاز" });
             result.Add(new IntializeGrid { NameEnglishCol = "ScoreWeight", NameFarsiCol = "وزن امتیاز" });
-            // UpDown and UpVote get column totals; DownVote is formatted to two decimals but is
+            // Remind and UpVote get column totals; DownVote is formatted to two decimals but is
             // not summed.
-            result.Add(new IntializeGrid { NameEnglishCol = "UpDown", NameFarsiCol = "یادآور عدد مثبت یا منفی", SumCol=true });
+            result.Add(new IntializeGrid { NameEnglishCol = "Remind", NameFarsiCol = "یادآور عدد مثبت یا منفی", SumCol=true });
             result.Add(new IntializeGrid { NameEnglishCol = "UpVote", NameFarsiCol = "مثبت", SumCol=true});
             result.Add(new IntializeGrid { NameEnglishCol = "DownVote", NameFarsiCol = "منفی", ColumnFormat="n2"});
 
