@@ -256,7 +256,7 @@ namespace Logic
             }
 
             int i;
-            for (i = 0; i < 400; i++)
+            for (i = 0; string.CompareOrdinal(tmp, eDate) < 0; i++)
             {
                 if (tmp == eDate) break;
                 tmp = AddToDate(getYear(tmp), getMonth(tmp), getDay(tmp), 1);
@@ -319,8 +319,9 @@ namespace Logic
 
         public static int TimeDiffInMinutes(string sDate, string sTime, string eDate, string eTime)
         {
-            TimeSpan stime = new TimeSpan(getDay(eDate) - getDay(sDate), getHour(sTime), getMinute(sTime), 0);
-            TimeSpan etime = new TimeSpan(getHour(eTime), getMinute(eTime), 0);
+            int days = sDate.CompareTo(eDate) > 0 ? -DateDiff(sDate, eDate) : DateDiff(sDate, eDate);
+            TimeSpan stime = new TimeSpan(getHour(sTime), getMinute(sTime), 0);
+            TimeSpan etime = new TimeSpan(days, getHour(eTime), getMinute(eTime), 0);
             return (int)stime.Subtract(etime).TotalMinutes;
 
         }
@@ -349,7 +350,7 @@ namespace Logic
                 return string.Empty;
 
             string res = string.Empty;
-            DateTime dt = new DateTime(date.Substring(0, 2).ToInt(), date.Substring(3, 2).ToInt(), date.Substring(6, 4).ToInt());
+            DateTime dt = new DateTime(date.Substring(6, 4).ToInt(), date.Substring(3, 2).ToInt(), date.Substring(0, 2).ToInt());
             PersianCalendar pc = new PersianCalendar();
             _year = pc.GetYear(dt);
             _month = pc.GetMonth(dt);
