@@ -85,7 +85,13 @@ namespace Zenberia
             {
                 string q = "select COUNT(*) from Configuration where Dom_ID = " + ((int)v).ToString();
 
-                int x = ExecuteScalar(q).ToInt();
+                LastOperationResult = string.Empty;
+                object count = ExecuteScalar(q);
+                if (LastOperationResult != string.Empty)
+                {
+                    return false;
+                }
+                int x = count.ToInt();
                 if (x > 0)
                 {
                     q = "Update Configuration set value ='" + tarikh.ToString()
@@ -93,11 +99,10 @@ namespace Zenberia
                 }
                 else
                 {
-                    q = "insert into Configuration values ((select MAX(ID)+1 from Configuration) , "
+                    q = "insert into Configuration values ((select ISNULL(MAX(ID), 0)+1 from Configuration) , "
                             + ((int)v).ToString() + ",\t'" + tarikh.ToString() + "')";
                 }
-                Execute(q);
-                return true;
+                return Execute(q);
             }
             catch (Exception ex)
             {
