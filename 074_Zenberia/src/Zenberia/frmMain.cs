@@ -143,7 +143,8 @@ namespace Zenberia
                 {
                     q = File.ReadAllText(fileName, Encoding.Unicode);
                     ff = new FileInfo(fileName);
-                    if (ff.Name.CompareTo(lastUpdate) > 0)
+                    string namePart = ff.Name.Length > lastUpdate.Length ? ff.Name.Substring(0, lastUpdate.Length) : ff.Name;
+                    if (namePart.CompareTo(lastUpdate) > 0)
                     {
                         executedSec = dal.Execute(q);
                         this.Invoke(d, counter++, (executedSec ? " ok -> " : " fail -> ") + ff.Name);
