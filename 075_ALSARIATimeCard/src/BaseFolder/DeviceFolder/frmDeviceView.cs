@@ -48,8 +48,8 @@ namespace ALSARIA.TimeCard.BaseFolder.DeviceFolder
 
             toolbarbutton.Add(new ALSARIA.UserControls.ToolbarButton { Type = ALSARIA.UserControls.ButtonType.Add, Shortcut = "F2", Click = btnAdd_Click });
             toolbarbutton.Add(new ALSARIA.UserControls.ToolbarButton { Type = ALSARIA.UserControls.ButtonType.Edit, Shortcut = "F3", Click = btnEdit_Click });
-            toolbarbutton.Add(new ALSARIA.UserControls.ToolbarButton { Type = ALSARIA.UserControls.ButtonType.Delete, Shortcut = "F5", Click = btnDelete_Click });
-            toolbarbutton.Add(new ALSARIA.UserControls.ToolbarButton { Type = ALSARIA.UserControls.ButtonType.Refresh, Shortcut = "F1", Click = btnRefresh_Click });
+            toolbarbutton.Add(new ALSARIA.UserControls.ToolbarButton { Type = ALSARIA.UserControls.ButtonType.Delete, Shortcut = "Del", Click = btnDelete_Click });
+            toolbarbutton.Add(new ALSARIA.UserControls.ToolbarButton { Type = ALSARIA.UserControls.ButtonType.Refresh, Shortcut = "F5", Click = btnRefresh_Click });
             toolbarbutton.Add(new ALSARIA.UserControls.ToolbarButton { Type = ALSARIA.UserControls.ButtonType.Submit, Click = DefaultSelect });
             // Custom button identified by its Name. Its click runs the connection test on the
             // selected row.
