@@ -104,7 +104,7 @@ namespace ALSARIA.TimeCard.BaseFolder.MamooriatFolder
         public override bool CheckFormFields()
         {
 
-            if (ucAutoCodeProperty1.chkAutoCode.Checked && ucAutoCodeProperty1.txtCode.IntegerValue == 0)
+            if (!ucAutoCodeProperty1.chkAutoCode.Checked && ucAutoCodeProperty1.txtCode.IntegerValue == 0)
             {
                 OkErrorMessage.ShowMessage(@"کد را وارد کنید");
                 ucAutoCodeProperty1.txtCode.Focus();
