@@ -148,6 +148,9 @@ namespace ALSARIA.TimeCard.Gozaresh
                     return;
             }
 
+            if (ucTafsili1.MyTafsili == null)
+                return;
+
             GozareshTimeCardPerseneliBll bll = new GozareshTimeCardPerseneliBll(CurrentUser);
             FrmPersenelEnterExitAdd frm = new FrmPersenelEnterExitAdd(true);
 
@@ -308,15 +311,25 @@ namespace ALSARIA.TimeCard.Gozaresh
 
                 // On failure the error is shown on the UI thread and the list is reset to empty,
                 // so the grid is cleared instead of keeping stale rows.
-                this.Invoke(new frmBase.delVoid(() => OkErrorMessage.ShowMessage(ex)));
+                try
+                {
+                    this.Invoke(new frmBase.delVoid(() => OkErrorMessage.ShowMessage(ex)));
+                }
+                catch (ObjectDisposedException) { return; }
+                catch (InvalidOperationException) { return; }
                 lstAllView = new List<GozareshTimeCardView>();
             }
 
             if (lstAllView == null)
                 lstAllView = new List<GozareshTimeCardView>();
 
-            // Always reached, so btnLoad is re-enabled whether or not the fetch succeeded.
-            ucGridJanus1.Invoke(new frmBase.delVoid(FillGrid));
+            // Reached while the form is open, so btnLoad is re-enabled whether or not the fetch succeeded.
+            try
+            {
+                ucGridJanus1.Invoke(new frmBase.delVoid(FillGrid));
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
         }
         private void btnLoad_Click(object sender, EventArgs e)
         {
