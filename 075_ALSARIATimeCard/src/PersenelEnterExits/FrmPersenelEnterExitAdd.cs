@@ -98,9 +98,9 @@ namespace ALSARIA.TimeCard.PersenelEnterExits
                 {
                     tafsiliProperty.SetTafsili(value.Taf_ID);
                     dateControl.SetIntegerDate(value.Tarikh);
-                    // Values above 24*60 are next-day entries. For example, a Saat of 1530 shows a
+                    // Values at or above 24*60 are next-day entries. For example, a Saat of 1530 shows a
                     // time of 90 and checks the next-day box.
-                    if (value.Saat > 24 * 60)
+                    if (value.Saat >= 24 * 60)
                     {
                         ucTime.SetShortTime(value.Saat -( 24 * 60));
                     }
@@ -109,7 +109,7 @@ namespace ALSARIA.TimeCard.PersenelEnterExits
                         ucTime.SetShortTime(value.Saat);
                     }
 
-                    chkNextDayItem.Checked = value.Saat > (24 * 60);
+                    chkNextDayItem.Checked = value.Saat >= (24 * 60);
                 }
                 else
                 {
