@@ -32,7 +32,7 @@ partial class FrmShiftWorkGroupAdd
         this.tableLayout1.ColumnCount = 2;
         this.tableLayout1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
         this.tableLayout1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-        this.tableLayout1.Controls.Add(this.txtDescription, 0, 3);
+        this.tableLayout1.Controls.Add(this.txtDescription, 1, 3);
         this.tableLayout1.Controls.Add(this.ucShift1, 0, 1);
         this.tableLayout1.Controls.Add(this.ucWorkGroup1, 0, 0);
         this.tableLayout1.Controls.Add(this.txtPriority, 1, 2);
@@ -58,7 +58,7 @@ partial class FrmShiftWorkGroupAdd
         this.txtDescription.Font = new System.Drawing.Font("B Yekan", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
         this.txtDescription.HelpIndex = null;
         this.txtDescription.Location = new System.Drawing.Point(3, 99);
-        this.txtDescription.MaxLength = 2;
+        this.txtDescription.MaxLength = 32767;
         this.txtDescription.Multiline = true;
         this.txtDescription.Name = "txtDescription";
         this.txtDescription.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
