@@ -165,9 +165,10 @@ public partial class FrmShiftWorkGroupAdd : frmBaseNew
                 transaction.Rollback();
             }
         }
-        catch (Exception )
+        catch (Exception ex)
         {
             transaction.Rollback();
+            OkErrorMessage.ShowMessage(ex.Message);
         }
     }
     void ButtonExitClick()
