@@ -42,8 +42,8 @@ namespace ALSARIA.TimeCard.ShiftWorkGroupFolder
         /// </summary>
         private WorkGroup _entityWorkGroup;
         /// <summary>
-        /// Shared by the loader thread, which replaces it, and the UI thread, which binds copies of
-        /// it; set to null when the form closes.
+        /// Replaced on the UI thread with the latest loader's result, and bound to the grid as
+        /// copies of it; set to null when the form closes.
         /// </summary>
         private List<ShiftWorkGroupView> ListOfShiftWorkGroupView;
         private Thread ThreadThreadLoadDataForDG;
@@ -170,41 +170,54 @@ namespace ALSARIA.TimeCard.ShiftWorkGroupFolder
         public void LoadDataForDGThread()
         {
             var bll = new ShiftWorkGroupBll(UserStatic.CurrentUser);
-            if (ListOfShiftWorkGroupView != null)
-            {
-                ListOfShiftWorkGroupView.Clear();
-            }
+            var current = Thread.CurrentThread;
+            List<ShiftWorkGroupView> result;
             if (EntityWorkGroup != null)
             {
                 using (HesabdariDBDataContext dbSave = GetDb())
                 {
-                    ListOfShiftWorkGroupView = bll.GetAllView(dbSave, EntityWorkGroup.ID);
+                    result = bll.GetAllView(dbSave, EntityWorkGroup.ID);
                 }
             }
             else
             {
-                ListOfShiftWorkGroupView = new List<ShiftWorkGroupView>();
+                result = new List<ShiftWorkGroupView>();
             }
 
             // Guards against a null result from the BLL, so AfterLoadWorker always gets a list to
             // copy.
-            if (ListOfShiftWorkGroupView == null)
+            if (result == null)
             {
-                ListOfShiftWorkGroupView = new List<ShiftWorkGroupView>();
+                result = new List<ShiftWorkGroupView>();
             }
 
-            // Skips the hand-off while the form is being disposed, since Invoke needs a live
-            // window handle.
-            if (!this.Disposing)
+            // Skips the hand-off while the form is being or has been disposed, since Invoke needs
+            // a live window handle.
+            if (!this.Disposing && !this.IsDisposed)
             {
-                ucGridProperty1.Invoke(new delVoid(AfterLoadWorker));
+                try
+                {
+                    ucGridProperty1.Invoke(new delVoid(() =>
+                    {
+                        if (current != ThreadLoadDataForDG)
+                            return;
+                        if (ListOfShiftWorkGroupView != null)
+                        {
+                            ListOfShiftWorkGroupView.Clear();
+                        }
+                        ListOfShiftWorkGroupView = result;
+                        AfterLoadWorker();
+                    }));
+                }
+                catch (ObjectDisposedException) { }
+                catch (InvalidOperationException) { }
             }
         }
         #endregion LoadDataForDGThread
         #region RefreshDG
         /// <summary>
         /// Returns at once after showing the overlay. Calling it twice in a row starts two loaders,
-        /// and each binds its own result when it finishes.
+        /// and only the latest one binds its result when it finishes.
         /// </summary>
         public override void RefreshDG()
         {
@@ -502,7 +515,8 @@ namespace ALSARIA.TimeCard.ShiftWorkGroupFolder
             }
             this.EntityWorkGroup = (WorkGroup)comboboxWorkGroup.SelectedItem;
 
-            RefreshDG();
+            if (IsHandleCreated)
+                RefreshDG();
         }
         #endregion sComboBox1_SelectedIndexChanged
 
