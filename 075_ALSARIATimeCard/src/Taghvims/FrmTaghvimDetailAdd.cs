@@ -331,7 +331,7 @@ namespace ALSARIA.TimeCard.Taghvims
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 50F));
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 150F));
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            this.tableLayoutPanel1.Controls.Add(this.txtDescription, 0, 4);
+            this.tableLayoutPanel1.Controls.Add(this.txtDescription, 1, 4);
             this.tableLayoutPanel1.Controls.Add(this.lblDate, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.ucDate1, 1, 1);
             this.tableLayoutPanel1.Controls.Add(this.taghvimSearchUserControl1, 0, 0);
