@@ -122,26 +122,36 @@ namespace ALSARIA.TimeCard.Taghvims
             // Opens its own context because this code runs on a worker thread, separate from any
             // context used on the UI thread.
             TaghvimBll bll = new TaghvimBll(UserStatic.CurrentUser);
-            // Clearing the old list is safe here because the grid holds its own ToList copy of it.
-            if (dt != null)
-                dt.Clear();
+            List<Entity.Calendar> result;
             using (HesabdariDBDataContext db = GetDb())
             {
-                dt = bll.GetAllView(db);
+                result = bll.GetAllView(db);
             }
-            if (dt != null)
+            if (result != null)
             {
             }
             else
             {
                 // A null result becomes an empty list, so FillDataGrid's dt.ToList() still works
                 // and the grid shows no rows.
-                dt = new List<Entity.Calendar>();
+                result = new List<Entity.Calendar>();
             }
-            // The UI call is skipped while the form is disposing.
-            if (!this.Disposing)
+            // The UI call is skipped once the form is disposing or disposed.
+            if (!this.Disposing && !this.IsDisposed && gridList.IsHandleCreated)
             {
-                gridList.Invoke(new frmBase.delVoid(FillDataGrid));
+                try
+                {
+                    gridList.Invoke(new Action(() =>
+                    {
+                        // Clearing the old list is safe here because the grid holds its own ToList copy of it.
+                        if (dt != null)
+                            dt.Clear();
+                        dt = result;
+                        FillDataGrid();
+                    }));
+                }
+                catch (ObjectDisposedException) { }
+                catch (InvalidOperationException) { }
             }
         }
         /// <summary>
