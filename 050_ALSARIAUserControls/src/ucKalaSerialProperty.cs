@@ -137,7 +137,7 @@ namespace ALSARIA.UserControls
                list= b.GetList(KalId, db);
 
             }
-            var s = new Forms.FrmSearch(Cols,list , "ucKalaSerialProperty", "Mat_ID", "Serial");
+            using var s = new Forms.FrmSearch(Cols,list , "ucKalaSerialProperty", "Mat_ID", "Serial");
             s.SetFrmAlign(s, this, base.Width);
             s.txtWidth = txtSerial.Width;
             s.LastKeyPressed = txtSerial.GetLastPressedKey();
@@ -266,7 +266,7 @@ namespace ALSARIA.UserControls
                 }
                 
             }
-            if (e.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space && !e.Control)
             {
                 btnSearch.PerformClick();
             }
