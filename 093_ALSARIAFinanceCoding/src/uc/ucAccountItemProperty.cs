@@ -52,6 +52,10 @@ namespace ALSARIA.Finance.Coding.uc
                     this.lblName.Text = string.Empty;
                     this.txtAccountItemCode.Text = string.Empty;
                     this.lblName.Image = ALSARIA.Resource.Images.Png(ALSARIA.Resource.ImageType.Personel);
+                    if (this.AccountItemChangedEvent != null)
+                    {
+                        this.AccountItemChangedEvent.Invoke();
+                    }
                 }
                 else
                 {
@@ -92,7 +96,7 @@ namespace ALSARIA.Finance.Coding.uc
 
         private void btnChooseOrAddNewSupplier_Click(object sender, EventArgs e)
         {
-            FrmHesabFareeView view = new FrmHesabFareeView(this.MyNoe, Types.ToInt(this.drp.SelectedValue));
+            using FrmHesabFareeView view = new FrmHesabFareeView(this.MyNoe, Types.ToInt(this.drp.SelectedValue));
             if (view.ShowDialog() == DialogResult.OK)
             {
                 this.SetAccountItem(view.CurrentID);
