@@ -276,7 +276,7 @@ namespace ALSARIA.UserControls
             }
 
 
-            var frm = new FrmSearch(Columns, lstitems, StringTable.Get(824, "جستجوی غرفه"), "Code", "Title");
+            using var frm = new FrmSearch(Columns, lstitems, StringTable.Get(824, "جستجوی غرفه"), "Code", "Title");
 
             // Aligns the dialog using the control's width minus the caption label, matches the
             // code box width and hands over the last key typed in the box.
