@@ -162,7 +162,7 @@ namespace ALSARIA.UserControls
             List<OtherProperty> lst = null;
             using (var db = GetDb())
                 lst = new GrooheKhadamatBll(UserStatic.CurrentUser).GetAll(db);
-            var frmS = new FrmSearch(ls, lst, "گروه خدمات", "Code", "Name");
+            using var frmS = new FrmSearch(ls, lst, "گروه خدمات", "Code", "Name");
             frmS.SetFrmAlign(frmS, this, Width-LabelName.Width);
             frmS.txtWidth = txtCode.Width;
             frmS.LastKeyPressed = txtCode.GetLastPressedKey();
