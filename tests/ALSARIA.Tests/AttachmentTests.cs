@@ -139,6 +139,38 @@ namespace ALSARIA.Tests
         }
 
         /// <summary>
+        /// A file whose name has no extension, attached in the attachment window a record's button opens, is stored
+        /// under its whole name with no extension.
+        /// </summary>
+        [Fact]
+        public void AFileWithNoExtensionIsStoredUnderItsWholeName()
+        {
+            Admin();
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "notes9924");
+            System.IO.File.WriteAllBytes(file, new byte[] { 9, 9, 2, 4 });
+            var shown = new List<string>();
+            var answer = Answer(file, shown);
+            try
+            {
+                using (var att = new frmAttachment(AttachmentType.Kala, 992302))
+                {
+                    att.Show();
+                    att.ucAttachment1.btnAdd.PerformClick();
+                }
+                using (var db = Global.GetDB())
+                {
+                    var row = db.Attachments.AsNoTracking().Single(a => a.Reference_ID == 992302 && a.Dom_ID_AttachmentType == (int)AttachmentType.Kala);
+                    Assert.Equal(new[] { "notes9924", "" }, new[] { row.FileName, row.FileExtension });
+                }
+                Assert.Empty(shown);
+            }
+            finally
+            {
+                answer.Dispose();
+            }
+        }
+
+        /// <summary>
         /// A car is added in its form opened from its menu row (the account, the plate and the model typed in); the
         /// form refuses a car with no account and keeps open.
         /// </summary>
