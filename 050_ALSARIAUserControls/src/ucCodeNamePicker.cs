@@ -157,7 +157,7 @@ namespace ALSARIA.UserControls
                 new IntializeGrid{ NameEnglishCol="Code",NameFarsiCol="کد",Width=50 },
                 new IntializeGrid{ NameEnglishCol=titleColumn,NameFarsiCol="نام",Width=150 }
             };
-            var frm = new FrmSearch(cols, lst, LabelText, "Code", titleColumn);
+            using var frm = new FrmSearch(cols, lst, LabelText, "Code", titleColumn);
             frm.SetFrmAlign(frm, this, Width - LabelName.Width);
             frm.txtWidth = txtCode.Width;
             frm.LastKeyPressed = txtCode.GetLastPressedKey();
