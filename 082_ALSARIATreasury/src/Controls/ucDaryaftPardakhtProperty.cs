@@ -383,7 +383,7 @@ namespace ALSARIA.Treasury.Controls
                     MyDaryaftPardakht = new DaryaftPardakhtBll(UserStatic.CurrentUser, MasterNoe).GetByID(lastach[myCol], db);
                 }
             }
-            if (e.KeyCode == Keys.Space) { btnSearch.PerformClick(); }
+            if (e.KeyCode == Keys.Space && !e.Control) { btnSearch.PerformClick(); }
             if (e.Control && e.KeyCode == Keys.Space) { btnSearch.PerformClick(); }
         }
     }
