@@ -250,7 +250,7 @@ namespace ALSARIA.Human.Prescription.uc
                 using (var db = GetDb())
                     MyFormula = new PrescriptionFormulaBll(UserStatic.CurrentUser).GetByID(formulaHistory[historyIndex], db);
             }
-            if (e.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space && !e.Control)
             {
                 btnSearch.PerformClick();
             }
