@@ -201,7 +201,7 @@ public partial class ucAccountKolProperty : UserControl
             using var db = Global.GetDB();
             MyKol = new KolBll(UserStatic.CurrentUser).GetByID(MyKolHistoryItem[KolHistoryCurrentIndex], db);
         }
-        if (e.KeyCode == Keys.Space)
+        if (e.KeyCode == Keys.Space && !e.Control)
         {
             btnSearch.PerformClick();
 
