@@ -478,7 +478,7 @@ namespace ALSARIA.Repaire
                 }
             }
             // Space opens the search dialog from the text box.
-            if (e.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space && !e.Control)
                 btnSearch.PerformClick();
             if (e.KeyCode == Keys.Space && e.Control)
                 btnSearch.PerformClick();
