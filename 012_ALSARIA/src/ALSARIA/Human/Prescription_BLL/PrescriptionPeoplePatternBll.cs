@@ -23,7 +23,7 @@ namespace ALSARIA.Human.Prescription_BLL
             entity.ID = db.PrescriptionPeoplePatterns.Any() ? db.PrescriptionPeoplePatterns.Max(p => p.ID) + 1 : 1;
             entity.Kar_ID_Creator = CurrentUser.ID;
             entity.TarikhSabt = ALSARIA.Utility.PersianNowDate.NowInt();
-            entity.SaatSabt = System.DateTime.Now.Hour * 60 + System.DateTime.Now.Minute;
+            entity.SaatSabt = ALSARIA.Utility.PersianNowDate.NowTimeInt();
             db.PrescriptionPeoplePatterns.Add(entity);
             db.SaveChanges();
             return true;
