@@ -196,19 +196,22 @@ namespace Logic
 
         public static string nowTime()
         {
-            string res = DateTime.Now.Hour.ToString("00") + DateTime.Now.Minute.ToString("00");
+            DateTime time = DateTime.Now;
+            string res = time.Hour.ToString("00") + time.Minute.ToString("00");
             return res;
         }
 
         public static string nowTimeColon()
         {
-            string res = DateTime.Now.Hour.ToString("00") + ":" + DateTime.Now.Minute.ToString("00");
+            DateTime time = DateTime.Now;
+            string res = time.Hour.ToString("00") + ":" + time.Minute.ToString("00");
             return res;
         }
 
         public static string nowTimeColon(string seprator)
         {
-            string res = DateTime.Now.Hour.ToString("00") + seprator + DateTime.Now.Minute.ToString("00");
+            DateTime time = DateTime.Now;
+            string res = time.Hour.ToString("00") + seprator + time.Minute.ToString("00");
             return res;
         }
 
