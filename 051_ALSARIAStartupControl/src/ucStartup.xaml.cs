@@ -622,7 +622,7 @@ namespace ALSARIA.Startup.Control
                     }
                     else
                     {
-                        lst = lst.Where(a => a.Place_Title.Trim().Replace("ی", "ي").Replace("ک", "ك").Contains(allString[0]) && a.Place_Title.Trim().Replace("ی", "ي").Replace("ک", "ك").Contains(allString[1]) && a.Place_Title.Trim().Replace("ی", "ي").Replace("ک", "ك").Contains(allString[2]) && a.Place_Title.Trim().Replace("ی", "ي").Replace("ک", "ك").Contains(allString[3])).OrderBy(a => a.Place_Title).ToList();
+                        lst = lst.Where(a => allString.All(t => a.Place_Title.Trim().Replace("ی", "ي").Replace("ک", "ك").Contains(t))).OrderBy(a => a.Place_Title).ToList();
                     }
                 }
                 else
@@ -708,7 +708,7 @@ namespace ALSARIA.Startup.Control
                     }
                     else
                     {
-                        lst = lst.Where(a => a.Place_Title.Trim().Replace("ی", "ي").Replace("ک", "ك").Contains(allString[0]) && a.Place_Title.Trim().Replace("ی", "ي").Replace("ک", "ك").Contains(allString[1]) && a.Place_Title.Trim().Replace("ی", "ي").Replace("ک", "ك").Contains(allString[2]) && a.Place_Title.Trim().Replace("ی", "ي").Replace("ک", "ك").Contains(allString[3])).OrderBy(a => a.Place_Title).ToList();
+                        lst = lst.Where(a => allString.All(t => a.Place_Title.Trim().Replace("ی", "ي").Replace("ک", "ك").Contains(t))).OrderBy(a => a.Place_Title).ToList();
                     }
                 }
                 else

@@ -419,10 +419,7 @@ namespace ALSARIA.Startup.Control
                     else
                     {
                         filteredMenu = filteredMenu.Where(a =>
-                        a.Place_Title.Trim().Replace("ي", "ی").Replace("ك", "ک").Contains(items[0]) &&
-                        a.Place_Title.Trim().Replace("ي", "ی").Replace("ك", "ک").Contains(items[1]) &&
-                        a.Place_Title.Trim().Replace("ي", "ی").Replace("ك", "ک").Contains(items[2]) &&
-                        a.Place_Title.Trim().Replace("ي", "ی").Replace("ك", "ک").Contains(items[3])
+                        items.All(i => a.Place_Title.Trim().Replace("ي", "ی").Replace("ك", "ک").Contains(i))
                         ).OrderBy(b => b.Place_Title).ToList();
                     }
                 }
