@@ -112,6 +112,7 @@ namespace ALSARIA.Support
             {
                 RefreshDG();
             }
+            Frm.Dispose();
         }
         private void chjasnewcontrol_MinMaxHour_CheckedChanged(object sender, EventArgs e)
         {
@@ -148,6 +149,7 @@ namespace ALSARIA.Support
             {
                 RefreshDG();
             }
+            Frm.Dispose();
         }
         private void btnDelete_Click(object sender, EventArgs e)
         {
@@ -252,6 +254,7 @@ namespace ALSARIA.Support
             {
                 RefreshDG();
             }
+            Frm.Dispose();
         }
         private void SupportItemView_FormClosing(object sender, FormClosingEventArgs e)
         {

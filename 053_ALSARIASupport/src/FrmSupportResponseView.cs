@@ -206,7 +206,7 @@ namespace ALSARIA.Support
             frm.ShowDialog();
             if (frm.Changed || frm.DialogResult == DialogResult.OK)
                 RefreshDG();
-
+            frm.Dispose();
         }
 
         private void FrmSupportItem_FormClosing(object sender, FormClosingEventArgs e)
