@@ -175,7 +175,7 @@ namespace ALSARIA.CallCenter.Campaign
             if (ucGrid1.CurrentRow() == null)
                 return;
             int campaignId = ucGrid1.GetCurrentCode("ID").ToInt();
-            frmCampaignItemView frm = new(campaignId);
+            using frmCampaignItemView frm = new(campaignId);
             if (frm.ShowDialog() == DialogResult.OK)
             {
 
