@@ -69,10 +69,11 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
             }
             catch (Exception ex)
             {
+                lstNote = null;
                 ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
             }
-            // A failed load leaves lstNote null on the first call, or holding the previous result
-            // on later calls; an empty list keeps the grid bindable.
+            // A failed load clears lstNote so no rows from an earlier filter remain; an empty
+            // list keeps the grid bindable.
             if (lstNote == null) lstNote = new List<NoteView>();
             // ToList binds a copy, so the grid never shares the field's list instance.
             dg.DataSource = lstNote.ToList();
