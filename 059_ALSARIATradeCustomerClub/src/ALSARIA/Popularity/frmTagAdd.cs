@@ -91,8 +91,8 @@ namespace ALSARIA.Popularity
 			set
 			{
 				base.ForEdit = value;
-				// The caption follows the mode every time ForEdit is set.
-				this.Text = value ? "ویرایش  " : "ثبت   ";
+				// The mode word is put before the designer's title.
+				this.Text = (value ? "ویرایش  " : "ثبت   ") + this.Text;
 			}
 		}
 
