@@ -598,5 +598,21 @@ namespace ALSARIA.Tests
                 Assert.Equal((7m, (int)PopularityVoteType.UpVote, "مشتری رای ۱۸۶"), (row.Value, row.Dom_ID_VoteType, row.User_Title));
             }
         }
+
+        [Fact]
+        public void PopularityVoteOpensForEditWithItsValue()
+        {
+            var user = Admin();
+            var vote = new PopularityVote { Dom_ID = (int)PopularityVoteReferencesType.NoReference, Taf_ID = 18621, Value = 4, Dom_ID_VoteType = (int)PopularityVoteType.UpVote, Dom_ID_RowType = 1687, Tarikh = 14050315, Description = "" };
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 18621, Code = 18621, Title = "مشتری رای ۱۸۶۲", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+                Assert.True(new PopularityVoteBll(user).Add(vote, db));
+            }
+            // What the vote list's Edit button opens for the current row.
+            using (var frm = new ALSARIA.Trade.CustomerClub.OperationFolder.frmPopularityVoteAdd(true, vote.ID))
+                Assert.Equal("4", frm.Controls.Find("txtValue", true)[0].Text);
+        }
     }
 }

@@ -641,5 +641,37 @@ namespace ALSARIA.Tests
                 Assert.Equal("https://example.com/98051.png", row.Url);
             }
         }
+
+        [Fact]
+        public void The_main_picture_of_a_goods_stays_main_when_frmKalaSiteManager_saves_it_again()
+        {
+            int kalId = NewGoods("98052", "کالای 98052");
+            var user = User();
+            user.lstActivedSystem.Add((int)SystemsType.WebsiteManager);
+            using (var db = Global.GetDB())
+                Assert.True(new KalaSiteManagerBll(user).Save(kalId, new List<KalaProperty>
+                {
+                    new KalaProperty { Dom_ID = 2182 },
+                    new KalaProperty { Dom_ID = 2184, Value = "https://example.com/98052a.png", Percent = 0 },
+                    new KalaProperty { Dom_ID = 2184, Value = "https://example.com/98052b.png", Percent = 1 },
+                }, db));
+            var shown = new List<string>();
+            var messages = CloseMessages(shown);
+            try
+            {
+                using (var frm = new HIAssembly().LoadFormWithAssembly("ALSARIA.Base.Goods", "ALSARIA.Base.Goods.frmKalaSiteManager", kalId))
+                {
+                    frm.Show();
+                    Find<ucToolbarProperty>(frm, "ucToolbarProperty1").Button(ButtonType.Save).PerformClick();
+                    Assert.True(frm.DialogResult == DialogResult.OK, string.Join(" | ", shown));
+                }
+            }
+            finally
+            {
+                messages.Dispose();
+            }
+            using (var db = Global.GetDB())
+                Assert.All(db.KalaProperties.Where(p => p.Kal_ID == kalId && p.Dom_ID == 2184).ToList(), p => Assert.Equal(p.Value.EndsWith("b.png") ? 1 : 0, p.Percent));
+        }
     }
 }
