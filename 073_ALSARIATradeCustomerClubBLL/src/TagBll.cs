@@ -91,10 +91,13 @@ namespace ALSARIA.Trade.CustomerClub_BLL {
                 res.FarsiMessage = FarsiMessages.AlrifenVaredNashode;
                 throw new HiException(res);
             }
-            // Unlike Add, a nonzero code is not checked for duplicates here, so an update can keep
-            // or set any code.
+            // A zero code gets a free one; a nonzero code used by another tag is rejected.
             if (entity.Code == 0)
                 entity.Code = TagDal.FindFreeCode(db);
+            else if (TagDal.GetByCode(entity.Code, db) is OtherProperty other && other.ID != entity.ID) {
+                res.FarsiMessage = FarsiMessages.CodeTekrariAst;
+                throw new HiException(res);
+            }
             entity.Dom_ID = 1028;
             TagDal.Update(entity, db);
             res.FarsiMessage = FarsiMessages.RecordUpdated;
