@@ -128,10 +128,14 @@ namespace ALSARIA.Trade.CustomerClub_BLL
                 throw new HiException(res);
             }
 
-            // Update never checks code uniqueness. It only fills in a code when the caller left it
-            // at zero.
+            // A zero code gets a free one; a code used by another medal is rejected.
             if (entity.Code == 0)
                 entity.Code = dal.FindFreeCode(db);
+            else if (dal.GetByCode(entity.Code, db) is OtherProperty other && other.ID != entity.ID)
+            {
+                res.FarsiMessage = FarsiMessages.CodeTekrariAst;
+                throw new HiException(res);
+            }
 
             entity.Dom_ID = (int)ALSARIA.Enums.DomainAmounts.Medal;
 
