@@ -243,6 +243,21 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void WalletBalanceLeavesScoreVotesOut()
+        {
+            var user = Admin();
+            using (var db = Global.GetDB())
+            {
+                // A wallet credit (1688) and a score up-vote (1687) of the same customer.
+                db.PopularityVotes.AddRange(
+                    new PopularityVote { ID = 49491, Dom_ID_RowType = 1688, Dom_ID_VoteType = 1034, Taf_ID = 49491, Value = 100000, Tarikh = 14050301 },
+                    new PopularityVote { ID = 49492, Dom_ID_RowType = 1687, Dom_ID_VoteType = 1034, Taf_ID = 49491, Value = 5, Tarikh = 14050302 });
+                db.SaveChanges();
+                Assert.Equal(100000m, new WalletReportBll(user).GetWalletPrice(49491, 0, db));
+            }
+        }
+
+        [Fact]
         public void BirthdaysOfTheDayAreListedAndAnInvalidDateIsRefused()
         {
             var user = Admin();
