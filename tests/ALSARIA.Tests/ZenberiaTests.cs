@@ -46,6 +46,32 @@ namespace ALSARIA.Tests
             }
         }
 
+        [Fact]
+        public void AScriptOfTheLastUpdateDateIsNotRunAgain()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "zen9921_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(DatabaseFixture.Root, "074_Zenberia/bin/Debug/net48/Zenberia.exe"), Path.Combine(dir, "Zenberia.exe"));
+            using (var cnn = new SqlConnection(fixture.ConnectionString))
+            {
+                try
+                {
+                    cnn.Execute("DELETE FROM Configuration WHERE Dom_ID = 1314");
+                    cnn.Execute("CREATE TABLE Zen9921 (ID INT)");
+                    // The same folder, updated on 1403-05-01 and again on 1403-05-02: the script of 1403-05-01 runs once.
+                    string q = Scripts(dir, "q", ("1403-05-01.sql", "INSERT INTO Zen9921 VALUES (9921001)"));
+                    Run(dir, q, 14030501);
+                    Run(dir, q, 14030502);
+                    Assert.Equal(new[] { 9921001 }, cnn.Query<int>("SELECT ID FROM Zen9921").ToArray());
+                }
+                finally
+                {
+                    cnn.Execute("DELETE FROM Configuration WHERE Dom_ID = 1314");
+                    Directory.Delete(dir, true);
+                }
+            }
+        }
+
         private static string Scripts(string dir, string folder, params (string Name, string Sql)[] files)
         {
             string path = Path.Combine(dir, folder);
