@@ -528,6 +528,11 @@ namespace ALSARIA.IndustrialAccounting.FormulTolid
                 ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage("آیا از حذف این کالای مصرفی برای این خط تولید، مطمئن هستید؟");
             if (result != DialogResult.Yes)
                 return;
+            if (IsEditHazineh && ViewHazinehList[gridHazineh.CurrentRowIndex()] == ViewHazineh)
+            {
+                IsEditHazineh = false;
+                btnSaveHazineh.Text = @"ثبت";
+            }
             ViewHazinehList.RemoveAt(gridHazineh.CurrentRowIndex());
             FillHazinehGrid();
         }
@@ -590,6 +595,11 @@ namespace ALSARIA.IndustrialAccounting.FormulTolid
                 ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage("آیا از حذف این کالای مصرفی برای این خط تولید، مطمئن هستید؟");
             if (result != DialogResult.Yes)
                 return;
+            if (IsEditDastmozd && ViewDastmozdList[gridDastmozd.CurrentRowIndex()] == ViewDastmozd)
+            {
+                IsEditDastmozd = false;
+                btnSaveDastmozd.Text = @"ثبت";
+            }
             ViewDastmozdList.RemoveAt(gridDastmozd.CurrentRowIndex());
             FillDastmozdGrid();
         }
@@ -668,6 +678,11 @@ namespace ALSARIA.IndustrialAccounting.FormulTolid
                 ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage("آیا از حذف این کالای مصرفی برای این خط تولید، مطمئن هستید؟");
             if (result != DialogResult.Yes)
                 return;
+            if (IsEditSarbar && ViewZayeaatList[gridZayeaat.CurrentRowIndex()] == ViewZayeaat)
+            {
+                IsEditSarbar = false;
+                btnSaveSarbar.Text = @"ثبت";
+            }
             ViewZayeaatList.RemoveAt(gridZayeaat.CurrentRowIndex());
             FillZayeaatGrid();
         }
