@@ -218,6 +218,7 @@ namespace ALSARIA.IndustrialAccounting.MahalTolid
                     // success; on a false result or an exception it rolls back, so no partial
                     // delete is kept.
                     var transaction = db.Database.BeginTransaction();
+                    bool committed = false;
                     try
                     {
                         // The id is read from the current row's hidden "ID" value, which is not
@@ -225,6 +226,7 @@ namespace ALSARIA.IndustrialAccounting.MahalTolid
                         if (bll.Delete(Types.ToInt(grdList.GetCurrentCode("ID")), db))
                         {
                             transaction.Commit();
+                            committed = true;
                             RefreshDG();
                         }
                         else
@@ -237,7 +239,8 @@ namespace ALSARIA.IndustrialAccounting.MahalTolid
                     }
                     catch (Exception ex)
                     {
-                        transaction.Rollback();
+                        if (!committed)
+                            transaction.Rollback();
                         OkErrorMessage.ShowMessage("", ex.Message); ;
                         return;
                     }
