@@ -145,11 +145,13 @@ namespace ALSARIA.IndustrialAccounting.ResidTolid
                 using (var _db = GetDb())
                 {
                     var _transaction = _db.Database.BeginTransaction();
+                    bool committed = false;
                     try
                     {
                         if (_bl.Delete(ucGridProperty1.GetCurrentCode("CODE").ToInt(), _db))
                         {
                             _transaction.Commit();
+                            committed = true;
                             RefreshDG();
                         }
                         else
@@ -160,7 +162,8 @@ namespace ALSARIA.IndustrialAccounting.ResidTolid
                     }
                     catch (System.Exception ex)
                     {
-                        _transaction.Rollback();
+                        if (!committed)
+                            _transaction.Rollback();
                         ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex.Message);
                         return;
                     }
