@@ -393,6 +393,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                     // Delete runs inside one transaction; it is committed only when the business
                     // layer reports success, otherwise rolled back.
                     IDbContextTransaction trans = db.Database.BeginTransaction();
+                    bool committed = false;
                     try
                     {
                         // The code of the current row is read at the moment of deletion, after the
@@ -400,6 +401,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                         if (bll.Delete(Types.ToInt(dg.GetCurrentCode("ID")),db))
                         {
                             trans.Commit();
+                            committed = true;
                             RefreshDG();
                         }
                         else
@@ -410,7 +412,8 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                     }
                     catch (Exception ex)
                     {
-                        trans.Rollback();
+                        if (!committed)
+                            trans.Rollback();
                         ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
                         return;
                     }
@@ -555,6 +558,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                 // Finalize runs inside one transaction on this context, so a false result or an
                 // exception rolls back every change the business layer made.
                 IDbContextTransaction trans = db.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
                     if (bll.Finalize(id,db))
@@ -562,6 +566,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                         // The grid is reloaded only after the commit, so the list never shows a
                         // state that could still be rolled back.
                         trans.Commit();
+                        committed = true;
                         RefreshDG();
                     }
                     else
@@ -574,7 +579,8 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (!committed)
+                        trans.Rollback();
                     ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
                     return;
                 }
@@ -591,6 +597,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
             using (HesabdariDBDataContext db = GetDb())
             {
                 IDbContextTransaction trans = db.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
                     // Reverting a finalization follows the same commit-or-rollback pattern as
@@ -598,6 +605,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                     if (bll.FinalizeBack(Types.ToInt(dg.GetCurrentCode("ID")), db))
                     {
                         trans.Commit();
+                        committed = true;
                         OkInfoMessage.ShowMessage();
                         RefreshDG();
                     }
@@ -609,7 +617,8 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (!committed)
+                        trans.Rollback();
                     ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
                     return;
                 }
