@@ -417,11 +417,13 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                 // A transaction that is neither committed nor rolled back is ended when the
                 // context is disposed at the end of the using block.
                 var trans = db.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
                     if (bll.Delete(ALSARIA.Utility.Types.ToInt(gridEX1.GetCurrentCode("ID")), db))
                     {
                         trans.Commit();
+                        committed = true;
                         RefreshDG();
                     }
                     else
@@ -432,7 +434,8 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (!committed)
+                        trans.Rollback();
                     OkErrorMessage.ShowMessage(ex);
                     return;
                 }
@@ -603,11 +606,13 @@ namespace ALSARIA.IndustrialAccounting.Tolid
             using (var db = GetDb())
             {
                 var trans = db.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
                     if (bll.Finalize(IDSelected, db))
                     {
                         trans.Commit();                        
+                        committed = true;
                         RefreshDG();
                     }
                     else
@@ -618,7 +623,8 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (!committed)
+                        trans.Rollback();
                     OkErrorMessage.ShowMessage(ex);
                     return;
                 }
@@ -640,11 +646,13 @@ namespace ALSARIA.IndustrialAccounting.Tolid
             using (var db = GetDb())
             {
                 var trans = db.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
                     if (bll.FinalizeBack(ALSARIA.Utility.Types.ToInt(gridEX1.GetCurrentCode("ID")), db))
                     {
                         trans.Commit();
+                        committed = true;
                         OkInfoMessage.ShowMessage();
                         RefreshDG();
                     }
@@ -656,7 +664,8 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (!committed)
+                        trans.Rollback();
                     OkErrorMessage.ShowMessage(ex);
                     return;
                 }
