@@ -121,7 +121,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                 var parentCode = ALSARIA.Utility.Types.ToInt(gridEX1.GetCurrentCode("ID"));
                 var productCode = gridEX1.GetCurrentCode("GroupNameAndName").ToString();
 
-                var f = new frmChangeDescription(parentCode, productCode);
+                using (var f = new frmChangeDescription(parentCode, productCode))
                 if(f.ShowDialog() == DialogResult.OK)
                 {
                     this.RefreshDG();
