@@ -93,12 +93,12 @@ namespace ALSARIA.IndustrialAccounting.Report
 			lst_params.Add("StorePricingType", (int)storePricingType);
 			ReportSettingModelView rsm = new ReportSettingModelView()
 			{ LstParam = lst_params, ReportType = Enums.ReportType.KartTolid };
-			FrmSelectReport FrmSelectReport = new FrmSelectReport(
-				rsm.ReportType, rsm);
+			using (FrmSelectReport FrmSelectReport = new FrmSelectReport(
+				rsm.ReportType, rsm))
 			if (FrmSelectReport.ShowDialog() == DialogResult.OK)
 			{
 				int rptId = FrmSelectReport.SelectedId;
-				FrmReportPreview FrmReportPreview = new FrmReportPreview(rptId, rsm);
+				using (FrmReportPreview FrmReportPreview = new FrmReportPreview(rptId, rsm))
 				FrmReportPreview.ShowDialog();
 			}
 		}
