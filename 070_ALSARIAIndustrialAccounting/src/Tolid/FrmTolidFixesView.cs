@@ -530,11 +530,11 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                         StructType = typeof(TolidView),
                     }
                 }};
-            ReportGenerator.FrmSelectReport frm = new ReportGenerator.FrmSelectReport(setting.ReportType, setting);
+            using (ReportGenerator.FrmSelectReport frm = new ReportGenerator.FrmSelectReport(setting.ReportType, setting))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 var Selected = frm.SelectedId;
-                ReportGenerator.FrmReportPreview myFrm = new ReportGenerator.FrmReportPreview(Selected, setting);
+                using (ReportGenerator.FrmReportPreview myFrm = new ReportGenerator.FrmReportPreview(Selected, setting))
                 myFrm.ShowDialog();
             }
         }
