@@ -165,6 +165,7 @@ namespace ALSARIA.IndustrialAccounting.uc
                     goBackFormula();
                     MyFormula =new FormulTolidBll(UserStatic.CurrentUser).GetByID(frm.CurrentID, db: db);
                 }
+                frm.Dispose();
             }
         }
 
