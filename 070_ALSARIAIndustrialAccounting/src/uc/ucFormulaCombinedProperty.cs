@@ -96,6 +96,7 @@ namespace ALSARIA.IndustrialAccounting.uc
                 frm.LastKeyPressed = txtCode.GetLastPressedKey();
                 if (frm.ShowDialog() == DialogResult.OK)
                     MyFormula = bll.GetByID(frm.CurrentID, db);
+                frm.Dispose();
             }
         }
 
