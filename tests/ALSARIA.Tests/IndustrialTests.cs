@@ -304,6 +304,47 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void EditingAnInactiveCombinedFormulaOnItsFormKeepsItInactive()
+        {
+            var user = Admin();
+            var header = new ProductFormulCombine { Code = 7661, Title = "ترکیب غیرفعال", Dom_ID_Status = 101 };
+            using (var db = Global.GetDB())
+            {
+                var formulas = new FormulTolidBll(user);
+                Assert.True(formulas.Add(new ProductFormul { Code = 7661, Kal_ID = 7661, Sharh = "فرمول 7661" },
+                    new List<ProductFormulDetail> { new ProductFormulDetail { Dom_ID_Noe = (int)NoeFormulDetail.MabnayTolid, Kal_ID = 7661, Tedad = 1 } }, db));
+                Assert.True(new ProductFormulCombineBll(user).Add(header,
+                    new List<ProductFormulCombine> { new ProductFormulCombine { PF_ID = formulas.GetByCode(7661, db).ID, Title = "مرحله 1" } }, db));
+            }
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in System.Windows.Forms.Application.OpenForms.OfType<ALSARIA.Controls.MessageForms.OkInfoMessage>().ToList())
+                    f.Close();
+            };
+            timer.Start();
+            try
+            {
+                using (var frm = new ALSARIA.IndustrialAccounting.FormulTolidCombined.frmProductFormulCombinedAdd(true))
+                {
+                    using (var db = Global.GetDB())
+                        frm.MyObject = new ProductFormulCombineBll(user).GetByID(header.ID, db);
+                    frm.Show();
+                    // Only the description is changed.
+                    frm.Controls.Find("txtDescription", true)[0].Text = "شرح تازه";
+                    ((ALSARIA.UserControls.ucToolbarProperty)frm.Controls.Find("ucToolbarProperty1", true)[0]).Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+                    Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            using (var db = Global.GetDB())
+                Assert.Equal(101, db.ProductFormulCombines.AsNoTracking().Single(c => c.Title == "ترکیب غیرفعال" && c.PFC_ID == null).Dom_ID_Status);
+        }
+
+        [Fact]
         public void AnOverheadPostedToAProductionIsListedInTheOverheadScreen()
         {
             var user = Admin();
