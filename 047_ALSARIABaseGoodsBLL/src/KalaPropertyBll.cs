@@ -194,8 +194,8 @@ namespace ALSARIA.Base.Goods_BLL
         public KalaSiteManagerBll(CurrentUserView currentUser) : base(currentUser) { }
 
         /// <summary>
-        /// Replaces the website picture and site type properties of one goods item: the old rows of
-        /// those three types are deleted, then every item in lst is inserted.
+        /// Replaces the site properties of one goods item (shown on the site, description, pictures):
+        /// the old rows of those three types are deleted, then every item in lst is inserted.
         /// </summary>
         public bool Save(int kalId, List<KalaProperty> lst, HesabdariDBDataContext db)
         {
@@ -218,9 +218,9 @@ namespace ALSARIA.Base.Goods_BLL
             }
 
             List<Enums.KalaPropertyType> lstDeletedTypes = new List<Enums.KalaPropertyType>();
-            lstDeletedTypes.Add(Enums.KalaPropertyType.ImageUrlWebsite);
-            lstDeletedTypes.Add(Enums.KalaPropertyType.Site_KalaType);
-            lstDeletedTypes.Add(Enums.KalaPropertyType.Site_GroohKalaType);
+            lstDeletedTypes.Add(Enums.KalaPropertyType.ShowSite);
+            lstDeletedTypes.Add(Enums.KalaPropertyType.Description);
+            lstDeletedTypes.Add(Enums.KalaPropertyType.PictureUrl);
 
             KalaPropertyBll kalaPropertyBll = new KalaPropertyBll(CurrentUser);
             kalaPropertyBll.DeleteByKal_ID(kalId, lstDeletedTypes, db);

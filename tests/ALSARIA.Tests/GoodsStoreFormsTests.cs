@@ -671,7 +671,12 @@ namespace ALSARIA.Tests
                 messages.Dispose();
             }
             using (var db = Global.GetDB())
-                Assert.All(db.KalaProperties.Where(p => p.Kal_ID == kalId && p.Dom_ID == 2184).ToList(), p => Assert.Equal(p.Value.EndsWith("b.png") ? 1 : 0, p.Percent));
+            {
+                // Saved again, the goods keeps its two pictures, not four.
+                var pictures = db.KalaProperties.Where(p => p.Kal_ID == kalId && p.Dom_ID == 2184).ToList();
+                Assert.Equal(2, pictures.Count);
+                Assert.All(pictures, p => Assert.Equal(p.Value.EndsWith("b.png") ? 1 : 0, p.Percent));
+            }
         }
     }
 }
