@@ -473,11 +473,11 @@ namespace ALSARIA.Trade.Base
                 }
             }
 
-            if (e.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space && !e.Control)
             {
                 btnSearch.PerformClick();
             }
-            else if (e.Control && e.KeyCode == Keys.Space)
+            if (e.Control && e.KeyCode == Keys.Space)
             {
                 btnSearch.PerformClick();
             }

@@ -372,9 +372,8 @@ namespace ALSARIA.Entity
         }
 
         /// <summary>
-        /// Returns the first column of the first row. It returns null when there are no rows, and
-        /// DBNull.Value when that cell is SQL NULL. The connection is closed afterwards only when
-        /// no transaction is active.
+        /// Returns the first column of the first row, or null when there are no rows or that cell is
+        /// SQL NULL. The connection is closed afterwards only when no transaction is active.
         /// </summary>
         public object ExecuteScalar(string query)
         {
@@ -387,7 +386,7 @@ namespace ALSARIA.Entity
                     command.Transaction = Database.CurrentTransaction.GetDbTransaction();
                 var res = command.ExecuteScalar();
                 if (Database.CurrentTransaction == null) Database.CloseConnection();
-                return res;
+                return res is DBNull ? null : res;
             }
         }
 
@@ -398,16 +397,14 @@ namespace ALSARIA.Entity
         /// </summary>
         public int ExecuteScalarInt(string query)
         {
-            var res = ExecuteScalar(query);
-            var value = Convert.ToInt32(res is DBNull ? 0 : res ?? 0);
+            var value = Convert.ToInt32(ExecuteScalar(query) ?? 0);
 
             return value;
         }
 
         public double ExecuteScalarDouble(string query)
         {
-            var res = ExecuteScalar(query);
-            var value = Convert.ToDouble(res is DBNull ? 0 : res ?? 0);
+            var value = Convert.ToDouble(ExecuteScalar(query) ?? 0);
 
             return value;
         }
@@ -417,8 +414,7 @@ namespace ALSARIA.Entity
         /// </summary>
         public long ExecuteScalarLong(string query)
         {
-            var res = ExecuteScalar(query);
-            var value = Convert.ToInt64(res is DBNull ? 0 : res ?? 0);
+            var value = Convert.ToInt64(ExecuteScalar(query) ?? 0);
 
             return value;
         }
@@ -429,8 +425,7 @@ namespace ALSARIA.Entity
         /// </summary>
         public decimal ExecuteScalarDecimal(string query)
         {
-            var res = ExecuteScalar(query);
-            var value = Convert.ToDecimal(res is DBNull ? 0 : res ?? 0);
+            var value = Convert.ToDecimal(ExecuteScalar(query) ?? 0);
 
             // Rounding is away from zero, not banker's rounding. Example: 2.34565 gives 2.3457 and
             // -1.00005 gives -1.0001. Callers comparing amounts should expect at most 4 decimal

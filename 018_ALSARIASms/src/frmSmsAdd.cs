@@ -220,11 +220,9 @@ namespace ALSARIA.Sms
         }
 
         Thread th;
-        int priceServiceId;
         private void cboCompanyService_SelectedValueChanged(object a, EventArgs b)
         {
             int id = Types.ToInt(cboCompanyService.SelectedValue);
-            priceServiceId = id;
             // Clearing the selection or picking a service with no stored record blanks the credit
             // label and starts no lookup.
             if (id <= 0)
@@ -287,7 +285,7 @@ namespace ALSARIA.Sms
                 {
                     // ShowPrice runs off the UI thread, so the label must be updated through
                     // Invoke; the call fails once the form is closed, and that failure is ignored.
-                    this.Invoke(new Action(() => { if (id == priceServiceId) ShowResult(price); }));
+                    this.Invoke(new Action(() => { if (id == Types.ToInt(cboCompanyService.SelectedValue)) ShowResult(price); }));
                 }
                 catch (Exception ex)
                 {

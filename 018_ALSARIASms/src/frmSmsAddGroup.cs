@@ -32,8 +32,6 @@ namespace ALSARIA.Sms
 
 		private Thread thrd;
 
-		private int sharjSenderId;
-
 		private IContainer components;
 
 		private ucToolbarProperty ucToolbarProperty1;
@@ -195,15 +193,14 @@ namespace ALSARIA.Sms
 				_date = 0;
 				_time = 0;
 			}
+			// Blank lines are dropped before the empty check, so a box holding only blank lines
+			// is rejected.
 			List<string> list2 = txtReceiver.Lines.Where((string p) => p.Trim().Length > 0).ToList();
 			if (list2 == null || list2.Count == 0)
 			{
 				OkErrorMessage.ShowMessage(LNG.SmsAddGroupInputMobileList);
 				return;
 			}
-			// Blank lines are dropped before the empty check, so a box holding only blank lines
-			// is rejected.
-			list2 = list2.Where((string p) => p.Trim().Length > 0).ToList();
 			if (YesNoMessage.ShowMessage(LNG.ConfirmAfterInputBarcode) != DialogResult.Yes)
 			{
 				return;
@@ -265,7 +262,6 @@ namespace ALSARIA.Sms
 		private void cmbSystem_SelectedValueChanged(object sender, EventArgs e)
 		{
 			int iD_Sender = cmbSystem.SelectedValue.ToInt();
-			sharjSenderId = iD_Sender;
 			if (iD_Sender <= 0)
 			{
 				lblPrice.Text = string.Empty;
@@ -333,7 +329,7 @@ namespace ALSARIA.Sms
 					// closed or disposed when the reply arrives.
 					Invoke(new Action(delegate()
 					{
-						if (Iri_ID == sharjSenderId)
+						if (Iri_ID == cmbSystem.SelectedValue.ToInt())
 						{
 							lblChargeShow(result);
 						}

@@ -153,6 +153,12 @@ namespace ALSARIA.Common.Excel
                 return;
             }
             _lstData = _dtData.ToList<T>();
+            if (this._fixedFucn == null)
+            {
+                OkErrorMessage.ShowMessage("Chưa implement function");
+                return;
+            }
+
             this.ProgressBar.Enabled = true;
             this.Extract.Enabled = false;
             this.ucToolbarProperty2.Enabled = false;
@@ -160,16 +166,6 @@ namespace ALSARIA.Common.Excel
 
             _totalRecord = _lstData.Count;
             this.ProgressBar.Maximum = _totalRecord;
-
-            if (this._fixedFucn == null)
-            {
-                OkErrorMessage.ShowMessage("Chưa implement function");
-                this.ProgressBar.Enabled = false;
-                this.Extract.Enabled = true;
-                this.ucToolbarProperty2.Enabled = true;
-                this.ucToolbarProperty1.Button(ButtonType.Import).Enabled = true;
-                return;
-            }
 
             bool success;
             try

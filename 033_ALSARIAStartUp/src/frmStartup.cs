@@ -281,7 +281,6 @@ namespace ALSARIA.StartUp
                     frm.Text = String.IsNullOrEmpty(pPlace.UserTitle) || pPlace.UserTitle.Trim().Length == 0 ? pPlace.Title : pPlace.UserTitle;
 
                     frm.FormClosed += new FormClosedEventHandler(frm_FormClosed);
-                    ALSARIA.Static.FormsManager.ActiveFormChanged += new ALSARIA.Static.FormsManager.delActiveForm(FormsManager_ActiveFormChanged);
                     if (mdiParentForm != null)
                         frm.MdiParent = mdiParentForm;
                     Form opennnForm = System.Windows.Forms.Application.OpenForms[frm.Name];
@@ -289,7 +288,6 @@ namespace ALSARIA.StartUp
                     {
                         if (!(pPlace.MaxFormCount > 1))
                         {
-                            ALSARIA.Static.FormsManager.ActiveFormChanged -= new ALSARIA.Static.FormsManager.delActiveForm(FormsManager_ActiveFormChanged);
                             frm.Dispose();
                             opennnForm.Show();
                             opennnForm.BringToFront();
@@ -304,7 +302,6 @@ namespace ALSARIA.StartUp
 
                             if (open_form_count >= (pPlace.MaxFormCount == null ? 1 : pPlace.MaxFormCount))
                             {
-                                ALSARIA.Static.FormsManager.ActiveFormChanged -= new ALSARIA.Static.FormsManager.delActiveForm(FormsManager_ActiveFormChanged);
                                 frm.Dispose();
                                 opennnForm.Show();
                                 opennnForm.BringToFront();
@@ -314,6 +311,7 @@ namespace ALSARIA.StartUp
                         }
                     }
 
+                    ALSARIA.Static.FormsManager.ActiveFormChanged += new ALSARIA.Static.FormsManager.delActiveForm(FormsManager_ActiveFormChanged);
                     Type t = frm.GetType().BaseType;
                     if (t != null && t.Name == "frmBaseView")
                     {
@@ -1276,11 +1274,7 @@ namespace ALSARIA.StartUp
                     Taf_ID_Moshtari = tafIdMoshtari
                 };
             }
-            frm.FormClosed += delegate (object s, FormClosedEventArgs e)
-            {
-                ALSARIA.Static.FormsManager.ActiveFormChanged -= new ALSARIA.Static.FormsManager.delActiveForm(FormsManager_ActiveFormChanged);
-                GC.Collect();
-            };
+            frm.FormClosed += frm_FormClosed;
 
             ALSARIA.Static.FormsManager.ActiveFormChanged += new ALSARIA.Static.FormsManager.delActiveForm(FormsManager_ActiveFormChanged);
             if (mdiParentForm != null)
@@ -1317,11 +1311,7 @@ namespace ALSARIA.StartUp
 
                 frm.MyObject = person;
             }
-            frm.FormClosed += delegate (object s, FormClosedEventArgs e)
-            {
-                ALSARIA.Static.FormsManager.ActiveFormChanged -= new ALSARIA.Static.FormsManager.delActiveForm(FormsManager_ActiveFormChanged);
-                GC.Collect();
-            };
+            frm.FormClosed += frm_FormClosed;
 
             ALSARIA.Static.FormsManager.ActiveFormChanged += new ALSARIA.Static.FormsManager.delActiveForm(FormsManager_ActiveFormChanged);
             if (mdiParentForm != null)

@@ -72,7 +72,6 @@ namespace ALSARIA.UserControls
             _printDocument = new PrintDocument();
             _printDocument.BeginPrint += new PrintEventHandler(_printDocument_BeginPrint);
             _printDocument.PrintPage += new PrintPageEventHandler(_printDocument_PrintPage);
-            _printDocument.EndPrint += new PrintEventHandler(_printDocument_EndPrint);
         }
 
         public void PrintPreviewTree(TreeView tree, string reportTitle)
@@ -128,6 +127,8 @@ namespace ALSARIA.UserControls
             tree.Width = maxTreeWidth + _widthOffset;
             tree.BorderStyle = BorderStyle.None;
             tree.Dock = DockStyle.None;
+            // The image is kept after a run so a preview can be followed by a print; it is replaced
+            // here on the next call.
             if (_treeImage != null)
                 _treeImage.Dispose();
             _treeImage = GetWindowImage(tree.Handle, tree.Width, tree.Height);
@@ -139,14 +140,6 @@ namespace ALSARIA.UserControls
             tree.SelectedNode = oldSelectedNode;
             // Lets the control repaint at its restored size before the caller continues.
             Application.DoEvents();
-        }
-
-        /// <summary>
-        /// The image is kept after a run so a preview can be followed by a print; it is replaced
-        /// on the next call to CalculateSize.
-        /// </summary>
-        void _printDocument_EndPrint(object sender, PrintEventArgs e)
-        {
         }
 
         private void _printDocument_BeginPrint(object sender, PrintEventArgs e)

@@ -44,16 +44,14 @@ namespace ALSARIA.UserControls
         }
 
         /// <summary>
-        /// The setter writes the box's Checked, and the box's own handler keeps this field in step
-        /// when the user clicks.
+        /// The setter writes the box's Checked, and the getter reads the box itself, so a user click
+        /// changes what it reports.
         /// </summary>
-        private bool _IsChecked = false;
         public bool ChkChecked
         {
-            get { return this._IsChecked; }
+            get { return this.chkMahdoodiat.Checked; }
             set
             {
-                this._IsChecked = value;
                 this.chkMahdoodiat.Checked = value;
             }
         }
@@ -128,7 +126,6 @@ namespace ALSARIA.UserControls
 
         private void chkMahdoodiat_CheckedChanged(object sender, EventArgs e)
         {
-            this._IsChecked = this.chkMahdoodiat.Checked;
             // Subscribers are called before the fields are enabled, so they still see the old
             // Enabled state.
             if (CheckedChanged != null)

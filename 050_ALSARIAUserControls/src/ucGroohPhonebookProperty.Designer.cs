@@ -234,12 +234,12 @@ namespace ALSARIA.UserControls
                     MyGroohPhonebook = new ALSARIA.Common_BLL.GroohPhonebookBll(ALSARIA.Static.UserStatic.CurrentUser).GetByID(predefinedList[predefinedCounter], myDB);
             }
             //If you want see in history use ctrl + z
-            if (e.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space && !e.Control)
             {
                 btnSearch.PerformClick();
 
             }
-            else if (e.Control && e.KeyCode == Keys.Space)
+            if (e.Control && e.KeyCode == Keys.Space)
             {
                 btnSearch.PerformClick();
 

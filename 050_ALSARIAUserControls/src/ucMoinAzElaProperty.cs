@@ -20,7 +20,6 @@ namespace ALSARIA.UserControls
         /// </summary>
         public delegate void delCheckedChanged();
 
-        bool _ChkChecked = false;
         int[] _lstColumnsSize;
 
        public ucMoinAzElaProperty()
@@ -70,11 +69,9 @@ namespace ALSARIA.UserControls
         /// </summary>
         public bool ChkChecked
         {
-            // Only this setter writes _ChkChecked.
             get { return chkMahdoodiat.Checked; }
             set
             {
-                _ChkChecked = value;
                 chkMahdoodiat.Checked = value;
             }
         }

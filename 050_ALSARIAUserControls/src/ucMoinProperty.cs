@@ -53,7 +53,6 @@ namespace ALSARIA.UserControls
         [field: DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public event delMoinChanged MoinChanged;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private AccountItem m_MyMoin { get; set; }
 
         private AccountItem _MyMoin;
         private int[] _lstColumnsSize;
@@ -85,7 +84,6 @@ namespace ALSARIA.UserControls
         {
             if (MyMoin != null)
             {
-                m_MyMoin = MyMoin;
                 _ListID.Add(MyMoin.ID);
                 _Undotype = _ListID.Count;
             }

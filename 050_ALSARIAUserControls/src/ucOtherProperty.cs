@@ -197,7 +197,7 @@ namespace ALSARIA.UserControls
 
             // The grid shows only the Code and Title columns defined above, filled with every item
             // of the current Noe.
-            FrmSearch frmS = new FrmSearch(lstColOtherproperties, ListAllView, ML.Class.ApplicationLanguage.Lanc["frmSearch__Code_Frs"].Value, "Code", "Title");
+            using FrmSearch frmS = new FrmSearch(lstColOtherproperties, ListAllView, ML.Class.ApplicationLanguage.Lanc["frmSearch__Code_Frs"].Value, "Code", "Title");
 
             frmS.SetFrmAlign(frmS, this, Width - LabelName.Width);
             frmS.txtWidth = txtCode.Width;
@@ -213,13 +213,11 @@ namespace ALSARIA.UserControls
                     // database.
                     MyOtherProperties = new ALSARIA.Controls_BLL.OtherPropertiesBll(UserStatic.CurrentUser).GetByID(frmS.CurrentID, db);
                 }
-                frmS.Dispose();
                 //شبیه سازی فشردن دکمه تب برای آیتم های بعدی
                 //دلیل انتخاب سند من نتوانستم پیدا کنم چه زمان تحقق پدا کند انتخاب این سند عدم استفاده از شمارنده جدید 
                 SendKeys.Send("{TAB}");
                 return;
             }
-            frmS.Dispose();
 
         }
         private void txtCode_Leave(object sender, EventArgs e)

@@ -343,9 +343,9 @@ set {
 					}
 				}
 
-			if (b.KeyCode == System.Windows.Forms.Keys.Space)
+			if (b.KeyCode == System.Windows.Forms.Keys.Space && !b.Control)
 				btnSearch.PerformClick();
-			else if (b.Control && b.KeyCode == System.Windows.Forms.Keys.Space)
+			if (b.Control && b.KeyCode == System.Windows.Forms.Keys.Space)
 				btnSearch.PerformClick();
 		}
 

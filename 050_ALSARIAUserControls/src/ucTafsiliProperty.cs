@@ -948,11 +948,11 @@ namespace ALSARIA.UserControls
 
                 }
             }
-            if (e.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space && !e.Control)
             {
                 btnSearch.PerformClick();
             }
-            else if (e.Control && e.KeyCode == Keys.Space)
+            if (e.Control && e.KeyCode == Keys.Space)
             {
                 btnSearch.PerformClick();
             }

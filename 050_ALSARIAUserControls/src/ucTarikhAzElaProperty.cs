@@ -35,7 +35,6 @@ namespace ALSARIA.UserControls
 
         }
 
-        private bool _chkChecked;
         public event delCheckedChanged  CheckedChanged;
 
         [DefaultValue("از")]
@@ -88,7 +87,6 @@ namespace ALSARIA.UserControls
             }
             set
             {
-                this._chkChecked = value;
                 this.chkMahdoodiat.Checked = value;
             }
         }

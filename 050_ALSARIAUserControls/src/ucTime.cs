@@ -311,9 +311,7 @@ public class ucTime : ucBase
 
 	private void PressNow_Click(object sender, EventArgs e)
 	{
-		// Hour and minute come from a single read of DateTime.Now.
-		DateTime now = DateTime.Now;
-		Text = now.Hour.ToString("00") + ":" + now.Minute.ToString("00");
+		Text = PersianNowDate.nowTimeColon(":");
 		sTxtMin.SelectionLength = 0;
 		sTxtHour.Focus();
 		sTxtHour.SelectAll();

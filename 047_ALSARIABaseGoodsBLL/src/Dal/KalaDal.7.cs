@@ -95,7 +95,6 @@ namespace ALSARIA.Base.Goods_BLL.Dal
         public bool DeActiveGoods(List<int> lstIds, HesabdariDBDataContext db)
         {
             // Ids are joined into the IN list, so [3,7] gives "ID in (3,7)".
-            if (!lstIds.Any()) return true;
             string sqlQuery = string.Format(@"Update tblKala set IsActive=0 where ID in ({0}) ", string.Join(",", lstIds));
             db.ExecuteNonQuery(sqlQuery);
 

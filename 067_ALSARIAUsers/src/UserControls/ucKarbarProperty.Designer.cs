@@ -275,11 +275,11 @@ namespace ALSARIA.Users.UserControls
 					MyKarbar = new ALSARIA.Users_BLL.KarbarBll(ALSARIA.Static.UserStatic.CurrentUser).GetByID(lstDocUndo[DocUndoItemIndex], db);
 				}
 			}
-			if (e.KeyCode == Keys.Space)
+			if (e.KeyCode == Keys.Space && !e.Control)
 			{
 				btnSearch.PerformClick();
 			}
-			else if (e.Control && e.KeyCode == Keys.Space)
+			if (e.Control && e.KeyCode == Keys.Space)
 			{
 				btnSearch.PerformClick();
 			}

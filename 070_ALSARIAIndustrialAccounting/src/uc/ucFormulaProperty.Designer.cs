@@ -209,9 +209,9 @@ namespace ALSARIA.IndustrialAccounting.uc
                         MyFormula = db.ProductFormuls.FirstOrDefault(x => x.ID == lastFormuls[index]);
                 }
             }
-            if (e.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space && !e.Control)
                 btnSearch.PerformClick();
-            else if (e.Control && e.KeyCode == Keys.Space)
+            if (e.Control && e.KeyCode == Keys.Space)
                 btnSearch.PerformClick();
         }
 

@@ -242,11 +242,11 @@ namespace ALSARIA.IndustrialAccounting.uc
                 }
             }
             // Space opens the search whether or not Ctrl is held.
-            if (e.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space && !e.Control)
             {
                 btnSearch.PerformClick();
             }
-            else if (e.Control && e.KeyCode == Keys.Space)
+            if (e.Control && e.KeyCode == Keys.Space)
             {
                 btnSearch.PerformClick();
             }

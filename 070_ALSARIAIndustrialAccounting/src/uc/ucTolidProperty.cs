@@ -427,11 +427,11 @@ namespace ALSARIA.IndustrialAccounting.uc
                 }
             }
             // Space opens the search dialog instead of typing a character into the code box.
-            if (e.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space && !e.Control)
             {
                 this.btnSearch.PerformClick();
             }
-            else if (e.Control && e.KeyCode == Keys.Space)
+            if (e.Control && e.KeyCode == Keys.Space)
             {
                 this.btnSearch.PerformClick();
             }

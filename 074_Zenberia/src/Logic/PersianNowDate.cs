@@ -261,7 +261,6 @@ namespace Logic
             int i;
             for (i = 0; string.CompareOrdinal(tmp, eDate) < 0; i++)
             {
-                if (tmp == eDate) break;
                 tmp = AddToDate(getYear(tmp), getMonth(tmp), getDay(tmp), 1);
             }
             return i;  // num of days from sDate to eDate

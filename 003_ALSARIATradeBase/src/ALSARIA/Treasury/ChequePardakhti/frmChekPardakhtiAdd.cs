@@ -251,13 +251,11 @@ namespace ALSARIA.Treasury.ChequePardakhti
         }
 
         /// <summary>
-        /// Wired to the Leave events of both the serial box and the account box; only a leave
-        /// from the serial box runs the check. The duplicate check only warns; saving is still allowed.
+        /// Wired to the Leave event of the serial box. The duplicate check only warns; saving is
+        /// still allowed.
         /// </summary>
         private void txtShomarehSandoogh_Leave(object sender, EventArgs e)
         {
-            if (sender != txtSerialNo)
-                return;
             if (ForEdit && DlcSainBF != null && txtSerialNo.Text.Trim() == (DlcSainBF.ShomarehSanad ?? string.Empty).Trim())
                 return;
             ALSARIA.Trade.Base_BLL.PardakhtBll bll = new ALSARIA.Trade.Base_BLL.PardakhtBll(UserStatic.CurrentUser);
@@ -561,7 +559,6 @@ namespace ALSARIA.Treasury.ChequePardakhti
             this.txtShomarehHesab.Tag = ".";
             this.txtShomarehHesab.ValidationCheck = ALSARIA.Controls.ValidationStates.OnlyNumber;
             this.txtShomarehHesab.WaterMark = "سریال";
-            this.txtShomarehHesab.Leave += new System.EventHandler(this.txtShomarehSandoogh_Leave);
             // 
             // ucToolbarProperty1
             // 

@@ -431,7 +431,6 @@ namespace ALSARIA.Finance.SaleVoucher
             this.Name = "frmSaleBackNoVoucher";
             this.Text = "صدور سند حسابداری مرجوعی فروش بی سند";
             this.Shown += new EventHandler(this.frm_Shown);
-            this.KeyPreview = true;
             this.KeyDown += new KeyEventHandler(this.frmPOS2_KeyDown);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.ResumeLayout(false);
