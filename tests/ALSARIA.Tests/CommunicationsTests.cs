@@ -426,7 +426,8 @@ namespace ALSARIA.Tests
             using (var frm = new frmAddPhoneNumbers(campaignId))
             {
                 frm.Show();
-                frm.Controls.Find("txtSearch", true)[0].Text = "09120000161,09120000162,09120000161";
+                // Commas and line breaks (the box takes several lines) both part the numbers.
+                frm.Controls.Find("txtSearch", true)[0].Text = "09120000161,09120000162\r\n09120000163,09120000161";
                 ((CheckBox)frm.Controls.Find("sCheckBox1", true)[0]).Checked = true;
                 FindControls<ucToolbarProperty>(frm).Single().Button(ButtonType.Save).PerformClick();
             }
@@ -436,31 +437,10 @@ namespace ALSARIA.Tests
                 ((ComboBox)frm.Controls.Find("cmbResultType", true)[0]).SelectedValue = -1;
                 frm.Show();
                 var rows = ((ucGridJanusProperty)frm.Controls.Find("grdMain", true)[0]).GetDataRows<ALSARIA.CallCenter.Campaign_BLL.Models.CampaignItemView>();
-                Assert.Equal(new[] { "09120000161", "09120000162" }, rows.Select(r => r.PhoneNumber).ToArray());
+                Assert.Equal(new[] { "09120000161", "09120000162", "09120000163" }, rows.Select(r => r.PhoneNumber).ToArray());
                 Assert.All(rows, r => Assert.Equal((int)CampaignItemRowStatus.PENDING, r.Dom_ID_Status));
             }
             timer.Dispose();
-        }
-
-        /// <summary>Numbers typed one a line in the box (it takes several lines) are saved one an item, without the line breaks.</summary>
-        [Fact]
-        public void CampaignNumbersTypedOneALineAreAddedOneAnItem()
-        {
-            Admin();
-            int campaignId = AddCampaign("کمپین ۱۷");
-            var shown = new List<string>();
-            var timer = CloseMessages(shown);
-            using (var frm = new frmAddPhoneNumbers(campaignId))
-            {
-                frm.Show();
-                frm.Controls.Find("txtSearch", true)[0].Text = "09120000171\r\n09120000172";
-                ((CheckBox)frm.Controls.Find("sCheckBox1", true)[0]).Checked = true;
-                FindControls<ucToolbarProperty>(frm).Single().Button(ButtonType.Save).PerformClick();
-            }
-            timer.Dispose();
-            Assert.Equal(new[] { nameof(OkInfoMessage) }, shown);
-            using (var db = Global.GetDB())
-                Assert.Equal(new[] { "09120000171", "09120000172" }, db.CampaignItems.Where(i => i.Campaign_ID == campaignId).Select(i => i.PhoneNumber).OrderBy(n => n).ToArray());
         }
 
         /// <summary>The auto-dial of a campaign rests on the auto-call system, which the licence's lock type here does not allow: nothing is dialled.</summary>

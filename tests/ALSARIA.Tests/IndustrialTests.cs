@@ -316,13 +316,7 @@ namespace ALSARIA.Tests
                 Assert.True(new ProductFormulCombineBll(user).Add(header,
                     new List<ProductFormulCombine> { new ProductFormulCombine { PF_ID = formulas.GetByCode(7661, db).ID, Title = "مرحله 1" } }, db));
             }
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (var f in System.Windows.Forms.Application.OpenForms.OfType<ALSARIA.Controls.MessageForms.OkInfoMessage>().ToList())
-                    f.Close();
-            };
-            timer.Start();
+            var timer = Issue34StoreTests.Answer(new List<string>());
             try
             {
                 using (var frm = new ALSARIA.IndustrialAccounting.FormulTolidCombined.frmProductFormulCombinedAdd(true))
