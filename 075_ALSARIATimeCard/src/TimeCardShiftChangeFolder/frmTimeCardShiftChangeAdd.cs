@@ -310,6 +310,7 @@ namespace ALSARIA.TimeCard.TimeCardShiftChangeFolder
                     else
                     {
                         tr.Rollback();
+                        OkErrorMessage.ShowMessage(logic.LastOperationResult);
                     }
                 }
                 catch (Exception ex)
