@@ -138,9 +138,14 @@ namespace ALSARIA.TimeCard.TimeCardShiftChangeFolder
             if (lst == null)
                 lst = new List<TimeCardShiftChangeView>();
             //در صورتی که فرم بعد از پایان کار پیدا شده باشد خطا نمی دهد
-            if (!this.Disposing)
+            if (!this.IsDisposed && !this.Disposing)
             {
-                ucGridJanusProperty1.Invoke((frmBase.delVoid)DGthreadLoaded);
+                try
+                {
+                    ucGridJanusProperty1.Invoke((frmBase.delVoid)DGthreadLoaded);
+                }
+                catch (ObjectDisposedException) { }
+                catch (InvalidOperationException) { }
             }
         }
         
@@ -151,6 +156,7 @@ namespace ALSARIA.TimeCard.TimeCardShiftChangeFolder
         public override void RefreshDG()
         {
             ucGridJanusProperty1.ShowLoading();
+            ucToolbarProperty1.Button(ButtonType.Search).Enabled = false;
             refreshThread = new Thread(LoadDataForDGThread);
             refreshThread.IsBackground = true;
             refreshThread.Start();
@@ -162,11 +168,12 @@ namespace ALSARIA.TimeCard.TimeCardShiftChangeFolder
 
         private void BasAddClick(object sender, EventArgs e)
         {
-            frmTimeCardShiftChangeAdd frm = new frmTimeCardShiftChangeAdd(false,0);
-
-            if (frm.ShowDialog() == DialogResult.OK)
+            using (frmTimeCardShiftChangeAdd frm = new frmTimeCardShiftChangeAdd(false,0))
             {
-                this.RefreshDG();
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    this.RefreshDG();
+                }
             }
 
         }
@@ -181,11 +188,12 @@ namespace ALSARIA.TimeCard.TimeCardShiftChangeFolder
             // constructor.
             int id=ucGridJanusProperty1.GetCurrentCode("ID").ToInt();
 
-            frmTimeCardShiftChangeAdd frm = new frmTimeCardShiftChangeAdd(true, id);
-
-            if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            using (frmTimeCardShiftChangeAdd frm = new frmTimeCardShiftChangeAdd(true, id))
             {
-                this.RefreshDG();
+                if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    this.RefreshDG();
+                }
             }
         }
         private void frmEmploeeList_Load(object sender, EventArgs e)
