@@ -176,7 +176,7 @@ namespace ALSARIA.Finance.IndustrialVoucher
             // date.
             if (IsCorporate)
             {
-                var frmConvert = new frmSanadSettings(Enums.MarjaSanad.ConvertBan, Enums.SanadPatternType.Sanad_Siman, lstToConvert.Select(x=>x.ID).ToList());
+                using (var frmConvert = new frmSanadSettings(Enums.MarjaSanad.ConvertBan, Enums.SanadPatternType.Sanad_Siman, lstToConvert.Select(x=>x.ID).ToList()))
                 // A search is run again after an OK result so converted documents drop out of the
                 // list; after a cancel the list is left unchanged.
                 if (frmConvert.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -197,7 +197,7 @@ namespace ALSARIA.Finance.IndustrialVoucher
                 {
                     vocuherParam.LstVocuherSettingInfo.Add(new VocuherSettingInfo { ID=item.ID, Tarikh = item.Tarikh });
                 }
-                var frmVocuherSetting = new frmVocuherSettings(vocuherParam);
+                using (var frmVocuherSetting = new frmVocuherSettings(vocuherParam))
 
                 if (frmVocuherSetting.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     GetNoVoucher();
