@@ -77,22 +77,28 @@ namespace ALSARIA.Store.Stock_Taking
 
             #region Load Data From Db
 
-            if (_periods != null) _periods.Clear();
+            List<StockTakingPeriodView> periods = null;
 
             using (HesabdariDBDataContext dbLocal = GetDb())
             {
-                _periods = BlPeriod.GetAllView(dbLocal);
+                periods = BlPeriod.GetAllView(dbLocal);
             }
 
             #endregion
 
 
-            if (_periods == null) _periods = new List<StockTakingPeriodView>();
+            if (periods == null) periods = new List<StockTakingPeriodView>();
+            _periods = periods;
 
             
 
 
-            if (!Disposing) gridPeriods.Invoke(new delVoid(OnDataLoaded));
+            try
+            {
+                if (!Disposing && !IsDisposed && !gridPeriods.IsDisposed) gridPeriods.Invoke(new delVoid(OnDataLoaded));
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
         }
 
         Thread _loadThread;
