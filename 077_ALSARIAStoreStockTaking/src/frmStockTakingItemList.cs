@@ -434,14 +434,28 @@ namespace ALSARIA.Store.Stock_Taking
         public void LoadDataForDGThread()
         {
             StockTakingItemBll bll = new StockTakingItemBll(UserStatic.CurrentUser);
-            if (_lstDetailFull != null)
-                _lstDetailFull.Clear();
+            List<StockTakingItemView> lst;
             using (var dbContext = GetDb())
-                _lstDetailFull = bll.GetAllView(0, _StockTakingId, dbContext);
-            if (_lstDetailFull == null)
-                _lstDetailFull = new List<StockTakingItemView>();
+                lst = bll.GetAllView(0, _StockTakingId, dbContext);
+            if (lst == null)
+                lst = new List<StockTakingItemView>();
             if (Disposing == false)
-                dataGridView1.Invoke(new MethodInvoker(LoadDataForDG));
+            {
+                try
+                {
+                    dataGridView1.Invoke(new MethodInvoker(() =>
+                    {
+                        if (_lstDetailFull != null)
+                            _lstDetailFull.Clear();
+                        _lstDetailFull = lst;
+                        LoadDataForDG();
+                    }));
+                }
+                catch (InvalidOperationException)
+                {
+                    // ignored
+                }
+            }
         }
         #region Methods
 
