@@ -98,6 +98,11 @@ namespace ALSARIA.Trade.Contractor.BaseFolder
 
             if (!CheckFormFields())
                 return;
+            if (this.ForEdit && this.mMyObject == null)
+            {
+                OkErrorMessage.ShowMessage(ALSARIA.Trade.Contractor.BaseFolder.Strings.Grade_Message_Save_Error);
+                return;
+            }
             mMyObject = new ALSARIA.Entity.OtherProperty
             {
                 ID = this.ForEdit ? this.mMyObject.ID : 0,
