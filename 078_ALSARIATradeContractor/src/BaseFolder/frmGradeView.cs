@@ -219,7 +219,7 @@ namespace ALSARIA.Trade.Contractor.BaseFolder
 
             using (var db = GetDb())
             {
-                var transaction = db.Database.BeginTransaction();
+                using (var transaction = db.Database.BeginTransaction())
                 try
                 {
                     if (bll.Delete(code, db))
