@@ -239,8 +239,9 @@ namespace ALSARIA.Trade.Contractor.OperationFolder
 
         private void frmContractCoefficientAdd_Shown(object sender, EventArgs e)
         {
-            if (!ForEdit)
-                ocCoefficientDrp_SelectedValueChanged(null, null);
+            ocCoefficientDrp_SelectedValueChanged(null, null);
+            if (ForEdit && MyObject != null)
+                this.txtSharePercent.Text = MyObject.Value.ToString();
         }
 
         #region Designer
