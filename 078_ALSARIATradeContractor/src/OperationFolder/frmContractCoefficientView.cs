@@ -97,6 +97,7 @@ namespace ALSARIA.Trade.Contractor.OperationFolder
                 }
                 catch (Exception ex)
                 {
+                    mContractCoefficient = null;
                     OkErrorMessage.ShowMessage(ex);
                 }
                 if (mContractCoefficient == null)
