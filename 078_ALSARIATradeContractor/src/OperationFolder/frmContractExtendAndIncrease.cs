@@ -94,6 +94,7 @@ namespace ALSARIA.Trade.Contractor.OperationFolder
                 }
                 catch (Exception ex)
                 {
+                    lstItems = null;
                     ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
                 }
                 if (lstItems == null)
@@ -194,7 +195,7 @@ namespace ALSARIA.Trade.Contractor.OperationFolder
                 dtTarikhTo.Focus();
                 return false;
             }
-            if (lstItems.Where(l => l.PriceNew > 0M).Count() == 0)
+            if (lstItems == null || lstItems.Where(l => l.PriceNew > 0M).Count() == 0)
             {
                 ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage("لطفا میزان افزایش را نسبت به حداقل یک مورد فعالیت وارد نمایید");
                 return false;
