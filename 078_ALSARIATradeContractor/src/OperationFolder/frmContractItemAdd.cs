@@ -322,7 +322,7 @@ namespace ALSARIA.Trade.Contractor.OperationFolder
                 ucKalaId.Enabled = true;  // کالای مربوط به هزینه قرارداد
                  
             }
-            else
+            else if (rdTalabkar.Checked)
             {
                 ucTaf.Enabled = true;  //طرف حساب
             }
