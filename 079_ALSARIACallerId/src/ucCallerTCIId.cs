@@ -156,6 +156,7 @@ namespace ALSARIA.CallerId
                         catch (Exception ex)
                         {
                             vDB.Rollback();
+                            ShowNotifyIcon("CallerId", ex.Message);
                         }
                     }
                 }
@@ -323,6 +324,11 @@ namespace ALSARIA.CallerId
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                tmrCallerId.Dispose();
+                NotifyIcon1?.Dispose();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
