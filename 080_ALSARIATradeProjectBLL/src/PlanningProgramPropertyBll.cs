@@ -72,7 +72,7 @@ namespace ALSARIA.Trade.Project_BLL
             // Returns the stored IDs under this ppId and row type that are absent from lstIds, so
             // the caller knows which rows to remove. An empty lstIds returns every matching ID.
             // Example: stored 4, 7, 9 and lstIds 7 give 4 and 9.
-            var deletedIds = db.ContractProperties.Where(q => q.Con_ID == ppId && q.Dom_ID == (int)type && !lstIds.Contains(q.ID)).Select(q => q.ID).ToList();
+            var deletedIds = _dbService.GetByPP_ID(ppId, (int)type, db).Where(q => !lstIds.Contains(q.ID)).Select(q => q.ID).ToList();
             return deletedIds;
         }
         #endregion
