@@ -184,13 +184,14 @@ namespace ALSARIA.WorkflowManagement
 
             HIAssembly HIAssembly = new HIAssembly();
 
-            if (taskDependency.DllName.Trim().Length > 0)
+            if (taskDependency != null && !string.IsNullOrWhiteSpace(taskDependency.DllName))
             {
                 var editForm = HIAssembly.LoadFormWithAssembly(taskDependency.DllName, taskDependency.FormPath, Code);
                 if (editForm != null)
                 {
 
                     editForm.ShowDialog();
+                    editForm.Dispose();
                     ReferralBll bll = new ReferralBll(UserStatic.CurrentUser);
                     // The view time is stamped only after the dialog closes, and only when a form
                     // was actually loaded, so a failed load leaves the referral unread.
