@@ -110,6 +110,11 @@ namespace ALSARIA.WorkflowManagement
             {
                 components.Dispose();
             }
+            if (disposing && myContext != null)
+            {
+                myContext.Dispose();
+                myContext = null;
+            }
             base.Dispose(disposing);
         }
 
