@@ -122,9 +122,8 @@ namespace ALSARIA.WorkflowManagement.MatterNoteFolder
                 OkErrorMessage.ShowMessage("The time is not valid.");
                 return false;
             }
-            // Only an entirely empty note is rejected here; whitespace-only text passes and is
-            // saved as an empty string after Trim.
-            if (string.IsNullOrEmpty(txtMatterNote.Text))
+            // An empty or whitespace-only note is rejected here, since the text is saved after Trim.
+            if (string.IsNullOrWhiteSpace(txtMatterNote.Text))
             {
                 OkErrorMessage.ShowMessage("The note text is empty.");
                 return false;
