@@ -103,13 +103,15 @@ public partial class FrmTaskView : ALSARIA.Controls.frmBaseView
         using (HesabdariDBDataContext dbContext = GetDb())
         {
             Microsoft.EntityFrameworkCore.Storage.IDbContextTransaction transaction = dbContext.Database.BeginTransaction();
+            bool committed = false;
             try
             {
-                // A false result rolls back and shows LastOperationResult; an exception also rolls
-                // back and shows its message, so nothing partial is committed.
+                // A false result rolls back and shows LastOperationResult; an exception before the
+                // commit also rolls back and shows its message, so nothing partial is committed.
                 if (MyObjectBLL.Delete(ID, dbContext))
                 {
                     transaction.Commit();
+                    committed = true;
                     OkInfoMessage.ShowMessage(ErrorMessage.Delete_Successfull);
                     // The grid reloads only after a successful commit, so a failed delete leaves
                     // the current rows as they were.
@@ -123,7 +125,8 @@ public partial class FrmTaskView : ALSARIA.Controls.frmBaseView
             }
             catch (Exception exp)
             {
-                transaction.Rollback();
+                if (!committed)
+                    transaction.Rollback();
                 ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(exp.Message);
             }
         }
