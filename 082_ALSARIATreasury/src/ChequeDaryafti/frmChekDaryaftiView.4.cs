@@ -509,7 +509,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti
       this.tlpRange.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
       this.tlpRange.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 50F));
       this.tlpRange.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
-      this.tlpRange.Controls.Add(this.txtRangeFrom, 0, 0);
+      this.tlpRange.Controls.Add(this.txtRangeFrom, 1, 0);
       this.tlpRange.Controls.Add(this.lblRangeTo, 2, 0);
       this.tlpRange.Controls.Add(this.chkRange, 0, 0);
       this.tlpRange.Controls.Add(this.txtRangeTo, 3, 0);
