@@ -295,6 +295,7 @@ namespace ALSARIA.Treasury.Controls
                     var k = bll.GetByID(value.Taf_ID_BestanKar.GetValueOrDefault(), db);
                     var t = d.GetByID(value.Dom_ID_NoeMaster, db);
                     var t2 = d.GetByID(value.Dom_ID_NoeDetail.GetValueOrDefault(), db);
+                    db.Dispose();
                     // The debit account (b) and credit account (k) are both fetched. Which one is
                     // shown depends on MasterNoe below.
                     string info = t.Title + " دریافت " + t2.Title + " کد " + value.Code.ToString()+" ";
