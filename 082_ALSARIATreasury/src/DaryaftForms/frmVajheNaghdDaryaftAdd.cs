@@ -250,7 +250,7 @@ namespace ALSARIA.Treasury.DaryaftForms
                 {
                     setting = settingStatic.GetUserSetting("AccountingSetting", "NationalCode", string.Empty, dbContext);
                 }
-                if (setting != null && ucTafsiliPropertyBal == null)
+                if (setting != null && ucTafsiliPropertyBal.MyTafsili == null)
                 {
                     ucTafsiliPropertyBal.SetTafsili(ToInt(setting.Value));
                 }
@@ -780,6 +780,7 @@ namespace ALSARIA.Treasury.DaryaftForms
                     {
                         transaction.Rollback();
                         OkErrorMessage.ShowMessage(bargehDaryaftBll.LastOperationResult);
+                        return;
                     }
                 }
 
