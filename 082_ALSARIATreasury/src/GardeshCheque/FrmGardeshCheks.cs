@@ -254,10 +254,12 @@ namespace ALSARIA.Treasury.GardeshCheque
         }
         /// <summary>
         /// Records a NaghdShodaneChekBarghashti movement with the receipt's own debtor and
-        /// creditor, not swapped; this path runs no CheckFormFields call before building it.
+        /// creditor, not swapped; this path runs CheckFormFields before building it.
         /// </summary>
         private void register_chekNaghdShodan(HesabdariDBDataContext db)
         {
+            if (!CheckFormFields())
+                return;
             this.oGardesheChek = new GardesheChek()
             {
                 Taf_ID_BedehKar = this.EntityDaryaftPardakht.Taf_ID_BedehKar,
@@ -301,6 +303,8 @@ namespace ALSARIA.Treasury.GardeshCheque
         /// </summary>
         private void register_pasDadanChek(HesabdariDBDataContext db)
         {
+            if (!CheckFormFields())
+                return;
             // Both account sides are left null on purpose for this kind.
             this.oGardesheChek = new GardesheChek()
             {
@@ -350,6 +354,11 @@ namespace ALSARIA.Treasury.GardeshCheque
             // The last movement in this list supplies the accounts; the new record swaps its two
             // sides.
             List<GardesheChek> lGC = this.oGardesheChekBll.GetGardeshChek(this.EntityDaryaftPardakht.ID, db);
+            if (lGC.Count < 1)
+            {
+                OkErrorMessage.ShowMessage("گردشی برای این چک ثبت نشده است");
+                return;
+            }
             var lastGc = lGC[lGC.Count - 1];
             // Example: a last movement with BedehKar 40 and BestanKar 50 gives this record
             // BedehKar 50 and BestanKar 40.
