@@ -166,7 +166,7 @@ namespace ALSARIA.Treasury.GardeshCheque
                     var lastObject = tmpList
                         .OrderByDescending(g => g.ID)
                         .FirstOrDefault(b => b.Dom_ID_Vaziat == 106);
-                    _mytempObject.Taf_ID_BedehKar = lastObject.Taf_ID_BedehKar;
+                    _mytempObject.Taf_ID_BedehKar = lastObject?.Taf_ID_BedehKar;
                 }
                 else if (MyDaryaftPardakht.Dom_ID_NoeMaster == 39)
                 {
