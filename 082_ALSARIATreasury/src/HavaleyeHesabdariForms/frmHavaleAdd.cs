@@ -274,7 +274,7 @@ namespace ALSARIA.Treasury.HavaleyeHesabdariForms
             toolbar.Button(ButtonType.SettingEdit).Enabled = mh != null && mh.IsAllowed;
 
 
-            mh = mahdoodiatList.FirstOrDefault(a => a.Name.Equals("Delete_Mahdoodiat"));
+            mh = mahdoodiatList.FirstOrDefault(a => a.Name.Equals(ForEdit ? "Save_EditMode_Mahdoodiat" : "Save_NewMode_Mahdoodiat"));
             toolbar.Button(ButtonType.Approve_CloseForm).Enabled = mh != null && mh.IsAllowed;
         }
         /// <summary>
@@ -709,8 +709,8 @@ namespace ALSARIA.Treasury.HavaleyeHesabdariForms
                 // The custom numeric format inserts slashes into the yyyymmdd integer, giving
                 // yyyy/mm/dd.
                 prm.Add("Tarag3", MyObject.Tarikh.ToString("0000/00/00"));
-                prm.Add("Hesabpardakhdt", MyObject.Taf_ID_BedehKar.HasValue ? bllH.GetNameByID(MyObject.Taf_ID_BedehKar.Value, dbContext) : string.Empty);
-                prm.Add("Hesabdaryaftdt", MyObject.Taf_ID_BestanKar.HasValue ? bllH.GetNameByID(MyObject.Taf_ID_BestanKar.Value, dbContext) : string.Empty);
+                prm.Add("Hesabpardakhdt", MyObject.Taf_ID_BestanKar.HasValue ? bllH.GetNameByID(MyObject.Taf_ID_BestanKar.Value, dbContext) : string.Empty);
+                prm.Add("Hesabdaryaftdt", MyObject.Taf_ID_BedehKar.HasValue ? bllH.GetNameByID(MyObject.Taf_ID_BedehKar.Value, dbContext) : string.Empty);
                 prm.Add("Sharh2kh", MyObject.Sharh);
                 prm.Add("Mablagh2od", MyObject.Mablagh.HasValue ? Types.ToString(MyObject.Mablagh.Value, true) : "0");
                 prm.Add(nameof(MyObject.ID), MyObject.ID);
