@@ -358,7 +358,7 @@ namespace ALSARIA.Treasury.PardakhtForms
             if (!ForEdit)
             {
                 Setting setting = new Setting();
-                if (ucTafsiliPardakhtKonandeh == null)
+                if (ucTafsiliPardakhtKonandeh.MyTafsili == null)
                 {
                     using (HesabdariDBDataContext db = GetDb())
                     {
