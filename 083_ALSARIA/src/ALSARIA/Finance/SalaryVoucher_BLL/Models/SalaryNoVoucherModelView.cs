@@ -13,7 +13,7 @@ namespace ALSARIA.Finance.SalaryVoucher_BLL.Models
 				int tarikh = 0;
 				// Joins year, month and a day suffix as digits, e.g. Fc_Code 1401, month 12 gives
 				// 14011229; months up to 6 use day 01.
-				tarikh = Types.ToInt(Fc_Code.ToString() + Dom_Code_Month.ToString() + (Dom_Code_Month <= 6 ? "01" : Dom_Code_Month == 12 ? "29" : "30"));
+				tarikh = Types.ToInt(Fc_Code.ToString() + Dom_Code_Month.ToString("00") + (Dom_Code_Month <= 6 ? "01" : Dom_Code_Month == 12 ? "29" : "30"));
 				return tarikh;
 			} 
 		}
