@@ -136,6 +136,7 @@ new IntializeGrid(){NameEnglishCol="Code",NameFarsiCol="کد",SumCol=false}
             {
                 RefreshDG();
             }
+            _frm.Dispose();
 
         }
         /// <summary>
@@ -173,6 +174,7 @@ new IntializeGrid(){NameEnglishCol="Code",NameFarsiCol="کد",SumCol=false}
             {
                 RefreshDG();
             }
+            _frm.Dispose();
         }
         private void cmdDelete_Click(object sender, EventArgs e)
         {
@@ -261,7 +263,7 @@ new IntializeGrid(){NameEnglishCol="Code",NameFarsiCol="کد",SumCol=false}
             }
             else if (e.KeyCode == Keys.F5)
             {
-                ucToolbarProperty1.Button(ButtonType.Reload).PerformClick();
+                ucToolbarProperty1.Button(ButtonType.Refresh).PerformClick();
             }
         }
         private void cmdSelect_Click(object sender, EventArgs e)
