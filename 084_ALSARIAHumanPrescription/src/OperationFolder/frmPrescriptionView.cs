@@ -89,6 +89,12 @@ namespace ALSARIA.Human.Prescription.OperationFolder
                 Click = btnPrint_Click
             });
 
+            toolbarButtons.Add(new ToolbarButton
+            {
+                Type = ButtonType.Copy,
+                Click = btnCopy_Click
+            });
+
             ucToolbarProperty1.Init(toolbarButtons, true, "");
 
             #endregion
