@@ -18,13 +18,13 @@ namespace App.Restrictions
             }
 
 
-            var allowedItems = list.Where(x => x.IsAllowed).ToList();
+            var allowedItems = list.ToList();
             qry = "";
             if (allowedItems.Any())
             {
                 foreach (var item in allowedItems)
                 {
-                    qry += $"update Mahdoodiat set IsAllowed =1 where Kar_ID={item.Kar_ID} and Amaliat_ID={item.Amaliat_ID}" + System.Environment.NewLine;
+                    qry += $"update Mahdoodiat set IsAllowed ={(item.IsAllowed ? 1 : 0)} where Kar_ID={item.Kar_ID} and Amaliat_ID={item.Amaliat_ID}" + System.Environment.NewLine;
                 }
                 db.ExecuteNonQuery(qry);
             }
@@ -63,7 +63,7 @@ namespace App.DapperQueries
             {
                 qry = @"select a.Dom_ID,a.Name, iif(m.Amaliat_ID is null,0,m.IsAllowed) as IsAllowed, iif(m.Amaliat_ID is null,0,1) as IsExist,
 a.IsDeleted 
-from Amaliat a join Mahdoodiat m on m.Amaliat_ID=a.Dom_ID and m.Kar_ID=@KarID where a.SoftWare_ID=@SoftWareID order by a.Dom_ID";
+from Amaliat a left join Mahdoodiat m on m.Amaliat_ID=a.Dom_ID and m.Kar_ID=@KarID where a.SoftWare_ID=@SoftWareID order by a.Dom_ID";
                 return Dapper.SqlMapper.Query<ALSARIA.EntityView.MahdoodiatNameIsAllowedView>(cnn, qry, new { KarID = karID, SoftWareID = softWareID }).ToList();
 
             }
@@ -92,7 +92,7 @@ from Amaliat a  left join Ghofle m on m.Dom_ID=@AmaliatID and m.Kar_ID=@KarID wh
 
         public List<ALSARIA.Authentication_BLL.Models.UserMahdoodiat> QueryUserMahdoodiatsByIds(int currentUserID, List<int> amaliats, System.Data.SqlClient.SqlConnection cnn)
         {
-            var qry = $@"select tbl1.Dom_ID AmaliatID,tbl1.Name AmaliatName ,case when tbl2.Kar_ID>0 and tbl3.Dom_ID>0  then 1 else 0  end IsAllowed
+            var qry = $@"select tbl1.Dom_ID AmaliatID,tbl1.Name AmaliatName ,case when tbl2.Kar_ID>0 and tbl3.Dom_ID>0 and tbl2.IsAllowed=1 then 1 else 0  end IsAllowed
 from 
 (select Dom_ID,Name from Amaliat 
  {(amaliats.Any() ? " where Dom_ID in @Amaliats " : "")} )  tbl1 
@@ -106,7 +106,7 @@ on tbl2.Kar_ID=tbl3.Dom_ID
 Union
 
 
-select tbl1.Dom_ID groohID,tbl1.Name groohName ,case when tbl2.Kar_ID>0 and tbl3.Dom_ID>0  then 1 else 0  end IsAllowed
+select tbl1.Dom_ID groohID,tbl1.Name groohName ,case when tbl2.Kar_ID>0 and tbl3.Dom_ID>0 and tbl2.IsAllowed=1 then 1 else 0  end IsAllowed
 from 
 (select Dom_ID,Name from Ghofle)  tbl1 
  left join 
