@@ -105,6 +105,7 @@ namespace ALSARIA.CommercialReport
             }
             catch (Exception ex)
             {
+                lstReport = null;
                 ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
             }
 
