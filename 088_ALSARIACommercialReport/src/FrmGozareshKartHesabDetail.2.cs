@@ -279,10 +279,9 @@ namespace ALSARIA.CommercialReport
                         frm3 = (frmBaseView)asm.LoadHIFormWithAssembly(
                             xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7674), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9018),
                             pr);
-                        // Only an OK result triggers the refresh here, unlike the group above. A
-                        // Changed flag left set on cancel is not picked up by this branch until
-                        // the refresh after the switch.
-                        if (frm3 != null &&  frm3.ShowDialog() == DialogResult.OK)
+                        // This view is refreshed on OK or when its Changed flag is set, the same
+                        // rule as the group above.
+                        if (frm3 != null && (frm3.ShowDialog() == DialogResult.OK || frm3.Changed))
                         {
                             Changed = true;
                             bwWqaMaUqf.Button(ButtonType.Refresh).PerformClick();
@@ -471,6 +470,8 @@ namespace ALSARIA.CommercialReport
                 // the switch does not list. This means a branch that already refreshed through the
                 // button will refresh a second time here.
                 RefreshClick();
+                if (frm2 != null) frm2.Dispose();
+                if (frm3 != null) frm3.Dispose();
             }
         } 
         /// <summary>
