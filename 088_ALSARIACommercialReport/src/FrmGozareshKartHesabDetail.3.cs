@@ -209,7 +209,7 @@ namespace ALSARIA.CommercialReport
             // The pre-fill runs in Shown rather than before ShowDialog, because the parameter
             // controls are searched for on the live form. cd is captured here, so the values are
             // those of the row that was current when the button was clicked.
-            frmComReport.Shown += (frm, ev) =>
+            if (frmComReport != null) frmComReport.Shown += (frm, ev) =>
             {
                 #region Find Control
 
@@ -268,6 +268,7 @@ namespace ALSARIA.CommercialReport
                     Changed = true;
                     bwWqaMaUqf.Button(ButtonType.Show).PerformClick();
                 }
+                frmComReport.Dispose();
             }
         }
         private void btnHesabinBachkar_Click(object sender, EventArgs e)
