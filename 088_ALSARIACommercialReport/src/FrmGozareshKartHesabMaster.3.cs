@@ -40,7 +40,7 @@ namespace ALSARIA.CommercialReport
                 setting = load.GetUserSetting("GardeshHesabMaster_NoeGozareshKeyNoeGozareshSetting", 
                     "HisabType", "bool", db);
 
-                if (setting != null && AaejcbPWGW.Checked)
+                if (setting != null)
                 {
                     switch (setting.Value)
                     {
@@ -81,7 +81,7 @@ namespace ALSARIA.CommercialReport
                 g59N1mPN7b = setting != null && setting.Value.Equals("True");
 
                 setting = load.GetUserSetting("FormSetting_Grp", this.Name, "bool", db);
-                q7PNAjYIp0 = true;
+                q7PNAjYIp0 = setting != null && setting.Value.Equals("True");
 
                 setting = load.GetUserSetting("FormSetting_Point", this.Name, "bool", db);
                 HSGNbjlLfa = setting != null && setting.Value.Equals("True");
@@ -476,7 +476,7 @@ namespace ALSARIA.CommercialReport
                      bll.GetAllMasterView(E2vNFmUibE, UnKNwJEVIr, 0, 20000000, true, db);
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { vlfN0E9DPy = null; }
 
             // Load exceptions are swallowed above, so a failed load ends up here as null.
             // Replacing it with an empty list means OnMasterLoaded always binds a list and
