@@ -9,6 +9,13 @@ namespace ALSARIA.CommercialReport
                 this.TQvjbwU6PV.Text = "";
                 this.kaCjAvrrTA.Text = "";
                 this.wYfj1WH17X.Text = "";
+                this.TQ0joKoBBe.Text = "";
+                this.dD4jP2Vwrg.Text = "";
+                this.hmWjDulekE.Text = "";
+                this.DC0j8U85bn.Text = "";
+                this.vSLjxcw86w.Text = "";
+                this.g6pjkmlk95.Text = "";
+                this.zuNjR60gNo.Text = "";
                 return;
             }
 
