@@ -117,6 +117,7 @@ namespace ALSARIA.CommercialReport
             catch (Exception ex)
             {
                 OkErrorMessage.ShowMessage(ex);
+                _listEntity = new List<JournalView>();
             }
             // A null list after the call is reported through LastOperationResult, then replaced by
             // an empty list so the grid still binds and shows zero rows.
@@ -137,12 +138,16 @@ namespace ALSARIA.CommercialReport
             List<JournalView> dataSource = (List<JournalView>)grdJournal.DataSource;
             // The report type limits the templates offered, and SelectedId is read only when the
             // dialog returns OK.
-            FrmSelectReport frmSelectReport = new FrmSelectReport(ReportType.Prnting_Hesabdari_GozareshLigcheNegaresh);
-            if (frmSelectReport.ShowDialog() == DialogResult.OK)
+            using (FrmSelectReport frmSelectReport = new FrmSelectReport(ReportType.Prnting_Hesabdari_GozareshLigcheNegaresh))
             {
-                int id = frmSelectReport.SelectedId;
-                FrmReportPreview frmReportPreview = new FrmReportPreview(id, dataSource, ALSARIA.Resource.E_Resources.Accounting_FactorReport, null);
-                frmReportPreview.ShowDialog();
+                if (frmSelectReport.ShowDialog() == DialogResult.OK)
+                {
+                    int id = frmSelectReport.SelectedId;
+                    using (FrmReportPreview frmReportPreview = new FrmReportPreview(id, dataSource, ALSARIA.Resource.E_Resources.Accounting_FactorReport, null))
+                    {
+                        frmReportPreview.ShowDialog();
+                    }
+                }
             }
         }
 
