@@ -356,15 +356,22 @@ namespace ALSARIA.CommercialReport
                 {
                     // Errors are reported on the UI thread. The display is reset only while the
                     // form is not being disposed.
-                    Invoke(new frmBase.delVoid(() =>
+                    try
                     {
-                        if (!Disposing)
+                        Invoke(new frmBase.delVoid(() =>
                         {
-                            ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
-                            buttonRefreshReport.Image = Images.Png(ImageType.Refresh);
-                            progressBar.Visible = false;
-                        }
-                    }));
+                            if (!Disposing)
+                            {
+                                ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
+                                buttonRefreshReport.Image = Images.Png(ImageType.Refresh);
+                                progressBar.Visible = false;
+                            }
+                        }));
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The form has already been closed; there is nothing left to update.
+                    }
                 }
             }
 
@@ -551,7 +558,7 @@ namespace ALSARIA.CommercialReport
         {
             Dictionary<string, object> oReportProperties = new Dictionary<string, object>();
 
-            oReportProperties.Add("Furosh", sTextBoxKhales.Text);
+            oReportProperties.Add("Furosh", sTextBoxFurosh.Text);
             oReportProperties.Add("MinusTakhfif", sTextBoxMinusTakhfif.Text);
             oReportProperties.Add("MinusBargashtAzForosh", sTextBoxMinusBargashtAzForosh.Text);
             oReportProperties.Add("Khales", sTextBoxKhales.Text);
@@ -575,15 +582,20 @@ namespace ALSARIA.CommercialReport
             }
 
 
-            ReportGenerator.FrmSelectReport frm = new ReportGenerator.FrmSelectReport(ReportType.SoodZian);
-            // Nothing is printed unless a template is chosen and confirmed.
-            if (frm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
-                return;
+            int id;
+            using (ReportGenerator.FrmSelectReport frm = new ReportGenerator.FrmSelectReport(ReportType.SoodZian))
+            {
+                // Nothing is printed unless a template is chosen and confirmed.
+                if (frm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                    return;
 
-            int id = frm.SelectedId;
+                id = frm.SelectedId;
+            }
 
-            ReportGenerator.FrmReportPreview frmReport = new ReportGenerator.FrmReportPreview(id, null, "", oReportProperties);
-            frmReport.ShowDialog();
+            using (ReportGenerator.FrmReportPreview frmReport = new ReportGenerator.FrmReportPreview(id, null, "", oReportProperties))
+            {
+                frmReport.ShowDialog();
+            }
         }
 
         private void buttonEffectInvoices_Click(object sender, EventArgs e)
