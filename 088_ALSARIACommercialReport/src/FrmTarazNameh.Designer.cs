@@ -108,7 +108,7 @@ namespace ALSARIA.CommercialReport
             this.tlpDaraeeHa.ColumnCount = 2;
             this.tlpDaraeeHa.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 140F));
             this.tlpDaraeeHa.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tlpDaraeeHa.Controls.Add(this.txtMojoodiBankHa, 1, 0);
+            this.tlpDaraeeHa.Controls.Add(this.txtMojoodiBankHa, 1, 1);
             this.tlpDaraeeHa.Controls.Add(this.lblMojoodiBankHa, 0, 1);
             this.tlpDaraeeHa.Controls.Add(this.lblMojoodiSandoghHa, 0, 0);
             this.tlpDaraeeHa.Controls.Add(this.lblMojoodiKalaHa, 0, 2);
@@ -116,8 +116,8 @@ namespace ALSARIA.CommercialReport
             this.tlpDaraeeHa.Controls.Add(this.lblMojoodiBedehekaran, 0, 4);
             this.tlpDaraeeHa.Controls.Add(this.lblMojoodiDaraeeSabet, 0, 5);
             this.tlpDaraeeHa.Controls.Add(this.lblJamee, 0, 6);
-            this.tlpDaraeeHa.Controls.Add(this.txtMojodoiKalaha, 1, 1);
-            this.tlpDaraeeHa.Controls.Add(this.txtMojodoiSandoghha, 1, 2);
+            this.tlpDaraeeHa.Controls.Add(this.txtMojodoiKalaha, 1, 2);
+            this.tlpDaraeeHa.Controls.Add(this.txtMojodoiSandoghha, 1, 0);
             this.tlpDaraeeHa.Controls.Add(this.txtMojoodiAsnadDaryaftani, 1, 3);
             this.tlpDaraeeHa.Controls.Add(this.txtMojoodiBedehkaran, 1, 4);
             this.tlpDaraeeHa.Controls.Add(this.txtMojodoiJariDaraeesabet, 1, 5);
