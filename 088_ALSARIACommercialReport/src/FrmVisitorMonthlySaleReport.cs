@@ -113,6 +113,12 @@ namespace ALSARIA.CommercialReport
             dg.HideLoading();
             // This re-enable is what lets RefreshDG accept the next search.
             ucToolbarProperty1.Button(ButtonType.Serach).Enabled = true;
+            // A print requested while the grid was empty runs once the rows are loaded.
+            if (_printAfterLoad)
+            {
+                _printAfterLoad = false;
+                BeginInvoke(new delVoid(print));
+            }
         }
 
         private void Process()
@@ -397,10 +403,15 @@ namespace ALSARIA.CommercialReport
         private void btnPrint_Click(object sender, EventArgs e)
         {
             // A search is started when nothing is bound yet. The search finishes on the background
-            // thread, so print() below still reads the current _lstDataSource.
+            // thread, so printing is deferred until AfterProcess has loaded _lstDataSource.
             if (dg.DataSource == null)
             {
                 ucToolbarProperty1.Button(ButtonType.Serach).PerformClick();
+                if (!ucToolbarProperty1.Button(ButtonType.Serach).Enabled)
+                {
+                    _printAfterLoad = true;
+                    return;
+                }
             }
 
             print();
@@ -974,6 +985,8 @@ namespace ALSARIA.CommercialReport
         long TafsiliId_From;
 
         bool Chk_Asnaf;
+
+        bool _printAfterLoad;
 
         #endregion Define
 
