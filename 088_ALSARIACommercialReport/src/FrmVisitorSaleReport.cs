@@ -38,6 +38,10 @@ namespace ALSARIA.CommercialReport
         /// </summary>
         private System.Threading.Thread loadThread = null;
         /// <summary>
+        /// A print asked for while a load runs; BindGrid prints once the rows are there.
+        /// </summary>
+        private bool printAfterLoad = false;
+        /// <summary>
         /// These filter fields are a snapshot taken by btnSearch_Click before the thread starts, so
         /// LoadData never reads the controls. 0 marks a filter that was left unset when the values
         /// are passed to GetAll.
@@ -151,6 +155,11 @@ namespace ALSARIA.CommercialReport
             this.ucGrid.DataSource = lstReport.ToList();
             this.ucGrid.HideLoading();
             this.ucToolbar.Button(ALSARIA.UserControls.ButtonType.Search).Enabled = true;
+            if (this.printAfterLoad)
+            {
+                this.printAfterLoad = false;
+                this.BeginInvoke((ALSARIA.Controls.frmBase.delVoid)delegate () { this.PrintReport(false); });
+            }
         }
         /// <summary>
         /// Runs on the background thread. Each call opens its own data context with GetDb, and the
@@ -245,14 +254,18 @@ namespace ALSARIA.CommercialReport
             {
                 this.tafsiliId = 0;
             }
-            // When the date box is checked, fromDate is always read. toDate is replaced only if
-            // dtTo holds a valid date, otherwise it keeps the value from the previous search.
+            // When the date box is checked, fromDate is always read. toDate is read only if
+            // dtTo holds a valid date, otherwise it is left unset as 0.
             if (this.chkDate.Checked)
             {
                 this.fromDate = this.dtFrom.GetIntegerDate();
                 if (this.dtTo.IsValidDate())
                 {
                     this.toDate = this.dtTo.GetIntegerDate();
+                }
+                else
+                {
+                    this.toDate = 0;
                 }
             }
             else
@@ -289,8 +302,8 @@ namespace ALSARIA.CommercialReport
             this.Close();
         }
         /// <summary>
-        /// Parameters are read from the controls at print time, not from the search snapshot
-        /// fields. The data source is whatever lstReport holds now. If the user cancels the
+        /// Dates and product filters come from the search snapshot fields; other parameters are
+        /// read from the controls at print time. The data source is whatever lstReport holds now. If the user cancels the
         /// template selector, nothing is previewed. Otherwise FrmReportPreview renders the chosen
         /// template with the same settings object.
         /// </summary>
@@ -306,17 +319,17 @@ namespace ALSARIA.CommercialReport
             // The ternary's branches are a string Title and an int, so 0 is cast to object to give
             // them a common type.
             lstParam.Add("cmbOrganizationValue", this.ucOrganization.SelectedOrganization != null ? this.ucOrganization.SelectedOrganization.Title : (object)0);
-            lstParam.Add("tpDateStart", this.dtFrom.GetIntegerDate());
-            lstParam.Add("tpDateEnd", this.dtTo.GetIntegerDate());
+            lstParam.Add("tpDateStart", this.fromDate);
+            lstParam.Add("tpDateEnd", this.toDate);
             // Product and product-group keys are left out entirely, rather than set to 0, when
-            // nothing is picked. Unlike the search, this ignores the checkboxes.
-            if (this.ucKala.MyKala != null)
+            // the last search did not filter by the picked item.
+            if (this.kalaId != 0 && this.ucKala.MyKala != null && this.ucKala.MyKala.ID == this.kalaId)
             {
                 lstParam.Add("txtKalaId", this.ucKala.MyKala.ID);
                 lstParam.Add("txtKalaCode", this.ucKala.MyKala.Code);
                 lstParam.Add("txtKalaName", this.ucKala.MyKala.Name);
             }
-            if (this.ucGroohKala.MyGroohKala != null)
+            if (this.groohKalaId != 0 && this.ucGroohKala.MyGroohKala != null && this.ucGroohKala.MyGroohKala.ID == this.groohKalaId)
             {
                 lstParam.Add("txtGroohKalaId", this.ucGroohKala.MyGroohKala.ID);
                 lstParam.Add("txtGroohKalaCode", this.ucGroohKala.MyGroohKala.Code);
@@ -347,13 +360,19 @@ namespace ALSARIA.CommercialReport
         }
         /// <summary>
         /// A grid that was never bound triggers a search first. That search only starts a
-        /// background load, and printing continues straight after it.
+        /// background load, so printing waits until BindGrid has the rows, as does a print asked
+        /// for while a load runs.
         /// </summary>
         private void btnPrint_Click(object sender, System.EventArgs e)
         {
             if (this.ucGrid.DataSource == null)
             {
                 this.ucToolbar.Button(ALSARIA.UserControls.ButtonType.Search).PerformClick();
+            }
+            if (!this.ucToolbar.Button(ALSARIA.UserControls.ButtonType.Search).Enabled)
+            {
+                this.printAfterLoad = true;
+                return;
             }
             this.PrintReport(false);
         }
