@@ -242,7 +242,7 @@ namespace ALSARIA.Trade.Partner.OperationFolder
             // In search mode a double-click picks the current row; otherwise it opens that row for
             // editing.
             if (ForSearch)
-                ucToolbarBase1.Button(ALSARIA.UserControls.ButtonType.Select).PerformClick();
+                btnSelect_Click(o, t);
             else
                 ucToolbarBase1.Button(ALSARIA.UserControls.ButtonType.Edit).PerformClick();
         }
