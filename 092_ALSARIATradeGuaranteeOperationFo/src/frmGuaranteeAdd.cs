@@ -411,6 +411,10 @@ namespace ALSARIA.Trade.Guarantee.OperationFolder
                 OkErrorMessage.ShowMessage(ee);
                 return;
             }
+            finally
+            {
+                transaction.Dispose();
+            }
             // The result is set and the form closed only after the commit succeeds.
             DialogResult = DialogResult.OK;
             OkInfoMessage.ShowMessage();
