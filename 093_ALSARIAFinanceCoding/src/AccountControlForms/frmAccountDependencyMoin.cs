@@ -155,12 +155,20 @@ namespace ALSARIA.Finance.Coding.AccountControlForms
             // Both dialogs must return OK. Cancelling either one exits before anything is written
             // to the database.
             frmMoinAdd frmAddMoin = new frmMoinAdd(false);
-            if (frmAddMoin.ShowDialog() != DialogResult.OK)
+            DialogResult addResult = frmAddMoin.ShowDialog();
+            frmAddMoin.Dispose();
+            if (addResult != DialogResult.OK)
                 return;
             frmAppendKolMoin frm = new frmAppendKolMoin(NoeAccountItem.Character, MyAccountDependency.AI_ID_Base);
 
             if (frm.ShowDialog() != DialogResult.OK)
+            {
+                frm.Dispose();
                 return;
+            }
+            var selectedAI_ID_Moin = frm.SelectedAI_ID_Moin;
+            var hasRelation = frm.HasRelation;
+            frm.Dispose();
 
             AccountDependencyBll dependancyBll = new AccountDependencyBll(CurrentUser);
             using (HesabdariDBDataContext db = GetDb())
@@ -170,7 +178,7 @@ namespace ALSARIA.Finance.Coding.AccountControlForms
                 var tran = db.Database.BeginTransaction();
                 try
                 {
-                    dependancyBll.Add(MyAccountDependency.AI_ID_Base, frm.SelectedAI_ID_Moin, MyAccountDependency.ID, NoeRelation.Relation, NoeAccountItem.Character, frm.HasRelation, db);
+                    dependancyBll.Add(MyAccountDependency.AI_ID_Base, selectedAI_ID_Moin, MyAccountDependency.ID, NoeRelation.Relation, NoeAccountItem.Character, hasRelation, db);
                     tran.Commit();
                 }
                 catch (Exception ex)
