@@ -280,11 +280,13 @@ namespace ALSARIA.Finance.Coding.AccountControlForms
 
         private void cbtNewItem_Click(object sender, EventArgs e)
         {
-            FrmHesabFareeAdd frmAdd = new FrmHesabFareeAdd(NoeAccountItem.Taf1, 0, false);
-            // The grid reloads only after an OK, so cancelling the add form leaves the list as it
-            // was.
-            if (frmAdd.ShowDialog() != DialogResult.OK)
-                return;
+            using (FrmHesabFareeAdd frmAdd = new FrmHesabFareeAdd(NoeAccountItem.Taf1, 0, false))
+            {
+                // The grid reloads only after an OK, so cancelling the add form leaves the list as it
+                // was.
+                if (frmAdd.ShowDialog() != DialogResult.OK)
+                    return;
+            }
             GetGrid();
         }
     }
