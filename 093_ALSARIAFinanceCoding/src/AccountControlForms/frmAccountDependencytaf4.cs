@@ -123,11 +123,12 @@ namespace ALSARIA.Finance.Coding.AccountControlForms
         }
 
         private void BtnAddTaf4_Click(object sender, EventArgs e) {
-            var frm = new FrmHesabFareeAdd(NoeAccountItem.omomi, 0,false );
-            // Reloads with the same two IDs, so a newly added account appears only if the query
-            // returns it for that pair.
-            if ( frm.ShowDialog( ) == DialogResult.OK ) {
-                RefreshGrid();
+            using ( var frm = new FrmHesabFareeAdd(NoeAccountItem.omomi, 0,false ) ) {
+                // Reloads with the same two IDs, so a newly added account appears only if the query
+                // returns it for that pair.
+                if ( frm.ShowDialog( ) == DialogResult.OK ) {
+                    RefreshGrid();
+                }
             }
         }
     }
