@@ -154,11 +154,12 @@ namespace ALSARIA.Finance.Coding.AccountLevelControlForms
             }
             else
             {
-                // In single-select mode nothing is written to lstSelectedObjects, so callers must
-                // read the choice from the grid's current row rather than from that list.
+                // In single-select mode the current row's item is stored as the only entry
+                // in lstSelectedObjects.
                 if (DG.DG.CurrentRow == null || DG.DG.CurrentRow.DataRow == null) return;
                 var item = (AccountLevelSearchView)DG.DG.CurrentRow.DataRow;
                 if (item == null) return;
+                lstSelectedObjects = new List<AccountLevelSearchView>() { item };
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 this.Close();
             }
