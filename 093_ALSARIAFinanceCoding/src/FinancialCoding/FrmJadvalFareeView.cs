@@ -231,6 +231,7 @@ namespace ALSARIA.Finance.Coding.FinancialCoding
             {
                 RefreshDG();
             }
+            mFrmt.Dispose();
         }
         void btnEdit_Click(object sender, EventArgs e)
         {
@@ -255,6 +256,7 @@ namespace ALSARIA.Finance.Coding.FinancialCoding
             {
                 RefreshDG();
             }
+            mFrmt.Dispose();
         }
         void btnDelete_Click(object sender, EventArgs e)
         {
