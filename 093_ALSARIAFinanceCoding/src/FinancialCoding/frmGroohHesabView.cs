@@ -54,8 +54,7 @@ namespace ALSARIA.Finance.Coding.FinancialCoding
             t.Add(new ToolbarButton()
             {
                 Type = ButtonType.Add,
-                Click = AddButton,
-                Shortcut = ProTranCode.F5
+                Click = AddButton
             });
 
             t.Add(new ToolbarButton()
