@@ -151,7 +151,7 @@ namespace ALSARIA.Finance.Coding.FinancialCoding
 
 
             tmp = allMah.FirstOrDefault(a => a.ID == (int)enMahdoodiat.تخصیص_حساب_تفصیلی_به_حسابهای_تفصیلی_دیگر);
-            this.ucToolbar.Button(ButtonType.Refresh).Enabled = this.ucToolbar.Button(ButtonType.Refresh).Visible = tmp != null && tmp.IsAllowed;
+            this.ucToolbar.Button(ButtonType.AssignAccount).Enabled = this.ucToolbar.Button(ButtonType.AssignAccount).Visible = tmp != null && tmp.IsAllowed;
         }
 
         /// <summary>
