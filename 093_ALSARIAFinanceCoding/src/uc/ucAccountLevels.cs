@@ -38,6 +38,7 @@ namespace ALSARIA.Finance.Coding.uc
                     }
                     catch (Exception ex)
                     {
+                        throw;
                     }
                 }
 
@@ -339,7 +340,7 @@ namespace ALSARIA.Finance.Coding.uc
             {
                 chkFilterKol.Image = Images.Png(ImageType.Find);
 
-                var frm = new frmAccountLevelKol(true);
+                using (var frm = new frmAccountLevelKol(true))
                 // If the dialog is cancelled, the previous selection and its displayed text are
                 // kept.
                 if (frm.ShowDialog() == DialogResult.OK)
@@ -385,7 +386,7 @@ namespace ALSARIA.Finance.Coding.uc
             {
                 chkFilterMoin.Image = Images.Png(ImageType.Find);
 
-                var frm = new frmAccountLevelMoin(true);
+                using (var frm = new frmAccountLevelMoin(true))
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     lstSelectedMoins = frm.lstSelectedObjects.Select(a => a.ID).ToList();
@@ -430,7 +431,7 @@ namespace ALSARIA.Finance.Coding.uc
             {
                 chkFilterTaf1.Image = Images.Png(ImageType.Find);
 
-                var frm = new FrmAccountLevels(NoeAccountItem.Taf1, true);
+                using (var frm = new FrmAccountLevels(NoeAccountItem.Taf1, true))
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     lstSelectedtaf1 = frm.lstSelectedObjects.Select(a => a.ID).ToList();
@@ -471,7 +472,7 @@ namespace ALSARIA.Finance.Coding.uc
             {
                 chkFilterTaf2.Image = Images.Png(ImageType.Find);
 
-                var frm = new FrmAccountLevels(NoeAccountItem.Taf2, true);
+                using (var frm = new FrmAccountLevels(NoeAccountItem.Taf2, true))
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     lstSelectedtaf2 = frm.lstSelectedObjects.Select(a => a.ID).ToList();
@@ -512,7 +513,7 @@ namespace ALSARIA.Finance.Coding.uc
             {
                 chkFilterTaf3.Image = Images.Png(ImageType.Find);
 
-                var frm = new FrmAccountLevels(NoeAccountItem.Taf3, true);
+                using (var frm = new FrmAccountLevels(NoeAccountItem.Taf3, true))
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     lstSelectedtaf3 = frm.lstSelectedObjects.Select(a => a.ID).ToList();
@@ -553,7 +554,7 @@ namespace ALSARIA.Finance.Coding.uc
             {
                 chkFilterTaf4.Image = Images.Png(ImageType.Find);
 
-                var frm = new FrmAccountLevels(NoeAccountItem.Taf4, true);
+                using (var frm = new FrmAccountLevels(NoeAccountItem.Taf4, true))
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     lstSelectedtaf4 = frm.lstSelectedObjects.Select(a => a.ID).ToList();
