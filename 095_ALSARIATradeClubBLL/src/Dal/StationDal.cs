@@ -46,8 +46,13 @@ public class StationDal
 
     public bool Delete(long id, HesabdariDBDataContext db)
     {
-        // Returns true whenever SaveChanges does not throw.
-        db.Stations.Remove(db.Stations.FirstOrDefault(c => c.ID == id));
+        // Returns false when no station has the id; otherwise true whenever SaveChanges does not throw.
+        var entity = db.Stations.FirstOrDefault(c => c.ID == id);
+        if (entity == null)
+        {
+            return false;
+        }
+        db.Stations.Remove(entity);
         db.SaveChanges();
         return true;
     }
@@ -135,9 +140,8 @@ public class StationDal
         }
         else
         {
-            // Counts the stations of this type rather than reading their codes, so three of them
-            // give 4 whatever codes they hold.
-            return db.Stations.Where(c => c.Dom_ID_Type == (int)type).Count() + 1;
+            // Reads the highest code among the stations of this type, so codes 1, 2, 7 give 8.
+            return db.Stations.Where(c => c.Dom_ID_Type == (int)type).Max(c => c.Code) + 1;
         }
     }
 
