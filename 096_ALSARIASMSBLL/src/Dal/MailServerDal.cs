@@ -20,7 +20,7 @@ namespace ALSARIA.Sms_BLL.Dal
                         Host=a.Title,
                         Port=a.Description,
                         Username=a.Name,
-                        IsActive = (a.Dom_ID_Status ?? 101) == 100,
+                        IsActive = (a.Dom_ID_Status ?? 100) == 100,
                         EnableSsl = a.flag?? false,
                     }).ToList();
             
