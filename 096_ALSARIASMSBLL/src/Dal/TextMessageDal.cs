@@ -146,7 +146,7 @@ namespace ALSARIA.Sms_BLL.Dal
                         vha.CodeTafsiliSystem = f.Hesab_CodeTafsiliSystem AND 
                         vha.IsTafsili = f.Hesab_IsTafsili 
                       JOIN Phonebooks g on f.PhoneBook_ID = g.ID 
-                        WHERE MobilePhoneNumber IN ({0})
+                        WHERE ltrim(rtrim(ISNULL(f.Phone,''))) IN ({0})
                     GROUP BY isnull(f.Phone,'')
                     ORDER BY Max(vha.DocDate) DESC", strings);
 
