@@ -31,18 +31,18 @@ namespace ALSARIA.Sms_BLL
                 byte[] byteArray = Encoding.UTF8.GetBytes(postData);
                 request.ContentType = "application/x-www-form-urlencoded";
                 request.ContentLength = byteArray.Length;
-                Stream dataStream = request.GetRequestStream();
-                dataStream.Write(byteArray, 0, byteArray.Length);
-                dataStream.Close();
-                WebResponse response = request.GetResponse();
-                Console.WriteLine(((HttpWebResponse)response).StatusDescription);
-                dataStream = response.GetResponseStream();
-                StreamReader reader = new StreamReader(dataStream);
-                string responseFromServer = reader.ReadToEnd();
-                Console.WriteLine(responseFromServer);
-                reader.Close();
-                dataStream.Close();
-                response.Close();
+                using (Stream dataStream = request.GetRequestStream())
+                {
+                    dataStream.Write(byteArray, 0, byteArray.Length);
+                }
+                string responseFromServer;
+                using (WebResponse response = request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                {
+                    Console.WriteLine(((HttpWebResponse)response).StatusDescription);
+                    responseFromServer = reader.ReadToEnd();
+                    Console.WriteLine(responseFromServer);
+                }
                 var list = responseFromServer.Trim(new char[] { '[', ']' }).Split(',').Select(x => x.Trim('\"')).ToArray();
                 if (list != null && list.Length == 2)
                 {
@@ -75,17 +75,17 @@ namespace ALSARIA.Sms_BLL
                 byte[] byteArray = Encoding.UTF8.GetBytes(postData);
                 request.ContentType = "application/x-www-form-urlencoded";
                 request.ContentLength = byteArray.Length;
-                Stream dataStream = request.GetRequestStream();
-                dataStream.Write(byteArray, 0, byteArray.Length);
-                dataStream.Close();
-                WebResponse response = request.GetResponse();
-                Console.WriteLine(((HttpWebResponse)response).StatusDescription);
-                dataStream = response.GetResponseStream();
-                StreamReader reader = new StreamReader(dataStream);
-                string responseFromServer = reader.ReadToEnd();
-                reader.Close();
-                dataStream.Close();
-                response.Close();
+                using (Stream dataStream = request.GetRequestStream())
+                {
+                    dataStream.Write(byteArray, 0, byteArray.Length);
+                }
+                string responseFromServer;
+                using (WebResponse response = request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                {
+                    Console.WriteLine(((HttpWebResponse)response).StatusDescription);
+                    responseFromServer = reader.ReadToEnd();
+                }
                 decimal rows = -1;
                 var list = responseFromServer.Trim(new char[] { '[', ']' }).Split(',').Select(x => x.Trim('\"')).ToArray();
                 if (list != null && list.Length >= 2)
