@@ -66,9 +66,12 @@ namespace ALSARIA.Sms_BLL
             catch (WebException ex)
             {
                 httpResponse = (HttpWebResponse)ex.Response;
-                using (var streamReader = new StreamReader(httpResponse.GetResponseStream()))
+                if (httpResponse != null)
                 {
-                    resultString = streamReader.ReadToEnd();
+                    using (var streamReader = new StreamReader(httpResponse.GetResponseStream()))
+                    {
+                        resultString = streamReader.ReadToEnd();
+                    }
                 }
 
                 try
