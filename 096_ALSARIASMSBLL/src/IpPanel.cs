@@ -31,7 +31,7 @@ namespace ALSARIA.Sms_BLL
             public async Task<OperationResult> SendMessage(string mobile, string body)
             {
                 var Uri = string.Format("{0}?op=send&from={1}&to={2}&text={3}&username={4}&password={5}", config.Url, WebUtility.UrlEncode(config.LineSender), WebUtility.UrlEncode(mobile), WebUtility.UrlEncode(body), WebUtility.UrlEncode(config.UserName), WebUtility.UrlEncode(config.Password));
-                var client = new HttpClient();
+                using var client = new HttpClient();
                 var result = new OperationResult();
                 try
                 {
