@@ -113,12 +113,18 @@ namespace ALSARIA.SMS_BLL
                             res.FarsiMessage = "ثبت شد";
                             res.Data = ResultSaveBook;
                             break;
+
+                        default:
+                            res.IsSuccess = false;
+                            res.FarsiMessage = " خطا در ارسال پیام ";
+                            return res;
                     }
 
                 }
                 catch (Exception e)
                 {
                     ResultSaveBook = -1;
+                    res.IsSuccess = false;
                 }   
                 
                 return res;
