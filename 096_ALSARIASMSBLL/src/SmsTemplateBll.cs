@@ -87,7 +87,7 @@ namespace ALSARIA.Sms_BLL
                 {
                     foreach (KeyValue kv in lstParam)
                     {
-                        query = query.Replace("#" + kv.Key + "#", kv.Value.ToString());
+                        query = query.Replace("#" + kv.Key + "#", (kv.Value ?? "").ToString());
                     }
                 }
                 query = RenderLocalParameter(query);
@@ -245,7 +245,7 @@ namespace ALSARIA.Sms_BLL
                 {
                     item.ColPersianName = "";
                 }
-                string query = ss.Script;
+                string query = ss.Script ?? "";
                 if (lstParam.Any())
                 {
                     foreach (KeyValue kv in lstParam)
@@ -256,7 +256,7 @@ namespace ALSARIA.Sms_BLL
                             foundItem.ColPersianName = kv.Value?.ToString();
                         }
 
-                        query = query.Replace("#" + kv.Key + "#", kv.Value.ToString());
+                        query = query.Replace("#" + kv.Key + "#", (kv.Value ?? "").ToString());
                     }
                 }
                 List<KeyValue> localParamList = GetParamList();
@@ -270,6 +270,7 @@ namespace ALSARIA.Sms_BLL
                 }
                 query = RenderLocalParameter(query);
                 DataTable dt = ExecQuery(query, db);
+                if (dt != null)
                 foreach (DataColumn dc in dt.Columns)
                 {
                     string val = dt.Rows[0][dc.ColumnName].AsString();
