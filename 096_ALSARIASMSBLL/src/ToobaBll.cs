@@ -38,7 +38,7 @@ namespace ALSARIA.SMS_BLL
             {
                 var url = string.Format("{0}/authentication/credit?sub_system={1}&username={2}&password={3}", _config.Url, _config.LineSender, _config.UserName, _config.Password);
 
-                HttpClient client = new HttpClient();
+                using HttpClient client = new HttpClient();
 
                 long ResultSaveBook = 0;
                 try
@@ -47,7 +47,7 @@ namespace ALSARIA.SMS_BLL
                     string response = await client.GetStringAsync(url);
 
                     string stResult = response;
-                    ResultSaveBook = ALSARIA.Utility.Types.ToInt(stResult);
+                    ResultSaveBook = ALSARIA.Utility.Types.ToLong(stResult);
                 }
                 catch (Exception ex)
                 {
@@ -70,7 +70,7 @@ namespace ALSARIA.SMS_BLL
 
                 var url = string.Format("{0}?&sub_system={1}&receiver={2}&username={3}&password={4}&body={5}", _config.Url, _config.LineSender, mobile, _config.UserName, _config.Password, Uri.EscapeDataString(body ?? ""));
 
-                HttpClient client = new HttpClient();
+                using HttpClient client = new HttpClient();
                 OperationResult res = new OperationResult();
 
                 try
