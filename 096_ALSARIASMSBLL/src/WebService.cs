@@ -32,7 +32,7 @@ namespace ALSARIA.Sms_BLL
         }
         public OperationResult Execute(string MethodName)
         {
-            return Execute(MethodName, new object[1]);
+            return Execute(MethodName, new object[0]);
         }
         /// <summary>
         /// متدهای دسترسی به خدمت وب
@@ -102,7 +102,7 @@ namespace ALSARIA.Sms_BLL
         /// <param name="lstParameters">پارامترهای متد مورد نظر</param>
         public System.Data.DataTable ExecuteToDataTable(string MethodName, object[] lstParameters)
         {
-            object obj = Execute(MethodName, lstParameters);
+            object obj = Execute(MethodName, lstParameters).Data;
 
             if (obj == null) return null;
 
