@@ -23,8 +23,8 @@ namespace ALSARIA.Sms_BLL
             try
             {
 
-                var handler = new HttpClientHandler();
-                var httpClient = new HttpClient(handler);
+                using var handler = new HttpClientHandler();
+                using var httpClient = new HttpClient(handler);
                 string url = _config.Url + @"/api/Payment/Balance/";
 
                 httpClient.DefaultRequestHeaders.Add("Authorization", _config.Password);
@@ -60,8 +60,8 @@ namespace ALSARIA.Sms_BLL
 
             try
             {
-                var handler = new HttpClientHandler();
-                var httpClient = new HttpClient(handler);
+                using var handler = new HttpClientHandler();
+                using var httpClient = new HttpClient(handler);
                 var request = new { body = body, originator = _config.LineSender, numbers = numbers, flash = true , sendDate = timeSpan };
                 string url = _config.Url + @"/api/Message/SendgroupMessage/";
                 httpClient.DefaultRequestHeaders.Add("Authorization", _config.Password);
@@ -89,6 +89,7 @@ namespace ALSARIA.Sms_BLL
                         decimal messageId = user.messageId[0];
                         return new OperationResult()
                         {
+                            IsSuccess=true,
                             Data = messageId,
                             EnglishMessage = "Successful",
                             FarsiMessage = "ارسال موفق پیامک"
@@ -119,7 +120,7 @@ namespace ALSARIA.Sms_BLL
         {
             try
             {
-                HttpClient httpClient = new HttpClient();
+                using HttpClient httpClient = new HttpClient();
                 var request = new { Id =otpId, Pattern =  lstOtpParam.ToArray(), Mobile = mobile };
                 string url = _config.Url + @"/api/Message/SendPatternMessage/";
                 httpClient.DefaultRequestHeaders.Add("Authorization", _config.Password);
