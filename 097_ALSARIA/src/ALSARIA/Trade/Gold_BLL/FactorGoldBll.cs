@@ -291,6 +291,10 @@ namespace ALSARIA.Trade.Gold_BLL
 
                 foreach (var item in bargeh.BargehGolds)
                 {
+                    dom_ayar = null;
+                    dom_DarsadShekast = null;
+                    kala = null;
+                    pro_vahed = null;
                     // A non-positive condition type is stored as null.
                     if (item.Dom_ID_ConditionType <= 0)
                         item.Dom_ID_ConditionType = null;
@@ -302,11 +306,11 @@ namespace ALSARIA.Trade.Gold_BLL
                             res.FarsiMessage = "کالا مورد نظر یافت نشد، شاید توسط کاربر دیگر این سند حذف شده است.";
                             throw new HiException(res);
                         }
-                        // If the goods' unit is not in the unit list, pro_vahed is null and the
-                        // next line throws a null reference exception instead of the unit message.
+                        // A goods unit missing from the unit list, or one with no type, stops the
+                        // save with the unit message.
                         pro_vahed = lstOtherProperty.FirstOrDefault(a => a.ID == kala.Pro_ID_Vahed);
 
-                        if (pro_vahed.Dom_ID_Type==null)
+                        if (pro_vahed == null || pro_vahed.Dom_ID_Type==null)
                         {
                             res.FarsiMessage = "واحد شمارش کالا مشخص نشده است، لطفا به واحد انبار اطلاع دهید. ";
                             res.EnglishMessage = "Kala unit is not defined.";
@@ -317,14 +321,17 @@ namespace ALSARIA.Trade.Gold_BLL
                         if (item.Pro_ID_Vahed.GetValueOrDefault() <= 0)
                             item.Pro_ID_Vahed = kala.Pro_ID_Vahed;
 
+                        dom_ayar =
+                            lstkalaPropety.FirstOrDefault(x => x.Kal_ID == kala.ID
+                            && x.Dom_ID == (int)KalaPropertyType.Ayar);
+
                         if (kala.Dom_ID_RowType == (int)KalaRowType.Ayar
                             || kala.Dom_ID_RowType == (int)KalaRowType.DarsadShekast
                             || kala.Dom_ID_RowType == (int)KalaRowType.Sekeh)
                         {
                             
-                            // dom_ayar and dom_DarsadShekast are declared outside the loop, so a
-                            // row that skips these lookups keeps the values found for the previous
-                            // row.
+                            // dom_ayar and dom_DarsadShekast are cleared at the start of each row,
+                            // so a row only uses the values of its own goods.
                             dom_ayar =
                                 lstkalaPropety.FirstOrDefault(x => x.Kal_ID == kala.ID
                                 && x.Dom_ID == (int)KalaPropertyType.Ayar);
@@ -358,6 +365,7 @@ namespace ALSARIA.Trade.Gold_BLL
                             res.FarsiMessage = string.Format("عیار کالای با کد {0} تعریف نشده است.لطفا نسبت به تعریف عیار در اطلاعات پایه اقدام فرمایید", kala.Name);
                             throw new HiException(res);
                         }
+                        dom_ayar = new KalaProperty { Value = dom_ayar.Value };
                         // A stored karat of 999 is treated as 997 for every calculation that
                         // follows.
                         if (Types.ToInt(dom_ayar.Value) == 999)
@@ -365,8 +373,8 @@ namespace ALSARIA.Trade.Gold_BLL
                             dom_ayar.Value = "997";
                         }
                         // A karat typed on the row overrides the goods' stored karat. The change
-                        // is written to the shared property object, so later rows with the same
-                        // goods also see the overridden value.
+                        // is made on a copy of the property object, so it applies to this row
+                        // only.
                         if (Types.ToInt(item.Karat) > 0)
                         {
                             dom_ayar.Value = Types.ToInt(item.Karat).ToString();
@@ -386,10 +394,9 @@ namespace ALSARIA.Trade.Gold_BLL
 
                         // The base weight is weight times loss percent times karat over 750.
                         // Example: 10 g, percent 1.02, karat 740 gives 10*1.02*740/750 = 10.064 g.
-                        // dom_DarsadShekast is only set for goods whose row type is DarsadShekast,
-                        // so a row of these types whose goods lack that property reaches this line
-                        // with a null or stale value from an earlier row.
-                        item.QuantityBase = item.Quantity.GetValueOrDefault() * Types.ToDecimal(dom_DarsadShekast.Percent) *
+                        // dom_DarsadShekast is only set for goods whose row type is DarsadShekast;
+                        // goods without it apply no loss percent.
+                        item.QuantityBase = item.Quantity.GetValueOrDefault() * (dom_DarsadShekast != null ? Types.ToDecimal(dom_DarsadShekast.Percent) : decimal.One) *
                                             Types.ToInt(dom_ayar.Value) / new decimal(rayValue);
                     }
                     else if (item.Dom_ID_RowType == (int)BargehGoldRowType.GoldBuy ||
@@ -437,11 +444,11 @@ namespace ALSARIA.Trade.Gold_BLL
                         // Otherwise QuantityBase is left as sent.
                         if (item.Dom_ID_UnitType == (int)BargehGoldUnitType.Gram)
                         {
-                            if (kala.Dom_ID_RowType == (int)KalaRowType.Ayar)
+                            if (kala != null && kala.Dom_ID_RowType == (int)KalaRowType.Ayar)
                             {
                                 item.QuantityBase = (item.Quantity * Types.ToInt(dom_ayar.Value)) / rayValue;
                             }
-                            else if (kala.Dom_ID_RowType == (int)KalaRowType.DarsadShekast)
+                            else if (kala != null && kala.Dom_ID_RowType == (int)KalaRowType.DarsadShekast)
                             {
                                 item.QuantityBase = Types.ToDecimal(item.Quantity) * Types.ToDecimal(dom_DarsadShekast.Percent) * Types.ToDecimal(dom_ayar.Value) /
                                         rayValue;
