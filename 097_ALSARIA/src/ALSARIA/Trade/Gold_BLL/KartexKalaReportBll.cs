@@ -87,7 +87,7 @@ namespace ALSARIA.Trade.Gold_BLL
 
             Cols.Add(new IntializeGrid { NameEnglishCol = "Debit_self", NameFarsiCol = "بدهکار", SumCol = true, ColumnSetName = "KartexKalaTafsiliTRev", Width = 150 });
             Cols.Add(new IntializeGrid { NameEnglishCol = "Credit_self", NameFarsiCol = "بستانکار", SumCol = true, ColumnSetName = "KartexKalaTafsiliTRev", Width = 150 });
-            // The same NameEnglishCol "Remind" appears in three column sets. Each entry is matched
+            // The same NameEnglishCol "Remind" appears in two column sets. Each entry is matched
             // to a grid by ColumnSetName, so the name only has to be unique within one set.
             Cols.Add(new IntializeGrid { NameEnglishCol = "Remind", NameFarsiCol = "مانده ریالی", SumCol = true, ColumnSetName = "KartexKalaTafsiliTRev", Width = 150 });
 
@@ -95,12 +95,11 @@ namespace ALSARIA.Trade.Gold_BLL
             Cols.Add(new IntializeGrid { NameEnglishCol = "Credit", NameFarsiCol = "بستانکار", SumCol = true, ColumnSetName = "KartexKalaGroup" });
             Cols.Add(new IntializeGrid { NameEnglishCol = "Remind", NameFarsiCol = "مانده ریالی", SumCol = true, ColumnSetName = "KartexKalaGroup", ColumnFormat = "{0:n0}" });
 
-            // In this set the Remind column still has the caption "مانده ریالی" and is bound to
-            // Remind. It is not bound to RemindQuantity, the value GetKartextKalaGroup computes
-            // from the quantities.
+            // In this set the balance column has the caption "مانده تعداد" and is bound to
+            // RemindQuantity, the value GetKartextKalaGroup computes from the quantities.
             Cols.Add(new IntializeGrid { NameEnglishCol = "DebitQuantity_TRef", NameFarsiCol = "بدهکار تعداد", SumCol = true, ColumnSetName = "KartexKalaGroupTRev" });
             Cols.Add(new IntializeGrid { NameEnglishCol = "CreditQuantity_TRef", NameFarsiCol = "بستانکار تعداد", SumCol = true, ColumnSetName = "KartexKalaGroupTRev" });
-            Cols.Add(new IntializeGrid { NameEnglishCol = "Remind", NameFarsiCol = "مانده ریالی", SumCol = true, ColumnSetName = "KartexKalaGroupTRev", ColumnFormat = "{0:n0}" });
+            Cols.Add(new IntializeGrid { NameEnglishCol = "RemindQuantity", NameFarsiCol = "مانده تعداد", SumCol = true, ColumnSetName = "KartexKalaGroupTRev", ColumnFormat = "{0:n0}" });
 
             // This is the same default-width pass as in InitGrid. Columns given a Width of 150
             // keep it, and all others get 100.
