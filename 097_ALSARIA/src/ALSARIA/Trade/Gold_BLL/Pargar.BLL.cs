@@ -86,7 +86,7 @@ namespace ALSARIA.Trade.Gold_BLL
                 // Properties are loaded for every fetched item. Each row then gets only its own
                 // item's subset in kalaPropertys2, which the order buy and order sale postings
                 // use. The coin postings receive the full list.
-                kalaPropertys = new BaseClass<KalaProperty>().GetListByCondition<KalaProperty>(" ", " AND dom_ID_Type IN (" + string.Join(",", kalas.Select(z => z.ID).ToList()) + ") ", cnn);
+                kalaPropertys = new BaseClass<KalaProperty>().GetListByCondition<KalaProperty>(" ", " AND Kal_ID IN (" + string.Join(",", kalas.Select(z => z.ID).ToList()) + ") ", cnn);
             }
             List<Tafsili> tafsils = new List<Tafsili>();
             if(entity.BargehGolds.Where(z => z.Taf_ID != null).Select(z => z.Taf_ID ?? 0).Distinct().ToList().Count >0)
@@ -97,6 +97,11 @@ namespace ALSARIA.Trade.Gold_BLL
 
             // A missing customer id becomes 0 before the lookup.
             customer = new BaseClass<Tafsili>().GetByID((int)(entity.Taf_ID_Moshtari ?? 0), cnn);
+            if (customer == null)
+            {
+                res.FarsiMessage = Translate.GetMessageResource(typeof(Messages), Enums.MessageIndexRes.OwnerNotFound);
+                throw new HiException(res);
+            }
 
             ConfigurationBll configurationBll = new ConfigurationBll(CurrentUser);
             string? moneyunitTypestr = ((ConfigurationBllCnn)configurationBll).GetConfig(ConfigurationType.MoneyUnitType, cnn);
@@ -141,6 +146,7 @@ namespace ALSARIA.Trade.Gold_BLL
 
                     foreach (var _bargehGold in entity.BargehGolds)
                     {
+                        refTaf = customer.Code;
                         if (_bargehGold.Kal_ID > 0)
                         {
                             kala = kalas.FirstOrDefault(a => a.ID == _bargehGold.Kal_ID.GetValueOrDefault());
@@ -156,8 +162,8 @@ namespace ALSARIA.Trade.Gold_BLL
                             {
                                 if (customerLocalTafsiliPropertyListHesabdariId != null && customerLocalTafsiliPropertyListHesabdariId.Count > 0 && (customerLocalTafsiliPropertyListHesabdariId[0].Value ?? "").ToLong() > 0)
                                 {
-                                    // refTaf is not reset between rows, so once a commission row
-                                    // sets it, the rows after it use the local accounting id too.
+                                    // refTaf is reset at the start of each row, so only the
+                                    // commission row uses the local accounting id.
                                     refTaf = (customerLocalTafsiliPropertyListHesabdariId[0].Value ?? "").ToLong();
                                 }
                                 else
@@ -338,7 +344,7 @@ namespace ALSARIA.Trade.Gold_BLL
                 {
                     await transaction.RollbackAsync();
                     resultRegisterVoucherRemittance = 0;
-                    throw new Exception(ex.Message,ex.InnerException);
+                    throw;
 
                 }
             }
@@ -350,8 +356,8 @@ namespace ALSARIA.Trade.Gold_BLL
             // transaction has already committed.
             if (resultRegisterVoucherRemittance > 0)
             {
-                string registerVoucherCommand = "DBCC CHECKIDENT (" + nameof(BargehGold) + ", RESEED, " + resultRegisterVoucherRemittance + ") WHERE ID = " + entity.ID.ToString();
-                await cnn.ExecuteAsync(registerVoucherCommand);
+                string registerVoucherCommand = "UPDATE " + nameof(Bargeh) + " SET " + nameof(Bargeh.DailyNumber) + " = @DailyNumber WHERE ID = @ID";
+                await cnn.ExecuteAsync(registerVoucherCommand, new { DailyNumber = resultRegisterVoucherRemittance, entity.ID });
                 res.IsSuccess = true;
             }
             else
@@ -395,7 +401,7 @@ namespace ALSARIA.Trade.Gold_BLL
             GoldAccountBll pA_600_Bll = new GoldAccountBll(CurrentUser,moneyunitType);
             using (SqlConnection cnnInternal = pA_600_Bll.GetCnn(cnn))
             {
-                cnnInternal.OpenAsync();
+                cnnInternal.Open();
                 remindVazn = pA_600_Bll.GetRemindVazn(owner.Code, (NoeHesab)owner.Dom_ID_Noe, cnnInternal);
             }
             return remindVazn;
@@ -431,7 +437,7 @@ namespace ALSARIA.Trade.Gold_BLL
             GoldAccountBll pA_600_Bll = new GoldAccountBll(CurrentUser, moneyunitType);
             using (SqlConnection cnnInternal = pA_600_Bll.GetCnn(cnn))
             {
-                cnnInternal.OpenAsync();
+                cnnInternal.Open();
                 remindVazn = pA_600_Bll.GetRemindSekkeh(owner.Code, kala.Code, (NoeHesab)owner.Dom_ID_Noe, cnnInternal);
             }
             return remindVazn;
@@ -458,7 +464,7 @@ namespace ALSARIA.Trade.Gold_BLL
             GoldAccountBll pA_600_Bll = new GoldAccountBll(CurrentUser, moneyunitType);
             using (SqlConnection cnnInternal = pA_600_Bll.GetCnn(cnn))
             {
-                cnnInternal.OpenAsync();
+                cnnInternal.Open();
                 remindAmountRial = pA_600_Bll.GetRemindRial(owner.Code, (NoeHesab)owner.Dom_ID_Noe, cnnInternal);
             }
             return remindAmountRial;
