@@ -22,8 +22,8 @@ namespace FirstPeriodRemind
         public List<FirstPeriodRemindView> QueryFirstPeriodRemindFiltered(List<int> lstStatus_IDs, List<int> lstOrg_IDs, List<int> lstTaf_IDs,
                  List<int> lstKal_IDs, int fromDate, int toDate, SqlConnection dbconnection)
         {
-            // The base condition Status_Id=0 is always present, so any status list added below is
-            // ANDed with it rather than replacing it.
+            // The condition Status_Id=0 applies only when no status list is given; a status list
+            // added below replaces it.
             string strQuery = String.Format(@"
          
  SELECT  [Kal_Id]
@@ -33,7 +33,7 @@ namespace FirstPeriodRemind
       ,sum(isnull(kt.OunceWage,0))  as DebOunceWage
   FROM  [Gold_FirstPeriodRemindDoc] k
   inner join  Gold_FirstPeriodRemindKala kt on kt.Doc_ID =k.Doc_ID
-where Status_Id={0}", 0);
+where 1=1");
 
             // Column names here are unqualified, so each must resolve to exactly one of the two
             // joined tables or the server reports an ambiguity.
@@ -44,6 +44,10 @@ where Status_Id={0}", 0);
             if (lstStatus_IDs.Any())
             {
                 strQuery += " and  Status_Id in( " + string.Join(",", lstStatus_IDs) + ")";
+            }
+            else
+            {
+                strQuery += " and  Status_Id=0";
             }
             if (lstOrg_IDs.Any())
             {
