@@ -379,8 +379,8 @@ values ({0},{1},{2},{3},{4},'{5}',{6},{7},{8},{9},{10},'{11}','{5} {12}',N'{13}'
 
             sanadCode = await GetNextVoucherCodeAsync(cnn, tr);
             query = string.Format(@"insert into TblAccount(TafsiliCodeAtf,GoodsCode,sanad,rowNumber,TafsiliCode,tarikh,Quantity,Weight,QuantityBase,Version,VersionType,Guid,Date,karat,Cfg)
-values ({0},{1},{2},{3},{4},'{5}',{6},{7},{8},{9},{10},'{11}','{5} {12}',N'{13}','{14}')", tafCodeAtf,
-                          Types.ToInt(kal.Code), sanadCode, rowNumber, tafCodeMoshtari, tarikh.ToString("0000/00/00"), (int)entity.Quantity.Value,
+values ({0},{1},{2},{3},{4},'{5}',{6},{7},{8},{9},{10},'{11}','{5} {12}',N'{13}','{14}')", tafCodeMoshtari,
+                          Types.ToInt(kal.Code), sanadCode, rowNumber, tafCodeAtf, tarikh.ToString("0000/00/00"), (int)entity.Quantity.Value,
                           entity.Quantity * (decimal)lstProperty.FirstOrDefault(p => p.Dom_ID == 2230).Percent.GetValueOrDefault(),
                           entity.QuantityBase.GetValueOrDefault(), Version, VersionType, SqlText(entity.Guid.ToUpper()), SqlText(time),
                           SqlText(lstProperty.FirstOrDefault(p => p.Dom_ID == 2229).Value), Cfg);
@@ -404,8 +404,8 @@ values ({0},{1},{2},{3},{4},'{5}',{6},{7},{8},{9},{10},'{11}','{5} {12}',N'{13}'
 
             sanadCode = await GetNextVoucherCodeAsync(cnn, tr);
             query = string.Format(@"insert into TblAccount(TafsiliCodeAtf,GoodsCode,sanad,rowNumber,TafsiliCode,tarikh,Quantity,Weight,QuantityBase,Version,VersionType,Guid,Date,karat,Cfg)
-values ({0},{1},{2},{3},{4},'{5}',{6},{7},{8},{9},{10},'{11}','{5} {12}',N'{13}','{14}')", tafCodeAtf,
-                          Types.ToInt(kal.Code), sanadCode, rowNumber, tafCodeMoshtari, tarikh.ToString("0000/00/00"), (int)entity.Quantity.Value,
+values ({0},{1},{2},{3},{4},'{5}',{6},{7},{8},{9},{10},'{11}','{5} {12}',N'{13}','{14}')", tafCodeMoshtari,
+                          Types.ToInt(kal.Code), sanadCode, rowNumber, tafCodeAtf, tarikh.ToString("0000/00/00"), (int)entity.Quantity.Value,
                           entity.Quantity * (decimal)lstProperty.FirstOrDefault(p => p.Dom_ID == 2230).Percent.GetValueOrDefault(),
                           entity.QuantityBase.GetValueOrDefault(), Version, VersionType, SqlText(entity.Guid.ToUpper()), SqlText(time),
                           SqlText(lstProperty.FirstOrDefault(p => p.Dom_ID == 2229).Value), Cfg);
