@@ -29,7 +29,7 @@ namespace GoldFactors
             // The schema name and the OrgSaleType value are formatted in as fixed numbers, so this
             // list only ever returns rows of sale type 101 from that schema.
             string strQuery = String.Format(
-                "Select * from  {0}.[FactorGoldView]   where  OrgSaleType={1}"
+                "Select * from  [{0}].[FactorGoldView]   where  OrgSaleType={1}"
                 , 2233.ToString(), 101.ToString());
 
             // Each filter list is optional: an empty list adds no condition, so passing all empty
@@ -69,8 +69,7 @@ namespace GoldFactors
         public List<FirstPeriodRemindView> GetFirstPeriodRemindList(List<int> lstStatus_IDs, List<int> lstOrg_IDs, List<int> lstTaf_IDs,
             List<int> lstKal_IDs, int fromDate, int toDate, SqlConnection dbconnection)
         {
-            // No GROUP BY is appended to this query, yet it sums while selecting Kal_Id, so it
-            // depends on the server's grouping rules for that column.
+            // A GROUP BY on Kal_Id is appended after the filters, so the sums come back per item.
             string strQuery = String.Format(@"
   
    SELECT   [Kal_Id]
@@ -109,6 +108,7 @@ where 1=1
                 strQuery += " and  k.DocDate<=" + toDate.ToString();
             }
 
+            strQuery += " group by [Kal_Id]";
             var dbresult = dbconnection.Query<FirstPeriodRemindView>(strQuery).ToList();
             return dbresult;
         }
