@@ -109,7 +109,7 @@ sum([Wage]) as Wage
 ,Convert(decimal(18,3),(sum([Buy])-sum([Sale])-sum([Tlaf])+sum([FutureOprating])) ) as OpeningQty
 ,Convert(decimal(18,0),(sum([OunceWage])-sum([OunceQty])) ) as AmountRemained
 ,Convert(decimal(18,3),(sum([Wage])-sum([OunceWage])) )  as CaratesRemained
-  FROM  [Gold_KartboardGoldView] 
+  FROM  [Gold_KartboardGoldView] Kartex
 where 
  DocStatus_Id=" + (int)SaleInvoiceHeaderView.StatusEnumDoc.EssentialActionDone + " and FC_ID={1}", 
  
