@@ -162,13 +162,13 @@ namespace ALSARIA.Human.Salary_BLL
                 throw new HiException( res);
             }
 
-            // An ID of zero asks for a new free ID. Otherwise the given ID is kept, and the code
-            // check that follows returns false instead of throwing.
+            // An ID of zero asks for a new free ID. Otherwise the given ID is kept, and an ID
+            // that already exists returns false instead of throwing.
             if (entity.ID == 0)
             {
                 entity.ID = SalaryReceiptDal.FindFreeID(db);
             }
-            else if (SalaryReceiptDal.Exists(entity.Code, db))
+            else if (SalaryReceiptDal.Exists(entity.ID, db))
             {
                 res.FarsiMessage = FarsiMessages.CodeTekrariAst;
                 return false;
@@ -475,7 +475,7 @@ namespace ALSARIA.Human.Salary_BLL
             {
                 entity.Code = SalaryReceiptDal.FindFreeCode(db);
             }
-            else if (SalaryReceiptDal.ExistsCode(entity.Code, db))
+            else if (SalaryReceiptDal.ExistsCode(entity.Code, db) && GetByCode(entity.Code, db).ID != entity.ID)
             {
                 res.FarsiMessage = FarsiMessages.CodeTekrariAst;
                 return false;
