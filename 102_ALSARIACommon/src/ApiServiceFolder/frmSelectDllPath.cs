@@ -32,8 +32,8 @@ namespace ALSARIA.Common.ApiServiceFolder
         public string Parameters { get; set; }
         public Domain EntityDll { get; set; }
         /// <summary>
-        /// Relative path, so it resolves against the process's current directory; BuildNode appends
-        /// Title and ".dll" directly to it.
+        /// Relative path, so it resolves against the process's current directory; BuildNode combines
+        /// it with Title and ".dll".
         /// </summary>
         private string _dllSrc= @".\Extensions";
         /// <summary>
@@ -71,7 +71,7 @@ namespace ALSARIA.Common.ApiServiceFolder
         private void BuildNode()
         {
             treeView.Nodes.Clear();
-            string path = _dllSrc + EntityDll.Title + ".dll";
+            string path = Path.Combine(_dllSrc, EntityDll.Title + ".dll");
             if (!File.Exists(path))
             {
                 OkErrorMessage.ShowMessage("آدرس فایل وارد شده معتبر نیست" + Environment.NewLine + path);
@@ -159,6 +159,7 @@ namespace ALSARIA.Common.ApiServiceFolder
                 _methodList = selectedType.GetMethods().ToList();
                 TreeNode n=null;
 
+                selectedNode.Nodes.Clear();
                 foreach (var am in _methodList)
                 {
                     n = new TreeNode();
@@ -172,17 +173,18 @@ namespace ALSARIA.Common.ApiServiceFolder
             }
             else if (currentLevel == 2)
             {
-                // Searches by name in the methods of the type opened last, so overloads resolve to
+                // Searches by name in the methods of the parent type node, so overloads resolve to
                 // the first with that name.
+                var parentNode = selectedNode.Parent;
                 var selectedMethodInfo =
-                  _methodList.FirstOrDefault(a => a.Name.Equals(treeView.SelectedNode.Text));
+                  _typeList.FirstOrDefault(a => a.Name.Equals(parentNode.Text)).GetMethods().FirstOrDefault(a => a.Name.Equals(treeView.SelectedNode.Text));
                 var parmList = selectedMethodInfo.GetParameters();
                 string parameters = "";
                 // Each parameter adds its name and full type name; for example, a parameter int id
                 // adds id and System.Int32.
                 foreach (var parm in parmList)
                 {
-                    parameters += " // اسم پارامتر" + parm.Name + " نوع پارامتر" + parm.ParameterType.FullName.ToString() +"  " ;
+                    parameters += " // اسم پارامتر" + parm.Name + " نوع پارامتر" + (parm.ParameterType.FullName ?? parm.ParameterType.ToString()) +"  " ;
 
                 }
                 if (parameters.EndsWith("|"))
@@ -190,8 +192,9 @@ namespace ALSARIA.Common.ApiServiceFolder
                     parameters=parameters.Substring(0,parameters.Length-1);
                 }
 
-                // Pressing OK here closes the dialog only if an earlier type double-click already
-                // set NameSpace and ClassName.
+                // NameSpace and ClassName are taken from the parent type node before pressing OK.
+                NameSpace = parentNode.Name;
+                ClassName = parentNode.Text;
                 MethodName = selectedNode.Text;
                 Parameters = parameters;
                 ucToolbar.Button(ButtonType.btnOk).PerformClick();
