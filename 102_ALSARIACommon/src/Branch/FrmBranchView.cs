@@ -93,8 +93,8 @@ namespace ALSARIA.Common.Branch
         /// </summary>
         private void Add(object ob, EventArgs e)
         {
-            var frm = new FrmBranchAdd(false);
-            if (frm.ShowDialog() == DialogResult.OK) Refresh_Data();
+            using (var frm = new FrmBranchAdd(false))
+                if (frm.ShowDialog() == DialogResult.OK) Refresh_Data();
         }
 
         /// <summary>
@@ -106,16 +106,18 @@ namespace ALSARIA.Common.Branch
         {
             if (ucGridJanus1.DataSource == null || ucGridJanus1.CurrentRow() == null) return;
             var id = Types.ToInt(ucGridJanus1.GetCurrentCode("ID"));
-            var frm = new FrmBranchAdd(true);
-            using (var db = GetDb())
-                frm.MyObject = new BranchBll(UserStatic.CurrentUser).GetByID(id, db);
-            if (frm.ShowDialog() == DialogResult.OK) Refresh_Data();
+            using (var frm = new FrmBranchAdd(true))
+            {
+                using (var db = GetDb())
+                    frm.MyObject = new BranchBll(UserStatic.CurrentUser).GetByID(id, db);
+                if (frm.ShowDialog() == DialogResult.OK) Refresh_Data();
+            }
         }
 
         /// <summary>
         /// Needs a current row and a Yes answer first. The delete runs in a transaction: commit and
         /// reload when Delete returns true, roll back and show LastOperationResult when it returns
-        /// false, and roll back and show the exception if anything throws.
+        /// false, and show the exception if anything throws, rolling back only if not yet committed.
         /// </summary>
         private void DeleteData(object ob, EventArgs e)
         {
@@ -126,11 +128,13 @@ namespace ALSARIA.Common.Branch
             using (var db = GetDb())
             {
                 var trn = db.Database.BeginTransaction();
+                var committed = false;
                 try
                 {
                     if (bll.Delete(id, db))
                     {
                         trn.Commit();
+                        committed = true;
                         Refresh_Data();
                     }
                     else
@@ -141,7 +145,7 @@ namespace ALSARIA.Common.Branch
                 }
                 catch (Exception ex)
                 {
-                    trn.Rollback();
+                    if (!committed) trn.Rollback();
                     OkErrorMessage.ShowMessage(ex);
                 }
             }
