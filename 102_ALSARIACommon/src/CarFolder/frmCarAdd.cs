@@ -183,14 +183,14 @@ namespace ALSARIA.Common.CarFolder
             // Nothing is built or written unless both required fields pass.
             if (!CheckFormFields())
                 return;
-            // Replaces the loaded entity with one rebuilt from the controls. ID and Mat_ID are
+            // Replaces the loaded entity with one rebuilt from the controls. ID is
             // copied from the previous object, so an edit keeps its key and a new record starts
             // from 0. Every other field comes from the form, so a value held only on the loaded
             // entity is not carried into the save.
             myobject = new Car()
             {
                 ID = MyObject?.ID ?? 0,
-                Mat_ID = MyObject?.Mat_ID ?? 0,
+                Mat_ID = ucTrackingCode.Mat_ID,
                 Taf_ID = ucTafsili.MyTafsili.ID,
                 Code = ucCode.txtCode.IntegerValue,
                 Plaque = ucPlaque.GetPlaque(),
