@@ -115,7 +115,7 @@ namespace ALSARIA.Common.CarFolder
             this.ucGrid1.CheckAllChanged += () =>
             {
                 if (ucGrid1.DataSource == null) return;
-                var list = ucGrid1.GetDataRows<PeopleView>();
+                var list = ucGrid1.GetDataRows<CarView>();
                 foreach (var row in list)
                 {
                     row.Selected = ucGrid1.btnSelectAll.Checked;
