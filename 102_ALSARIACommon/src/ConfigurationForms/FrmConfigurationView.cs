@@ -100,12 +100,14 @@ namespace ALSARIA.Common.ConfigurationForms
         /// </summary>
         private void BtnNew_Click(object sender = null, EventArgs e = null)
         {
-            FrmConfigurationAdd frmConfigurationAdd = new FrmConfigurationAdd();
-            // The grid is reloaded only when the dialog returns OK; cancelling leaves it
-            // unchanged.
-            if (frmConfigurationAdd.ShowDialog() == DialogResult.OK)
+            using (FrmConfigurationAdd frmConfigurationAdd = new FrmConfigurationAdd())
             {
-                RefreshForm();
+                // The grid is reloaded only when the dialog returns OK; cancelling leaves it
+                // unchanged.
+                if (frmConfigurationAdd.ShowDialog() == DialogResult.OK)
+                {
+                    RefreshForm();
+                }
             }
         }
         private void BtnEdit_Click(object sender = null, EventArgs e = null)
@@ -114,16 +116,18 @@ namespace ALSARIA.Common.ConfigurationForms
             if (this.ucGridConfiguration.DataSource == null || this.ucGridConfiguration.CurrentRow() == null)
                 return;
             int id = this.ucGridConfiguration.GetCurrentCode("ConfigurationNewId").ToInt();
-            FrmConfigurationAdd frmConfigurationAdd = new FrmConfigurationAdd(true);
-            // The record is loaded in a context that is disposed of before the dialog opens, so
-            // the dialog gets an object that is no longer tied to that context.
-            using (var db = GetDb())
+            using (FrmConfigurationAdd frmConfigurationAdd = new FrmConfigurationAdd(true))
             {
-                frmConfigurationAdd.MyObject = new ConfigurationNewBll(UserStatic.CurrentUser).GetByID(id, db);
-            }
-            if (frmConfigurationAdd.ShowDialog() == DialogResult.OK)
-            {
-                RefreshForm();
+                // The record is loaded in a context that is disposed of before the dialog opens, so
+                // the dialog gets an object that is no longer tied to that context.
+                using (var db = GetDb())
+                {
+                    frmConfigurationAdd.MyObject = new ConfigurationNewBll(UserStatic.CurrentUser).GetByID(id, db);
+                }
+                if (frmConfigurationAdd.ShowDialog() == DialogResult.OK)
+                {
+                    RefreshForm();
+                }
             }
         }
         private void BtnDelete_Click(object sender = null, EventArgs e = null)
@@ -135,6 +139,7 @@ namespace ALSARIA.Common.ConfigurationForms
                 return;
             int id = this.ucGridConfiguration.GetCurrentCode("ConfigurationNewId").ToInt();
            ConfigurationNewBll BLL = new ConfigurationNewBll(UserStatic.CurrentUser);
+            bool deleted = false;
             using (var db = GetDb())
             {
                 //یک متغیر مربوط به تراکنش تعریف کرده
@@ -150,7 +155,7 @@ namespace ALSARIA.Common.ConfigurationForms
 						transation.Commit();
                         // RefreshForm uses a separate context and runs after Commit, so the
                         // reloaded list no longer includes the deleted row.
-                        RefreshForm();
+                        deleted = true;
                     }//در صورت شکست عبارت بک میکند و نتایج را در سیستم ثبت نمی کند
 					else
                     {
@@ -168,6 +173,8 @@ namespace ALSARIA.Common.ConfigurationForms
                     OkErrorMessage.ShowMessage(ex.Message);
                 }
             }
+            if (deleted)
+                RefreshForm();
         }
         private void BtnRefresh_Click(object sender = null, EventArgs e = null)
         {
