@@ -345,8 +345,8 @@ Select * from Tb_control";
         }
 
         /// <summary>
-        /// Turns one property value into element text: a null int gives "0", a null nullable number
-        /// or any other null gives an empty string, and bool values are written as lowercase "true"
+        /// Turns one property value into element text: a null int or nullable number gives "0",
+        /// any other null gives an empty string, and bool values are written as lowercase "true"
         /// or "false", the form XML readers such as XmlSerializer expect, whereas bool.ToString
         /// gives "True".
         /// </summary>
@@ -357,7 +357,7 @@ Select * from Tb_control";
                 valueStr = (properties[item.DisplayName].GetValue(data) ?? 0).ToString();
             else if (properties[item.DisplayName].PropertyType == typeof(int?) || properties[item.DisplayName].PropertyType == typeof(long?) ||
                 properties[item.DisplayName].PropertyType == typeof(decimal?) || properties[item.DisplayName].PropertyType == typeof(double?))
-                valueStr = (properties[item.DisplayName].GetValue(data) ?? "").ToString();
+                valueStr = (properties[item.DisplayName].GetValue(data) ?? 0).ToString();
             else if (properties[item.DisplayName].PropertyType == typeof(bool) || properties[item.DisplayName].PropertyType == typeof(bool?))
                 valueStr = ((bool)(properties[item.DisplayName].GetValue(data) ?? false) ? "true" : "false").ToString();
             else
@@ -424,6 +424,7 @@ Select * from Tb_control";
             catch (Exception ex)
             {
                 OkErrorMessage.ShowMessage(ex);
+                return;
             }
             if (YesNoMessage.ShowMessage("اطلاعات ذخیره گردد؟") != System.Windows.Forms.DialogResult.Yes)
                 return;
