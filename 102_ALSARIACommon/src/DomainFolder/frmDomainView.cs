@@ -149,12 +149,12 @@ namespace ALSARIA.Common.DomainFolder
 
                     if (!child.IsActive)
                     {
-                        ParentTree.ForeColor = System.Drawing.Color.Red;
+                        Tree2.ForeColor = System.Drawing.Color.Red;
                     }
 
                     if (child.Dom_ID_Visible == 456)
                     {
-                        ParentTree.BackColor = System.Drawing.Color.LightPink;
+                        Tree2.BackColor = System.Drawing.Color.LightPink;
                     }
 
                     ParentTree.Nodes.Add(Tree2);
