@@ -229,6 +229,7 @@ namespace ALSARIA.Common.Hazineha
             using (HesabdariDBDataContext db=GetDb())
             {
                 var trn = db.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
                     // A false return means the business layer refused the delete. In that case the
@@ -237,6 +238,7 @@ namespace ALSARIA.Common.Hazineha
                     if(_grooheHazineBll.Delete(grd_GDooheHazine.GetCurrentCode(nameof(OtherProperty.Code)).ToInt(),db))
                     {
                         trn.Commit();
+                        committed = true;
                             // The commit comes before the reload, so RefreshDG, which opens its
                             // own context, sees the row already removed.
                             RefreshDG();
@@ -250,7 +252,8 @@ namespace ALSARIA.Common.Hazineha
                 {
                     // A thrown error also rolls back, so a partial delete is never committed; its
                     // message is shown to the user.
-                    trn.Rollback();
+                    if (!committed)
+                        trn.Rollback();
                     OkErrorMessage.ShowMessage(ex.Message);
                 }
             }
