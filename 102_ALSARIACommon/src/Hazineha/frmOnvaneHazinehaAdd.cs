@@ -340,7 +340,7 @@ namespace ALSARIA.Common.Hazineha
                         if (result == false)
                         {
                             tran.Rollback();
-                            OkErrorMessage.ShowMessage(hazineBll.LastOperationResult);
+                            OkErrorMessage.ShowMessage(hesabhayeTafsiliBll.LastOperationResult);
                             return;
                         }
 
@@ -384,7 +384,7 @@ namespace ALSARIA.Common.Hazineha
                         if (result == false)
                         {
                             tran.Rollback();
-                            OkErrorMessage.ShowMessage(hazineBll.LastOperationResult);
+                            OkErrorMessage.ShowMessage(hesabhayeTafsiliBll.LastOperationResult);
                             return;
                         }
 
@@ -467,20 +467,29 @@ namespace ALSARIA.Common.Hazineha
                                 {
                                     bool addResult = hesabFareeBll.Add(accountItem, null, Db);
 
-                                    // accountItem.ID is read after hesabFareeBll.Add, so the link
-                                    // row points to the account just created.
-                                    tafsiliProperty = new TafsiliProperty
+                                    if (addResult)
                                     {
-                                        Taf_ID = EntityTafsili.ID,
-                                        Dom_ID = (int)TafsiliPropertyType.AccountItemTafsiliHazineh, // (Dom_ID = 851) تفصیل عنوان سند حسابداری
-                                        AI_ID = accountItem.ID
-                                    };
+                                        // accountItem.ID is read after hesabFareeBll.Add, so the link
+                                        // row points to the account just created.
+                                        tafsiliProperty = new TafsiliProperty
+                                        {
+                                            Taf_ID = EntityTafsili.ID,
+                                            Dom_ID = (int)TafsiliPropertyType.AccountItemTafsiliHazineh, // (Dom_ID = 851) تفصیل عنوان سند حسابداری
+                                            AI_ID = accountItem.ID
+                                        };
 
-                                    tafsiliPropBll.Add(tafsiliProperty, Db);
+                                        tafsiliPropBll.Add(tafsiliProperty, Db);
 
-                                    tran.Commit();
+                                        tran.Commit();
 
-                                    OkInfoMessage.ShowMessage("حساب و تفضیلی با عنوان مورد نظر در سیستم حسابداری ایجاد شد.");
+                                        OkInfoMessage.ShowMessage("حساب و تفضیلی با عنوان مورد نظر در سیستم حسابداری ایجاد شد.");
+                                    }
+                                    else
+                                    {
+                                        tran.Rollback();
+
+                                        OkErrorMessage.ShowMessage(hesabFareeBll.LastOperationResult);
+                                    }
                                 }
                                 catch (Exception ex)
                                 {
