@@ -12,6 +12,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Shortcut = System.Windows.Forms.Shortcut;
 using System.Threading;
+using System.Globalization;
 using ALSARIA.Entity;
 using ALSARIA.Controls;
 using ALSARIA.Controls.MessageForms;
@@ -28,8 +29,8 @@ namespace ALSARIA.Common.InfoForms
     public partial class FrmFiscalYearDetailView : frmBaseView
     {
         /// <summary>
-        /// Raw rows for the current cycle; written by the loader thread and read on the UI thread
-        /// only after Invoke hands control back.
+        /// Raw rows for the current cycle; the loader thread hands them back through Invoke and
+        /// they are stored and read on the UI thread.
         /// </summary>
         private List<Finance_Cycle_Detail> _FinanceCycleDetailsAll;
         /// <summary>
@@ -101,20 +102,33 @@ namespace ALSARIA.Common.InfoForms
         /// </summary>
         public void LoadDataForDGThread()
         {
-            if (_FinanceCycleDetailsAll != null)
-                _FinanceCycleDetailsAll.Clear();
+            int fc = this._currentFC;
+            List<Finance_Cycle_Detail> rows;
             using (var _db = this.GetDb())
             {
-                _FinanceCycleDetailsAll = _db.Finance_Cycle_Details
-                    .Where(a => a.FC_ID == this._currentFC)
+                rows = _db.Finance_Cycle_Details
+                    .Where(a => a.FC_ID == fc)
                     .ToList();
             }
             // Guarantees a non-null list so _DoAfterLoadData can call ToList without a check.
-            if (_FinanceCycleDetailsAll == null)
-                _FinanceCycleDetailsAll = new List<Finance_Cycle_Detail>();
+            if (rows == null)
+                rows = new List<Finance_Cycle_Detail>();
             // Skips handing back to the UI while the form is being disposed.
             if (!this.Disposing)
-                dgMain.Invoke(new DoAfterLoad(_DoAfterLoadData));
+            {
+                try
+                {
+                    dgMain.Invoke(new DoAfterLoad(() =>
+                    {
+                        if (this.IsDisposed || this.Disposing || fc != this._currentFC)
+                            return;
+                        _FinanceCycleDetailsAll = rows;
+                        _DoAfterLoadData();
+                    }));
+                }
+                catch (ObjectDisposedException) { }
+                catch (InvalidOperationException) { }
+            }
         }
         /// <summary>
         /// Entry point for every reload; returns without loading when nothing is selected or the
@@ -190,7 +204,7 @@ namespace ALSARIA.Common.InfoForms
             this.RefreshDG();
         }
         /// <summary>
-        /// Asks for confirmation, then removes every row whose Year equals the combo's selected
+        /// Asks for confirmation, then removes every row whose FC_ID equals the combo's selected
         /// value parsed as an int, saves, and reloads the grid.
         /// </summary>
         private void OnDelete_Clicked(object sender, EventArgs e)
@@ -199,12 +213,13 @@ namespace ALSARIA.Common.InfoForms
                 return;
             if (YesNoMessage.ShowMessage("برای حذف روز های سال مالی و ایجاد مجدد آن مطمئن هستید؟", "") != System.Windows.Forms.DialogResult.Yes)
                 return;
+            int fcId = ALSARIA.Utility.Types.ToInt(cmbYears.SelectedValue.ToString());
             using (var _db = this.GetDb())
             {
                 _db.Finance_Cycle_Details
                     .RemoveRange(
                         _db.Finance_Cycle_Details
-                        .Where(a=>a.Year == ALSARIA.Utility.Types.ToInt(cmbYears.SelectedValue.ToString()))
+                        .Where(a=>a.FC_ID == fcId)
                         );
                 _db.SaveChanges();
             }
@@ -295,9 +310,9 @@ namespace ALSARIA.Common.InfoForms
                 return;
             var selectedCycle = (Finance_CycleView)cmbYears.SelectedItem;
             int perDuration = 0;
-            // The day count comes from the cycle code: code 1403 gives 1403 % 4 = 3 and so 366
-            // days, while 1402 gives 2 and so 365.
-            if (selectedCycle.Code % 4 == 3)
+            // The day count comes from the cycle code through the Persian calendar: code 1403
+            // gives 366 days, while 1402 gives 365.
+            if (new PersianCalendar().IsLeapYear((int)selectedCycle.Code))
                 perDuration = 366;
             else
                 perDuration = 365;
