@@ -182,12 +182,12 @@ namespace ALSARIA.Common.InfoForms
                 builder.Append("namespace ReportTamam" + Environment.NewLine + "{" + Environment.NewLine + " public class " + name + "_Report : " + name + Environment.NewLine + "  {" + Environment.NewLine);
                 foreach (PropertyInfo info in this.DataType.GetType().GetProperties())
                 {
-                    builder.Append("  public " + info.Name + " { get; set; } " + Environment.NewLine);
+                    builder.Append("  public " + info.PropertyType.Name + " " + info.Name + " { get; set; } " + Environment.NewLine);
                 }
                 builder.Append("  public ReportParameters ReportParameters { get; set; } " + Environment.NewLine);
                 foreach (PropertyInfo info2 in new ReportParameters().GetType().GetProperties())
                 {
-                    builder.Append("  public " + info2.Name + " { get; set; } " + Environment.NewLine);
+                    builder.Append("  public " + info2.PropertyType.Name + " " + info2.Name + " { get; set; } " + Environment.NewLine);
                 }
                 builder.Append("}" + Environment.NewLine);
                 builder.Append("}" + Environment.NewLine);
@@ -197,10 +197,10 @@ namespace ALSARIA.Common.InfoForms
                 builder.Append("using FastReport.Data;" + Environment.NewLine);
                 builder.Append("" + Environment.NewLine);
                 builder.Append("" + Environment.NewLine);
-                // Overwrites the temporary file and loads it, so the designer always shows the
-                // text last written there.
+                // Overwrites the temporary file and sets the same text as the report script, so the
+                // designer shows the text last written there.
                 System.IO.File.WriteAllText(this.filePath, builder.ToString());
-                this.fastReport1.Load(this.filePath);
+                this.fastReport1.ScriptText = builder.ToString();
                 this.designerControl1.Report = this.fastReport1;
             }
         }
@@ -222,7 +222,8 @@ namespace ALSARIA.Common.InfoForms
             // Every layout is saved with this same fixed Dom_ID.
             property.Dom_ID = 0x1d8;
             property.Dom_ID_Detail = this.ForEdit ? this._MyObject.Dom_ID_Detail : new int?(0);
-            // The saved Value is the current text of the temporary file.
+            // The designer's report is written to the temporary file, and the saved Value is its text.
+            this.designerControl1.Report.Save(this.filePath);
             property.Value = System.IO.File.ReadAllText(this.filePath);
             ReportDesignerBll bll = new ReportDesignerBll(UserStatic.CurrentUser);
             using (ALSARIA.Entity.HesabdariDBDataContext db = base.GetDb())
@@ -262,6 +263,10 @@ namespace ALSARIA.Common.InfoForms
                 this.components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing && (this.fastReport1 != null))
+            {
+                this.fastReport1.Dispose();
+            }
         }
 
         /// <summary>
