@@ -22,6 +22,8 @@ namespace ALSARIA.Common.InfoForms
     {
         System.Threading.Thread _t;
 
+        System.Threading.CancellationTokenSource _cts;
+
         string _error;
 
         private System.ComponentModel.IContainer components = null;
@@ -145,11 +147,13 @@ namespace ALSARIA.Common.InfoForms
 
                 // The request is a GET to the configured address, so the form-encoded content
                 // built above is not sent with it.
-                HttpResponseMessage httpResponse = await httpClient.GetAsync(serviceString);
+                _cts = new System.Threading.CancellationTokenSource();
+                HttpResponseMessage httpResponse = await httpClient.GetAsync(serviceString, _cts.Token);
 
                 // The body is read before the status check so that it can be shown as the detail
                 // of the error message.
                 string result = await httpResponse.Content.ReadAsStringAsync();
+                _cts.Token.ThrowIfCancellationRequested();
 
                 if (httpResponse.StatusCode != HttpStatusCode.OK)
                 {
@@ -175,6 +179,8 @@ namespace ALSARIA.Common.InfoForms
             }
             catch (Exception ex)
             {
+                if (_cts != null && _cts.IsCancellationRequested)
+                    return false;
                 OkErrorMessage.ShowMessage("خظا", ex.Message);
 
                 return false;
@@ -192,6 +198,8 @@ namespace ALSARIA.Common.InfoForms
 
             // One context is used for the whole loop, so each Exists check sees the cycles added
             // earlier in the same run.
+            try
+            {
             using (var db = GetDb())
             {
                 foreach (var year in years)
@@ -208,6 +216,12 @@ namespace ALSARIA.Common.InfoForms
                     SetProgressInfo("دوره مالی " + year.Code.ToString() + " - موفقیت آمیز بود");
                 }
             }
+            }
+            catch (Exception ex)
+            {
+                OkErrorMessage.ShowMessage("خظا", ex.Message);
+                return false;
+            }
             return true;
         }
 
@@ -218,7 +232,10 @@ namespace ALSARIA.Common.InfoForms
         void SetProgressInfo(string info)
         {
             System.Threading.Thread.Sleep(10);
-            lblProgressInfo.Invoke(new frmBase.delVoid(() => lblProgressInfo.Text = info));
+            if (lblProgressInfo.InvokeRequired)
+                lblProgressInfo.Invoke(new frmBase.delVoid(() => lblProgressInfo.Text = info));
+            else
+                lblProgressInfo.Text = info;
         }
 
 
@@ -237,12 +254,12 @@ namespace ALSARIA.Common.InfoForms
         }
 
         /// <summary>
-        /// When _t is null this only sets DialogResult to Cancel, and for a modal dialog that
+        /// When no download is running this only sets DialogResult to Cancel, and for a modal dialog that
         /// closes it; otherwise the user confirms first and the download is stopped.
         /// </summary>
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            if (_t == null)
+            if (_t == null && ucToolbarProperty1.Button(ButtonType.Download).Enabled)
             {
                 base.DialogResult = DialogResult.Cancel;
                 return;
@@ -259,6 +276,9 @@ namespace ALSARIA.Common.InfoForms
                 }
                 catch { }
             }
+
+            if (_cts != null)
+                _cts.Cancel();
 
             ProgressBar1.Style = ProgressBarStyle.Blocks;
             lblProgressInfo.Text = "عملیات متوقف شد";
