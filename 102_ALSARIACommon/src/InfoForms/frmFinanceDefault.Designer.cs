@@ -52,7 +52,7 @@ namespace ALSARIA.Common.InfoForms
             tlbWorld.ColumnCount = 2;
             tlbWorld.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
             tlbWorld.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            tlbWorld.Controls.Add(ucFinance_CycleProperty, 0, 0);
+            tlbWorld.Controls.Add(ucFinance_CycleProperty, 0, 1);
             tlbWorld.Controls.Add(lblWorld, 0, 0);
             tlbWorld.Dock = System.Windows.Forms.DockStyle.Fill;
             tlbWorld.Location = new System.Drawing.Point(0, 0);
