@@ -328,7 +328,7 @@ namespace ALSARIA.Common.InfoForms
             this.lblnam.Size = new Size(144, 32);
             this.lblnam.TabIndex = 1;
             this.lblnam.Tag = "نام";
-            this.lblnam.Text = "سـطح تشکیلات مـؤسسه نمـونه*";
+            this.lblnam.Text = "نام شهرستان*";
             this.lblnam.TextAlign = ContentAlignment.MiddleRight;
 
             this.lblShomare.Dock = DockStyle.Fill;
