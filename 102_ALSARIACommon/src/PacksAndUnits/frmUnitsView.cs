@@ -113,10 +113,10 @@ namespace ALSARIA.Common.PacksAndUnits
             mahdoodiat = mahdoodiats.FirstOrDefault(a => a.Name.Equals(NameMahdoodiat.Frm_UnitSabtDelete));
             ucToolbar1.Button(ButtonType.Delete).Enabled = ucToolbar1.Button(ButtonType.Delete).Visible = (mahdoodiat != null && mahdoodiat.IsAllowed);
 
+            mahdoodiat = mahdoodiats.FirstOrDefault(a => a.Name.Equals(NameMahdoodiat.Frm_UnitSabt_CanShowUserCreator));
             mahdoodiat = mahdoodiats.FirstOrDefault(a => a.Name.Equals(NameMahdoodiat.Frm_UnitSabtSelect_Join));
             // The Refresh button's state comes from this lookup, since it is the last value
             // assigned to mahdoodiat before the button is set.
-            mahdoodiat = mahdoodiats.FirstOrDefault(a => a.Name.Equals(NameMahdoodiat.Frm_UnitSabt_CanShowUserCreator));
             ucToolbar1.Button(ButtonType.Refresh).Enabled = ucToolbar1.Button(ButtonType.Refresh).Visible = (mahdoodiat != null && mahdoodiat.IsAllowed);
         }
 
@@ -167,16 +167,18 @@ namespace ALSARIA.Common.PacksAndUnits
             // a dialog.
             if (ucGridJanusProperty1.CurrentRow() == null) return;
 
-            frmUnitsAdd frm = new frmUnitsAdd(true);
-            VahedBll bll = new VahedBll(UserStatic.CurrentUser);
-            HesabdariDBDataContext db = Global.GetDB();
-            // The selected row's ID is converted to an int and the entity is loaded into MyObject
-            // before the dialog opens, so frmUnitsAdd(true) starts with the existing unit.
-            frm.MyObject = bll.GetByID(ucGridJanusProperty1.GetCurrentCode(ResourceEntity.ID).ToInt(), db);
+            using (frmUnitsAdd frm = new frmUnitsAdd(true))
+            using (HesabdariDBDataContext db = Global.GetDB())
+            {
+                VahedBll bll = new VahedBll(UserStatic.CurrentUser);
+                // The selected row's ID is converted to an int and the entity is loaded into MyObject
+                // before the dialog opens, so frmUnitsAdd(true) starts with the existing unit.
+                frm.MyObject = bll.GetByID(ucGridJanusProperty1.GetCurrentCode(ResourceEntity.ID).ToInt(), db);
 
-            var d = frm.ShowDialog();
-            if (d == DialogResult.OK)
-                RefreshDG();
+                var d = frm.ShowDialog();
+                if (d == DialogResult.OK)
+                    RefreshDG();
+            }
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
@@ -186,29 +188,33 @@ namespace ALSARIA.Common.PacksAndUnits
             var result = YesNoMessage.ShowMessage(ResourceCommon.AreYouSureForDelete);
             if (result == DialogResult.Yes)
             {
-                HesabdariDBDataContext db = Global.GetDB();
-                VahedBll bll = new VahedBll(UserStatic.CurrentUser);
+                using (HesabdariDBDataContext db = Global.GetDB())
+                {
+                    VahedBll bll = new VahedBll(UserStatic.CurrentUser);
 
-                // The transaction commits and the grid reloads only when Delete returns true. A
-                // false result rolls back with no message, and an exception rolls back and then
-                // shows the exception text under UnitDeleteError.
-                IDbContextTransaction transaction = db.Database.BeginTransaction();
-                try
-                {
-                    if (bll.Delete(ucGridJanusProperty1.GetCurrentCode(ResourceEntity.ID).ToInt(), db))
+                    // The transaction commits and the grid reloads only when Delete returns true. A
+                    // false result rolls back with no message, and an exception rolls back and then
+                    // shows the exception text under UnitDeleteError.
+                    using (IDbContextTransaction transaction = db.Database.BeginTransaction())
                     {
-                        transaction.Commit();
-                        RefreshDG();
+                        try
+                        {
+                            if (bll.Delete(ucGridJanusProperty1.GetCurrentCode(ResourceEntity.ID).ToInt(), db))
+                            {
+                                transaction.Commit();
+                                RefreshDG();
+                            }
+                            else
+                            {
+                                transaction.Rollback();
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            transaction.Rollback();
+                            OkErrorMessage.ShowMessage(ALSARIA.Resource.EntityResources.UnitDeleteError, ex.Message);
+                        }
                     }
-                    else
-                    {
-                        transaction.Rollback();
-                    }
-                }
-                catch (Exception ex)
-                {
-                    transaction.Rollback();
-                    OkErrorMessage.ShowMessage(ALSARIA.Resource.EntityResources.UnitDeleteError, ex.Message);
                 }
             }
         }
