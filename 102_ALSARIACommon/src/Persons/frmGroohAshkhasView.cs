@@ -96,7 +96,7 @@ namespace ALSARIA.Common.Persons
             var refresh = mahdoodiatName.FirstOrDefault(x => x.Name.Equals("Refresh"));
             var Chap = mahdoodiatName.FirstOrDefault(x => x.Name.Equals("Print"));
             Toolbar.Button(ButtonType.Refresh).Enabled =
-                 Toolbar.Button(ButtonType.Refresh).Visible = !(Chap == null || Chap.IsAllowed == false);
+                 Toolbar.Button(ButtonType.Refresh).Visible = !(refresh == null || refresh.IsAllowed == false);
             #endregion
         }
         private void btnRefresh_Click(object sender, EventArgs e)
@@ -245,7 +245,7 @@ namespace ALSARIA.Common.Persons
 
         private void btnSelect_Click(object sender, EventArgs e)
         {
-            if (tv.SelectedNode == null)
+            if (tv.SelectedNode == null || tv.SelectedNode.Tag == null)
             {
                 return;
             }
