@@ -1744,7 +1744,7 @@ namespace ALSARIA.Common.Persons
             // 
             // saveReports
             // 
-            this.saveReports.Filter = "TABLE Document |.xls";
+            this.saveReports.Filter = "TABLE Document |*.xls";
             this.saveReports.Title = "فایل را انتخاب کنید";
             // 
             // Toolbox
