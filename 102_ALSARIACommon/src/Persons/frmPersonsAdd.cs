@@ -254,6 +254,8 @@ namespace ALSARIA.Common.Persons
             set 
             { 
                 this.codeGrooh = value; 
+                if (value > 0)
+                    ucGroohAshkhas.SetGroohAshkhas(value);
             }
         }
 
@@ -312,6 +314,7 @@ namespace ALSARIA.Common.Persons
                     txtTel1.Text = string.Empty;
                     txtTel2.Text = string.Empty;
                     txtCertificateNo.Text = string.Empty;
+                    txtDescription.Text = string.Empty;
                     txtBirthLocation.Text = string.Empty;
                     txtIASerial.Text = string.Empty;
                     txtEmail.Text = string.Empty;
