@@ -99,10 +99,10 @@ namespace ALSARIA.Common.PhonebookForms
             var dataview = lstMahdoodiat.FirstOrDefault(x => x.Name.Equals("Add"));
             ((ToolStripButton)ucToolbarProperty1.Button(ButtonType.Add)).Enabled = ((ToolStripButton)ucToolbarProperty1.Button(ButtonType.Add)).Visible = (dataview != null && dataview.IsAllowed);
 
-            dataview = lstMahdoodiat.FirstOrDefault(x => x.Name.Equals("Add"));
+            dataview = lstMahdoodiat.FirstOrDefault(x => x.Name.Equals("Edit"));
             ((ToolStripButton)ucToolbarProperty1.Button(ButtonType.Edit)).Enabled = ((ToolStripButton)ucToolbarProperty1.Button(ButtonType.Edit)).Visible = (dataview != null && dataview.IsAllowed);
 
-            dataview = lstMahdoodiat.FirstOrDefault(x => x.Name.Equals("Add"));
+            dataview = lstMahdoodiat.FirstOrDefault(x => x.Name.Equals("Delete"));
             ((ToolStripButton)ucToolbarProperty1.Button(ButtonType.Remove)).Enabled = ((ToolStripButton)ucToolbarProperty1.Button(ButtonType.Remove)).Visible = (dataview != null && dataview.IsAllowed);
         }
         /// <summary>
