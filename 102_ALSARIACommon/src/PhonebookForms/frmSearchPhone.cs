@@ -527,7 +527,7 @@ namespace ALSARIA.Common.PhonebookForms
                     foreach (PhoneNumber strP in lstPbx)
                     {
                         // Blank entries are skipped so the call query gets no empty numbers.
-                        if (!string.IsNullOrEmpty(strP.Phone.Trim()) && strP.Phone.Trim().Length > 0)
+                        if (!string.IsNullOrEmpty(strP.Phone) && strP.Phone.Trim().Length > 0)
                         {
                             lstNumber.Add(strP.Phone.Trim());
                         }
