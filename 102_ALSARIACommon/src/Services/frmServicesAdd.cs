@@ -316,7 +316,7 @@ namespace ALSARIA.Common.Services
                         if (result == false)
                         {
                             tran.Rollback();
-                            ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(KhadamatBll.LastOperationResult);
+                            ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(_bll.LastOperationResult);
                             return;
                         }
 
@@ -349,7 +349,7 @@ namespace ALSARIA.Common.Services
                         if (result == false)
                         {
                             tran.Rollback();
-                            ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(KhadamatBll.LastOperationResult);
+                            ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(_bll.LastOperationResult);
                             return;
                         }
                         _tafsili.Code = _Property.Code;
@@ -418,18 +418,25 @@ namespace ALSARIA.Common.Services
                                 try
                                 {
                                     var Res = HesabFareeBll.Add(AccountItem, null, db);
+                                    if (Res == false)
+                                    {
+                                        tran.Rollback();
+                                        ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(HesabFareeBll.LastOperationResult);
+                                    }
+                                    else
+                                    {
                                     TafsiliProperty = new Entity.TafsiliProperty()
                                     {
                                         Taf_ID = _tafsili.ID,
                                         Dom_ID = (short)Enums.TafsiliPropertyType.KhardaarFaktor,
                                         AI_ID = AccountItem.ID
                                     };
-                                    // The link uses AccountItem.ID as it stands after
-                                    // HesabFareeBll.Add. Add's result is not checked before the
-                                    // link is written.
+                                    // The link uses AccountItem.ID as it stands after a
+                                    // successful HesabFareeBll.Add.
                                     TafsiliPropertyBll.Add(TafsiliProperty, db);
                                     tran.Commit();
                                     ALSARIA.Controls.MessageForms.OkInfoMessage.ShowMessage("حساب خزانه دار ایجاد شد");
+                                    }
                                 }
                                 catch (Exception ex)
                                 {
