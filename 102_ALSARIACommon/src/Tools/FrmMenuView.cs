@@ -212,6 +212,7 @@ namespace ALSARIA.Common.Tools
         {
             if (sTreeView1.SelectedNode == null) return;
             if (YesNoMessage.ShowMessage(GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(2242)) != DialogResult.Yes) return;
+            bool deleted = false;
             using (var db = GetDb())
             {
                 IDbContextTransaction trans = db.Database.BeginTransaction();
@@ -221,7 +222,7 @@ namespace ALSARIA.Common.Tools
                     if (bll.Delete(sTreeView1.SelectedNode.Tag.ToString().ToInt(), db))
                     {
                         trans.Commit();
-                        RefreshDG();
+                        deleted = true;
                     }
                     else
                     {
@@ -238,6 +239,7 @@ namespace ALSARIA.Common.Tools
                     return;
                 }
             }
+            if (deleted) RefreshDG();
 
         }
 
@@ -267,7 +269,7 @@ namespace ALSARIA.Common.Tools
         /// </summary>
         private void btnInsertChild_Click(object sender, EventArgs e)
         {
-            if (sTreeView1.SelectedNode == null) return;
+            if (sTreeView1.SelectedNode == null || sTreeView1.SelectedNode.Tag == null) return;
             MenuBll menuBll = new MenuBll(UserStatic.CurrentUser);
             var vw = new FrmMenuAdd(false);
 
@@ -290,7 +292,7 @@ namespace ALSARIA.Common.Tools
         private void btnSelect_Click(object sender, EventArgs e)
         {
             if (!ForSearch) return;
-            if (sTreeView1.SelectedNode == null) return;
+            if (sTreeView1.SelectedNode == null || sTreeView1.SelectedNode.Tag == null) return;
             CurrentCode = sTreeView1.SelectedNode.Tag.ToString();
             DialogResult = DialogResult.OK;
             Close();
