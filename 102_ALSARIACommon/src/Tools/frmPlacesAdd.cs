@@ -258,8 +258,8 @@ namespace ALSARIA.Common.Tools
                     cmpTitle.Text = FLocation.Title;
                     pictCurrentPage.BackgroundImage =
                         FLocation.Icon != null ? Image.FromStream(new MemoryStream(FLocation.Icon.ToArray())) : null;
+                    InEditMode = true;
                 }
-                InEditMode = true;
             }
         }
 
