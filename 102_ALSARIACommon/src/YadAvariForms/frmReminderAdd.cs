@@ -103,12 +103,12 @@ namespace ALSARIA.Common.YadAvariForms
 
         /// <summary>
         /// Runs after the constructor and after any MyObject assignment made before the form is
-        /// shown; when not in edit mode it sets the due date to today.
+        /// shown; when not in edit mode and no due date has been set, it sets the due date to today.
         /// </summary>
         private void frmReminderAdd_Load(object sender, EventArgs e)
         {
             Initial();
-            if (!ForEdit)
+            if (!ForEdit && dcStartDate.GetIntegerDate() <= 0)
             {
                 dcStartDate.SetIntegerDate(PersianNowDate.NowInt());
             }
