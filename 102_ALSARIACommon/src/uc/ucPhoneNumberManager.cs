@@ -131,6 +131,16 @@ namespace ALSARIA.Common.uc
                 if (!isUpdateMode)
                     currentObject = new PhoneNumber();
 
+                // Numbers are compared as exact ordinal strings, so any extra space makes two
+                // numbers differ. In update mode the entry being edited is skipped by RowNumber,
+                // so it can be saved again with its own number.
+                if (listPhoneNumbers.Any(l =>
+                    l.Phone.Equals(txtPhone.Text) && (isUpdateMode ? l.RowNumber != currentObject.RowNumber : true)))
+                {
+                    OkErrorMessage.ShowMessage("شماره مورد نظر قبلا ثبت شده است");
+                    return;
+                }
+
                 currentObject.Phone = txtPhone.Text;
                 currentObject.Description = txtDescription.Text.Trim();
                 currentObject.CanSendSMS = chkCanSendSMSInPhoneBook.Checked;
@@ -149,15 +159,6 @@ namespace ALSARIA.Common.uc
 
                 currentObject.Dom_ID_Noe = te.ToShort();
 
-                // Numbers are compared as exact ordinal strings, so any extra space makes two
-                // numbers differ. In update mode the entry being edited is skipped by RowNumber,
-                // so it can be saved again with its own number.
-                if (listPhoneNumbers.Any(l =>
-                    l.Phone.Equals(txtPhone.Text) && (isUpdateMode ? l.RowNumber != currentObject.RowNumber : true)))
-                {
-                    OkErrorMessage.ShowMessage("شماره مورد نظر قبلا ثبت شده است");
-                    return;
-                }
                 if (!isUpdateMode)
                     listPhoneNumbers.Add(currentObject);
                 else
@@ -246,7 +247,7 @@ namespace ALSARIA.Common.uc
             // Loads the selected entry into the text boxes and switches Add to editing it. The
             // type buttons and the SMS box are left unchanged, so the next Add uses whatever is
             // currently chosen there.
-            currentObject = listPhoneNumbers.FirstOrDefault(l => l.RowNumber == grid.GetCurrentCode("Phone").ToInt());
+            currentObject = listPhoneNumbers.FirstOrDefault(l => l.Phone.Equals(grid.GetCurrentCode("Phone").ToString()));
             txtPhone.Text = currentObject.Phone;
             txtDescription.Text = currentObject.Description;
             isUpdateMode = true;
