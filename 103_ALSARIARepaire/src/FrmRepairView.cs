@@ -77,7 +77,7 @@ namespace ALSARIA.Repaire
                 {
                     Type=UserControls.ButtonType.Cancel,
                     Click=btnDeleteSaleFactor_Click,
-                    Title="صدور فاکتور فروش",
+                    Title="حذف فاکتور فروش",
                     Name="issueSaleFactor",
                     Image=Resource.Images.Png(Resource.ImageType.Cancel24)
                 }
@@ -476,9 +476,9 @@ namespace ALSARIA.Repaire
 
         private void drpType_SelectedValueChanged(object sender, EventArgs e)
         {
-            // A type change reloads through the Refresh button rather than calling FillGrid
-            // directly; SelectedIndexChanged has already rebuilt the columns.
-            btnToolbar.Button(UserControls.ButtonType.Refresh).PerformClick();
+            // A type change reloads by calling FillGrid directly; SelectedIndexChanged has
+            // already rebuilt the columns.
+            FillGrid();
         }
 
         private void chkDate_CheckedChanged(object sender, EventArgs e)
