@@ -441,13 +441,15 @@ namespace ALSARIA.Repaire
                 MyRepair = null;
                 return;
             }
-            HesabdariDBDataContext db = Global.GetDB();
+            using (HesabdariDBDataContext db = Global.GetDB())
+            {
             ////Typing Ctrl+Z to return back upper 
             RememberCurrentRepair();
 
             // Matches the integer code within the chosen cycle and organization. With no match
             // MyRepair becomes null, which also empties the text box.
             MyRepair = db.Repairs.FirstOrDefault(a => a.Code == txtCode.IntegerValue && a.FC_ID==ucFinanceCycle.SelectedValue.ToInt() && a.Org_ID==ucOrganization.SelectedValue.ToInt());
+            }
            
         }
 
@@ -471,9 +473,11 @@ namespace ALSARIA.Repaire
                     // A cursor of 0 means the oldest remembered pick has already been reached.
                     if (_OldRepairCount == 0)
                         return;
-                    HesabdariDBDataContext _Db = Global.GetDB();
+                    using (HesabdariDBDataContext _Db = Global.GetDB())
+                    {
                     _OldRepairCount--;
                         MyRepair = _Db.Repairs.FirstOrDefault(a => a.ID == _LstOldRepair[_OldRepairCount]);
+                    }
                    
                 }
             }
