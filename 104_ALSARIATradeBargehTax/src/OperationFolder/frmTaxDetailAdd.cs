@@ -143,8 +143,8 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
                     txtTedad.Text = value.Am.ToString("n0");
                     txtFee.Text = value.Fee.ToDecimal().ToString("n0");
                     txtMizanArz.Text = value.Cfee.ToDecimal().ToString("n0");
-                    // Cut is passed straight to a combo whose value member is the numeric ID.
-                    cmbButtomPrice.SelectedValue = value.Cut ?? "";
+                    // Cut holds the numeric ID as text, so the entry whose ID matches it is selected.
+                    cmbButtomPrice.SelectedIndex = ((List<OtherProperty>)cmbButtomPrice.DataSource).FindIndex(a => a.ID.ToString() == value.Cut);
                     txtNerkhBarabaryBaRial.Text = value.Exr.ToDecimal().ToString("n0");
                     txtPreTakhfif.Text = value.Prdis.ToString("n0");
                     txtTakhfif.Text = value.Dis.ToString("n0");
@@ -425,6 +425,7 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
             ofrmsearch.Height = 400;
             ofrmsearch.Text = "جستجوی کالا";
             ofrmsearch.FormBorderStyle = FormBorderStyle.Sizable;
+            using (ofrmsearch)
             if (ofrmsearch.ShowDialog() == DialogResult.OK)
             {
                 // A fresh context is opened only after the dialog returns OK, so it is not held
@@ -439,7 +440,7 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
 
                         var unit = otherpropertise.FirstOrDefault(a => a.ID == m.Pro_ID_Vahed);
                         if (unit != null)
-                            cmbUnit.SelectedValue = unit.Value;
+                            cmbUnit.SelectedValue = unit.SystemTitle;
                     }
                 }
             }
