@@ -98,12 +98,12 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
         /// </summary>
         public override bool CheckFormFields()
         {
-            if (string.IsNullOrEmpty(txtCodeKala.Text))
+            if (string.IsNullOrWhiteSpace(txtCodeKala.Text))
             {
                 ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage("کد کالا را وارد نمایید");
                 return false;
             }
-            else if (string.IsNullOrEmpty(txtNameKala.Text))
+            else if (string.IsNullOrWhiteSpace(txtNameKala.Text))
             {
                 ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage("نام کالا را وارد نمایید");
                 return false;
@@ -128,8 +128,8 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
             };
 
             #region Properties
-            // Both values are trimmed only here, after validation, so a field holding only spaces
-            // passes CheckFormFields and is saved as an empty string.
+            // Both values are trimmed only here, after validation, which rejects a field holding
+            // only spaces.
             _MyObject.sgid = txtCodeKala.Text.Trim();
             _MyObject.sgt = txtNameKala.Text.Trim();
             #endregion
@@ -191,6 +191,7 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
                     }
                 }
             }
+            f.Dispose();
         }
 
         /// <summary>
