@@ -67,6 +67,7 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
             jsqo7P9uT9.DataSource = ALSARIA.Utility.Common.Deserialize<IDCodeTitleView>(listSerialize);
             C4XiieOHl2.DataSource = ALSARIA.Utility.Common.Deserialize<IDCodeTitleView>(listSerialize);
             iFqiSNJvDy.DataSource = ALSARIA.Utility.Common.Deserialize<IDCodeTitleView>(listSerialize);
+            ikei1J2RN9.DataSource = ALSARIA.Utility.Common.Deserialize<IDCodeTitleView>(listSerialize);
             pQ2iBEmTgs.DataSource = ALSARIA.Utility.Common.Deserialize<IDCodeTitleView>(listSerialize);
             GgCiAALqjw.DataSource = ALSARIA.Utility.Common.Deserialize<IDCodeTitleView>(listSerialize);
             pkeiryGRD6.DataSource = ALSARIA.Utility.Common.Deserialize<IDCodeTitleView>(listSerialize);
