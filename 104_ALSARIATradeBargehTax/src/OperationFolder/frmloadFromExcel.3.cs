@@ -28,7 +28,7 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
 
         private void setDisAccessTimeOut()
         {
-            wNuGBN8iZf.Button(ButtonType.btLoadDataToMulti).Enabled = true;
+            wNuGBN8iZf.Button(ButtonType.btLoadDataToMulti).Enabled = false;
 
         }
 
