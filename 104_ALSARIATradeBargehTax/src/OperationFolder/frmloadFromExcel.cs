@@ -325,7 +325,8 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
 
         string ConvertJalaliNumberToEngNumber(string jalali)
         {
-            jalali = jalali.Replace("۱", "1").Replace("۲", "2").Replace("۲", "2").Replace("۳", "3").Replace("۴", "4").Replace("۵", "5");
+            jalali = jalali.Replace("۱", "1").Replace("۲", "2").Replace("۲", "2").Replace("۳", "3").Replace("۴", "4").Replace("۵", "5")
+                .Replace("۶", "6").Replace("۷", "7").Replace("۸", "8").Replace("۹", "9").Replace("۰", "0");
             return jalali;
         }
 
@@ -563,7 +564,10 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
                     {
                         e.Cancel = true;
                     }
-                    workerThread.Interrupt();
+                    else
+                    {
+                        workerThread.Interrupt();
+                    }
                 }
             }
             catch (Exception)
