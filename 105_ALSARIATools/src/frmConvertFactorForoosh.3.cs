@@ -333,8 +333,11 @@ namespace ALSARIA.Tools
                 versionNumber = 0;
                 referenceId = 0;
             }
-            pageCount = Utility.Types.ToInt(aboutCombo.SelectedValue);
-            windowWidth = Utility.Types.ToInt(aboutRateCombo.SelectedValue);
+            if (!isFiltered)
+            {
+                pageCount = Utility.Types.ToInt(aboutCombo.SelectedValue);
+                windowWidth = Utility.Types.ToInt(aboutRateCombo.SelectedValue);
+            }
         }
 
         #region Method
@@ -599,8 +602,9 @@ namespace ALSARIA.Tools
                     {
                         if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage(Language.CancelProcessQuestionMessage) != DialogResult.Yes)
                             e.Cancel = true;
-                        // The thread is interrupted whatever the answer was.
-                        loadThread.Interrupt();
+                        // The thread is interrupted only when the user confirms.
+                        else
+                            loadThread.Interrupt();
                     }
             }
             catch (Exception)
