@@ -31,7 +31,7 @@ namespace ALSARIA.Tools{
         {
             // All transactions share one context, so a failed invoice's tracked changes may remain
             // in it; stopping afterwards avoids saving them later.
-            var tran=db.Database.BeginTransaction();
+            using var tran=db.Database.BeginTransaction();
             try
             {
                 facBll.Add(item,db);
@@ -43,9 +43,9 @@ namespace ALSARIA.Tools{
             catch(Exception e)
             {
                 tran.Rollback();
-                // The row number is appended after the message text, so the format placeholder in
-                // the resource string receives it.
-                string Error=string.Format(MyLang.GetString("FactorForooshConversionFailed")+Environment.NewLine+e.Message+(e.InnerException!=null?Environment.NewLine+e.InnerException.Message:""),item.RowNumber);
+                // The row number fills the format placeholder in the resource string; the exception
+                // text is appended afterwards.
+                string Error=string.Format(MyLang.GetString("FactorForooshConversionFailed"),item.RowNumber)+Environment.NewLine+e.Message+(e.InnerException!=null?Environment.NewLine+e.InnerException.Message:"");
                 SetStatusText(Error);
                 resultTable.Rows[item.RowNumber-1][titleText]=Error;
                 SetRowColor(item.RowNumber-1,Color.Red);
