@@ -123,7 +123,7 @@ namespace ALSARIA.Tools
                 RefreshColumnComboBoxes();
                 mainTabs.SelectedTab = dataTab;
             }
-
+            _frmLoadExcel.Dispose();
         }
 
         private void HandleEmptyEventOne(object sender, EventArgs e)
@@ -187,8 +187,8 @@ namespace ALSARIA.Tools
 
         /// <summary>
         /// Runs when the form is closing. If the conversion thread is still running, the user is
-        /// asked to confirm. Declining keeps the form open, but the thread is interrupted in either
-        /// case.
+        /// asked to confirm. Declining keeps the form open and leaves the thread running; confirming
+        /// interrupts it.
         /// </summary>
         private void ConfirmClosingWhileLoading(object sender, FormClosingEventArgs e)
         {
@@ -204,7 +204,8 @@ namespace ALSARIA.Tools
                         }
                         // Interrupt only takes effect when the thread blocks, waits or sleeps, so
                         // work that is already running goes on until it reaches such a point.
-                        loadThread.Interrupt();
+                        else
+                            loadThread.Interrupt();
                     }
                 }
             }
