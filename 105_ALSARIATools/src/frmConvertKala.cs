@@ -495,7 +495,7 @@ namespace ALSARIA.Tools
             reasonId = Types.ToInt(ColumnComboBox31.SelectedValue);
 
             relatedId = Types.ToInt(ColumnComboBox27.SelectedValue);
-            secondaryRelatedId = Types.ToInt(ColumnComboBox27.SelectedValue);
+            secondaryRelatedId = Types.ToInt(ColumnComboBox29.SelectedValue);
             typeId = Types.ToInt(ColumnComboBox28.SelectedValue);
             kindId = Types.ToInt(ColumnComboBox30.SelectedValue);
         }
