@@ -135,10 +135,10 @@ namespace ALSARIA.Tools
             var kala=_LstData.FirstOrDefault(a => (a.Pro_ID_VahedBozorg>0) && !(a.Pro_ID_VahedMotevaset>0));
             if (kala!=null)
             { OkErrorMessage.ShowMessage($"برای واحد مشخصات{Environment.NewLine}برای کالا :{kala.Name}", "تعدادی برای واحد مشخصات بارگزاری نشده"); return; }
-            kala=_LstData.FirstOrDefault(a => (a.Pro_ID_VahedMotevaset>=0) && (a.TedadVahedMotevaset<=0));
+            kala=_LstData.FirstOrDefault(a => (a.Pro_ID_VahedMotevaset>0) && (a.TedadVahedMotevaset<=0));
             if (kala!=null)
             { OkErrorMessage.ShowMessage($"برای واحد بزرگ{Environment.NewLine}برای کالا :{kala.Name}", "تعدادی برای واحد بزرگ بارگزاری نشده"); return; }
-            kala=_LstData.FirstOrDefault(a => (a.Pro_ID_VahedBozorg>=0) && (a.TedadVahedBozorg<=0));
+            kala=_LstData.FirstOrDefault(a => (a.Pro_ID_VahedBozorg>0) && (a.TedadVahedBozorg<=0));
             if (kala!=null)
             { OkErrorMessage.ShowMessage($"واحد مشخصات بارگزاری نشده برای تعداد{Environment.NewLine}برای کالا :{kala.Name}", "تعدادی برای واحد بزرگ بارگزاری نشده"); return; }
 
@@ -228,7 +228,7 @@ namespace ALSARIA.Tools
 
                         // This uses the same test as the validation above, so every row that gets
                         // a warehouse record has already had its year, warehouse and date checked.
-                        if (Types.ToDecimal(drData["MojoodiAvalDoreh"])!=0 || Types.ToDecimal(drData["GheymatAvalDoreh"])!=0)
+                        if (Types.ToDecimal(drData["MojoodiAvalDoreh"])>0 || Types.ToDecimal(drData["GheymatAvalDoreh"])>0)
                         {
                             KalaDarAnbar moeien=new KalaDarAnbar();
                             moeien.Kal_ID=item.ID;
@@ -253,7 +253,7 @@ namespace ALSARIA.Tools
                         Thread.Sleep(2);
                         // Controls belong to the UI thread, so progress is marshalled with Invoke.
                         // SetProgress caps the value at _Count.
-                        Invoke(new delVoid(() => SetProgress(counter+1, "")));
+                        Invoke(new delVoid(() => SetProgress(counter, "")));
                     }
                     tr.Commit();
 
