@@ -258,10 +258,9 @@ namespace ALSARIA.Tools
                         if (!addTafsiliToDoyoumiRsult)
                         {
                             transaction.Rollback();
-                            // The message is read from peopleBll although the failing call was on
-                            // hesabBll.
-                            SetStatusText(peopleBll.LastOperationResult.FarsiMessage + Environment.NewLine +
-                                peopleBll.LastOperationResult.EnglishMessage);
+                            // The message is read from hesabBll, where the failing call was made.
+                            SetStatusText(hesabBll.LastOperationResult.FarsiMessage + Environment.NewLine +
+                                hesabBll.LastOperationResult.EnglishMessage);
                             return false;
                         }
                         people_Import.Taf_ID = tafsili.ID;
