@@ -410,6 +410,7 @@ namespace ALSARIA.Tools
                 FillPropertyColumnCombo();
                 MainTabs.SelectedTab = ImportTab;
             }
+            frm.Dispose();
         }
 
         private void OnPlaceholderClick(object sender, EventArgs e)
