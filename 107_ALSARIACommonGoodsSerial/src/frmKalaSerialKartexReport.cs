@@ -40,8 +40,8 @@ namespace ALSARIA.Common.GoodsSerial
             // A missing or non-positive KalaId opens nothing.
             if (kalaId <= 0)
                 return;
-            frmKalaSerialReport frm = new frmKalaSerialReport(kalaId);
-            frm.ShowDialog();
+            using (frmKalaSerialReport frm = new frmKalaSerialReport(kalaId))
+                frm.ShowDialog();
         }
 
         public override void CheckMahdoodiat()
