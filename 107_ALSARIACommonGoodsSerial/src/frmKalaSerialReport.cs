@@ -101,6 +101,7 @@ namespace ALSARIA.Common.GoodsSerial
                 }
             catch (Exception ex)
                 {
+                LstData = null;
                 MessageForms.OkErrorMessage.ShowMessage(ex);
                 }
             // After a failed load or a null result the grid still gets an empty list, so it never
