@@ -202,10 +202,10 @@ namespace ALSARIA.Common.GoodsSerial
                 return;
             }
 
-            // Serials are compared exactly, so values differing only by surrounding spaces count
-            // as distinct here even though each is trimmed before saving; a duplicate blocks the
+            // Serials are compared after trimming, the same way each is stored, so values differing
+            // only by surrounding spaces count as duplicates; a duplicate blocks the
             // whole save and the user must generate again rather than having single rows replaced.
-            if (_generatedList.Count != _generatedList.Select(y => y.Serial).Distinct().Count())
+            if (_generatedList.Count != _generatedList.Select(y => y.Serial == null ? null : y.Serial.Trim()).Distinct().Count())
             {
                 OkErrorMessage.ShowMessage("سریال تکراری داریم . لطفا مجدد تولید نمایید");
                 return;
