@@ -143,8 +143,8 @@ namespace ALSARIA.CommercialReport_BLL
             }
             List<ALSARIA.CommercialReport_BLL.Models.SoodKalaBeKalaKholase> resList = new List<ALSARIA.CommercialReport_BLL.Models.SoodKalaBeKalaKholase>();
 
-            // Percent starts again at 0 for the grouping phase; the group loops below leave it
-            // unchanged.
+            // Percent starts again at 0 for the grouping phase; the group loops below advance it
+            // by one per group.
             Percent = 0;
             // These totals are overwritten for each group, not accumulated across groups.
             decimal MablaghJamMiangin = 0;
@@ -167,6 +167,7 @@ namespace ALSARIA.CommercialReport_BLL
 
                 foreach (var item in resGroup)
                 {
+                    Percent++;
                     ItemKhol = new ALSARIA.CommercialReport_BLL.Models.SoodKalaBeKalaKholase();
                     // Code and name come from the first list line with this item id; Kal_Code is
                     // passed through ToInt to fill the integer Code field.
@@ -210,6 +211,7 @@ namespace ALSARIA.CommercialReport_BLL
                 ALSARIA.Common_BLL.GroohKalaBll GroohKalaBll = new Common_BLL.GroohKalaBll(CurrentUser);
                 foreach (var item in resGroup)
                 {
+                    Percent++;
                     ALSARIA.Entity.OtherProperty GroohShakhs = GroohKalaBll.GetByID(item.Key.Pro_ID_GroohKala, db);
                     ItemKhol = new ALSARIA.CommercialReport_BLL.Models.SoodKalaBeKalaKholase();
                     ItemKhol.Code = GroohShakhs.Code;
@@ -244,6 +246,7 @@ namespace ALSARIA.CommercialReport_BLL
                 ALSARIA.Common_BLL.AnbarBll AnbarBll = new Common_BLL.AnbarBll(CurrentUser);
                 foreach (var item in resGroup)
                 {
+                    Percent++;
                     ALSARIA.Entity.OtherProperty Anbar = AnbarBll.GetByID(item.Key.Pro_ID_Anbar, db);
                     ItemKhol = new ALSARIA.CommercialReport_BLL.Models.SoodKalaBeKalaKholase();
                     ItemKhol.Code = Anbar.Code;
@@ -278,6 +281,7 @@ namespace ALSARIA.CommercialReport_BLL
                 ALSARIA.Common_BLL.HesabhayeTafsiliBll HesabhayeTafsiliBll = new Common_BLL.HesabhayeTafsiliBll(CurrentUser);
                 foreach (var item in resGroup)
                 {
+                    Percent++;
                     ALSARIA.Entity.Tafsili Tafsili = HesabhayeTafsiliBll.GetByID(item.Key.Taf_ID, db);
                     ItemKhol = new ALSARIA.CommercialReport_BLL.Models.SoodKalaBeKalaKholase();
                     // Tafsili.Code is cast to int to fit the summary row's Code field.
@@ -311,6 +315,7 @@ namespace ALSARIA.CommercialReport_BLL
                 ALSARIA.Common_BLL.GroohAshkhasBll GroohAshkhasBll = new Common_BLL.GroohAshkhasBll(CurrentUser);
                 foreach (var item in resGroup)
                 {
+                    Percent++;
                     ALSARIA.Entity.OtherProperty GroohAshkhas = GroohAshkhasBll.GetByID(item.Key.Pro_ID_GroohAshkhas, db);
                     ItemKhol = new ALSARIA.CommercialReport_BLL.Models.SoodKalaBeKalaKholase();
                     if (oPercentChanged != null)
@@ -337,7 +342,7 @@ namespace ALSARIA.CommercialReport_BLL
                 }
             }
 
-            // Closing call: Done is true, Percent is 0, and MaxCount is the group count of the
+            // Closing call: Done is true, Percent is the number of groups processed, and MaxCount is the group count of the
             // chosen branch, or GetList2's line count when groupColumn matched nothing.
             PercentString = "";
             if (oPercentChanged != null)
