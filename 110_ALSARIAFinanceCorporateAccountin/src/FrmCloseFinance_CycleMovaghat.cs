@@ -35,6 +35,7 @@ namespace ALSARIA.Finance.CorporateAccounting
             components = null;
             InitializeComponent();
             ucFinanceCycleSearch1.Initialize();
+            ucFinanceCycleSearch2.Initialize();
             ucSazmanProperty1.Initialize();
 
             // Set after InitializeComponent because the setter writes to btnOk and
@@ -345,6 +346,8 @@ namespace ALSARIA.Finance.CorporateAccounting
             // The opening voucher is dated with the target year's TarikhAz and belongs to that
             // year's FC_ID.
             sanad.Tarikh = ucFinanceCycleSearch2.SelectedYear.TarikhAz;
+
+            sanad.SanadDetails = new List<SanadDetail>();
 
             if (SanadDetails.Count > 0)
             {
