@@ -147,7 +147,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             InitializeComponent();
 
             // SumCol marks the columns the grid totals, so the main grid totals the main debit and
-            // credit amounts and the foreign debit.
+            // credit amounts and the foreign debit and credit.
             List<IntializeGrid> columns = new List<IntializeGrid>();
             columns.Add(new IntializeGrid() { NameEnglishCol = "BedehkarRiz", NameFarsiCol = "بدهکار ریز", Width = 100 });
             columns.Add(new IntializeGrid() { NameEnglishCol = "BestankarRiz", NameFarsiCol = "بستانکار ریز", Width = 100 });
@@ -155,7 +155,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
             columns.Add(new IntializeGrid() { NameEnglishCol = "Bestankar", NameFarsiCol = "بستانکار اصلی مبلغ", Width = 150, SumCol = true });
             columns.Add(new IntializeGrid() { NameEnglishCol = "Mandeh", NameFarsiCol = "مانده", Width = 150 });
             columns.Add(new IntializeGrid() { NameEnglishCol = "BedehkarKhareji", NameFarsiCol = "بدهکار خارجی", Width = 150, SumCol = true });
-            columns.Add(new IntializeGrid() { NameEnglishCol = "BestankarKhareji", NameFarsiCol = "بستانکار خارجی", Width = 100 });
+            columns.Add(new IntializeGrid() { NameEnglishCol = "BestankarKhareji", NameFarsiCol = "بستانکار خارجی", Width = 100, SumCol = true });
             masterGrid.Initialize(columns);
 
             // The detail grid gets its own new column list with the Moin number and description
