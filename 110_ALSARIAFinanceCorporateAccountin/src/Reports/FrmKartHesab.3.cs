@@ -462,7 +462,7 @@ namespace ALSARIA.Finance.CorporateAccounting.Reports
                         Detail.Mandeh = Math.Abs(Mandeh);
                         // The sign picks one of three labels: one for negative, one for positive
                         // and one for exactly zero.
-                        Detail.Mahiat = Mandeh < 0 ? "بردار" : Mandeh > 0 ? "بستانکار" : "تراز";
+                        Detail.Mahiat = Mandeh < 0 ? "بدهکار" : Mandeh > 0 ? "بستانکار" : "تراز";
                         Item.Detail.Add(Detail);
                     }
                     PrintRows.Add(Item);
