@@ -185,8 +185,8 @@ namespace ALSARIA.Finance.CorporateAccounting
             MyCustomSanad.CodeSanad = txtCodeSanad.Text.ToInt();
             MyCustomSanad.Tarikh = ucDate1.GetIntegerDate();
             MyCustomSanad.IsKholaseh = rdoSummarySanad.Checked == true;
-            // SaveAllToOne is true when rdoSeparateSanad is checked.
-            MyCustomSanad.SaveAllToOne = rdoSeparateSanad.Checked == true;
+            // SaveAllToOne is true when rdoTitleSanad is checked.
+            MyCustomSanad.SaveAllToOne = rdoTitleSanad.Checked == true;
             MyCustomSanad.Sharh = txtSharh.Text.Trim();
             DialogResult = DialogResult.OK;
             Close();
@@ -194,8 +194,8 @@ namespace ALSARIA.Finance.CorporateAccounting
 
         /// <summary>
         /// Runs on every change of this button's Checked state, whether it becomes checked or
-        /// unchecked, and always disables; rdoSeparateSanad_CheckedChanged always enables the same
-        /// controls.
+        /// unchecked, and always disables; rdoSeparateSanad_CheckedChanged enables the same
+        /// controls, except the number box while automatic numbering is ticked.
         /// </summary>
         private void rdoTitleSanad_CheckedChanged(object sender, EventArgs e)
         {
@@ -204,7 +204,8 @@ namespace ALSARIA.Finance.CorporateAccounting
 
         private void rdoSeparateSanad_CheckedChanged(object sender, EventArgs e)
         {
-            chkSanadCode.Enabled = txtCodeSanad.Enabled = ucDate1.Enabled = true;
+            chkSanadCode.Enabled = ucDate1.Enabled = true;
+            txtCodeSanad.Enabled = !chkSanadCode.Checked;
         }
 
         protected override void Dispose(bool disposing)
