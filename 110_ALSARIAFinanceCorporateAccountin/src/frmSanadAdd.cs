@@ -635,6 +635,7 @@ namespace ALSARIA.Finance.CorporateAccounting
                 if ((ForEdit ? sno.Update(_Object, Details, db) : sno.Add(MyObject, Details, db)))
                 {
                     trans.Commit();
+                    IsSavedIntoTransaction = true;
 
                     OkInfoMessage.ShowMessage();
 
@@ -669,6 +670,7 @@ namespace ALSARIA.Finance.CorporateAccounting
                     AssignFinalValues();
                 }
             }
+            frm.Dispose();
         }
         /// <summary>
         /// Applies the saved cursor setting: 0 focuses the number box, 1 the date and 2 the
@@ -855,6 +857,7 @@ namespace ALSARIA.Finance.CorporateAccounting
                 Details[ucGridJanus1.CurrentRowIndex()] = frmRow.MyObject;
                 ReSet();
             }
+            frmRow.Dispose();
         }
 
         /// <summary>
@@ -1078,6 +1081,7 @@ namespace ALSARIA.Finance.CorporateAccounting
                 }
                 else
                 {
+                    frmRow.Dispose();
                     return;
                 }
 
