@@ -437,6 +437,7 @@ namespace ALSARIA.Finance.CorporateAccounting.uc
             if (ALSARIA.Utility.Types.IsNull(txtKol.Text.Trim()))
             {
                 this.MyKol = null;
+                GetAccountCompanyPropertyString();
             }
             else
             {
@@ -497,6 +498,7 @@ namespace ALSARIA.Finance.CorporateAccounting.uc
             if (ALSARIA.Utility.Types.IsNull(txtMoin.Text.Trim()))
             {
                 this.MyMoin = null;
+                GetAccountCompanyPropertyString();
             }
             else
             {
