@@ -122,7 +122,7 @@ namespace ALSARIA.ManagmentJob
             if (this.ucNumFollow1.MyFollow==null)
             {
                 OkErrorMessage.ShowMessage("پیگیری انتخاب نشده است.");
-                dtTarikh.Focus();
+                ucNumFollow1.Focus();
                 return false;
             }
             if (!dtTarikh.IsValidDate())
