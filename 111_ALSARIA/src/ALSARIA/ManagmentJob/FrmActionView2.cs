@@ -95,6 +95,7 @@ namespace ALSARIA.ManagmentJob
             {
                 this.RefreshDG();
             }
+            frmAction.Dispose();
         }
         private void FrmBaseView_Load(object sender, EventArgs e)
         {
@@ -126,6 +127,7 @@ namespace ALSARIA.ManagmentJob
             {
                 this.RefreshDG();
             }
+            frmAction.Dispose();
         }
         private void cmdDelete_Click(object sender, EventArgs e)
         {
