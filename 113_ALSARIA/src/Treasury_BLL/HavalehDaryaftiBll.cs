@@ -104,9 +104,9 @@ namespace ALSARIA.Treasury_BLL
 
             if (actionType == FormActionType.ویرایش)
             {
-                // Reads the status from the incoming model, not the stored row. A null status
-                // passes this check.
-                if (model.Dom_ID_Vaziat.HasValue && model.Dom_ID_Vaziat.Value == (int)VaziatHavalehBank.Ghatee_Shodeh)
+                // Reads the status from the stored row, not the incoming model.
+                var storedValue = _barg.GetByID(model.ID, db);
+                if (storedValue.Dom_ID_Vaziat.HasValue && storedValue.Dom_ID_Vaziat.Value == (int)VaziatHavalehBank.Ghatee_Shodeh)
                 {
                     res.FarsiMessage = ALSARIA.Entity.FarsiMessages.SanadGhateeShodeh;
                     throw new HiException(res);
