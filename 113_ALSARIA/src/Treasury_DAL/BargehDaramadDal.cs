@@ -38,15 +38,15 @@ BD_C_C_Code, BD_C_FC_Code, BD_C_FC_Name,BD_C_LastModificationTime,
 BD_Org_ID, BD_Org_Code, BD_Org_Title, BD_C_LastModificationUser_FName, BD_C_LastModificationUser_LName , BD_C_CreatorUser_FName , BD_C_CreatorUser_LName 
 ,BD_DRQ_C_ID
 {0}
+{3}
  from BargehDaryaftPardakht
 left outer join GhararDad on BD_DRQ_C_ID = GD_C_ID 
 inner join Contract_Control.dbo.View_CoreContract on BD_C_C_ID = C_ID
 inner join Contract_Control.dbo.View_CostCenter on BD_C_FC_ID = FC_ID
 inner join Contract_Control.dbo.View_Organization on BD_Org_ID = Org_ID
-where 1=1
 {1}
+where 1=1
  AND BD_C_C_Type = {2}
- {3}
 ", loadVoucher ? @"
 , VR_ID,
        VR_Code,
@@ -104,7 +104,7 @@ where 1=1
 
 	
 		INNER JOIN FileTbl ON FileTbl.F_Category = AttachmentType.AT_ID AND FileTbl.F_Noe_Entity = AttachmentType.AT_Base_EntityName
-		WHERE FileTbl.F_NoeSanad = {3}
+		WHERE FileTbl.F_NoeSanad = " + ((int)NoeBargehDaryaftPardakht.BargehDaramad).ToString() + @"
 ) )value
 FOR JSON PATH)
 AS JsonData
