@@ -189,7 +189,7 @@ public partial class frmBillCostNoVoucher : frmBaseView
         // screens.
         if (IsCorporate)
         {
-            frmSanadSettings frmVocuherSetting = new frmSanadSettings(MarjaSanad.BillCost, SanadPatternType.ContractCorporate, selectBillCostNoVoucherModelViews.Select(x => x.ID).ToList());
+            using frmSanadSettings frmVocuherSetting = new frmSanadSettings(MarjaSanad.BillCost, SanadPatternType.ContractCorporate, selectBillCostNoVoucherModelViews.Select(x => x.ID).ToList());
 
             // Searching again after OK refreshes the list. Cancel leaves the current rows and
             // their ticks as they are.
@@ -221,7 +221,7 @@ public partial class frmBillCostNoVoucher : frmBaseView
             });
         }
 
-        var frmVocuherSettings = new frmVocuherSettings(vocuherSettingParams);
+        using var frmVocuherSettings = new frmVocuherSettings(vocuherSettingParams);
 
         if (frmVocuherSettings.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
