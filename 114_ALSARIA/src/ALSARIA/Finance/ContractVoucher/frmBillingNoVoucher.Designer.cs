@@ -118,7 +118,7 @@ namespace ALSARIA.Finance.ContractVoucher
             // 
             this.ucTarikhAzEla1.Changed = false;
             this.ucTarikhAzEla1.ChkChecked = false;
-            this.ucTarikhAzEla1.ChkText = GridNames.MablaghBedehkarFarsi;
+            this.ucTarikhAzEla1.ChkText = GridNames.DateFarsi;
             this.tableLayoutPanel1.SetColumnSpan(this.ucTarikhAzEla1, 2);
             this.ucTarikhAzEla1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucTarikhAzEla1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
