@@ -171,8 +171,8 @@ namespace ALSARIA.Finance.ContractVoucher
 
             if (IsCorporate)
             {
-                var d = new frmSanadSettings(MarjaSanad.قرارداد,
-                    SanadPatternType.تنظیمات_مبناء, selected.Select(a => a.ID).ToList());
+                using (var d = new frmSanadSettings(MarjaSanad.قرارداد,
+                    SanadPatternType.تنظیمات_مبناء, selected.Select(a => a.ID).ToList()))
                 if (d.ShowDialog() == DialogResult.OK)
                 {
                     BtnGenerateDataClick();
@@ -197,8 +197,7 @@ namespace ALSARIA.Finance.ContractVoucher
                         Tarikh = item.Tarikh
                     });
                 }
-                frmVocuherSettings d = new frmVocuherSettings(_p);
-
+                using (frmVocuherSettings d = new frmVocuherSettings(_p))
                 if (d.ShowDialog() == DialogResult.OK)
                 {
                     BtnGenerateDataClick();
