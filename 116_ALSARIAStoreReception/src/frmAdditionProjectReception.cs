@@ -116,6 +116,7 @@ namespace ALSARIA.Store.Reception
             }
             catch (Exception ex)
             {
+                ListAdditionProjectView = null;
                 OkErrorMessage.ShowMessage(ex);
             }
 
@@ -220,6 +221,7 @@ namespace ALSARIA.Store.Reception
             {
                 RefreshDG();
             }
+            frm.Dispose();
         }
         private void btnSelectAll_click(object sender, EventArgs e)
         {
