@@ -152,6 +152,7 @@ namespace ALSARIA.Store.Reception
             catch (Exception exp)
             {
                 OkErrorMessage.ShowMessage(exp);
+                allPerRestorationGoods = null;
             }
             if (allPerRestorationGoods == null)
                 allPerRestorationGoods = new List<AdditionReceptionView>();
