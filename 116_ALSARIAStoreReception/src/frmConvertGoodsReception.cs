@@ -196,6 +196,7 @@ namespace ALSARIA.Store.Reception
             }
             catch (Exception ex)
             {
+                entities = null;
                 OkErrorMessage.ShowMessage(ex);
             }
             if (entities == null)
