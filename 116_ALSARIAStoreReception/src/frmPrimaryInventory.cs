@@ -118,6 +118,7 @@ namespace ALSARIA.Store.Reception
             }
             catch (Exception ex)
             {
+                _PrimaryInventoryReceptionViewItems = null;
                 OkErrorMessage.ShowMessage(ex);
             }
             if (_PrimaryInventoryReceptionViewItems == null)
@@ -216,6 +217,7 @@ namespace ALSARIA.Store.Reception
                 //refresh again
                 RefreshDG();
             }
+            frmRecePtion.Dispose();
 
         }
         //--------------------
