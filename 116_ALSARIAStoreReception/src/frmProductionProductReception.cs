@@ -149,6 +149,7 @@ namespace ALSARIA.Store.Reception
 			catch (System.Exception ex)
 			{
 				OkErrorMessage.ShowMessage(ex);
+				DataList = null;
 			}
 
 			if (DataList == null) DataList = new List<ProductionProductReceptionView>();
