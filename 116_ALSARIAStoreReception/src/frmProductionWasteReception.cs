@@ -164,6 +164,7 @@ namespace ALSARIA.Store.Reception
       }
       catch (Exception exp)
       {
+        _ListProductionWasteReceptionView = null;
         OkErrorMessage.ShowMessage(exp);
       }
 
@@ -276,15 +277,16 @@ namespace ALSARIA.Store.Reception
         storeDocument.StoreDocumentItems.Add(storeDocumentItem);
       }
 
-      var frmStoreDocumentReceptionAdd = new Document.frmStoreDocumentReceptionAdd(
+      using (var frmStoreDocumentReceptionAdd = new Document.frmStoreDocumentReceptionAdd(
         false,
         StoreReceiptType.BargashtkolKarkhane
-        );
-
-      frmStoreDocumentReceptionAdd.MyObject = storeDocument;
-      if (frmStoreDocumentReceptionAdd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+        ))
       {
-        RefreshDG();
+        frmStoreDocumentReceptionAdd.MyObject = storeDocument;
+        if (frmStoreDocumentReceptionAdd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+        {
+          RefreshDG();
+        }
       }
     }
 
