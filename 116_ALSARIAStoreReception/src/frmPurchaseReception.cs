@@ -145,6 +145,7 @@ namespace ALSARIA.Store.Reception
             }
             catch (Exception ex)
             {
+                _lstPurVew = null;
                 OkErrorMessage.ShowMessage(ex);
             }
             if (_lstPurVew == null)
