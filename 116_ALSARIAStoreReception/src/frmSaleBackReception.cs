@@ -126,7 +126,7 @@ namespace ALSARIA.Store.Reception
             }
             catch (Exception ex)
             {
-
+                this._receptions = null;
                 OkErrorMessage.ShowMessage(ex);
             }
             if(this._receptions==null)
