@@ -126,6 +126,7 @@ namespace ALSARIA.Store.Reception
             }
             catch (Exception ex)
             {
+                ListView = null;
                 OkErrorMessage.ShowMessage(ex);
             }
             if (ListView == null)
@@ -217,9 +218,9 @@ namespace ALSARIA.Store.Reception
                 StoreDocumentItemObject.StoreDocumentItemRefrenceIDs.Add(new StoreDocumentItemRefrenceID { BD_ID = item.ID });
                 StoreDocumentObject.StoreDocumentItems.Add(StoreDocumentItemObject);
             }
-            frmStoreDocumentReceptionAdd frm = new frmStoreDocumentReceptionAdd(false, StoreReceiptType.Reception);
-            frm.MyObject = StoreDocumentObject;
+            using (frmStoreDocumentReceptionAdd frm = new frmStoreDocumentReceptionAdd(false, StoreReceiptType.Reception))
             {
+                frm.MyObject = StoreDocumentObject;
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     RefreshDG();
