@@ -205,8 +205,9 @@ namespace ALSARIA.Store.Reception
             }
             catch (Exception ex)
             {
-                // On failure the error is shown and Items keeps whatever it held before, so the
-                // grid is rebound to that list.
+                // On failure the error is shown and Items is cleared, so no earlier rows remain
+                // bound.
+                Items = null;
                 OkErrorMessage.ShowMessage(ex);
             }
             
