@@ -221,6 +221,7 @@ public class FrmReportDesignerStimul : frmBaseView
     /// </summary>
     private List<KeyValue> GetParamList()
     {
+        Setting ??= new ReportSettingModelView();
         if (Setting.LstParam == null)
             Setting.LstParam = new Dictionary<string, object>();
 
@@ -629,7 +630,11 @@ public class FrmReportDesignerStimul : frmBaseView
             {
                 columns.Type = typeof(double);
             }
-            else if (cl.ColumnType.ToLower() == nameof(Boolean).ToLower() || cl.ColumnType.ToLower() == nameof(Single).ToLower())
+            else if (cl.ColumnType.ToLower() == nameof(Single).ToLower())
+            {
+                columns.Type = typeof(float);
+            }
+            else if (cl.ColumnType.ToLower() == nameof(Boolean).ToLower())
             {
                 columns.Type = typeof(bool);
             }
