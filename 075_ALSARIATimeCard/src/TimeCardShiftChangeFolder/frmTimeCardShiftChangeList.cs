@@ -254,6 +254,7 @@ namespace ALSARIA.TimeCard.TimeCardShiftChangeFolder
                     else
                     {
                         transaction.Rollback();
+                        OkErrorMessage.ShowMessage(emBll.LastOperationResult);
                     }
                 }
                 catch (Exception ex)
