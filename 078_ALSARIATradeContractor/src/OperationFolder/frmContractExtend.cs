@@ -116,6 +116,7 @@ namespace ALSARIA.Trade.Contractor.OperationFolder
                 }
                 catch (Exception ex)
                 {
+                    _lstItemView = null;
                     OkErrorMessage.ShowMessage(ex);
                 }
 
