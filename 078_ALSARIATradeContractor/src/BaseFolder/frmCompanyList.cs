@@ -119,7 +119,12 @@ namespace ALSARIA.Trade.Contractor.BaseFolder
                 _allDataSource = new List<CompanyView>();
             }
 
-            dg.Invoke((delVoid)_GridLoad);
+            try
+            {
+                dg.Invoke((delVoid)_GridLoad);
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
         }
 
         #endregion
