@@ -1220,7 +1220,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.tlpRange.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 50F));
             this.tlpRange.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tlpRange.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-            this.tlpRange.Controls.Add(this.txtRangeFrom, 0, 0);
+            this.tlpRange.Controls.Add(this.txtRangeFrom, 1, 0);
             this.tlpRange.Controls.Add(this.lblRangeFrom, 0, 0);
             this.tlpRange.Controls.Add(this.lblRangeTo, 2, 0);
             this.tlpRange.Controls.Add(this.txtRangeTo, 3, 0);
