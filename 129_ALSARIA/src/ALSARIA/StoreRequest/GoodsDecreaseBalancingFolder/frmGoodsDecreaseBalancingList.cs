@@ -187,10 +187,6 @@ new IntializeGrid {NameEnglishCol = "OrgShortDesc", NameFarsiCol = "تشکیلا
         {
             //--- داده های جدول دیتابیس
             GoodsBalancingDecreaseBll db = new GoodsBalancingDecreaseBll(UserStatic.CurrentUser);
-            // The previous list is cleared before the reload, so rows bound to the grid from the
-            // last load are emptied too if the same list object was passed in.
-            if (_dataList != null)
-                _dataList.Clear();
             using (SqlConnection cnn = GetCnn()) //--------
             {
                 _dataList = db.GetAllView(_lstCycle, _lstOrganizations, _DateAz, _Dateta, cnn);
@@ -200,9 +196,13 @@ new IntializeGrid {NameEnglishCol = "OrgShortDesc", NameFarsiCol = "تشکیلا
             if (_dataList == null)
                 _dataList = new List<GoodsBalancingView>();
             // The load runs on a background thread, so the grid may only be touched through
-            // Invoke; the check skips the hand-off once the form has begun disposing.
-            if (!Disposing)
-                DG.Invoke((UpdateGridDelegate)DGInTread);
+            // Invoke; the hand-off is skipped once the form is disposing or closed.
+            try
+            {
+                if (!Disposing)
+                    DG.Invoke((UpdateGridDelegate)DGInTread);
+            }
+            catch (InvalidOperationException) { }
         }
         private void DGInTread()
         {
