@@ -138,10 +138,6 @@ public class frmGoodsIncreaseBalancingList : frmBaseView
     public void LoadDataForDGThread()
     {
         var bll = new GoodsBalancingIncreaseBll(UserStatic.CurrentUser);
-        // Clearing the old list empties the grid's earlier data before the new query result
-        // replaces the reference.
-        if (lstGoodsBalancingViewAllData != null)
-            lstGoodsBalancingViewAllData.Clear();
         using (var conn = GetCnn())
             lstGoodsBalancingViewAllData = bll.GetAllView(ListFinanceCycle, ListCodeOrginazition, FromDate, ToDate, conn);
 
@@ -150,9 +146,13 @@ public class frmGoodsIncreaseBalancingList : frmBaseView
         if (lstGoodsBalancingViewAllData == null)
             lstGoodsBalancingViewAllData = new List<GoodsBalancingView>();
         // GetAllView runs off the UI thread, so filling the grid must go through Invoke. The
-        // Disposing check skips this while the form is being torn down.
-        if (!this.Disposing)
-            this.ucGrid_.Invoke(new delVoid(fillGridNormal));
+        // hand-off is skipped while the form is being torn down or closed.
+        try
+        {
+            if (!this.Disposing)
+                this.ucGrid_.Invoke(new delVoid(fillGridNormal));
+        }
+        catch (InvalidOperationException) { }
     }
 
     public override void RefreshDG()
