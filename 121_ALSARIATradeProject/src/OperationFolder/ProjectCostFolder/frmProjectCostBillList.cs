@@ -133,8 +133,6 @@ namespace ALSARIA.Trade.Project.OperationFolder.ProjectCostFolder
         public void LoadDataForDGThread()
         {
             var bll = new ProjectCostBll(CurrentUser);
-            if (lstTemp != null)
-                lstTemp.Clear();
 
             using (var db = GetDb())
             {
@@ -144,8 +142,12 @@ namespace ALSARIA.Trade.Project.OperationFolder.ProjectCostFolder
             if (lstTemp == null)
                 lstTemp = new List<Trade.Project_BLL.Models.CostBillView>();
 
-            if (!this.Disposing)
-                ucGridBillProjectCost.Invoke(new ALSARIA.Controls.frmBase.delVoid(ShowDataThread));
+            try
+            {
+                if (!this.Disposing)
+                    ucGridBillProjectCost.Invoke(new ALSARIA.Controls.frmBase.delVoid(ShowDataThread));
+            }
+            catch (InvalidOperationException) { }
         }
 
         public override void RefreshDG()
