@@ -153,8 +153,6 @@ namespace ALSARIA.Trade.Project.BaseFolder.PlanningProgramFolder
         public void LoadDataForDGThread()
         {
             PlanningProgramBll _bll = new PlanningProgramBll(UserStatic.CurrentUser);
-            if (lst != null)
-                lst.Clear();
             try
             {
                 using (HesabdariDBDataContext db = GetDb())
@@ -167,8 +165,12 @@ namespace ALSARIA.Trade.Project.BaseFolder.PlanningProgramFolder
                 OkErrorMessage.ShowMessage(er);
                 lst = new List<ALSARIA.Trade.Project_BLL.Models.PlanningProgramView>();
             }
-            if (!this.Disposing)
-                dgList.Invoke(new delVoid(FillList));
+            try
+            {
+                if (!this.Disposing)
+                    dgList.Invoke(new delVoid(FillList));
+            }
+            catch (InvalidOperationException) { }
         }
         int finance_CycleID;
         int organizationID;
