@@ -266,6 +266,63 @@ namespace ALSARIA.Tests
             Assert.Equal(new[] { "OkErrorMessage" }, shown);
         }
 
+        /// <summary>
+        /// A transfer's print (frmHavaleAdd loaded for edit; the print its save runs after the commit, which stops at the
+        /// date box here) gives the paying line the payer (Bestankar) and the receiving line the receiver (Bedehkar).
+        /// </summary>
+        [Fact]
+        public void ATransfersPrintNamesThePayerAndTheReceiverOnTheirOwnLines()
+        {
+            Admin().lstActivedSystem = new List<int> { (int)SystemsType.Treasury, (int)SystemsType.ReportGenerator };
+            var licence = ALSARIA.Users.Classes.LicenceStatic.Licence;
+            ALSARIA.Users.Classes.LicenceStatic.Licence = new ALSARIA.ViewEntity.LicenceConfiguration();
+            using (var db = Global.GetDB())
+            {
+                AddTafsilis(db, 11951, 11952);
+                db.DaryaftPardakhts.Add(new DaryaftPardakht { ID = 11953, Code = 11953, Dom_ID_NoeMaster = (short)NoeBargehDaryaftPardakht.Havaleh, Dom_ID_NoeDetail = (short)NoeDetailDaryaftPardakht.NaghdSanad,
+                    Tarikh = 14030107, Mablagh = 900000, Taf_ID_BestanKar = 11951, Taf_ID_BedehKar = 11952, FC_ID = 1, Pro_ID_VahedMali = 1 });
+                // a stored FastReport layout of the transfer print, its file kept in the attachment database (here this one)
+                db.Attachments.Add(new Attachment { ID = 11954, Title = "حواله 11954", Reference_ID = (long)ReportType.Treasury_Sanad_ReceiveMoney, Dom_ID = (int)ReportBuilderType.Fast,
+                    Dom_ID_FileType = (int)ReportBuilderType.Fast, Dom_ID_AttachmentType = (int)AttachmentType.Report, FilePath = "", FileName = "11954.frx", FileExtension = ".frx", CodeKarbar = 1 });
+                db.AttachmentImags.Add(new AttachmentImag { ID = 11954, ATT_ID = 11954, Value = System.Text.Encoding.UTF8.GetBytes(new FastReport.Report().SaveToString()) });
+                db.SaveChanges();
+            }
+            object payer = null, receiver = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (o, e) =>
+            {
+                foreach (var select in Application.OpenForms.OfType<ALSARIA.ReportGenerator.FrmSelectReport>().ToList())
+                {
+                    var list = select.Controls.OfType<ListBox>().Single();
+                    list.SelectedItem = list.Items.Cast<ALSARIA.EntityView.AttachmentView>().Single(a => a.ID == 11954);
+                    select.Controls.OfType<Button>().Single().PerformClick();
+                }
+                foreach (var preview in Application.OpenForms.OfType<ALSARIA.ReportGenerator.FrmReportPreview>().ToList())
+                {
+                    var report = (FastReport.Report)typeof(ALSARIA.ReportGenerator.FrmReportPreview).GetField("currentItem", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(preview);
+                    payer = report.GetParameterValue("Hesabpardakhdt");
+                    receiver = report.GetParameterValue("Hesabdaryaftdt");
+                    preview.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                using (PersianNumbers())
+                using (var frm = new ALSARIA.Treasury.HavaleyeHesabdariForms.frmHavaleAdd(true, 11953))
+                {
+                    frm.Show();
+                    frm.GetType().GetMethod("PrintForm", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frm, new object[] { true });
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                ALSARIA.Users.Classes.LicenceStatic.Licence = licence;
+            }
+            Assert.Equal(("حساب 11951", "حساب 11952"), (payer, receiver));
+        }
+
         /// <summary>The number format of a Persian Windows (decimal '٫', group '٬'), which the amount boxes' reformatting
         /// expects (under the invariant culture their '.' to '/' round trip never settles); disposing restores the culture.</summary>
         private static System.IDisposable PersianNumbers()
