@@ -223,11 +223,12 @@ namespace ALSARIA.CommercialReport
 
             if (CkbFromToDate.Checked)
             {   
-                // ToDat is set only when the second date is valid. Otherwise it keeps the value
-                // from the previous search.
+                // ToDat is set only when the second date is valid. Otherwise it is 0, no end.
                 FromDat = ucDate1.GetIntegerDate();
                 if (ucDate2.IsValidDate())
                     ToDat = ucDate2.GetIntegerDate();
+                else
+                    ToDat = 0;
             }
             else
             {
@@ -353,21 +354,20 @@ namespace ALSARIA.CommercialReport
             lstParam.Add("PRM_Organization_Title", ucOrganizationProperty1.SelectedOrganization != null ? (object)ucOrganizationProperty1.SelectedOrganization.Title : 0);
 
 
-            // The dates are read from the controls directly, even when the date range is
-            // unchecked.
-            lstParam.Add("PRM_From_Date", ucDate1.GetIntegerDate());
-            lstParam.Add("PRM_To_Date", ucDate2.GetIntegerDate());
+            // The dates are those the last search used.
+            lstParam.Add("PRM_From_Date", FromDat);
+            lstParam.Add("PRM_To_Date", ToDat);
 
-            // The item and item group parameters are present only when a value is picked. A layout
-            // must not assume these keys exist.
-            if (ucKalaProperty1.MyKala != null)
+            // The item and item group parameters are present only when the last search filtered
+            // by the picked value. A layout must not assume these keys exist.
+            if (KalaId_From != 0 && ucKalaProperty1.MyKala != null && ucKalaProperty1.MyKala.ID == KalaId_From)
             {
                 lstParam.Add("PRM_Kala_ID", ucKalaProperty1.MyKala.ID);
                 lstParam.Add("PRM_Kala_Key", ucKalaProperty1.MyKala.Code);
                 lstParam.Add("PRM_Kala_Value", ucKalaProperty1.MyKala.Name);
             }
 
-            if (ucGroohKalaProperty1.MyGroohKala != null)
+            if (GKalaID_From != 0 && ucGroohKalaProperty1.MyGroohKala != null && ucGroohKalaProperty1.MyGroohKala.ID == GKalaID_From)
             {
                 lstParam.Add("PRM_GKala_ID", ucGroohKalaProperty1.MyGroohKala.ID);
                 lstParam.Add("PRM_GKala_Key", ucGroohKalaProperty1.MyGroohKala.Code);
@@ -403,15 +403,16 @@ namespace ALSARIA.CommercialReport
         private void btnPrint_Click(object sender, EventArgs e)
         {
             // A search is started when nothing is bound yet. The search finishes on the background
-            // thread, so printing is deferred until AfterProcess has loaded _lstDataSource.
+            // thread, so printing, as while any load runs, is deferred until AfterProcess has
+            // loaded _lstDataSource.
             if (dg.DataSource == null)
             {
                 ucToolbarProperty1.Button(ButtonType.Serach).PerformClick();
-                if (!ucToolbarProperty1.Button(ButtonType.Serach).Enabled)
-                {
-                    _printAfterLoad = true;
-                    return;
-                }
+            }
+            if (!ucToolbarProperty1.Button(ButtonType.Serach).Enabled)
+            {
+                _printAfterLoad = true;
+                return;
             }
 
             print();
