@@ -301,7 +301,7 @@ namespace ALSARIA.CommercialReport
 
             object[] args2 = { false, 0 };
             frmBaseNew frmComReport = (frmBaseNew)assembly.LoadHIFormWithAssembly("ReportGenerator_UI", "frmCustomReportViewForm1", args2);
-            frmComReport.Shown += (frm, ev) =>
+            if (frmComReport != null) frmComReport.Shown += (frm, ev) =>
             {
                 #region Find Control
 
@@ -327,6 +327,7 @@ namespace ALSARIA.CommercialReport
                     Changed = true;
                     bwWqaMaUqf.Button(ButtonType.Show).PerformClick();
                 }
+                frmComReport.Dispose();
             }
         }
 
@@ -361,7 +362,7 @@ namespace ALSARIA.CommercialReport
 
             object[] args2 = { false, 0 };
             frmBaseNew frmComReport = (frmBaseNew)assembly.LoadHIFormWithAssembly("ReportGenerator_UI", "frmCustomReportViewForm1", args2);
-            frmComReport.Shown += (frm, ev) =>
+            if (frmComReport != null) frmComReport.Shown += (frm, ev) =>
             {
                 #region Find Control
 
@@ -384,6 +385,7 @@ namespace ALSARIA.CommercialReport
                     Changed = true;
                     bwWqaMaUqf.Button(ButtonType.Show).PerformClick();
                 }
+                frmComReport.Dispose();
             }
 
         }
@@ -419,7 +421,7 @@ namespace ALSARIA.CommercialReport
 
             object[] args2 = { false, 0 };
             frmBaseNew frmComReport = (frmBaseNew)assembly.LoadHIFormWithAssembly("ReportGenerator_UI", "frmCustomReportViewForm1", args2);
-            frmComReport.Shown += (frm, ev) =>
+            if (frmComReport != null) frmComReport.Shown += (frm, ev) =>
             {
                 #region Find Control
 
@@ -442,6 +444,7 @@ namespace ALSARIA.CommercialReport
                     Changed = true;
                     bwWqaMaUqf.Button(ButtonType.Show).PerformClick();
                 }
+                frmComReport.Dispose();
             }
         }
 
@@ -484,7 +487,7 @@ namespace ALSARIA.CommercialReport
 
             object[] args2 = { false, 0 };
             frmBaseNew frmComReport = (frmBaseNew)assembly.LoadHIFormWithAssembly("ReportGenerator_UI", "frmCustomReportViewForm1", args2);
-            frmComReport.Shown += (frm, ev) =>
+            if (frmComReport != null) frmComReport.Shown += (frm, ev) =>
             {
                 #region Find Control
 
@@ -507,6 +510,7 @@ namespace ALSARIA.CommercialReport
                     Changed = true;
                     bwWqaMaUqf.Button(ButtonType.Show).PerformClick();
                 }
+                frmComReport.Dispose();
             }
         }
 
@@ -549,7 +553,7 @@ namespace ALSARIA.CommercialReport
 
             object[] args2 = { false, 0 };
             frmBaseNew frmComReport = (frmBaseNew)assembly.LoadHIFormWithAssembly("ReportGenerator_UI", "frmCustomReportViewForm1", args2);
-            frmComReport.Shown += (frm, ev) =>
+            if (frmComReport != null) frmComReport.Shown += (frm, ev) =>
             {
                 #region Find Control
 
@@ -572,6 +576,7 @@ namespace ALSARIA.CommercialReport
                     Changed = true;
                     bwWqaMaUqf.Button(ButtonType.Show).PerformClick();
                 }
+                frmComReport.Dispose();
             }
         }
 
@@ -611,7 +616,7 @@ namespace ALSARIA.CommercialReport
 
             object[] args2 = { false, 0 };
             frmBaseNew frmComReport = (frmBaseNew)assembly.LoadHIFormWithAssembly("ReportGenerator_UI", "frmCustomReportViewForm1", args2);
-            frmComReport.Shown += (frm, ev) =>
+            if (frmComReport != null) frmComReport.Shown += (frm, ev) =>
             {
                 #region Find Control
 
@@ -634,6 +639,7 @@ namespace ALSARIA.CommercialReport
                     Changed = true;
                     bwWqaMaUqf.Button(ButtonType.Show).PerformClick();
                 }
+                frmComReport.Dispose();
             }
         }
 
@@ -676,7 +682,7 @@ namespace ALSARIA.CommercialReport
 
             object[] args2 = { false, 0 };
             frmBaseNew frmComReport = (frmBaseNew)assembly.LoadHIFormWithAssembly("ReportGenerator_UI", "frmCustomReportViewForm1", args2);
-            frmComReport.Shown += (frm, ev) =>
+            if (frmComReport != null) frmComReport.Shown += (frm, ev) =>
             {
                 #region Find Control
 
@@ -699,6 +705,7 @@ namespace ALSARIA.CommercialReport
                     Changed = true;
                     bwWqaMaUqf.Button(ButtonType.Show).PerformClick();
                 }
+                frmComReport.Dispose();
             }
         }
 
@@ -741,7 +748,7 @@ namespace ALSARIA.CommercialReport
 
             object[] args2 = { false, 0 };
             frmBaseNew frmComReport = (frmBaseNew)assembly.LoadHIFormWithAssembly("ReportGenerator_UI", "frmCustomReportViewForm1", args2);
-            frmComReport.Shown += (frm, ev) =>
+            if (frmComReport != null) frmComReport.Shown += (frm, ev) =>
             {
                 #region Find Control
 
@@ -764,6 +771,7 @@ namespace ALSARIA.CommercialReport
                     Changed = true;
                     bwWqaMaUqf.Button(ButtonType.Show).PerformClick();
                 }
+                frmComReport.Dispose();
             }
         }
     }
