@@ -602,6 +602,28 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void F5ReloadsTheEmploymentTypeList()
+        {
+            Admin();
+            var hi = new ALSARIA.Controls.HIAssembly();
+            var frm = hi.LoadFormWithAssembly("ALSARIA.Human.Prescription.BaseFolder", "ALSARIA.Human.Prescription.BaseFolder.frmEmploymentTypeView", false);
+            Assert.True(frm != null, hi.LastOperationResult?.FarsiMessage);
+            using (frm)
+            {
+                frm.Show();
+                using (var add = new ALSARIA.Human.Prescription.BaseFolder.frmEmploymentTypeAdd(false))
+                {
+                    add.Show();
+                    Field<System.Windows.Forms.TextBox>(add, "txtTitle").Text = "پیمانی";
+                    Field<ALSARIA.UserControls.ucToolbarProperty>(add, "ucToolbar").Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+                }
+                typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(frm, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.F5) });
+                Assert.Contains(Field<ALSARIA.UserControls.ucGridJanusProperty>(frm, "ucGridJanusProperty1").GetDataRows<OtherProperty>(), r => r.Title == "پیمانی");
+            }
+        }
+
+        [Fact]
         public void APrescriptionTypeIsAddedInItsFormAndListedInItsMenuScreen()
         {
             Admin();

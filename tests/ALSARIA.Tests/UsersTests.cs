@@ -128,6 +128,30 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void APermissionTakenBackFromAUserIsDeniedToHim()
+        {
+            var admin = Admin();
+            Karbar user;
+            List<Mahdoodiat> rows;
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 7504, Code = 7504, Title = "کاربر محدود", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+                user = new Karbar { Name = "back_" + System.Guid.NewGuid().ToString("N").Substring(0, 6), Taf_ID = 7504, IsActive = true, IsAdmin = false };
+                Assert.True(new KarbarBll(admin).Add(user, db));
+                db.Mahdoodiats.Add(new Mahdoodiat { Kar_ID = user.ID, Amaliat_ID = 27, IsAllowed = true });
+                db.SaveChanges();
+                rows = new MahdoodiatBll(admin).GetAllMahdoodiat(user.ID, db);
+            }
+            // The user's permission form unticks the operation and saves the user's rows.
+            rows.Single(m => m.Amaliat_ID == 27).IsAllowed = false;
+            using (var db = Global.GetDB())
+                Assert.True(new MahdoodiatBll(admin).SetMahdoodiat(rows, db));
+            using (var db = Global.GetDB())
+                Assert.False(new MahdoodiatBll(new CurrentUserView { ID = user.ID, Name = user.Name, UserName = user.Name, IsAdmin = false, Current = new CurrentView { FC_ID = 1, Pro_ID_VahedMali = 1 } }).IsAllowed(27, db));
+        }
+
+        [Fact]
         public void WorkflowSendPutsTheMatterInTheReceiversKartable()
         {
             var admin = Admin();
