@@ -24,7 +24,7 @@ namespace ALSARIA.Sms_BLL
             decimal sharj = -1;
             try
             {
-                var client = new HttpClient();
+                using var client = new HttpClient();
                 var url = _config.Url + "/credit";
                 client.DefaultRequestHeaders.Add("apiKey", _config.Password);
                 var content = new StringContent("", Encoding.UTF8, "application/json");
@@ -50,7 +50,7 @@ namespace ALSARIA.Sms_BLL
             }
             try
             {
-                var client = new HttpClient();
+                using var client = new HttpClient();
                 var param = new
                 {
                     line = _config.LineSender,
@@ -82,6 +82,7 @@ namespace ALSARIA.Sms_BLL
                         var res = Convert.ToDecimal(info.messageId[0]);
                         return new OperationResult()
                         {
+                            IsSuccess = true,
                             Data = res,
                             EnglishMessage = "SMS send successfully",
                             FarsiMessage = "پیام ارسال شد"
