@@ -50,7 +50,9 @@ namespace ALSARIA.Trade.ClubControl
 					txtStationTitle.Text = value.Station_Title;
 					txtMoshtari.Text = value.Taf_Title_Moshtari + (string.IsNullOrEmpty(value.Tavasot) ? "" : " - " + value.Tavasot);
 					// An id of zero or less leaves the combo box on its previous selection and
-					// does not clear it.
+					// does not clear it. Showing the data calls no edit action.
+					var load = loadnolight;
+					loadnolight = false;
 					if (value.Dom_ID_Tarrif > 0)
 					{
 						drpTarrif.SelectedValue = value.Dom_ID_Tarrif;
@@ -59,6 +61,7 @@ namespace ALSARIA.Trade.ClubControl
 					{
 						drpTimeType.SelectedValue = value.Dom_ID_TimeType;
 					}
+					loadnolight = load;
 					txtStart.Text = value.StartDateTime;
 					txtEnd.Text = value.EndDateTime;
 					txtTime.Text = value.TimeDuration;
@@ -245,6 +248,8 @@ namespace ALSARIA.Trade.ClubControl
 			// Each tick redraws the fields from the current data before colouring, so the shown
 			// values and buttons follow the latest StationView.
 			UpdateData(data);
+			if (data == null)
+				return;
 			// Only unfinished sessions of time type 1194 get the warning colours. Every other
 			// session gets the normal background.
 			if (data.Dom_ID_TimeType == 1194 && (!data.IsDone))
