@@ -186,6 +186,49 @@ namespace ALSARIA.Tests
                 Assert.Equal(group.ID, person.Pro_ID);
             }
         }
+
+        /// <summary>
+        /// The person form's phone list (ucPhoneNumberManager): the edit button loads the picked number, and giving it a
+        /// number already listed is refused with the list left as it was.
+        /// </summary>
+        [Fact]
+        public void APhoneNumberPickedForEditingIsLoadedAndADuplicateLeavesTheListAsItWas()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            var shown = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in Application.OpenForms.OfType<ALSARIA.Controls.MessageForms.OkErrorMessage>().ToList())
+                {
+                    shown.Add(msg.GetType().Name);
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                using (var form = new ALSARIA.Common.Persons.frmPersonsAdd(false))
+                {
+                    form.Show();
+                    var phones = Field<ALSARIA.Common.uc.ucPhoneNumberManager>(form, "ucPhoneNumberManager1");
+                    ((TabControl)phones.Parent.Parent).SelectedTab = (TabPage)phones.Parent;
+                    foreach (var number in new[] { "02100007001", "02100007002" })
+                    {
+                        Field<TextBox>(phones, "txtPhone").Text = number;
+                        Field<Button>(phones, "btnAdd").PerformClick();
+                    }
+                    Field<ALSARIA.UserControls.ucGridJanusProperty>(phones, "grid").MoveToRowIndex(1);
+                    Field<Button>(phones, "btnExistNumber").PerformClick();
+                    Assert.Equal("02100007002", Field<TextBox>(phones, "txtPhone").Text);
+                    Field<TextBox>(phones, "txtPhone").Text = "02100007001";
+                    Field<Button>(phones, "btnAdd").PerformClick();
+                    Assert.Equal(new[] { "02100007001", "02100007002" }, phones.GetList().Select(p => p.Phone));
+                }
+            }
+            finally { timer.Dispose(); }
+            Assert.Equal(new[] { "OkErrorMessage" }, shown);
+        }
         [Fact]
         public void ThePhonebookScreenListsASavedContact()
         {
