@@ -204,6 +204,42 @@ namespace ALSARIA.Tests
             Assert.Equal(new[] { nameof(YesNoMessage), nameof(YesNoMessage) }, shown);
         }
 
+        /// <summary>
+        /// Fiscal-year days (روزهای سال مالی): the days the day list generates for a year are the days of that Persian year
+        /// alone: 1407 is no leap year, so it gets 365 days and none of 1408.
+        /// </summary>
+        [Fact]
+        public void TheDaysGeneratedForAFiscalYearAreTheDaysOfThatYear()
+        {
+            var admin = Admin();
+            ALSARIA.Static.UserStatic.CurrentUser = admin;
+            const int id = 9927;
+            using (var db = Global.GetDB())
+                Assert.True(new ALSARIA.Common_BLL.Finance_CycleBll(admin).Add(new Finance_Cycle { ID = id, Code = 1407, Title = "سال مالی ۱۴۰۷", TarikhAz = 14070101, TarikhEla = 14071229 }, db));
+            var shown = new List<string>();
+            var answer = Answer(shown);
+            try
+            {
+                using (var frm = MenuRow.OpenFromMenu("ALSARIA.Common.InfoForms.FrmFiscalYearDetailView", id))
+                {
+                    frm.Show();
+                    Assert.True(MenuRow.Until(() => MenuRow.Settled(frm)));
+                    ((ucToolbarProperty)frm.Controls.Find("toolbar", true)[0]).Button(ButtonType.Plus).PerformClick();
+                    Assert.True(MenuRow.Until(() => MenuRow.Settled(frm)));
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+            }
+            using (var db = Global.GetDB())
+            {
+                var days = db.Finance_Cycle_Details.Where(d => d.FC_ID == id).Select(d => d.JDate).ToList();
+                Assert.Equal((365, 14070101, 14071229), (days.Count, days.Min(), days.Max()));
+            }
+            Assert.Equal(new[] { nameof(YesNoMessage), nameof(OkInfoMessage) }, shown);
+        }
+
         [Fact]
         public void APaidChequeAndABankTransferAreSavedAsThePaymentsOfAPurchaseInvoice()
         {
