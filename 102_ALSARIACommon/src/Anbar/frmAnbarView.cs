@@ -177,11 +177,13 @@ namespace ALSARIA.Common.Anbar
                 // reloaded. A false result rolls back and shows the BLL's LastOperationResult. An
                 // exception also rolls back and shows its message.
                 var transaction = db.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
                     if (anbarBll.Delete(Types.ToInt(ucGrid.GetCurrentCode("ID")), db))
                     {
                         transaction.Commit();
+                        committed = true;
                         RefreshDG();
                     }
                     else
@@ -192,7 +194,7 @@ namespace ALSARIA.Common.Anbar
                 }
                 catch (Exception ex)
                 {
-                    transaction.Rollback();
+                    if (!committed) transaction.Rollback();
                     OkErrorMessage.ShowMessage(ex.Message);
                 }
             }
