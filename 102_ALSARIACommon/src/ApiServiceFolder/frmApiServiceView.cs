@@ -194,12 +194,14 @@ namespace ALSARIA.Common.ApiServiceFolder
             using (var db = GetDb())
             {
                 var dbContextTransaction = db.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
                     if (serverBll.Delete(
                         Types.ToInt(ucGrid.GetCurrentCode("ApiServiceID")), db))
                     {
                         dbContextTransaction.Commit();
+                        committed = true;
                         RefreshDG();
                     }
                     else
@@ -210,7 +212,7 @@ namespace ALSARIA.Common.ApiServiceFolder
                 }
                 catch (Exception ex)
                 {
-                    dbContextTransaction.Rollback();
+                    if (!committed) dbContextTransaction.Rollback();
                     OkErrorMessage.ShowMessage(ex.Message);
                 }
             }
