@@ -167,11 +167,13 @@ namespace ALSARIA.Common.Banks
                 // reloads the grid, a false result rolls back and shows the reason BankAccountBll
                 // recorded in LastOperationResult.
                 var tran = db.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
                     if (bankBll.Delete(Utility.Types.ToInt(ucGridJP.GetCurrentCode("ID")), db))
                     {
                         tran.Commit();
+                        committed = true;
                         this.RefreshDG();
                     }
                     else
@@ -185,7 +187,7 @@ namespace ALSARIA.Common.Banks
                 {
                     // An exception also rolls back and is shown; the grid is not reloaded, so the
                     // row stays visible.
-                    tran.Rollback();
+                    if (!committed) tran.Rollback();
                     OkErrorMessage.ShowMessage(ex);
                     return;
                 }
