@@ -166,6 +166,7 @@ namespace ALSARIA.Common.Persons
                 // The delete runs inside an explicit transaction, so a false return or an
                 // exception leaves the database unchanged.
                 var trans = Db.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
                     // The data layer reports refusal by returning false and explains it in
@@ -181,6 +182,7 @@ namespace ALSARIA.Common.Persons
                         // The tree is reloaded only after the commit, so it never shows an
                         // uncommitted delete.
                         trans.Commit();
+                        committed = true;
                         RefreshDG();
                     }
                 }
@@ -188,7 +190,7 @@ namespace ALSARIA.Common.Persons
                 {
                     // The exception message is shown to the user, and no error is rethrown from
                     // the handler.
-                    trans.Rollback();
+                    if (!committed) trans.Rollback();
                     OkErrorMessage.ShowMessage(ex.Message);
                     return;
                 }
