@@ -191,11 +191,13 @@ namespace ALSARIA.Common.InfoForms
                     // only when Delete returns true. A false result is rolled back and the BLL's
                     // LastOperationResult text is shown instead.
                     Microsoft.EntityFrameworkCore.Storage.IDbContextTransaction transaction = db.Database.BeginTransaction();
+                    bool committed = false;
                     try
                     {
                         if (cl.Delete(Types.ToInt(this.ucGridJanusProperty1.GetCurrentCode("Pro_ID")), db))
                         {
                             transaction.Commit();
+                            committed = true;
                             this.RefreshDG();
                         }
                         else
@@ -208,7 +210,7 @@ namespace ALSARIA.Common.InfoForms
                     {
                         // An exception is also rolled back, and its message is shown. The grid is
                         // not refreshed on this path.
-                        transaction.Rollback();
+                        if (!committed) transaction.Rollback();
                         OkErrorMessage.ShowMessage(ex.Message);
                         return;
                     }
