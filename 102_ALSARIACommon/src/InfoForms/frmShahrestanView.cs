@@ -183,11 +183,13 @@ namespace ALSARIA.Common.InfoForms
                 // Delete runs in a transaction so a false result or an exception leaves nothing
                 // applied.
                 IDbContextTransaction transaction = hesabdariDbDataContext.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
                     if (bll.Delete(Types.ToInt(ucGridJanus1.GetCurrentCode("ID")), hesabdariDbDataContext))
                     {
                         transaction.Commit();
+                        committed = true;
                         // The grid reloads only after commit, so a failed delete keeps the row on
                         // screen.
                         RefreshDG();
@@ -201,7 +203,7 @@ namespace ALSARIA.Common.InfoForms
                 }
                 catch(Exception ex)
                 {
-                    transaction.Rollback();
+                    if (!committed) transaction.Rollback();
                     ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex.Message);
                     return;
                 }
