@@ -297,11 +297,13 @@ namespace ALSARIA.Common.InfoForms
                 // The transaction is opened on the same context that is passed to the BLL call, so
                 // all changes made through that context commit or roll back together.
                 var databaseTransaction = dbContext.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
                     if (bLLSpinner.VisisbleFinance_Cycle(fiscalYearId, dbContext))
                     {
                         databaseTransaction.Commit();
+                        committed = true;
                         // RefreshDG runs only after Commit and opens its own context, so the
                         // reload sees the committed state.
                         RefreshDG();
@@ -312,7 +314,7 @@ namespace ALSARIA.Common.InfoForms
                 }
                 catch (Exception spinner)
                 {
-                    databaseTransaction.Rollback();
+                    if (!committed) databaseTransaction.Rollback();
                     ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(spinner.Message);
                 }
             }
@@ -337,6 +339,7 @@ namespace ALSARIA.Common.InfoForms
             using (ALSARIA.Entity.HesabdariDBDataContext dbContext = GetDb())
             {
                 var databaseTransaction = dbContext.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
                     // True means the operation succeeded. On false, the message comes from the
@@ -344,6 +347,7 @@ namespace ALSARIA.Common.InfoForms
                     if (bLLSpinner.OpenFinance_Cycle(fiscalYearId, dbContext))
                     {
                         databaseTransaction.Commit();
+                        committed = true;
                         RefreshDG();
                         return;
                     }
@@ -352,7 +356,7 @@ namespace ALSARIA.Common.InfoForms
                 }
                 catch (Exception spinner)
                 {
-                    databaseTransaction.Rollback();
+                    if (!committed) databaseTransaction.Rollback();
                     ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(spinner.Message);
                 }
             }
@@ -379,11 +383,13 @@ namespace ALSARIA.Common.InfoForms
                 // Any exception thrown by CloseFinance_Cycle is caught below, so a failed close
                 // rolls back and shows a message instead of leaving the form.
                 var databaseTransaction = dbContext.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
                     if (bLLSpinner.CloseFinance_Cycle(fiscalYearId, dbContext))
                     {
                         databaseTransaction.Commit();
+                        committed = true;
                         RefreshDG();
                         return;
                     }
@@ -392,7 +398,7 @@ namespace ALSARIA.Common.InfoForms
                 }
                 catch (Exception spinner)
                 {
-                    databaseTransaction.Rollback();
+                    if (!committed) databaseTransaction.Rollback();
                     ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(spinner.Message);
                 }
             }
