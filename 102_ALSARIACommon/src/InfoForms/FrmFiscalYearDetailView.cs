@@ -325,6 +325,7 @@ namespace ALSARIA.Common.InfoForms
                 // One transaction covers all inserts, so a failure on any day rolls back every row
                 // added in this run.
                 var transaction = _db.Database.BeginTransaction();
+                bool committed = false;
                 try
                 {
                     for (int i = 0; i < perDuration; i++)
@@ -383,13 +384,14 @@ namespace ALSARIA.Common.InfoForms
                     // The commit comes before the message and the reload, so the loader's separate
                     // context reads committed rows.
                     transaction.Commit();
+                    committed = true;
                     OkInfoMessage.ShowMessage();
                     RefreshDG();
                 }
                 catch (Exception exc)
                 {
                     // Any exception undoes the whole run and shows only its message.
-                    transaction.Rollback();
+                    if (!committed) transaction.Rollback();
                     OkErrorMessage.ShowMessage("", exc.Message);
                 }
             }
