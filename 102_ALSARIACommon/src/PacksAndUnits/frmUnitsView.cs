@@ -195,6 +195,7 @@ namespace ALSARIA.Common.PacksAndUnits
                     // The transaction commits and the grid reloads only when Delete returns true. A
                     // false result rolls back with no message, and an exception rolls back and then
                     // shows the exception text under UnitDeleteError.
+                    bool committed = false;
                     using (IDbContextTransaction transaction = db.Database.BeginTransaction())
                     {
                         try
@@ -202,6 +203,7 @@ namespace ALSARIA.Common.PacksAndUnits
                             if (bll.Delete(ucGridJanusProperty1.GetCurrentCode(ResourceEntity.ID).ToInt(), db))
                             {
                                 transaction.Commit();
+                                committed = true;
                                 RefreshDG();
                             }
                             else
@@ -211,7 +213,7 @@ namespace ALSARIA.Common.PacksAndUnits
                         }
                         catch (Exception ex)
                         {
-                            transaction.Rollback();
+                            if (!committed) transaction.Rollback();
                             OkErrorMessage.ShowMessage(ALSARIA.Resource.EntityResources.UnitDeleteError, ex.Message);
                         }
                     }
