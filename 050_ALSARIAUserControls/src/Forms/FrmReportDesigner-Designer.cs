@@ -3,7 +3,7 @@
  * toolbar in the bottom 30-pixel row holds a confirm button and a cancel button, each wired to its
  * click handler. The top row is left empty here, because the designer control declared at the end
  * is created and added later in code. Dispose releases the components container when one exists,
- * then defers to the base form.
+ * then defers to the base form and disposes the report.
  */
 using Janus.Windows.GridEX;
 
@@ -29,6 +29,10 @@ namespace ALSARIA.UserControls.Forms
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing && myReport != null)
+            {
+                myReport.Dispose();
+            }
         }
 
       
