@@ -153,6 +153,7 @@ namespace ALSARIA.Tools
                 FillComboboxColumns();
                 tcMain.SelectedTab = tabExcelInfo;
             }
+            frmExcel.Dispose();
         }
 
         void btnClose_Click(object sender, EventArgs e)
@@ -184,8 +185,8 @@ namespace ALSARIA.Tools
                         {
                             e.Cancel = true;
                         }
-
-                        mExecut.Interrupt();
+                        else
+                            mExecut.Interrupt();
                     }
                 }
             }
