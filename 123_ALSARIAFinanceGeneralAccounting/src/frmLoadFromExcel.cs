@@ -489,7 +489,8 @@ namespace ALSARIA.Finance.GeneralAccounting
                         {
                             b.Cancel = true;
                         }
-                        workerThread.Interrupt();
+                        else
+                            workerThread.Interrupt();
                     }
                 }
             }
