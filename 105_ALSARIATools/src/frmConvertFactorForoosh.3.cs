@@ -510,6 +510,7 @@ namespace ALSARIA.Tools
                 // rows just loaded.
                 SetProgressBarMax();
             }
+            f.Dispose();
         }
         private void HandleNoOpClick(object sender, EventArgs e)
         {
