@@ -327,6 +327,7 @@ namespace ALSARIA.Tools
             }
             // The grid always shows the current _dtData, which is empty after a cancel.
             ucGridJanusProperty1.DataSource=_dtData;
+            frm.Dispose();
         }
 
         protected override void Dispose(bool disposing)
