@@ -353,6 +353,7 @@ namespace ALSARIA.Tools
             }
 
             ucGridJanusProperty1.DataSource = dtData;
+            ofrm.Dispose();
         }
 
         #region Dispose
