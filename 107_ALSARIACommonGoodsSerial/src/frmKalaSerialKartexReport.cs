@@ -68,6 +68,7 @@ namespace ALSARIA.Common.GoodsSerial
             catch (Exception Ex)
             {
                 ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(Ex);
+                lstData = null;
             }
             // A null result becomes an empty list so the grid shows no rows rather than binding
             // null.
