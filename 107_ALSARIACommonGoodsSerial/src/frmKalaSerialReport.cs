@@ -80,8 +80,8 @@ namespace ALSARIA.Common.GoodsSerial
             int kalaId = Types.ToInt(gridData.GetCurrentCode("ID"));
             if (kalaId <= 0) return;
 
-            var frm = new frmKalaSerialFollowReport(kalaId);
-            frm.ShowDialog();
+            using (var frm = new frmKalaSerialFollowReport(kalaId))
+                frm.ShowDialog();
         }
 
         public override void CheckMahdoodiat()
