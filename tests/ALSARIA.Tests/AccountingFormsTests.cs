@@ -80,5 +80,17 @@ namespace ALSARIA.Tests
                 Assert.Equal("98711", Inner<TextBox>(form, "txtTafsiliCode").Text);
             }
         }
+
+        /// <summary>The temporary period's opening screen, from its menu row (opening mode), offers the year to open into.</summary>
+        [Fact]
+        public void TheTemporaryPeriodsOpeningOffersTheYearToOpenInto()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin(1);
+            using (var form = MenuRow.OpenFromMenu("ALSARIA.Finance.CorporateAccounting.FrmCloseFinance_CycleMovaghat"))
+            {
+                form.Show();
+                Assert.Equal(1, Inner<ucFinance_CycleProperty>(form, "ucFinanceCycleSearch2").SelectedYear?.ID);
+            }
+        }
     }
 }
