@@ -357,6 +357,42 @@ namespace ALSARIA.Tests
             }
         }
     
+        /// <summary>A tax line opened for editing keeps its pricing basis (Cut, the basis's id as text) when it is handed back.</summary>
+        [Fact]
+        public void AnEditedTaxLineKeepsItsPricingBasis()
+        {
+            Admin();
+            using (var db = Global.GetDB())
+            {
+                db.OtherProperties.Add(new OtherProperty { ID = 991413, Code = 991413, Dom_ID = (int)NoeRadifProperties.واحد_کالا, Title = "عدد 991413", Value = "991413", SystemTitle = "991413" });
+                db.OtherProperties.Add(new OtherProperty { ID = 991414, Code = 991414, Dom_ID = (int)NoeRadifProperties.نوع_برآورد, Title = "برآورد 991414", SystemTitle = "991414" });
+                db.SaveChanges();
+            }
+            var before = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var culture = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
+            culture.NumberFormat.NumberDecimalSeparator = "\u066B";
+            culture.NumberFormat.NumberGroupSeparator = "\u066C";
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            var shown = new List<string>();
+            var timers = DialogClosers(shown);
+            try
+            {
+                using (var form = (ALSARIA.Trade.BargehTax.OperationFolder.frmTaxDetailAdd)OpenFromMenu("ALSARIA.Trade.BargehTax.OperationFolder.frmTaxDetailAdd", true))
+                {
+                    form.Show();
+                    form.MyObject = new TaxDetail { ID = 991413, Sstid = "2720000991413", Mu = "991413", Am = 2, Fee = 1000, Cut = "991414" };
+                    ((ucToolbarProperty)form.Controls.Find("MyToolbar", true)[0]).Button(ButtonType.تایید).PerformClick();
+                    Assert.Empty(shown);
+                    Assert.Equal("991414", form.MyObject.Cut);
+                }
+            }
+            finally
+            {
+                foreach (var t in timers) t.Dispose();
+                System.Threading.Thread.CurrentThread.CurrentCulture = before;
+            }
+        }
+
         [Fact]
         public void TheTaxListPrintsTheCurrentRecordThroughTheChosenLayout()
         {
