@@ -74,10 +74,11 @@ namespace ALSARIA.Treasury_BLL
                 res.FarsiMessage = "حساب بستانکار از نوع واحد جاری نمی باشد";
                 throw new HiException(res);
             }
-            // A confirmed (Tayeed) status blocks editing; a null status is allowed through.
+            // A confirmed (Tayeed) status of the stored row, not the incoming model, blocks editing.
             if (actionType == FormActionType.Edit)
             {
-                if (model.Dom_ID_Vaziat != null && model.Dom_ID_Vaziat.Value == (int)NoeVaziatSanadSanadPardakht.Tayeed)
+                DaryaftPardakht storedValue = Bd.GetByID(model.ID, db);
+                if (storedValue.Dom_ID_Vaziat != null && storedValue.Dom_ID_Vaziat.Value == (int)NoeVaziatSanadSanadPardakht.Tayeed)
                 {
                     res.FarsiMessage = FarsiMessages.SanadGhateeShodeh;
                     throw new HiException(res);
