@@ -165,11 +165,12 @@ namespace ALSARIA.Treasury_BLL
 
             if (actionType == FormActionType.Edit)
             {
-                // This check reads the status carried by the incoming model, not the stored one,
+                // This check reads the stored status, not the one carried by the incoming model,
                 // and a status of 102 blocks the edit. New vouchers skip it.
-                if (model.Dom_ID_Vaziat.HasValue)
+                DaryaftPardakht storedValue = _bargehDaryaftDal.GetByID(model.ID, db);
+                if (storedValue.Dom_ID_Vaziat.HasValue)
                 {
-                    if (model.Dom_ID_Vaziat.Value == 102)
+                    if (storedValue.Dom_ID_Vaziat.Value == 102)
                     {
                         res.FarsiMessage = FarsiMessages.SanadGhateeShodeh;
                         throw new HiException(res);
