@@ -142,11 +142,12 @@ namespace ALSARIA.Treasury_BLL
 
             if (actionType == FormActionType.Edit)
             {
-                if (model.Dom_ID_Vaziat.HasValue)
+                DaryaftPardakht storedValue = _bargehDal.GetByID(model.ID, db);
+                if (storedValue.Dom_ID_Vaziat.HasValue)
                 {
-                    // This uses the status sent with the model, and status 102 stops the edit
-                    // before the database is read.
-                    if (model.Dom_ID_Vaziat.Value == 102)
+                    // This uses the stored status, not the one sent with the model, and status
+                    // 102 stops the edit.
+                    if (storedValue.Dom_ID_Vaziat.Value == 102)
                     {
                         res.FarsiMessage = FarsiMessages.SanadGhateeShodeh;
                         throw new HiException(res);
