@@ -210,7 +210,7 @@ namespace ALSARIA.Finance.ContractVoucher
             if (IsCorporate)
             {
                 // ----------------------------
-                var frm = new frmSanadSettings(
+                using var frm = new frmSanadSettings(
                     MarjaSanad.SanadeAmadAsnadBedehi,
                     SanadPatternType.BaPishshomare,
                     list.Select(item => item.ID).ToList()
@@ -242,7 +242,7 @@ namespace ALSARIA.Finance.ContractVoucher
                         Tarikh = item.Tarikh
                     });
                 }
-                var frm = new frmVocuherSettings(info);
+                using var frm = new frmVocuherSettings(info);
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     btnLoadData_Click(sender, e);
