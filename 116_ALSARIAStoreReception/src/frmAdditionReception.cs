@@ -249,6 +249,7 @@ namespace ALSARIA.Store.Reception
             {
                 RefreshDG();
             }
+            frm.Dispose();
         }
 
         private void ucGrid_DoChangeInXmeasureState(object sender, EventArgs e)
