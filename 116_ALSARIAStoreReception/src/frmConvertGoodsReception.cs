@@ -106,6 +106,7 @@ namespace ALSARIA.Store.Reception
                     {
                         RefreshDG();
                     }
+                    frm.Dispose();
                 }
             });
             ucToolbarProperty1.Init(_Toolbar);
