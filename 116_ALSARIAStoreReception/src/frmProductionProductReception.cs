@@ -255,6 +255,7 @@ namespace ALSARIA.Store.Reception
 			{
 				RefreshDG();
 			}
+			frm.Dispose();
 		}
 
 		#region SelectAll
