@@ -251,6 +251,7 @@ namespace ALSARIA.Store.Reception
             {
                 RefreshDG();
             }
+            frmSabteKharid.Dispose();
 
         }
 
