@@ -233,6 +233,7 @@ namespace ALSARIA.Store.Reception
             {
                 this.RefreshDG();
             }
+            frmStoreDocumentReceptionAdd.Dispose();
 
         }
 
