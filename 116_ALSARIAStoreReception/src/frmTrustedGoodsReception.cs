@@ -326,6 +326,7 @@ namespace ALSARIA.Store.Reception
             {
                 RefreshDG();
             }
+            frm.Dispose();
         }
 
         #endregion
