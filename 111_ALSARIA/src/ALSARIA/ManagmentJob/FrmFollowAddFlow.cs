@@ -185,7 +185,7 @@ namespace ALSARIA.ManagmentJob
                 StartProcess = StartProcessTask,
             };
 
-            FrmRefers frm = new FrmRefers(req);
+            using FrmRefers frm = new FrmRefers(req);
             if (frm.ShowDialog() != DialogResult.OK)
             {
                 return;
@@ -233,7 +233,7 @@ namespace ALSARIA.ManagmentJob
             long refid = 0;
             if (EntityRefer != null)
                 refid = EntityRefer.ID;
-            FrmTurnBack frm = new FrmTurnBack(CurrentTask.ID, PreviousTask,
+            using FrmTurnBack frm = new FrmTurnBack(CurrentTask.ID, PreviousTask,
                 StartProcessTask, EndProcessTask, refid, EntityMatter.ID);
             if (frm.ShowDialog() != DialogResult.OK)
             {
