@@ -127,6 +127,7 @@ namespace ALSARIA.Store.Draft
             }
             catch (Exception ex)
             {
+                ConvertGoodsDrafts = null;
                 OkErrorMessage.ShowMessage(ex);
             }
 
@@ -249,6 +250,7 @@ namespace ALSARIA.Store.Draft
             {
                 RefreshDG();
             }
+            frmAdd.Dispose();
         }
         #endregion
 
