@@ -119,6 +119,7 @@ namespace ALSARIA.Store.Draft
             }
             catch (Exception ex)
             {
+                bindDeductionContractDraftView = null;
                 OkErrorMessage.ShowMessage(ex);
             }
             if (bindDeductionContractDraftView == null)
@@ -231,6 +232,7 @@ namespace ALSARIA.Store.Draft
             {
                 RefreshDG();
             }
+            frm.Dispose();
         }
 
         private void btnSelectAll_Click(object sender, EventArgs e) 
