@@ -156,6 +156,7 @@ namespace ALSARIA.Store.Draft
             }
             catch (Exception ex)
             {
+                list = null;
                 OkErrorMessage.ShowMessage(ex);
             }
             if (list == null)
@@ -255,6 +256,7 @@ namespace ALSARIA.Store.Draft
             {
                 this.RefreshDG();
             }
+            fr.Dispose();
 
 
         }
