@@ -125,6 +125,7 @@ namespace ALSARIA.Store.Draft
             }
             catch (Exception ex)
             {
+                Data = null;
                 OkErrorMessage.ShowMessage(ex);
             }
             if (Data == null)
@@ -215,6 +216,7 @@ namespace ALSARIA.Store.Draft
             frm.MyObject = mdl;
             if (frm.ShowDialog() == DialogResult.OK)
                 RefreshDG();
+            frm.Dispose();
         }
 
 
