@@ -99,6 +99,7 @@ namespace ALSARIA.Store.Draft
                         f.MyObject = documentBuy;
                         if (f.ShowDialog() == DialogResult.OK)
                             RefreshDG();
+                        f.Dispose();
                     }
                 });
             ucToolbarProperty1.Init(tools, true, "");
@@ -200,7 +201,7 @@ namespace ALSARIA.Store.Draft
             }
             catch (Exception ex)
             {
-
+                DGList = null;
                 OkErrorMessage.ShowMessage(ex);
             }
             if (DGList == null)
