@@ -108,6 +108,7 @@ namespace ALSARIA.Store.Draft
             }
             catch (Exception ex)
             {
+                Mylist = null;
                 ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
             }
             if (Mylist == null)
@@ -241,6 +242,7 @@ namespace ALSARIA.Store.Draft
             _MyFrm.MyObject = _StoreDocument;
             if (_MyFrm.ShowDialog() == DialogResult.OK)
                 RefreshDG();
+            _MyFrm.Dispose();
         }
 
         private void btnSelectAll_CheckedChanged(object sender, EventArgs e)
