@@ -149,7 +149,7 @@ namespace ALSARIA.Store.Draft
                 }
             }
             catch (Exception ex)
-            { OkErrorMessage.ShowMessage(ex); }
+            { lstDatas = null; OkErrorMessage.ShowMessage(ex); }
 
             if (lstDatas == null)
                 lstDatas = new List<TransferStoreDraftView>();
@@ -265,6 +265,7 @@ namespace ALSARIA.Store.Draft
             {
                 RefreshDG();
             }
+            fs.Dispose();
 
         }
 
