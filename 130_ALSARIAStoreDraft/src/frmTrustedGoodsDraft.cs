@@ -130,6 +130,7 @@ namespace ALSARIA.Store.Draft
             }
             catch (Exception _ex)
             {
+                _lstItem = null;
                 OkErrorMessage.ShowMessage(_ex);
             }
             if (_lstItem == null)
@@ -222,6 +223,7 @@ namespace ALSARIA.Store.Draft
             {
                 RefreshDG();
             }
+            _frm.Dispose();
         }
 
         private void SelectAll_Click(object sender, EventArgs e)
