@@ -141,6 +141,7 @@ namespace ALSARIA.Store.Draft
             }
             catch (Exception ex)
             {
+                this._list = null;
                 OkErrorMessage.ShowMessage(ex);
             }
 
@@ -272,6 +273,7 @@ namespace ALSARIA.Store.Draft
             {
                 RefreshDG();
             }
+            frm.Dispose();
         }
         void btnSelectAll_Click(object sender, EventArgs e)
         {
