@@ -445,7 +445,7 @@ namespace ALSARIA.TimeCard.OperationFolder
 
         /// <summary>
         /// When a background import thread is alive, the user is asked whether to close. The thread
-        /// is interrupted whatever the answer.
+        /// is interrupted only when the user closes.
         /// </summary>
         private void frmGetInfoFromExcel_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -459,7 +459,8 @@ namespace ALSARIA.TimeCard.OperationFolder
                         {
                             e.Cancel = true;
                         }
-                        t1.Interrupt();
+                        else
+                            t1.Interrupt();
                     }
 
                 }
