@@ -268,14 +268,11 @@ namespace ALSARIA.Treasury.HavaleyeHesabdariForms
 
             // Approve is both hidden and disabled unless the matching entry exists and is allowed.
             toolbar.Button(ButtonType.Approve).Enabled = toolbar.Button(ButtonType.Approve).Visible = mh != null && mh.IsAllowed;
+            toolbar.Button(ButtonType.Approve_CloseForm).Enabled = mh != null && mh.IsAllowed;
 
 
             mh = mahdoodiatList.FirstOrDefault(a => a.Name.Equals("Save_New_Mahdoodiat"));
             toolbar.Button(ButtonType.SettingEdit).Enabled = mh != null && mh.IsAllowed;
-
-
-            mh = mahdoodiatList.FirstOrDefault(a => a.Name.Equals(ForEdit ? "Save_EditMode_Mahdoodiat" : "Save_NewMode_Mahdoodiat"));
-            toolbar.Button(ButtonType.Approve_CloseForm).Enabled = mh != null && mh.IsAllowed;
         }
         /// <summary>
         /// Checks the fields in a fixed order. It stops at the first failure, shows its message,
