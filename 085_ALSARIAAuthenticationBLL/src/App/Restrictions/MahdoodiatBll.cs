@@ -18,11 +18,10 @@ namespace App.Restrictions
             }
 
 
-            var allowedItems = list.ToList();
             qry = "";
-            if (allowedItems.Any())
+            if (list.Any())
             {
-                foreach (var item in allowedItems)
+                foreach (var item in list)
                 {
                     qry += $"update Mahdoodiat set IsAllowed ={(item.IsAllowed ? 1 : 0)} where Kar_ID={item.Kar_ID} and Amaliat_ID={item.Amaliat_ID}" + System.Environment.NewLine;
                 }
