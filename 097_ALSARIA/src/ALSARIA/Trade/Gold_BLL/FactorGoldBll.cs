@@ -321,6 +321,8 @@ namespace ALSARIA.Trade.Gold_BLL
                         if (item.Pro_ID_Vahed.GetValueOrDefault() <= 0)
                             item.Pro_ID_Vahed = kala.Pro_ID_Vahed;
 
+                        // dom_ayar and dom_DarsadShekast are cleared at the start of each row,
+                        // so a row only uses the values of its own goods.
                         dom_ayar =
                             lstkalaPropety.FirstOrDefault(x => x.Kal_ID == kala.ID
                             && x.Dom_ID == (int)KalaPropertyType.Ayar);
@@ -330,12 +332,6 @@ namespace ALSARIA.Trade.Gold_BLL
                             || kala.Dom_ID_RowType == (int)KalaRowType.Sekeh)
                         {
                             
-                            // dom_ayar and dom_DarsadShekast are cleared at the start of each row,
-                            // so a row only uses the values of its own goods.
-                            dom_ayar =
-                                lstkalaPropety.FirstOrDefault(x => x.Kal_ID == kala.ID
-                                && x.Dom_ID == (int)KalaPropertyType.Ayar);
-
                             if (dom_ayar == null || Types.ToInt(dom_ayar.Value) <= 0)
                             {
                                 res.FarsiMessage = string.Format("عیار کالای با کد {0} تعریف نشده است.لطفا نسبت به تعریف عیار در اطلاعات پایه اقدام فرمایید", kala.Name);
