@@ -140,13 +140,12 @@ namespace ALSARIA.Trade.Gold_BLL
 
                     TafsiliPropertyBllCnn tafsiliPropertyBllCnn = (TafsiliPropertyBllCnn)new TafsiliPropertyBll(CurrentUser);
                     List<TafsiliProperty> customerLocalTafsiliPropertyListHesabdariId = tafsiliPropertyBllCnn.GetItemsByDom_ID(customer.ID, TafsiliPropertyType.AccountingTafLocalId, cnn);
-                    // By default, every row posts against the customer's code. The commission rule
-                    // below can replace it.
-                    long refTaf = customer.Code;
 
                     foreach (var _bargehGold in entity.BargehGolds)
                     {
-                        refTaf = customer.Code;
+                        // By default, every row posts against the customer's code. The commission rule
+                        // below can replace it.
+                        long refTaf = customer.Code;
                         if (_bargehGold.Kal_ID > 0)
                         {
                             kala = kalas.FirstOrDefault(a => a.ID == _bargehGold.Kal_ID.GetValueOrDefault());
