@@ -113,7 +113,6 @@ namespace ALSARIA.Common.PacksAndUnits
             mahdoodiat = mahdoodiats.FirstOrDefault(a => a.Name.Equals(NameMahdoodiat.Frm_UnitSabtDelete));
             ucToolbar1.Button(ButtonType.Delete).Enabled = ucToolbar1.Button(ButtonType.Delete).Visible = (mahdoodiat != null && mahdoodiat.IsAllowed);
 
-            mahdoodiat = mahdoodiats.FirstOrDefault(a => a.Name.Equals(NameMahdoodiat.Frm_UnitSabt_CanShowUserCreator));
             mahdoodiat = mahdoodiats.FirstOrDefault(a => a.Name.Equals(NameMahdoodiat.Frm_UnitSabtSelect_Join));
             // The Refresh button's state comes from this lookup, since it is the last value
             // assigned to mahdoodiat before the button is set.
