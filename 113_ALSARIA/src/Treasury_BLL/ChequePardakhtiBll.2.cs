@@ -153,15 +153,9 @@ namespace ALSARIA.Treasury_BLL
                         throw new HiException(res);
                     }
                 }
-            }
-
-
-            if (actionType == FormActionType.Edit)
-            {
-                // Loads the saved voucher, and a stored Bar_ID means it is already linked to a
+                // A stored Bar_ID on the same saved voucher means it is already linked to a
                 // warehouse receipt, so the edit is refused.
-                DaryaftPardakht temp = _bargehDal.GetByID(model.ID, db);
-                if (temp.Bar_ID.HasValue)
+                if (storedValue.Bar_ID.HasValue)
                 {
                     res.FarsiMessage = "به چک صادره در رسید انبار وارد شده است و امکان ویرایش آن وجود ندارد";
                     throw new HiException(res);
