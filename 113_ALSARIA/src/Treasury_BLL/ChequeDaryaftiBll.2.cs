@@ -176,14 +176,9 @@ namespace ALSARIA.Treasury_BLL
                         throw new HiException(res);
                     }
                 }
-            }
-
-            if (actionType == FormActionType.Edit)
-            {
-                // Rereads the stored voucher by ID, so a warehouse-receipt link (Bar_ID) set in
+                // The same stored voucher is checked, so a warehouse-receipt link (Bar_ID) set in
                 // the database blocks the edit even if the submitted model does not carry it.
-                DaryaftPardakht temp = _bargehDaryaftDal.GetByID(model.ID, db);
-                if (temp.Bar_ID.HasValue)
+                if (storedValue.Bar_ID.HasValue)
                 {
                     res.FarsiMessage = "به چک صادره در رسید انبار وارد شده است و امکان ویرایش آن وجود ندارد";
                     throw new HiException(res);
