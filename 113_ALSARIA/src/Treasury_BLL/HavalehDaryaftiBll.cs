@@ -111,15 +111,11 @@ namespace ALSARIA.Treasury_BLL
                     res.FarsiMessage = ALSARIA.Entity.FarsiMessages.SanadGhateeShodeh;
                     throw new HiException(res);
                 }
-            }
 
-            //زماني که ویرایش می شود، امکان اصلاح بارگزاری وجود نداشت
-            if (actionType == FormActionType.ویرایش)
-            {
-                // Reads the saved row through the same context, so Bar_ID reflects what is stored
-                // rather than what the form sent.
-                var dbValue = _barg.GetByID(model.ID, db);
-                if (dbValue.Bar_ID.HasValue)
+                //زماني که ویرایش می شود، امکان اصلاح بارگزاری وجود نداشت
+                // The same saved row is checked, so Bar_ID reflects what is stored rather than
+                // what the form sent.
+                if (storedValue.Bar_ID.HasValue)
                 {
                     res.FarsiMessage = "این مانده حواله دریافتی قبلا بارگزاری شده و امکان ویرایش آن وجود ندارد";
                     throw new HiException(res);
