@@ -83,14 +83,9 @@ namespace ALSARIA.Treasury_BLL
                     res.FarsiMessage = FarsiMessages.SanadGhateeShodeh;
                     throw new HiException(res);
                 }
-            }
-            // The saved record is read again here, not taken from the model, so the payment slip
-            // link checked is the one in the database.
-            if (actionType == FormActionType.Edit)
-            {
-                DaryaftPardakht DaryaftPardakht = Bd.GetByID(model.ID, db);
-                // A linked payment slip blocks the edit.
-                if (DaryaftPardakht.Bar_ID != null)
+                // The same saved record, not the model, gives the payment slip link checked here;
+                // a linked payment slip blocks the edit.
+                if (storedValue.Bar_ID != null)
                 {
                     res.FarsiMessage = "امکان ویرایش رکورد برگه پرداخت به دلیل فعال بودن حداقل یک سند پرداخت وجود ندارد";
                     throw new HiException(res);
