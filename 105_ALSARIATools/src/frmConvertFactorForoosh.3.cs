@@ -333,11 +333,6 @@ namespace ALSARIA.Tools
                 versionNumber = 0;
                 referenceId = 0;
             }
-            if (!isFiltered)
-            {
-                pageCount = Utility.Types.ToInt(aboutCombo.SelectedValue);
-                windowWidth = Utility.Types.ToInt(aboutRateCombo.SelectedValue);
-            }
         }
 
         #region Method
