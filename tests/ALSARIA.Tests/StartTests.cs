@@ -196,17 +196,7 @@ namespace ALSARIA.Tests
         {
             ALSARIA.Static.UserStatic.CurrentUser = Admin();
             var shown = new List<string>();
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (var msg in Application.OpenForms.OfType<ALSARIA.Controls.MessageForms.OkErrorMessage>().ToList())
-                {
-                    shown.Add(msg.GetType().Name);
-                    msg.Close();
-                }
-            };
-            timer.Start();
-            try
+            using (Issue33TreasuryTests.OnDialog<Form>(shown, f => { })) // closes the message boxes, noting them
             {
                 using (var form = new ALSARIA.Common.Persons.frmPersonsAdd(false))
                 {
@@ -226,7 +216,6 @@ namespace ALSARIA.Tests
                     Assert.Equal(new[] { "02100007001", "02100007002" }, phones.GetList().Select(p => p.Phone));
                 }
             }
-            finally { timer.Dispose(); }
             Assert.Equal(new[] { "OkErrorMessage" }, shown);
         }
         [Fact]
