@@ -15,12 +15,8 @@ namespace App.Restrictions
             {
                 qry = $"delete from Mahdoodiat where Kar_ID={list[0].Kar_ID} and Amaliat_ID not in ({string.Join(",", list.Select(x => x.Amaliat_ID))})";
                 db.ExecuteNonQuery(qry);
-            }
 
-
-            qry = "";
-            if (list.Any())
-            {
+                qry = "";
                 foreach (var item in list)
                 {
                     qry += $"update Mahdoodiat set IsAllowed ={(item.IsAllowed ? 1 : 0)} where Kar_ID={item.Kar_ID} and Amaliat_ID={item.Amaliat_ID}" + System.Environment.NewLine;
