@@ -151,12 +151,12 @@ namespace ALSARIA.ReportGenerator
             Thread.Sleep(500);
             try
             {
-                var httpClient = new HttpClient();
+                using var httpClient = new HttpClient();
                 httpClient.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(Constants.ApllictionJson));
 
                 var stringContent = new StringContent(res, Encoding.UTF8, Constants.ApllictionJson);
 
-                var response = await httpClient.PostAsync(req, stringContent);
+                using var response = await httpClient.PostAsync(req, stringContent);
 
                 var result = await response.Content.ReadAsStringAsync();
 
@@ -250,6 +250,7 @@ namespace ALSARIA.ReportGenerator
             FrmDownload d = null;
             foreach (ReportJsonFile item in msgLst)
             {
+                var saved = true;
                 d = new FrmDownload();
                 d.Init(item.Link,
                     Application.StartupPath,
@@ -263,13 +264,16 @@ namespace ALSARIA.ReportGenerator
                         if (!SaveReport(item.Title, item.Guid, item.Dom_ID,
                                 Application.StartupPath + item.Guid + ".zip", item.ControlStructureDetails))
                         {
+                            saved = false;
                             OkErrorMessage.ShowMessage("خطا در ذخیره سازی فایل دانلود شده");
                         }
                     });
                 // Reports are downloaded one after another. If any download dialog does not return
-                // OK, the loop stops there, but reports saved earlier stay committed because each
-                // SaveReport has its own transaction.
-                if (d.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                // OK or its report is not saved, the loop stops there, but reports saved earlier
+                // stay committed because each SaveReport has its own transaction.
+                var dr = d.ShowDialog();
+                d.Dispose();
+                if (dr != System.Windows.Forms.DialogResult.OK || !saved)
                 {
                     return;
                 }
