@@ -495,7 +495,7 @@ public partial class FrmReportGeneratorList : frmBaseView
         int num = tvwFolders.SelectedNode.Tag.ToInt();
         // CheckFormField must pass before any value is read, so the preview never starts with an
         // invalid parameter form.
-        if (num <= 0 || !ucRepairData1.CheckFormField())
+        if (num <= 0 || GetLevelTree() != 2 || !ucRepairData1.CheckFormField())
         {
             return;
         }
@@ -548,7 +548,7 @@ public partial class FrmReportGeneratorList : frmBaseView
         int num = tvwFolders.SelectedNode.Tag.ToInt();
         // The root node's Tag is "0", so selecting it shows an empty panel instead of querying
         // parameters.
-        if (num <= 0)
+        if (num <= 0 || GetLevelTree() != 2)
         {
             ResetParameterControls();
             return;
