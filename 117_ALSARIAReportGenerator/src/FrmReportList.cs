@@ -234,6 +234,8 @@ namespace ALSARIA.ReportGenerator
             }
             // Dom_ID 766 opens the modal designer; every other value opens the Stimulsoft designer
             // modelessly, so this list is not refreshed when that window closes.
+            if (attachment == null)
+                return;
             if (attachment.Dom_ID == 766)
             {
                 FrmReportDesigner frmReportDesigner = new FrmReportDesigner(id);
