@@ -83,10 +83,10 @@ namespace ALSARIA.ReportGenerator
                 {
                     try
                     {
-                        using (MemoryStream ms = new MemoryStream(logoByte, 0, logoByte.Length))
+                        MemoryStream ms = new MemoryStream(logoByte, 0, logoByte.Length);
                         {
                             // A logo that cannot be decoded leaves the parameter null, so the
-                            // report still prints without it.
+                            // report still prints without it. The stream stays open for the image.
                             logo = Image.FromStream(ms, true);
                         }
                     }
@@ -204,9 +204,9 @@ namespace ALSARIA.ReportGenerator
                 return;
 
 
-            // Parameters are always filled on the template dictionary, even when a compiled report
-            // exists.
-            foreach (StiDataSource item in report.Dictionary.DataSources)
+            // Parameters are filled on the compiled dictionary when a compiled report exists;
+            // otherwise on the template.
+            foreach (StiDataSource item in (report.CompiledReport ?? report).Dictionary.DataSources)
             {
                 if (item is StiSqlSource)
                 {
