@@ -225,7 +225,7 @@ namespace ALSARIA.ReportGenerator
                 }
                 if (paramCount > 0)
                 {
-                    FrmLoadParameter frm = new FrmLoadParameter(attId);
+                    using (FrmLoadParameter frm = new FrmLoadParameter(attId))
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         if (setting.LstParam == null)
@@ -572,7 +572,7 @@ namespace ALSARIA.ReportGenerator
             {
                 string[] temp = item.Split('\\');
                 string file_name = temp[temp.Count() - 1];
-                if (file_name.StartsWith(imageName))
+                if (file_name.StartsWith("Page" + imageName))
                 {
                     // Each path is closed with a quote and a new one is opened. For paths a and b
                     // the string becomes a" "b" ", and Process.Start prefixes a quote, giving "a"
@@ -677,7 +677,7 @@ namespace ALSARIA.ReportGenerator
             {
                 string[] temp = item.Split('\\');
                 string file_name = temp[temp.Count() - 1];
-                if (file_name.StartsWith(imageName))
+                if (file_name.StartsWith("Page" + imageName))
                 {
                     file_names += item + "\"" + " \"";
                 }
