@@ -145,11 +145,17 @@ namespace ALSARIA.Finance.VoucherTemplate
             Thread.Sleep(500);
             try
             {
-                HttpClient client = new HttpClient();
-                client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(ResourceStrings.Messages.a3Ef4TEjw9(5736)));
-                StringContent content = new StringContent(body, Encoding.UTF8, ResourceStrings.Messages.a3Ef4TEjw9(5736));
-                HttpResponseMessage response = await client.PostAsync(req, content);
-                string result = await response.Content.ReadAsStringAsync();
+                HttpResponseMessage response;
+                string result;
+                using (HttpClient client = new HttpClient())
+                {
+                    client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(ResourceStrings.Messages.a3Ef4TEjw9(5736)));
+                    StringContent content = new StringContent(body, Encoding.UTF8, ResourceStrings.Messages.a3Ef4TEjw9(5736));
+                    using (response = await client.PostAsync(req, content))
+                    {
+                        result = await response.Content.ReadAsStringAsync();
+                    }
+                }
 
                 ucToolbarProperty1.Enabled = true;
                 HideLoading();
@@ -303,7 +309,7 @@ namespace ALSARIA.Finance.VoucherTemplate
                 return false;
 
             // Default values carried in the file are blanked before saving.
-            List<UserParameter> userParameters = ALSARIA.Utility.Common.Deserialize<UserParameter>(template.UserParameter);
+            List<UserParameter> userParameters = ALSARIA.Utility.Common.Deserialize<UserParameter>(template.UserParameter) ?? new List<UserParameter>();
             foreach (UserParameter parameter in userParameters)
             {
                 parameter.DefaultValue = "";
@@ -364,7 +370,7 @@ namespace ALSARIA.Finance.VoucherTemplate
         {
             if (e.KeyCode == Keys.F2)
             {
-                ucToolbarProperty1.Button(ButtonType.Save).PerformClick();
+                ucToolbarProperty1.Button(ButtonType.Download).PerformClick();
             }
             else if (e.KeyCode == Keys.Escape)
             {
