@@ -154,12 +154,12 @@ namespace ALSARIA.Finance.VoucherTemplate
             Thread.Sleep(100);
             try
             {
-                HttpClient _httpclient = new HttpClient();
+                using HttpClient _httpclient = new HttpClient();
                 _httpclient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                 // The POST body is always an empty JSON string; the type and Guid travel in the
                 // URL instead.
                 StringContent StringContent = new StringContent(content, System.Text.Encoding.UTF8, "application/json");
-                HttpResponseMessage response = await _httpclient.PostAsync(req, StringContent);
+                using HttpResponseMessage response = await _httpclient.PostAsync(req, StringContent);
                 string res = await response.Content.ReadAsStringAsync();
                 // The toolbar and loading state are restored right after the reply, before the
                 // status is checked, so every later return leaves the form usable.
@@ -203,6 +203,7 @@ namespace ALSARIA.Finance.VoucherTemplate
                     }
 
                     FrmDownload frmDownload = new FrmDownload();
+                    bool imported = false;
                     // The callback runs only after the file is saved; the path it imports joins
                     // StartupPath and the file name with no separator, so it must match where
                     // FrmDownload writes the file.
@@ -212,8 +213,12 @@ namespace ALSARIA.Finance.VoucherTemplate
                         {
                             OkErrorMessage.ShowMessage("عملیات بازیابی با خطا مواجه شد");
                         }
+                        else
+                        {
+                            imported = true;
+                        }
                     });
-                    if (frmDownload.ShowDialog() != DialogResult.OK)
+                    if (frmDownload.ShowDialog() != DialogResult.OK || imported == false)
                     {
 
                         return false;
