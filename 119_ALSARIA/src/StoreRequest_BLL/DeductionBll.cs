@@ -202,9 +202,9 @@ namespace ALSARIA.StoreRequest_BLL
 				throw new HiException(res);
 			}
 
-            // Called with forEdit false, so the existence checks on entity.ID inside
-            // CheckValidation do not run for updates.
-            CheckValidation(entity, lstDetail, db, false);
+            // Called with forEdit true, so the existence checks on entity.ID inside
+            // CheckValidation run for updates.
+            CheckValidation(entity, lstDetail, db, true);
 
 			var fcB = new Finance_CycleBll(CurrentUser);
 			if (!fcB.FinanceIsOpen(entity.FC_ID, db))
