@@ -33,7 +33,7 @@ namespace ALSARIA.Trade.Billing_BLL
     {
         private GoodsBalancingIncreaseDal _GoodsBalancingIncreaseDal;
         public GoodsBalancingIncreaseBll(CurrentUserView currentUser)
-            : base(currentUser, NoeBargeh.Taviniye)
+            : base(currentUser, NoeBargeh.TaviniyeBishAz)
         {
             _GoodsBalancingIncreaseDal = new GoodsBalancingIncreaseDal(currentUser);
         }
