@@ -199,7 +199,7 @@ namespace ALSARIA.Finance.PlanningProgramVoucher
             // needs each row's date and the chosen organization and cycle.
             if (IsCorporate)
             {
-                var frm = new frmSanadSettings(MarjaSanad.PardakhtVosol, SanadPatternType.PardakhtDaramad, selectedVochers.Select(a => a.ID).ToList());
+                using (var frm = new frmSanadSettings(MarjaSanad.PardakhtVosol, SanadPatternType.PardakhtDaramad, selectedVochers.Select(a => a.ID).ToList()))
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     // The list is reloaded after vouchers are created so the rows that now have a
@@ -230,7 +230,7 @@ namespace ALSARIA.Finance.PlanningProgramVoucher
                     parameters.LstVocuherSettingInfo.Add(info);
                 }
 
-                var frm = new frmVocuherSettings(parameters);
+                using (var frm = new frmVocuherSettings(parameters))
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     btnShow_click();
