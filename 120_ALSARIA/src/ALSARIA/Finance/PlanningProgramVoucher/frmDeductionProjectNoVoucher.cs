@@ -164,6 +164,7 @@ namespace ALSARIA.Finance.PlanningProgramVoucher
                         // the list.
                         ShowData();
                     }
+                    frm.Dispose();
                 }
                 else
                 {
@@ -192,6 +193,7 @@ namespace ALSARIA.Finance.PlanningProgramVoucher
                         // Reload so contracts issued in the dialog leave the list.
                         ShowData();
                     }
+                    frm.Dispose();
                 }
             }
             else
