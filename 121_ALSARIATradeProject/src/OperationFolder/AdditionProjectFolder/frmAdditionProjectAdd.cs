@@ -570,9 +570,9 @@ namespace ALSARIA.Trade.Project.OperationFolder.AdditionProjectFolder
 
             if (_MyDetailedObject != null && _MyDetailedObject.Any() && ForEdit == false)
             {
-                if (YesNoMessage.ShowMessage("آیا مایل به خروج بدون ذخیره سازی هستید؟", "هشدار") == DialogResult.Yes)
+                if (YesNoMessage.ShowMessage("آیا مایل به خروج بدون ذخیره سازی هستید؟", "هشدار") != DialogResult.Yes)
                 {
-                    ucToolbar.Button(ButtonType.Save).PerformClick();
+                    e.Cancel = true;
                 }
             }
         }
