@@ -326,7 +326,7 @@ namespace ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder
             this.btnEditRow.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnEditRow.ThemeIconID = "3";
             this.btnEditRow.UseVisualStyleBackColor = true;
-            this.btnEditRow.Click += new System.EventHandler(this.btnDeleteRow_Click);
+            this.btnEditRow.Click += new System.EventHandler(this.btnEditRow_Click);
             // 
             // btnDeleteRow
             // 
@@ -344,7 +344,7 @@ namespace ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder
             this.btnDeleteRow.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnDeleteRow.ThemeIconID = "2";
             this.btnDeleteRow.UseVisualStyleBackColor = true;
-            this.btnDeleteRow.Click += new System.EventHandler(this.btnEditRow_Click);
+            this.btnDeleteRow.Click += new System.EventHandler(this.btnDeleteRow_Click);
             // 
             // Prp_Auto_Code_Hesab
             // 

@@ -610,7 +610,7 @@ public partial class frmDeductionProjectAdd : frmBaseNew
         }
         else
         {
-            btnDeleteRow.PerformClick();
+            btnEditRow.PerformClick();
         }
     }
 
@@ -626,7 +626,7 @@ public partial class frmDeductionProjectAdd : frmBaseNew
         }
         else if (e.KeyCode == Keys.F4)
         {
-            btnDeleteRow.PerformClick();
+            btnEditRow.PerformClick();
         }
         else if (e.KeyCode == Keys.F6)
         {
@@ -638,7 +638,7 @@ public partial class frmDeductionProjectAdd : frmBaseNew
         }
         else if (e.KeyCode == Keys.Delete && dataGridList.DG.Focused)
         {
-            btnEditRow.PerformClick();
+            btnDeleteRow.PerformClick();
         }
         else if (e.Control)
         {
