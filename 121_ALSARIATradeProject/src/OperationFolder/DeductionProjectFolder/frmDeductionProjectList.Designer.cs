@@ -114,7 +114,7 @@ namespace ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder
             this.tlpMojodi.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 130F));
             this.tlpMojodi.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
             this.tlpMojodi.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 130F));
-            this.tlpMojodi.Controls.Add(this.txtMojodiMin, 0, 0);
+            this.tlpMojodi.Controls.Add(this.txtMojodiMin, 1, 0);
             this.tlpMojodi.Controls.Add(this.lblMojodi, 2, 0);
             this.tlpMojodi.Controls.Add(this.chkMojodi, 0, 0);
             this.tlpMojodi.Controls.Add(this.txtMojodiMax, 3, 0);
