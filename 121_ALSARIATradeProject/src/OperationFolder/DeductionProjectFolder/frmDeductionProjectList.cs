@@ -79,7 +79,7 @@ namespace ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder
         {
             if (ucGridJanus.CurrentRow() == null)
                 return;
-            int mycode = Types.ToInt(ucGridJanus.GetCurrentCode("تعداد از دست رفته"));
+            int mycode = Types.ToInt(ucGridJanus.GetCurrentCode("ID"));
             if (new ALSARIA.Trade.Base.GeneralMeyhod(CurrentUser).VoucherIssue(mycode, NoeBargeh.LossOfProject))
             {
                 RefreshDG();
@@ -131,14 +131,14 @@ namespace ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder
         public void LoadDataForDGThread()
         {
             var myBLL = new DeductionProjectBll(UserStatic.CurrentUser);
-            if (myLastList != null)
-                myLastList.Clear();
+            List<StoreDeductionView> loadedList;
             using (var cnn = this.GetCnn())
             {
-                myLastList = myBLL.GetAllView(myFinanceYears, startDate, endDate, cnn);
+                loadedList = myBLL.GetAllView(myFinanceYears, startDate, endDate, cnn);
             }
-            if (myLastList == null)
-                myLastList = new List<StoreDeductionView>();
+            if (loadedList == null)
+                loadedList = new List<StoreDeductionView>();
+            myLastList = loadedList;
             if (!this.Disposing && !this.IsDisposed)
                 ucGridJanus.Invoke(new frmBase.delVoid(ShowLoadedData));
         }
@@ -331,10 +331,10 @@ namespace ALSARIA.Trade.Project.OperationFolder.DeductionProjectFolder
 
         private void frmBarobarBardashtMojodi_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (myThreadForDataLoad != null && !ExitForm)
+            if (myThreadForSearch != null && myThreadForSearch.IsAlive && !ExitForm)
             {
                 if (YesNoMessage.ShowMessage("اطلاعات در حال خواندن می باشد می خواهید از دریافت اطلاعات پرهیز کنید؟", "") == DialogResult.Yes)
-                    myThreadForDataLoad.Interrupt();
+                    myThreadForSearch.Interrupt();
                 else
                     e.Cancel = true;
             }
