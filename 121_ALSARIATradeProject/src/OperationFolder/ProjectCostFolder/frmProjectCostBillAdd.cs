@@ -392,6 +392,10 @@ public partial class frmProjectCostBillAdd : ALSARIA.Controls.frmBaseNew
 			if (r == DialogResult.Yes)
 			{
 				ucToolbar_Buttons.Button(ButtonType.Save).PerformClick();
+				if (!forEdit)
+				{
+					e.Cancel = true;
+				}
 			}
 		}
 	}
