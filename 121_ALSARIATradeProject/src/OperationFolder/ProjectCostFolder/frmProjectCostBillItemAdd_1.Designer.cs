@@ -187,8 +187,8 @@ namespace ALSARIA.Trade.Project.OperationFolder.ProjectCostFolder
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.Controls.Add(this.ucTafsiliProperty1, 0, 0);
-            this.tableLayoutPanel1.Controls.Add(this.lblAmount, 0, 3);
-            this.tableLayoutPanel1.Controls.Add(this.lblDescription, 0, 2);
+            this.tableLayoutPanel1.Controls.Add(this.lblAmount, 0, 2);
+            this.tableLayoutPanel1.Controls.Add(this.lblDescription, 0, 3);
             this.tableLayoutPanel1.Controls.Add(this.txtDescription, 1, 3);
             this.tableLayoutPanel1.Controls.Add(this.grpService, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.lblPrice, 2, 2);
