@@ -153,7 +153,7 @@ namespace ALSARIA.Trade.Project.OperationFolder.ProjectCostFolder
             this.TLPTime1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 130F));
             this.TLPTime1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
             this.TLPTime1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 130F));
-            this.TLPTime1.Controls.Add(this.txt2, 0, 0);
+            this.TLPTime1.Controls.Add(this.txt2, 1, 0);
             this.TLPTime1.Controls.Add(this.lblAzTarikh, 2, 0);
             this.TLPTime1.Controls.Add(this.sCheckBox1, 0, 0);
             this.TLPTime1.Controls.Add(this.txt1, 3, 0);
