@@ -149,7 +149,7 @@ namespace ALSARIA.Trade.Project.OperationFolder.ProjectCostFolder
                 var hiForm = (frmBaseNew)new HIAssembly()
                     .LoadHIFormWithAssembly
                     (StringTable.Items[1632], StringTable.Items[1694], obj1);
-                if (hiForm != null && hiForm.ShowDialog() == DialogResult.OK) return;
+                if (hiForm == null || hiForm.ShowDialog() != DialogResult.OK) return;
                 #endregion
             }
             catch (Exception ex)
@@ -163,18 +163,24 @@ namespace ALSARIA.Trade.Project.OperationFolder.ProjectCostFolder
         {
             ProjectCostBll b_F = new ProjectCostBll
                 (UserStatic.CurrentUser);
-            if (MyListView != null)
+            List<ProjectCostView> l_List = null;
+            try
             {
-                MyListView.Clear();
+                using (HesabdariDBDataContext l_db = GetDb())
+                {
+                    l_List = b_F.GetAllView(CheckedItemsIntFactor,null, CheckedItemsIntFactorName, sDate, eDate, project_id, l_db);
+                }
             }
-            using (HesabdariDBDataContext l_db = GetDb())
+            catch (Exception ex)
             {
-                MyListView = b_F.GetAllView(CheckedItemsIntFactor,null, CheckedItemsIntFactorName, sDate, eDate, project_id, l_db);
+                if (!base.Disposing && !dgZarib.IsDisposed)
+                    dgZarib.Invoke(new Action(() => OkErrorMessage.ShowMessage(ex)));
             }
-            if (MyListView == null)
+            if (l_List == null)
             {
-                MyListView = new List<ProjectCostView>();
+                l_List = new List<ProjectCostView>();
             }
+            MyListView = l_List;
             if (!base.Disposing && !dgZarib.IsDisposed)
                 dgZarib.Invoke(new frmBase.delVoid(ShowDataInDG));
         }
