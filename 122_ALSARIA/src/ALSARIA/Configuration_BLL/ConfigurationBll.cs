@@ -130,7 +130,7 @@ public class ConfigurationBll : ConfigurationBllCnn
         else
         {
             configuration.Value = value;
-            _configurationDao.UpdateConfiguration(configuration, db);
+            return _configurationDao.UpdateConfiguration(configuration, db);
         }
 
         return true;
