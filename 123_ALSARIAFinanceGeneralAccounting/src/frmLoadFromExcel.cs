@@ -32,6 +32,8 @@ namespace ALSARIA.Finance.GeneralAccounting
         private string colNameDR = Languages.Get(nameof(HRCenterLang.fclbprP2c_InvalidOP));
         private string colNameROW = Languages.Get(nameof(HRCenterLang.fclbprP2c_InvalidOP2));
         private Thread workerThread;
+        private bool isImporting = false;
+        private bool cancelImport = false;
         private List<VoucherItemView> lstVocherItemsViewModel = new List<VoucherItemView>();
         private bool isSingleRowAccount = true;
         private int accountNumberColumn = 0;
@@ -148,9 +150,12 @@ namespace ALSARIA.Finance.GeneralAccounting
 
             ucToolbar.Button(ButtonType.Save).Enabled = false;
             progressBar.Maximum = excelTable.Rows.Count;
+            this.cancelImport = false;
+            this.isImporting = true;
             try
             {
                 var isSuccess = await this.loadVoucherItems();
+                this.isImporting = false;
                 if (isSuccess)
                 {
                     OkMessage.ShowMessage(Languages.Get(nameof(HRCenterLang.exportDataTableToJsonFile_SuccessfulImported)));
@@ -160,6 +165,7 @@ namespace ALSARIA.Finance.GeneralAccounting
             }
             catch (Exception ex)
             {
+                this.isImporting = false;
                 this.ucToolbar.Button(ButtonType.Save).Enabled = true;
                 OkErrorMessage.ShowMessage(ex);
             }
@@ -179,7 +185,7 @@ namespace ALSARIA.Finance.GeneralAccounting
 
         private void btnBrowse_Click(object sender, EventArgs e)
         {
-            frmLoadExcel frmLoad = new frmLoadExcel();
+            using (frmLoadExcel frmLoad = new frmLoadExcel())
 
             if (frmLoad.ShowDialog() == DialogResult.OK)
             {
@@ -293,6 +299,7 @@ namespace ALSARIA.Finance.GeneralAccounting
                     this.setProgress(counter);
                     this.setStatus(Languages.Get(nameof(HRCenterLang.fclbprP2c_CreatingAndSavingAccount)) + item.Acc_Code);
                     await Task.Delay(1);
+                    if (this.cancelImport) return false;
                     serialNo++;
                     item.SerialNo = serialNo;
 
@@ -301,6 +308,7 @@ namespace ALSARIA.Finance.GeneralAccounting
 
                     var previousCreditList = accountBll.GetAllStateOfAccount(kol, db);
                     await Task.Delay(1);
+                    if (this.cancelImport) return false;
 
                     string debitSource = "";
                     string creditSource = "";
@@ -481,6 +489,13 @@ namespace ALSARIA.Finance.GeneralAccounting
         {
             try
             {
+                if (this.isImporting)
+                {
+                    if (YesNoMessage.ShowMessage(Languages.Get(nameof(HRCenterLang.CcIemcrY60))) != DialogResult.Yes)
+                        b.Cancel = true;
+                    else
+                        this.cancelImport = true;
+                }
                 if (workerThread != null)
                 {
                     if (workerThread.IsAlive)
