@@ -58,7 +58,7 @@ namespace ALSARIA.Finance.GeneralAccounting
             tblValues.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 50F));
             tblValues.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 50F));
             tblValues.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 29F));
-            tblValues.Controls.Add(masmarofi, 0, 0);
+            tblValues.Controls.Add(masmarofi, 1, 0);
             tblValues.Controls.Add(tblRadif, 2, 0);
             tblValues.Controls.Add(btnNext, 5, 0);
             tblValues.Controls.Add(txtBed, 3, 0);
