@@ -208,14 +208,16 @@ namespace ALSARIA.Finance.GeneralAccounting
             // Opens the description list by loading it from another assembly, so the form type is
             // resolved only at run time. A null result, or a cancelled dialog, leaves the
             // description unchanged.
-            ALSARIA.Controls.frmBaseView frm = (ALSARIA.Controls.frmBaseView)new HIAssembly().LoadHIFormWithAssembly("Finance.Coding", "Finance.Coding.frmView", LstPatams);
-            if (frm != null && frm.ShowDialog() == DialogResult.OK)
+            using (ALSARIA.Controls.frmBaseView frm = (ALSARIA.Controls.frmBaseView)new HIAssembly().LoadHIFormWithAssembly("Finance.Coding", "Finance.Coding.frmView", LstPatams))
             {
-                using (HesabdariDBDataContext db = Global.GetDB())
+                if (frm != null && frm.ShowDialog() == DialogResult.OK)
                 {
-                    // The selected code is parsed as an int and looked up in a short-lived context
-                    // that is disposed right after the read.
-                    txtNames.Text = new ALSARIA.Common_BLL.SharhBll(UserStatic.CurrentUser).GetByID(Types.ToInt(frm.CurrentCode), db).Name;
+                    using (HesabdariDBDataContext db = Global.GetDB())
+                    {
+                        // The selected code is parsed as an int and looked up in a short-lived context
+                        // that is disposed right after the read.
+                        txtNames.Text = new ALSARIA.Common_BLL.SharhBll(UserStatic.CurrentUser).GetByID(Types.ToInt(frm.CurrentCode), db).Name;
+                    }
                 }
             }
         }
