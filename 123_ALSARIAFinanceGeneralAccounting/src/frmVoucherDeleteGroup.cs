@@ -84,6 +84,10 @@ namespace ALSARIA.Finance.GeneralAccounting
                 if (!txtLog.IsDisposed)
                     txtLog.Invoke(objSetText, txt);
             }
+            catch (ThreadInterruptedException)
+            {
+                throw;
+            }
             catch
             {
             }
@@ -94,6 +98,10 @@ namespace ALSARIA.Finance.GeneralAccounting
             {
                 if (!pgProgress.IsDisposed)
                     pgProgress.Invoke(objSetProgress, iProgress);
+            }
+            catch (ThreadInterruptedException)
+            {
+                throw;
             }
             catch
             {
@@ -133,12 +141,20 @@ namespace ALSARIA.Finance.GeneralAccounting
                             SetText("سند کد " + item.Code + " با موفقیت حذف شد.");
                             Changed = true;
                         }
+                        catch (ThreadInterruptedException)
+                        {
+                            throw;
+                        }
                         catch (Exception ex)
                         {
                             dbTran.Rollback();
 
                             cntBad += 1;
                             SetText("خطا در حذف سند " + item.Code + Environment.NewLine + ex.Message + (ex.InnerException != null ? Environment.NewLine + ex.InnerException.Message : ""));
+                        }
+                        finally
+                        {
+                            dbTran.Dispose();
                         }
                         SetText("_______________________");
                     }
@@ -149,9 +165,16 @@ namespace ALSARIA.Finance.GeneralAccounting
                 }
                 finally
                 {
-                    ((ToolStripItem)ucToolbarProperty1.Button(ButtonType.Delete)).Enabled = false;
-                    SetText("    پایان  ");
-                    SetProgress(iCount);
+                    try
+                    {
+                        if (!ucToolbarProperty1.IsDisposed)
+                            ucToolbarProperty1.BeginInvoke((Action)(() => ((ToolStripItem)ucToolbarProperty1.Button(ButtonType.Delete)).Enabled = true));
+                        SetText("    پایان  ");
+                        SetProgress(iCount);
+                    }
+                    catch
+                    {
+                    }
                 }
             }
 
