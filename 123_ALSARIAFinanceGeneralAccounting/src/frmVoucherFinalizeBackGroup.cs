@@ -27,6 +27,7 @@ namespace ALSARIA.Finance.GeneralAccounting
         private delString _delString = null;
         private int _success = 0;
         private int _fails = 0;
+        private volatile bool _interrupted = false;
         public event Action<int> RecordStamped;
 
         public frmVoucherFinalizeBackGroup(List<IDCodeTitleView> lstIds)
@@ -133,6 +134,8 @@ namespace ALSARIA.Finance.GeneralAccounting
                         // The short sleep gives the thread a blocking point where an interrupt
                         // from FormClosing can take effect between vouchers.
                         System.Threading.Thread.Sleep(10);
+                        if (_interrupted)
+                            return;
                         counter += 1;
                         Progress(counter);
                         ShowStatus("ثبت برگشتی برای سند شماره " + item.Code + " انجام می گردد....");
@@ -165,16 +168,34 @@ namespace ALSARIA.Finance.GeneralAccounting
                 {
                     return;
                 }
+                catch (Exception ex)
+                {
+                    _fails += 1;
+                    ShowStatus(ex.Message + (ex.InnerException != null ? Environment.NewLine + ex.InnerException.Message : ""));
+                }
                 finally
                 {
-                    this.ucToolbar.Button(ButtonType.DoWork).Enabled = false;
+                    try
+                    {
+                        this.Invoke(new Action(() => this.ucToolbar.Button(ButtonType.DoWork).Enabled = false));
+                    }
+                    catch
+                    { }
                     ShowStatus("***پایان عملیات***");
                     // Repeats the last count so the labels show the final success and failure
                     // totals, including the last voucher's result.
                     Progress(counter);
                 }
             }
-            OkMessage.ShowMessage("عملیات مورد نظر با موفقیت انجام گردید.");
+            try
+            {
+                if (_fails == 0)
+                    this.Invoke(new Action(() => OkMessage.ShowMessage("عملیات مورد نظر با موفقیت انجام گردید.")));
+                else
+                    this.Invoke(new Action(() => OkErrorMessage.ShowMessage(this.lblFails.Text)));
+            }
+            catch
+            { }
         }
 
         private void Progress(int counter)
@@ -188,6 +209,10 @@ namespace ALSARIA.Finance.GeneralAccounting
                     this.pbMain.Invoke(this._delProgress, new object[] { counter });
                 }
             }
+            catch (ThreadInterruptedException)
+            {
+                _interrupted = true;
+            }
             catch
             { }
         }
@@ -200,6 +225,10 @@ namespace ALSARIA.Finance.GeneralAccounting
                 {
                     this.txtstatus.Invoke(this._delString, new object[] { txt });
                 }
+            }
+            catch (ThreadInterruptedException)
+            {
+                _interrupted = true;
             }
             catch
             { }
