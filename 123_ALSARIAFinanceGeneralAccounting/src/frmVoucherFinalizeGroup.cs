@@ -26,6 +26,7 @@ namespace ALSARIA.Finance.GeneralAccounting
         private delString dls;
         private int doneCount = 0;
         private int errorCount = 0;
+        private volatile bool interrupted = false;
         public event Action<int> RecordStamped;
 
         private System.ComponentModel.IContainer components = null;
@@ -88,6 +89,8 @@ namespace ALSARIA.Finance.GeneralAccounting
                             {
                                 ALSARIA.EntityView.IDCodeTitleView bill = enumerator.Current;
                                 Thread.Sleep(10);
+                                if (interrupted)
+                                    return;
                                 // The counter is bumped before the voucher is processed, so the
                                 // bar shows the item in progress. With 5 vouchers the third one
                                 // shows "3" while it is still running.
@@ -97,22 +100,27 @@ namespace ALSARIA.Finance.GeneralAccounting
                                 // so a failure rolls back only that voucher while earlier commits
                                 // stay in place.
                                 var transaction = db.Database.BeginTransaction();
+                                bool committed = false;
                                 try
                                 {
                                     voucherBll.Stamp(bill.ID, db);
                                     transaction.Commit();
+                                    committed = true;
+                                    doneCount++;
+                                    this.Changed =true;
                                     // Listeners are raised on the worker thread, only after Commit
                                     // succeeds, so they never hear of a voucher that was rolled
                                     // back; a handler that touches controls must marshal itself.
                                     RecordStamped?.Invoke(bill.ID);
-                                    doneCount++;
                                     info($"پایان استنساخ سند {bill.Code} ");
-                                    this.Changed =true;
                                 }
                                 catch (Exception exception)
                                 {
-                                    transaction.Rollback();
-                                    ++errorCount;
+                                    if (!committed)
+                                    {
+                                        transaction.Rollback();
+                                        ++errorCount;
+                                    }
                                     info($"خطا هنگام استنساخ سند {bill.Code}" + Environment.NewLine + exception.Message + (exception.InnerException != null ? Environment.NewLine + exception.InnerException.Message : ""));
                                 }
                                 info("");
@@ -128,10 +136,15 @@ namespace ALSARIA.Finance.GeneralAccounting
                     }
                     finally
                     {
-                        // This runs on the worker thread, not through Invoke, and leaves the Save
+                        // This is marshalled to the UI thread through Invoke, and leaves the Save
                         // button disabled after the run, so the batch can be started only once per
                         // form.
-                        this.ucToolbarProperty1.Button(ButtonType.Save).Enabled = false;
+                        try
+                        {
+                            if (!this.IsDisposed)
+                                this.Invoke(new Action(() => this.ucToolbarProperty1.Button(ButtonType.Save).Enabled = false));
+                        }
+                        catch { }
                         info("پایان کلیه عملیات");
                         alert(num);
                     }
@@ -179,6 +192,7 @@ namespace ALSARIA.Finance.GeneralAccounting
                 if (!this.txtError.IsDisposed)
                     this.txtError.Invoke(dls, text);
             }
+            catch (ThreadInterruptedException) { interrupted = true; }
             catch { }
         }
         void alert(int pg)
@@ -190,6 +204,7 @@ namespace ALSARIA.Finance.GeneralAccounting
                 if (!this.pb.IsDisposed)
                     this.pb.Invoke(dlg, pg);
             }
+            catch (ThreadInterruptedException) { interrupted = true; }
             catch { }
         }
 
