@@ -59,6 +59,7 @@ namespace ALSARIA.Finance.GeneralAccounting
             }
             catch (Exception exp)
             {
+                lst = null;
                 OkErrorMessage.ShowMessage(exp);
             }
 
