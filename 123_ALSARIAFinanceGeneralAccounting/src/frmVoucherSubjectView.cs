@@ -91,27 +91,31 @@ namespace ALSARIA.Finance.GeneralAccounting
         }
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            frmVoucherSubjectAdd frmAdd = new frmVoucherSubjectAdd(false);
-            // Changed is checked as well as OK, so the list is reloaded even when the dialog is
-            // cancelled after saving something.
-            if (frmAdd.ShowDialog() == DialogResult.OK || frmAdd.Changed)
-                RefreshDG();
+            using (frmVoucherSubjectAdd frmAdd = new frmVoucherSubjectAdd(false))
+            {
+                // Changed is checked as well as OK, so the list is reloaded even when the dialog is
+                // cancelled after saving something.
+                if (frmAdd.ShowDialog() == DialogResult.OK || frmAdd.Changed)
+                    RefreshDG();
+            }
         }
         private void btnEdit_Click(object sender, EventArgs e)
         {
             if (ucGridJanusProperty1.CurrentRow() == null)
                 return;
-            frmVoucherSubjectAdd frmAdd = new frmVoucherSubjectAdd(true);
-            VoucherSubjectBll bll = new VoucherSubjectBll(ALSARIA.Static.UserStatic.CurrentUser);
-            using (HesabdariDBDataContext _db = GetDb())
+            using (frmVoucherSubjectAdd frmAdd = new frmVoucherSubjectAdd(true))
             {
-                // The entity is fetched by the code in the current row and the context is disposed
-                // before the dialog opens, so the edit form receives an object detached from that
-                // context.
-                frmAdd.MyObject = bll.GetByID(Types.ToInt(ucGridJanusProperty1.GetCurrentCode(ProtectedStrings.Get(1826))), _db);
+                VoucherSubjectBll bll = new VoucherSubjectBll(ALSARIA.Static.UserStatic.CurrentUser);
+                using (HesabdariDBDataContext _db = GetDb())
+                {
+                    // The entity is fetched by the code in the current row and the context is disposed
+                    // before the dialog opens, so the edit form receives an object detached from that
+                    // context.
+                    frmAdd.MyObject = bll.GetByID(Types.ToInt(ucGridJanusProperty1.GetCurrentCode(ProtectedStrings.Get(1826))), _db);
+                }
+                if (frmAdd.ShowDialog() == DialogResult.OK || frmAdd.Changed)
+                    RefreshDG();
             }
-            if (frmAdd.ShowDialog() == DialogResult.OK || frmAdd.Changed)
-                RefreshDG();
         }
         private void btnDelete_Click(object sender, EventArgs e)
         {
