@@ -241,6 +241,7 @@ namespace ALSARIA.Finance.GeneralAccounting
             }
             catch (Exception exp)
             {
+                lstInitVoucher = null;
                 // The error message must be shown on the UI thread, hence Invoke; after a failure
                 // the method still goes on to bind an empty list.
                 Invoke(new delVoid(delegate { OkErrorMessage.ShowMessage(exp); }));
