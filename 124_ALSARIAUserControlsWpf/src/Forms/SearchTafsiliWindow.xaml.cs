@@ -23,6 +23,7 @@ namespace ALSARIA.UserControls.Wpf.Forms
 
         List<NoeHesab> Noe;
         List<TafsiliCodeNameView> tafsilies = null;
+        private int selectedIndexBeforeKey = -1;
 
         /// <summary>
         /// Takes the account kinds to keep; an empty list keeps every kind, because the kind filter
@@ -69,6 +70,7 @@ namespace ALSARIA.UserControls.Wpf.Forms
 
             //به صورت دستی چون پدر کنسل رفته و دیگه دکمه اینتر کار نمیکنه او اومدیم دکمه اینتر رے دستی صدا زدیم
             this.AddHandler(KeyDownEvent, new KeyEventHandler(SearchTafsiliWindow_KeyDown), true);
+            this.PreviewKeyDown += (a, o) => selectedIndexBeforeKey = DG.SelectedIndex;
             Loaded += (a, o) =>
             {
                 txtSearch.Focus();
@@ -245,7 +247,7 @@ namespace ALSARIA.UserControls.Wpf.Forms
                 {
                     // Up returns to the search box only from the first row. The caret is placed at
                     // the end so typing appends to the existing filter.
-                    if (DG.SelectedIndex == 0)
+                    if (selectedIndexBeforeKey == 0)
                     {
                         txtSearch.Focus();
                         if (txtSearch.Text.Length > 0)
