@@ -761,7 +761,7 @@ namespace ALSARIA.UserControls.Wpf.uc
                 }
             }
             // Space opens the search dialog, so a space can never be typed into the code.
-            if (e.Key == Key.Space)
+            if (e.Key == Key.Space && !Keyboard.Modifiers.HasFlag(ModifierKeys.Control))
             {
                 btnSearch.RaiseEvent(new RoutedEventArgs(Button.ClickEvent));
             }
