@@ -329,11 +329,11 @@ namespace ALSARIA.Finance.AccountingReport
                 };
             }
 
-            FrmSelectReport frmSelectReport = new FrmSelectReport(rpmodel.ReportType, rpmodel);
+            using FrmSelectReport frmSelectReport = new FrmSelectReport(rpmodel.ReportType, rpmodel);
             if (frmSelectReport.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                 return;
             int rpId = frmSelectReport.SelectedId;
-            FrmReportPreview frmReport = new FrmReportPreview(rpId, rpmodel);
+            using FrmReportPreview frmReport = new FrmReportPreview(rpId, rpmodel);
             frmReport.ShowDialog();
         }
 
