@@ -152,7 +152,7 @@ namespace ALSARIA.Finance.AccountingReport
                 #region Filter
                 var intDateFrom = ucTarikhAzElaProperty1.dtTarikhAz.GetIntegerDate();
                 var intDateTo = ucTarikhAzElaProperty1.dtTarikhEla.GetIntegerDate();
-                if (ucTarikhAzElaProperty1.chkMahdoodiat.Checked)
+                if (!ucTarikhAzElaProperty1.chkMahdoodiat.Checked)
                 {
                     intDateFrom = 0;
                     intDateTo = 0;
