@@ -127,6 +127,7 @@ namespace ALSARIA.Finance.AccountingReport
                 }
                 catch (Exception ex)
                 {
+                    LstData = null;
                     OkErrorMessage.ShowMessage(ex);
                 }
 
@@ -217,7 +218,7 @@ namespace ALSARIA.Finance.AccountingReport
             {
                 dtpFromDate.Focus();
             }
-            Team();
+            if (LstData != null) GetData();
         }
 
         private void FrmLog_KeyDown(object sender, KeyEventArgs e)
@@ -239,7 +240,7 @@ namespace ALSARIA.Finance.AccountingReport
 
         private void ucDate_Leave(object sender, EventArgs e)
         {
-            Team();
+            if (LstData != null) GetData();
         }
 
         void Search(object sender, EventArgs e)
@@ -272,17 +273,17 @@ namespace ALSARIA.Finance.AccountingReport
 
         private void rdbDetail_CheckedChanged(object sender, EventArgs e)
         {
-            Team();
+            if (LstData != null) GetData();
         }
 
         private void rdbKol_CheckedChanged(object sender, EventArgs e)
         {
-            Team();
+            if (LstData != null) GetData();
         }
 
         private void rdbMoen_CheckedChanged(object sender, EventArgs e)
         {
-            Team();
+            if (LstData != null) GetData();
         }
 
         void PrintReport(bool Manager)
