@@ -382,12 +382,12 @@ namespace ALSARIA.Finance.AccountingReport
                         }
                     };
 
-                FrmSelectReport _frmSelectReport = new FrmSelectReport(report_setting.ReportType, report_setting);
+                using FrmSelectReport _frmSelectReport = new FrmSelectReport(report_setting.ReportType, report_setting);
 
                 if (_frmSelectReport.ShowDialog() == DialogResult.OK)
                 {
                     int _selectedItemCode = _frmSelectReport.SelectedId;
-                    FrmReportPreview _frmReportView = new FrmReportPreview(_selectedItemCode, report_setting);
+                    using FrmReportPreview _frmReportView = new FrmReportPreview(_selectedItemCode, report_setting);
                     _frmReportView.ShowDialog();
                 }
             }
