@@ -309,6 +309,11 @@ namespace ALSARIA.Finance.AccountingReport
                 this.btnSixthLevel.Visible = this.btnSixthLevel.Enabled = true;
                 fifthAccountId = cookie.AI_ID;
             }
+            cookie = this.cookies.FirstOrDefault(a => a.Level == NoeAccountItem.Level_6);
+            if (cookie != null)
+            {
+                sixthAccountId = cookie.AI_ID;
+            }
 
             int fromDate = 0;
             int toDate = 0;
@@ -659,7 +664,7 @@ namespace ALSARIA.Finance.AccountingReport
             #region " Stack Remove "
 
             int selectedDG_ID = 0;
-            AccountCodeStackView last = this.cookies.LastOrDefault();
+            AccountCodeStackView last = this.cookies.FirstOrDefault(a => a.ID == level + 1);
             if (last != null && last.DgRowIndex > 0)
                 selectedDG_ID = last.DgRowIndex;
 
@@ -795,6 +800,7 @@ namespace ALSARIA.Finance.AccountingReport
                    );
 
             frm.ShowDialog();
+            frm.Dispose();
         }
         
 
@@ -864,7 +870,9 @@ namespace ALSARIA.Finance.AccountingReport
 
                 FrmReportPreview frmReportPreview = new FrmReportPreview(selectedId, rs);
                 frmReportPreview.ShowDialog();
+                frmReportPreview.Dispose();
             }
+            frmSelectReport.Dispose();
             #endregion
 
         }
