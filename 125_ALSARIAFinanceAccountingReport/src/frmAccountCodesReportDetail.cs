@@ -87,12 +87,14 @@ namespace ALSARIA.Finance.AccountingReport
                 return;
             HIAssembly asm = new HIAssembly();
             object[] obj = new object[] { true, dId };
-            var frm = (frmBaseNew)asm.LoadHIFormWithAssembly("HI.AccountingService", "frmVoucherSabt", obj);
-            if (frm == null)
-                return;
-            if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK || frm.Changed)
+            using (var frm = (frmBaseNew)asm.LoadHIFormWithAssembly("HI.AccountingService", "frmVoucherSabt", obj))
             {
-                ((System.Windows.Forms.ToolStripButton)ucToolbar.Button(ButtonType.Search)).PerformClick();
+                if (frm == null)
+                    return;
+                if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK || frm.Changed)
+                {
+                    ((System.Windows.Forms.ToolStripButton)ucToolbar.Button(ButtonType.Search)).PerformClick();
+                }
             }
         }
 
@@ -304,12 +306,16 @@ namespace ALSARIA.Finance.AccountingReport
                     }
                 }
             };
-            FrmSelectReport frmRpSlct = new FrmSelectReport(rp.ReportType, rp);
-            if (frmRpSlct.ShowDialog() != DialogResult.OK)
-                return;
-            int id = frmRpSlct.SelectedId;
-            var frm = new FrmReportPreview(id, rp);
-            frm.ShowDialog();
+            using (FrmSelectReport frmRpSlct = new FrmSelectReport(rp.ReportType, rp))
+            {
+                if (frmRpSlct.ShowDialog() != DialogResult.OK)
+                    return;
+                int id = frmRpSlct.SelectedId;
+                using (var frm = new FrmReportPreview(id, rp))
+                {
+                    frm.ShowDialog();
+                }
+            }
         }
 
         protected override void Dispose(bool disposing)
