@@ -101,6 +101,8 @@ namespace ALSARIA.Finance.AccountingReport
             {
                 ucToolbar.Button(ButtonType.Search).PerformClick();
             }
+            if (obj != null)
+                obj.Dispose();
 
         }
 
@@ -288,11 +290,16 @@ namespace ALSARIA.Finance.AccountingReport
                         };
             var frm = new ReportGenerator.FrmSelectReport(rpSetting.ReportType, rpSetting);
             if (frm.ShowDialog() != DialogResult.OK)
+            {
+                frm.Dispose();
                 return;
+            }
 
             var rd = frm.SelectedId;
+            frm.Dispose();
             var pr = new ReportGenerator.FrmReportPreview(rd, rpSetting);
             pr.ShowDialog();
+            pr.Dispose();
 
         }
 
