@@ -335,7 +335,7 @@ namespace ALSARIA.Properties
                 var node = new TreeNode()
                 {
                     Tag = item.ID,
-                    Text = showCode ? $"{item.Title} ({item.ID})" : $"{item.Title}"
+                    Text = showCode ? $"{item.Title} ({item.Code})" : $"{item.Title}"
                 };
                 tree.Nodes.Add(node);
 
@@ -352,7 +352,7 @@ namespace ALSARIA.Properties
                 var newNode = new TreeNode()
                 {
                     Tag = item.ID,
-                    Text = showCode ? $"{item.Title} ({item.ID})" : $"{item.Title}"
+                    Text = showCode ? $"{item.Title} ({item.Code})" : $"{item.Title}"
                 };
                 node.Nodes.Add(newNode);
 
