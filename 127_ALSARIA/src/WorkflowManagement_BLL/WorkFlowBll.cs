@@ -243,6 +243,7 @@ namespace ALSARIA.WorkflowManagement_BLL
             model.Mat_ID = Obj_ID;
             model.Kar_ID_Reciever = Kar_ID_Reciever;
             model.TurnbackComment = ReferComment;
+            model.TD_ID = workFlowDal.GetNextTaskDependency(Tas_ID_Process, tasIdSelected, tasIdCurrent, db).ID;
             return TurnBack(model, db);
         }
         /// <summary>
