@@ -100,7 +100,8 @@ cte1  AS
   Hierárchie  AS  
     (SELECT * FROM  cte1  
       UNION ALL  
-    SELECT refer.* FROM  refer   inner join hierárchie on refer.ref_id=hierárchie.id where refer.ref_id=" + Ref_ID.ToString();
+    SELECT refer.* FROM  refer   inner join hierárchie on refer.ref_id=hierárchie.id where refer.ref_id=" + Ref_ID.ToString() + @")
+  SELECT * FROM Hierárchie";
 
             var q = db.ExecuteQuery<ALSARIA.Entity.Refer>(sql);
             return q.ToList();
@@ -113,7 +114,8 @@ cte1  AS
   Hierárchie  AS  
     (SELECT * FROM  cte1  
       UNION ALL  
-    SELECT refer.* FROM  refer   inner join hierárchie on refer.ref_id=hierárchie.id where refer.ref_id=" + Ref_ID.ToString();
+    SELECT refer.* FROM  refer   inner join hierárchie on refer.ref_id=hierárchie.id where refer.ref_id=" + Ref_ID.ToString() + @")
+  SELECT * FROM Hierárchie";
 
             var q = db.ExecuteQuery<ALSARIA.Entity.Refer>(sql);
             return q.ToList();
@@ -138,21 +140,22 @@ cte1  AS
   Hierárchie  AS  
     (SELECT * FROM  cte1  
       UNION ALL  
-    SELECT refer.* FROM  refer   inner join hierárchie on refer.ref_id=hierárchie.id where refer.ref_id=" + Ref_ID.ToString();
+    SELECT refer.* FROM  refer   inner join hierárchie on refer.ref_id=hierárchie.id where refer.ref_id=" + Ref_ID.ToString() + @")
+  SELECT DISTINCT task.* FROM task inner join Hierárchie on task.ID = Hierárchie.Tas_ID";
             var q = db.ExecuteQuery<ALSARIA.Entity.Task>(sql);
             return q.ToList();
         }//end of method GetNextAllTasksByRef_ID
 
         public List<ALSARIA.Entity.Task> GetPerAllTaskDependency(int currentTask,int Tas_ID_Process, ALSARIA.Entity.HesabdariDBDataContext db)
         {
-            string sql = string.Format(@"SELECT t2.* FROM taskdependency t1 inner join task t2 on t1.Tas_ID_To = t2.ID where t1.Tas_ID_Process={0} and t1.Tas_ID_From={1}",currentTask, Tas_ID_Process);
+            string sql = string.Format(@"SELECT t2.* FROM taskdependency t1 inner join task t2 on t1.Tas_ID_To = t2.ID where t1.Tas_ID_Process={0} and t1.Tas_ID_From={1}",Tas_ID_Process, currentTask);
 
             var q = db.ExecuteQuery<ALSARIA.Entity.Task>(sql);
             return q.ToList();
         }//end of method GetPerAllTaskDependency
         public List<ALSARIA.Entity.Task> GetNextAllTaskDependency(int currentTask, int Tas_ID_Process, ALSARIA.Entity.HesabdariDBDataContext db)
         {
-            string sql = @"SELECT * FROM taskdependency where ID=" + currentTask.ToString() + " and Tas_ID_Process=" + Tas_ID_Process.ToString() + @"";
+            string sql = @"SELECT t2.* FROM taskdependency t1 inner join task t2 on t1.Tas_ID_To = t2.ID where t1.Tas_ID_From=" + currentTask.ToString() + " and t1.Tas_ID_Process=" + Tas_ID_Process.ToString() + @"";
 
             var q = db.ExecuteQuery<ALSARIA.Entity.Task>(sql);
             return q.ToList();
