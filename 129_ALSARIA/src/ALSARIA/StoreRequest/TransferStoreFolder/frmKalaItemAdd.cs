@@ -217,7 +217,7 @@ namespace ALSARIA.StoreRequest.TransferStoreFolder
                     {
                         // A shortage only asks the user. Answering Yes lets the save go on with
                         // stock below zero, and any other answer keeps the dialog open.
-                        if (mojoodi - txtKol.DoubleValue < 0)
+                        if (mojoodi - txtTotal.DoubleValue < 0)
                         {
                             if (MessageForms.YesNoMessage.ShowMessage(KeyPar.ErrorKalaQttUInInvCust + Environment.NewLine +
                                 string.Format(KeyPar.KalaNotInventoryInDesiredTerm, toDate.ToString(KeyPar.ToDateFormat), mojoodi.ToString()))
@@ -233,7 +233,7 @@ namespace ALSARIA.StoreRequest.TransferStoreFolder
                         // the stock figure. Without that, re-saving an unchanged line could report
                         // a shortage caused by the line itself. For example, with stock 4 and a
                         // saved quantity of 10, up to 14 passes without a prompt.
-                        if (mojoodi + m.Tedad - txtKol.DoubleValue < 0)
+                        if (mojoodi + m.Tedad - txtTotal.DoubleValue < 0)
                         {
                             if (MessageForms.YesNoMessage.ShowMessage(KeyPar.ErrorKalaQttUInInvCust + Environment.NewLine +
                             string.Format(KeyPar.KalaNotInventoryInDesiredTerm, toDate.ToString(KeyPar.ToDateFormat), (mojoodi + m.Tedad).ToString()))
@@ -462,7 +462,7 @@ namespace ALSARIA.StoreRequest.TransferStoreFolder
                             lblUnitBig.Text = KeyPar.VahedMotevaset + OPBig.Name + KeyPar.PishfarzKala;
                             // The large-unit caption names the medium unit, because a large unit
                             // is expressed in medium units.
-                            lblVahedLargeListText.Text = KeyPar.OneOfKala + OPBig.Name + KeyPar.EqualWith + ucKala.MyKala.TedadVahedBozorg.Value.ToString() + KeyPar.Of + OPAverage.Name;
+                            lblVahedLargeListText.Text = KeyPar.OneOfKala + OPBig.Name + KeyPar.EqualWith + ucKala.MyKala.TedadVahedBozorg.Value.ToString() + KeyPar.Of + OPAverage?.Name;
                         }
                         else
                         {
