@@ -182,12 +182,14 @@ namespace ALSARIA.Store.Draft
                 }
             };
 
-            var _frmSelectReport = new FrmSelectReport(Enums.ReportType.HesabDariPishSChreport, _ReportItems);
-            if (_frmSelectReport.ShowDialog() != System.Windows.Forms.DialogResult.OK)
-                return;
-            int ReportID = _frmSelectReport.SelectedId;
-            FrmReportPreview frmReport = new FrmReportPreview(ReportID, _ReportItems);
-            frmReport.ShowDialog();
+            using (var _frmSelectReport = new FrmSelectReport(Enums.ReportType.HesabDariPishSChreport, _ReportItems))
+            {
+                if (_frmSelectReport.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                    return;
+                int ReportID = _frmSelectReport.SelectedId;
+                using (FrmReportPreview frmReport = new FrmReportPreview(ReportID, _ReportItems))
+                    frmReport.ShowDialog();
+            }
         }
         private void btnSearch_Click(object sender, EventArgs e)
         {
