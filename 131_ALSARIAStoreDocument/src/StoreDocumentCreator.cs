@@ -37,7 +37,7 @@ namespace ALSARIA.Store.Document
             }
             var nTarikh = productDetail[0].Tarikh ?? 0;
             var nSaat = productDetail[0].Saat ?? product.Saat ?? PersianNowDate.NowTimeInt();
-            if (productDetail.Select(x => x.ID).Distinct().Count() > 1)
+            if (productDetail.Select(x => x.Tarikh).Distinct().Count() > 1)
             {
                 nTarikh = PersianNowDate.NowInt();
                 nSaat = PersianNowDate.NowTimeInt();
@@ -96,7 +96,7 @@ namespace ALSARIA.Store.Document
             }
             var nTarikh = productDetail[0].Tarikh ?? 0;
             var nSaat = productDetail[0].Saat ?? product.Saat ?? PersianNowDate.NowTimeInt();
-            if (productDetail.Select(x => x.ID).Distinct().Count() > 1)
+            if (productDetail.Select(x => x.Tarikh).Distinct().Count() > 1)
             {
                 nTarikh = PersianNowDate.NowInt();
                 nSaat = PersianNowDate.NowTimeInt();
@@ -167,7 +167,7 @@ namespace ALSARIA.Store.Document
             }
             var nTarikh = productDetail[0].Tarikh ?? 0;
             var nSaat = productDetail[0].Saat ?? product.Saat ?? PersianNowDate.NowTimeInt();
-            if (productDetail.Select(x => x.ID).Distinct().Count() > 1)
+            if (productDetail.Select(x => x.Tarikh).Distinct().Count() > 1)
             {
                 nTarikh = PersianNowDate.NowInt();
                 nSaat = PersianNowDate.NowTimeInt();
@@ -249,7 +249,7 @@ namespace ALSARIA.Store.Document
             {
                 foreach (var id in docs.Select(x => x.ID).ToList())
                 {
-                    new StoreDocumentReceptionBll(base.CurrentUser).Delete(id, db);
+                    new StoreDocumentDraftBll(base.CurrentUser).Delete(id, db);
                 }
                 transaction.Commit();
             }
@@ -583,7 +583,7 @@ namespace ALSARIA.Store.Document
             {
                 return false;
             }
-            var hwStoreDocumentReceptionBll = new StoreDocumentReceptionBll(base.CurrentUser);
+            var hwStoreDocumentReceptionBll = new StoreDocumentDraftBll(base.CurrentUser);
             var transaction = db.Database.BeginTransaction();
             try
             {
