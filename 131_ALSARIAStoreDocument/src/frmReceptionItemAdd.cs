@@ -298,6 +298,7 @@ namespace ALSARIA.Store.Document
                         }
                         else
                         {
+                            otherPropertyVahedMotevaset = new OtherProperty();
                             lblKalaVahedeKol.Text = "واحد کدینگ کالا نا مشخص است";
                             lblKalaTedadVahedKol.Text = "";
                         }
