@@ -603,6 +603,7 @@ namespace ALSARIA.Store.Document
                     {
                         trans.Rollback();
                         OkErrorMessage.ShowMessage(bllStoreDocument.LastOperationResult);
+                        return;
                     }
 
                 }
@@ -626,7 +627,7 @@ namespace ALSARIA.Store.Document
         private void btnReport_Click(object sender, EventArgs e)
         {
 
-            if ((MyObject == null || MyObject.ID <= 0) && ActionType == FormActionType.Add)
+            if (MyObject == null || (MyObject.ID <= 0 && ActionType == FormActionType.Add))
             {
                 OkErrorMessage.ShowMessage("در حالت افزودن سند جدید نمی توانید از گزارش سند استفاده کنید");
                 return;
