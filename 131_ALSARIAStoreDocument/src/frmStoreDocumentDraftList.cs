@@ -62,6 +62,7 @@ namespace ALSARIA.Store.Document
 
                 allDomains.Insert(0, new Domain() { ID = -1, Title = "همه حواله های فروشگاه" });
 
+                this.cmbDraftType.DisplayMember = "Title";
                 this.cmbDraftType.DataSource = allDomains;
             }
 
@@ -115,7 +116,7 @@ namespace ALSARIA.Store.Document
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            frmStoreDocumentDraftAdd frm = new frmStoreDocumentDraftAdd(false, null);
+            using (frmStoreDocumentDraftAdd frm = new frmStoreDocumentDraftAdd(false, null))
 
             if (frm.ShowDialog() == DialogResult.OK || frm.Changed == true)
             {
@@ -132,16 +133,18 @@ namespace ALSARIA.Store.Document
 
             int id = this.ucGrid.GetCurrentCode("ID").ToInt();
 
-            frmStoreDocumentDraftAdd frm = new frmStoreDocumentDraftAdd(true, null);
-            using (HesabdariDBDataContext db = this.GetDb())
+            using (frmStoreDocumentDraftAdd frm = new frmStoreDocumentDraftAdd(true, null))
             {
-                frm.MyObject = docBll.GetByID(id, db);
-            }
+                using (HesabdariDBDataContext db = this.GetDb())
+                {
+                    frm.MyObject = docBll.GetByID(id, db);
+                }
 
-            if (frm.ShowDialog() == DialogResult.OK || frm.Changed == true)
-            {
-                RefreshDG();
-            }            
+                if (frm.ShowDialog() == DialogResult.OK || frm.Changed == true)
+                {
+                    RefreshDG();
+                }
+            }
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
