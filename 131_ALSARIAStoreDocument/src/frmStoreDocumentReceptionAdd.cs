@@ -166,13 +166,14 @@ namespace ALSARIA.Store.Document
         void EditItem(object sender, EventArgs e)
         {
             if (MyObject == null || MyObject.StoreDocumentItems == null || !MyObject.StoreDocumentItems.Any()) return;
-            var item=MyObject.StoreDocumentItems[ucGridControl.DG.CurrentRow.RowIndex];
+            var index = ucGridControl.CurrentRowIndex();
+            var item = index >= 0 ? MyObject.StoreDocumentItems[index] : null;
             if (item != null)
             {
                 var frm = new frmReceptionItemAdd(true) { MyObject = item };
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    MyObject.StoreDocumentItems[ucGridControl.DG.CurrentRow.RowIndex] = frm.MyObject;
+                    MyObject.StoreDocumentItems[index] = frm.MyObject;
                     GetItems();
                 }
             }
@@ -185,7 +186,8 @@ namespace ALSARIA.Store.Document
             if (MyObject == null || MyObject.StoreDocumentItems == null || !MyObject.StoreDocumentItems.Any()) return;
             if (YesNoMessage.ShowMessage("آیا مطمئن هستید؟\r\nدر صورتی که این ردیف ثبت شده باشد (دارای کد باشد) با حذف آن علاوه بر حذف موقت ردیف جاری تغییرات موقت قبلی آن نیز حذف می گردد، بنابراین ابتدا از موقت بودن ردیف مطمئن شوید.", "پیغام از سیستم") == DialogResult.Yes)
             {
-                var item = MyObject.StoreDocumentItems[ucGridControl.DG.CurrentRow.RowIndex];
+                var index = ucGridControl.CurrentRowIndex();
+                var item = index >= 0 ? MyObject.StoreDocumentItems[index] : null;
                 MyObject.StoreDocumentItems.Remove(item);
                 GetItems();
             }
@@ -222,7 +224,7 @@ namespace ALSARIA.Store.Document
                 var transaction = db.Database.BeginTransaction();
                 try
                 {
-                    var result = ActionType == FormActionType.EditPreview ? bll.Update(MyObject, db) : bll.Add(MyObject, db);
+                    var result = ActionType == FormActionType.EditPreview || ActionType == FormActionType.Edit ? bll.Update(MyObject, db) : bll.Add(MyObject, db);
                     if (result)
                     {
                         transaction.Commit();
