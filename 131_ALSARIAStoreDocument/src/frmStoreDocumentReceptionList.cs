@@ -102,7 +102,7 @@ namespace ALSARIA.Store.Document
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            var frm = new frmStoreDocumentReceptionAdd(false);
+            using (var frm = new frmStoreDocumentReceptionAdd(false))
             if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
             {
                 RefreshDG();
@@ -115,14 +115,16 @@ namespace ALSARIA.Store.Document
                 return;
             var bll = new StoreDocumentReceptionBll(this.CurrentUser);
             var ID = ucGrid.GetCurrentCode("ID").ToInt();
-            var frm = new frmStoreDocumentReceptionAdd(true);
-            using (var db = GetDb())
+            using (var frm = new frmStoreDocumentReceptionAdd(true))
             {
-                frm.MyObject = bll.GetByID(ID, db);
-            }
-            if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK || frm.Changed)
-            {
-                RefreshDG();
+                using (var db = GetDb())
+                {
+                    frm.MyObject = bll.GetByID(ID, db);
+                }
+                if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK || frm.Changed)
+                {
+                    RefreshDG();
+                }
             }
         }
 
