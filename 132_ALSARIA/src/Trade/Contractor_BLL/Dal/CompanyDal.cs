@@ -135,9 +135,9 @@ namespace ALSARIA.Trade.Contractor_BLL.Dal
             {
                 return 1;
             }
-            // Same rule as FindFreeID, applied to the highest stored Code after it passes through
-            // Types.ToInt.
-            return Types.ToInt(db.Companies.Max(entity => entity.Code)) + 1;
+            // Same rule as FindFreeID, applied to the highest value among the stored Codes after
+            // each passes through Types.ToInt.
+            return db.Companies.Select(entity => entity.Code).ToList().Max(code => Types.ToInt(code)) + 1;
         }
         #endregion
 
