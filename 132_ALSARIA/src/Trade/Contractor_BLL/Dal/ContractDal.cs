@@ -59,9 +59,9 @@ namespace ALSARIA.Trade.Contractor_BLL.Dal
 
         public List<ContractView> GetAllView(int fcId, int orgId, long tafId, string status, HesabdariDBDataContext db)
         {
-            var sqlExp = "select * from  Contract";
+            var sqlExp = "select * from  Contract where 1=1";
             if (tafId > 0)
-                sqlExp += " where Taf_ID=" + tafId;
+                sqlExp += " and Taf_ID=" + tafId;
             if (!string.IsNullOrEmpty(status) && status.Trim().Length > 0)
                 sqlExp += " and Status in (" + status + ") ";
 
