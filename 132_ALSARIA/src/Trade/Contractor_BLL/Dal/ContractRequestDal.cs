@@ -110,6 +110,7 @@ namespace ALSARIA.Trade.Contractor_BLL.Dal
             return (int)db.PopularityVotes
                 .Where(p => p.Taf_ID == tafId && p.Dom_ID_VoteType == (int)type)
                 .Select(p => p.Value)
+                .ToList()
                 .Sum();
         }
 
