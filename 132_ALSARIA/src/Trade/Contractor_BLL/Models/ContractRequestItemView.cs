@@ -25,6 +25,6 @@ public class ContractRequestItemView
     /// <summary>
     /// The int "d" format gives plain decimal digits, not a date layout.
     /// </summary>
-    public string Create_Date_Time => Tarikh.ToString("d") + " ساعت " + Types.ConvertIntTimeTotring(SaatSabt);
+    public string Create_Date_Time => TarikhSabt.ToString("d") + " ساعت " + Types.ConvertIntTimeTotring(SaatSabt);
 
 }
