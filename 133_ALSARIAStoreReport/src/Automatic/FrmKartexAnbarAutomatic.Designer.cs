@@ -1049,10 +1049,10 @@ public partial class FrmKartexAnbarAutomatic : ALSARIA.Controls.frmBaseView
 		this.tlpTimeFilter.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 50F));
 		this.tlpTimeFilter.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 80F));
 		this.tlpTimeFilter.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-		this.tlpTimeFilter.Controls.Add(this.timeToDate, 3, 0);
+		this.tlpTimeFilter.Controls.Add(this.timeToDate, 1, 0);
 		this.tlpTimeFilter.Controls.Add(this.lblto, 0, 0);
 		this.tlpTimeFilter.Controls.Add(this.lblmokammeLine, 2, 0);
-		this.tlpTimeFilter.Controls.Add(this.timeFromDate, 1, 0);
+		this.tlpTimeFilter.Controls.Add(this.timeFromDate, 3, 0);
 		this.tlpTimeFilter.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.tlpTimeFilter.Enabled = false;
 		this.tlpTimeFilter.Location = new System.Drawing.Point(285, 98);
