@@ -182,6 +182,8 @@ public partial class FrmKartexAnbarAutomatic
                 OkErrorMessage.ShowMessage(GlobalMessages.RunProgramOnlyFromData);
                 break;
         }
+        if (frm != null)
+            ((Form)frm).Dispose();
     }
 
     protected override void Dispose(bool disposing)
