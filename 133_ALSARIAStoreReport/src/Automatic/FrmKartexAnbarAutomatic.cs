@@ -219,7 +219,7 @@ namespace ALSARIA.Store.Report.Automatic
             }
 
             var md = list.FirstOrDefault(t => t.Mah_ManageModule == (int)MahdoodiatManageModule.Process);
-            ucToolbar.Button(ButtonType.Print).Enabled = ucToolbar.Button(ButtonType.Print).Visible = md != null && md.IsAllowed;
+            ucToolbar.Button(ButtonType.Process).Enabled = ucToolbar.Button(ButtonType.Process).Visible = md != null && md.IsAllowed;
 
             md = list.FirstOrDefault(t => t.Mah_ManageModule == (int)MahdoodiatManageModule.DocPreview);
             ucToolbar.Button(ButtonType.Export).Enabled = ucToolbar.Button(ButtonType.Export).Visible = md != null && md.IsAllowed;
