@@ -398,12 +398,14 @@ namespace ALSARIA.Store.Report.Official
             }
             model.Details.Add(modelDetail);
 
-            var frm = new FrmSelectReport(model.ReportType, model);
-            if (frm.ShowDialog() != DialogResult.OK) return;
+            using (var frm = new FrmSelectReport(model.ReportType, model))
+            {
+                if (frm.ShowDialog() != DialogResult.OK) return;
 
-            var reportId = frm.SelectedId;
-            var sel = new FrmReportPreview(reportId, model);
-            sel.ShowDialog();
+                var reportId = frm.SelectedId;
+                using (var sel = new FrmReportPreview(reportId, model))
+                    sel.ShowDialog();
+            }
         }
 
         void chGroupKala_CheckedChanged(object sender, EventArgs e)
