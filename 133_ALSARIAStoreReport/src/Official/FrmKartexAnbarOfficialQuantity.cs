@@ -97,7 +97,7 @@ namespace ALSARIA.Store.Report.Official
             colsGrid.Add(new IntializeGrid { NameEnglishCol = "Restoration_Name", NameFarsiCol = "مرغوبیت" });
             colsGrid.Add(new IntializeGrid { NameEnglishCol = "Input", NameFarsiCol = "جمع ورودی", SumCol = true});
             colsGrid.Add(new IntializeGrid { NameEnglishCol = "Output", NameFarsiCol = "جمع خروجی", SumCol = true });
-            colsGrid.Add(new IntializeGrid { NameEnglishCol = "Kal_FixedFee", NameFarsiCol = "فی قیمت اولیه", SumCol = true });
+            colsGrid.Add(new IntializeGrid { NameEnglishCol = "Kal_FixedFee", NameFarsiCol = "فی قیمت اولیه", SumCol = false });
 
             foreach (ALSARIA.EntityView.IntializeGrid colItem in colsGrid)
             {
@@ -429,14 +429,18 @@ namespace ALSARIA.Store.Report.Official
             }
 
             rs.Details.Add(det);
-            var frm = new ALSARIA.ReportGenerator.FrmSelectReport(rs.ReportType, rs);
-            if (frm.ShowDialog() != DialogResult.OK)
+            using (var frm = new ALSARIA.ReportGenerator.FrmSelectReport(rs.ReportType, rs))
             {
-                return;
+                if (frm.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                int reportId = frm.SelectedId;
+                using (var frm2 = new ALSARIA.ReportGenerator.FrmReportPreview(reportId, rs))
+                {
+                    frm2.ShowDialog();
+                }
             }
-            int reportId = frm.SelectedId;
-            var frm2 = new ALSARIA.ReportGenerator.FrmReportPreview(reportId, rs);
-            frm2.ShowDialog();
         }
         void chkKala_CheckedChanged(object sender, EventArgs e)
         {
