@@ -126,6 +126,7 @@ namespace ALSARIA.Store.Report.Official
             catch (Exception ex)
             {
                 OkErrorMessage.ShowMessage(ex);
+                lstDraftRialyReport = null;
             }
             if (lstDraftRialyReport == null) { lstDraftRialyReport = new List<DraftRialyReportView>(); }
             ucGrid.DataSource = lstDraftRialyReport.ToList();
@@ -162,6 +163,7 @@ namespace ALSARIA.Store.Report.Official
             var obj = (DraftRialyReportView)ucGrid.CurrentRow();
             frmGoodsKardexReport frm = new frmGoodsKardexReport(Types.ToInt(ucFinanceCycle.SelectedValue), obj.Kal_ID, obj.Dom_ID_Restoration, ucFilterLevels.GetFilter().TarikhEla);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         protected override void Dispose(bool disposing)
