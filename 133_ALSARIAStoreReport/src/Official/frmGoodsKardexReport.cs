@@ -102,6 +102,7 @@ public partial class frmGoodsKardexReport : ALSARIA.Controls.frmBaseView
         catch (Exception ex)
         {
             OkErrorMessage.ShowMessage(ex);
+            _Grd = null;
         }
         if (_Grd == null)
         {
