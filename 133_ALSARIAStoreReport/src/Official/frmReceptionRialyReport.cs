@@ -92,7 +92,7 @@ namespace ALSARIA.Store.Report.Official
             catch (System.Exception ex)
             {
                 OkErrorMessage.ShowMessage(ex);
-
+                Report = null;
             }
             if (Report == null)
             {
