@@ -100,6 +100,7 @@ namespace ALSARIA.Store.Report.Official
             }
             catch (Exception ex)
             {
+                _list = null;
                 OkErrorMessage.ShowMessage(ex);
             }
 
