@@ -196,9 +196,9 @@ namespace ALSARIA.Common_BLL
             }
             else
             {
-                // Unlike Add, the duplicate-code check always passes the entity's organisation,
-                // even when organisation coding is off.
-                if (this.PeopleDAL.IsDuplicateCode(entity.Code, entity.ID, entity.Pro_ID_VahedMali ?? 0, db))
+                // As in Add, the duplicate-code check passes the entity's organisation only when
+                // organisation coding is on.
+                if (this.PeopleDAL.IsDuplicateCode(entity.Code, entity.ID, (isCoding ? entity.Pro_ID_VahedMali ?? 0 : 0), db))
                 {
                     res.FarsiMessage = FarsiMessages.CodeTekrariAst;
                     throw new HiException(res);
