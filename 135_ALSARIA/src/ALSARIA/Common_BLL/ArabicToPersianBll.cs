@@ -83,6 +83,8 @@ namespace ALSARIA.Common_BLL
 
             PercentChanged?.Invoke(Percent, PercentString, DoneThread);
             Boolean AbjamShod = _dal.Execuit(SQL, db);
+            if (!AbjamShod)
+                return;
             PercentString = ResourceStrings.StringTable.EkkZTYX4vg(32012);
             PercentChanged?.Invoke(Percent, PercentString, DoneThread);
             DoneThread = true;
