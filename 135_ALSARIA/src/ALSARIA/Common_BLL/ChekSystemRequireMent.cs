@@ -162,7 +162,7 @@ namespace ALSARIA.Common_BLL
 
             // The first match among these paths sets true; when none exist the flag keeps its
             // initial false.
-            if (File.Exists(@"C:\Program Files (x86)\Microsoft SQL Server\110\Shared\Common7IDEReportDesignerProbe2011.Microsoft.VisualStudio.DataTools.dll"))
+            if (File.Exists(@"C:\Program Files (x86)\Microsoft SQL Server\110\Shared\Common7\IDE\ReportDesignerProbe2011.Microsoft.VisualStudio.DataTools.dll"))
             {
                 exsist = true;
             }
@@ -170,10 +170,10 @@ namespace ALSARIA.Common_BLL
             {
                 exsist = true;
             }
-            else if (!File.Exists(@"C:\Program Files\Microsoft SQL Server\110\Shared\Common7\IDE\ReportDesignerProbe2011.Microsoft.VisualStudio.DataTools.dll")
-                && !File.Exists(@"C:\Program Files\Microsoft SQL Server\110\Shared\Microsoft.VisualStudio.DataTools.dll"))
+            else if (File.Exists(@"C:\Program Files\Microsoft SQL Server\110\Shared\Common7\IDE\ReportDesignerProbe2011.Microsoft.VisualStudio.DataTools.dll")
+                || File.Exists(@"C:\Program Files\Microsoft SQL Server\110\Shared\Microsoft.VisualStudio.DataTools.dll"))
             {
-                exsist = false;
+                exsist = true;
             }
 
             return exsist;
@@ -273,8 +273,7 @@ namespace ALSARIA.Common_BLL
                         operatingSystem = "95";
                         break;
                     case 10:
-                        // Revision is an int, so its string form holds digits only.
-                        if (vs.Revision.ToString() == "2222A")
+                        if (vs.Build == 2222)
                             operatingSystem = "98SE";
                         else
                             operatingSystem = "98";
@@ -334,7 +333,7 @@ namespace ALSARIA.Common_BLL
                         operatingSystem = "95";
                         break;
                     case 10:
-                        if (vs.Revision.ToString() == "2222A")
+                        if (vs.Build == 2222)
                             operatingSystem = "98SE";
                         else
                             operatingSystem = "98";
@@ -464,6 +463,10 @@ namespace ALSARIA.Common_BLL
             catch
             {
                 return false;
+            }
+            finally
+            {
+                sc.Dispose();
             }
         }
 
