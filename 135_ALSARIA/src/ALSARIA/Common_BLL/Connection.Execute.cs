@@ -21,8 +21,8 @@ namespace ALSARIA.Common_BLL
         }
 
         /// <summary>
-        /// Holds the message from the most recent failure. A later successful call does not clear
-        /// it.
+        /// Holds the message from the failure of the most recent call. Each call clears it first,
+        /// so it is null after a successful call.
         /// </summary>
         public string LastOperationResult { get; set; }
 
@@ -31,6 +31,7 @@ namespace ALSARIA.Common_BLL
         /// </param>
         public bool Execute(string q)
         {
+            this.LastOperationResult = null;
             SqlConnection cnn = new SqlConnection(cnnStr);
             SqlCommand Cmd = new SqlCommand(q, cnn);
             try
@@ -54,6 +55,7 @@ namespace ALSARIA.Common_BLL
         /// </param>
         public string ExecuteScalarString(string q)
         {
+            this.LastOperationResult = null;
             SqlConnection cnn = new SqlConnection(cnnStr);
             SqlCommand Cmd = new SqlCommand(q, cnn);
             try
@@ -78,6 +80,7 @@ namespace ALSARIA.Common_BLL
         /// </param>
         public int ExecuteScalarInt(string q)
         {
+            this.LastOperationResult = null;
             SqlConnection cnn = new SqlConnection(cnnStr);
             SqlCommand Cmd = new SqlCommand(q, cnn);
             try
@@ -101,6 +104,7 @@ namespace ALSARIA.Common_BLL
         /// </param>
         public float ExecuteScalarFloat(string q)
         {
+            this.LastOperationResult = null;
             SqlConnection cnn = new SqlConnection(cnnStr);
             SqlCommand Cmd = new SqlCommand(q, cnn);
             try
@@ -124,6 +128,7 @@ namespace ALSARIA.Common_BLL
         /// </param>
         public DataTable ExecuteDataTable(string q)
         {
+            this.LastOperationResult = null;
             SqlConnection cnn = new SqlConnection(cnnStr);
             SqlCommand Cmd = new SqlCommand();
             SqlDataAdapter da = new SqlDataAdapter(q, cnn);
