@@ -166,10 +166,11 @@ namespace ALSARIA.Common_BLL
         }
         public List<Domain> GetByDom_ID(int Dom_ID, System.Data.SqlClient.SqlConnection cnn)
         {
-            // SQL sorts on the stored UserPriority, then Priority. JustUserMetn fills non-positive
-            // UserPriority values only in the returned objects, after the sort.
+            // As in the data-context overload, each row sorts by its stored UserPriority when set
+            // and by Priority otherwise. JustUserMetn fills non-positive UserPriority values only in
+            // the returned objects, after the sort.
             string s = @"Select * from [dbo].[Domain] where Dom_ID=@Dom_ID and IsActive=1 order by UserPriority, Priority ";
-            var o = cnn.Query<Domain>(s, new { Dom_ID }).ToList();
+            var o = cnn.Query<Domain>(s, new { Dom_ID }).OrderBy(x => x.UserPriority ?? x.Priority).ToList();
             JustUserMetn(o);
             return o;
         }
@@ -216,6 +217,7 @@ namespace ALSARIA.Common_BLL
 
         void JustUserMetn(Domain a)
         {
+            if (a == null) return;
             JustUserMetn(new List<Domain> { a });
         }
         /// <summary>
