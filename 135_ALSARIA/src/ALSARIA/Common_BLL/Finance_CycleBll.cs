@@ -95,7 +95,7 @@ namespace ALSARIA.Common_BLL
             // apart.
             if (authenticationBll.UserAllowed(Enums.B_FINANCE_YEAR.View, db) == false)
             {
-                res.FarsiMessage = FarsiMessages.UserCannotDelete;
+                res.FarsiMessage = FarsiMessages.UserCannotView;
                 return null;
             }
             return codeGeneratorBll.GetCycleViews(db);
