@@ -70,7 +70,7 @@ namespace ALSARIA.Common_BLL
         public bool Update(PhonebookGroup entity, HesabdariDBDataContext db)
         {
             AuthenticationBll rAuthenticationBll = new AuthenticationBll(CurrentUser);
-            if (rAuthenticationBll.UserAllowed(B_PHONEBOOK.Add, db) == false)
+            if (rAuthenticationBll.UserAllowed(B_PHONEBOOK.Edit, db) == false)
             {
                 res.FarsiMessage = FarsiMessages.UserCannotEdit;
                 return false;
@@ -107,7 +107,7 @@ namespace ALSARIA.Common_BLL
         public bool Delete(int code, HesabdariDBDataContext db)
         {
             AuthenticationBll rAuthenticationBll = new AuthenticationBll(CurrentUser);
-            if (rAuthenticationBll.UserAllowed(B_PHONEBOOK.Add, db) == false)
+            if (rAuthenticationBll.UserAllowed(B_PHONEBOOK.Delete, db) == false)
             {
                 res.FarsiMessage = FarsiMessages.UserCannotDelete;
                 return false;
