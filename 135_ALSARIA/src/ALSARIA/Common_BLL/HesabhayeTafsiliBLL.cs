@@ -193,7 +193,7 @@ namespace ALSARIA.Common_BLL
             List<GardeshHesabMasterView> list = new List<GardeshHesabMasterView>();
             // The date range 0 to 20000000 is passed to take all rows, and the permission check is
             // turned off here because the per-type filters below do the access control.
-            list = BLL.GetAllMasterView(FC_ID, Org_ID, 0, 20000000, false, db);
+            list = BLL.GetAllMasterView(FC_ID, Org_ID, 0, 20000000, false, db) ?? new List<GardeshHesabMasterView>();
 
             AuthenticationBll authenticationBll = new AuthenticationBll(CurrentUser);
             // Each permission the user lacks removes one account type from the list. The checks
