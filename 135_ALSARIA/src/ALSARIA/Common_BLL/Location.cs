@@ -117,6 +117,11 @@ namespace ALSARIA.Common_BLL
                 res.FarsiMessage = FarsiMessages.NoRecordFound;
                 throw new HiException(res);
             }
+            if (entity.Code != 0 && dal.IsCodeDuplicate(entity.ID, entity.Code, NoeRadifProperties.Shahrestan, db))
+            {
+                res.FarsiMessage = FarsiMessages.CodeTekrariAst;
+                throw new HiException(res);
+            }
             #endregion
             entity.Dom_ID = (int)NoeRadifProperties.Shahrestan;
             dal.UpdateProperty(entity, db);
