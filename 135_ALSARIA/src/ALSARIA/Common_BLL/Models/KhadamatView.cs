@@ -86,25 +86,24 @@ namespace ALSARIA.Common_BLL.Models
         public string? AI_Title_Tafsili { get; set; } = default!;
 
         /// <summary>
-        /// Throws NullReferenceException when AI_Code_Moin is null, because the ! operator only
-        /// silences the compiler warning. An empty or whitespace-only code reads as false.
+        /// A null, empty or whitespace-only AI_Code_Moin reads as false.
         /// </summary>
         public bool HasAI_Moin
         {
             get
             {
-                return AI_Code_Moin!.Trim().Length > 0;
+                return !string.IsNullOrWhiteSpace(AI_Code_Moin);
             }
         }
         /// <summary>
-        /// Same rule as HasAI_Moin: a null AI_Code_Tafsili throws, and blank or whitespace-only
+        /// Same rule as HasAI_Moin: a null, blank or whitespace-only AI_Code_Tafsili
         /// counts as no detail account.
         /// </summary>
         public bool HasAI_Tafsili
         {
             get
             {
-                return AI_Code_Tafsili!.Trim().Length > 0;
+                return !string.IsNullOrWhiteSpace(AI_Code_Tafsili);
             }
         }
 
