@@ -138,6 +138,12 @@ namespace ALSARIA.Common_BLL
                 throw new HiException(res);
             }
 
+            if (entity.Code != 0 && otherPropertyRepository.IsCodeDuplicate(entity.ID, entity.Code, NoeRadifProperties.Masir, db))
+            {
+                res.FarsiMessage = FarsiMessages.CodeTekrariAst;
+                throw new HiException(res);
+            }
+
             entity.Dom_ID = (int)NoeRadifProperties.Masir;
 
             otherPropertyRepository.UpdateProperty(entity, db);
