@@ -54,7 +54,7 @@ namespace ALSARIA.Common_BLL
 
         public List<Place> GetAll(bool OnlyActive, HesabdariDBDataContext db)
         {
-            return db.Places.Where(x => x.IsActive == null || x.IsActive.Value == 455 || OnlyActive == true).ToList();
+            return db.Places.Where(x => x.IsActive == null || x.IsActive.Value == 455 || OnlyActive == false).ToList();
         }
 
         public int GetNextId(HesabdariDBDataContext db)
