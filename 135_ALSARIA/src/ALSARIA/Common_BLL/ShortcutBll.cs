@@ -84,6 +84,7 @@ namespace ALSARIA.Common_BLL
                 shortcutTemp.ID = 0;
                 shortcutTemp.Title = item.Title;
                 shortcutTemp.Place_ID = item.Place_ID;
+                shortcutTemp.Y = item.Y;
                 shortcutTemp.Kar_ID = karIdTo;
                 Add(shortcutTemp, db);
             }
