@@ -19,7 +19,7 @@ namespace ALSARIA.Common_BLL
                 double res = 0;
                 foreach (ManagementObject queryObj in searcher.Get())
                 {
-                    res += double.Parse(queryObj["TotalPhysicalMemory"].ToString());
+                    res += double.Parse(queryObj["TotalPhysicalMemory"].ToString()) * 1024;
                 }
                 return res;
             }
