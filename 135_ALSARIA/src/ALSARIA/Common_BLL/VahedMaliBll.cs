@@ -222,6 +222,11 @@ namespace ALSARIA.Common_BLL
             // The unit's Description holds its tax settings in serialized form, read back as a
             // TaxConfigurationView.
             OtherProperty org = db.OtherProperties.FirstOrDefault(q => q.ID == id);
+            if (org == null)
+            {
+                res.FarsiMessage = FarsiMessages.NoRecordFound;
+                throw new HiException(res);
+            }
             TaxConfigurationView taxConfiguration = Utility.Common.DeserializeObject<TaxConfigurationView>(org.Description);
             return taxConfiguration;
         }
