@@ -66,6 +66,10 @@ namespace ALSARIA.Common_DAL
             {
                 return false;
             }
+            finally
+            {
+                con.Close();
+            }
 
         }
 
@@ -131,9 +135,15 @@ namespace ALSARIA.Common_DAL
                 // In the format, {0} is the backup file, {1} the database name and {2} the target
                 // folder, which is joined with a backslash and so should have none at its end.
                 command.CommandText = String.Format(queryString, EscapeSql(path), EscapeSql(EscapeName(dbName)), EscapeSql(destPath));
-                command.Connection.Open();
-                command.ExecuteNonQuery();
-                command.Connection.Close();
+                try
+                {
+                    command.Connection.Open();
+                    command.ExecuteNonQuery();
+                }
+                finally
+                {
+                    command.Connection.Close();
+                }
                 return true;
             }
             catch
@@ -217,9 +227,15 @@ namespace ALSARIA.Common_DAL
 
             command.CommandText = string.Format(sqlcommand, EscapeSql(EscapeName(name)), EscapeSql(path));
             
-            command.Connection.Open();
-            command.ExecuteNonQuery();
-            command.Connection.Close();
+            try
+            {
+                command.Connection.Open();
+                command.ExecuteNonQuery();
+            }
+            finally
+            {
+                command.Connection.Close();
+            }
             
         }
 
