@@ -66,9 +66,11 @@ namespace ALSARIA.Common_DAL
         }
         public bool Delete(long id, HesabdariDBDataContext db)
         {
-            // FirstOrDefault yields null for an unknown id, so Remove receives null instead of
-            // deleting nothing.
-            db.Cars.Remove(db.Cars.FirstOrDefault(q => q.ID == id));
+            // FirstOrDefault yields null for an unknown id, and then nothing is deleted.
+            var car = db.Cars.FirstOrDefault(q => q.ID == id);
+            if (car == null)
+                return false;
+            db.Cars.Remove(car);
             db.SaveChanges();
             return true;
         }
@@ -87,12 +89,12 @@ namespace ALSARIA.Common_DAL
 
         public int GetCodeCount(long code, HesabdariDBDataContext db)
         {
-            return db.Cars.Count(q => q.Code.Equals(code));
+            return db.Cars.Count(q => q.Code == code);
         }
 
         public Car GetByCode(long code, HesabdariDBDataContext db)
         {
-            return db.Cars.FirstOrDefault(q => q.Code.Equals(code));
+            return db.Cars.FirstOrDefault(q => q.Code == code);
         }
 
         public Car GetByTaf_ID(long tafId, HesabdariDBDataContext db)
