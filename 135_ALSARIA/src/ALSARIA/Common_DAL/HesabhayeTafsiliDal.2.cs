@@ -16,9 +16,9 @@ namespace ALSARIA.Common_DAL
         /// </summary>
         public StringBuilder ChekJadvalBargeh(long Code, HesabdariDBDataContext db)
         {
-            // Declared once and reused by all four blocks. Each block clears it only before its
-            // loop, not per item. So an item whose status matches no case repeats the previous
-            // item's status text, or shows empty for the first item in a block.
+            // Declared once and reused by all four blocks. Each block clears it before its
+            // loop and again per item. So an item whose status matches no case shows an empty
+            // status text.
             string Vaziat;
             StringBuilder Ret = new StringBuilder();
             // The query is deferred. Count() below and the foreach each run it against the
@@ -32,7 +32,8 @@ namespace ALSARIA.Common_DAL
                 Vaziat = "";
                 foreach (var Item in B)
                 {
-                    // Status values outside these four cases leave Vaziat as it was.
+                    Vaziat = "";
+                    // Status values outside these four cases leave Vaziat empty.
                     switch (Item.Dom_ID_Vaziat)
                     {
                         case (int)ALSARIA.Enums.VaziatBargeh.Ezafe:
@@ -102,6 +103,7 @@ namespace ALSARIA.Common_DAL
                 Vaziat = "";
                 foreach (var Item in B)
                 {
+                    Vaziat = "";
                     switch (Item.Dom_ID_Vaziat)
                     {
                         case (int)ALSARIA.Enums.VaziatBargeh.Ezafe:
@@ -166,6 +168,7 @@ namespace ALSARIA.Common_DAL
                 Vaziat = "";
                 foreach (var Item in B)
                 {
+                    Vaziat = "";
                     switch (Item.Dom_ID_Vaziat)
                     {
                         case (int)ALSARIA.Enums.VaziatBargeh.Ezafe:
@@ -235,6 +238,7 @@ namespace ALSARIA.Common_DAL
                 Vaziat = "";
                 foreach (var Item in BarPar)
                 {
+                    Vaziat = "";
                     switch (Item.Dom_ID_Vaziat)
                     {
                         case (int)ALSARIA.Enums.VaziatBargeh.Ezafe:
