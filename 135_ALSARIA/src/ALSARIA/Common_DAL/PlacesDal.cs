@@ -45,7 +45,7 @@ namespace ALSARIA.Common_DAL
             // Users whose isAdmin value is 2 or 3 see only places linked to them in HSA_RRU, minus
             // modules 13, 14, 16 and 18; everyone else sees every place. Both lists are newest
             // change first, with missing dates and times sorted last.
-            string query = string.Format(@"DECLARE @SPBIS bit=(SELECT isAdmin FROM HSA_USERS where ID={0});
+            string query = string.Format(@"DECLARE @SPBIS int=(SELECT isAdmin FROM HSA_USERS where ID={0});
 
 										IF(@SPBIS=2 OR @SPBIS=3)
 											BEGIN
