@@ -104,7 +104,7 @@ namespace AccountLookup
         {
             if (!db.Tafsilis.Any())
                 return 1;
-            return db.Tafsilis.Max(x => x.ID) + 1;
+            return (long)db.Tafsilis.Max(x => x.Code) + 1;
         }
     }
 }
