@@ -34,14 +34,14 @@ namespace Accounting.Reports
       // Count() runs its own query, and the foreach below runs the join a second time.
       if (matches.Count<DaryaftPardakht>() > 0)
       {
-        // Declared outside the loop and only assigned by a matching case, so a slip whose status
-        // has no case repeats the previous slip's status text, or empty for the first slip.
+        // Declared outside the loop and reset for each slip, so a slip whose status has no case
+        // gets empty status text.
         string debtorStatus = string.Empty;
         foreach (DaryaftPardakht debtorItem in matches)
         {
-          // Dom_ID_Vaziat is nullable; .Value throws InvalidOperationException when a slip has no
-          // status.
-          switch ((VaziatBargeh) debtorItem.Dom_ID_Vaziat.Value)
+          debtorStatus = string.Empty;
+          // Dom_ID_Vaziat is nullable; a slip with no status matches no case.
+          switch ((VaziatBargeh?) debtorItem.Dom_ID_Vaziat)
           {
             case VaziatBargeh.BargehBargashtShodAzMabda:
               debtorStatus = StringTable.EkkZTYX4vg(14958);
@@ -91,11 +91,12 @@ namespace Accounting.Reports
       // Same query-twice pattern as the debtor section.
       if (matches.Count<DaryaftPardakht>() > 0)
       {
-        // Same carry-over rule as debtorStatus, but it starts empty again for this section.
+        // Same per-slip reset rule as debtorStatus.
         string creditorStatus = string.Empty;
         foreach (DaryaftPardakht creditorItem in matches)
         {
-          switch ((VaziatBargeh) creditorItem.Dom_ID_Vaziat.Value)
+          creditorStatus = string.Empty;
+          switch ((VaziatBargeh?) creditorItem.Dom_ID_Vaziat)
           {
             case VaziatBargeh.BargehBargashtShodAzMabda:
               creditorStatus = StringTable.EkkZTYX4vg(14958);
@@ -143,11 +144,12 @@ namespace Accounting.Reports
       // Same query-twice pattern as the debtor section.
       if (matches.Count<DaryaftPardakht>() > 0)
       {
-        // Same carry-over rule as debtorStatus, reset to empty for this section.
+        // Same per-slip reset rule as debtorStatus.
         string expenseStatus = string.Empty;
         foreach (DaryaftPardakht expenseItem in matches)
         {
-          switch ((VaziatBargeh) expenseItem.Dom_ID_Vaziat.Value)
+          expenseStatus = string.Empty;
+          switch ((VaziatBargeh?) expenseItem.Dom_ID_Vaziat)
           {
             case VaziatBargeh.BargehBargashtShodAzMabda:
               expenseStatus = StringTable.EkkZTYX4vg(14958);
