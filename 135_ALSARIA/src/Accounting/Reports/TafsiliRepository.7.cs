@@ -40,6 +40,8 @@ namespace Accounting.Reports
                 // newline.
                 foreach (var item in q1)
                 {
+                    result = string.Empty;
+
                     // Every listed row must have a status. Calling .Value on a null Dom_ID_Vaziat
                     // throws InvalidOperationException and stops the whole report.
                     switch ((VaziatBargeh)item.Dom_ID_Vaziat.Value)
@@ -122,6 +124,8 @@ namespace Accounting.Reports
 
                 foreach (var item in q2)
                 {
+                    result = string.Empty;
+
                     switch ((VaziatBargeh)item.Dom_ID_Vaziat.Value)
                     {
                         case VaziatBargeh.ArsalShode:
@@ -198,6 +202,8 @@ namespace Accounting.Reports
 
                 foreach (var item in q3)
                 {
+                    result = string.Empty;
+
                     switch ((VaziatBargeh)item.Dom_ID_Vaziat.Value)
                     {
                         case VaziatBargeh.ArsalShode:
@@ -282,6 +288,8 @@ namespace Accounting.Reports
 
                 foreach (var item in q)
                 {
+                    result = string.Empty;
+
                     switch ((VaziatBargeh)item.Dom_ID_Vaziat.Value)
                     {
                         case VaziatBargeh.ArsalShode:
