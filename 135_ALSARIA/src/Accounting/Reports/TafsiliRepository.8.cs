@@ -42,13 +42,14 @@ namespace Accounting.Reports
             if (lst4.Count() > 0)
             {
 
-                // The status text is declared once per section, outside the loop, so each cheque's
-                // entry shows whatever text was last assigned when it is printed.
+                // The status text is declared once per section, outside the loop, and is cleared
+                // at the start of each cheque's entry before its status is read.
                 string vaziat = string.Empty;
                 foreach (var sts in lst4)
                 {
+                    vaziat = string.Empty;
                     // The stored status is cast straight to VaziatBargeh. Only the four listed
-                    // states set a text; any other value leaves the text as it was.
+                    // states set a text; any other value leaves the text empty.
                     switch ((VaziatBargeh)sts.Dom_ID_Vaziat)
                     {
                         case VaziatBargeh.SabtShode:
@@ -127,6 +128,7 @@ namespace Accounting.Reports
                 string vaziat = string.Empty;
                 foreach (var sts in lst9)
                 {
+                    vaziat = string.Empty;
                     switch ((VaziatBargeh)sts.Dom_ID_Vaziat)
                     {
                         case VaziatBargeh.SabtShode:
@@ -197,6 +199,7 @@ namespace Accounting.Reports
                 string vaziat = string.Empty;
                 foreach (var sts in lst5)
                 {
+                    vaziat = string.Empty;
                     switch ((VaziatBargeh)sts.Dom_ID_Vaziat)
                     {
                         case VaziatBargeh.SabtShode:
@@ -268,6 +271,7 @@ namespace Accounting.Reports
                 string vaziat = string.Empty;
                 foreach (var sts in lst6)
                 {
+                    vaziat = string.Empty;
                     switch ((VaziatBargeh)sts.Dom_ID_Vaziat)
                     {
                         case VaziatBargeh.SabtShode:
@@ -335,6 +339,7 @@ namespace Accounting.Reports
                 string vaziat = string.Empty;
                 foreach (var sts in lst7)
                 {
+                    vaziat = string.Empty;
                     switch ((VaziatBargeh)sts.Dom_ID_Vaziat)
                     {
                         case VaziatBargeh.SabtShode:
