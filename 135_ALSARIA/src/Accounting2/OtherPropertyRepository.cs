@@ -150,7 +150,7 @@ public bool IsCodeTaken(int Id, HesabdariDBDataContext db)
         }
         public string GetNameByIdRaw(int ID, SqlConnection db)
         {
-            string Sql = string.Format("SELECT Name FROM [dbo].[PlnProjects] where ID={0}", ID);
+            string Sql = string.Format("SELECT Name FROM [dbo].[OtherProperties] where ID={0}", ID);
             return db.ExecuteScalar<string>(Sql);
         }
     }
