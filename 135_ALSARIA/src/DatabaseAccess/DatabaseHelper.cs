@@ -41,6 +41,10 @@ namespace DatabaseAccess
             {
                 return false;
             }
+            finally
+            {
+                cnn.Close();
+            }
         }
 
         public string GetNameCurentDb()
@@ -68,9 +72,10 @@ namespace DatabaseAccess
         {
             var conString = Global.connectionString;
             db.Dispose();
+            SqlCommand cmd = null;
             try
             {
-                var cmd = new SqlCommand();
+                cmd = new SqlCommand();
                 cmd.Connection = new SqlConnection(conString);
                 var commandText =
                     @"USE [MASTER];
@@ -78,13 +83,14 @@ namespace DatabaseAccess
                   FROM DISK = @backupFileName 
                   WITH REPLACE, 
                   MOVE @dataLogicalName TO @dataFolderPath, 
-                  MOVE @logLogicalName TO @dataFolderPath";
+                  MOVE @logLogicalName TO @logFolderPath";
                 cmd.CommandText = commandText;
                 cmd.Parameters.AddWithValue("@databaseName", databaseName ?? string.Empty);
                 cmd.Parameters.AddWithValue("@backupFileName", backupFileName ?? string.Empty);
                 cmd.Parameters.AddWithValue("@dataLogicalName", databaseName + "_data");
                 cmd.Parameters.AddWithValue("@logLogicalName", databaseName + "_log");
                 cmd.Parameters.AddWithValue("@dataFolderPath", dataFolderPath ?? string.Empty);
+                cmd.Parameters.AddWithValue("@logFolderPath", System.IO.Path.ChangeExtension(dataFolderPath ?? string.Empty, ".ldf") ?? string.Empty);
                 cmd.Connection.Open();
                 cmd.ExecuteNonQuery();
                 cmd.Connection.Close();
@@ -93,6 +99,10 @@ namespace DatabaseAccess
             catch
             {
                 return false;
+            }
+            finally
+            {
+                cmd?.Connection?.Dispose();
             }
         }
 
@@ -121,12 +131,24 @@ namespace DatabaseAccess
             catch
             {
             }
-            cmd.CommandText = string.Format("USE {0} DBCC SHRINKFILE ({1}_log,  5)", databaseName, dbName);
-            var t = cmd.ExecuteNonQuery();
-
-            cmd.CommandText = "USE [MASTER] ALTER DATABASE " + dbName + " SET RECOVERY FULL";
-            cmd.ExecuteNonQuery();
-            cmd.Connection.Close();
+            int t;
+            try
+            {
+                cmd.CommandText = string.Format("USE {0} DBCC SHRINKFILE ({1}_log,  5)", databaseName, dbName);
+                try
+                {
+                    t = cmd.ExecuteNonQuery();
+                }
+                finally
+                {
+                    cmd.CommandText = "USE [MASTER] ALTER DATABASE " + dbName + " SET RECOVERY FULL";
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            finally
+            {
+                cmd.Connection.Close();
+            }
             return (t == -1);
         }
 
@@ -137,7 +159,7 @@ namespace DatabaseAccess
 
             var command = @"
 IF  EXISTS (SELECT job_id FROM msdb.dbo.sysjobs_view WHERE name = @jobName)
-EXEC msdb.dbo.sp_delete_job @job_id=@jobName, @delete_unused_schedule=1
+EXEC msdb.dbo.sp_delete_job @job_name=@jobName, @delete_unused_schedule=1
 ";
 
             var cmd = new SqlCommand();
@@ -213,11 +235,11 @@ EXEC msdb.dbo.sp_delete_job @job_id=@jobName, @delete_unused_schedule=1
             var result = db.ExecuteScalarString(commandText);
             if (result == null) return string.Empty;
 
-            if (result.Contains("2014"))
+            if (result.StartsWith("12."))
                 return "2014";
-            else if (result.Contains("2012"))
+            else if (result.StartsWith("11."))
                 return "2012";
-            else if (result.Contains("2008"))
+            else if (result.StartsWith("10."))
                 return "2008";
             else
                 return string.Empty;
