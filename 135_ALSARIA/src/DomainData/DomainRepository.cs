@@ -132,6 +132,8 @@ where Domain.ID = {0}", domainid);
 
         public List<Domain> QueryDomainsByIds(List<int> DomainIDs, SqlConnection db)
         {
+            if (DomainIDs.Count == 0)
+                return new List<Domain>();
             // Ids are joined with commas into the IN list, so [3,7] becomes "in (3,7)". UserTitle
             // and UserPriority are not selected, so those properties stay at their defaults.
             // Ordering uses Priority alone.
