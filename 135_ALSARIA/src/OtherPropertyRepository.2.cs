@@ -26,9 +26,11 @@ class VahedMaliRepository
     /// </summary>
     public bool UpdateProperty(OtherProperty Other_Property, HesabdariDBDataContext Context)
     {
-        // FirstOrDefault returns null when no row has this ID, so the field copies below would
-        // throw; the lookup is tracked, which lets SaveChanges write the edits.
+        // FirstOrDefault returns null when no row has this ID, in which case false is returned;
+        // the lookup is tracked, which lets SaveChanges write the edits.
         var _Property = Context.OtherProperties.FirstOrDefault(t => t.ID == Other_Property.ID);
+        if (_Property == null)
+            return false;
         _Property.Code = Other_Property.Code;
         _Property.Title = Other_Property.Title;
         _Property.Name = Other_Property.Name;
@@ -44,8 +46,11 @@ class VahedMaliRepository
     /// </summary>
     public bool DeleteProperty(int OtherPropertyID, HesabdariDBDataContext Context)
     {
-        // The row is loaded and tracked before Remove; a missing ID passes null to Remove.
-        Context.OtherProperties.Remove(Context.OtherProperties.FirstOrDefault(t => t.ID == OtherPropertyID));
+        // The row is loaded and tracked before Remove; a missing ID returns false.
+        var _Property = Context.OtherProperties.FirstOrDefault(t => t.ID == OtherPropertyID);
+        if (_Property == null)
+            return false;
+        Context.OtherProperties.Remove(_Property);
         Context.SaveChanges();
         return true;
     }
