@@ -204,9 +204,9 @@ internal class OtherPropertyRepository
 
     public List<IDCodeTitleView> GetViewsByTypeAndStatusSql(NoeRadifProperties Dom_ID, SqlConnection MyConnection)
     {
-        // This query compares the status directly, so rows with a null status are left out here
-        // although the context version includes them.
-        var q = "Select ID, Code, Title from OtherProperty where Dom_ID=@Dom_ID and Dom_ID_Status=@Dom_ID_Status";
+        // Rows with a null status are listed together with the matching status, as in the context
+        // version.
+        var q = "Select ID, Code, Title from OtherProperty where Dom_ID=@Dom_ID and (Dom_ID_Status=@Dom_ID_Status or Dom_ID_Status is null)";
         return MyConnection.Query<IDCodeTitleView>(q, new { Dom_ID = (int)Dom_ID, Dom_ID_Status = 455 }).ToList();
     }
 
