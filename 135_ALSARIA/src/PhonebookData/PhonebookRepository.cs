@@ -50,7 +50,11 @@ namespace PhonebookData
 
         public bool DeletePhonebook(int phonebookId, ALSARIA.Entity.HesabdariDBDataContext context)
         {
-            context.Phonebooks.Remove(context.Phonebooks.FirstOrDefault(a => a.ID == phonebookId));
+            Phonebook phonebook = context.Phonebooks.FirstOrDefault(a => a.ID == phonebookId);
+            if (phonebook != null)
+            {
+                context.Phonebooks.Remove(phonebook);
+            }
             context.PhoneNumbers.RemoveRange(context.PhoneNumbers.Where(a => a.PhoneBook_ID == phonebookId));
             context.SaveChanges();
             return true;
