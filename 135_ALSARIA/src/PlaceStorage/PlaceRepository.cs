@@ -40,6 +40,8 @@ namespace PlaceStorage
         public bool DeletePlace(int ID, HesabdariDBDataContext db)
         {
             Place _Place = db.Places.FirstOrDefault(s => s.ID == ID);
+            if (_Place == null)
+                return false;
             db.Places.Remove(_Place);
             db.SaveChanges();
             return true;
