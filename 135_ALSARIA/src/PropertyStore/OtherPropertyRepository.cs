@@ -20,6 +20,8 @@ namespace PropertyStore
             // The row is fetched tracked so that assigning Code and Name marks it modified for
             // SaveChanges; other columns keep their stored values.
             var local = _hesabdariDB.OtherProperties.FirstOrDefault(p => p.ID == entity.ID);
+            if (local == null)
+                return false;
             local.Code = entity.Code;
             local.Name = entity.Name;
 
@@ -30,9 +32,11 @@ namespace PropertyStore
         public bool DeleteOtherProperty(int ID,
             HesabdariDBDataContext _hesabdariDB)
         {
-            // Remove receives whatever FirstOrDefault returns, so an id with no row reaches Remove
-            // as null.
-            _hesabdariDB.OtherProperties.Remove(_hesabdariDB.OtherProperties.FirstOrDefault(p => p.ID == ID));
+            // An id with no row reports false instead of reaching Remove.
+            var local = _hesabdariDB.OtherProperties.FirstOrDefault(p => p.ID == ID);
+            if (local == null)
+                return false;
+            _hesabdariDB.OtherProperties.Remove(local);
             _hesabdariDB.SaveChanges();
             return true;
         }
