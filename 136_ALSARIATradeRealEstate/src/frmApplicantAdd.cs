@@ -796,9 +796,9 @@ namespace ALSARIA.Trade.RealEstate
                         _lstProperties = new List<ALSARIA.Entity.EstateProperty>();
                         // Called with null arguments to rebuild the dynamic controls for the
                         // current structure now that the feature list is empty.
-                        cmbFeatureStructure_SelectedValueChanged(null, null);
-                        MyObject = new ALSARIA.Entity.Estate();
                         ActionType = ALSARIA.Enums.FormActionType.New;
+                        MyObject = null;
+                        cmbFeatureStructure_SelectedValueChanged(null, null);
                         ucAutoCode.txtCode.Text = "";
                         cmbFeatureStructure.SelectedValue = stype;
                         dateApplicant.SetIntegerDate(ALSARIA.Utility.PersianNowDate.NowInt());
