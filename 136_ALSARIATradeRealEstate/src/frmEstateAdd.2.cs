@@ -298,19 +298,23 @@ namespace ALSARIA.Trade.RealEstate
             }
             else
             {
-                FrmSelectReport frmSelectReport = new FrmSelectReport(ReportType.Sutad);
+                int reportId;
+                using (FrmSelectReport frmSelectReport = new FrmSelectReport(ReportType.Sutad))
+                {
+                    if (frmSelectReport.ShowDialog() != DialogResult.OK)
+                        return;
 
-                if (frmSelectReport.ShowDialog() != DialogResult.OK)
-                    return;
-
-                int reportId = frmSelectReport.SelectedId;
+                    reportId = frmSelectReport.SelectedId;
+                }
 
                 Dictionary<string, object> reportParameters = new Dictionary<string, object>();
 
                 // The chosen report receives the listing ID as its @Est_ID parameter.
                 reportParameters.Add("@Est_ID", MyObject.ID);
-                FrmReportPreview _frm = new FrmReportPreview(reportId, null, "", reportParameters);
-                _frm.ShowDialog();
+                using (FrmReportPreview _frm = new FrmReportPreview(reportId, null, "", reportParameters))
+                {
+                    _frm.ShowDialog();
+                }
             }
         }
 
