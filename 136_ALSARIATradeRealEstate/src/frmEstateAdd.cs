@@ -385,6 +385,7 @@ namespace ALSARIA.Trade.RealEstate
             frmEstateVisitAdd frm = new frmEstateVisitAdd(false);
             frm.SetEstate_ID(this.MyObject.ID);
             frm.ShowDialog();
+            frm.Dispose();
             this.wdsFf1NlHT();
             // Switches to the visits tab so the refreshed list is visible; the same handler is
             // also reached from the main toolbar, which may be on another tab.
@@ -396,6 +397,11 @@ namespace ALSARIA.Trade.RealEstate
         
         private void EditVisit_Click(System.Object a, System.EventArgs b)
         {
+            if (this.gridVisits.DataSource == null || this.gridVisits.CurrentRow() == null)
+            {
+                return;
+            }
+            
             int id = ALSARIA.Utility.Types.ToInt(this.gridVisits.GetCurrentCode(Ahs6tOhRsZxk1JrqOX.GqDWZfaXyNCh1Nei3h.rds6CxxvNG(32)));
             // The index is captured before the dialog opens because the reload afterwards replaces
             // the grid rows.
@@ -414,6 +420,7 @@ namespace ALSARIA.Trade.RealEstate
                 this.wdsFf1NlHT();
                 this.gridVisits.MoveToRowIndex(rowIndex);
             }
+            frm.Dispose();
         }
         
         private void DeleteVisit_Click(System.Object a, System.EventArgs b)
@@ -486,6 +493,7 @@ namespace ALSARIA.Trade.RealEstate
             References.Add(new ALSARIA.EntityView.KeyValue {  Key = Ahs6tOhRsZxk1JrqOX.GqDWZfaXyNCh1Nei3h.rds6CxxvNG(3478), Value = id});
             ALSARIA.Sms.frmSendCustomSms frm = new frmSendCustomSms(ALSARIA.Enums.SmsReferenceType.Estate, mob, References);
             frm.ShowDialog();
+            frm.Dispose();
         }
     }
 }
