@@ -51,30 +51,35 @@ namespace ALSARIA.Trade.RealEstate
                 } else {
                     txtPriceSaleEla.Text = "";
                 }
+                txtPriceSaleAz.Text = value.HasSale && value.PriceSaleAz > 0 ? Utility.Types.ToString( value.PriceSaleAz, true) : "";
                 chkRent.Checked = value.HasRent;
                 if (value.HasRent && value.PriceRentEla > 0) {
                     txtPriceRentEla.Text = Utility.Types.ToString( value.PriceRentEla, true);
                 } else {
                     txtPriceRentEla.Text = "";
                 }
+                txtPriceRentAz.Text = value.HasRent && value.PriceRentAz > 0 ? Utility.Types.ToString( value.PriceRentAz, true) : "";
                 chkMortgage.Checked = value.HasMortgage;
                 if (value.HasMortgage && value.PriceMortgageEla > 0) {
                     txtPriceMortgageEla.Text = Utility.Types.ToString( value.PriceMortgageEla, true);
                 } else {
                     txtPriceMortgageEla.Text = "";
                 }
+                txtPriceMortgageAz.Text = value.HasMortgage && value.PriceMortgageAz > 0 ? Utility.Types.ToString( value.PriceMortgageAz, true) : "";
                 chkSpace.Checked = value.HasSpace;
                 if (value.HasSpace && value.SpaceEla > 0) {
                     txtSpaceEla.Text = value.SpaceEla.ToString();
                 } else {
                     txtSpaceEla.Text = "";
                 }
+                txtSpaceAz.Text = value.HasSpace && value.SpaceAz > 0 ? value.SpaceAz.ToString() : "";
                 chkFoundation.Checked = value.HasFoundation;
                 if (value.HasFoundation && value.FoundationEla > 0) {
                     txtFoundationEla.Text = value.FoundationEla.ToString();
                 } else {
                     txtFoundationEla.Text = "";
                 }
+                txtFoundationAz.Text = value.HasFoundation && value.FoundationAz > 0 ? value.FoundationAz.ToString() : "";
                 chkBuildingAge.Checked = value.HasBuildingAge;
                 if (value.HasBuildingAge && value.BuildingAgeTo > 0) {
                     txtBuildingAgeTo.Text = value.BuildingAgeTo.ToString();
@@ -425,6 +430,7 @@ namespace ALSARIA.Trade.RealEstate
                 ucToolbar.Button(ButtonType.Refresh).PerformClick();
                 ucGrid.MoveToRowIndex(index);
             }
+            f.Dispose();
         }
         private void btnToolbar_Filter_Click(object sender, EventArgs e) {
             List<EstateSearchView> lst = null;
