@@ -245,9 +245,6 @@ namespace ALSARIA.Trade.RealEstate
         {
             switch (e.KeyCode)
             {
-                case Keys.F2:
-                    ucToolbarProperty.Button(ButtonType.Add).PerformClick();
-                    break;
                 case Keys.F3:
                     ucToolbarProperty.Button(ButtonType.Edit).PerformClick();
                     break;
