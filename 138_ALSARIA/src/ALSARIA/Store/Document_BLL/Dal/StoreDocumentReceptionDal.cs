@@ -43,7 +43,8 @@ namespace ALSARIA.Store.Document_BLL.Dal
             item.Description = entity.Description;
 
             item.StoreDocumentItems = entity.StoreDocumentItems;
-            entity.TarikhSaatKey = entity.Tarikh.ToLong() * 10000 + entity.Saat;
+            item.Saat = entity.Saat;
+            item.TarikhSaatKey = item.Tarikh.ToLong() * 10000 + item.Saat;
             db.SaveChanges();
             return true;
         }
