@@ -95,9 +95,12 @@ public class StoreDocumentReceptionBll : BLL
     {
         // Store activation is checked only on add, not on update.
         new Authentication_BLL.SystemActivationBll(CurrentUser).IsActiveStoreSystem(db);
-        // The boolean result is ignored, so a missing fiscal period or warehouse does not stop the
-        // save here; only the later checks that throw do.
-        CheckFormField(entity, false, db);
+        // A false result, for a missing fiscal period or warehouse, stops the save here with the
+        // message already set by the check.
+        if (!CheckFormField(entity, false, db))
+        {
+            throw new HiException(res);
+        }
         tmp(db);
         #region controle mohite tarikh and cycle
 
@@ -274,6 +277,11 @@ public class StoreDocumentReceptionBll : BLL
             throw new HiException(res);
         }
         var sd = GetByID(id, db);
+        if (sd == null)
+        {
+            res.FarsiMessage = FarsiMessages.NoRecordFound;
+            throw new HiException(res);
+        }
         // Reference rows go first, per item, then drafts, then the document, children before
         // parent.
         foreach (var item1 in sd.StoreDocumentItems)
@@ -287,8 +295,8 @@ public class StoreDocumentReceptionBll : BLL
     }
 
     /// <summary>
-    /// The first two checks return false without throwing, while the rest throw; callers here
-    /// ignore the result.
+    /// The first two checks return false without throwing, while the rest throw; Add acts on the
+    /// result, Update ignores it.
     /// </summary>
     public bool CheckFormField(StoreDocument entity, bool forEdit, HesabdariDBDataContext db)
     {
