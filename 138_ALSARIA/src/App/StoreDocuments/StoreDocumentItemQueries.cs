@@ -21,7 +21,10 @@ namespace App.StoreDocuments
 		}
 		public bool DeleteById(int id, HesabdariDBDataContext db)
 		{
-			db.StoreDocumentItems.Remove(db.StoreDocumentItems.FirstOrDefault(P => P.ID == id));
+			var item = db.StoreDocumentItems.FirstOrDefault(P => P.ID == id);
+			if (item == null)
+				return false;
+			db.StoreDocumentItems.Remove(item);
 			db.SaveChanges();
 			return true;
 		}
