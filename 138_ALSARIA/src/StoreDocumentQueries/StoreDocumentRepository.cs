@@ -13,9 +13,11 @@ namespace StoreDocumentQueries
     {
         public bool DeleteById(int id,  HesabdariDBDataContext context)
         {
-            // FirstOrDefault gives null when no document has this id, and that null is handed to
-            // Remove.
-            context.StoreDocuments.Remove(context.StoreDocuments.FirstOrDefault(e => e.ID == id));
+            // FirstOrDefault gives null when no document has this id, and then false is returned.
+            var document = context.StoreDocuments.FirstOrDefault(e => e.ID == id);
+            if (document == null)
+                return false;
+            context.StoreDocuments.Remove(document);
             context.SaveChanges();
             return true;
         }
