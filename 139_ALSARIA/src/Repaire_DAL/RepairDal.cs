@@ -160,7 +160,7 @@ namespace ALSARIA.Repaire_DAL
             string Sql = "select Rep_ID AS ID,*, Com_Ewan,Bar_Serial ,GoT_code ,ROW_NUMBER() OVER (ORDER BY Rep_ID DESC) as RowNumber from (select Rep_ID "
                         + ",Rep_Code,Org_ID ,Rep_Tarikh ,Rep_SaatSabt ,Rep_TarikhSabt ,Rep_Sharh ,Rep_TechnicianDescription ,Rep_CustomerDescriptio, "
                        + "Rep_Taf_ID ,Kar_ID ,Mat_ID ,Rep_FactorCode ,CS_ID ,Pro_ID_Status ,Rep_JsonData ,Rep_FixedCost ,Rep_CountSerial from [Repair.Repair](nolock) Rep"
-                       + "outer apply(select top 1 Bar.ID as Bar_ID,COM_Ewan,Bar_Serial,GoT_Code from Barge(nolock) Bar INNER JOIN  CommodityContactInfo Com ON  Bar.COM_ID = Com.COM_ID  INNER JOIN GoodsTransfer (nolock) GoT ON Bar.GoT_ID = GoT.ID  WHERE  (Bar.Type_ID = 10)and Rep.Rep_ID=bar.Rep_ID) info";
+                       + ") Rep outer apply(select top 1 Bar.ID as Bar_ID,COM_Ewan,Bar_Serial,GoT_Code from Barge(nolock) Bar INNER JOIN  CommodityContactInfo Com ON  Bar.COM_ID = Com.COM_ID  INNER JOIN GoodsTransfer (nolock) GoT ON Bar.GoT_ID = GoT.ID  WHERE  (Bar.Type_ID = 10)and Rep.Rep_ID=bar.Rep_ID) info";
 
             List<object> res = db.ExecuteQuery<object>(Sql);
 
