@@ -200,11 +200,13 @@ namespace ALSARIA.Human.Salary.BaseFolder
                     {
                         OP.flag = true;
                         OP.Percent = txtDarsad.DoubleValue;
+                        OP.Price = null;
                     }
                     else
                     {
                         OP.flag = false;
                         OP.Price = txtMablagh.DecimalValue;
+                        OP.Percent = null;
 
                     }
 
@@ -280,7 +282,13 @@ namespace ALSARIA.Human.Salary.BaseFolder
             var result = YesNoMessage.ShowMessage(Messages.Delete);
             if (result != DialogResult.Yes) return;
             // Removes by grid index, which relies on the grid order matching the list order.
-            Mablaghs.RemoveAt(ugrdData.CurrentRowIndex());
+            var index = ugrdData.CurrentRowIndex();
+            if (isEdit && ReferenceEquals(Mablaghs[index], OP))
+            {
+                isEdit = false;
+                btnAdd.Text = FieldsTranslation.Sabt;
+            }
+            Mablaghs.RemoveAt(index);
             ListLoad();
 
         }
