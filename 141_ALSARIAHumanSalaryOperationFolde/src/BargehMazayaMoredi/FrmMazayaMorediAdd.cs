@@ -61,6 +61,7 @@ namespace ALSARIA.Human.Salary.OperationFolder.BargehMazayaMoredi
             // A fresh entity is built on every save, so only the fields set below reach the
             // business layer; in edit mode only the ID is carried over from the loaded record, and
             // in add mode ID 0 marks a new row.
+            bool isLocked = ForEdit && _myObject.Dom_ID_Vaziat == 104;
             _myObject = new ALSARIA.Entity.SalarySheet() { ID = ForEdit ? _myObject.ID : 0 };
             MyObject.Code = ucAutoCode.txtCode.IntegerValue;
             MyObject.FC_ID = Types.ToInt(ucBargeh_Cycle.SelectedValue);
@@ -70,9 +71,9 @@ namespace ALSARIA.Human.Salary.OperationFolder.BargehMazayaMoredi
             MyObject.Price = txtPrice.DecimalValue;
             MyObject.Description = txtDescription.Text.Trim();
             MyObject.Dom_ID_Noe = Types.ToShort(NoeBargehHoghoogh.EzafatMoredi);
-            // Dom_ID_Vaziat comes from the fresh entity built above, not from the loaded record,
-            // so this status check sees only the value a new SalarySheet starts with.
-            if (MyObject.Dom_ID_Vaziat == 104)
+            // The status is read from the loaded record before the fresh entity is built above,
+            // so this check sees the stored value of the record being edited.
+            if (isLocked)
             {
                 OkErrorMessage.ShowMessage("این برگ مالیات در پرداخت تعاطقی قرار دارد!.امکان تغییر نیست.");
                 return;
