@@ -119,9 +119,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.MosaedehFolder
                         TempList = TempList.Where(a => a.CodeHesabTafsili == TxtSearch.LongValue).ToList();
                         break;
                     case 2:
-                        // Unlike the Sharh case, this has no null check, so a row with a null
-                        // NameTafsili throws here.
-                        TempList = TempList.Where(a => a.NameTafsili.Contains(TxtSearch.Text)).ToList();
+                        // Like the Sharh case, rows with a null NameTafsili are skipped.
+                        TempList = TempList.Where(a => a.NameTafsili != null && a.NameTafsili.Contains(TxtSearch.Text)).ToList();
                         break;
                     case 3:
                         TempList = TempList.Where(a => a.Sharh != null && a.Sharh.Contains(TxtSearch.Text)).ToList();
