@@ -310,7 +310,9 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalculationMethodFolder
             frm.lstDetail = MyLstSalaryCalculationMethodItems;
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                s_obj = frm.MyObject;
+                var idx = MyLstSalaryCalculationMethodItems.IndexOf(s_obj);
+                if (idx >= 0)
+                    MyLstSalaryCalculationMethodItems[idx] = frm.MyObject;
                 RefreshDgKosoorat();
             }
         }
@@ -355,7 +357,9 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalculationMethodFolder
             frm.lstDetail = MyLstSalaryCalculationMethodItems;
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                s_obj = frm.MyObject;
+                var idx = MyLstSalaryCalculationMethodItems.IndexOf(s_obj);
+                if (idx >= 0)
+                    MyLstSalaryCalculationMethodItems[idx] = frm.MyObject;
                 RefreshDgEzafat();
             }
         }
