@@ -243,11 +243,13 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryTimecardFolder
                 // returns false or throws, it is rolled back and the business layer's message or
                 // the exception text is shown.
                 var transaction = db.Database.BeginTransaction();
+                var committed = false;
                 try
                 {
                     if (salaryTimecardBll.Delete(ID, db))
                     {
                         transaction.Commit();
+                        committed = true;
                         OkInfoMessage.ShowMessage();
                         // The grid reloads only after a successful commit, so a failed delete
                         // leaves the displayed rows as they were.
@@ -261,7 +263,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryTimecardFolder
                 }
                 catch (Exception ex)
                 {
-                    transaction.Rollback();
+                    if (!committed)
+                        transaction.Rollback();
                     OkErrorMessage.ShowMessage(ex.Message);
                 }
             }
@@ -275,9 +278,9 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryTimecardFolder
             CheckMahdoodiat();
             // SelectedIndex is the current Persian month minus one. This assumes the list starts
             // at month 1, e.g. month 7 gives index 6. In develop mode an "all" entry with ID -1 is
-            // inserted first, so the same index lands one month earlier. This runs before _flag is
+            // inserted first, so the index is shifted by one there. This runs before _flag is
             // set, so it does not trigger its own refresh.
-            ssc_ddlMonth.SelectedIndex = PersianNowDate.getMonth(PersianNowDate.now())-1;
+            ssc_ddlMonth.SelectedIndex = PersianNowDate.getMonth(PersianNowDate.now()) - (CurrentUser.Current.IsDevelopMode ? 0 : 1);
             // Refreshing is only enabled after the month has been preset, so the one RefreshDG
             // below is the first load.
             _flag = true;
