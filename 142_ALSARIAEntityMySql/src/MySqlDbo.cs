@@ -53,8 +53,8 @@ namespace ALSARIA.EntityMySql {
       cmd = new MySqlCommand(q, conn);
       try {
         conn.Open();
-        // The unboxing needs an exact int; a long result throws and gives 0.
-        int resultado = (int)cmd.ExecuteScalar();
+        // The result is converted to int; a value that cannot be converted throws and gives 0.
+        int resultado = Convert.ToInt32(cmd.ExecuteScalar());
         conn.Close();
         return resultado;
       } catch (Exception ex) {
@@ -68,7 +68,7 @@ namespace ALSARIA.EntityMySql {
       cmd = new MySqlCommand(q, conn);
       try {
         conn.Open();
-        float resultado = (float)cmd.ExecuteScalar();
+        float resultado = Convert.ToSingle(cmd.ExecuteScalar());
         conn.Close();
         return resultado;
       } catch (Exception ex) {
