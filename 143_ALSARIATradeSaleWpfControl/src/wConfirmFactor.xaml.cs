@@ -188,10 +188,7 @@ namespace ALSARIA.Trade.Sale.Wpf.Control
 
             if (withPrint)
             {
-                if (!this.fnPrint(this.result.ID))
-                {
-                    return;
-                }
+                this.fnPrint(this.result.ID);
             }
 
             this.DialogResult = true;
