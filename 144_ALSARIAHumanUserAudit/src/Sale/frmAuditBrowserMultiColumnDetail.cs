@@ -94,6 +94,7 @@ namespace ALSARIA.Human.UserAudit.Sale
             frmAuditBrowserMultiColumnDetail frm = new frmAuditBrowserMultiColumnDetail(jsonOldCurrentRow, jsonNewCurrentRow, "key",
                                                                                         row.DetailTableType, showColumnValue2);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         public void RefreshDG()
@@ -301,7 +302,7 @@ namespace ALSARIA.Human.UserAudit.Sale
             if (!FormShown)
                 return;
 
-            if (sComboOld.SelectedValue.ToString() != sComboNew.SelectedValue.ToString())
+            if (sComboOld.SelectedValue?.ToString() != sComboNew.SelectedValue?.ToString())
             {
                 sComboNew.SelectedValue = sComboOld.SelectedValue;
                 ucToolbar.Button(ButtonType.Search).PerformClick();
