@@ -79,8 +79,8 @@ namespace ALSARIA.Human.UserAudit.Sale
             if (dgMaster.CurrentRow() == null)
                 return;
             var val = Types.ToInt(dgMaster.GetCurrentCode("UAS_ID"));
-            var frm = new frmAuditBrowserMultiColumn(val);
-            frm.ShowDialog();
+            using (var frm = new frmAuditBrowserMultiColumn(val))
+                frm.ShowDialog();
 
         }
         public override void RefreshDG()
