@@ -89,8 +89,10 @@ namespace ALSARIA.Human.UserAudit.Sale
 
             if (e.Column.Key == nameof(EditSaleAuditView.BeforeEdit))
             {
-                var frm = new frmAuditBrowserMultiColumn(code);
-                frm.ShowDialog();
+                using (var frm = new frmAuditBrowserMultiColumn(code))
+                {
+                    frm.ShowDialog();
+                }
             }
 
         }
