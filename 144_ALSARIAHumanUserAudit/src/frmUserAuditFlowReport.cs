@@ -92,6 +92,7 @@ namespace ALSARIA.Human.UserAudit
             }
             catch (Exception ex)
             {
+                _dtCol = null;
                 OkErrorMessage.ShowMessage(ex);
             }
             if (_dtCol == null)
