@@ -245,8 +245,10 @@ namespace ALSARIA.Human.UserAudit
                 return;
             }
 
-            var form = new ALSARIA.Human.UserAudit.Sale.frmAuditBrowserMultiColumn(cur.MP_ID);
-            form.ShowDialog();
+            using (var form = new ALSARIA.Human.UserAudit.Sale.frmAuditBrowserMultiColumn(cur.MP_ID))
+            {
+                form.ShowDialog();
+            }
         }
     }
 }
