@@ -27,10 +27,9 @@ namespace ALSARIA.Store.Account_BLL.Dal
 
         public bool HasAfterDateStorePricing(int sdaId, HesabdariDBDataContext db)
         {
-            // True when any document's ToDate is on or after this one's, which includes the
-            // document itself.
+            // True when any other document's ToDate is on or after this one's.
             var afterDateExist = db.StoreDocumentAccounts
-                .Any(x => x.ToDate >= db.StoreDocumentAccounts
+                .Any(x => x.ID != sdaId && x.ToDate >= db.StoreDocumentAccounts
                     .FirstOrDefault(y => y.ID == sdaId).ToDate);
 
             return afterDateExist;
