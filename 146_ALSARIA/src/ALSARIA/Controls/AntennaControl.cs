@@ -94,7 +94,7 @@ namespace ALSARIA.Controls
 
             // Every 20 points of Value fill one bar width: at width 19, Value 50 gives 50*19/20 =
             // 47 with integer division, which lands in the third branch and fills bars one and two
-            // plus 47 - 37 = 10 pixels of bar three.
+            // plus 47 - 39 = 8 pixels of bar three.
             int level = (((value) * (widthOnEach)) / 20);
 
             // Keeps the fill within five bar widths; Value 100 already gives exactly 5 *
@@ -114,7 +114,7 @@ namespace ALSARIA.Controls
                 e.Graphics.FillRectangle(brush, r1.X + 1, r1.Y + 1, r1.Width - 1, r1.Height - 1);
 
                 // Fill level 2
-                e.Graphics.FillRectangle(brush, r2.X + 1, r2.Y + 1, level - (widthOnEach - 1), r2.Height - 1);
+                e.Graphics.FillRectangle(brush, r2.X + 1, r2.Y + 1, level - (widthOnEach + 1), r2.Height - 1);
             }
             else if (level <= (widthOnEach * 3))
             {
@@ -125,7 +125,7 @@ namespace ALSARIA.Controls
                 e.Graphics.FillRectangle(brush, r2.X + 1, r2.Y + 1, r2.Width - 1, r2.Height - 1);
 
                 // Fill level 3
-                e.Graphics.FillRectangle(brush, r3.X + 1, r3.Y + 1, level - ((widthOnEach * 2) - 1), r3.Height - 1);
+                e.Graphics.FillRectangle(brush, r3.X + 1, r3.Y + 1, level - ((widthOnEach * 2) + 1), r3.Height - 1);
             }
             else if (level <= (widthOnEach * 4))
             {
@@ -139,7 +139,7 @@ namespace ALSARIA.Controls
                 e.Graphics.FillRectangle(brush, r3.X + 1, r3.Y + 1, r3.Width - 1, r3.Height - 1);
 
                 // Fill level 4
-                e.Graphics.FillRectangle(brush, r4.X + 1, r4.Y + 1, level - ((widthOnEach * 3) - 1), r4.Height - 1);
+                e.Graphics.FillRectangle(brush, r4.X + 1, r4.Y + 1, level - ((widthOnEach * 3) + 1), r4.Height - 1);
             }
             else if (level <= (widthOnEach * 5))
             {
@@ -156,12 +156,18 @@ namespace ALSARIA.Controls
                 e.Graphics.FillRectangle(brush, r4.X + 1, r4.Y + 1, r4.Width - 1, r4.Height - 1);
 
                 // Fill level 5
-                e.Graphics.FillRectangle(brush, r5.X + 1, r5.Y + 1, level - ((widthOnEach * 4) - 1), r5.Height - 1);
+                e.Graphics.FillRectangle(brush, r5.X + 1, r5.Y + 1, level - ((widthOnEach * 4) + 1), r5.Height - 1);
             }
 
             // Font size is Width/10 in whole points, which is 10 at the default width, and the
             // text's top-left corner sits at the control's centre.
-            e.Graphics.DrawString(Value.ToString() + "%", new Font("Tahoma", (Width / 10)), Brushes.Black, new Point(Width / 2, Height / 2));
+            if ((Width / 10) > 0)
+            {
+                using (Font font = new Font("Tahoma", (Width / 10)))
+                {
+                    e.Graphics.DrawString(Value.ToString() + "%", font, Brushes.Black, new Point(Width / 2, Height / 2));
+                }
+            }
         }
     }
 }
