@@ -15,6 +15,14 @@ namespace ALSARIA.Controls
     {
         private TableLayoutPanel tableLayoutPanel;
         private Form form;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.form != null)
+                this.form.Dispose();
+            base.Dispose(disposing);
+        }
+
         protected override void OnCreateControl()
         {
             this.tableLayoutPanel = new TableLayoutPanel();
@@ -73,22 +81,14 @@ namespace ALSARIA.Controls
             base.OnDropDownClosed(e);
         }
         /// <summary>
-        /// Also resizes the popup to the combo's width. Example: combo at Top 40, Height 21, Left
-        /// 100 on a form at (200, 150) gives t = 40 + 21 + 150 + 30 = 241 and l = 100 + 7 + 200 =
-        /// 307, where Top and Left are relative to the combo's own container.
+        /// Also resizes the popup to the combo's width. Returns the screen point just below the
+        /// combo's bottom-left corner, whatever container the combo sits in.
         /// </summary>
         private Point GetDropDownLocation()
         {
             this.form.Width = this.Width;
-            int t = this.Top + this.Height;
-            int l = this.Left + 7;
-            Form parent = this.FindForm();
-            if (parent != null)
-            {
-                t += parent.Top + 30;
-                l += parent.Left;
-            }
-            return new Point(l, t);
+            Point screen = this.PointToScreen(new Point(0, this.Height));
+            return screen;
         }
 
         private void FillItems()
