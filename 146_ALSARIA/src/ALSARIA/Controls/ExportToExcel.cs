@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Security;
 using System.Text;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
@@ -114,7 +115,7 @@ namespace ALSARIA.Controls
                 // the n-th header sits over the n-th cell of each row.
                 if (selectedColumns.Any(x => x == col.Index))
                 {
-                    sb.Append(string.Format(@"<Cell ss:StyleID=""s62""><Data ss:Type=""String"">{0}</Data> </Cell>", col.Caption));
+                    sb.Append(string.Format(@"<Cell ss:StyleID=""s62""><Data ss:Type=""String"">{0}</Data> </Cell>", SecurityElement.Escape(Convert.ToString(col.Caption))));
                 }
             }
             sb.Append(@"</Row>");
@@ -133,7 +134,7 @@ namespace ALSARIA.Controls
                     // Every GridEX cell is written with style s69 and type String, using the text
                     // of its Value, whatever the underlying data is.
                     sb.Append(string.Format(@"<Cell ss:StyleID=""{0}""><Data ss:Type=""{2}"">{1}</Data></Cell>
-", @"s69", dg.GetRow(r).Cells[col].Value.ToString(),"String"));
+", @"s69", SecurityElement.Escape(Convert.ToString(dg.GetRow(r).Cells[col].Value)),"String"));
                 }
                 sb.Append(@"</Row>");
                 sb.Append(Environment.NewLine);
@@ -229,7 +230,7 @@ namespace ALSARIA.Controls
             {
                 if (selectedColumns.Any(x => x == col.Index))
                 {
-                    sb.Append(string.Format(@"<Cell ss:StyleID=""s62""><Data ss:Type=""String"">{0}</Data> </Cell>", col.HeaderText));
+                    sb.Append(string.Format(@"<Cell ss:StyleID=""s62""><Data ss:Type=""String"">{0}</Data> </Cell>", SecurityElement.Escape(Convert.ToString(col.HeaderText))));
                 }
             }
             sb.Append(@"</Row>");
@@ -242,10 +243,10 @@ namespace ALSARIA.Controls
 ");
                 foreach (int col in selectedColumns)
                 {
-                    // Numeric columns get Data type Number and all others String. The raw Value
-                    // goes through string.Format, so a null cell becomes empty text.
+                    // Numeric columns get Data type Number and all others String. The Value is
+                    // converted to escaped text, so a null cell becomes empty text.
                     sb.Append(string.Format(@"<Cell ss:StyleID=""{0}""><Data ss:Type=""{2}"">{1}</Data></Cell>
-", (IsDecimal(dg.Columns[col].ValueType) || IsInteger(dg.Columns[col].ValueType)) ? @"s69" : @"s69", dg[col,r].Value, (IsDecimal(dg.Columns[col].ValueType) ? "Number" : (IsInteger(dg.Columns[col].ValueType) ? "Number" : "String"))));
+", (IsDecimal(dg.Columns[col].ValueType) || IsInteger(dg.Columns[col].ValueType)) ? @"s69" : @"s69", SecurityElement.Escape(Convert.ToString(dg[col,r].Value)), (IsDecimal(dg.Columns[col].ValueType) ? "Number" : (IsInteger(dg.Columns[col].ValueType) ? "Number" : "String"))));
                 }
                 sb.Append(@"</Row>");
                 sb.Append(Environment.NewLine);
