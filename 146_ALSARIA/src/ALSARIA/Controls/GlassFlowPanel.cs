@@ -58,9 +58,10 @@ namespace ALSARIA.Controls
             Rectangle gradientRect = new Rectangle(0, 0, this.Width, this.Height);
             // Reads Parent.BackColor on every paint, so the panel must have a parent whenever it
             // is drawn; FromArgb forces alpha 255 on one end and 0 on the other.
-            LinearGradientBrush myBrush = new LinearGradientBrush(gradientRect, Color.FromArgb(255, Parent.BackColor), Color.FromArgb(0, Color.Transparent), GradientAngle);
-
-            e.Graphics.FillRectangle(myBrush, gradientRect);
+            using (LinearGradientBrush myBrush = new LinearGradientBrush(gradientRect, Color.FromArgb(255, Parent.BackColor), Color.FromArgb(0, Color.Transparent), GradientAngle))
+            {
+                e.Graphics.FillRectangle(myBrush, gradientRect);
+            }
             base.OnPaint(e);
         }
         #endregion
