@@ -35,6 +35,7 @@ namespace ALSARIA.Controls
 			rect1 = new Rectangle(-1, -1, base.Width + 1, base.Height + 1);
 			linGrBrush = new LinearGradientBrush(rect1, Color.FromArgb(255, base.Parent.BackColor), Color.FromArgb(0, Color.Transparent), GradientAngle);
 			e.Graphics.FillRectangle(linGrBrush, rect1);
+			linGrBrush.Dispose();
 			base.OnPaint(e);
 		}
 	}
