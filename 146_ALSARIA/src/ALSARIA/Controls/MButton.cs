@@ -92,8 +92,8 @@ namespace ALSARIA.Controls
 		public Image Image { get; set; }
 
 		/// <summary>
-		/// The attribute only tells the designer what to assume. The constructor never assigns this
-		/// property, so an unset value takes the default branch in OnPaint.
+		/// The attribute tells the designer what to assume. The constructor assigns the same value,
+		/// so an unset property takes the MiddleRight branch in OnPaint.
 		/// </summary>
 		[DefaultValue(typeof(ContentAlignment), "MiddleRight")]
 		public ContentAlignment TextAlign { get; set; }
@@ -149,6 +149,7 @@ namespace ALSARIA.Controls
 			DisableBrush = new SolidBrush(Color.FromArgb(50, Color.DimGray));
 			shortcutFont = new Font("Verdana", 8f, FontStyle.Regular);
 			textFont = new Font("Verdana", 10f, FontStyle.Bold);
+			TextAlign = ContentAlignment.MiddleRight;
 		}
 
 		private SizeF _sf_Size()
@@ -173,11 +174,14 @@ namespace ALSARIA.Controls
 
 		protected override void OnForeColorChanged(EventArgs e)
 		{
+			BlackBrush.Dispose();
 			BlackBrush = new SolidBrush(ForeColor);
 			// The halo is black for bright foregrounds (brightness above 0.3) and white otherwise,
 			// so it contrasts with the text. The constructor's halo brushes are always white.
 			Color color = ((ForeColor.GetBrightness() > 0.3f) ? Color.Black : Color.White);
+			TextShadowBrush.Dispose();
 			TextShadowBrush = new SolidBrush(Color.FromArgb(40, color));
+			TextLiteShadowBrush.Dispose();
 			TextLiteShadowBrush = new SolidBrush(Color.FromArgb(70, color));
 			base.OnForeColorChanged(e);
 		}
@@ -277,7 +281,10 @@ namespace ALSARIA.Controls
 				else
 				{
 					// A greyscale copy of the image is built on every disabled paint.
-					g.DrawImage(GetGrayScaleImage((Bitmap)Image), base.Width - Image.Width - 5, y_coord - Image.Height / 2, Image.Width, Image.Height);
+					using (Image grayImage = GetGrayScaleImage((Bitmap)Image))
+					{
+						g.DrawImage(grayImage, base.Width - Image.Width - 5, y_coord - Image.Height / 2, Image.Width, Image.Height);
+					}
 				}
 			}
 		}
@@ -342,11 +349,14 @@ namespace ALSARIA.Controls
 
 		protected override void OnEnabledChanged(EventArgs e)
 		{
-			// Only the disabling direction is handled. When the button is re-enabled, Status stays
-			// Disable until a focus or mouse event changes it.
+			// When the button is re-enabled, Status returns to Focused or Normal.
 			if (!base.Enabled)
 			{
 				Status = ButtonStates.Disable;
+			}
+			else
+			{
+				Status = Focused ? ButtonStates.Focused : ButtonStates.Normal;
 			}
 			base.OnEnabledChanged(e);
 		}
@@ -360,18 +370,18 @@ namespace ALSARIA.Controls
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
 			// Down and Up send Tab and Shift+Tab to move focus, and Right focuses the parent.
-			// Returning false leaves the key unhandled for later processing.
+			// Down and Up are reported as handled; Right returns false and leaves the key unhandled.
 			if (keyData == Keys.Down)
 			{
 				SendKeys.Send("{TAB}");
 				keyData = Keys.None;
-				return false;
+				return true;
 			}
 			if (keyData == Keys.Up)
 			{
 				SendKeys.Send("+{TAB}");
 				keyData = Keys.None;
-				return false;
+				return true;
 			}
 			if (keyData == Keys.Right)
 			{
