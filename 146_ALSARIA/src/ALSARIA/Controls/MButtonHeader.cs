@@ -73,6 +73,11 @@ namespace ALSARIA.Controls
             set { textAlign = value; }
         }
 
+        private bool ShouldSerializeTextAlign()
+        {
+            return textAlign != default(ContentAlignment);
+        }
+
 
         /// <summary>
         /// Set the button state.
@@ -185,6 +190,9 @@ namespace ALSARIA.Controls
         /// </summary>
         protected override void OnForeColorChanged(EventArgs e)
         {
+            if (foreGround != null) foreGround.Dispose();
+            if (alphaForeBrushDark != null) alphaForeBrushDark.Dispose();
+            if (alphaForeBrushLight != null) alphaForeBrushLight.Dispose();
             foreGround = new SolidBrush(ForeColor);
             Color textShadowColor = ForeColor.GetBrightness() > 0.3 ? Color.Black : Color.White;
             alphaForeBrushDark = new SolidBrush(Color.FromArgb(40, textShadowColor));
@@ -240,6 +248,7 @@ namespace ALSARIA.Controls
                 // bottom as a sheen, then a DodgerBlue outline.
                 case ButtonStates.Focused:
                     G.FillPath(focusBrush, graphicsPath);
+                    if (linearGradientBrush != null) linearGradientBrush.Dispose();
                     linearGradientBrush = new LinearGradientBrush(new Rectangle(0, 0, Width, Height), Color.FromArgb(150, Color.White), Color.FromArgb(0, Color.White), LinearGradientMode.Vertical);
                     G.FillPath(linearGradientBrush, graphicsPath);
                     G.DrawPath(Pens.DodgerBlue, graphicsPath);
@@ -310,7 +319,10 @@ namespace ALSARIA.Controls
                 else
                 {
                     //draw disabled mode
-                    G.DrawImage(ConvertToGrayscale((Bitmap)Image.Clone()), 5, 5, Image.Width, Image.Height);
+                    using (Image grayImage = ConvertToGrayscale((Bitmap)Image.Clone()))
+                    {
+                        G.DrawImage(grayImage, 5, 5, Image.Width, Image.Height);
+                    }
                     G.DrawImage(ALSARIA.Resource.Images.Png(ALSARIA.Resource.ImageType.IconLockClosedGray_16), Width - 15, 5, 16, 16);
                 }
             }
@@ -376,6 +388,7 @@ namespace ALSARIA.Controls
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
+            if (graphicsPath != null) graphicsPath.Dispose();
             graphicsPath = DrawRoundRect(0, 0, Width, Height, 5);
             centerControlX = Width / 2;
             centerControlY = Height / 2;
