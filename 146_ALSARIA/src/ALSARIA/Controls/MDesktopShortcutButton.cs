@@ -184,6 +184,9 @@ namespace ALSARIA.Controls
         /// </summary>
         protected override void OnForeColorChanged(EventArgs e)
         {
+            foreGround.Dispose();
+            alphaForeBrushDark.Dispose();
+            alphaForeBrushLight.Dispose();
             foreGround = new SolidBrush(ForeColor);
             Color textShadowColor = ForeColor.GetBrightness() > 0.3 ? Color.Black : Color.White;
             alphaForeBrushDark = new SolidBrush(Color.FromArgb(40, textShadowColor));
@@ -238,7 +241,10 @@ namespace ALSARIA.Controls
                 else
                 {
                     //draw disabled mode 
-                    G.DrawImage(ConvertToGrayscale((Bitmap)Image.Clone()), centerX - (Image.Width / 2), 5, Image.Width, Image.Height);
+                    using (Image grayImage = ConvertToGrayscale((Bitmap)Image.Clone()))
+                    {
+                        G.DrawImage(grayImage, centerX - (Image.Width / 2), 5, Image.Width, Image.Height);
+                    }
                 }
             }
         }
@@ -293,7 +299,9 @@ namespace ALSARIA.Controls
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
+            if (buttonPath != null) buttonPath.Dispose();
             buttonPath = DrawRoundRect(1, 1, Width - 3, Height - 3, 5);
+            textRectangle = new RectangleF(0, 22, Width, Height - 22);
             // Integer division, so Width 81 gives 40. centerX is 0 until the first resize.
             centerX = Width / 2;
             centerY = Height / 2;
