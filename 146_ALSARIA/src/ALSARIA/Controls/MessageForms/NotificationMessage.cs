@@ -35,9 +35,10 @@ namespace ALSARIA.Controls.MessageForms
         private static string _Message;
         private static string _Title;
         /// <summary>
-        /// One instance shared by every call. It is created on the first thread that shows it and
-        /// reused afterwards, because a form closed from ShowDialog is not disposed.
+        /// One instance per showing thread. It is created on the thread that shows it, so each
+        /// popup is owned by the thread that runs its dialog.
         /// </summary>
+        [ThreadStatic]
         private static NotificationMessage _NotificationMessage;
         private Form _MessageBox;
 
@@ -48,10 +49,10 @@ namespace ALSARIA.Controls.MessageForms
 
             this.DoubleBuffered = true;
 
-            // Uses only the working area's size. For example, a 278x122 form in a 1920x1040
-            // working area is placed at (1642, 918).
-            this.Location = new Point((Screen.PrimaryScreen.WorkingArea.Width - this.Width),
-                (Screen.PrimaryScreen.WorkingArea.Height - this.Height));
+            // Uses the working area's bottom-right corner. For example, a 278x122 form in a 1920x1040
+            // working area at the origin is placed at (1642, 918).
+            this.Location = new Point((Screen.PrimaryScreen.WorkingArea.Right - this.Width),
+                (Screen.PrimaryScreen.WorkingArea.Bottom - this.Height));
             this.TimerHide = new System.Windows.Forms.Timer();
         }
         #endregion
