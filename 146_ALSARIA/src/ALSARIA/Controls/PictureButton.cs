@@ -60,6 +60,8 @@ public class PictureButton : Button
     {
         int _width = this.Width;
         int _height = this.Height;
+        if (_width <= 0 || _height <= 0)
+            return;
         Bitmap _bitmap = new Bitmap(_width, _height);
         Graphics _graphic = Graphics.FromImage(_bitmap);
         _graphic.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
@@ -162,18 +164,25 @@ public class PictureButton : Button
             _graphic.DrawString(TextShortcutKey, _fontTextShortcutKey, _sbgr4, _loc_x - 1, _loc_y - 1);
 
             _graphic.DrawString(TextShortcutKey, _fontTextShortcutKey, _sbgr4, _loc_x - 2, _loc_y);
-            _graphic.DrawString(TextShortcutKey, _fontTextShortcutKey, _sbgr4, _loc_x, _loc_y - 1);
-            _graphic.DrawString(TextShortcutKey, _fontTextShortcutKey, _sbgr4, _loc_x - 2, _loc_y - 1);
+            _graphic.DrawString(TextShortcutKey, _fontTextShortcutKey, _sbgr4, _loc_x, _loc_y - 2);
+            _graphic.DrawString(TextShortcutKey, _fontTextShortcutKey, _sbgr4, _loc_x - 2, _loc_y - 2);
 
             _graphic.DrawString(TextShortcutKey, _fontTextShortcutKey, _sbgr4, _loc_x - 3, _loc_y);
-            _graphic.DrawString(TextShortcutKey, _fontTextShortcutKey, _sbgr4, _loc_x, _loc_y - 1);
-            _graphic.DrawString(TextShortcutKey, _fontTextShortcutKey, _sbgr4, _loc_x - 3, _loc_y - 1);
+            _graphic.DrawString(TextShortcutKey, _fontTextShortcutKey, _sbgr4, _loc_x, _loc_y - 3);
+            _graphic.DrawString(TextShortcutKey, _fontTextShortcutKey, _sbgr4, _loc_x - 3, _loc_y - 3);
 
             _graphic.DrawString(TextShortcutKey, _fontTextShortcutKey, Brushes.White, _loc_x, _loc_y);
+
+            _sbgr1.Dispose();
+            _sbgr2.Dispose();
+            _sbgr3.Dispose();
+            _sbgr4.Dispose();
+            _fontTextShortcutKey.Dispose();
         }
 
         // The highlight strip starts at x = 10 and is Width - 37 wide. With a width of 120, it
         // spans x = 10 to 93 and is 18 pixels tall.
+        _graphicsPath.Dispose();
         _graphicsPath = DrawRoundRect(10, 4, this.Width - 37, 18, 4);
         // Alpha rises from 0 on the left to 250 on the right, so the strip fades in across the
         // button.
@@ -197,6 +206,8 @@ public class PictureButton : Button
         _graphic.Dispose();
         _graphicsPath.Dispose();
         _brushTop.Dispose();
+        _brush1.Dispose();
+        _brntop2.Dispose();
     }
 
     //Round Rectangle
