@@ -61,6 +61,10 @@ namespace ALSARIA.Controls
                 if (this._form != null)
                 {
                     _form.Shown += new EventHandler(_form_Shown);
+                    if (_form.Visible)
+                    {
+                        this.BeginInvoke(new MethodInvoker(delegate { _form_Shown(_form, EventArgs.Empty); }));
+                    }
                 }
             }
             catch (Exception ex)
@@ -70,6 +74,10 @@ namespace ALSARIA.Controls
 
         void _form_Shown(object sender, EventArgs e)
         {
+            if (_createdStatus)
+            {
+                return;
+            }
             OpenEvent();
             // Set after OpenEvent because assigning SplitterDistance there raises SplitterMoved;
             // with the flag still false, that move is not written back.
