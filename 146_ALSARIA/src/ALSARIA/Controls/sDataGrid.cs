@@ -351,7 +351,9 @@ namespace ALSARIA.Controls
                     {
                         // Hidden while widths change so the grid is not drawn at each intermediate
                         // width.
-                        Hide();
+                        bool wasShown = Visible;
+                        bool hadFocus = wasShown && ContainsFocus;
+                        if (wasShown) Hide();
                         int colIndex, width;
                         foreach (SettingNameValue item in lstSetting)
                         {
@@ -378,7 +380,8 @@ namespace ALSARIA.Controls
                             {
                             }
                         }
-                        Show();
+                        if (wasShown) Show();
+                        if (hadFocus) Focus();
                     }
                 }
             }
@@ -628,18 +631,20 @@ namespace ALSARIA.Controls
             else
             {
                 ExportToExcel exp = new ExportToExcel();
-                SaveFileDialog sfd = new SaveFileDialog();
-                Form frm = FindForm();
-                // The default file name is the parent form's caption, or a fixed name when the
-                // grid is not on a form.
-                sfd.FileName = frm != null ? frm.Text : FontCatalog.taoGjo4PuZ(2840);
-                sfd.Filter = FontCatalog.taoGjo4PuZ(2852);
-                DialogResult res = sfd.ShowDialog();
-                if (res == DialogResult.OK)
+                using (SaveFileDialog sfd = new SaveFileDialog())
                 {
-                    // Exports this whole grid to the path chosen in the dialog; a cancelled dialog
-                    // writes nothing.
-                    exp.Export(this, sfd.FileName);
+                    Form frm = FindForm();
+                    // The default file name is the parent form's caption, or a fixed name when the
+                    // grid is not on a form.
+                    sfd.FileName = frm != null ? frm.Text : FontCatalog.taoGjo4PuZ(2840);
+                    sfd.Filter = FontCatalog.taoGjo4PuZ(2852);
+                    DialogResult res = sfd.ShowDialog();
+                    if (res == DialogResult.OK)
+                    {
+                        // Exports this whole grid to the path chosen in the dialog; a cancelled dialog
+                        // writes nothing.
+                        exp.Export(this, sfd.FileName);
+                    }
                 }
             }
         }
@@ -656,8 +661,8 @@ namespace ALSARIA.Controls
         }
         /// <summary>
         /// A middle click toggles a LightBlue highlight on the clicked row. Un-highlighting gives
-        /// even rows the alternating colour and odd rows the default one: row 4 gets
-        /// _alternatingBackColor and row 5 _defaultBackColor. When both are Color.Empty, the row
+        /// even rows the default colour and odd rows the alternating one: row 4 gets
+        /// _defaultBackColor and row 5 _alternatingBackColor. When both are Color.Empty, the row
         /// inherits the grid's styles again.
         /// </summary>
         protected override void OnMouseUp(MouseEventArgs e)
@@ -672,7 +677,7 @@ namespace ALSARIA.Controls
                     CurrentCell = this[myHitTest.ColumnIndex, myHitTest.RowIndex];
                 }
 
-                Rows[CurrentRow.Index].DefaultCellStyle.BackColor = Rows[CurrentRow.Index].DefaultCellStyle.BackColor == Color.LightBlue ? (CurrentRow.Index % 2 == 0 ? _alternatingBackColor : _defaultBackColor) : Color.LightBlue;
+                Rows[CurrentRow.Index].DefaultCellStyle.BackColor = Rows[CurrentRow.Index].DefaultCellStyle.BackColor == Color.LightBlue ? (CurrentRow.Index % 2 == 0 ? _defaultBackColor : _alternatingBackColor) : Color.LightBlue;
             }
             if (e.Button == System.Windows.Forms.MouseButtons.Right && ContextMenuStrip != null)
             {
@@ -828,11 +833,11 @@ namespace ALSARIA.Controls
             {
                 IsInSearchMode = false;
             }
-            else if (e.KeyCode == Keys.Enter)
+            else if (e.KeyCode == Keys.Enter && _isInSearchMode)
             {
                 // Only the flag is cleared, so the label and timer stay until the next tick sees
-                // _k below zero. The early return also skips base.OnKeyDown, so KeyDown
-                // subscribers never receive Enter.
+                // _k below zero. The found row stays current; an Enter outside a search goes on to
+                // the base handler.
                 _isInSearchMode = false;
                 return;
             }
