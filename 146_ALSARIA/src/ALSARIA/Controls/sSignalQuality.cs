@@ -23,6 +23,23 @@ namespace ALSARIA.Controls
             _Tool = new ToolTip();
             _Tool.SetToolTip(this, "درصد ضعیف تا قوی سیگنال");
         }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (_Tool != null)
+                {
+                    _Tool.Dispose();
+                    _Tool = null;
+                }
+                if (_Font != null)
+                {
+                    _Font.Dispose();
+                    _Font = null;
+                }
+            }
+            base.Dispose(disposing);
+        }
         public int SignalQuality
         {
             set
