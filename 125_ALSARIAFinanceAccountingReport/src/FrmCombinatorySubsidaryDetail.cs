@@ -183,12 +183,12 @@ namespace ALSARIA.Finance.AccountingReport
                         }
                 };
 
-                FrmSelectReport frm = new FrmSelectReport(MyReportRow.ReportType, MyReportRow);
+                using FrmSelectReport frm = new FrmSelectReport(MyReportRow.ReportType, MyReportRow);
                 if (frm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                     return;
 
                 int selectedId = frm.SelectedId;
-                FrmReportPreview frmGuaranteePrint = new FrmReportPreview(selectedId, MyReportRow);
+                using FrmReportPreview frmGuaranteePrint = new FrmReportPreview(selectedId, MyReportRow);
                 frmGuaranteePrint.ShowDialog();
             }
         }
