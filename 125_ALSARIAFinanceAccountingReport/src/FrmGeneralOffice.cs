@@ -150,14 +150,14 @@ namespace ALSARIA.Finance.AccountingReport
 
                 Details = new List<ReportSettingDetailModelView> { new ReportSettingDetailModelView{ DataSourceName = "DataSource",LstData = lstData,StructType = typeof(ALSARIA.EntityView.GeneralOfficeView)} }
             };
-            var frm = (new FrmSelectReport(lstReportSettingModelView.ReportType, lstReportSettingModelView));
+            using var frm = (new FrmSelectReport(lstReportSettingModelView.ReportType, lstReportSettingModelView));
             if (frm.ShowDialog() != DialogResult.OK)
                 return;
 
 
             int selectedId = frm.SelectedId;
 
-            var frm2 = new FrmReportPreview(selectedId, lstReportSettingModelView);
+            using var frm2 = new FrmReportPreview(selectedId, lstReportSettingModelView);
             frm2.ShowDialog();
         }
         private void btnCancel_Click(object sender, EventArgs e)
