@@ -330,11 +330,11 @@ namespace ALSARIA.Finance.AccountingReport
                 }
             };
 
-            var fSel = new FrmSelectReport(setting.ReportType, setting);
+            using var fSel = new FrmSelectReport(setting.ReportType, setting);
             if (fSel.ShowDialog() == DialogResult.OK)
             {
                 var reportid = fSel.SelectedId;
-                var rp = new FrmReportPreview(reportid, setting);
+                using var rp = new FrmReportPreview(reportid, setting);
                 rp.ShowDialog();
             }
         }
