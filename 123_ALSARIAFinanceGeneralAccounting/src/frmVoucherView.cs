@@ -838,7 +838,7 @@ namespace ALSARIA.Finance.GeneralAccounting
              };
             
 
-            var _frmSelectReport = new FrmSelectReport(parameterReport.ReportType, parameterReport);
+            using var _frmSelectReport = new FrmSelectReport(parameterReport.ReportType, parameterReport);
             // Cancelling the picker shows no report; otherwise its SelectedId chooses which report
             // the preview renders.
             if (_frmSelectReport.ShowDialog() != DialogResult.OK)
@@ -846,7 +846,7 @@ namespace ALSARIA.Finance.GeneralAccounting
 
             var id = _frmSelectReport.SelectedId;
 
-            var _frmReportPreview = new FrmReportPreview(id, parameterReport);
+            using var _frmReportPreview = new FrmReportPreview(id, parameterReport);
             _frmReportPreview.ShowDialog();
         }
         private void ReportListView_VisibleChanged(object sender, EventArgs e)
