@@ -389,6 +389,7 @@ namespace ALSARIA.TimeCard.OperationFolder
 
                 CalcAndMake();
             }
+            frm.Dispose();
         }
 
         /// <summary>
