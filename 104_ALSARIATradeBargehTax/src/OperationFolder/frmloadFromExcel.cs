@@ -442,6 +442,7 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
                     sbtnRefreshShareAccess(null, null);
                 }
             }
+            loadDlg.Dispose();
         }
 
         async Task<bool> CreateUsers()
