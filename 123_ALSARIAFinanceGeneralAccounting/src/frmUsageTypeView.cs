@@ -64,12 +64,11 @@ namespace ALSARIA.Finance.GeneralAccounting
             }
             catch (Exception Exc)
             {
+                ucGridModels = null;
                 OkErrorMessage.ShowMessage(Exc);
 
             }
-            // ucGridModels is still null here if the first load failed. An empty list keeps the
-            // grid bound. After an earlier successful load, a failed query leaves the previous
-            // list in place.
+            // ucGridModels is null here if the load failed. An empty list keeps the grid bound.
             if (ucGridModels == null)
             {
                 ucGridModels = new List<UsageTypeModelView>();
