@@ -56,8 +56,7 @@ namespace ALSARIA.Finance.GeneralAccounting
             ucToolbarProperty1.Button(ALSARIA.UserControls.ButtonType.Edit).PerformClick();
         }
         /// <summary>
-        /// If loading fails, the error is shown and the grid keeps whatever list was loaded before;
-        /// it is cleared only when nothing was ever loaded.
+        /// If loading fails, the error is shown and the grid is cleared.
         /// </summary>
         public override void RefreshDG()
         {
@@ -71,6 +70,7 @@ namespace ALSARIA.Finance.GeneralAccounting
             }
             catch (Exception ex)
             {
+                voucherSubjects = null;
                 ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
             }
 
