@@ -385,6 +385,40 @@ namespace ALSARIA.Tests
         }
 
         /// <summary>
+        /// After a search, choosing the final vouchers only (معین) reads the year again: a year of temporary vouchers
+        /// then shows nothing.
+        /// </summary>
+        [Fact]
+        public void TheProfitAndLossScreenReadsAgainWhenTheVoucherStateIsChosen()
+        {
+            const int fc = 98340;
+            using (var db = Global.GetDB())
+            {
+                db.AccountItems.AddRange(new AccountItem { ID = 98341, Code = "987", Title = "بانک", Dom_ID_Level = (int)NoeAccountItem.Kol },
+                    new AccountItem { ID = 98342, Code = "988", Title = "فروش", Dom_ID_Level = (int)NoeAccountItem.Kol });
+                db.Finance_Cycles.Add(new Finance_Cycle { ID = fc, Code = fc, Title = "1406", TarikhAz = 14060101, TarikhEla = 14061229, Serial = 1406, Dom_ID_Visible = (int)E_Visible.True });
+                db.SaveChanges();
+                Assert.True(new VoucherBll(Admin()).Add(new Voucher { FC_ID = fc, Pro_ID_VahedMali = 1, Tarikh = 14060110, Description = "فروش", Dom_ID_Vaziat = 162,
+                    VoucherItems = new List<VoucherItem> { new VoucherItem { SerialNo = 1, AI_ID_Kol = 98341, Debit = 300 }, new VoucherItem { SerialNo = 2, AI_ID_Kol = 98342, Credit = 300 } } }, db));
+            }
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            ALSARIA.Static.UserStatic.CurrentUser.Current.FC_ID = fc;
+            var form = new ALSARIA.Controls.HIAssembly().LoadFormWithAssembly("ALSARIA.Finance.AccountingReport", "ALSARIA.Finance.AccountingReport.FrmProfitCost");
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (form)
+            {
+                form.Show();
+                var grid = (ucGridJanusProperty)form.Controls.Find("ugrdData", true)[0];
+                Assert.Equal(300m, ((List<SoodZian>)grid.DataSource).Sum(r => r.Debit));
+                ((RadioButton)form.Controls.Find("rdbMoen", true)[0]).Checked = true;
+                Assert.Empty((List<SoodZian>)grid.DataSource);
+            }
+            timer.Dispose();
+            Assert.Empty(shown);
+        }
+
+        /// <summary>
         /// The account codes report opens from its menu row on the user's fiscal year, lists the kols with their
         /// turnover and remainder, and a kol opened (as its double-click does) lists its moins.
         /// </summary>
