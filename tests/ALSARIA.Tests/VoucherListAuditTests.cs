@@ -212,6 +212,28 @@ namespace ALSARIA.Tests
             }
         }
 
+        /// <summary>After a group delete run the group delete dialog's delete button can be pressed again.</summary>
+        [Fact]
+        public void TheGroupDeleteButtonIsEnabledAgainAfterARun()
+        {
+            var ids = Vouchers(991510, (1, 14030105, 900));
+            var shown = new List<string>();
+            var timer = Driver(shown);
+            try
+            {
+                using (var dlg = new frmVoucherDeleteGroup(ids.Select(id => new IDCodeTitleView { ID = id, Code = 1 }).ToList()))
+                {
+                    dlg.Show();
+                    var delete = Inner<ucToolbarProperty>(dlg, "ucToolbarProperty1").Button(ButtonType.Delete);
+                    delete.PerformClick();
+                    Assert.True(Until(() => Settled(dlg)));
+                    Assert.True(Until(() => delete.Enabled, 10));
+                }
+            }
+            finally { timer.Dispose(); }
+            Assert.Equal(new[] { nameof(OkMessage) }, shown);
+        }
+
         /// <summary>
         /// The list's current voucher is finalised (ثبت قطعی) and returned to its first state by the upper toolbar's
         /// buttons, and its links to its source documents are cut by the lower toolbar's disconnect button (the voucher stays).
