@@ -289,7 +289,7 @@ namespace ALSARIA.Trade.RealEstate
         private void btnPrint_Click(object sender, EventArgs e)
         {
             // Printing is refused only while in Add mode with no loaded ID. After a delete the
-            // form switches to Add mode with a new Estate, so this guard also blocks printing the
+            // form switches to Add mode with no listing, so this guard also blocks printing the
             // deleted listing.
             if ((MyObject == null || MyObject.ID <= 0) && this.ActionType == FormActionType.Add)
             {
@@ -458,13 +458,12 @@ namespace ALSARIA.Trade.RealEstate
                                 #region MyRegion
                                 // After a successful delete, the form is reset in place to an
                                 // empty Add state. Custom fields are cleared and reloaded,
-                                // MyObject is replaced, the code is blanked, the status is
+                                // MyObject is cleared, the code is blanked, the status is
                                 // restored and the date is set to today.
                                 this.J0nFAl8iRj = new List<EstateProperty>();
-                                cmbValueSelectionChanged(null, null);
-
-                                this.MyObject = new Estate();
                                 this.ActionType = FormActionType.Add;
+                                this.MyObject = null;
+                                cmbValueSelectionChanged(null, null);
 
                                 this.ucAutoCode.txtCode.Text = "";
                                 this.pTsaKO7kDT.SelectedValue = StatusID;
