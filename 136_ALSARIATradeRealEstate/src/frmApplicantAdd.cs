@@ -320,6 +320,7 @@ namespace ALSARIA.Trade.RealEstate
             frmEstateVisitAdd frm = new frmEstateVisitAdd(false);
             frm.SetEstate_ID(MyObject.ID);
             frm.ShowDialog();
+            frm.Dispose();
             LoadVisits();
             if (tabControl.SelectedTab != tabPageVisits)
             {
@@ -333,7 +334,10 @@ namespace ALSARIA.Trade.RealEstate
         /// </summary>
         void EditVisit_Click(object sender, EventArgs b)
         {
-
+            if (gridVisits.DataSource == null || gridVisits.CurrentRow() == null)
+            {
+                return;
+            }
             int ID = ALSARIA.Utility.Types.ToInt(
                 gridVisits.GetCurrentCode("ID"));
             int rowindex = gridVisits.CurrentRowIndex();
@@ -349,6 +353,7 @@ namespace ALSARIA.Trade.RealEstate
                 LoadVisits();
                 gridVisits.MoveToRowIndex(rowindex);
             }
+            frm.Dispose();
         }
 
 
@@ -650,16 +655,19 @@ namespace ALSARIA.Trade.RealEstate
                 ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage("قبل از چاپ، باید از ذخیره اطلاعات، اطمینان حاصل کنید.");
                 return;
             }
-            FrmSelectReport frm = new FrmSelectReport(ALSARIA.Enums.ReportType.Estate);
-            if (frm.ShowDialog() != DialogResult.OK)
+            int reportId;
+            using (FrmSelectReport frm = new FrmSelectReport(ALSARIA.Enums.ReportType.Estate))
             {
-                return;
+                if (frm.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                reportId = frm.SelectedId;
             }
-            int reportId = frm.SelectedId;
             Dictionary<string, object> par = new Dictionary<string, object>();
             par.Add("Estate_ID", MyObject.ID);
-            FrmReportPreview frm1 = new FrmReportPreview(reportId, null, "", par);
-            frm1.ShowDialog();
+            using (FrmReportPreview frm1 = new FrmReportPreview(reportId, null, "", par))
+                frm1.ShowDialog();
         }
         /// <summary>
         /// Closing returns Cancel, so a caller that checks for OK does not refresh.
