@@ -110,7 +110,9 @@ public class StoreDocumentDraftBll : BLL
     public bool Add(StoreDocument entity, HesabdariDBDataContext db)
     {
         new Authentication_BLL.SystemActivationBll(CurrentUser).IsActiveStoreSystem(db);
-        new StoreDocumentReceptionBll(CurrentUser).CheckFormField(entity, false, db);
+        var check = new StoreDocumentReceptionBll(CurrentUser);
+        if (!check.CheckFormField(entity, false, db))
+            throw new HiException(check.LastOperationResult);
         CheckLicenceCap(db);
         CheckCycleAndCode(entity, 0, db);
         if (entity.ID == 0)
@@ -158,6 +160,11 @@ public class StoreDocumentDraftBll : BLL
         if (stockTaking != null)
         {
             res.FarsiMessage = $"این سند موجودی انبار به شماره کد {stockTaking.Code} تا تاریخ {stockTaking.ToDate} را تحت تاثیر قرار داده است و حذف آن امکان پذیر نمی باشد";
+            throw new HiException(res);
+        }
+        if (!_dal.Exists(id, db))
+        {
+            res.FarsiMessage = FarsiMessages.NoRecordFound;
             throw new HiException(res);
         }
         var refBll = new StoreDocumentItemRefrenceIdBll(CurrentUser);
