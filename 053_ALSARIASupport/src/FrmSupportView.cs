@@ -77,6 +77,7 @@ namespace ALSARIA.Support
             catch (Exception ex)
             {
                 OkErrorMessage.ShowMessage(ex);
+                ds = null;
             }
             if (ds == null)
                 ds = new List<SupportView>();
