@@ -77,6 +77,7 @@ namespace ALSARIA.ManagmentJob
             catch (Exception ex)
             {
                 OkErrorMessage.ShowMessage(ex);
+                ActionList = null;
             }
             if (ActionList == null)
                 ActionList = new List<FollowActionView>();
