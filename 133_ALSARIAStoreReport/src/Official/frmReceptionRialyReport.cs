@@ -188,6 +188,7 @@ namespace ALSARIA.Store.Report.Official
 
             var frm = new frmGoodsKardexReport(ucFinance_CycleProperty1.SelectedValue.ToInt(), v.Kal_ID, v.Dom_ID_Restoration, ucStoreFilterLevels1.GetFilter().TarikhEla);
             frm.ShowDialog();
+            frm.Dispose();
 
 
         }
