@@ -230,6 +230,7 @@ namespace ALSARIA.Store.Report.Official
             var model = (VaredehSaderehReportView)(ucGrid.CurrentRow());
             frmGoodsKardexReport frm = new frmGoodsKardexReport(Types.ToInt(ucFinanceCycle.SelectedValue) , model.Kal_ID ,model.Dom_ID_Restoration , ucFilterLevels.GetFilter().TarikhEla);
             frm.ShowDialog();
+            frm.Dispose();
             #endregion
         }
 
