@@ -162,6 +162,7 @@ namespace ALSARIA.Store.Report.Official
             {
                 Toolbar.Button(ButtonType.RefreshView).PerformClick();
             }
+            openForm?.Dispose();
         }
 
         void InitializeReportHeader()
