@@ -148,6 +148,7 @@ namespace ALSARIA.Store.Report.Official
             {
                 ToolbarButtons.Button(ButtonType.Report).PerformClick();
             }
+            frm?.Dispose();
         }
         void RadioButtonsCheckedChange()
         {
