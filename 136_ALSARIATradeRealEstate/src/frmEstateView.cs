@@ -114,6 +114,7 @@ namespace ALSARIA.Trade.RealEstate
             {
                 RefreshGrid();
             }
+            frm.Dispose();
         }
         void ucToolbar_Edit(object sender, EventArgs e)
         {
@@ -133,7 +134,7 @@ namespace ALSARIA.Trade.RealEstate
                 RefreshGrid();
                 ucGridEstate.MoveToRowIndex(rowIndex);
             }
-
+            frm.Dispose();
         }
         void ucToolbar_Delete(object sender, EventArgs e)
         {
