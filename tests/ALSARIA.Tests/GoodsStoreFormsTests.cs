@@ -505,6 +505,45 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void A_store_receipt_moved_to_another_day_and_hour_in_frmStoreDocumentReceptionAdd_stores_its_hour_and_sort_key()
+        {
+            var user = User();
+            var doc = new StoreDocument
+            {
+                FC_ID = 1, Pro_ID_VahedMali = 1, Pro_ID_Anbar = NewStore("انبار 98043"), Dom_ID_RowType = (int)StoreDocumentRowType.حواله_دست_چهارم, Tarikh = 14050920, Saat = 1030,
+                StoreDocumentItems = new List<StoreDocumentItem> { new StoreDocumentItem { Kal_ID = NewGoods("98043", "کالای 98043"), Pro_ID_Unit = NewUnit("واحد 98043"), Dom_ID_Restoration = (int)KalaRestorationCodeType.UnUsed, Quantity = 5, Price = 20000 } }
+            };
+            int id = Save(doc, false, (int)StoreReceiptType.PurchaseReceipt);
+            using (var frm = new frmStoreDocumentReceptionAdd(id, FormActionType.EditPreview))
+            {
+                // the save button's edit of the loaded document, moved to a later day and hour
+                frm.MyObject.Tarikh = 14050925;
+                frm.MyObject.Saat = 1415;
+                using (var db = Global.GetDB())
+                using (var tx = db.Database.BeginTransaction())
+                {
+                    Assert.True(new ALSARIA.Store.Document_BLL.StoreDocumentReceptionBll(user).Update(frm.MyObject, db));
+                    tx.Commit();
+                }
+            }
+            using (var db = Global.GetDB())
+                Assert.Equal((1415, 140509251415L), db.StoreDocuments.Where(d => d.ID == id).AsEnumerable().Select(d => (d.Saat, d.TarikhSaatKey)).Single());
+        }
+
+        [Fact]
+        public void A_store_receipt_with_no_warehouse_is_refused()
+        {
+            var doc = new StoreDocument
+            {
+                FC_ID = 1, Pro_ID_VahedMali = 1, Pro_ID_Anbar = 0, Dom_ID_RowType = (int)StoreDocumentRowType.Manual, Tarikh = 14050920, Saat = 1030, Description = "رسید 98044",
+                StoreDocumentItems = new List<StoreDocumentItem> { new StoreDocumentItem { Kal_ID = NewGoods("98044", "کالای 98044"), Pro_ID_Unit = NewUnit("واحد 98044"), Dom_ID_Restoration = (int)KalaRestorationCodeType.UnUsed, Quantity = 5, Price = 20000 } }
+            };
+            Assert.Equal("انبار تعریف نشده است", Assert.Throws<HiException>(() => Save(doc, false, (int)StoreReceiptType.PurchaseReceipt)).Message);
+            using (var db = Global.GetDB())
+                Assert.False(db.StoreDocuments.Any(d => d.Description == "رسید 98044"));
+        }
+
+        [Fact]
         public void TheStockTakingListStartedOnASlowMachineBindsTheLoadItsConstructorStarted()
         {
             ALSARIA.Static.UserStatic.CurrentUser = User();
