@@ -176,6 +176,36 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void F2OnTheEstateListOpensTheSelectedEstateForEditOnce()
+        {
+            var user = Admin();
+            var estate = new Estate { Dom_ID_Type = 1395, Dom_ID_Status = 1417, Fname = "مالک", Lname = "ملک 992790", Mobile = "09120992790", PriceSale = 1000000m };
+            using (var db = Global.GetDB())
+                Assert.True(new ALSARIA.Trade.RealEstate_BLL.EstateBll(user).Add(estate, new List<EstateProperty>(), db));
+            var opened = new List<FormActionType>();
+            var timer = Dialogs(new List<string>(), new Dictionary<Type, Action<Form>>
+            {
+                [typeof(ALSARIA.Trade.RealEstate.frmEstateAdd)] = f => { opened.Add(((ALSARIA.Trade.RealEstate.frmEstateAdd)f).ActionType); f.Close(); }
+            });
+            try
+            {
+                using (var list = OpenFromMenu("ALSARIA.Trade.RealEstate.frmEstateView"))
+                {
+                    list.Show();
+                    Application.DoEvents();
+                    var grid = Find<ucGridJanusProperty>(list, "ucGridEstate");
+                    Assert.True(grid.DG.MoveTo((object)((IEnumerable<ALSARIA.Trade.RealEstate_BLL.Models.EstateView>)grid.DataSource).Single(v => v.ID == estate.ID)));
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { new KeyEventArgs(Keys.F2) });
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            Assert.Equal(FormActionType.Edit, Assert.Single(opened));
+        }
+
+        [Fact]
         public void TheEstateListOpensTheSmsFormOnTheOwnersMobile()
         {
             var user = Admin();
