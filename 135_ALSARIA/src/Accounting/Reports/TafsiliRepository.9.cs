@@ -27,11 +27,12 @@ namespace Accounting.Reports
             // read twice. Rows added in between can show up in the loop.
             if(q1.Count() > 0)
             {
-                // Declared outside the loop and not reset per row, so a status value outside the
-                // four cases keeps the previous document's label (or empty on the first row).
+                // Declared outside the loop and reset per row, so a status value outside the
+                // four cases gets an empty label.
                 string f1 = string.Empty;
                 foreach(DaryaftPardakht f in q1)
                 {
+                    f1 = string.Empty;
                     switch ((VaziatBargeh)f.Dom_ID_Vaziat)
                     {
                         case VaziatBargeh.Mogheat:
@@ -81,6 +82,7 @@ namespace Accounting.Reports
                 string f2 = string.Empty;
                 foreach (DaryaftPardakht f in q2)
                 {
+                    f2 = string.Empty;
                     switch ((VaziatBargeh)f.Dom_ID_Vaziat)
                     {
                         case VaziatBargeh.Mogheat:
