@@ -32,11 +32,12 @@ namespace Accounting.Reports
             // round trips for each section.
             if (sanad.Count() > 0)
             {
-                // This is declared outside the loop, so a status value not covered by the switch
-                // keeps the previous voucher's label. For the first voucher it stays empty.
+                // This is declared outside the loop and reset for each voucher, so a status value
+                // not covered by the switch gets an empty label.
                 string s_SanadStatus = string.Empty;
                 foreach (var item in sanad)
                 {
+                    s_SanadStatus = string.Empty;
                     switch ((ALSARIA.Enums.VaziatBargeh)item.Dom_ID_Vaziat)
                     {
                         case ALSARIA.Enums.VaziatBargeh.Errored:
@@ -75,6 +76,7 @@ namespace Accounting.Reports
                 string s_SanadStatus = string.Empty;
                 foreach (var item in sanad)
                 {
+                    s_SanadStatus = string.Empty;
                     switch ((ALSARIA.Enums.VaziatBargeh)item.Dom_ID_Vaziat)
                     {
                         case ALSARIA.Enums.VaziatBargeh.Errored:
@@ -111,6 +113,7 @@ namespace Accounting.Reports
                 string s_SanadStatus = string.Empty;
                 foreach (var item in sanad)
                 {
+                    s_SanadStatus = string.Empty;
                     switch ((ALSARIA.Enums.VaziatBargeh)item.Dom_ID_Vaziat)
                     {
                         case ALSARIA.Enums.VaziatBargeh.Errored:
