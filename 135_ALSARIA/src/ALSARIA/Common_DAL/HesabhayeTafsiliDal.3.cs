@@ -29,6 +29,7 @@ namespace ALSARIA.Common_DAL
                 string VaziatTitle = string.Empty;
                 foreach (var item in query)
                 {
+                    VaziatTitle = string.Empty;
                     // Value throws InvalidOperationException when Dom_ID_Vaziat is null, so every
                     // matched slip must have a status.
                     switch ((VaziatBargeh)item.Dom_ID_Vaziat.Value)
@@ -89,6 +90,7 @@ namespace ALSARIA.Common_DAL
                 string VaziatTitle = string.Empty;
                 foreach (var item in query2)
                 {
+                    VaziatTitle = string.Empty;
                     switch ((VaziatBargeh)item.Dom_ID_Vaziat.Value)
                     {
                         case VaziatBargeh.تایید_شده:
