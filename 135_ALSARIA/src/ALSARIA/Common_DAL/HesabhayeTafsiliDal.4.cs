@@ -37,11 +37,12 @@ namespace ALSARIA.Common_DAL
             // can be listed without having been counted.
             if (sourses.Count() > 0)
             {
-                // Declared outside the loop, so a status not matched by the switch keeps the
-                // previous document's text; only the first document gets the empty string.
+                // Declared outside the loop and reset per document, so a status not matched by
+                // the switch gets the empty string.
                 string Vaziat = string.Empty;
                 foreach (var item in sourses)
                 {
+                    Vaziat = string.Empty;
                     // Value throws if Dom_ID_Vaziat is null, which stops the whole report rather
                     // than skipping the document.
                     switch ((VaziatBargeh)item.Dom_ID_Vaziat.Value)
@@ -99,11 +100,11 @@ namespace ALSARIA.Common_DAL
             // text does not show which role matched.
             if (sourses1.Count() > 0)
             {
-                // Separate from the first section's variable, so the status carry-over starts
-                // again from empty here.
+                // Separate from the first section's variable, and reset per document likewise.
                 string Vaziat = string.Empty;
                 foreach (var item in sourses1)
                 {
+                    Vaziat = string.Empty;
                     switch ((VaziatBargeh)item.Dom_ID_Vaziat.Value)
                     {
                         case VaziatBargeh.Tayid_Nashode:
@@ -157,6 +158,7 @@ namespace ALSARIA.Common_DAL
                 string Vaziat = string.Empty;
                 foreach (var item in sourses2)
                 {
+                    Vaziat = string.Empty;
                     switch ((VaziatBargeh)item.Dom_ID_Vaziat.Value)
                     {
                         case VaziatBargeh.Tayid_Nashode:
