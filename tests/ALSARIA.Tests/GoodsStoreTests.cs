@@ -131,6 +131,26 @@ namespace ALSARIA.Tests
             }
         }
 
+        [Fact]
+        public void TheGoodsPickerShowsTheStockWithTheGoodsUnitName()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            var unit = new OtherProperty { Name = "بسته ۷۱۹", Pro_ID_VahedMali = 1 };
+            int id;
+            using (var db = Global.GetDB())
+            {
+                Assert.True(new ALSARIA.Common_BLL.VahedBll(Admin()).Add(unit, db));
+                var goods = new kala { Code = "7190", Name = "نمک یددار", Pro_ID_Vahed = unit.ID, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true };
+                Assert.True(new KalaBll(Admin()).Add(goods, null, null, db));
+                id = goods.ID;
+            }
+            using (var picker = new ucKalaProperty { ShowRemind = true })
+            {
+                picker.SetKala(id);
+                Assert.Equal("0 بسته ۷۱۹", picker.lblRemind.Text);
+            }
+        }
+
         private static int NewGoods(string code, string name)
         {
             using (var db = Global.GetDB())
