@@ -38,6 +38,7 @@ namespace ALSARIA.Trade.Project.BaseFolder.PlanningProgramFolder
         {
             InitializeComponent();
             InitializeTool();
+            ForSearch = forSearch;
         }
 
         private void InitializeTool()
@@ -130,8 +131,6 @@ namespace ALSARIA.Trade.Project.BaseFolder.PlanningProgramFolder
             }
             dgList.Initialize(columns);
             dgList.DG.DoubleClick += dgList_DoubleClick;
-
-            ForSearch = ForSearch;
         }
 
         private void SelectedItemChnaged(object sender, EventArgs e)
@@ -152,25 +151,35 @@ namespace ALSARIA.Trade.Project.BaseFolder.PlanningProgramFolder
 
         public void LoadDataForDGThread()
         {
+            System.Threading.Thread current = System.Threading.Thread.CurrentThread;
             PlanningProgramBll _bll = new PlanningProgramBll(UserStatic.CurrentUser);
+            List<ALSARIA.Trade.Project_BLL.Models.PlanningProgramView> result;
             try
             {
                 using (HesabdariDBDataContext db = GetDb())
                 {
-                    lst = _bll.GetAllView(finance_CycleID, organizationID, db);
+                    result = _bll.GetAllView(finance_CycleID, organizationID, db);
                 }
             }
             catch (Exception er)
             {
                 OkErrorMessage.ShowMessage(er);
-                lst = new List<ALSARIA.Trade.Project_BLL.Models.PlanningProgramView>();
+                result = new List<ALSARIA.Trade.Project_BLL.Models.PlanningProgramView>();
             }
             try
             {
+                // Only the latest load is shown; it is taken on the UI thread, where t1 is set.
                 if (!this.Disposing)
-                    dgList.Invoke(new delVoid(FillList));
+                    dgList.Invoke(new Action(() =>
+                    {
+                        if (current != t1)
+                            return;
+                        lst = result;
+                        FillList();
+                    }));
             }
             catch (InvalidOperationException) { }
+            catch (System.Threading.ThreadInterruptedException) { }
         }
         int finance_CycleID;
         int organizationID;
