@@ -357,7 +357,7 @@ namespace ALSARIA.Trade.Project.OperationFolder.ProjectCostFolder
             if (lstTemp == null)
                 return;
 
-            lstTemp2 = lstTemp.ToList();
+            lstTemp2 = lstTemp.Where(a => a.Vaziat != 101).ToList();
             if (cbMablagh.Checked)
             {
                 lstTemp2 = lstTemp2.Where(a => a.JamKala >= txtMablaghMinFilter.DecimalValue).ToList();
@@ -489,7 +489,7 @@ namespace ALSARIA.Trade.Project.OperationFolder.ProjectCostFolder
             this.tlpMablagh.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 130F));
             this.tlpMablagh.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
             this.tlpMablagh.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 130F));
-            this.tlpMablagh.Controls.Add(this.txtMablaghMinFilter, 0, 0);
+            this.tlpMablagh.Controls.Add(this.txtMablaghMinFilter, 1, 0);
             this.tlpMablagh.Controls.Add(this.lblMablaghTa, 2, 0);
             this.tlpMablagh.Controls.Add(this.cbMablagh, 0, 0);
             this.tlpMablagh.Controls.Add(this.txtMablaghMaxFilter, 3, 0);
