@@ -315,10 +315,10 @@ namespace ALSARIA.Trade.Project.OperationFolder.ProjectCostFolder
 
         private void frmProjectCostBillList_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (this.ThreadForDAta != null && !this.CloseFormByUser)
+            if (this.ThreadForSearch != null && this.ThreadForSearch.IsAlive && !this.CloseFormByUser)
             {
                 if (YesNoMessage.ShowMessage(ConstMessages.Warning_ThreadIsRunningForDataGridView, ConstMessages.ConstCaption_Suwal) == DialogResult.Yes)
-                    this.ThreadForDAta.Interrupt();
+                    this.ThreadForSearch.Interrupt();
                 else
                     e.Cancel = true;
             }
