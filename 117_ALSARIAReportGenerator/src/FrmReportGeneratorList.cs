@@ -446,6 +446,10 @@ public partial class FrmReportGeneratorList : frmBaseView
         {
             attachment = blReportGenerator.GetByID(num, db);
         }
+        if (attachment == null)
+        {
+            return;
+        }
         // Reports whose Dom_ID is 766 open FrmReportDesigner modally with the parameter values
         // collected above. Every other report opens FrmReportDesignerStimul modelessly, and the
         // collected values are not passed to it.
