@@ -130,8 +130,9 @@ namespace ALSARIA.ReportGenerator
                 {
                     try
                     {
-                        using (MemoryStream ms = new MemoryStream(Defaultlogo, 0, Defaultlogo.Length))
+                        MemoryStream ms = new MemoryStream(Defaultlogo, 0, Defaultlogo.Length);
                         {
+                            // The stream stays open for the image.
                             defaultlogo = Image.FromStream(ms, true);
                         }
                     }
