@@ -247,6 +247,7 @@ namespace ALSARIA.Finance.VoucherTemplate
                     MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.Messages.a3Ef4TEjw9(5626));
                     continue;
                 }
+                bool imported = true;
                 frmDownload = new FrmDownload();
                 // The callback runs after the file has downloaded. It decrypts, parses and stores
                 // that one template.
@@ -254,10 +255,13 @@ namespace ALSARIA.Finance.VoucherTemplate
                 {
                     if (!ImportTemplate(template.Title, template.Guid, template.Dom_ID, string.Concat(Application.StartupPath, fileName)))
                     {
+                        imported = false;
                         MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.Messages.a3Ef4TEjw9(5626));
                     }
                 });
-                if (frmDownload.ShowDialog() != DialogResult.OK)
+                DialogResult dr = frmDownload.ShowDialog();
+                frmDownload.Dispose();
+                if (dr != DialogResult.OK || !imported)
                     return;
             }
 
