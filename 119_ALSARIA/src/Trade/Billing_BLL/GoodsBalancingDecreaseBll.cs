@@ -34,7 +34,7 @@ namespace ALSARIA.Trade.Billing_BLL
     {
         private GoodsBalancingDecreaseDal _GoodsBalancingDecreaseDal;
         public GoodsBalancingDecreaseBll(CurrentUserView currentUser)
-            : base(currentUser, NoeBargeh.Taviniye)
+            : base(currentUser, NoeBargeh.TaviniyeKamAz)
         {
             _GoodsBalancingDecreaseDal = new GoodsBalancingDecreaseDal(currentUser);
         }
