@@ -561,9 +561,9 @@ public partial class frmDeductionProjectAdd : frmBaseNew
     {
         if (Items != null && Items.Any() && !forEdit)
         {
-            if (MessageForms.YesNoMessage.ShowMessage(@"آیا بازهم مایل به خروج هستید. تغییر احتمالی در سند فعلی ذخیره نخواهد شد", "") == System.Windows.Forms.DialogResult.Yes)
+            if (MessageForms.YesNoMessage.ShowMessage(@"آیا بازهم مایل به خروج هستید. تغییر احتمالی در سند فعلی ذخیره نخواهد شد", "") != System.Windows.Forms.DialogResult.Yes)
             {
-                toolBar.Button(ButtonType.Save).PerformClick();
+                e.Cancel = true;
             }
         }
     }
