@@ -151,5 +151,19 @@ namespace ALSARIA.Tests
             using (var db = Global.GetDB())
                 Assert.Equal(2d, Assert.Single(db.BargehDetails.Where(d => d.Bar_ID == slip.ID).ToList()).Tedad);
         }
+
+        /// <summary>Balancing increase slips saved with no code take the next codes of their kind, one after the other.</summary>
+        [Fact]
+        public void Balancing_increase_slips_saved_without_a_code_get_successive_codes()
+        {
+            var user = Admin();
+            int kalId = Setup(user, 97703);
+            var bll = new GoodsBalancingIncreaseBll(user);
+            var slips = new[] { new Bargeh { FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050903, Taf_ID_Moshtari = 97703 }, new Bargeh { FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050903, Taf_ID_Moshtari = 97703 } };
+            using (var db = Global.GetDB())
+                foreach (var slip in slips)
+                    Assert.True(bll.Add(slip, new List<BargehDetail> { new BargehDetail { Kal_ID = kalId, Pro_ID_Anbar = 97703, Tedad = 1, Mablagh = 5000, Pro_ID_Unit = 1 } }, db));
+            Assert.Equal(slips[0].Code + 1, slips[1].Code);
+        }
     }
 }

@@ -465,6 +465,39 @@ namespace ALSARIA.Tests
             }
         }
 
+        /// <summary>A new additions slip with rows, closed: "leave without saving?" answered no keeps it open, yes closes it.</summary>
+        [Fact]
+        public void ClosingANewAdditionSlipWithRowsLeavesOnlyWhenTheUserSaysYes()
+        {
+            Admin();
+            var answer = System.Windows.Forms.DialogResult.No;
+            var asked = 0;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in System.Windows.Forms.Application.OpenForms.OfType<ALSARIA.Controls.MessageForms.MessageFormBase>().ToList())
+                {
+                    asked += msg is ALSARIA.Controls.MessageForms.YesNoMessage ? 1 : 0;
+                    msg.DialogResult = answer;
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            var hi = new ALSARIA.Controls.HIAssembly();
+            using (var frm = (ALSARIA.Trade.Project.OperationFolder.AdditionProjectFolder.frmAdditionProjectAdd)hi.LoadFormWithAssembly("ALSARIA.Trade.Project.OperationFolder.AdditionProjectFolder", "ALSARIA.Trade.Project.OperationFolder.AdditionProjectFolder.frmAdditionProjectAdd", false))
+            {
+                frm.Show();
+                frm.MyObject = new Bargeh { FC_ID = 1, Pro_ID_VahedMali = 1, BargehDetails = new List<BargehDetail> { new BargehDetail { Tedad = 1, Meghdar1 = 1, Meghdar2 = 1, Dom_ID_Noe = 666 } } };
+                frm.Close();
+                Assert.True(frm.Visible);
+                answer = System.Windows.Forms.DialogResult.Yes;
+                frm.Close();
+                Assert.False(frm.Visible);
+            }
+            timer.Dispose();
+            Assert.Equal(2, asked);
+        }
+
         [Fact]
         public void GoodsOutOfAProjectAreSavedAsItsDeductionSlipAndReadBackInItsMenuRowForm()
         {
