@@ -102,6 +102,11 @@ namespace ALSARIA.Common_BLL
                 res.FarsiMessage = FarsiMessages.NoRecordFound;
                 throw new HiException(res);
             }
+            if (entity.Code != 0 && _dataAccess.FindByCode(entity.Code, db) is OtherProperty same && same.ID != entity.ID)
+            {
+                res.FarsiMessage = FarsiMessages.CodeTekrariAst;
+                throw new HiException(res);
+            }
             entity.Dom_ID = 502;
             _dataAccess.UpdateProperty(entity, db);
             res.FarsiMessage = FarsiMessages.RecordUpdated;
