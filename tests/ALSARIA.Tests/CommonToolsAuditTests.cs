@@ -316,6 +316,41 @@ namespace ALSARIA.Tests
             }
             finally { timer.Dispose(); }
         }
+        /// <summary>Phonebook groups: a user holding only the add right neither edits nor deletes a group.</summary>
+        [Fact]
+        public void APhonebookGroupIsNotEditedOrDeletedWithOnlyTheAddRight()
+        {
+            var admin = Admin();
+            var clerk = new CurrentUserView { ID = 988201, Name = "clerk988", IsAdmin = false, Current = admin.Current };
+            var group = new PhonebookGroup { Name = "گروه تلفن 9882" };
+            using (var db = Global.GetDB())
+            {
+                db.Mahdoodiats.Add(new Mahdoodiat { Kar_ID = clerk.ID, Amaliat_ID = (int)B_PHONEBOOK.Add, IsAllowed = true });
+                db.SaveChanges();
+                Assert.True(new ALSARIA.Common_BLL.GroohPhonebookBll(admin).Add(group, db));
+            }
+            using (var db = Global.GetDB())
+            {
+                Assert.False(new ALSARIA.Common_BLL.GroohPhonebookBll(clerk).Update(new PhonebookGroup { ID = group.ID, Code = group.Code, Name = "گروه تلفن 9883" }, db));
+                Assert.False(new ALSARIA.Common_BLL.GroohPhonebookBll(clerk).Delete(group.ID, db));
+            }
+            using (var db = Global.GetDB())
+                Assert.Equal("گروه تلفن 9882", db.PhonebookGroups.Single(g => g.ID == group.ID).Name);
+        }
+        /// <summary>Cities (شهرستان): editing a city to the code of another city is refused, as adding one is.</summary>
+        [Fact]
+        public void ACityIsNotEditedToTheCodeOfAnotherCity()
+        {
+            var bll = new ALSARIA.Common_BLL.ShahrestanBll(Admin());
+            var first = new OtherProperty { Pro_ID = 988001, Title = "شهرستان 9881", Value = "9881" };
+            var second = new OtherProperty { Pro_ID = 988001, Title = "شهرستان 9882", Value = "9882" };
+            using (var db = Global.GetDB())
+                Assert.True(bll.Add(first, db) && bll.Add(second, db));
+            using (var db = Global.GetDB())
+                Assert.Throws<HiException>(() => bll.Update(new OtherProperty { ID = second.ID, Code = first.Code, Pro_ID = 988001, Title = "شهرستان 9882", Value = "9882" }, db));
+            using (var db = Global.GetDB())
+                Assert.Single(db.OtherProperties.Where(o => o.Dom_ID == (int)NoeRadifProperties.Shahrestan && o.Code == first.Code));
+        }
         /// <summary>
         /// Workflow transitions (وابستگی وظیفه): in its add form a step from one stage to another of a process, with the
         /// form it opens, is saved; the process picker offers only process tasks, and the transition list shows it.
