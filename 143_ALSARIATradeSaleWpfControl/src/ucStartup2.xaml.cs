@@ -277,7 +277,7 @@ namespace ALSARIA.Trade.Sale.Wpf.Control
             };
             Image img = new Image()
             {
-                Source = new BitmapImage(new Uri("650x650-3.jpg")),
+                Source = new BitmapImage(new Uri("650x650-3.jpg", UriKind.Relative)),
                 Margin = new Thickness(5),
             };
             dock.Children.Add(img);
@@ -481,28 +481,28 @@ namespace ALSARIA.Trade.Sale.Wpf.Control
                 settingListUser = new List<Setting>();
             }
 
-            Setting setting = settingListUser.FirstOrDefault(a => a.Name.ToLower() == SettingParam.Teymefactorrestooran_Takhfif.ToLower());
+            Setting setting = settingListUser.FirstOrDefault(a => a.Name.ToLower() == SettingParam.Teymefactorrestooran_SaleType.ToLower());
             if (setting != null)
             {
                 _param_TeymeFactorrestooran_SaleType = Types.ToLong(setting.Value);
             }
-            setting = settingListUser.FirstOrDefault(a => a.Name.ToLower() == SettingParam.Teymefactorrestooran_CalKind.ToLower());
+            setting = settingListUser.FirstOrDefault(a => a.Name.ToLower() == SettingParam.Teymefactorrestooran_TaxType.ToLower());
             if (setting != null)
             {
                 _param_TeymeFactorrestooran_TaxType = Types.ToLong(setting.Value);
             }
-            setting = settingListUser.FirstOrDefault(a => a.Name.ToLower() == SettingParam.Teymefactorrestooran_AvarezArzeshAfzoode.ToLower());
+            setting = settingListUser.FirstOrDefault(a => a.Name.ToLower() == SettingParam.Teymefactorrestooran_CalKind.ToLower());
             if (setting != null)
             {
                 _param_TeymeFactorrestooran_CalKind = Types.ToLong(setting.Value);
             }
-            setting = settingListUser.FirstOrDefault(a => a.Name.ToLower() == SettingParam.Teymefactorrestooran_TaxBaseIsAfterTakhfif.ToLower());
+            setting = settingListUser.FirstOrDefault(a => a.Name.ToLower() == SettingParam.Teymefactorrestooran_Takhfif.ToLower());
             if (setting != null)
             {
                 _param_TeymeFactorrestooran_Takhfif = Types.ToInt(setting.Value);
             }
 
-            setting = settingListUser.FirstOrDefault(a => a.Name.ToLower() == SettingParam.Teymefactorrestooran_TaxIsActive.ToLower());
+            setting = settingListUser.FirstOrDefault(a => a.Name.ToLower() == SettingParam.Teymefactorrestooran_TaxBaseIsAfterTakhfif.ToLower());
             if (setting != null)
             {
                 _param_TeymeFactorrestooran_TaxBaseIsAfterTakhfif = Types.ToBool(setting.Value);
