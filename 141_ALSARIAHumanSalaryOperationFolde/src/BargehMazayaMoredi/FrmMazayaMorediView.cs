@@ -108,9 +108,8 @@ namespace ALSARIA.Human.Salary.OperationFolder.BargehMazayaMoredi
                     // or description text. Any other index leaves the list unsearched.
                     case 0: _List2 = _List2.Where(x => x.Code == txtSearch.IntegerValue).ToList(); break;
                     case 1: _List2 = _List2.Where(x => x.CodeHesabTafsili == txtSearch.LongValue).ToList(); break;
-                    case 2: _List2 = _List2.Where(x => x.NameTafsili.Contains(txtSearch.Text)).ToList(); break;
-                    // Sharh may be null, so it is checked before Contains; NameTafsili has no such
-                    // check.
+                    case 2: _List2 = _List2.Where(x => x.NameTafsili != null && x.NameTafsili.Contains(txtSearch.Text)).ToList(); break;
+                    // Sharh may be null, so it is checked before Contains, as NameTafsili is.
                     case 3: _List2 = _List2.Where(x => x.Sharh != null && x.Sharh.Contains(txtSearch.Text)).ToList(); break;
                 }
             }
