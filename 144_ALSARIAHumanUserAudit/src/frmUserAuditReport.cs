@@ -85,7 +85,7 @@ namespace ALSARIA.Human.UserAudit
         {
             if (e.Row == null || e.Row.DataRow == null) return;
             UserAuditReportView SelectedPersonel = (UserAuditReportView)e.Row.DataRow;
-            frmAuditBrowserMultiColumn frm = new(SelectedPersonel.MP_ID);
+            using frmAuditBrowserMultiColumn frm = new(SelectedPersonel.MP_ID);
             frm.ShowDialog();
         }
 
@@ -100,6 +100,7 @@ namespace ALSARIA.Human.UserAudit
             }
             catch (Exception ex)
             {
+                _UserAuditReportView = null;
                 OkErrorMessage.ShowMessage(ex);
             }
 
