@@ -58,8 +58,8 @@ namespace ALSARIA.Human.UserAudit
             if (e.Row == null || e.Row.DataRow == null)
                 return;
             var row = (UserAuditFlowReportView)e.Row.DataRow;
-            var frm = new Sale.frmAuditBrowserMultiColumn(row.ID);
-            frm.ShowDialog();
+            using (var frm = new Sale.frmAuditBrowserMultiColumn(row.ID))
+                frm.ShowDialog();
         }
 
         #endregion
