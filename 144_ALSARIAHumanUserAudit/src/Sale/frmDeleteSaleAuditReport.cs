@@ -96,6 +96,7 @@ namespace ALSARIA.Human.UserAudit.Sale
             }
             catch (Exception ex)
             {
+                lstDeleteSaleAuditReport = null;
                 OkErrorMessage.ShowMessage(ex);
             }
             if (lstDeleteSaleAuditReport == null)
