@@ -111,6 +111,7 @@ namespace ALSARIA.Human.UserAudit.Sale
             }
             catch (System.Exception ex)
             {
+                EditSales = null;
                 MessageForms.OkErrorMessage.ShowMessage(ex);
             }
             if (EditSales == null)
