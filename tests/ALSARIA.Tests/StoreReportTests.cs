@@ -147,6 +147,32 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void Official_pricing_runs_again_on_the_latest_document_for_lines_entered_after_it_was_priced()
+        {
+            var user = StoreUser();
+            var (kalId, store) = GoodsInStore(user, "8332", "انبار ۸۳۳۲");
+            int receipt = NewCaption("رسید ۸۳۳۲", NoeRadifProperties.StoreReceiptCaption, (int)StoreReceiptType.PurchaseReceipt);
+            Save(new ALSARIA.Store.Document_BLL.StoreDocumentReceptionBll(user).Add, store, receipt, kalId, 14051201, 10, 100000);
+            var sda = new StoreDocumentAccount { FC_ID = 1, Pro_ID_VahedMali = 1, Pro_ID_Anbar = store, Code = 8332, ToDate = 14051228, Saat = 1200, Description = "قیمت گذاری ۸۳۳۲" };
+            using (var db = Global.GetDB())
+            {
+                using (var tx = db.Database.BeginTransaction())
+                {
+                    Assert.True(new ALSARIA.Store.Account_BLL.StoreAccountBll(user).Add(sda, db));
+                    tx.Commit();
+                }
+                Assert.True(new ALSARIA.Store.Account_BLL.Official.PricingStoreOfficialBll(user).StartPricingStore(sda.ID, db).Result);
+            }
+            // a receipt entered later within the document's dates; no later document exists, so pricing may run again
+            Save(new ALSARIA.Store.Document_BLL.StoreDocumentReceptionBll(user).Add, store, receipt, kalId, 14051202, 10, 200000);
+            using (var db = Global.GetDB())
+            {
+                Assert.True(new ALSARIA.Store.Account_BLL.Official.PricingStoreOfficialBll(user).StartPricingStore(sda.ID, db).Result);
+                Assert.Equal(new[] { 100000m, 200000m }, db.StoreDocumentAccountItems.Where(i => i.SDA_ID == sda.ID).OrderBy(i => i.ID).Select(i => i.Price).ToList());
+            }
+        }
+
+        [Fact]
         public void Receipt_and_issue_summary_sums_the_purchase_receipts_and_sale_drafts_of_a_goods()
         {
             var user = StoreUser();
