@@ -102,6 +102,49 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void ABracketEnteredAfterTheBracketPickedForEditIsDeletedIsAddedInTheTaxTableForm()
+        {
+            Admin();
+            var shown = new List<string>();
+            var before = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var culture = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
+            culture.NumberFormat.NumberDecimalSeparator = "\u066B";
+            culture.NumberFormat.NumberGroupSeparator = "\u066C";
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            var timer = CloseMessages(shown);
+            try
+            {
+                using (var frm = OpenFromMenu("ALSARIA.Human.Salary.BaseFolder.FrmJadvalMaliatiAdd", false))
+                {
+                    frm.Show();
+                    var grid = Field<ucGridJanusProperty>(frm, "ugrdData");
+                    foreach (var (az, ela) in new[] { ("0", "1000000"), ("1000000", "2000000"), ("2000000", "3000000") })
+                    {
+                        if (az == "2000000")
+                        {
+                            // the first bracket is picked for edit, then deleted
+                            grid.MoveToRowIndex(0);
+                            Field<sButton>(frm, "btnEdit").PerformClick();
+                            Field<sButton>(frm, "btnDelete").PerformClick();
+                        }
+                        Field<sRadioButton>(frm, "rbMablagh").Checked = true;
+                        Field<sTextBox>(frm, "txtAz").Text = az;
+                        Field<sTextBox>(frm, "txtEla").Text = ela;
+                        Field<sTextBox>(frm, "txtDarsad").Text = "10";
+                        Field<sButton>(frm, "btnAdd").PerformClick();
+                    }
+                    Assert.Equal(new[] { 2000000m, 3000000m }, grid.GetDataRows<ALSARIA.EntityView.JadvalMaliatiDetailView>().Select(r => r.MablaghEla));
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                System.Threading.Thread.CurrentThread.CurrentCulture = before;
+            }
+            Assert.Equal(new[] { "YesNoMessage" }, shown);
+        }
+
+        [Fact]
         public void APersonIsPutInAPrescriptionPatternInItsFormOpenedFromItsMenuRow()
         {
             var user = Admin();
