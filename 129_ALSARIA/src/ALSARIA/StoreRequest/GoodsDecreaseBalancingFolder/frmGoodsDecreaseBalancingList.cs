@@ -88,7 +88,7 @@ namespace ALSARIA.StoreRequest.GoodsDecreaseBalancingFolder
                 Type = ButtonType.Refresh,
                 Click = GoodsBalancingList__Toolbar_btnRefresh_Click
             }
-            }, true, "");
+            }.Concat(voucherButtons).ToList(), true, "");
             #endregion
             // Column names must match property names of GoodsBalancingView; only SumPrice is
             // totalled in the grid footer.
@@ -187,9 +187,29 @@ new IntializeGrid {NameEnglishCol = "OrgShortDesc", NameFarsiCol = "تشکیلا
         {
             //--- داده های جدول دیتابیس
             GoodsBalancingDecreaseBll db = new GoodsBalancingDecreaseBll(UserStatic.CurrentUser);
-            using (SqlConnection cnn = GetCnn()) //--------
+            try
             {
-                _dataList = db.GetAllView(_lstCycle, _lstOrganizations, _DateAz, _Dateta, cnn);
+                using (SqlConnection cnn = GetCnn()) //--------
+                {
+                    _dataList = db.GetAllView(_lstCycle, _lstOrganizations, _DateAz, _Dateta, cnn);
+                }
+            }
+            catch (Exception ex)
+            {
+                // A failed load takes the loading overlay down, enables Refresh again and shows
+                // the error on the UI thread instead of ending the program on this thread.
+                try
+                {
+                    if (!Disposing)
+                        DG.Invoke((UpdateGridDelegate)(() =>
+                        {
+                            DG.HideLoading();
+                            ucToolbar.Button(ButtonType.Refresh).Enabled = true;
+                            OkErrorMessage.ShowMessage(ex.Message);
+                        }));
+                }
+                catch (InvalidOperationException) { }
+                return;
             }
             // A null result from the query is replaced by an empty list so ApplyFilter and the
             // grid binding never see null.
@@ -254,11 +274,13 @@ new IntializeGrid {NameEnglishCol = "OrgShortDesc", NameFarsiCol = "تشکیلا
         private void GoodsBalancingList__Toolbar_btnNewItem_Click(object sender, EventArgs e)
         {
 
-            frmGoodsDecreaseBalancingAdd mf = new frmGoodsDecreaseBalancingAdd(false);
-            // The list reloads when the add form returns OK or reports Changed, so records saved
-            // before the user cancels still show up.
-            if ((mf.ShowDialog() == DialogResult.OK) || mf.Changed)
-                RefreshDG();
+            using (frmGoodsDecreaseBalancingAdd mf = new frmGoodsDecreaseBalancingAdd(false))
+            {
+                // The list reloads when the add form returns OK or reports Changed, so records saved
+                // before the user cancels still show up.
+                if ((mf.ShowDialog() == DialogResult.OK) || mf.Changed)
+                    RefreshDG();
+            }
         }
 
 
@@ -323,9 +345,11 @@ new IntializeGrid {NameEnglishCol = "OrgShortDesc", NameFarsiCol = "تشکیلا
                 bargeh = db.GetByID(row.ID, dbUpdate);
             }
 
-            var frm = new frmGoodsDecreaseBalancingAdd(true) { MyObject = bargeh };
-            if ((frm.ShowDialog() == DialogResult.OK) || frm.Changed)
-                RefreshDG();
+            using (var frm = new frmGoodsDecreaseBalancingAdd(true) { MyObject = bargeh })
+            {
+                if ((frm.ShowDialog() == DialogResult.OK) || frm.Changed)
+                    RefreshDG();
+            }
         }
         /// <summary>
         /// حذف سند ارقام استفاده
