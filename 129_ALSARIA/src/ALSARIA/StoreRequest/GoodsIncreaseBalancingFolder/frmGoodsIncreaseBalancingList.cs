@@ -52,7 +52,7 @@ public class frmGoodsIncreaseBalancingList : frmBaseView
         toolbarKeyDown.Add(new ToolbarButton() { Type = ButtonType.Delete, Click = toolbarKeyDown_Delete, Shortcut = "Del" });
         toolbarKeyDown.Add(new ToolbarButton() { Type = ButtonType.Refresh, Click = toolbarClick_Refresh, Shortcut = "F5" });
 
-        this.tlpToolbar.Init(toolbarKeyDown, true, "");
+        this.tlpToolbar.Init(toolbarKeyDown.Concat(toolbarClick).ToList(), true, "");
         #endregion
 
         List<IntializeGrid> lstIntializeGrid_FP = new List<IntializeGrid>();
@@ -189,7 +189,7 @@ public class frmGoodsIncreaseBalancingList : frmBaseView
 
     void toolbarClick_Create(object sender, EventArgs e)
     {
-        var frm = new frmGoodsIncreaseBalancingAdd(false);
+        using var frm = new frmGoodsIncreaseBalancingAdd(false);
 
         // The list reloads when the dialog returns OK, and also when the form reports Changed.
         // This covers saves made before the dialog was cancelled.
@@ -254,7 +254,7 @@ public class frmGoodsIncreaseBalancingList : frmBaseView
         // the edit form gets the stored record.
         using (var db = GetDb())
             _Bargeh = bll.GetByID(dr.ID, db);
-        var frm = new frmGoodsIncreaseBalancingAdd(true);
+        using var frm = new frmGoodsIncreaseBalancingAdd(true);
 
         frm.MyObject = _Bargeh;
 
@@ -305,10 +305,7 @@ public class frmGoodsIncreaseBalancingList : frmBaseView
 
     private void frmGoodsIncreaseBalancingList_KeyDown(object sender, KeyEventArgs e)
     {
-        if (e.KeyCode == Keys.F2)
-            tlpToolbar.Button(ButtonType.Create).PerformClick();
-        if (e.KeyCode == Keys.F3)
-            tlpToolbar.Button(ButtonType.Edit).PerformClick();
+        // F2 (Edit) and F3 (Create) run through the toolbar's own shortcuts.
         if (e.KeyCode == Keys.Delete == true)
             tlpToolbar.Button(ButtonType.Delete).PerformClick();
         if (e.KeyCode == Keys.F5 == true)
@@ -319,8 +316,8 @@ public class frmGoodsIncreaseBalancingList : frmBaseView
             this.Close();
         if (e.KeyCode == Keys.Enter == true)
         {
-            // When the grid has focus in search mode, Enter does nothing. Otherwise Enter opens
-            // the selected row for editing.
+            // When the grid has focus in search mode, Enter does nothing. Otherwise Enter on the
+            // grid opens the selected row for editing.
             if (ucGrid_.Focused)
                 if (ForSearch)
                     return;
@@ -373,10 +370,10 @@ public class frmGoodsIncreaseBalancingList : frmBaseView
     {
         // If a fill thread exists and the view is not already closing, the user decides whether to
         // interrupt it. Answering No cancels the close.
-        if (threadFillData != null && !IsViewClosing)
+        if (threadPrivilegeEvery != null && threadPrivilegeEvery.IsAlive && !IsViewClosing)
             if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage(ShowMessage.MsgStopThread, ShowMessage.MyApp) == System.Windows.Forms.DialogResult.Yes)
             {
-                threadFillData.Interrupt();
+                threadPrivilegeEvery.Interrupt();
             }
             else
             {
