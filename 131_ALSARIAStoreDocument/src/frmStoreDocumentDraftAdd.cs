@@ -651,15 +651,16 @@ namespace ALSARIA.Store.Document
                 MyReportSetting.ReportType = ReportType.Fnc_Document;
             }
 
-            var frmselect = new FrmSelectReport(MyReportSetting.ReportType, MyReportSetting);
-
-            if (frmselect.ShowDialog() != DialogResult.OK)
+            using (var frmselect = new FrmSelectReport(MyReportSetting.ReportType, MyReportSetting))
             {
-                return;
+                if (frmselect.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                var id = frmselect.SelectedId;
+                using (var frm = new FrmReportPreview(id, MyReportSetting))
+                    frm.ShowDialog();
             }
-            var id = frmselect.SelectedId;
-            var frm = new FrmReportPreview(id, MyReportSetting);
-            frm.ShowDialog();
         }
 
         private void btnClose_Click(object sender, EventArgs e)
