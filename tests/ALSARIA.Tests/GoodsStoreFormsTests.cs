@@ -544,6 +544,40 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void The_line_chosen_in_the_grouped_item_grid_of_frmStoreDocumentReceptionAdd_is_the_one_deleted()
+        {
+            User();
+            int kalA = NewGoods("98061", "کالای 98061"), kalB = NewGoods("98062", "کالای 98062");
+            int unit = NewUnit("واحد 98061");
+            var doc = new StoreDocument
+            {
+                FC_ID = 1, Pro_ID_VahedMali = 1, Pro_ID_Anbar = NewStore("انبار 98061"), Dom_ID_RowType = (int)StoreDocumentRowType.Manual, Tarikh = 14050920, Saat = 1030,
+                StoreDocumentItems = new List<StoreDocumentItem>
+                {
+                    new StoreDocumentItem { Kal_ID = kalA, Pro_ID_Unit = unit, Dom_ID_Restoration = (int)KalaRestorationCodeType.UnUsed, Quantity = 5, Price = 20000 },
+                    new StoreDocumentItem { Kal_ID = kalB, Pro_ID_Unit = unit, Dom_ID_Restoration = (int)KalaRestorationCodeType.UnUsed, Quantity = 3, Price = 10000 }
+                }
+            };
+            int id = Save(doc, false, (int)StoreReceiptType.PurchaseReceipt);
+            var shown = new List<string>();
+            var messages = CloseMessages(shown);
+            try
+            {
+                using (var frm = new frmStoreDocumentReceptionAdd(id, FormActionType.EditPreview))
+                {
+                    frm.Show();
+                    var grid = Find<ucGridJanusProperty>(frm, "ucGridControl");
+                    grid.AddGroup("Kal_Title");   // the user groups the lines by goods: a header row stands above each line
+                    var rows = (List<ALSARIA.Store.Document_BLL.Models.CreateStoreDocumentItemView>)grid.DataSource;
+                    Assert.True(grid.DG.MoveTo((object)rows.Single(r => r.Kal_ID == kalA)));
+                    Find<ucToolbarProperty>(frm, "ucToolbarGrid").Button(ButtonType.Delete).PerformClick();
+                    Assert.Equal(kalB, Assert.Single(frm.MyObject.StoreDocumentItems).Kal_ID);
+                }
+            }
+            finally { messages.Dispose(); }
+        }
+
+        [Fact]
         public void TheStockTakingListStartedOnASlowMachineBindsTheLoadItsConstructorStarted()
         {
             ALSARIA.Static.UserStatic.CurrentUser = User();
