@@ -454,6 +454,27 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void A_production_of_two_lines_on_one_day_gets_its_receipt_dated_that_day()
+        {
+            int kalId = NewGoods("98063", "کالای 98063");
+            int store = NewStore("انبار 98063");
+            int line = NewProductionLine(kalId, store, 463);
+            int prodId;
+            using (var db = Global.GetDB())
+            {
+                var first = db.ProductDetails.Single(d => d.ID == line);
+                prodId = first.Prod_ID;
+                db.Products.Single(p => p.ID == prodId).Dom_ID_Vaziat = (int)ProductStatus.Finalized;
+                db.ProductDetails.Add(new ProductDetail { Prod_ID = prodId, Dom_ID_Noe = 463, Kal_ID = kalId, Tedad = 2, Price = 30000, Pro_ID_Anbar = store, Tarikh = 14050916, Saat = 1000,
+                                                          FC_ID = 1, Pro_ID_VahedMali = 1, Dom_ID_Restoration = first.Dom_ID_Restoration, Guid = Guid.NewGuid().ToString() });
+                db.SaveChanges();
+            }
+            var offered = Created<frmStoreDocumentReceptionAdd>((c, db) => c.CreateProductReceptionTolid(prodId, db));
+            Assert.Equal(2, offered.StoreDocumentItems.Count);
+            Assert.Equal((14050916, 1000), (offered.Tarikh, offered.Saat));
+        }
+
+        [Fact]
         public void A_store_receipt_recorded_by_hand_is_edited_and_deleted_in_frmStoreDocumentReceptionAdd()
         {
             var user = User();
