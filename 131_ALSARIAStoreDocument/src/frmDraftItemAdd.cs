@@ -321,6 +321,7 @@ namespace ALSARIA.Store.Document
                         }
                         else
                         {
+                            vm = new OtherProperty();
                             this.lblSmallUnit.Text = "بدون واحد فرعی";
                             this.lblSmallUnit2.Text = "";
                         }
