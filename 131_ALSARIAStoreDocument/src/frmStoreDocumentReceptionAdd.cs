@@ -480,7 +480,7 @@ namespace ALSARIA.Store.Document
 
         void btnPrintReceipt_Click(object sender, EventArgs e)
         {
-            if ((MyObject == null || MyObject.ID <= 0) && ActionType == FormActionType.New)
+            if (MyObject == null || (MyObject.ID <= 0 && ActionType == FormActionType.New))
             {
                 OkErrorMessage.ShowMessage("جهت چاپ رسید انبار باید رسید مورد نظر موجود باشد.");
                 return;
@@ -497,14 +497,16 @@ namespace ALSARIA.Store.Document
             {
                 setting.ReportType = ReportType.Store;
             }
-            ReportGenerator.FrmSelectReport frmSelect = new ReportGenerator.FrmSelectReport(setting.ReportType, setting);
-            //اگر گزارشی انتخاب شود
-            if (frmSelect.ShowDialog() != DialogResult.OK)
-                return;
-            int id = frmSelect.SelectedId;
-            //نمایش گزارش
-            ReportGenerator.FrmReportPreview frm = new ReportGenerator.FrmReportPreview(id, setting);
-            frm.ShowDialog();
+            using (ReportGenerator.FrmSelectReport frmSelect = new ReportGenerator.FrmSelectReport(setting.ReportType, setting))
+            {
+                //اگر گزارشی انتخاب شود
+                if (frmSelect.ShowDialog() != DialogResult.OK)
+                    return;
+                int id = frmSelect.SelectedId;
+                //نمایش گزارش
+                using (ReportGenerator.FrmReportPreview frm = new ReportGenerator.FrmReportPreview(id, setting))
+                    frm.ShowDialog();
+            }
         }
         #endregion 
 
