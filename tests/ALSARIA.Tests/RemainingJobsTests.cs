@@ -87,10 +87,13 @@ namespace ALSARIA.Tests
         {
             var user = Admin();
             var bargeh = new Bargeh { Code = 992901, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050315, Taf_ID_Moshtari = 7001, Sharh = "ایستگاه 992901" };
+            int store;
             using (var db = Global.GetDB())
             {
                 db.kalas.Add(new kala { ID = 992901, Code = "992901", Name = "نوشابه 992901", Pro_ID_Vahed = 1, Pro_ID_Grooh = 1, Pro_ID_VahedMali = 1, IsActive = true });
-                db.OtherProperties.Add(new OtherProperty { ID = 992901, Dom_ID = (int)NoeRadifProperties.TarifAnbar, Code = 992901, Title = "انبار 992901", Pro_ID_VahedMali = 1 });
+                // the warehouse takes the next free id: the shared database's own ids reach any fixed one
+                store = db.OtherProperties.Max(p => p.ID) + 1;
+                db.OtherProperties.Add(new OtherProperty { ID = store, Dom_ID = (int)NoeRadifProperties.TarifAnbar, Code = 992901, Title = "انبار 992901", Pro_ID_VahedMali = 1 });
                 db.SaveChanges();
             }
             using (var db = Global.GetDB())
@@ -104,7 +107,7 @@ namespace ALSARIA.Tests
             {
                 [typeof(ALSARIA.Trade.Club.OperationFolder.frmKalaAdd)] = dlg =>
                 {
-                    Field<ucAnbar_DropDownList>(dlg, "ucAnbar_DropDownList1").SelectedValue = 992901;
+                    Field<ucAnbar_DropDownList>(dlg, "ucAnbar_DropDownList1").SelectedValue = store;
                     var picker = Field<ucKalaProperty>(dlg, "ucKalaProperty1");
                     picker.SetKala(992901);
                     Assert.NotNull(picker.MyKala);
@@ -125,7 +128,7 @@ namespace ALSARIA.Tests
             using (var db = Global.GetDB())
             {
                 var line = db.BargehDetails.Single(d => d.Bar_ID == bargeh.ID && d.Tedad == 2);
-                Assert.Equal(((int?)992901, (int?)992901, 2d, 15000m, 666, (int?)788), (line.Kal_ID, line.Pro_ID_Anbar, line.Tedad, line.Mablagh, line.Dom_ID_Noe, line.Dom_ID_Restoration));
+                Assert.Equal(((int?)992901, (int?)store, 2d, 15000m, 666, (int?)788), (line.Kal_ID, line.Pro_ID_Anbar, line.Tedad, line.Mablagh, line.Dom_ID_Noe, line.Dom_ID_Restoration));
             }
         }
     }
