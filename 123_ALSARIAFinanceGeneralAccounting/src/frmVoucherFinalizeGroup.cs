@@ -129,9 +129,9 @@ namespace ALSARIA.Finance.GeneralAccounting
                     }
                     catch (ThreadInterruptedException)
                     {
-                        // Thread.Interrupt from FormClosing lands here at the next Sleep or Invoke
-                        // wait. The finally block still runs, but the closing message below is
-                        // skipped.
+                        // Thread.Interrupt from FormClosing lands here at the next Sleep; in an
+                        // Invoke wait it sets interrupted and the loop returns at its next check.
+                        // The finally block still runs, but the closing message below is skipped.
                         return;
                     }
                     finally
