@@ -232,7 +232,8 @@ namespace ALSARIA.WorkflowManagement_BLL
         public bool TurnBack(int tasIdSelected, int tasIdCurrent, int Tas_ID_Process, int StartProcess, int EndOfProcess, long CurrentRef_ID, long Obj_ID, int Kar_ID_Reciever, string ReferComment, HesabdariDBDataContext db)
         {
             // Same mapping as the flattened Send, except the two task IDs become Tas_ID_Selected
-            // and Tas_ID_Current and ReferComment becomes TurnbackComment.
+            // and Tas_ID_Current, ReferComment becomes TurnbackComment, and TD_ID is looked up
+            // from the process and the selected and current tasks.
             TurnBackModelView model = new TurnBackModelView();
             model.Tas_ID_Selected = tasIdSelected;
             model.Tas_ID_Current = tasIdCurrent;
