@@ -87,8 +87,7 @@ namespace ALSARIA.Controls
         private Point GetDropDownLocation()
         {
             this.form.Width = this.Width;
-            Point screen = this.PointToScreen(new Point(0, this.Height));
-            return screen;
+            return this.PointToScreen(new Point(0, this.Height));
         }
 
         private void FillItems()
