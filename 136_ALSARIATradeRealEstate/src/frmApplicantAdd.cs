@@ -802,10 +802,10 @@ namespace ALSARIA.Trade.RealEstate
                         transaction.Commit();
                         Changed = true;
                         _lstProperties = new List<ALSARIA.Entity.EstateProperty>();
-                        // Called with null arguments to rebuild the dynamic controls for the
-                        // current structure now that the feature list is empty.
                         ActionType = ALSARIA.Enums.FormActionType.New;
                         MyObject = null;
+                        // Called with null arguments to rebuild the dynamic controls for the
+                        // current structure now that the feature list is empty.
                         cmbFeatureStructure_SelectedValueChanged(null, null);
                         ucAutoCode.txtCode.Text = "";
                         cmbFeatureStructure.SelectedValue = stype;
