@@ -254,11 +254,7 @@ public class ucRoleProperty : ucBase
 				((IDisposable)db)?.Dispose();
 			}
 		}
-		if (e.KeyCode == Keys.Space && !e.Control)
-		{
-			btnSearch.PerformClick();
-		}
-		if (e.Control && e.KeyCode == Keys.Space)
+		if (e.KeyCode == Keys.Space)
 		{
 			btnSearch.PerformClick();
 		}
