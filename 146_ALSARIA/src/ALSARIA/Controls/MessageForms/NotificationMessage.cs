@@ -1,6 +1,6 @@
 /*
  * The static ShowMessage overloads store the message and title, read the user's PopUpMessage and
- * PlayAlarm settings, then show a shared popup instance modally on a new background thread. The
+ * PlayAlarm settings, then show a popup modally on a new background thread that creates it. The
  * form sits at the bottom-right of the primary working area, stays on top, and closes on the close
  * label, Enter or Escape. Once shown, it may play a sound and then reactivates the most recent
  * non-popup form, so the popup does not keep focus.
