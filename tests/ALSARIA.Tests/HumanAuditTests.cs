@@ -106,11 +106,7 @@ namespace ALSARIA.Tests
         {
             Admin();
             var shown = new List<string>();
-            var before = System.Threading.Thread.CurrentThread.CurrentCulture;
-            var culture = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
-            culture.NumberFormat.NumberDecimalSeparator = "\u066B";
-            culture.NumberFormat.NumberGroupSeparator = "\u066C";
-            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            var numbers = TreasuryTests.PersianNumbers();
             var timer = CloseMessages(shown);
             try
             {
@@ -139,7 +135,7 @@ namespace ALSARIA.Tests
             finally
             {
                 timer.Dispose();
-                System.Threading.Thread.CurrentThread.CurrentCulture = before;
+                numbers.Dispose();
             }
             Assert.Equal(new[] { "YesNoMessage" }, shown);
         }

@@ -303,17 +303,6 @@ namespace ALSARIA.Tests
             }
         }
     
-        /// <summary>Sets the number format of a Persian Windows, which the amount boxes' reformatting expects; returns the culture to put back.</summary>
-        private static System.Globalization.CultureInfo PersianNumbers()
-        {
-            var before = System.Threading.Thread.CurrentThread.CurrentCulture;
-            var culture = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
-            culture.NumberFormat.NumberDecimalSeparator = "\u066B";
-            culture.NumberFormat.NumberGroupSeparator = "\u066C";
-            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
-            return before;
-        }
-
         [Fact]
         public void TheTaxLineEditorWorksOutTheLineAmountsAndHandsTheLineBack()
         {
@@ -323,7 +312,7 @@ namespace ALSARIA.Tests
                 db.OtherProperties.Add(new OtherProperty { ID = 991404, Code = 991404, Dom_ID = (int)NoeRadifProperties.واحد_کالا, Title = "عدد 991404", Value = "991404", SystemTitle = "991404" });
                 db.SaveChanges();
             }
-            var before = PersianNumbers();
+            var numbers = TreasuryTests.PersianNumbers();
             var shown = new List<string>();
             var timers = DialogClosers(shown);
             try
@@ -359,7 +348,7 @@ namespace ALSARIA.Tests
             finally
             {
                 foreach (var t in timers) t.Dispose();
-                System.Threading.Thread.CurrentThread.CurrentCulture = before;
+                numbers.Dispose();
             }
         }
     
@@ -374,7 +363,7 @@ namespace ALSARIA.Tests
                 db.OtherProperties.Add(new OtherProperty { ID = 991414, Code = 991414, Dom_ID = (int)NoeRadifProperties.نوع_برآورد, Title = "برآورد 991414", SystemTitle = "991414" });
                 db.SaveChanges();
             }
-            var before = PersianNumbers();
+            var numbers = TreasuryTests.PersianNumbers();
             var shown = new List<string>();
             var timers = DialogClosers(shown);
             try
@@ -391,7 +380,7 @@ namespace ALSARIA.Tests
             finally
             {
                 foreach (var t in timers) t.Dispose();
-                System.Threading.Thread.CurrentThread.CurrentCulture = before;
+                numbers.Dispose();
             }
         }
 

@@ -325,7 +325,7 @@ namespace ALSARIA.Tests
 
         /// <summary>The number format of a Persian Windows (decimal '٫', group '٬'), which the amount boxes' reformatting
         /// expects (under the invariant culture their '.' to '/' round trip never settles); disposing restores the culture.</summary>
-        private static System.IDisposable PersianNumbers()
+        internal static System.IDisposable PersianNumbers()
         {
             var before = System.Threading.Thread.CurrentThread.CurrentCulture;
             var culture = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
