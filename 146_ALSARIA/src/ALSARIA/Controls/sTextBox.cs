@@ -381,14 +381,15 @@ namespace ALSARIA.Controls
     }
 
     /// <summary>
-    /// Normalises characters on every change regardless of DisabledReplacePersianChar, then
+    /// Normalises characters on every change unless DisabledReplacePersianChar is set, then
     /// restores the caret if the assignment moved it.
     /// </summary>
     protected override void OnTextChanged(EventArgs e)
     {
       var selStart = this.SelectionStart;
 
-      base.Text = Utility.Types.ReplacePersianCharAndNumber(base.Text);
+      if (!this.DisabledReplacePersianChar)
+        base.Text = Utility.Types.ReplacePersianCharAndNumber(base.Text);
 
       if (SelectionStart != selStart) {
         this.SelectionStart = selStart;
@@ -411,7 +412,7 @@ namespace ALSARIA.Controls
             this.dateTimeText = dateTimeText.Replace(",", string.Empty);
 
             if (!this.dateTimeText.Equals("/")) {
-              this.dateTimeText = this.ToDoubleValue(dateTimeText).ToString("#,##0.00");
+              this.dateTimeText = this.ToDoubleValue(dateTimeText).ToString("#,##0.00").Replace('.', '/');
             }
 
             if (!(spacePlace < 0)) {
@@ -538,7 +539,7 @@ namespace ALSARIA.Controls
 
     protected override void OnLeave(EventArgs e)
     {
-      toolTip.Hide((IWin32Window)Parent);
+      toolTip.Hide(this);
 
       // In single-line mode every Environment.NewLine sequence is removed on leaving.
       this.Text = !this.AcceptsReturn ? this.Text.Replace(Environment.NewLine, string.Empty) : this.Text;
@@ -650,8 +651,8 @@ namespace ALSARIA.Controls
     private sTextBox.delSearchFor SearchForEvent;
 
     /// <summary>
-    /// Normalises assigned text unless DisabledReplacePersianChar is set, but OnTextChanged
-    /// normalises it again in any case.
+    /// Normalises assigned text unless DisabledReplacePersianChar is set; OnTextChanged follows the
+    /// same setting.
     /// </summary>
     public override string Text
     {
