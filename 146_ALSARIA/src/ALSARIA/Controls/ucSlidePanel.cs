@@ -68,6 +68,8 @@ namespace ALSARIA.Controls
             if (_Expanded)
             {
                 // Alpha goes from 70 at the top to 100 at the bottom, across the whole control.
+                if (lgBrush != null)
+                    lgBrush.Dispose();
                 lgBrush = new LinearGradientBrush(new Rectangle(0, 0, this.Width, this.Height), Color.FromArgb(70, Color.Silver), Color.FromArgb(100, Color.Silver), LinearGradientMode.Vertical);
                 e.Graphics.FillRectangle(lgBrush, 0, 0, Width, Height);
             }
