@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Y72otcU9HV5W6xaBBB;
 
 #pragma warning disable CS8600, CS8602, CS8618, CS0649
@@ -38,10 +39,10 @@ namespace NumberWords
                     isNegative = true;
                 }
                 // Round-tripping through double removes leading zeros and surrounding formatting,
-                // so the length switch below sees only significant digits. It parses and prints
-                // with the current culture, so the decimal separator searched for next may not
-                // match the one this produces.
-                number = double.Parse(number).ToString();
+                // so the length switch below sees only significant digits. It parses with the
+                // current culture, in which the amount box formats its text, and prints with the
+                // invariant culture, so the decimal separator is always the '.' searched for next.
+                number = double.Parse(number).ToString(CultureInfo.InvariantCulture);
 
                 string naketrService = number;
                 string naketr = string.Empty;
