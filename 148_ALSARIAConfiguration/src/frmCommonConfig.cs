@@ -86,7 +86,7 @@ namespace ALSARIA.ConfigurationForms
                     r.SetConfig(ConfigurationType.ArmInvoice, picLogo.Image.ToBase64() , db);
                     r.SetConfig(ConfigurationType.UseBudjet, (chkUseBudget.Checked ? "True" : "False"), db);
                     r.SetConfig(ConfigurationType.Budget002BeforeTafsil , (chkBudget002BeforeTafsil.Checked ? "True" : "False"), db);
-                    r.SetConfig(ConfigurationType.ShenavariMahalKhadamat , cmbStorekeeperMode.SelectedValue.ToString() , db);
+                    r.SetConfig(ConfigurationType.ShenavariMahalKhadamat , Convert.ToString(cmbStorekeeperMode.SelectedValue) , db);
                     r.SetConfig(ConfigurationType.PlaceOfProvidingServicesinInvoice , txtServicePlace.Text.Trim() , db);
                     transaction.Commit();
                 }
@@ -151,7 +151,9 @@ namespace ALSARIA.ConfigurationForms
             dialog.Title = "تصویر عکس";
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                picLogo.Image = System.Drawing.Image.FromFile(dialog.FileName);
+                var oldImage = picLogo.Image;
+                picLogo.Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(dialog.FileName)));
+                oldImage?.Dispose();
             }
         }
 
