@@ -790,12 +790,11 @@ namespace ALSARIA.Sale_BLL
                         }
 
                     }
-                    // Codes are assigned only when Code is 0 and the master type is DaryaftGozeshi
-                    // or Havaleh. Any other master type, including the PardakhtGozeshi default,
-                    // keeps Code 0 here.
+                    // Codes are assigned only when Code is 0 and the master type is PardakhtGozeshi,
+                    // DaryaftGozeshi or Havaleh. Any other master type keeps Code 0 here.
                     if (item.Code == 0)
                     {
-                        if (item.Dom_ID_NoeMaster == (int)NoeBargehDaryaftPardakht.DaryaftGozeshi)
+                        if (item.Dom_ID_NoeMaster == (int)NoeBargehDaryaftPardakht.PardakhtGozeshi || item.Dom_ID_NoeMaster == (int)NoeBargehDaryaftPardakht.DaryaftGozeshi)
                         {
                             //پرداخت گزشی در انتفاع
                             if (item.Code == 0)
@@ -976,7 +975,11 @@ namespace ALSARIA.Sale_BLL
             {
                 foreach (var rp in removePardakht)
                 {
-                    pardakhtBll.Delete(rp.ID, false, false, NoeDetailDaryaftPardakht.Barg, db);
+                    if (!pardakhtBll.Delete(rp.ID, false, false, NoeDetailDaryaftPardakht.Barg, db))
+                    {
+                        res.FarsiMessage = FarsiMessages.KhataDarHazfeSandogh;
+                        throw new HiException(res);
+                    }
 
                 }
             }
