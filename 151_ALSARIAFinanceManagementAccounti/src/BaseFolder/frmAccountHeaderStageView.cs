@@ -102,6 +102,7 @@ namespace ALSARIA.Finance.ManagementAccounting.BaseFolder
 
             if (frm.ShowDialog() == DialogResult.OK)
                 RefreshDG();
+            frm.Dispose();
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
@@ -117,6 +118,7 @@ namespace ALSARIA.Finance.ManagementAccounting.BaseFolder
 
             if (frm.ShowDialog() == DialogResult.OK)
                 RefreshDG();
+            frm.Dispose();
         }
 
         private void bntDelete_Click(object sender, EventArgs e)
@@ -205,6 +207,7 @@ namespace ALSARIA.Finance.ManagementAccounting.BaseFolder
             }
             if (frm.ShowDialog() == DialogResult.OK)
                 RefreshDG();
+            frm.Dispose();
         }
         #endregion
     }
