@@ -101,8 +101,9 @@ namespace ALSARIA.Finance.ManagementAccounting.BaseFolder
         {
             frmAccountHeaderAdd frm = new frmAccountHeaderAdd(false);
 
-            if (frm.ShowDialog() == DialogResult.OK)
-                RefreshDG();
+            using (frm)
+                if (frm.ShowDialog() == DialogResult.OK)
+                    RefreshDG();
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
@@ -116,8 +117,9 @@ namespace ALSARIA.Finance.ManagementAccounting.BaseFolder
             using (HesabdariDBDataContext dbcontext = GetDb())
                 frm.MyObject = currentBll.GetByID(Types.ToInt(ucGridJanusProperty1.GetCurrentCode("ID")), dbcontext);
 
-            if (frm.ShowDialog() == DialogResult.OK)
-                RefreshDG();
+            using (frm)
+                if (frm.ShowDialog() == DialogResult.OK)
+                    RefreshDG();
         }
 
         private void bntDelete_Click(object sender, EventArgs e)
@@ -204,8 +206,9 @@ namespace ALSARIA.Finance.ManagementAccounting.BaseFolder
                 myobject.ID = 0;
                 frm.MyObject = myobject;
             }
-            if (frm.ShowDialog() == DialogResult.OK)
-                RefreshDG();
+            using (frm)
+                if (frm.ShowDialog() == DialogResult.OK)
+                    RefreshDG();
         }
         #endregion
     }
