@@ -158,7 +158,9 @@ namespace ALSARIA.Finance.ManagementAccounting
             param.OrgId = ucOrganization.SelectedValue.ToInt();
             frmVoucherHandler frmOperation = new frmVoucherHandler(param);
             frmOperation.SetVoucher(eftetah);
-            if (frmOperation.ShowDialog() == DialogResult.OK)
+            var result = frmOperation.ShowDialog();
+            frmOperation.Dispose();
+            if (result == DialogResult.OK)
             {
                 this.Changed = true;
                 DialogResult = DialogResult.OK;
