@@ -145,7 +145,7 @@ namespace ALSARIA.Help_BLL
         }
         public bool UpdateValue(int id, long matId, string md, string style, string name, HesabdariDBDataContext db)
         {
-            if (string.IsNullOrEmpty(name))
+            if (string.IsNullOrWhiteSpace(name))
             {
                 res.FarsiMessage = "نام محصول باید وارد شود";
                 throw new HiException(res);
@@ -156,6 +156,10 @@ namespace ALSARIA.Help_BLL
                 res.FarsiMessage = FarsiMessages.NoRecordFound;
                 throw new HiException(res);
             }
+            // The name is stored trimmed, lower-cased and with each space replaced by
+            // GlobalInit.AfterVahed, so "Blue Pen" is saved as "blue" + AfterVahed + "pen". The
+            // duplicate-name check below runs on this normalised name.
+            name = name.Trim().Replace(" ", GlobalInit.AfterVahed).ToLower();
             // The duplicate-name check is limited to this property kind (this.Noe) and is given
             // the product's own id.
             if (Dal.ExistsName(id, name, this.Noe, db))
@@ -173,11 +177,6 @@ namespace ALSARIA.Help_BLL
                 var m = b.Add(this.CurrentUser.Current.FC_ID, this.CurrentUser.Current.Pro_ID_VahedMali, MatterType.ProductForFactorSellKala, db);
                 matId = m.ID;
             }
-            // The name is stored trimmed, lower-cased and with each space replaced by
-            // GlobalInit.AfterVahed, so "Blue Pen" is saved as "blue" + AfterVahed + "pen". The
-            // check for an empty name and the duplicate-name check above both run on the raw
-            // input, before this normalisation.
-            name = name.Trim().Replace(" ", GlobalInit.AfterVahed).ToLower();
             Dal.UpdateValue(id, matId, md, style, name, db);
             res.FarsiMessage = FarsiMessages.RecordUpdated;
             return true;
