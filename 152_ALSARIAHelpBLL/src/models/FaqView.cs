@@ -28,7 +28,7 @@ namespace ALSARIA.Help_BLL.models
             get
             {
                 var tarikh = "";
-                if (Tarikh == null || Tarikh <= 0 || PersianNowDate.IsValidDate(Tarikh.GetValueOrDefault()))
+                if (Tarikh != null && Tarikh > 0 && PersianNowDate.IsValidDate(Tarikh.GetValueOrDefault()))
                 {
                     var mounr = PersianNowDate.getMonth(Tarikh.GetValueOrDefault());
                     var sal = PersianNowDate.getYear(Tarikh.GetValueOrDefault());
