@@ -17,7 +17,7 @@ namespace KardexReports
         public List<ALSARIA.Common.GoodsSerial_BLL.Models.KalaSerialKardexReportView> GetKardexReport(HesabdariDBDataContext dbcontext)
         {
 
-            // KalaName comes from one uncorrelated subquery, so every row gets the same name,
+            // KalaName comes from a subquery tied to each row's KalaCode,
             // taken from whichever DocumentKind 30 group row top (1) returns first.
             string CommandText = string.Format(@"
 
@@ -38,7 +38,7 @@ Tedad,
 Meghdar,
 KalaCode,
 (SELECT top (1) tbl.KalaName FROM tblKalaGroup tbl INNER JOIN tblKala tbl1 ON tbl.DocumentKind=tbl1.DocumentKind AND
-                  tbl.KalaGroupCode=tbl1.KalaGroupCode where tbl.DocumentKind=30) as KalaName
+                  tbl.KalaGroupCode=tbl1.KalaGroupCode where tbl.DocumentKind=30 AND tbl1.KalaCode=vwKalaSerialKardexView.KalaCode) as KalaName
 FROM vwKalaSerialKardexView
 ");
 
