@@ -33,7 +33,7 @@ tbl.SerialCode=vw.Code and  tbl.DocumentKind = 30 and  tbl.TreeLevel IN(40, 50, 
 ,(select top 1 tbl.CityName from tblKalaSerialKardex tbl where tbl.SerialCode=vw.Code and  tbl.DocumentKind = 30 and  tbl.TreeLevel IN(40, 50, 60) order by tbl.ID desc ) as CityName
 ,(select top 1 tbl.BimehPrint from tblKalaSerialKardex tbl where tbl.SerialCode=vw.Code and  tbl.DocumentKind = 30 and  tbl.TreeLevel IN(40, 50, 60) order by tbl.ID desc ) as BimehDate
 ,(select top 1 tbl.TrusteePrint from tblKalaSerialKardex tbl where tbl.SerialCode=vw.Code and  tbl.DocumentKind = 30 and  tbl.TreeLevel IN(40, 50, 60) order by tbl.ID desc ) as TrusteeDate
-,case when (select top 1 tbl.DocumentKind from tblKalaSerialKardex tbl where tbl.SerialCode=vw.Code and  tbl.DocumentKind = 30 and  tbl.TreeLevel IN(40, 50, 60) order by tbl.ID desc )=110
+,case when (select top 1 tbl.DocumentKind from tblKalaSerialKardex tbl where tbl.SerialCode=vw.Code and  tbl.DocumentKind = 30 and  tbl.TreeLevel IN(40, 50, 60) order by tbl.ID desc )=30
 then  case when (select top 1 tbl.TreeLevel from tblKalaSerialKardex tbl where tbl.SerialCode=vw.Code and  tbl.DocumentKind = 30 and  tbl.TreeLevel IN(40, 50, 60) order by tbl.ID desc )=50
              then  '7.5%'
              when (select top 1 tbl.TreeLevel from tblKalaSerialKardex tbl where tbl.SerialCode=vw.Code and  tbl.DocumentKind = 30 and tbl.TreeLevel  IN(40, 50, 60)order by tbl.ID desc )=60
@@ -45,18 +45,12 @@ then  case when (select top 1 tbl.TreeLevel from tblKalaSerialKardex tbl where t
 else ''
 end as GuaranteesPercent ");
 
-            // A TreeLevel of zero or below adds no filter. Any positive value is spliced into the
-            // SQL text, not passed as a parameter, so only integers ever reach it.
-            if (TreeLevel > 0)
-                CommandText = CommandText + @" 
-                  and vw1.TreeLevel=" + TreeLevel.ToString();
-
             // The guarantee end counts from the earliest DocumentKind 30 row at TreeLevel 40 or
             // above (ascending ID), while the level is read from the latest row. TreeLevel 40 adds
             // 6 years, 50 adds 24 and 60 adds 96, so a Tarikh_M of 2000-01-01 at level 50 gives
             // 2024-01-01.
             CommandText = CommandText + @"
-,case when (select top 1 tbl.DocumentKind from tblKalaSerialKardex tbl where tbl.SerialCode=vw.Code and  tbl.DocumentKind = 30 and  tbl.TreeLevel IN(40, 50, 60) order by tbl.ID desc )=110
+,case when (select top 1 tbl.DocumentKind from tblKalaSerialKardex tbl where tbl.SerialCode=vw.Code and  tbl.DocumentKind = 30 and  tbl.TreeLevel IN(40, 50, 60) order by tbl.ID desc )=30
 then  case when (select top 1 tbl.TreeLevel from tblKalaSerialKardex tbl where tbl.SerialCode=vw.Code and tbl.DocumentKind = 30 and tbl.TreeLevel  IN(40, 50, 60)order by tbl.ID desc )=50
              then dateadd(year,cast(24 as int),(select top 1 tbl.Tarikh_M from tblKalaSerialKardex tbl where tbl.SerialCode=vw.Code and  tbl.DocumentKind = 30 and  (tbl.TreeLevel >=40) order by tbl.ID ))
              when (select top 1 tbl.TreeLevel from tblKalaSerialKardex tbl where tbl.SerialCode=vw.Code and  tbl.DocumentKind = 30 and tbl.TreeLevel  IN(40, 50, 60)order by tbl.ID desc )=60
@@ -108,6 +102,12 @@ AND (vw.CountPoshtVanKardex > 0)
 AND (vw.TedadReturn = 0)
 
 ";
+
+            // A TreeLevel of zero or below adds no filter. Any positive value is spliced into the
+            // SQL text, not passed as a parameter, so only integers ever reach it.
+            if (TreeLevel > 0)
+                CommandText = CommandText + @" 
+                  and vw1.TreeLevel=" + TreeLevel.ToString();
 
             // Runs the composed SQL as-is and materialises all rows at once.
             List<ALSARIA.Common.GoodsSerial_BLL.Models.KalaSerialReportView> KalaSerialReport = dbcontext.ExecuteQuery<ALSARIA.Common.GoodsSerial_BLL.Models.KalaSerialReportView>(CommandText).ToList();
