@@ -85,7 +85,7 @@ namespace ALSARIA.Finance.GeneralAccounting_BLL
             {
                 defAcc.Moin = defaultAccountObj = new mbs.AccountDefaultBll(CurrentUser).DefaultMoin;
                 defAcc.Level2 = defaultAccountObj.AI_ID;
-                if (defAcc.Ko1.HasTafsili)
+                if (defAcc.Ko1 != null && defAcc.Ko1.HasTafsili)
                 {
                     defAcc.Code += (configView.RegisterSeprator ? configView.LevelSeprator : string.Empty) + defaultAccountObj.AI_Code;
                     defAcc.Title += " - " + defaultAccountObj.AI_Title;
