@@ -132,6 +132,7 @@ namespace ALSARIA.Controls.Wpf
 
             if (CurrentUser == null)
             {
+                base.OnClosing(e);
                 return;
             }
 
@@ -286,6 +287,7 @@ namespace ALSARIA.Controls.Wpf
             }
             if (CurrentUser == null)
             {
+                base.OnInitialized(e);
                 return;
             }
 
@@ -305,9 +307,9 @@ namespace ALSARIA.Controls.Wpf
 
                 SettingNameValue s;
 
-                // The name is lowercased but compared to "PosLeft", so this match can never
-                // succeed.
-                s = lstSettings.FirstOrDefault((SettingNameValue p) => p.Name.ToLower().Equals("PosLeft"));
+                // The name is lowercased and compared to a lowercase literal, so the match ignores
+                // case.
+                s = lstSettings.FirstOrDefault((SettingNameValue p) => p.Name.ToLower().Equals("posleft"));
 
                 if (s != null)
                 {
@@ -315,7 +317,7 @@ namespace ALSARIA.Controls.Wpf
                     FormPosLeft = s.Value;
                 }
 
-                s = lstSettings.FirstOrDefault((SettingNameValue p) => p.Name.ToLower().Equals("PosTop"));
+                s = lstSettings.FirstOrDefault((SettingNameValue p) => p.Name.ToLower().Equals("postop"));
 
                 if (s != null)
                 {
@@ -323,7 +325,7 @@ namespace ALSARIA.Controls.Wpf
                     FormPosTop = s.Value;
                 }
 
-                s = lstSettings.FirstOrDefault((SettingNameValue p) => p.Name.ToLower().Equals("Width"));
+                s = lstSettings.FirstOrDefault((SettingNameValue p) => p.Name.ToLower().Equals("width"));
 
                 if (s != null)
                 {
@@ -331,7 +333,7 @@ namespace ALSARIA.Controls.Wpf
                     FormWidth = s.Value;
                 }
 
-                s = lstSettings.FirstOrDefault((SettingNameValue p) => p.Name.ToLower().Equals("Height"));
+                s = lstSettings.FirstOrDefault((SettingNameValue p) => p.Name.ToLower().Equals("height"));
 
                 if (s != null)
                 {
@@ -341,7 +343,7 @@ namespace ALSARIA.Controls.Wpf
 
                 // Maximized is only applied when true; FormMaximized stays empty otherwise, which
                 // OnClosing reads as false.
-                s = lstSettings.FirstOrDefault((SettingNameValue p) => p.Name.ToLower().Equals("Maximized"));
+                s = lstSettings.FirstOrDefault((SettingNameValue p) => p.Name.ToLower().Equals("maximized"));
 
                 if (s != null && Types.ToBool(s.Value))
                 {
