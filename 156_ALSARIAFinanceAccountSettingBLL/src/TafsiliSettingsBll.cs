@@ -25,6 +25,7 @@ namespace ALSARIA.Finance.AccountSetting_BLL
             if (!lst.Any())
             {
                 res.FarsiMessage =" لیست تفصیلی انتخاب نشده است.";
+                return false;
                
             }
             Finance.Coding_BLL.HesabFareeBll acd2_bm = new Coding_BLL.HesabFareeBll(CurrentUser);
