@@ -296,9 +296,9 @@ namespace ALSARIA.Base.SettingManagement
                 // either key share one instance.
                 case Tabs.FrmSettingFactorForoosh:
                 case Tabs.FrmSettingsFactorForoosh:
-                    // With no tab name the cached page is used. Otherwise a new page is built each
-                    // time with _TabName, and whether it joins _Tabs depends on the Name it
-                    // carries when AddTab compares names.
+                    // With no tab name the cached page is used. Otherwise the cached page is also
+                    // used when present, and a new page is built with _TabName only when none is
+                    // cached, named so that AddTab caches it.
                     if (_TabName == null || _TabName.Length == 0)
                     {
                         ucFactorForoosh tabFF = (ucFactorForoosh)GetTab(Tabs.FrmSettingsFactorForoosh) ?? new ucFactorForoosh { Name = Tabs.FrmSettingsFactorForoosh };
@@ -309,7 +309,7 @@ namespace ALSARIA.Base.SettingManagement
                     }
                     else
                     {
-                        ucFactorForoosh tabFF = new ucFactorForoosh(_TabName);
+                        ucFactorForoosh tabFF = (ucFactorForoosh)GetTab(Tabs.FrmSettingsFactorForoosh) ?? new ucFactorForoosh(_TabName) { Name = Tabs.FrmSettingsFactorForoosh };
                         plNew.Controls.Clear();
                         plNew.Controls.Add(tabFF);
                         tabFF.Dock = DockStyle.Fill;
@@ -659,13 +659,21 @@ namespace ALSARIA.Base.SettingManagement
         /// <summary>
         /// Standard designer disposal. Child controls, including the page currently inside plNew,
         /// are released through base.Dispose, while cached pages no longer parented to the form are
-        /// not reached through the Controls tree.
+        /// not reached through the Controls tree, so they are disposed here.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && _Tabs != null)
+            {
+                foreach (ucBase tab in _Tabs)
+                {
+                    if (tab.Parent == null)
+                        tab.Dispose();
+                }
             }
             base.Dispose(disposing);
         }
