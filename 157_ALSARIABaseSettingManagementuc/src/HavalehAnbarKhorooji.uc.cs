@@ -412,13 +412,13 @@ namespace ALSARIA.Base.SettingManagement.uc
                     this.chbShowAllItems.Checked = setting.Value == "True" ? true : false;
                 }
 
-                setting = settingStatic.GetUserSetting("SortByDarsad", "HavalehAnbarKhorooji", string.Empty, db);
+                setting = settingStatic.GetUserSetting("SortByDarsad", "HavalehAnbarKhorooji", "KalaListSet", db);
                 if (setting != null)
                 {
                     this.SortByKaloKode.Checked = setting.Value == "True" ? true : false;
                 }
 
-                setting = settingStatic.GetUserSetting("SortByKaloKode", "HavalehAnbarKhorooji", string.Empty, db);
+                setting = settingStatic.GetUserSetting("SortByKaloKode", "HavalehAnbarKhorooji", "KalaListSet", db);
                 if (setting != null)
                 {
                     this.SortByDarsad.Checked = setting.Value == "True" ? true : false;
