@@ -245,7 +245,7 @@ namespace ALSARIA.Base.SettingManagement.uc
                 }
                 // The first two characters must be "11": "11234567890" passes, while "10234567890"
                 // fails. The length check above ensures the text has at least two characters here.
-                if (this.tbNationalCode.Text.Substring(0, 2) != "11")
+                if (this.tbNationalCode.Text.Trim().Substring(0, 2) != "11")
                 {
                     this.tabMain.SelectedTab = tabPageLog;
                     OkErrorMessage.ShowMessage("کد وارد شده فاقد اعتبار می باشد");
