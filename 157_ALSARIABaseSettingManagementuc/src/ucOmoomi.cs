@@ -490,9 +490,9 @@ namespace ALSARIA.Base.SettingManagement.uc
         }
 
         /// <summary>
-        /// Shared by the economic code, national ID and postal code boxes, the option 1 and option
-        /// 2 value boxes, the option 2 mode combo and chkInventoryOption1. It only marks the page
-        /// as changed.
+        /// Shared by the company title, economic code, national ID and postal code boxes, the
+        /// option 1 and option 2 value boxes, the option 2 mode combo and chkInventoryOption1. It
+        /// only marks the page as changed.
         /// </summary>
         private void Setting_Changed(object a, EventArgs o)
         {
@@ -1075,6 +1075,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.txtCompanyTitle.TabIndex = 1;
             this.txtCompanyTitle.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990);
             this.txtCompanyTitle.WaterMark = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36832);
+            this.txtCompanyTitle.TextChanged += new EventHandler(this.Setting_Changed);
             this.lblEconomicCode.AutoEllipsis = true;
             this.lblEconomicCode.Dock = DockStyle.Fill;
             this.lblEconomicCode.Location = new Point(516, 136);
