@@ -27,7 +27,7 @@ namespace ALSARIA.Base.SettingManagement.uc
     {
         /// <summary>
         /// Templates being edited, one per BakhshNarmAfzar ID; created in ucSMS_Load and holding
-        /// only the types that had a stored value.
+        /// the types that had a stored value or have since been edited.
         /// </summary>
         private List<SmsSetting> smsSettings = null;
         /// <summary>
@@ -232,8 +232,8 @@ namespace ALSARIA.Base.SettingManagement.uc
                     chkShowResult.Checked = itm.Value.Equals("T");
                 }
 
-                // A template is added only when a stored row exists; a type without one has no
-                // entry, so its edits are not kept.
+                // A template is added here only when a stored row exists; a type without one gets
+                // its entry on its first edit.
                 smsSettings = new List<SmsSetting>();
                 itm = sStatic.GetUserSetting(SMSSettings.SMSNetAdress, string.Empty, SMSSettings.SMSGroup, db);
                 if (itm != null)
@@ -336,10 +336,10 @@ namespace ALSARIA.Base.SettingManagement.uc
             Changed = true;
 
             // One part holds 70 characters when IsUnicode() is true and 160 otherwise. Example: 75
-            // Unicode characters give 75 / 70 + 1 = 2 parts and 70 - 75 % 70 = 65 characters left;
+            // Unicode characters give 2 parts and 65 characters left;
             // 100 plain characters give 1 part and 60 left.
-            SmsLen = txtSMS.TextLength / (txtSMS.Text.IsUnicode() ? 70 : 160) + 1;
-            lblSmsCount.Text = string.Format("پیامک ،{0} عدد، با احتساب ، فاصله ، {1}", SmsLen, (txtSMS.Text.IsUnicode() ? 70 : 160) - txtSMS.TextLength % (txtSMS.Text.IsUnicode() ? 70 : 160));
+            SmsLen = (txtSMS.TextLength + (txtSMS.Text.IsUnicode() ? 70 : 160) - 1) / (txtSMS.Text.IsUnicode() ? 70 : 160);
+            lblSmsCount.Text = string.Format("پیامک ،{0} عدد، با احتساب ، فاصله ، {1}", SmsLen, SmsLen * (txtSMS.Text.IsUnicode() ? 70 : 160) - txtSMS.TextLength);
 
 
             // Keeps the selected type's entry in step with the box, so SaveSettings reads the
@@ -350,6 +350,14 @@ namespace ALSARIA.Base.SettingManagement.uc
                 if (itm != null)
                 {
                     itm.Message = txtSMS.Text;
+                }
+                else
+                {
+                    smsSettings.Add(new SmsSetting()
+                    {
+                        ID = (BakhshNarmAfzar)Enum.Parse(typeof(BakhshNarmAfzar), lvSmsTypeDetail.SelectedItems[0].Name),
+                        Message = txtSMS.Text,
+                    });
                 }
             }
         }
