@@ -239,13 +239,13 @@ namespace ALSARIA.Base.SettingManagement.uc
                 ALSARIA.Entity.Setting userSetting = static2.GetUserSetting(StringTable.Get(39362), StringTable.Get(39336), StringTable.Get(4436), db);
                 if (userSetting != null)
                 {
-                    this.ucBedehkarAccount.SetKol(Types.ToInt(userSetting));
+                    this.ucBedehkarAccount.SetKol(Types.ToInt(userSetting.Value));
                 }
                 // Assigning inside the condition reuses userSetting, so each block acts only on
                 // the row it just fetched.
                 if ((userSetting = static2.GetUserSetting(StringTable.Get(39430), StringTable.Get(39336), StringTable.Get(4436), db)) != null)
                 {
-                    this.ucBestankarAccount.SetKol(Types.ToInt(userSetting));
+                    this.ucBestankarAccount.SetKol(Types.ToInt(userSetting.Value));
                 }
                 if ((userSetting = static2.GetUserSetting(StringTable.Get(39482), StringTable.Get(39336), StringTable.Get(4436), db)) != null)
                 {
