@@ -864,8 +864,9 @@ namespace ALSARIA.Base.SettingManagement.uc
                     dgvVahedShomaresh.Columns[1].HeaderText = "عنوان واحد";
                 }
 
-                // Every lookup below passes the key, two empty strings and the same data context,
-                // and returns null when nothing is stored for that key.
+                // Every lookup below passes the key, an empty form name, a group (empty, or "UI" for
+                // the grid keys) and the same data context, and returns null when nothing is stored
+                // for that key.
                 SettingStatic ss = new SettingStatic();
 
                 Setting s = ss.GetUserSetting("SHOW_MORE_INFO", string.Empty, string.Empty, db);
@@ -1073,7 +1074,7 @@ namespace ALSARIA.Base.SettingManagement.uc
                 // Form-label size falls back to 8 points.
                 lblFormLabel.Font = new System.Drawing.Font(Types.IsNull(vFontName) ? DefaultFont.Name : vFontName, Types.IsNull(vFontSize) ? 8 : Types.ToFloat(vFontSize), Types.ToBool(vFontBold) ? FontStyle.Bold : FontStyle.Regular);
 
-                s = ss.GetUserSetting("GRID_COLUMN_FONT_ENABLE", string.Empty, string.Empty, db);
+                s = ss.GetUserSetting("GRID_COLUMN_FONT_ENABLE", string.Empty, "UI", db);
                 if (s != null)
                 {
                     // Negated because SaveSettings stores the inverse of this box; the box's
@@ -1081,13 +1082,28 @@ namespace ALSARIA.Base.SettingManagement.uc
                     chkGridFontLightSetting.Checked = !Types.ToBool(s.Value);
                 }
 
-                s = ss.GetUserSetting("ENABLE_GRID_LIGHT_SETTING", string.Empty, string.Empty, db);
+                s = ss.GetUserSetting("ENABLE_GRID_LIGHT_SETTING", string.Empty, "UI", db);
                 if (s != null)
                 {
                     // Same inversion for the colour box; its handler enables pnlGridColors only
                     // when the box ends up unchecked.
                     chkGridLightSetting.Checked = !Types.ToBool(s.Value);
                 }
+
+                // Grid colours and fonts go back into the same cell styles SaveSettings reads, from
+                // the "UI" group it writes them in; a missing key keeps the designer value.
+                dgvVahedShomaresh.ColumnHeadersDefaultCellStyle.BackColor = GetStoredColor(ss, db, "GRID_COLUMN_BACK_COLOR", dgvVahedShomaresh.ColumnHeadersDefaultCellStyle.BackColor);
+                dgvVahedShomaresh.ColumnHeadersDefaultCellStyle.ForeColor = GetStoredColor(ss, db, "GRID_COLUMN_FORE_COLOR", dgvVahedShomaresh.ColumnHeadersDefaultCellStyle.ForeColor);
+                dgvVahedShomaresh.DefaultCellStyle.BackColor = GetStoredColor(ss, db, "GRID_BODY_BACK_COLOR", dgvVahedShomaresh.DefaultCellStyle.BackColor);
+                dgvVahedShomaresh.DefaultCellStyle.ForeColor = GetStoredColor(ss, db, "GRID_BODY_FORE_COLOR", dgvVahedShomaresh.DefaultCellStyle.ForeColor);
+                dgvVahedShomaresh.DefaultCellStyle.SelectionBackColor = GetStoredColor(ss, db, "GRID_BODY_SELECT_BACK_COLOR", dgvVahedShomaresh.DefaultCellStyle.SelectionBackColor);
+                dgvVahedShomaresh.DefaultCellStyle.SelectionForeColor = GetStoredColor(ss, db, "GRID_BODY_SELECT_FORE_COLOR", dgvVahedShomaresh.DefaultCellStyle.SelectionForeColor);
+                dgvVahedShomaresh.AlternatingRowsDefaultCellStyle.BackColor = GetStoredColor(ss, db, "GRID_BODY_TWO_COLOR_BACK", dgvVahedShomaresh.AlternatingRowsDefaultCellStyle.BackColor);
+                dgvVahedShomaresh.AlternatingRowsDefaultCellStyle.ForeColor = GetStoredColor(ss, db, "GRID_BODY_TWO_COLOR_FORE", dgvVahedShomaresh.AlternatingRowsDefaultCellStyle.ForeColor);
+                dgvVahedShomaresh.AlternatingRowsDefaultCellStyle.SelectionBackColor = GetStoredColor(ss, db, "GRID_BODY_TWO_COLOR_BACK_SELECT_BACK", dgvVahedShomaresh.AlternatingRowsDefaultCellStyle.SelectionBackColor);
+                dgvVahedShomaresh.AlternatingRowsDefaultCellStyle.SelectionForeColor = GetStoredColor(ss, db, "GRID_BODY_TWO_COLOR_FORE_SELECT_FORE", dgvVahedShomaresh.AlternatingRowsDefaultCellStyle.SelectionForeColor);
+                dgvVahedShomaresh.ColumnHeadersDefaultCellStyle.Font = GetStoredGridFont(ss, db, "GRID_COLUMN_FONT", dgvVahedShomaresh.ColumnHeadersDefaultCellStyle.Font);
+                dgvVahedShomaresh.DefaultCellStyle.Font = GetStoredGridFont(ss, db, "GRID_BODY_FONT", dgvVahedShomaresh.DefaultCellStyle.Font);
 
                 s = ss.GetUserSetting("CHK_ENABLE_STICKY_FORM", string.Empty, string.Empty, db);
                 if (s != null)
@@ -1167,6 +1183,22 @@ namespace ALSARIA.Base.SettingManagement.uc
                     pctBackColor1.BackColor = Color.FromArgb(Types.ToInt(s.Value));
                 }
             }
+        }
+
+        private Color GetStoredColor(SettingStatic ss, HesabdariDBDataContext db, string name, Color current)
+        {
+            Setting s = ss.GetUserSetting(name, string.Empty, "UI", db);
+            return s != null ? Color.FromArgb(Types.ToInt(s.Value)) : current;
+        }
+
+        private System.Drawing.Font GetStoredGridFont(SettingStatic ss, HesabdariDBDataContext db, string prefix, System.Drawing.Font current)
+        {
+            Setting n = ss.GetUserSetting(prefix + "_NAME", string.Empty, "UI", db);
+            Setting z = ss.GetUserSetting(prefix + "_SIZE", string.Empty, "UI", db);
+            Setting b = ss.GetUserSetting(prefix + "_STYLE", string.Empty, "UI", db);
+            if (n == null && z == null && b == null)
+                return current;
+            return new System.Drawing.Font(n != null && !Types.IsNull(n.Value) ? n.Value : current.Name, z != null && float.TryParse(z.Value, out float size) ? size : current.Size, (b != null ? Types.ToBool(b.Value) : current.Bold) ? FontStyle.Bold : FontStyle.Regular);
         }
 
         /// <summary>
