@@ -7,7 +7,7 @@ namespace ALSARIA.Trade.BargehTax_BLL.Models
         public int ID { get; set; }
         public int Dom_ID_CustomerType { get; set; }
         /// <summary>
-        /// The Person type returns a Persian label; every other value returns the enum name Person
+        /// The Person type returns a Persian label; every other value returns its own enum name
         /// as text.
         /// </summary>
         public string CustomerType
@@ -17,7 +17,7 @@ namespace ALSARIA.Trade.BargehTax_BLL.Models
                 // The string literal is shown to users on the printout.
                 if (Dom_ID_CustomerType == (int)CustomerTypeForTax_Enums.Person) return "حقیقی";
 
-                return CustomerTypeForTax_Enums.Person.ToString();
+                return ((CustomerTypeForTax_Enums)Dom_ID_CustomerType).ToString();
             }
         }
         public string FirstName { get; set; }
