@@ -198,9 +198,9 @@ class TaxHeaderRepository
         if (!db.TaxHeaders.AsNoTracking().Any(x => x.Pro_ID_VahedMali == proId))
             return 0;
 
-        // Inno is text, so Max compares strings: "9" ranks above "10", and the result is the
-        // lexically greatest number, not the numerically largest.
-        return db.TaxHeaders.AsNoTracking().Where(x => x.Pro_ID_VahedMali == proId).Max(x => x.Inno).ToLong();
+        // Inno is text, so the longest value is taken first and equal lengths compare as strings,
+        // which gives the numerically largest number.
+        return db.TaxHeaders.AsNoTracking().Where(x => x.Pro_ID_VahedMali == proId).OrderByDescending(x => x.Inno.Length).ThenByDescending(x => x.Inno).Select(x => x.Inno).FirstOrDefault().ToLong();
     }
     public bool DeleteTaxHeader(string taxId, int taxHeaderId, HesabdariDBDataContext db)
     {
@@ -293,8 +293,8 @@ class TaxHeaderRepository
         }
         if (toTaxDate != null)
         {
-            selectquery += @" AND Datetime <= @toTaxDate ";
-            parameters.Add("toTaxDate", toTaxDate.Value.ToString("yyyyMMdd", CultureInfo.InvariantCulture));
+            selectquery += @" AND Datetime < @toTaxDate ";
+            parameters.Add("toTaxDate", toTaxDate.Value.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture));
         }
 
         List<TaxHeaderView> list_obj = _sqlDapperService.Query<TaxHeaderView>(selectquery, parameters).ToList();
@@ -315,9 +315,9 @@ class TaxHeaderRepository
         if (!db.TaxHeaders.AsNoTracking().Any(x => x.Pro_ID_VahedMali == pro_id))
             return 0;
 
-        // Nulls become "" so Max still returns text; with no headers for the unit the method
+        // Nulls become "" so the result is still text; with no headers for the unit the method
         // returns 0 rather than 1. Example: stored "41" gives 42.
-        string GetMaxInno = db.TaxHeaders.AsNoTracking().Where(x => x.Pro_ID_VahedMali == pro_id).Max(x => x.Inno ?? "");
+        string GetMaxInno = db.TaxHeaders.AsNoTracking().Where(x => x.Pro_ID_VahedMali == pro_id).Select(x => x.Inno ?? "").OrderByDescending(x => x.Length).ThenByDescending(x => x).FirstOrDefault();
         return (GetMaxInno.ToInt() + 1);
     }
     public bool SetInvoiceNumber(int taxheaderId, string Inno, HesabdariDBDataContext db)
@@ -386,13 +386,14 @@ class TaxHeaderRepository
     public List<TaxDetailPrint> GetTaxDetailPrints(List<int> Ids, HesabdariDBDataContext db)
     {
         var muests = db.TaxDetails.AsQueryable();
-        // The inner join on the unit code drops any detail row whose Mu has no matching
-        // OtherProperties entry with Dom_ID 500, so such lines never reach the print.
+        // The left join on the unit code keeps any detail row whose Mu has no matching
+        // OtherProperties entry with Dom_ID 500; such lines print with an empty unit.
         var subjecttax = db.OtherProperties.Where(x => x.Dom_ID == 500 && x.Value != null);
-        var query = muests.Join(subjecttax,
+        var query = muests.GroupJoin(subjecttax,
             muest => muest.Mu,
             ypt => ypt.Value ?? "",
-            (muest, ypt) => new { a = muest, pro = ypt }).Where(x => Ids.Contains(x.a.TaxHeader_ID)).Select(x => new TaxDetailPrint
+            (muest, ypts) => new { muest, ypts }).SelectMany(g => g.ypts.DefaultIfEmpty(),
+            (g, ypt) => new { a = g.muest, pro = ypt }).Where(x => Ids.Contains(x.a.TaxHeader_ID)).Select(x => new TaxDetailPrint
             {
                 Adis = x.a.Adis,
                 Am = x.a.Am,
@@ -481,7 +482,7 @@ class TaxHeaderRepository
         // wraps it as T0 so a caller can append its own WHERE on the derived columns, as
         // GetTaxHistoryTree does.
         string query = @"
-                    SELECT T0.*,T20.Dom_ID AS Dom_ID_BillReferenceType FROM(
+                    SELECT T0.*,20 AS Dom_ID_BillType,T20.Dom_ID AS Dom_ID_BillReferenceType FROM(
                         Select TH.Tob TaxHeaderTob
                         ,TH.Scln TaxHeaderScln
                         ,TH.Bpn TaxHeaderBpn
@@ -493,9 +494,7 @@ class TaxHeaderRepository
                         ,TH.Torv TaxHeaderTorv
                         ,TH.Tocv TaxHeaderTocv,TH.* 
                         ,1 AS Dom_ID_ExportRowRefNum 
-                        ,20 AS Dom_ID_BillType 
                         ,5 AS Dom_ID_BidType 
-                        ,CONVERT(VARCHAR(20),TH.Datetime,112) AS Datetime 
                         ,FORMAT(TH.Datetime,'HHmmss') AS DatetimeHour 
                         ,DB1.Code  As BilPercCode
                         ,ISNULL(PT1.Value,0) AS BillPercBillType
