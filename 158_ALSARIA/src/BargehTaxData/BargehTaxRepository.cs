@@ -211,8 +211,8 @@ namespace BargehTaxData
         }
 
         /// <summary>
-        /// Returns 0 when the client has no rows. Otherwise the greatest Serial is taken as a
-        /// string, then converted and incremented.
+        /// Returns 0 when the client has no rows. Otherwise each Serial is converted to a number
+        /// and the greatest is incremented.
         /// </summary>
         public int NextSerial(int ClientID, HesabdariDBDataContext db)
         {
@@ -220,10 +220,10 @@ namespace BargehTaxData
                 return 0;
             else
             {
-                // Max here compares text, so "9" beats "10"; null serials count as empty strings.
-                var Serial = db.BargehTaxs.AsNoTracking().Where(t => t.Pro_ID_VahedMali == ClientID).Max(t => t.Serial ?? "");
+                // Max here compares numbers, so "10" beats "9"; null serials count as empty strings.
+                var Serial = db.BargehTaxs.AsNoTracking().Where(t => t.Pro_ID_VahedMali == ClientID).Select(t => t.Serial ?? "").AsEnumerable().Max(s => s.ToInt());
 
-                return Serial.ToInt() + 1;
+                return Serial + 1;
             }
 
         }
