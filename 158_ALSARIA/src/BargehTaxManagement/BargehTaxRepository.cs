@@ -208,15 +208,15 @@ namespace BargehTaxManagement
 
         /// <summary>
         /// Gives the next serial for one pro ID, or 0 when that pro ID has no bills yet. Null
-        /// serials count as empty strings. The maximum is found by string comparison and then
-        /// converted with ToInt before adding one; for example, a highest serial of "41" gives 42.
+        /// serials count as empty strings. Each serial is converted with ToInt, the numeric
+        /// maximum is taken and one is added; for example, a highest serial of "41" gives 42.
         /// </summary>
         public int GetNumerrShomarandiList(int proId, HesabdariDBDataContext db)
         {
             if (!db.BargehTaxs.AsNoTracking().Where(d => d.Pro_ID_VahedMali == proId).Any())
                 return 0;
-            var serial = db.BargehTaxs.AsNoTracking().Where(d => d.Pro_ID_VahedMali == proId).Max(d => d.Serial ?? "");
-            return (serial.ToInt()) + 1;
+            var serial = db.BargehTaxs.AsNoTracking().Where(d => d.Pro_ID_VahedMali == proId).Select(d => d.Serial ?? "").AsEnumerable().Max(s => s.ToInt());
+            return serial + 1;
         }
 
         /// <summary>
@@ -333,6 +333,8 @@ namespace BargehTaxManagement
             string safeIds = string.Join(",", (matid ?? "").Split(',')
                 .Select(s => s.Trim())
                 .Where(s => long.TryParse(s, out _)));
+            if (safeIds.Length == 0)
+                return new List<BargehTaxHeaderPrint>();
             // Raw SQL that reads only the header columns needed for printing, mapped onto
             // BargehTaxHeaderPrint.
             string sql = $@"SELECT [ID]
