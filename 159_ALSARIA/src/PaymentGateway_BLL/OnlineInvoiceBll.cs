@@ -50,7 +50,8 @@ namespace ALSARIA.PaymentGateway_BLL
             if (!CurrentUser.Current.IsDevelopMode)
                 new SystemActivationBll(CurrentUser).IsActivePaymentGateway(db);
 
-            CheckFormFields(entity, false, db);
+            if (!CheckFormFields(entity, false, db))
+                throw new HiException(res);
             // The ID is checked against existing rows but never assigned here, unlike
             // PaymentGatewayBll.Add.
             if (dal.Exists(entity.ID, db))
@@ -80,7 +81,8 @@ namespace ALSARIA.PaymentGateway_BLL
 
             // Update runs the full validation, so the duplicate checks exclude the invoice's own
             // ID.
-            CheckFormFields(entity, true, db);
+            if (!CheckFormFields(entity, true, db))
+                throw new HiException(res);
             if (!dal.Exists(entity.ID, db))
             {
                 res.FarsiMessage = FarsiMessages.NoRecordFound;
@@ -163,8 +165,8 @@ namespace ALSARIA.PaymentGateway_BLL
         /// <returns></returns>
         public bool CheckFormFields(OnlineInvoice model, bool foredit, HesabdariDBDataContext db)
         {
-            // Some rules throw, while others set a message and return false. Add and Update ignore
-            // the return value, so a false result does not stop the save.
+            // Some rules throw, while others set a message and return false. Add and Update throw
+            // when the result is false, so the save does not happen.
             if (model == null)
             {
                 res.FarsiMessage = FarsiMessages.NoDataIsNull;
@@ -237,7 +239,7 @@ namespace ALSARIA.PaymentGateway_BLL
                     res.FarsiMessage = ConstMessageFa.FoolderTanzimatRadifehaNadarad;
                     throw new HiException(res);
                 }
-                if (model.MobileNumber?.Trim().Length <= 0)
+                if (string.IsNullOrWhiteSpace(model.MobileNumber))
                 {
                     res.FarsiMessage = ConstMessageFa.FormoolNabayadKhali;
                     throw new HiException(res);
