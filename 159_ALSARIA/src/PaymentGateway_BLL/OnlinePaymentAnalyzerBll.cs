@@ -63,7 +63,7 @@ namespace ALSARIA.PaymentGateway_BLL
             }
             OnlineInvoiceBll bll = new OnlineInvoiceBll(CurrentUser);
             var invoice = bll.GetByMat_ID(matId, db);
-            var gateway = new OtherPropertyBll(CurrentUser, Enums.NoeRadifProperties.PaymentGatewayConfig).GetByID(0, db);
+            var gateway = new OtherPropertyBll(CurrentUser, Enums.NoeRadifProperties.PaymentGatewayConfig).GetByID(invoice.Pro_ID_Gateway, db);
             if (gateway == null)
             {
                 res.FarsiMessage = "درگاه پرداخت مشخص می باشد";
