@@ -14,6 +14,7 @@ namespace ALSARIA.PaymentGateway_BLL
     public class ZarinpalPaymentBll : BLL
     {
         string ApiUrl = "";
+        private static readonly HttpClient SharedClient = new HttpClient();
         /// <summary>Address of the ZarinPal gateway; the host program sets it from its settings.</summary>
         public static string BaseUrl { get; set; } = "https://api.zarinpal.com";
         public ZarinpalPaymentBll(CurrentUserView currentUser) : base(currentUser)
@@ -32,7 +33,7 @@ namespace ALSARIA.PaymentGateway_BLL
                 {"description",p.Description },
                 {"callback_url",p.CallbackUrl },
             };
-            HttpClient client = new HttpClient();
+            HttpClient client = SharedClient;
             var json = Newtonsoft.Json.JsonConvert.SerializeObject(dict);
             var data = new StringContent(json, Encoding.UTF8, "application/json");
             var result = await client.PostAsync(ApiUrl+"request.json", data);
@@ -55,7 +56,7 @@ namespace ALSARIA.PaymentGateway_BLL
                 {"amount",price.ToString()},
                 {"authority",authority},
             };
-            HttpClient client = new HttpClient();
+            HttpClient client = SharedClient;
             var json = Newtonsoft.Json.JsonConvert.SerializeObject(dict);
             var data = new StringContent(json, Encoding.UTF8, "application/json");
             var result = await client.PostAsync(ApiUrl+"verify.json", data);
