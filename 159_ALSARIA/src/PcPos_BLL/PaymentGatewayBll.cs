@@ -106,9 +106,10 @@ namespace ALSARIA.PcPos_BLL
                 res.FarsiMessage = ConstMessageFa.NodatRavradiNadarad;
                 throw new HiException(res);
             }
-            // With a null Title the null-conditional gives null, and null <= 0 is false, so only
-            // blank or whitespace text is rejected. The same holds for Name, Url and SystemTitle.
-            if (model.Title?.Trim().Length <= 0)
+            // A null, blank or whitespace Title is rejected. For Name, Url and SystemTitle the
+            // null-conditional gives null, and null <= 0 is false, so only blank or whitespace text
+            // is rejected.
+            if (string.IsNullOrWhiteSpace(model.Title))
             {
                 res.FarsiMessage = ConstMessageFa.TitleNabayadKhali;
                 throw new HiException(res);
