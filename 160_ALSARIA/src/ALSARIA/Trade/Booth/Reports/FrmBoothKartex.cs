@@ -310,6 +310,8 @@ namespace ALSARIA.Trade.Booth.Reports
                     OkErrorMessage.ShowMessage("شما برای مشاهده این سند نیاز به دسترسی های بیشتری دارید");
                     break;
             }
+            if (frm != null)
+                frm.Dispose();
         }
 
         protected override void Dispose(bool disposing)
