@@ -133,6 +133,7 @@ namespace ALSARIA.Finance.TreasuryVoucher
                               , SanadPatternType.ChequePardakhtiNoVoucher, curList.Select(t => t.ID).ToList());
                 if (frm.ShowDialog() == DialogResult.OK)
                     GetAllRows();
+                frm.Dispose();
             }
             else
             {
@@ -157,6 +158,7 @@ namespace ALSARIA.Finance.TreasuryVoucher
                 frmVocuherSettings frm = new frmVocuherSettings(newparam);
                 if (frm.ShowDialog() == DialogResult.OK)
                     GetAllRows();
+                frm.Dispose();
             }
         }
 
