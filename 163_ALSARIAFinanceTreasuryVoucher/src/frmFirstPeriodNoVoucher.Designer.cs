@@ -182,7 +182,7 @@ public class frmFirstPeriodNoVoucher : frmBaseView
             {
                 if (IsCorporate)
                 {
-                    var frm = new frmSanadSettings(MarjaSanad.TasviyeAvvalDore, SanadPatternType.PartialAutomatic, NoeSanad.Normal, lstSelectedRow.Select(a => a.ID).ToList());
+                    using var frm = new frmSanadSettings(MarjaSanad.TasviyeAvvalDore, SanadPatternType.PartialAutomatic, NoeSanad.Normal, lstSelectedRow.Select(a => a.ID).ToList());
 
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
@@ -205,7 +205,7 @@ public class frmFirstPeriodNoVoucher : frmBaseView
                         vocuherData.LstVocuherSettingInfo.Add(new VocuherSettingInfo { ID = item.ID, Tarikh = item.Tarikh });
                     }
 
-                    var frm = new frmVocuherSettings(vocuherData);
+                    using var frm = new frmVocuherSettings(vocuherData);
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         SearchRow();
