@@ -153,7 +153,7 @@ namespace ALSARIA.Finance.TreasuryVoucher
 
             if (IsCorporate)
             {
-                frmSanadSettings frm = new frmSanadSettings(MarjaSanad.ChequeDaryaftiHesabdariNadashteh, SanadPatternType.ChequeDaryaftiHesabdariNadashteh, selected.Select(q => q.ID).ToList());
+                using frmSanadSettings frm = new frmSanadSettings(MarjaSanad.ChequeDaryaftiHesabdariNadashteh, SanadPatternType.ChequeDaryaftiHesabdariNadashteh, selected.Select(q => q.ID).ToList());
                 if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
                     btnShow_Click(null, null);
             }
@@ -174,7 +174,7 @@ namespace ALSARIA.Finance.TreasuryVoucher
                     param.LstVocuherSettingInfo.Add(new VocuherSettingInfo { ID = model.ID, Tarikh = model.Tarikh });
                 }
 
-                frmVocuherSettings f = new frmVocuherSettings(param);
+                using frmVocuherSettings f = new frmVocuherSettings(param);
                 if (f.ShowDialog() == DialogResult.OK || f.Changed)
                     btnShow_Click(null, null);
             }
