@@ -175,7 +175,7 @@ namespace ALSARIA.Finance.TreasuryVoucher
 
             if (IsCorporate)
             {
-                var frmSettings = new frmSanadSettings(
+                using var frmSettings = new frmSanadSettings(
                     MarjaSanad.HavalehHesabdari,
                     SanadPatternType.SanadBatal,
                     lstSelectedHavaleh.Select(a => a.ID).ToList());
@@ -205,7 +205,7 @@ namespace ALSARIA.Finance.TreasuryVoucher
                     });
                 }
 
-                var frmSettings = new frmVocuherSettings(param);
+                using var frmSettings = new frmVocuherSettings(param);
 
                 if (frmSettings.ShowDialog() == DialogResult.OK)
                 {
