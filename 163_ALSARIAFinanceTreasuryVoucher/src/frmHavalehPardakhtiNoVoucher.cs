@@ -180,7 +180,7 @@ public class frmHavalehPardakhtiNoVoucher : frmBaseView
 
         if (IsCorporate)
         {
-            var frmSanadSettings = new frmSanadSettings(MarjaSanad.HavalehBankBodjeh,
+            using var frmSanadSettings = new frmSanadSettings(MarjaSanad.HavalehBankBodjeh,
                 SanadPatternType.HavalehBankBodjeh,
                 lstData.Select(a => (int)a.ID).ToList());
 
@@ -206,7 +206,7 @@ public class frmHavalehPardakhtiNoVoucher : frmBaseView
                 vocuherSettingsParams.LstVocuherSettingInfo.Add(new VocuherSettingInfo { ID = item.ID, Tarikh = item.Tarikh });
             }
 
-            var frm = new frmVocuherSettings(vocuherSettingsParams);
+            using var frm = new frmVocuherSettings(vocuherSettingsParams);
 
             if (frm.ShowDialog() == DialogResult.OK)
             {
