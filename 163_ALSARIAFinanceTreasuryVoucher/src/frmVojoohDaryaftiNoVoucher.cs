@@ -148,9 +148,9 @@ namespace ALSARIA.Finance.TreasuryVoucher
 
             if (IsCorporate)
             {
-                frmSanadSettings frm = new frmSanadSettings(MarjaSanad.vojooh_daryafti, SanadPatternType.Automatic_By_Multi_Noe_Sanad_One, vojoohDaryaftiNoAccountSel.Select(s => s.ID).ToList());
-                if (frm.ShowDialog() == DialogResult.OK)
-                    SearchData();
+                using (frmSanadSettings frm = new frmSanadSettings(MarjaSanad.vojooh_daryafti, SanadPatternType.Automatic_By_Multi_Noe_Sanad_One, vojoohDaryaftiNoAccountSel.Select(s => s.ID).ToList()))
+                    if (frm.ShowDialog() == DialogResult.OK)
+                        SearchData();
             }
             else
             {
@@ -171,9 +171,9 @@ namespace ALSARIA.Finance.TreasuryVoucher
                     objVocuherSettingParams.LstVocuherSettingInfo.Add(new VocuherSettingInfo { ID = item.ID, Tarikh = item.Tarikh });
                 }
 
-                frmVocuherSettings frm = new frmVocuherSettings(objVocuherSettingParams);
-                if (frm.ShowDialog() == DialogResult.OK)
-                    SearchData();
+                using (frmVocuherSettings frm = new frmVocuherSettings(objVocuherSettingParams))
+                    if (frm.ShowDialog() == DialogResult.OK)
+                        SearchData();
             }
         }
 
