@@ -60,7 +60,7 @@ namespace AccountingReport.Turnover
 					CASE WHEN SUBSTRING(CONVERT(VARCHAR(10),({2}-10000)),5,4) < 1231 THEN {2}-10000
 		                ELSE SUBSTRING(CONVERT(VARCHAR(10),{2}),1,4)*10000+0101 - 1 END
 					ELSE {2}-30000 END
-				END) ) ) ) ,
+				END) ) ) GROUP BY S.ID, S.{0}) ,
              
              RawDate AS 
                                                 (SELECT DISTINCT [{0}],[ItemCode],[NameItem],[Mandeh_BedBes] FROM Balance GROUP BY [{0}],[ItemCode],[NameItem],[Mandeh_BedBes] ),
@@ -178,6 +178,7 @@ namespace AccountingReport.Turnover
                                 SELECT
 	                                SUM(sdp.Baha_Bed-sdp.Baha_Bes) AS Mandeh_BedBes
                                 FROM HesabName hn
+                                INNER JOIN SanadDetailPanjGaneh sdp ON sdp.Sanad_ID = hn.Sanad_ID
                                 WHERE hn.Tafzili_ID = {1}
                                 AND hn.Year_ID = {3}
                                 AND hn.Sanad_ID != 0
