@@ -14,11 +14,11 @@ namespace ALSARIA.Finance.PlanningProgramVoucher_BLL.Dal
             var corporateId = db.HamkaranSanads.Where(x => x.FiscalPeriod_Id == fcId).Select(c => c.C_Id).FirstOrDefault();
             var projects = db.HI_PP_Projects.Where(x => x.MaliSal_Id == corporateId && (x.OrgId == orgId || isCorporate) && x.IsActive == true).ToList();
             var voucherProjects = db.HamkaranSanadFarealats.Where(x => projects.Select(c => c.PP_Code).Contains(x.CodeProject) && x.IsActive == true)
-                .Select(s => new { Code = s.Code, Tarikh = s.TarikhSanad }).OrderBy(c => c.Code).ToList();
+                .Select(s => new { Code = s.Code, CodeProject = s.CodeProject, Tarikh = s.TarikhSanad }).OrderBy(c => c.Code).ToList();
 
             foreach (var project in projects)
             {
-                if (voucherProjects.Where(c => c.Tarikh >= fromDate && c.Tarikh <= toDate && c.Code == project.PP_Code.ToString()).Count() <= 0)
+                if (voucherProjects.Where(c => c.Tarikh >= fromDate && c.Tarikh <= toDate && c.CodeProject == project.PP_Code).Count() <= 0)
                 {
                     var model = new DeductionProjectNoVoucherModelView();
 
