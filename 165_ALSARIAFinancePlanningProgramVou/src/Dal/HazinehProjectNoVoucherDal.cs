@@ -39,7 +39,7 @@ namespace ALSARIA.Finance.PlanningProgramVoucher_BLL.Dal
                         result_item.Taf_Title_Debit = item.Hesabdari_Ctrl_TreeItem.Taf_titleFa;
                         result_item.Taf_Code_Credit = 0;
                         result_item.Taf_Title_Credit = "";
-                        result_item.Mablagh = item.Bestankar;
+                        result_item.Mablagh = item.Bedehkar;
                         result.Add(result_item);
                     }
                 }
