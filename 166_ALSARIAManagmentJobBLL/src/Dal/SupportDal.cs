@@ -112,7 +112,7 @@ namespace ALSARIA.ManagmentJob_BLL.Dal
                 select new { sup = con, con = c } into condata
                 join taf in db.Tafsilis on condata.con.Taf_ID equals taf.ID
                 select taf.Title
-                ).FirstOrDefault().ToString();
+                ).FirstOrDefault()?.ToString() ?? string.Empty;
             return contractorvar;
         }
 
