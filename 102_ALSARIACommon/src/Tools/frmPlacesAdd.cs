@@ -141,13 +141,15 @@ namespace ALSARIA.Common.Tools
 
         private void btnOpen_Click(object sender, EventArgs e)
         {
-            // If Image.FromFile cannot read the chosen file, the previous picture stays and the
+            // If the chosen file cannot be read as an image, the previous picture stays and the
             // box turns red. A successful load resets the box to transparent.
             if (editOpenImageDialog.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
-                    pictCurrentPage.BackgroundImage = Image.FromFile(editOpenImageDialog.FileName);
+                    var oldImage = pictCurrentPage.BackgroundImage;
+                    pictCurrentPage.BackgroundImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(editOpenImageDialog.FileName)));
+                    oldImage?.Dispose();
                     pictCurrentPage.BackColor = Color.Transparent;
                 }
                 catch
