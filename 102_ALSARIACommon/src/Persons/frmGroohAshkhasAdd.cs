@@ -329,7 +329,9 @@ namespace ALSARIA.Common.Persons
             {
                 try
                 {
-                    pPicture.BackgroundImage = Image.FromFile(ofdPicture.FileName);
+                    var oldImage = pPicture.BackgroundImage;
+                    pPicture.BackgroundImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(ofdPicture.FileName)));
+                    oldImage?.Dispose();
                     pPicture.BackColor = pPicture.Parent.BackColor;
                 }
                 catch
