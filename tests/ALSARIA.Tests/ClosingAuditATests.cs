@@ -128,6 +128,34 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void TheCommonInvoiceOptionsAreSavedWhileNoStorekeeperModeIsStored()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Configurations.RemoveRange(db.Configurations.Where(c => c.Dom_ID == (int)ConfigurationType.ShenavariMahalKhadamat));
+                db.SaveChanges();
+            }
+            var shown = new List<string>();
+            var answer = Answer(shown);
+            try
+            {
+                using (var frm = MenuRow.OpenFromMenu("ALSARIA.ConfigurationForms.frmCommonConfig"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    ((ucToolbarProperty)frm.Controls.Find("ucToolbar", true)[0]).Button(ButtonType.Save).PerformClick();
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+            }
+            Assert.Empty(shown);
+        }
+
+        [Fact]
         public void AMenuRowOpensItsFormThroughTheMainMenuOnlyOnceAndBecomesADesktopShortcut()
         {
             ALSARIA.Static.UserStatic.CurrentUser = Admin();

@@ -68,6 +68,26 @@ namespace ALSARIA.Tests
             timer.Dispose();
             Assert.Equal(DialogResult.No, answer);
         }
+
+        [Fact]
+        public void Decimal_box_formats_a_typed_amount_under_a_culture_with_a_dot_decimal_separator()
+        {
+            var before = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+            try
+            {
+                using (var form = new Form())
+                {
+                    var box = new sTextBox { ValidationCheck = ValidationStates.Decimal };
+                    form.Controls.Add(box);
+                    form.Show();
+                    box.Text = "1234";
+                    Assert.Equal("1,234/00", box.Text);
+                    Assert.Equal(1234m, box.DecimalValue);
+                }
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = before; }
+        }
     }
 }
 

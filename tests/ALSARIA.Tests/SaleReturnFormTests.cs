@@ -131,5 +131,32 @@ namespace ALSARIA.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ACashPaymentAddedWhenTheReturnIsEditedIsNumbered()
+        {
+            var user = Admin();
+            var bll = new FactorBargashtAzForooshBll(user);
+            var back = new Bargeh { FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050322, Taf_ID_Moshtari = 9302, Sharh = "برگشت 9302" };
+            var cash = new DaryaftPardakht { FC_ID = 1, Tarikh = 14050322, Mablagh = 20000, Dom_ID_NoeDetail = (short)NoeDetailDaryaftPardakht.Naqd };
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 9302, Code = 9302, Title = "مشتری ویرایش برگشت", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+                using (var tx = db.Database.BeginTransaction())
+                {
+                    Assert.True(bll.Add(back, new List<BargehDetail>(), new List<DaryaftPardakht>(), db));
+                    tx.Commit();
+                }
+            }
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(bll.Update(bll.GetByID(back.ID, db), new List<BargehDetail>(), new List<DaryaftPardakht> { cash }, db));
+                tx.Commit();
+            }
+            using (var db = Global.GetDB())
+                Assert.True(db.DaryaftPardakhts.Single(p => p.ID == cash.ID).Code > 0);
+        }
     }
 }
