@@ -124,7 +124,9 @@ namespace ALSARIA.Finance.ManagementAccounting
 
             var myfrm = new ALSARIA.Finance.VoucherHandler.frmVoucherHandler(SettingParams);
             myfrm.SetVoucher(myVoucher);
-            if (myfrm.ShowDialog() == DialogResult.OK)
+            var result = myfrm.ShowDialog();
+            myfrm.Dispose();
+            if (result == DialogResult.OK)
             {
                 Changed = true;
 
