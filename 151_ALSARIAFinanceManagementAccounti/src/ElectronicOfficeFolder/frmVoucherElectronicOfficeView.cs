@@ -98,7 +98,9 @@ namespace ALSARIA.Finance.ManagementAccounting.ElectronicOfficeFolder
                 }
                 else
                     Delete(frm.MyObject.ID);
+                frm2.Dispose();
             }
+            frm.Dispose();
         }
 
         private void Edit_Click(object sender, EventArgs e)
@@ -110,6 +112,7 @@ namespace ALSARIA.Finance.ManagementAccounting.ElectronicOfficeFolder
 
             frmVoucherElectronicOfficeViewer frm = new frmVoucherElectronicOfficeViewer(Types.ToInt(_Grid.GetCurrentCode(AdditionalFieldsPropertyName.TableCode)), FormActionType.Edit);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private bool Delete(int id)
