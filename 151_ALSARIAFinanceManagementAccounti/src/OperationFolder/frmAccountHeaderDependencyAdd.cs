@@ -67,10 +67,12 @@ namespace ALSARIA.Finance.ManagementAccounting.OperationFolder
             frmAccountHeaderView aForm = new frmAccountHeaderView(true);
             if (aForm.ShowDialog() != DialogResult.OK)
             {
+                aForm.Dispose();
                 return;
             }
 
             int aiIdAccountHeader = aForm.CurrentID;
+            aForm.Dispose();
 
 
             AccountHeaderDependencyBll aBll = new AccountHeaderDependencyBll(CurrentUser);
