@@ -251,7 +251,9 @@ namespace ALSARIA.Finance.CorporateAccounting
             var frmSanadAdd = new frmSanadAdd(false, NoeSanad.EkhtetamMovaghat);
             frmSanadAdd.MyObject = sanad;
 
-            if (frmSanadAdd.ShowDialog() == DialogResult.OK)
+            var result = frmSanadAdd.ShowDialog();
+            frmSanadAdd.Dispose();
+            if (result == DialogResult.OK)
             {
                 DialogResult = DialogResult.OK;
                 this.Close();
@@ -359,7 +361,9 @@ namespace ALSARIA.Finance.CorporateAccounting
             // mode uses NoeSanad.EkhtetamMovaghat.
             var frmSanadAdd = new frmSanadAdd(false, NoeSanad.EftetahMahdod);
             frmSanadAdd.MyObject = sanad;
-            if (frmSanadAdd.ShowDialog() == DialogResult.OK)
+            var result = frmSanadAdd.ShowDialog();
+            frmSanadAdd.Dispose();
+            if (result == DialogResult.OK)
             {
                 DialogResult = DialogResult.OK;
                 this.Close();
