@@ -151,7 +151,9 @@ namespace ALSARIA.Finance_ManagementAccounting
                 // the context is disposed.
                 f.MyObject = v;
             }
-            if (f.ShowDialog() == DialogResult.OK)
+            var result = f.ShowDialog();
+            f.Dispose();
+            if (result == DialogResult.OK)
             {
                 DialogResult = System.Windows.Forms.DialogResult.OK;
                 Close();
@@ -189,7 +191,9 @@ namespace ALSARIA.Finance_ManagementAccounting
                 }
                 f.MyObject = v;
             }
-            if (f.ShowDialog() == DialogResult.OK)
+            var result = f.ShowDialog();
+            f.Dispose();
+            if (result == DialogResult.OK)
             {
                 DialogResult = System.Windows.Forms.DialogResult.OK;
                 Close();
