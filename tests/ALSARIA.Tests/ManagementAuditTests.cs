@@ -116,6 +116,35 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void TheNewStageDialogOfTheStageListIsDisposedOnceClosed()
+        {
+            Admin(SystemsType.ManagementAccount);
+            Form dialog = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var add = Application.OpenForms.OfType<ALSARIA.Finance.ManagementAccounting.BaseFolder.frmAccountHeaderStageAdd>().FirstOrDefault(f => f.Visible);
+                if (add == null) return;
+                dialog = add;
+                Find<ucToolbarProperty>(add, "utbTools").Button(ButtonType.Cancel).PerformClick();
+            };
+            try
+            {
+                timer.Start();
+                using (var view = OpenFromMenu("ALSARIA.Finance.ManagementAccounting.BaseFolder.frmAccountHeaderStageView", false))
+                {
+                    view.Show();
+                    Find<ucToolbarProperty>(view, "ucToolbarProperty1").Button(ButtonType.btnNew).PerformClick();
+                    Assert.True(dialog.IsDisposed);
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        [Fact]
         public void AMoinIsLinkedToAHeaderPickedFromTheHeaderListOfItsLinkScreen()
         {
             var user = Admin(SystemsType.ManagementAccount);
