@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ALSARIA.Base.SettingManagement;
@@ -84,6 +85,61 @@ namespace ALSARIA.Tests
                     frm.Show();
                     Assert.Single(frm.Controls.Find(key, true));
                 }
+        }
+
+        [Fact]
+        public void StoreExitSortChoiceComesBackOnReopen()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            using (var frm = new frmSettings(Tabs.FrmSettingHavalehAnbarKhorooji))
+            {
+                frm.Show();
+                ((CheckBox)frm.Controls.Find("SortByDarsad", true).Single()).Checked = true;
+                ((Button)frm.Controls.Find("btnFormul", true)[0]).PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            using (var frm = new frmSettings(Tabs.FrmSettingHavalehAnbarKhorooji))
+            {
+                frm.Show();
+                Assert.True(((CheckBox)frm.Controls.Find("SortByDarsad", true).Single()).Checked);
+            }
+        }
+
+        [Fact]
+        public void SmsTemplateTypedForANewTypeIsSaved()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            using (var frm = new frmSettings(Tabs.FrmSettingSMS))
+            {
+                frm.Show();
+                var tabs = (TabControl)frm.Controls.Find("tabMain", true).Single();
+                tabs.SelectedTab = (TabPage)tabs.Controls.Find("tabSmsText", false).Single();
+                ((ListView)frm.Controls.Find("lvSmsTypeDetail", true).Single()).Items[0].Selected = true;
+                frm.Controls.Find("txtSMS", true).Single().Text = "سلام <<Name>>";
+                ((Button)frm.Controls.Find("btnFormul", true)[0]).PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            using (var db = Global.GetDB())
+                Assert.Equal("سلام <<Name>>", db.Settings.Single(s => s.Kar_ID == 1 && s.Name == "SMSNetAdress").Value);
+        }
+
+        [Fact]
+        public void GridColourSurvivesTheNextSaveOfTheUserPage()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            for (int pass = 0; pass < 2; pass++)
+                using (var frm = new frmSettings(Tabs.FrmSettingUserSettings))
+                {
+                    frm.Show();
+                    if (pass == 0)
+                        ((DataGridView)frm.Controls.Find("dgvVahedShomaresh", true).Single()).ColumnHeadersDefaultCellStyle.BackColor = Color.Red;
+                    var box = (CheckBox)frm.Controls.Find("chkMoreInfo", true).Single();
+                    box.Checked = !box.Checked;
+                    ((Button)frm.Controls.Find("btnFormul", true)[0]).PerformClick();
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+            using (var db = Global.GetDB())
+                Assert.Equal(Color.Red.ToArgb().ToString(), db.Settings.Single(s => s.Kar_ID == 1 && s.Name == "GRID_COLUMN_BACK_COLOR").Value);
         }
     }
 }
