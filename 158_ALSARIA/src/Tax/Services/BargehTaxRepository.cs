@@ -180,7 +180,7 @@ namespace Tax.Services
                 return 0;
             }
             var query = db.BargehTaxs.Where(c => c.Pro_ID_VahedMali == proIdVahedMali);
-            var result = query.Max(c => c.Serial ?? "").ToInt() + 1;
+            var result = query.Select(c => c.Serial ?? "").AsEnumerable().Max(s => s.ToInt()) + 1;
             return result;
         }
         public  bool ExistsBySerial(int proIdVahedMali, string serial, HesabdariDBDataContext db)
