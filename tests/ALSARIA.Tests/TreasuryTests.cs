@@ -430,6 +430,23 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void OnlineInvoiceForAnAmountWithoutPriceIsNotSaved()
+        {
+            var user = Admin();
+            user.lstActivedSystem = new List<int> { (int)SystemsType.PaymentGateway };
+            using (var db = Global.GetDB())
+            {
+                Assert.Throws<HiException>(() => new OnlineInvoiceBll(user).Add(new OnlineInvoice
+                {
+                    Dom_ID_RowType = (int)OnlineInvoice_RowType.Amount, Dom_ID_Action = (int)OnlineInvoiceAction.ConvertToSaleFactor,
+                    Dom_ID_Status = (int)OnlineInvoiceStatus.UnPayment, Serial = "OI-11602", ReturnUrl = "", JsonItems = "",
+                    Pro_ID_Gateway = -1, Dom_ID_SendSms = (int)OnlineInvoice_SendSms.No, MobileNumber = "", AllowedGateways = ""
+                }, db));
+                Assert.False(db.OnlineInvoices.Any(o => o.Serial == "OI-11602"));
+            }
+        }
+
+        [Fact]
         public void OpeningBalanceOfADetailAccountIsSavedAndListedInItsScreen()
         {
             var user = Admin();
