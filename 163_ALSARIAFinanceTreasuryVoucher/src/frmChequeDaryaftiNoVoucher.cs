@@ -219,7 +219,7 @@ namespace ALSARIA.Finance.TreasuryVoucher
 
 			if (IsCorporate)
 			{
-				var frm = new ALSARIA.Finance.SanadHandler.frmSanadSettings(MarjaSanad.Chk_dryaft_bedone_vocher_Mjm, SanadPatternType.Omoomi, lstSelected.Select(l => l.ID).ToList());
+				using var frm = new ALSARIA.Finance.SanadHandler.frmSanadSettings(MarjaSanad.Chk_dryaft_bedone_vocher_Mjm, SanadPatternType.Omoomi, lstSelected.Select(l => l.ID).ToList());
 				if (frm.ShowDialog() == DialogResult.OK)
 				{
 					ShowGrid();
@@ -244,7 +244,7 @@ namespace ALSARIA.Finance.TreasuryVoucher
 						Tarikh = item.Tarikh
 					});
 				}
-				var frm = new frmVocuherSettings(clsVoucherPattern);
+				using var frm = new frmVocuherSettings(clsVoucherPattern);
 				if (frm.ShowDialog() == DialogResult.OK)
 				{
 					ShowGrid();
