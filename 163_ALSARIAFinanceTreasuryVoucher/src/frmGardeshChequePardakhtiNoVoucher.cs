@@ -263,7 +263,7 @@ namespace ALSARIA.Finance.TreasuryVoucher
                 }
                 else if (IsCorporate)
                 {
-                    ALSARIA.Finance.SanadHandler.frmSanadSettings frm =
+                    using ALSARIA.Finance.SanadHandler.frmSanadSettings frm =
                         new ALSARIA.Finance.SanadHandler.frmSanadSettings(MarjaSanad.Daryaft_SarMayegozari, SanadPatternType.Gozareshi,
                             lstSanad.Select(a => a.ID).ToList());
                     if (frm.ShowDialog() == DialogResult.OK) Show();
@@ -288,7 +288,7 @@ namespace ALSARIA.Finance.TreasuryVoucher
                         });
                     }
 
-                    frmVocuherSettings frm = new frmVocuherSettings(vocuherSettingParams);
+                    using frmVocuherSettings frm = new frmVocuherSettings(vocuherSettingParams);
                     if (frm.ShowDialog() == DialogResult.OK) Show();
                 }
             }
