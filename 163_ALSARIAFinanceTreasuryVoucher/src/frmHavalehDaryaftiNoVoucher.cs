@@ -140,7 +140,7 @@ namespace ALSARIA.Finance.TreasuryVoucher
             {
                 if (IsCorporate)
                 {
-                    frmSanadSettings frm = new frmSanadSettings(MarjaSanad.Havaleh_Daryafti, SanadPatternType.NoVoucherTreasuryTypes, lst2.Select(q => q.ID).ToList());
+                    using frmSanadSettings frm = new frmSanadSettings(MarjaSanad.Havaleh_Daryafti, SanadPatternType.NoVoucherTreasuryTypes, lst2.Select(q => q.ID).ToList());
                     if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         btnSearch_Click();
@@ -159,7 +159,7 @@ namespace ALSARIA.Finance.TreasuryVoucher
                     {
                         a.LstVocuherSettingInfo.Add(new VocuherSettingInfo { ID = item.ID, Tarikh = item.Tarikh });
                     }
-                    frmVocuherSettings frm = new frmVocuherSettings(a);
+                    using frmVocuherSettings frm = new frmVocuherSettings(a);
                     if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         btnSearch_Click();
