@@ -188,7 +188,7 @@ namespace ALSARIA.Finance.TreasuryVoucher
 
             if (IsCorporate == true)
             {
-                var frm = new SanadHandler.frmSanadSettings(
+                using var frm = new SanadHandler.frmSanadSettings(
                     MarjaSanad.HazinehNoVoucherShakhsi,
                     SanadPatternType.CorporativeExpenseVoucher,
                     lst.Select(x => x.ID).ToList());
@@ -218,7 +218,7 @@ namespace ALSARIA.Finance.TreasuryVoucher
                         new VoucherHandler_BLL.Models.VocuherSettingInfo { ID = item.ID,Tarikh= item.Tarikh });
                 }
 
-                var frm = new VoucherHandler.frmVocuherSettings(SettingParams);
+                using var frm = new VoucherHandler.frmVocuherSettings(SettingParams);
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     ShowList();
