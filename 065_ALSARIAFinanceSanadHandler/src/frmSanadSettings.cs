@@ -392,7 +392,7 @@ namespace ALSARIA.Finance.SanadHandler
                     model.SanadDetails.Add(sd);
                 }
 
-                frmSanadHandler frm = new frmSanadHandler(marja, Type, lstIds);
+                using frmSanadHandler frm = new frmSanadHandler(marja, Type, lstIds);
                 frm.SetVoucher(model, lst);
 
                 this.Hide();
