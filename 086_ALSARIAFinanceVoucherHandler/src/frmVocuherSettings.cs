@@ -118,7 +118,7 @@ namespace ALSARIA.Finance.VoucherHandler
                 return;
             }
 
-            var frm = new frmVoucherHandler(settings);
+            using var frm = new frmVoucherHandler(settings);
             frm.SetVoucher(MyVoucher);
             Hide();
             if (frm.ShowDialog() == DialogResult.OK)
