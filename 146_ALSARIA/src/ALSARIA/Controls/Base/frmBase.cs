@@ -263,7 +263,7 @@ namespace ALSARIA.Controls
         private DialogResult ShowVoucherForm(string formName, params object[] args)
         {
             HIAssembly asm = new HIAssembly();
-            Form frm = asm.LoadFormWithAssembly("ALSARIA", formName, args);
+            using Form frm = asm.LoadFormWithAssembly("ALSARIA", formName, args);
             if (frm == null)
             {
                 OkErrorMessage.ShowMessage(asm.LastOperationResult);
