@@ -110,7 +110,7 @@ namespace ALSARIA.Trade.Base
                     // The form is created by name from another assembly, and the settings model is
                     // its only constructor argument.
                     var objs = new object[] {mdl};
-                    var formc = (frmBaseNew)new HIAssembly().LoadHIFormWithAssembly("Hesabdari_UIForm", "ALSARIA.Finance.VoucherHandler.frmVocuherSettings",
+                    using var formc = (frmBaseNew)new HIAssembly().LoadHIFormWithAssembly("Hesabdari_UIForm", "ALSARIA.Finance.VoucherHandler.frmVocuherSettings",
                         objs);
                     // A null form, for example one that could not be loaded, is skipped without an
                     // error message.
