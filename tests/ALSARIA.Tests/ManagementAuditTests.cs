@@ -297,6 +297,47 @@ namespace ALSARIA.Tests
             Assert.Equal(("حساب 991614", 614000m), (opening.Taf_Title, opening.Price));
         }
 
+        [Fact]
+        public void TheVoucherSettingsDialogOfTheReceivedFundsListIsReleasedOnceItCloses()
+        {
+            Admin(SystemsType.TreasuryVoucher);
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 991630, Code = 991630, Title = "حساب 991630", Pro_ID_VahedMali = 1 });
+                db.DaryaftPardakhts.Add(new DaryaftPardakht { ID = 991631, Code = 991631, Dom_ID_NoeMaster = (short)NoeBargehDaryaftPardakht.Daryaft, Dom_ID_NoeDetail = (short)NoeDetailDaryaftPardakht.Vajh,
+                    Tarikh = 14050418, Mablagh = 63100, NameBank = "ملی", Taf_ID_BedehKar = 991630, Taf_ID_BestanKar = 991630, Kar_ID = 1, FC_ID = 1, Pro_ID_VahedMali = 1, Sharh = "نقد 991631" });
+                db.SaveChanges();
+            }
+            Form dialog = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var shown = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f is ALSARIA.Finance.VoucherHandler.frmVocuherSettings || f is ALSARIA.Finance.SanadHandler.frmSanadSettings);
+                if (shown == null) return;
+                dialog = shown;
+                shown.DialogResult = DialogResult.Cancel;
+            };
+            try
+            {
+                CloseMessages(timer);
+                using (var form = OpenFromMenu("ALSARIA.Finance.TreasuryVoucher.frmVojoohDaryaftiNoVoucher"))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var toolbar = Flatten(form).OfType<ucToolbarProperty>().First();
+                    toolbar.Button(ButtonType.Search).PerformClick();
+                    ((List<ALSARIA.Finance.TreasuryVoucher_BLL.Models.VojoohNoVoucherModelView>)Find<ucGridJanusProperty>(form, "ucGrid").DataSource).Single(r => r.ID == 991631).Selected = true;
+                    toolbar.Button(ButtonType.Save).PerformClick();
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            Assert.NotNull(dialog);
+            Assert.True(dialog.IsDisposed);
+        }
+
         private static int AddTemplate(CurrentUserView user, string title, string body)
         {
             using (var db = Global.GetDB())
