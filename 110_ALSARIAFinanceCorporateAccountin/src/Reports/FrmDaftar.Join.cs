@@ -1,4 +1,4 @@
-// What none of FrmDaftar's pieces holds, written from what they expect: the handlers the layout (.2) hooks up, the
+// What none of FrmDaftar's pieces holds, written from what they expect: the handlers the layout (FrmDaftar.Layout.cs) hooks up, the
 // load of the books through DafaterBLL (068), the page of one kol/moin account that _Fillter's LoadReportData asks for
 // (_txpProgress1) and the grid binding (RefreshDG).
 using System;
