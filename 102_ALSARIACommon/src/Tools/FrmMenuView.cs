@@ -60,18 +60,18 @@ namespace ALSARIA.Common.Tools
             InitializeComponent();
 
             var buttons = new List<ToolbarButton>();
-            buttons.Add(new ToolbarButton() { Type = ButtonType.Insert, Click = btnInsert_Click, Shortcut = GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(48) });
+            buttons.Add(new ToolbarButton() { Type = ButtonType.Insert, Click = btnInsert_Click, Shortcut = ResourceStrings.MenuStrings.Get(48) });
             buttons.Add(new ToolbarButton() { Type = ButtonType.InsertChild, Click = new Action<object, EventArgs>(btnInsertChild_Click) });
-            buttons.Add(new ToolbarButton() { Type = ButtonType.Edit, Click = new Action<object, EventArgs>(btnEdit_Click), Shortcut = GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(2064) });
-            buttons.Add(new ToolbarButton() { Type = ButtonType.Delete, Click = new Action<object, EventArgs>(btnDelete_Click), Shortcut = GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(2072) });
-            buttons.Add(new ToolbarButton() { Type = ButtonType.Refresh, Click = new Action<object, EventArgs>(btnRefresh_Click), Shortcut = GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(2082) });
+            buttons.Add(new ToolbarButton() { Type = ButtonType.Edit, Click = new Action<object, EventArgs>(btnEdit_Click), Shortcut = ResourceStrings.MenuStrings.Get(2064) });
+            buttons.Add(new ToolbarButton() { Type = ButtonType.Delete, Click = new Action<object, EventArgs>(btnDelete_Click), Shortcut = ResourceStrings.MenuStrings.Get(2072) });
+            buttons.Add(new ToolbarButton() { Type = ButtonType.Refresh, Click = new Action<object, EventArgs>(btnRefresh_Click), Shortcut = ResourceStrings.MenuStrings.Get(2082) });
             buttons.Add(new ToolbarButton() { Type = ButtonType.Select, Click = new Action<object, EventArgs>(btnSelect_Click) });
             buttons.Add(new ToolbarButton() { Type = ButtonType.PreviewChild, Click = new Action<object, EventArgs>(btnPreviewChild_Click) });
             // Init has to run before SetTitle and Button lookups, which address the buttons
             // registered in this list.
             ucToolbarProperty1.Init(buttons, true, "");
-            ucToolbarProperty1.SetTitle(ButtonType.Insert, GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(8790));
-            ucToolbarProperty1.SetTitle(ButtonType.InsertChild, GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(8832));
+            ucToolbarProperty1.SetTitle(ButtonType.Insert, ResourceStrings.MenuStrings.Get(8790));
+            ucToolbarProperty1.SetTitle(ButtonType.InsertChild, ResourceStrings.MenuStrings.Get(8832));
 
             ForSearch = forSearch;
             // Select is shown and usable only when the form was opened for search.
@@ -108,7 +108,7 @@ namespace ALSARIA.Common.Tools
             MahdoodiatNameIsAllowedView allowedField;
 
             // One permission governs both Insert and InsertChild.
-            allowedField = alloweds.FirstOrDefault(o => o.Name.Equals(GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(51212)));
+            allowedField = alloweds.FirstOrDefault(o => o.Name.Equals(ResourceStrings.MenuStrings.Get(51212)));
             if (_editMode)
             {
                 ucToolbarProperty1.Button(ButtonType.InsertChild).Enabled = ucToolbarProperty1.Button(ButtonType.InsertChild).Visible = allowedField != null && allowedField.IsAllowed;
@@ -122,13 +122,13 @@ namespace ALSARIA.Common.Tools
 
             // The Edit, Delete and Refresh permissions below follow the same found-and-allowed
             // rule.
-            allowedField = alloweds.FirstOrDefault(o => o.Name.Equals(GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(51230)));
+            allowedField = alloweds.FirstOrDefault(o => o.Name.Equals(ResourceStrings.MenuStrings.Get(51230)));
             ucToolbarProperty1.Button(ButtonType.Edit).Enabled = ucToolbarProperty1.Button(ButtonType.Edit).Visible = allowedField != null && allowedField.IsAllowed;
 
-            allowedField = alloweds.FirstOrDefault(o => o.Name.Equals(GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(51250)));
+            allowedField = alloweds.FirstOrDefault(o => o.Name.Equals(ResourceStrings.MenuStrings.Get(51250)));
             ucToolbarProperty1.Button(ButtonType.Delete).Enabled = ucToolbarProperty1.Button(ButtonType.Delete).Visible = allowedField != null && allowedField.IsAllowed;
 
-            allowedField = alloweds.FirstOrDefault(o => o.Name.Equals(GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(51296)));
+            allowedField = alloweds.FirstOrDefault(o => o.Name.Equals(ResourceStrings.MenuStrings.Get(51296)));
             ucToolbarProperty1.Button(ButtonType.Refresh).Enabled = ucToolbarProperty1.Button(ButtonType.Refresh).Visible = allowedField != null && allowedField.IsAllowed;
 
             #endregion
@@ -178,7 +178,7 @@ namespace ALSARIA.Common.Tools
             {
                 // Only the edited node's text is rebuilt as title plus fixed separators around the
                 // ID, so the tree keeps its expansion and selection without a reload.
-                sTreeView1.SelectedNode.Text = vw.MyObject.Title + GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(8884) + vw.MyObject.ID + GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(8890);
+                sTreeView1.SelectedNode.Text = vw.MyObject.Title + ResourceStrings.MenuStrings.Get(8884) + vw.MyObject.ID + ResourceStrings.MenuStrings.Get(8890);
             }
         }
 
@@ -211,7 +211,7 @@ namespace ALSARIA.Common.Tools
         private void btnDelete_Click(object sender, EventArgs e)
         {
             if (sTreeView1.SelectedNode == null) return;
-            if (YesNoMessage.ShowMessage(GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(2242)) != DialogResult.Yes) return;
+            if (YesNoMessage.ShowMessage(ResourceStrings.MenuStrings.Get(2242)) != DialogResult.Yes) return;
             bool deleted = false;
             using (var db = GetDb())
             {
@@ -235,7 +235,7 @@ namespace ALSARIA.Common.Tools
                 catch (Exception ex)
                 {
                     trans.Rollback();
-                    OkErrorMessage.ShowMessage(GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(8896), ex.Message);
+                    OkErrorMessage.ShowMessage(ResourceStrings.MenuStrings.Get(8896), ex.Message);
                     return;
                 }
             }
@@ -413,11 +413,11 @@ namespace ALSARIA.Common.Tools
             // 
             tableLayoutPanel1.SetColumnSpan(sTreeView1, 2);
             sTreeView1.Dock = DockStyle.Fill;
-            sTreeView1.Font = new System.Drawing.Font(GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(190), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            sTreeView1.Font = new System.Drawing.Font(ResourceStrings.MenuStrings.Get(190), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             sTreeView1.HideSelection = false;
             sTreeView1.ItemHeight = 24;
             sTreeView1.Location = new System.Drawing.Point(3, 35);
-            sTreeView1.Name = GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(8948);
+            sTreeView1.Name = ResourceStrings.MenuStrings.Get(8948);
             sTreeView1.RightToLeftLayout = true;
             sTreeView1.Size = new System.Drawing.Size(543, 342);
             sTreeView1.TabIndex = 22;
@@ -427,10 +427,10 @@ namespace ALSARIA.Common.Tools
             // 
             ucToolbarProperty1.Changed = false;
             ucToolbarProperty1.Dock = DockStyle.Top;
-            ucToolbarProperty1.Font = new System.Drawing.Font(GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(190), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            ucToolbarProperty1.Font = new System.Drawing.Font(ResourceStrings.MenuStrings.Get(190), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             ucToolbarProperty1.Location = new System.Drawing.Point(0, 0);
             ucToolbarProperty1.Margin = new Padding(0);
-            ucToolbarProperty1.Name = GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(478);
+            ucToolbarProperty1.Name = ResourceStrings.MenuStrings.Get(478);
             ucToolbarProperty1.RightToLeft = RightToLeft.Yes;
             ucToolbarProperty1.Size = new System.Drawing.Size(549, 34);
             ucToolbarProperty1.TabIndex = 44;
@@ -445,7 +445,7 @@ namespace ALSARIA.Common.Tools
             tableLayoutPanel1.Controls.Add(sTreeView1, 0, 1);
             tableLayoutPanel1.Dock = DockStyle.Fill;
             tableLayoutPanel1.Location = new System.Drawing.Point(0, 34);
-            tableLayoutPanel1.Name = GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(152);
+            tableLayoutPanel1.Name = ResourceStrings.MenuStrings.Get(152);
             tableLayoutPanel1.RowCount = 2;
             tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 32F));
             tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
@@ -455,28 +455,28 @@ namespace ALSARIA.Common.Tools
             // label1
             // 
             label1.Dock = DockStyle.Fill;
-            label1.Font = new System.Drawing.Font(GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(190), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            label1.Font = new System.Drawing.Font(ResourceStrings.MenuStrings.Get(190), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             label1.Location = new System.Drawing.Point(452, 0);
-            label1.Name = GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(8618);
+            label1.Name = ResourceStrings.MenuStrings.Get(8618);
             label1.Size = new System.Drawing.Size(94, 32);
             label1.TabIndex = 23;
-            label1.Tag = GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(298);
-            label1.Text = GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(8636);
+            label1.Tag = ResourceStrings.MenuStrings.Get(298);
+            label1.Text = ResourceStrings.MenuStrings.Get(8636);
             label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // sComboBox1
             // 
-            sComboBox1.DisplayMember = GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(7556);
+            sComboBox1.DisplayMember = ResourceStrings.MenuStrings.Get(7556);
             sComboBox1.Dock = DockStyle.Fill;
             sComboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
-            sComboBox1.Font = new System.Drawing.Font(GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(190), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            sComboBox1.Font = new System.Drawing.Font(ResourceStrings.MenuStrings.Get(190), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             sComboBox1.FormattingEnabled = true;
             sComboBox1.Location = new System.Drawing.Point(3, 3);
-            sComboBox1.Name = GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(8652);
+            sComboBox1.Name = ResourceStrings.MenuStrings.Get(8652);
             sComboBox1.Size = new System.Drawing.Size(443, 26);
             sComboBox1.TabIndex = 32;
-            sComboBox1.Tag = GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(2026);
-            sComboBox1.ValueMember = GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(1696);
+            sComboBox1.Tag = ResourceStrings.MenuStrings.Get(2026);
+            sComboBox1.ValueMember = ResourceStrings.MenuStrings.Get(1696);
             sComboBox1.SelectedValueChanged += new EventHandler(sComboBox1_SelectedValueChanged);
             // 
             // FrmMenuView
@@ -486,8 +486,8 @@ namespace ALSARIA.Common.Tools
             ClientSize = new System.Drawing.Size(549, 414);
             Controls.Add(tableLayoutPanel1);
             Controls.Add(ucToolbarProperty1);
-            Name = GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(8972);
-            Text = GQEAHq0hwvWPtKmyHI.RduXOkgQVRA63RIk0f.bTy2ltjk1l(8998);
+            Name = ResourceStrings.MenuStrings.Get(8972);
+            Text = ResourceStrings.MenuStrings.Get(8998);
             Load += new EventHandler(FrmMenuView_Load);
             Shown += new EventHandler(FrmMenuView_Shown);
             KeyDown += new KeyEventHandler(FrmMenuView_KeyDown);

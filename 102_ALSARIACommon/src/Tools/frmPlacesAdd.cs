@@ -89,9 +89,9 @@ namespace ALSARIA.Common.Tools
             // Headers are set by column index, so they follow the order of the columns the grid
             // generates from PlaceView. The fourth column is hidden.
             dgList.DataSource = _Locations;
-            dgList.Columns[0].HeaderText = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39578);
-            dgList.Columns[1].HeaderText = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(28809);
-            dgList.Columns[2].HeaderText = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39581);
+            dgList.Columns[0].HeaderText = PlacesStrings.Get(39578);
+            dgList.Columns[1].HeaderText = PlacesStrings.Get(28809);
+            dgList.Columns[2].HeaderText = PlacesStrings.Get(39581);
             dgList.Columns[3].Visible = false;
             // If column 0 is not an image column the cast throws, the exception is swallowed, and
             // the default layout stays.
@@ -119,15 +119,15 @@ namespace ALSARIA.Common.Tools
                 _InEditMode = value;
                 if (value)
                 {
-                    btnSave.Text = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39609);
+                    btnSave.Text = PlacesStrings.Get(39609);
                     btnDelete.Enabled = false;
-                    btnNew.Text = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(20515);
+                    btnNew.Text = PlacesStrings.Get(20515);
                 }
                 else
                 {
-                    btnSave.Text = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39633);
+                    btnSave.Text = PlacesStrings.Get(39633);
                     btnDelete.Enabled = true;
-                    btnNew.Text = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(16554);
+                    btnNew.Text = PlacesStrings.Get(16554);
                     cmpName.Clear();
                     cmpTitle.Clear();
                     pictCurrentPage.BackgroundImage = null;
@@ -186,7 +186,7 @@ namespace ALSARIA.Common.Tools
                 // "Store" matches an existing "store" and shows the error message.
                 if (!InEditMode && _Locations.Any(a => a.FormName.ToLower().Equals(cmpName.Text.ToLower())))
                 {
-                    OkErrorMessage.ShowMessage(sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39637));
+                    OkErrorMessage.ShowMessage(PlacesStrings.Get(39637));
                 }
                 else
                 {
@@ -253,7 +253,7 @@ namespace ALSARIA.Common.Tools
                 PlacesBll locationsBll = new PlacesBll(UserStatic.CurrentUser);
                 using (HesabdariDBDataContext db = GetDb())
                 {
-                    FLocation = locationsBll.GetByID(dgList.GetCurrentCode(sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(4617)).ToInt(), db);
+                    FLocation = locationsBll.GetByID(dgList.GetCurrentCode(PlacesStrings.Get(4617)).ToInt(), db);
                 }
                 if (FLocation != null)
                 {
@@ -275,12 +275,12 @@ namespace ALSARIA.Common.Tools
                 return;
             }
 
-            if (YesNoMessage.ShowMessage(sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39661)).Equals(DialogResult.Yes))
+            if (YesNoMessage.ShowMessage(PlacesStrings.Get(39661)).Equals(DialogResult.Yes))
             {
                 PlacesBll locationsBll = new PlacesBll(UserStatic.CurrentUser);
                 using (HesabdariDBDataContext db = GetDb())
                 {
-                    if (locationsBll.Delete(dgList.GetCurrentCode(sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(4617)).ToInt(), db))
+                    if (locationsBll.Delete(dgList.GetCurrentCode(PlacesStrings.Get(4617)).ToInt(), db))
                     {
                         RefreshDG();
                     }
@@ -348,7 +348,7 @@ namespace ALSARIA.Common.Tools
             dgList.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
             dgList.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dgList.Location = new Point(0, 156);
-            dgList.Name = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(18277);
+            dgList.Name = PlacesStrings.Get(18277);
             dgList.QuickSearchField = null;
             dgList.Size = new Size(707, 394);
             dgList.TabIndex = 5;
@@ -362,16 +362,16 @@ namespace ALSARIA.Common.Tools
             groupBox1.Controls.Add(cmpName);
             groupBox1.Controls.Add(cmpTitle);
             groupBox1.Location = new Point(12, 3);
-            groupBox1.Name = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(35794);
+            groupBox1.Name = PlacesStrings.Get(35794);
             groupBox1.Size = new Size(674, 105);
             groupBox1.TabIndex = 0;
             groupBox1.TabStop = false;
             cmpRefresh.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
             cmpRefresh.Location = new Point(213, 53);
-            cmpRefresh.Name = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(34140);
+            cmpRefresh.Name = PlacesStrings.Get(34140);
             cmpRefresh.Size = new Size(29, 29);
             cmpRefresh.TabIndex = 2;
-            cmpRefresh.Text = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(14852);
+            cmpRefresh.Text = PlacesStrings.Get(14852);
             cmpRefresh.ThemeIconID = null;
             cmpRefresh.UseVisualStyleBackColor = true;
             cmpRefresh.Click += new EventHandler(DoClickOpenButton);
@@ -380,134 +380,134 @@ namespace ALSARIA.Common.Tools
             pictCurrentPage.BackgroundImageLayout = ImageLayout.Zoom;
             pictCurrentPage.BorderStyle = BorderStyle.Fixed3D;
             pictCurrentPage.Location = new Point(11, 21);
-            pictCurrentPage.Name = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(34142);
+            pictCurrentPage.Name = PlacesStrings.Get(34142);
             pictCurrentPage.Size = new Size(72, 72);
             pictCurrentPage.TabIndex = 16;
             pictCurrentPage.TabStop = false;
             cmpBrowse.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
             cmpBrowse.Location = new Point(89, 22);
-            cmpBrowse.Name = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(34041);
+            cmpBrowse.Name = PlacesStrings.Get(34041);
             cmpBrowse.Size = new Size(29, 29);
             cmpBrowse.TabIndex = 3;
-            cmpBrowse.Text = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(14852);
+            cmpBrowse.Text = PlacesStrings.Get(14852);
             cmpBrowse.ThemeIconID = null;
             cmpBrowse.UseVisualStyleBackColor = true;
             cmpBrowse.Click += new EventHandler(btnOpen_Click);
             label1.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
             label1.AutoEllipsis = true;
             label1.Location = new Point(567, 53);
-            label1.Name = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39649);
+            label1.Name = PlacesStrings.Get(39649);
             label1.Size = new Size(101, 28);
             label1.TabIndex = 14;
-            label1.Tag = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(6354);
-            label1.Text = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39581);
+            label1.Tag = PlacesStrings.Get(6354);
+            label1.Text = PlacesStrings.Get(39581);
             label1.TextAlign = ContentAlignment.MiddleRight;
             label8.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
             label8.AutoEllipsis = true;
             label8.Location = new Point(124, 22);
-            label8.Name = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(34161);
+            label8.Name = PlacesStrings.Get(34161);
             label8.Size = new Size(91, 28);
             label8.TabIndex = 13;
-            label8.Tag = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(6354);
-            label8.Text = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39578);
+            label8.Tag = PlacesStrings.Get(6354);
+            label8.Text = PlacesStrings.Get(39578);
             label8.TextAlign = ContentAlignment.MiddleRight;
             label9.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
             label9.AutoEllipsis = true;
             label9.Location = new Point(567, 21);
-            label9.Name = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(34058);
+            label9.Name = PlacesStrings.Get(34058);
             label9.Size = new Size(101, 28);
             label9.TabIndex = 7;
-            label9.Tag = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(6354);
-            label9.Text = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(20278);
+            label9.Tag = PlacesStrings.Get(6354);
+            label9.Text = PlacesStrings.Get(20278);
             label9.TextAlign = ContentAlignment.MiddleRight;
             cmpName.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            cmpName.Font = new Font(sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(28903), 11.25f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(178)));
+            cmpName.Font = new Font(PlacesStrings.Get(28903), 11.25f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(178)));
             cmpName.HelpIndex = null;
             cmpName.Location = new Point(248, 54);
             cmpName.MaxLength = 200;
             cmpName.Multiline = true;
-            cmpName.Name = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(35599);
+            cmpName.Name = PlacesStrings.Get(35599);
             cmpName.RightToLeft = RightToLeft.No;
             cmpName.Size = new Size(313, 26);
             cmpName.TabIndex = 1;
-            cmpName.Tag = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(5409);
-            cmpName.WaterMark = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(18447);
+            cmpName.Tag = PlacesStrings.Get(5409);
+            cmpName.WaterMark = PlacesStrings.Get(18447);
             cmpTitle.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            cmpTitle.Font = new Font(sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(28903), 11.25f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(178)));
+            cmpTitle.Font = new Font(PlacesStrings.Get(28903), 11.25f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(178)));
             cmpTitle.HelpIndex = null;
             cmpTitle.Location = new Point(248, 22);
             cmpTitle.MaxLength = 200;
             cmpTitle.Multiline = true;
-            cmpTitle.Name = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(34215);
+            cmpTitle.Name = PlacesStrings.Get(34215);
             cmpTitle.RightToLeft = RightToLeft.Yes;
             cmpTitle.Size = new Size(313, 26);
             cmpTitle.TabIndex = 0;
-            cmpTitle.Tag = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(5409);
-            cmpTitle.WaterMark = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(18447);
+            cmpTitle.Tag = PlacesStrings.Get(5409);
+            cmpTitle.WaterMark = PlacesStrings.Get(18447);
             btnDelete.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
-            btnDelete.Font = new System.Drawing.Font(sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(28903), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-            btnDelete.Image = ((System.Drawing.Image)(resources.GetObject(sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(35991))));
+            btnDelete.Font = new System.Drawing.Font(PlacesStrings.Get(28903), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            btnDelete.Image = ((System.Drawing.Image)(resources.GetObject(PlacesStrings.Get(35991))));
             btnDelete.Location = new System.Drawing.Point(423, 122);
-            btnDelete.Name = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(34263);
+            btnDelete.Name = PlacesStrings.Get(34263);
             btnDelete.Size = new System.Drawing.Size(30, 28);
             btnDelete.TabIndex = 3;
-            btnDelete.Tag = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(18437);
+            btnDelete.Tag = PlacesStrings.Get(18437);
             btnDelete.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            btnDelete.ThemeIconID = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(25179);
+            btnDelete.ThemeIconID = PlacesStrings.Get(25179);
             btnDelete.UseVisualStyleBackColor = true;
             btnDelete.Click += new System.EventHandler(DoClickEditButton);
             btnNew.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
-            btnNew.Font = new System.Drawing.Font(sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(28903), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-            btnNew.Image = ((System.Drawing.Image)(resources.GetObject(sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39673))));
+            btnNew.Font = new System.Drawing.Font(PlacesStrings.Get(28903), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            btnNew.Image = ((System.Drawing.Image)(resources.GetObject(PlacesStrings.Get(39673))));
             btnNew.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnNew.Location = new System.Drawing.Point(459, 122);
-            btnNew.Name = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39703);
+            btnNew.Name = PlacesStrings.Get(39703);
             btnNew.Size = new System.Drawing.Size(114, 28);
             btnNew.TabIndex = 2;
-            btnNew.Tag = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(18437);
-            btnNew.Text = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(16554);
+            btnNew.Tag = PlacesStrings.Get(18437);
+            btnNew.Text = PlacesStrings.Get(16554);
             btnNew.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            btnNew.ThemeIconID = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39721);
+            btnNew.ThemeIconID = PlacesStrings.Get(39721);
             btnNew.UseVisualStyleBackColor = true;
             btnNew.Click += new System.EventHandler(this.btnNew_Click);
             btnSave.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
-            btnSave.Font = new System.Drawing.Font(sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(28903), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-            btnSave.Image = ((System.Drawing.Image)(resources.GetObject(sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(34149))));
+            btnSave.Font = new System.Drawing.Font(PlacesStrings.Get(28903), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            btnSave.Image = ((System.Drawing.Image)(resources.GetObject(PlacesStrings.Get(34149))));
             btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnSave.Location = new System.Drawing.Point(579, 122);
-            btnSave.Name = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(34345);
+            btnSave.Name = PlacesStrings.Get(34345);
             btnSave.Size = new System.Drawing.Size(107, 28);
             btnSave.TabIndex = 1;
-            btnSave.Tag = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(18437);
-            btnSave.Text = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39633);
+            btnSave.Tag = PlacesStrings.Get(18437);
+            btnSave.Text = PlacesStrings.Get(39633);
             btnSave.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            btnSave.ThemeIconID = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39749);
+            btnSave.ThemeIconID = PlacesStrings.Get(39749);
             btnSave.UseVisualStyleBackColor = true;
             btnSave.Click += new System.EventHandler(btnSave_Click);
-            editOpenImageDialog.Filter = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39759);
-            editOpenImageDialog.Title = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39822);
+            editOpenImageDialog.Filter = PlacesStrings.Get(39759);
+            editOpenImageDialog.Title = PlacesStrings.Get(39822);
             sButton1.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
-            sButton1.Font = new System.Drawing.Font(sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(28903), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-            sButton1.Image = ((System.Drawing.Image)(resources.GetObject(sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39846))));
+            sButton1.Font = new System.Drawing.Font(PlacesStrings.Get(28903), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            sButton1.Image = ((System.Drawing.Image)(resources.GetObject(PlacesStrings.Get(39846))));
             sButton1.Location = new System.Drawing.Point(387, 122);
-            sButton1.Name = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39865);
+            sButton1.Name = PlacesStrings.Get(39865);
             sButton1.Size = new System.Drawing.Size(30, 28);
             sButton1.TabIndex = 4;
-            sButton1.Tag = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(18437);
+            sButton1.Tag = PlacesStrings.Get(18437);
             sButton1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            sButton1.ThemeIconID = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(26644);
+            sButton1.ThemeIconID = PlacesStrings.Get(26644);
             sButton1.UseVisualStyleBackColor = true;
             sButton1.Click += new System.EventHandler(btnRefresh_Click);
             lblErrorTitle.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             lblErrorTitle.AutoEllipsis = true;
-            lblErrorTitle.Font = new System.Drawing.Font(sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(28903), 14.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            lblErrorTitle.Font = new System.Drawing.Font(PlacesStrings.Get(28903), 14.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             lblErrorTitle.ForeColor = System.Drawing.Color.Red;
             lblErrorTitle.Location = new System.Drawing.Point(12, 119);
-            lblErrorTitle.Name = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(34612);
+            lblErrorTitle.Name = PlacesStrings.Get(34612);
             lblErrorTitle.Size = new System.Drawing.Size(277, 28);
             lblErrorTitle.TabIndex = 15;
-            lblErrorTitle.Tag = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(6354);
-            lblErrorTitle.Text = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39885);
+            lblErrorTitle.Tag = PlacesStrings.Get(6354);
+            lblErrorTitle.Text = PlacesStrings.Get(39885);
             lblErrorTitle.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             lblErrorTitle.Visible = false;
             base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
@@ -520,8 +520,8 @@ namespace ALSARIA.Common.Tools
             base.Controls.Add(groupBox1);
             base.Controls.Add(dgList);
             this.MinimumSize = new System.Drawing.Size(714, 583);
-            base.Name = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39899);
-            this.Text = sd5YEQUFmhsIOcl66v6.QTa3IsIolZ(39916);
+            base.Name = PlacesStrings.Get(39899);
+            this.Text = PlacesStrings.Get(39916);
             base.Load += new System.EventHandler(DoClickRefreshButton);
             base.KeyDown += new System.Windows.Forms.KeyEventHandler(frmLocationsAdd_KeyDown);
             ((System.ComponentModel.ISupportInitialize)dgList).EndInit();

@@ -1,11 +1,11 @@
 // Hidden-string lookup the action form's designer calls (its table is not in the tree), and the message texts the
 // action list reads as MessagesStrings.X: the lookup decodes nothing and returns empty text (Mono's layout and font
 // code refuse a null); the messages read the program's string resources by name.
-namespace StringResources
+namespace ResourceStrings
 {
-    internal static class ResourceStrings
+    internal static class ManagmentJobStrings
     {
-        internal static string CfXKzgICkV(int id) { return string.Empty; }
+        internal static string Get(int id) { return string.Empty; }
     }
 }
 

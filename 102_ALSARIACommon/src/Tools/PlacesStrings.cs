@@ -2,8 +2,8 @@
 // empty text (as the lead's FontCatalog does; the form's sTextBox watermark does not take null).
 namespace ALSARIA.Common.Tools
 {
-    internal static class sd5YEQUFmhsIOcl66v6
+    internal static class PlacesStrings
     {
-        public static string QTa3IsIolZ(int id) { return string.Empty; }
+        public static string Get(int id) { return string.Empty; }
     }
 }
