@@ -1,4 +1,4 @@
-// Texts, names and small helpers that the 102 view forms brought into the build in round 7 read and no file holds
+// Texts, names and small helpers that the 102 view forms read and no file holds
 // (frmUnitsView, frmGuildView, frmAreaView, FrmConfigurationView). Texts read the program's string resources by name
 // (a missing entry reads as empty); name constants are the permission/setting names the forms compare with.
 using ALSARIA.Common_BLL;
