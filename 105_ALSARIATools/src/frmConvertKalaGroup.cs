@@ -16,7 +16,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Dapper;
 using ALSARIA.Enums;
-using TelreNexObtebexPrintDate = ALSARIA.Enums.TelreNexObtebexPrintDate;
+using GoodsDomainTypes = ALSARIA.Enums.GoodsDomainTypes;
 using MessageForms = ALSARIA.Controls.MessageForms;
 using Task = System.Threading.Tasks.Task;
 
@@ -289,7 +289,7 @@ namespace ALSARIA.Tools
                 // The query returns the codes of goods whose ID is in the list but whose DOM_ID is
                 // not the main-goods domain. Any hit stops the run before anything is written.
                 var query =
-                    $"select Code  from HI.vwGoods where ID in({string.Join(",", lstKalaId)}) and DOM_ID != {(int)TelreNexObtebexPrintDate.Temp_DomainType.کالا_اصلی}";
+                    $"select Code  from HI.vwGoods where ID in({string.Join(",", lstKalaId)}) and DOM_ID != {(int)GoodsDomainTypes.Temp_DomainType.کالا_اصلی}";
                 using (var conn = GetCnn())
                 {
                     var lstIdMojod = conn.Query<string>(query);
