@@ -109,10 +109,10 @@ namespace ALSARIA.Configuration_BLL.Dal
         public int FindFreeID(HesabdariDBDataContext db)
         {
             if (!db.Configurations.Any())
-                return (int)1;
+                return 1;
             else
                 //استفاده از بزرگترین شماره شناسایی
-                return (int)(db.Configurations.Max(i => i.ID) + 1);
+                return db.Configurations.Max(i => i.ID) + 1;
         }
         /// <summary>
         /// بررسی وجود یک واحد در جدول
