@@ -170,8 +170,7 @@ namespace ALSARIA.Human.Salary_BLL.Dal
         public bool ExistsCode(int code, HesabdariDBDataContext db)
         {
 
-            var rs = db.SalaryReceipts.Any(x => x.Code == code);
-            return rs;
+            return db.SalaryReceipts.Any(x => x.Code == code);
 
         }
 
@@ -187,8 +186,7 @@ namespace ALSARIA.Human.Salary_BLL.Dal
         public SalaryReceipt GetByID(int id, HesabdariDBDataContext db)
         {
 
-            var res = db.SalaryReceipts.FirstOrDefault(x => x.ID == id);
-            return res;
+            return db.SalaryReceipts.FirstOrDefault(x => x.ID == id);
 
         }
 
@@ -215,8 +213,7 @@ namespace ALSARIA.Human.Salary_BLL.Dal
         public List<SalaryReceipt> GetAllList(HesabdariDBDataContext db)
         {
 
-            var list = db.SalaryReceipts.ToList();
-            return list;
+            return db.SalaryReceipts.ToList();
 
         }
 
@@ -269,8 +266,7 @@ namespace ALSARIA.Human.Salary_BLL.Dal
             if (domIdMonth > 0)
                 sql += " and Dom_ID_Month = " + domIdMonth.ToString() ;
 
-            var res = db.ExecuteQuery<MohasebehHoghooghView>(sql);
-            return res;
+            return db.ExecuteQuery<MohasebehHoghooghView>(sql);
         }
 
         /// <summary>

@@ -48,8 +48,7 @@ public class GoodsBalancingDecreaseDal : BargehDal
             sql = sql + " and Date_GoodsBalancingDecrease<=" + eDate;
         }
 
-        var q = cnn.Query<GoodsBalancingView>(sql).ToList();
-        return q;
+        return cnn.Query<GoodsBalancingView>(sql).ToList();
     }
 
 }

@@ -46,8 +46,7 @@ public class GoodsBalancingIncreaseDal : BargehDal
             sql = sql + " and Date_GoodsBalancingIncrease<=" + eDate;
         }
 
-        var q = cnn.Query<GoodsBalancingView>(sql).ToList();
-        return q;
+        return cnn.Query<GoodsBalancingView>(sql).ToList();
     }
 
 }
