@@ -25,7 +25,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             // An empty or unloaded result table is rejected before any control is read, because
             // there is nothing to convert. This check and the next two do not switch tabs or move
             // focus.
-            MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(118));
+            MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(118));
             return false;
         }
 
@@ -33,19 +33,19 @@ public partial class frmConvertFactorForoosh : frmBaseNew
         // any non-positive key are both treated as missing.
         if (cycleEditor.SelectedValue.ToInt() <= 0)
         {
-            MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(174));
+            MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(174));
             return false;
         }
 
         if (organizationEditor.SelectedValue.ToInt() <= 0)
         {
-            MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(244));
+            MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(244));
             return false;
         }
 
         if (unitCombo.SelectedValue.ToInt() <= 0)
         {
-            MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(316));
+            MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(316));
             generalTab.SelectedTab = cycleTab;
             unitCombo.Focus();
 
@@ -59,7 +59,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
         {
             if (tafsiliEditor.MyTafsili == null)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(416));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(416));
                 generalTab.SelectedTab = cycleTab;
                 tafsiliEditor.Focus();
 
@@ -68,7 +68,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
         }
         else if (detailCombo.SelectedIndex.ToInt() <= 0)
         {
-            MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(506));
+            MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(506));
             generalTab.SelectedTab = cycleTab;
             detailCombo.Focus();
             return false;
@@ -83,7 +83,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             // rejected.
             if (taxPeriodCombo.SelectedIndex.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(612));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(612));
                 generalTab.SelectedTab = cycleTab;
                 taxPeriodCombo.Focus();
                 return false;
@@ -93,7 +93,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             {
                 if (taxEditor.MyTafsili == null)
                 {
-                    MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(722));
+                    MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(722));
                     generalTab.SelectedTab = cycleTab;
                     taxEditor.Focus();
                     return false;
@@ -101,7 +101,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             }
             else if (taxRateCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(818));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(818));
                 generalTab.SelectedTab = cycleTab;
                 taxRateCombo.Focus();
                 return false;
@@ -114,7 +114,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
         {
             if (vatPeriodCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(930));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(930));
                 generalTab.SelectedTab = cycleTab;
                 vatPeriodCombo.Focus();
                 return false;
@@ -124,7 +124,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             {
                 if (vatEditor.MyTafsili == null)
                 {
-                    MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(1040));
+                    MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(1040));
                     generalTab.SelectedTab = cycleTab;
                     vatEditor.Focus();
                     return false;
@@ -132,7 +132,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             }
             else if (vatRateCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(1140));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(1140));
                 generalTab.SelectedTab = cycleTab;
                 vatRateCombo.Focus();
                 return false;
@@ -145,7 +145,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
         {
             if (summaryRateCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(1256));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(1256));
                 generalTab.SelectedTab = cycleTab;
                 summaryRateCombo.Focus();
                 return false;
@@ -155,7 +155,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             {
                 if (secondTafsiliEditor.MyTafsili == null)
                 {
-                    MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(1370));
+                    MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(1370));
                     generalTab.SelectedTab = cycleTab;
                     secondTafsiliEditor.Focus();
                     return false;
@@ -163,7 +163,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             }
             else if (secondCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(1474));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(1474));
                 generalTab.SelectedTab = cycleTab;
                 secondCombo.Focus();
                 return false;
@@ -173,7 +173,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             {
                 if (thirdTafsiliEditor.MyTafsili == null)
                 {
-                    MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(1594));
+                    MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(1594));
                     generalTab.SelectedTab = cycleTab;
                     thirdTafsiliEditor.Focus();
                     return false;
@@ -181,7 +181,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             }
             else if (thirdCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(1710));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(1710));
                 generalTab.SelectedTab = cycleTab;
                 thirdCombo.Focus();
                 return false;
@@ -195,7 +195,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
         {
             if (commissionCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(1842));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(1842));
                 generalTab.SelectedTab = cycleTab;
                 commissionCombo.Focus();
                 return false;
@@ -205,7 +205,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             {
                 if (commissionEditor.MyTafsili == null)
                 {
-                    MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(1964));
+                    MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(1964));
                     generalTab.SelectedTab = cycleTab;
                     commissionEditor.Focus();
                     return false;
@@ -213,7 +213,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             }
             else if (commissionRateCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(2064));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(2064));
                 generalTab.SelectedTab = cycleTab;
                 commissionRateCombo.Focus();
                 return false;
@@ -224,7 +224,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
         {
             if (discountCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(2180));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(2180));
                 generalTab.SelectedTab = cycleTab;
                 discountCombo.Focus();
                 return false;
@@ -234,7 +234,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             {
                 if (discountEditor.MyTafsili == null)
                 {
-                    MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(2296));
+                    MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(2296));
                     generalTab.SelectedTab = cycleTab;
                     discountEditor.Focus();
                     return false;
@@ -242,7 +242,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             }
             else if (discountRateCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(2394));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(2394));
                 generalTab.SelectedTab = cycleTab;
                 discountRateCombo.Focus();
                 return false;
@@ -255,7 +255,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
         {
             if (domainCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(2508));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(2508));
                 generalTab.SelectedTab = accountTab;
                 domainCombo.Focus();
                 return false;
@@ -263,7 +263,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
         }
         else if (aboutNoteCombo.SelectedValue.ToInt() <= 0)
         {
-            MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(2604));
+            MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(2604));
             generalTab.SelectedTab = accountTab;
             aboutNoteCombo.Focus();
             return false;
@@ -275,7 +275,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
         {
             if (currencyCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(2722));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(2722));
                 generalTab.SelectedTab = accountTab;
                 currencyCombo.Focus();
                 return false;
@@ -283,7 +283,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
 
             if (cycleCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(2826));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(2826));
                 generalTab.SelectedTab = accountTab;
                 cycleCombo.Focus();
                 return false;
@@ -291,7 +291,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
 
             if (paymentMethodCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(2924));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(2924));
                 generalTab.SelectedTab = accountTab;
                 paymentMethodCombo.Focus();
                 return false;
@@ -299,7 +299,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
 
             if (aboutPeriodCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(3030));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(3030));
                 generalTab.SelectedTab = accountTab;
                 aboutPeriodCombo.Focus();
                 return false;
@@ -314,7 +314,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             {
                 if (currencyCombo.SelectedValue.ToInt() <= 0)
                 {
-                    MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(2722));
+                    MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(2722));
                     generalTab.SelectedTab = accountTab;
                     currencyCombo.Focus();
                     return false;
@@ -322,7 +322,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
 
                 if (cycleCombo.SelectedValue.ToInt() <= 0)
                 {
-                    MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(2826));
+                    MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(2826));
                     generalTab.SelectedTab = accountTab;
                     cycleCombo.Focus();
                     return false;
@@ -334,7 +334,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             {
                 if (paymentMethodCombo.SelectedValue.ToInt() <= 0)
                 {
-                    MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(2924));
+                    MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(2924));
                     generalTab.SelectedTab = accountTab;
                     paymentMethodCombo.Focus();
                     return false;
@@ -346,7 +346,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             {
                 if (aboutPeriodCombo.SelectedValue.ToInt() <= 0)
                 {
-                    MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(3030));
+                    MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(3030));
                     generalTab.SelectedTab = accountTab;
                     aboutPeriodCombo.Focus();
                     return false;
@@ -357,7 +357,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
         // The rate, period and factor note combos are required whatever the about options are.
         if (rateCombo.SelectedValue.ToInt() <= 0)
         {
-            MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(3136));
+            MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(3136));
             generalTab.SelectedTab = accountTab;
             rateCombo.Focus();
             return false;
@@ -365,7 +365,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
 
         if (periodCombo.SelectedValue.ToInt() <= 0)
         {
-            MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(3248));
+            MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(3248));
             generalTab.SelectedTab = accountTab;
             periodCombo.Focus();
             return false;
@@ -373,7 +373,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
 
         if (factorNoteCombo.SelectedValue.ToInt() <= 0)
         {
-            MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(3356));
+            MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(3356));
             generalTab.SelectedTab = accountTab;
             factorNoteCombo.Focus();
             return false;
@@ -384,7 +384,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
         {
             if (hiddenPeriodCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(3460));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(3460));
                 generalTab.SelectedTab = accountTab;
                 hiddenPeriodCombo.Focus();
                 return false;
@@ -394,7 +394,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             {
                 if (hiddenEditor.MyTafsili == null)
                 {
-                    MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(3580));
+                    MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(3580));
                     generalTab.SelectedTab = accountTab;
                     hiddenEditor.Focus();
                     return false;
@@ -402,7 +402,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             }
             else if (hiddenRateCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(3682));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(3682));
                 generalTab.SelectedTab = accountTab;
                 hiddenRateCombo.Focus();
                 return false;
@@ -413,7 +413,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
         {
             if (lastPeriodCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(3806));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(3806));
                 generalTab.SelectedTab = accountTab;
                 lastPeriodCombo.Focus();
                 return false;
@@ -423,7 +423,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             {
                 if (lastEditor.MyTafsili == null)
                 {
-                    MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(3940));
+                    MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(3940));
                     generalTab.SelectedTab = accountTab;
                     lastEditor.Focus();
                     return false;
@@ -431,7 +431,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             }
             else if (lastRateCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(4058));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(4058));
                 generalTab.SelectedTab = accountTab;
                 lastRateCombo.Focus();
                 return false;
@@ -444,7 +444,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
         {
             if (extraTypeCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(4198));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(4198));
                 generalTab.SelectedTab = accountTab;
                 extraTypeCombo.Focus();
                 return false;
@@ -454,7 +454,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             {
                 if (extraSecondEditor.MyTafsili == null)
                 {
-                    MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(4332));
+                    MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(4332));
                     generalTab.SelectedTab = accountTab;
                     extraSecondEditor.Focus();
                     return false;
@@ -462,7 +462,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             }
             else if (extraPeriodCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(4444));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(4444));
                 generalTab.SelectedTab = accountTab;
                 extraPeriodCombo.Focus();
                 return false;
@@ -474,7 +474,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             {
                 if (extraEditor.MyTafsili == null)
                 {
-                    MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(4544));
+                    MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(4544));
                     generalTab.SelectedTab = accountTab;
                     extraEditor.Focus();
                     return false;
@@ -482,7 +482,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
 
                 if (extraRateCombo.SelectedValue.ToInt() <= 0)
                 {
-                    MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(4660));
+                    MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(4660));
                     generalTab.SelectedTab = accountTab;
                     extraRateCombo.Focus();
                     return false;
@@ -505,7 +505,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
         {
             if (aboutCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(4774));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(4774));
                 generalTab.SelectedTab = accountTab;
                 aboutCombo.Focus();
                 return false;
@@ -513,7 +513,7 @@ public partial class frmConvertFactorForoosh : frmBaseNew
 
             if (aboutRateCombo.SelectedValue.ToInt() <= 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(StringTable.PromptMessages.vt4cCMyB1Q(4842));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.ToolsStrings.Get(4842));
                 generalTab.SelectedTab = accountTab;
                 aboutRateCombo.Focus();
                 return false;

@@ -28,8 +28,8 @@ namespace ALSARIA.Tools
         private List<Domain> domains = null;
         private bool firstRowIsHeader = false;
         private string filePath = "";
-        private string titleText = StringTable.PromptMessages.Get(62);
-        private string secondaryText = StringTable.PromptMessages.Get(78);
+        private string titleText = ResourceStrings.ToolsStrings.Get(62);
+        private string secondaryText = ResourceStrings.ToolsStrings.Get(78);
         private Thread loadThread;
         private bool isLoadingData;
         private bool isSaving;
@@ -304,9 +304,9 @@ namespace ALSARIA.Tools
 			// table.
 			List<ToolbarButton> buttons = new List<ToolbarButton>();
     		buttons.Add(new ToolbarButton { Type=ButtonType.Apply, Click=this.HandleAsyncClick,
-    			Shortcut=StringTable.PromptMessages.Get(100) });
+    			Shortcut=ResourceStrings.ToolsStrings.Get(100) });
     		buttons.Add(new ToolbarButton { Type=ButtonType.Load, Click=this.HandleCancelClick,
-    			Shortcut=StringTable.PromptMessages.Get(108) });
+    			Shortcut=ResourceStrings.ToolsStrings.Get(108) });
     		// Passes the button list built above to the toolbar and builds its buttons from it.
     		toolbar.Init(buttons, true, "");
     		

@@ -197,8 +197,8 @@ namespace ALSARIA.Tools
             InitializeComponent();
             toolbar.Init(new List<ToolbarButton>
             {
-                new ToolbarButton {Type = ButtonType.Start, Click = OnConvertClicked, TitleCustome = "شروع", Shortcut = StringTable.PromptMessages.vt4cCMyB1Q(100)},
-                new ToolbarButton {Type = ButtonType.Clear, Click = CancelClick, Shortcut = StringTable.PromptMessages.vt4cCMyB1Q(108)}
+                new ToolbarButton {Type = ButtonType.Start, Click = OnConvertClicked, TitleCustome = "شروع", Shortcut = ResourceStrings.ToolsStrings.Get(100)},
+                new ToolbarButton {Type = ButtonType.Clear, Click = CancelClick, Shortcut = ResourceStrings.ToolsStrings.Get(108)}
             }, true, "");
             // The pickers are initialised before validation runs, because CheckFormFields and
             // CaptureSelections read their SelectedValue.

@@ -42,14 +42,14 @@ namespace ALSARIA.Finance.VoucherTemplate
             InitializeComponent();
 
             List<ToolbarButton> buttons = new List<ToolbarButton>();
-            buttons.Add(new ToolbarButton { Type = ButtonType.Refresh, Click = BtnRefresh_Click, Shortcut = ResourceStrings.Messages.a3Ef4TEjw9(3112) });
+            buttons.Add(new ToolbarButton { Type = ButtonType.Refresh, Click = BtnRefresh_Click, Shortcut = ResourceStrings.VoucherTemplateStrings.Get(3112) });
             buttons.Add(new ToolbarButton { Type = ButtonType.Download, Click = BtnDownload_Click });
-            buttons.Add(new ToolbarButton { Type = ButtonType.Cancel, Click = BtnCancel_Click, Shortcut = ResourceStrings.Messages.a3Ef4TEjw9(138) });
+            buttons.Add(new ToolbarButton { Type = ButtonType.Cancel, Click = BtnCancel_Click, Shortcut = ResourceStrings.VoucherTemplateStrings.Get(138) });
             ucToolbarProperty1.Init(buttons, true, "");
 
             List<IntializeGrid> columns = new List<IntializeGrid>();
-            columns.Add(new IntializeGrid { NameEnglishCol = ResourceStrings.Messages.a3Ef4TEjw9(3656), NameFarsiCol = ResourceStrings.Messages.a3Ef4TEjw9(3676), CanEdit = true, ColumnType = JanusColumnType.CheckBox, Width = 60 });
-            columns.Add(new IntializeGrid { NameEnglishCol = "Title", NameFarsiCol = ResourceStrings.Messages.a3Ef4TEjw9(248), Width = 150 });
+            columns.Add(new IntializeGrid { NameEnglishCol = ResourceStrings.VoucherTemplateStrings.Get(3656), NameFarsiCol = ResourceStrings.VoucherTemplateStrings.Get(3676), CanEdit = true, ColumnType = JanusColumnType.CheckBox, Width = 60 });
+            columns.Add(new IntializeGrid { NameEnglishCol = "Title", NameFarsiCol = ResourceStrings.VoucherTemplateStrings.Get(248), Width = 150 });
             ucGridJanusProperty1.Initialize(columns);
             ucGridJanusProperty1.CheckAllChanged += new ucGridJanusProperty.delCheckAllChanged(Grid_CheckAllChanged);
 
@@ -59,7 +59,7 @@ namespace ALSARIA.Finance.VoucherTemplate
                 List<Domain> domains = new DomainBll(CurrentUser).GetByDom_ID(515, db).Where(d => d.IsActive).ToList();
                 // The ID 0 entry goes first, so a type of 0 has an item to select and means no
                 // type filter.
-                domains.Insert(0, new Domain { ID = 0, Title = ResourceStrings.Messages.a3Ef4TEjw9(3692) });
+                domains.Insert(0, new Domain { ID = 0, Title = ResourceStrings.VoucherTemplateStrings.Get(3692) });
                 drpType.DataSource = domains;
             }
             // This is set after the data source is bound so the value can match an item's ID.
@@ -97,12 +97,12 @@ namespace ALSARIA.Finance.VoucherTemplate
             if (drpType.SelectedValue == null)
             {
                 drpType.Focus();
-                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.Messages.a3Ef4TEjw9(3718));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.VoucherTemplateStrings.Get(3718));
                 return false;
             }
             if (ucGridJanusProperty1.DataSource == null)
             {
-                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.Messages.a3Ef4TEjw9(3784));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.VoucherTemplateStrings.Get(3784));
                 return false;
             }
             return true;
@@ -119,13 +119,13 @@ namespace ALSARIA.Finance.VoucherTemplate
 
             if (configuration == null || string.IsNullOrEmpty(configuration.Value))
             {
-                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.Messages.a3Ef4TEjw9(3846));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.VoucherTemplateStrings.Get(3846));
                 return;
             }
 
             // A type filter suffix is added only for a positive type ID. Type 0 requests templates
             // of every type.
-            string url = configuration.Value + (Types.ToInt(drpType.SelectedValue) > 0 ? ResourceStrings.Messages.a3Ef4TEjw9(3964) + drpType.SelectedValue.ToString() : "");
+            string url = configuration.Value + (Types.ToInt(drpType.SelectedValue) > 0 ? ResourceStrings.VoucherTemplateStrings.Get(3964) + drpType.SelectedValue.ToString() : "");
             // This call is not awaited, so the click handler returns while the request is still
             // running. Its result is not used here.
             LoadTemplatesAsync(url);
@@ -149,8 +149,8 @@ namespace ALSARIA.Finance.VoucherTemplate
                 string result;
                 using (HttpClient client = new HttpClient())
                 {
-                    client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(ResourceStrings.Messages.a3Ef4TEjw9(5736)));
-                    StringContent content = new StringContent(body, Encoding.UTF8, ResourceStrings.Messages.a3Ef4TEjw9(5736));
+                    client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(ResourceStrings.VoucherTemplateStrings.Get(5736)));
+                    StringContent content = new StringContent(body, Encoding.UTF8, ResourceStrings.VoucherTemplateStrings.Get(5736));
                     using (response = await client.PostAsync(req, content))
                     {
                         result = await response.Content.ReadAsStringAsync();
@@ -166,7 +166,7 @@ namespace ALSARIA.Finance.VoucherTemplate
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     ucGridJanusProperty1.DataSource = null;
-                    MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.Messages.a3Ef4TEjw9(5772) + ((int)response.StatusCode).ToString(), result);
+                    MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.VoucherTemplateStrings.Get(5772) + ((int)response.StatusCode).ToString(), result);
                     return false;
                 }
 
@@ -189,7 +189,7 @@ namespace ALSARIA.Finance.VoucherTemplate
                 ucToolbarProperty1.Enabled = true;
                 HideLoading();
                 tableLayoutPanel1.Show();
-                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.Messages.a3Ef4TEjw9(5792), ex.Message);
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.VoucherTemplateStrings.Get(5792), ex.Message);
                 return false;
             }
         }
@@ -213,7 +213,7 @@ namespace ALSARIA.Finance.VoucherTemplate
             ucGridJanusProperty1.DataSource = templates.ToList();
             if (templates.Count == 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.Messages.a3Ef4TEjw9(3980));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.VoucherTemplateStrings.Get(3980));
             }
         }
 
@@ -230,7 +230,7 @@ namespace ALSARIA.Finance.VoucherTemplate
             List<SanadFormat> selected = templates.Where(t => t.Selected).ToList();
             if (selected.Count == 0)
             {
-                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.Messages.a3Ef4TEjw9(4052));
+                MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.VoucherTemplateStrings.Get(4052));
                 return;
             }
 
@@ -238,13 +238,13 @@ namespace ALSARIA.Finance.VoucherTemplate
             foreach (SanadFormat template in selected)
             {
                 // The Guid becomes the local file name.
-                string fileName = template.Guid + ResourceStrings.Messages.a3Ef4TEjw9(4130);
+                string fileName = template.Guid + ResourceStrings.VoucherTemplateStrings.Get(4130);
                 // The Guid comes from the server response. A name with path parts or invalid
                 // characters is refused, so the file cannot be written outside the startup folder.
                 // That template is skipped and the rest still run.
                 if (!IsPlainFileName(fileName))
                 {
-                    MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.Messages.a3Ef4TEjw9(5626));
+                    MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.VoucherTemplateStrings.Get(5626));
                     continue;
                 }
                 bool imported = true;
@@ -256,7 +256,7 @@ namespace ALSARIA.Finance.VoucherTemplate
                     if (!ImportTemplate(template.Title, template.Guid, template.Dom_ID, string.Concat(Application.StartupPath, fileName)))
                     {
                         imported = false;
-                        MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.Messages.a3Ef4TEjw9(5626));
+                        MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.VoucherTemplateStrings.Get(5626));
                     }
                 });
                 DialogResult dr = frmDownload.ShowDialog();
