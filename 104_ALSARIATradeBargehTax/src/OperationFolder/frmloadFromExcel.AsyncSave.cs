@@ -24,11 +24,11 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
 
         private void setAccessTimeOut()
         {
-            wNuGBN8iZf.Button(ButtonType.btLoadDataToMulti).Enabled = true;        }
+            uToolbarProperty1.Button(ButtonType.btLoadDataToMulti).Enabled = true;        }
 
         private void setDisAccessTimeOut()
         {
-            wNuGBN8iZf.Button(ButtonType.btLoadDataToMulti).Enabled = false;
+            uToolbarProperty1.Button(ButtonType.btLoadDataToMulti).Enabled = false;
 
         }
 
@@ -282,12 +282,12 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
             {
                 // The button update runs through Invoke so the control is touched on the UI
                 // thread.
-                wNuGBN8iZf.Invoke(new Action(setAccessTimeOut));
+                uToolbarProperty1.Invoke(new Action(setAccessTimeOut));
                 return false;
             }
             AddToStatus("عملیات افزودن با موفقیت انجام شد");
 
-            wNuGBN8iZf.Invoke(new Action(setDisAccessTimeOut));
+            uToolbarProperty1.Invoke(new Action(setDisAccessTimeOut));
             return true;
 
         }

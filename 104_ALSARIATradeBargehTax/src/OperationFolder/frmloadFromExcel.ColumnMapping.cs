@@ -24,20 +24,20 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
             // IDs follow column order, so the column at position k gets ID k+1. For a sheet with
             // columns A, B, C the list is (-1, ""), (1, A), (2, B), (3, C).
             int i = 1;
-            VGvGmMEM8t = new List<IDCodeTitleView>();
+            lstColumnTitles = new List<IDCodeTitleView>();
             // The blank entry with ID -1 comes first so each drop-down can mean "no column
             // matched". A saved value of -1 restores to this blank entry.
-            VGvGmMEM8t.Add(new IDCodeTitleView { ID = -1, Title = "" });
-            foreach (DataColumn column in yROGsZo2Af.Columns)
+            lstColumnTitles.Add(new IDCodeTitleView { ID = -1, Title = "" });
+            foreach (DataColumn column in dtData.Columns)
             {
-                VGvGmMEM8t.Add(new IDCodeTitleView { ID = i, Title = column.ColumnName });
+                lstColumnTitles.Add(new IDCodeTitleView { ID = i, Title = column.ColumnName });
                 i++;
             }
             // The list is serialized once and then deserialized separately for each combo box.
             // This gives every combo its own list instance. If they all shared one list, Windows
             // Forms would give them one shared currency position, and choosing a column in one
             // drop-down would change all of them.
-            string listSerialize = ALSARIA.Utility.Common.Serialize(VGvGmMEM8t);
+            string listSerialize = ALSARIA.Utility.Common.Serialize(lstColumnTitles);
             y8Fo8yFi2u.DataSource = ALSARIA.Utility.Common.Deserialize<IDCodeTitleView>(listSerialize);
             jaVoKswBTm.DataSource = ALSARIA.Utility.Common.Deserialize<IDCodeTitleView>(listSerialize);
             ERpoAnsY04.DataSource = ALSARIA.Utility.Common.Deserialize<IDCodeTitleView>(listSerialize);
@@ -95,7 +95,7 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
         {
             // A spreadsheet must already be loaded, or the combo boxes have no column list to
             // select from.
-            if (Rk0GRhwPiK.DataSource == null || yROGsZo2Af == null)
+            if (DGVUsersImpor.DataSource == null || dtData == null)
             {
                 MessageForms.OkErrorMessage.ShowMessage("ابتدد فایل اکسل را بارگیری نمایید");
                 return;
@@ -124,7 +124,7 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
             }
             // The control list is built lazily on first use. Save and load must see the same list
             // so the keys match.
-            if (jsVGXlQxOI == null || !jsVGXlQxOI.Any())
+            if (ControlsCoors == null || !ControlsCoors.Any())
             {
                 LoadControlColumnName();
             }
@@ -135,7 +135,7 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
             {
                 // Matching is by the control's Name. Renaming a combo box in the designer orphans
                 // its entry in every stored setting.
-                var c = jsVGXlQxOI.FirstOrDefault(x => x.Name == kv.Key?.ToString());
+                var c = ControlsCoors.FirstOrDefault(x => x.Name == kv.Key?.ToString());
                 if(c==null)
                 {
                     continue;
@@ -156,7 +156,7 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
         /// </summary>
         private void SaveMapColumn(object sender, EventArgs e)
         {
-            if (Rk0GRhwPiK.DataSource == null || yROGsZo2Af == null)
+            if (DGVUsersImpor.DataSource == null || dtData == null)
             {
                 MessageForms.OkErrorMessage.ShowMessage("ابتدد فایل اکسل را بارگیری نمایید");
                 return;
@@ -191,51 +191,51 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
         /// </summary>
         private void LoadControlColumnName()
         {
-            jsVGXlQxOI = new List<Control>();
-            jsVGXlQxOI.Add(y8Fo8yFi2u);
-            jsVGXlQxOI.Add(jaVoKswBTm);
-            jsVGXlQxOI.Add(ERpoAnsY04);
-            jsVGXlQxOI.Add(gTGoBYKb4q);
-            jsVGXlQxOI.Add(AVvoe8LvSX);
-            jsVGXlQxOI.Add(TAeogRjrLJ);
-            jsVGXlQxOI.Add(Q9Kodx1Mlw);
-            jsVGXlQxOI.Add(KFqoMQetJt);
-            jsVGXlQxOI.Add(fpwoyhE7DC);
-            jsVGXlQxOI.Add(Yc0obuVx97);
-            jsVGXlQxOI.Add(My2oRW5M6X);
-            jsVGXlQxOI.Add(mBNoarTfHV);
-            jsVGXlQxOI.Add(GuZoGybkLb);
-            jsVGXlQxOI.Add(kuLooJ5W5Y);
-            jsVGXlQxOI.Add(dSrily9o2h);
-            jsVGXlQxOI.Add(Ct7oiFXStw);
-            jsVGXlQxOI.Add(J42o17DI5u);
-            jsVGXlQxOI.Add(P4torUJDid);
-            jsVGXlQxOI.Add(DvjojVPh7X);
-            jsVGXlQxOI.Add(yQaoCu2wVL);
-            jsVGXlQxOI.Add(kPiotHLcR9);
-            jsVGXlQxOI.Add(urco3jg2PD);
-            jsVGXlQxOI.Add(VPCoOA6xYq);
-            jsVGXlQxOI.Add(uEdoDFxVkE);
-            jsVGXlQxOI.Add(ys2oZVcDtw);
-            jsVGXlQxOI.Add(eR4oTNUVVM);
-            jsVGXlQxOI.Add(jsqo7P9uT9);
-            jsVGXlQxOI.Add(C4XiieOHl2);
-            jsVGXlQxOI.Add(iFqiSNJvDy);
-            jsVGXlQxOI.Add(ikei1J2RN9);
-            jsVGXlQxOI.Add(pQ2iBEmTgs);
-            jsVGXlQxOI.Add(GgCiAALqjw);
-            jsVGXlQxOI.Add(pkeiryGRD6);
-            jsVGXlQxOI.Add(G9SijVRfLm);
-            jsVGXlQxOI.Add(icoiEktI4e);
-            jsVGXlQxOI.Add(IBGin5Zcu5);
-            jsVGXlQxOI.Add(YB7iXg2MHA);
-            jsVGXlQxOI.Add(yB8iKMYOwl);
-            jsVGXlQxOI.Add(L76iVKFmEY);
-            jsVGXlQxOI.Add(u33if5kM5Q);
-            jsVGXlQxOI.Add(IBwiMWiUKb);
-            jsVGXlQxOI.Add(jUOiyqp4Hu);
-            jsVGXlQxOI.Add(LDBiFgkkAw);
-            jsVGXlQxOI.Add(eATipJWN6r);
+            ControlsCoors = new List<Control>();
+            ControlsCoors.Add(y8Fo8yFi2u);
+            ControlsCoors.Add(jaVoKswBTm);
+            ControlsCoors.Add(ERpoAnsY04);
+            ControlsCoors.Add(gTGoBYKb4q);
+            ControlsCoors.Add(AVvoe8LvSX);
+            ControlsCoors.Add(TAeogRjrLJ);
+            ControlsCoors.Add(Q9Kodx1Mlw);
+            ControlsCoors.Add(KFqoMQetJt);
+            ControlsCoors.Add(fpwoyhE7DC);
+            ControlsCoors.Add(Yc0obuVx97);
+            ControlsCoors.Add(My2oRW5M6X);
+            ControlsCoors.Add(mBNoarTfHV);
+            ControlsCoors.Add(GuZoGybkLb);
+            ControlsCoors.Add(kuLooJ5W5Y);
+            ControlsCoors.Add(dSrily9o2h);
+            ControlsCoors.Add(Ct7oiFXStw);
+            ControlsCoors.Add(J42o17DI5u);
+            ControlsCoors.Add(P4torUJDid);
+            ControlsCoors.Add(DvjojVPh7X);
+            ControlsCoors.Add(yQaoCu2wVL);
+            ControlsCoors.Add(kPiotHLcR9);
+            ControlsCoors.Add(urco3jg2PD);
+            ControlsCoors.Add(VPCoOA6xYq);
+            ControlsCoors.Add(uEdoDFxVkE);
+            ControlsCoors.Add(ys2oZVcDtw);
+            ControlsCoors.Add(eR4oTNUVVM);
+            ControlsCoors.Add(jsqo7P9uT9);
+            ControlsCoors.Add(C4XiieOHl2);
+            ControlsCoors.Add(iFqiSNJvDy);
+            ControlsCoors.Add(ikei1J2RN9);
+            ControlsCoors.Add(pQ2iBEmTgs);
+            ControlsCoors.Add(GgCiAALqjw);
+            ControlsCoors.Add(pkeiryGRD6);
+            ControlsCoors.Add(G9SijVRfLm);
+            ControlsCoors.Add(icoiEktI4e);
+            ControlsCoors.Add(IBGin5Zcu5);
+            ControlsCoors.Add(YB7iXg2MHA);
+            ControlsCoors.Add(yB8iKMYOwl);
+            ControlsCoors.Add(L76iVKFmEY);
+            ControlsCoors.Add(u33if5kM5Q);
+            ControlsCoors.Add(IBwiMWiUKb);
+            ControlsCoors.Add(jUOiyqp4Hu);
+            ControlsCoors.Add(LDBiFgkkAw);
+            ControlsCoors.Add(eATipJWN6r);
         }
         /// <summary>
         /// Produces one key/value pair per listed control, with the control Name as the key and the
@@ -244,13 +244,13 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
         private List<KeyValue> ListControlColumnName()
         {
             List<KeyValue> listResult = new List<KeyValue>();
-            if (jsVGXlQxOI == null || !jsVGXlQxOI.Any())
+            if (ControlsCoors == null || !ControlsCoors.Any())
             {
                 LoadControlColumnName();
             }
             sComboBox cbo = null;
 
-            foreach (var c in jsVGXlQxOI)
+            foreach (var c in ControlsCoors)
             {
                 KeyValue kv = new KeyValue();
                 kv.Key = c.Name;
