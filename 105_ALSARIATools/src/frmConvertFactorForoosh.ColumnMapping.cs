@@ -1,7 +1,7 @@
 /*
- * Fills every column-mapping dropdown from the columns of the loaded table in SB4t96m1Ao, with an
- * empty entry at the top. The list is built once in JKMt7UGacW, serialized to text, and
- * deserialized once for each dropdown's DataSource. Dispose releases g6ktIHFFE8 before handing off
+ * Fills every column-mapping dropdown from the columns of the loaded table in resultTable, with an
+ * empty entry at the top. The list is built once in selectedCodeTitles, serialized to text, and
+ * deserialized once for each dropdown's DataSource. Dispose releases components before handing off
  * to the base form.
  */
 using ALSARIA.Controls;
@@ -14,8 +14,8 @@ namespace ALSARIA.Tools;
 public partial class frmConvertFactorForoosh : frmBaseNew
     {
         /// <summary>
-        /// SB4t96m1Ao must be set before this runs; if it is null, the foreach throws before any
-        /// dropdown is touched. Each call replaces JKMt7UGacW, so running it again after a new load
+        /// resultTable must be set before this runs; if it is null, the foreach throws before any
+        /// dropdown is touched. Each call replaces selectedCodeTitles, so running it again after a new load
         /// rebuilds every dropdown from the new columns.
         /// </summary>
         void FillCmbColumn()
@@ -23,27 +23,27 @@ public partial class frmConvertFactorForoosh : frmBaseNew
             // IDs start at 1, so the column at index i gets ID i + 1. This keeps every real column
             // apart from the -1 entry.
             int cnt = 1;
-            JKMt7UGacW = new List<IDCodeTitleView>();
+            selectedCodeTitles = new List<IDCodeTitleView>();
 
             // The entry with ID -1 and an empty title always comes first, so a dropdown can show
             // that a target field has no source column. For columns "Code" and "Qty" the list
             // becomes (-1, ""), (1, "Code"), (2, "Qty").
-            JKMt7UGacW.Add(new IDCodeTitleView() { ID = -1, Title = "" });
+            selectedCodeTitles.Add(new IDCodeTitleView() { ID = -1, Title = "" });
 
             // Entries follow the table's column order. Two columns with the same name can't both
             // exist in one DataColumnCollection, so titles here are unique apart from the empty
             // entry.
-            foreach (DataColumn column in SB4t96m1Ao.Columns)
+            foreach (DataColumn column in resultTable.Columns)
             {
-                JKMt7UGacW.Add(new IDCodeTitleView() { ID = cnt, Title = column.ColumnName });
+                selectedCodeTitles.Add(new IDCodeTitleView() { ID = cnt, Title = column.ColumnName });
                 cnt++;
             }
 
             // Serialized once so that each dropdown below can be given the result of its own
-            // Deserialize call, not the JKMt7UGacW list itself. In WinForms, controls bound to the
+            // Deserialize call, not the selectedCodeTitles list itself. In WinForms, controls bound to the
             // same list object share one position in the binding context, so picking a column in
             // one dropdown would move the others.
-            string srcVal = ALSARIA.Utility.Common.Serialize(JKMt7UGacW);
+            string srcVal = ALSARIA.Utility.Common.Serialize(selectedCodeTitles);
 
             x3CgdDbUbF.DataSource = ALSARIA.Utility.Common.Deserialize<IDCodeTitleView>(srcVal);
             EAVgtbjFfa.DataSource = ALSARIA.Utility.Common.Deserialize<IDCodeTitleView>(srcVal);
@@ -93,11 +93,11 @@ public partial class frmConvertFactorForoosh : frmBaseNew
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            // The dispose pattern frees g6ktIHFFE8 only when disposing is true, meaning an
+            // The dispose pattern frees components only when disposing is true, meaning an
             // explicit Dispose call and not a finalizer.
-            if (disposing && (g6ktIHFFE8 != null))
+            if (disposing && (components != null))
             {
-                g6ktIHFFE8.Dispose();
+                components.Dispose();
             }
             // Runs in both paths, so the base form always frees its own resources.
             base.Dispose(disposing);

@@ -1,7 +1,7 @@
 /*
- * Lists the columns of the table held in RqrkZFeUK5 as ID/title pairs, led by a blank entry, and
+ * Lists the columns of the table held in ImportData as ID/title pairs, led by a blank entry, and
  * gives each of 26 mapping controls its own deserialized copy of that list as a data source.
- * Dispose releases DDgk0Bbe4C when the form is disposed, then lets the base form release the rest.
+ * Dispose releases Components when the form is disposed, then lets the base form release the rest.
  */
 using System.Collections.Generic;
 using System.Data;
@@ -19,21 +19,21 @@ namespace ALSARIA.Tools
             // IDs start at 1 so each column's ID equals its position plus one, while -1 marks the
             // blank choice; columns "Name" and "Phone" give -1 "", 1 "Name", 2 "Phone".
             int iID = 1;
-            // qm1kXiw4bX is rebuilt on every call, so calling again after RqrkZFeUK5 changes drops
+            // TitleViews is rebuilt on every call, so calling again after ImportData changes drops
             // the old column entries.
-            qm1kXiw4bX = new List<IDCodeTitleView>();
-            qm1kXiw4bX.Add(new IDCodeTitleView { ID = -1, Title = "" });
+            TitleViews = new List<IDCodeTitleView>();
+            TitleViews.Add(new IDCodeTitleView { ID = -1, Title = "" });
             // With no columns the list holds only the blank entry, so every control offers just
             // that one item.
-            foreach (DataColumn dcItem in RqrkZFeUK5.Columns)
+            foreach (DataColumn dcItem in ImportData.Columns)
             {
-                qm1kXiw4bX.Add(new IDCodeTitleView { ID = iID, Title = dcItem.ColumnName });
+                TitleViews.Add(new IDCodeTitleView { ID = iID, Title = dcItem.ColumnName });
                 iID++;
             }
 
             // The list is serialized once and each control gets the result of its own Deserialize
-            // call rather than qm1kXiw4bX itself.
-            var jsCommonWordBanks = Common.Serialize(qm1kXiw4bX);
+            // call rather than TitleViews itself.
+            var jsCommonWordBanks = Common.Serialize(TitleViews);
             this.jtYGL70Tf2.DataSource = Common.Deserialize<IDCodeTitleView>(jsCommonWordBanks);
             this.rg6Gg5Uqy7.DataSource = Common.Deserialize<IDCodeTitleView>(jsCommonWordBanks);
             this.n6cGvdCk0w.DataSource = Common.Deserialize<IDCodeTitleView>(jsCommonWordBanks);
@@ -69,10 +69,10 @@ namespace ALSARIA.Tools
         protected override void Dispose(bool disposing)
         {
             // Managed cleanup runs only when disposing is true, and the null check skips
-            // DDgk0Bbe4C when it was never set.
-            if (disposing && (DDgk0Bbe4C != null))
+            // Components when it was never set.
+            if (disposing && (Components != null))
             {
-                DDgk0Bbe4C.Dispose();
+                Components.Dispose();
             }
             // The base call runs in every case so the base form's own resources are released too.
             base.Dispose(disposing);
