@@ -1,6 +1,6 @@
 using System;
 using System.Diagnostics;
-using m2EKMQT58NSMQV0iIO;
+using ResourceStrings;
 
 namespace ALSARIA.EntityView;
 
@@ -52,28 +52,28 @@ public class CombinatorySubsidaryGroupView
             }
             if (Ai_Code2.Length > 0)
             {
-                text = text + WIqf1FIsVvTw7LAsFM.Y570KZnWLT(740) + Ai_Code2;
+                text = text + EntityViewStrings.Get(740) + Ai_Code2;
             }
             if (Ai_Code3.Length > 0)
             {
-                text = text + WIqf1FIsVvTw7LAsFM.Y570KZnWLT(740) + Ai_Code3;
+                text = text + EntityViewStrings.Get(740) + Ai_Code3;
             }
             if (Ai_Code4.Length > 0)
             {
-                text = text + WIqf1FIsVvTw7LAsFM.Y570KZnWLT(740) + Ai_Code4;
+                text = text + EntityViewStrings.Get(740) + Ai_Code4;
             }
             if (Ai_Code5.Length > 0)
             {
-                text = text + WIqf1FIsVvTw7LAsFM.Y570KZnWLT(740) + Ai_Code5;
+                text = text + EntityViewStrings.Get(740) + Ai_Code5;
             }
             if (Ai_Code6.Length > 0)
             {
-                text = text + WIqf1FIsVvTw7LAsFM.Y570KZnWLT(740) + Ai_Code6;
+                text = text + EntityViewStrings.Get(740) + Ai_Code6;
             }
             // This guards against a result that begins with the separator, which happens when
             // Ai_Code1 is empty and a later part is not. Only one leading character is removed, so
             // the separator is expected to be one character long.
-            if (text.StartsWith(WIqf1FIsVvTw7LAsFM.Y570KZnWLT(740)))
+            if (text.StartsWith(EntityViewStrings.Get(740)))
             {
                 text = text.Substring(1, text.Length - 1);
             }

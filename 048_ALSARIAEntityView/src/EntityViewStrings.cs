@@ -1,8 +1,8 @@
-namespace m2EKMQT58NSMQV0iIO
+namespace ResourceStrings
 {
     /// <summary>Hidden string lookup of the account views: decodes nothing (README, "Hidden strings").</summary>
-    internal static class WIqf1FIsVvTw7LAsFM
+    internal static class EntityViewStrings
     {
-        internal static string Y570KZnWLT(int id) { return default; }
+        internal static string Get(int id) { return default; }
     }
 }

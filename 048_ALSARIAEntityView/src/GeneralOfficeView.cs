@@ -1,5 +1,5 @@
 using System.Diagnostics;
-using m2EKMQT58NSMQV0iIO;
+using ResourceStrings;
 
 namespace ALSARIA.EntityView;
 
@@ -118,7 +118,7 @@ public class GeneralOfficeView
     /// This property is read-only. It is Ai_Code1 followed by a fixed suffix string, so a null
     /// Ai_Code1 yields just the suffix.
     /// </summary>
-    public string Acc_Code => Ai_Code1 + WIqf1FIsVvTw7LAsFM.Y570KZnWLT(746);
+    public string Acc_Code => Ai_Code1 + EntityViewStrings.Get(746);
 
     public decimal Debit
     {

@@ -7,7 +7,7 @@ using ALSARIA.Resource;
 using ALSARIA.Static;
 using ALSARIA.Utility;
 using ALSARIA.ViewEntity;
-using j4hS6kOqIlfNcFZCDk;
+using ResourceStrings;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -22,9 +22,9 @@ namespace ALSARIA.UserControls
         public ucGroohKalaProperty()
         {
             InitializeComponent();
-            LabelName.Text = Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(17728);
-            btnSearch.Text = Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7912);
-            lblName.Text = Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(5574);
+            LabelName.Text = UserControlsStrings.Get(17728);
+            btnSearch.Text = UserControlsStrings.Get(7912);
+            lblName.Text = UserControlsStrings.Get(5574);
             ChangedGroohKala = false;
             _PreviousSelectedGroohKala = new List<int>();
         }
@@ -209,7 +209,7 @@ namespace ALSARIA.UserControls
             miParams[0] = true;
             // The lookup form is loaded by name at run time and may come back null, in which case
             // nothing changes.
-            frmBaseView frmGroohKala = (frmBaseView)oLoadAssembly.LoadHIFormWithAssembly(Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(18410), Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(18448), miParams);
+            frmBaseView frmGroohKala = (frmBaseView)oLoadAssembly.LoadHIFormWithAssembly(UserControlsStrings.Get(18410), UserControlsStrings.Get(18448), miParams);
             // The selection changes only when the form closes with OK. Its CurrentCode is passed
             // to GetByID as an ID.
             if ((frmGroohKala != null) && frmGroohKala.ShowDialog() == DialogResult.OK)
@@ -319,7 +319,7 @@ namespace ALSARIA.UserControls
             this.tbl.Dock = DockStyle.Fill;
             this.tbl.Location = new Point(0, 0);
             this.tbl.Margin = new Padding(0);
-            this.tbl.Name = Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7308);
+            this.tbl.Name = UserControlsStrings.Get(7308);
             this.tbl.RowCount = 1;
             this.tbl.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             this.tbl.Size = new Size(416, 28);
@@ -330,68 +330,68 @@ namespace ALSARIA.UserControls
             this.lblName.AutoEllipsis = true;
             this.lblName.AutoSize = true;
             this.lblName.Dock = DockStyle.Fill;
-            this.lblName.Font = new Font(Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7318), 9F, FontStyle.Bold, GraphicsUnit.Point);
+            this.lblName.Font = new Font(UserControlsStrings.Get(7318), 9F, FontStyle.Bold, GraphicsUnit.Point);
             this.lblName.ForeColor = Color.MediumBlue;
-            this.lblName.Image = (Image)resources.GetObject(Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7334));
+            this.lblName.Image = (Image)resources.GetObject(UserControlsStrings.Get(7334));
             this.lblName.ImageAlign = ContentAlignment.MiddleRight;
             this.lblName.Location = new Point(0, 0);
             this.lblName.Margin = new Padding(0);
-            this.lblName.Name = Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7364);
+            this.lblName.Name = UserControlsStrings.Get(7364);
             this.lblName.Size = new Size(161, 28);
             this.lblName.TabIndex = 7;
-            this.lblName.Tag = Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7382);
-            this.lblName.Text = Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(5574);
+            this.lblName.Tag = UserControlsStrings.Get(7382);
+            this.lblName.Text = UserControlsStrings.Get(5574);
             this.lblName.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // btnSearch
             // 
             this.btnSearch.Dock = DockStyle.Fill;
-            this.btnSearch.Font = new Font(Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7318), 8.25F, FontStyle.Bold, GraphicsUnit.Point);
-            this.btnSearch.Image = (Image)resources.GetObject(Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7388));
+            this.btnSearch.Font = new Font(UserControlsStrings.Get(7318), 8.25F, FontStyle.Bold, GraphicsUnit.Point);
+            this.btnSearch.Image = (Image)resources.GetObject(UserControlsStrings.Get(7388));
             this.btnSearch.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnSearch.Location = new Point(161, 0);
             this.btnSearch.Margin = new Padding(0);
-            this.btnSearch.Name = Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7422);
+            this.btnSearch.Name = UserControlsStrings.Get(7422);
             this.btnSearch.Size = new Size(55, 28);
             this.btnSearch.TabIndex = 2;
             this.btnSearch.TabStop = false;
-            this.btnSearch.Tag = Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7444);
-            this.btnSearch.Text = Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7944);
+            this.btnSearch.Tag = UserControlsStrings.Get(7444);
+            this.btnSearch.Text = UserControlsStrings.Get(7944);
             this.btnSearch.TextAlign = ContentAlignment.MiddleRight;
-            this.btnSearch.ThemeIconID = Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7450);
+            this.btnSearch.ThemeIconID = UserControlsStrings.Get(7450);
             this.btnSearch.UseVisualStyleBackColor = true;
             this.btnSearch.Click += new EventHandler(this.btnSearch_Click);
             // 
             // LabelName
             // 
             this.LabelName.Dock = DockStyle.Fill;
-            this.LabelName.Font = new Font(Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7318), 11.25F, FontStyle.Regular, GraphicsUnit.Point);
+            this.LabelName.Font = new Font(UserControlsStrings.Get(7318), 11.25F, FontStyle.Regular, GraphicsUnit.Point);
             this.LabelName.Location = new Point(316, 0);
             this.LabelName.Margin = new Padding(0);
-            this.LabelName.Name = Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7578);
+            this.LabelName.Name = UserControlsStrings.Get(7578);
             this.LabelName.Size = new Size(100, 28);
             this.LabelName.TabIndex = 6;
-            this.LabelName.Tag = Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7600);
-            this.LabelName.Text = Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(5574);
+            this.LabelName.Tag = UserControlsStrings.Get(7600);
+            this.LabelName.Text = UserControlsStrings.Get(5574);
             this.LabelName.TextAlign = ContentAlignment.MiddleRight;
             // 
             // txtCode
             // 
             this.txtCode.Dock = DockStyle.Fill;
-            this.txtCode.Font = new Font(Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7318), 11.25F, FontStyle.Regular, GraphicsUnit.Point);
+            this.txtCode.Font = new Font(UserControlsStrings.Get(7318), 11.25F, FontStyle.Regular, GraphicsUnit.Point);
             this.txtCode.HelpIndex = null;
             this.txtCode.Location = new Point(216, 0);
             this.txtCode.Margin = new Padding(0);
             this.txtCode.MaxLength = 15;
             this.txtCode.Multiline = true;
-            this.txtCode.Name = Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7486);
+            this.txtCode.Name = UserControlsStrings.Get(7486);
             this.txtCode.RightToLeft = RightToLeft.Yes;
             this.txtCode.Size = new Size(100, 28);
             this.txtCode.TabIndex = 1;
-            this.txtCode.Tag = Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(8080);
+            this.txtCode.Tag = UserControlsStrings.Get(8080);
             this.txtCode.TextAlign = HorizontalAlignment.Right;
             this.txtCode.ValidationCheck = ValidationStates.Number;
-            this.txtCode.WaterMark = Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7938);
+            this.txtCode.WaterMark = UserControlsStrings.Get(7938);
             this.txtCode.SearchFor += new sTextBox.delSearchFor(this.txtCode_SearchFor);
             this.txtCode.KeyDown += new KeyEventHandler(this.txtCode_KeyDown);
             this.txtCode.Leave += new EventHandler(this.txtCode_Leave);
@@ -400,7 +400,7 @@ namespace ALSARIA.UserControls
             // 
             this.AutoScaleMode = AutoScaleMode.Inherit;
             this.Controls.Add(this.tbl);
-            this.Name = Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(18512);
+            this.Name = UserControlsStrings.Get(18512);
             this.Size = new Size(416, 28);
             this.tbl.ResumeLayout(false);
             this.tbl.PerformLayout();

@@ -12,7 +12,7 @@ using ALSARIA.Trade.Control;
 using ALSARIA.UserControls;
 using ALSARIA.Utility;
 using ALSARIA.WorkflowManagement_BLL;
-using static AT0COSScMKGfvl2ie7.bBSGg8LiqdDSL52VrP;
+using static ResourceStrings.SupportStrings;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -81,19 +81,19 @@ namespace ALSARIA.Support
                 switch (_actionType)
                 {
                     case FormActionType.Add:
-                        Text = xvf4YueIQI(852);
+                        Text = Get(852);
                         break;
                     case FormActionType.Update:
-                        Text = xvf4YueIQI(898);
+                        Text = Get(898);
                         break;
                     case FormActionType.Delete:
-                        Text = xvf4YueIQI(948);
+                        Text = Get(948);
                         break;
                     case FormActionType.View:
-                        Text = xvf4YueIQI(996);
+                        Text = Get(996);
                         break;
                     case FormActionType.Confirm:
-                        Text = xvf4YueIQI(1046);
+                        Text = Get(1046);
                         break;
                 }
             }
@@ -134,31 +134,31 @@ namespace ALSARIA.Support
         {
             if (ucFc.SelectedYear == null)
             {
-                OkErrorMessage.ShowMessage(xvf4YueIQI(1056));
+                OkErrorMessage.ShowMessage(Get(1056));
                 ucFc.drp.Focus();
                 return false;
             }
             if (ucOrg.SelectedOrganization == null)
             {
-                OkErrorMessage.ShowMessage(xvf4YueIQI(1122));
+                OkErrorMessage.ShowMessage(Get(1122));
                 ucOrg.drp.Focus();
                 return false;
             }
             if (drpType.SelectedValue == null)
             {
-                OkErrorMessage.ShowMessage(xvf4YueIQI(1190));
+                OkErrorMessage.ShowMessage(Get(1190));
                 drpType.Focus();
                 return false;
             }
             if (!dtTarikh.IsValidDate())
             {
-                OkErrorMessage.ShowMessage(xvf4YueIQI(1262));
+                OkErrorMessage.ShowMessage(Get(1262));
                 dtTarikh.Focus();
                 return false;
             }
             if (ucContract.MyContract == null)
             {
-                OkErrorMessage.ShowMessage(xvf4YueIQI(1302));
+                OkErrorMessage.ShowMessage(Get(1302));
                 ucContract.Focus();
                 return false;
             }
@@ -167,7 +167,7 @@ namespace ALSARIA.Support
             {
                 txtDescription.Focus();
                 txtDescription.RaiseError();
-                OkErrorMessage.ShowMessage(xvf4YueIQI(1346));
+                OkErrorMessage.ShowMessage(Get(1346));
                 return false;
             }
             return true;
@@ -306,7 +306,7 @@ namespace ALSARIA.Support
             this.tblHeader.Controls.Add(dtTarikh, 4, 2);
             this.tblHeader.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tblHeader.Location = new System.Drawing.Point(0, 0);
-            this.tblHeader.Name = xvf4YueIQI(0);
+            this.tblHeader.Name = Get(0);
             this.tblHeader.RowCount = 5;
             this.tblHeader.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
             this.tblHeader.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
@@ -321,49 +321,49 @@ namespace ALSARIA.Support
             // 
             this.tblHeader.SetColumnSpan(ucTrackingCode1, 2);
             this.ucTrackingCode1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ucTrackingCode1.LabelText = xvf4YueIQI(1400);
+            this.ucTrackingCode1.LabelText = Get(1400);
             this.ucTrackingCode1.Location = new System.Drawing.Point(3, 3);
             this.ucTrackingCode1.lstColumnsSize = new int[] {
         120};
             this.ucTrackingCode1.Mat_ID = 0L;
-            this.ucTrackingCode1.Name = xvf4YueIQI(1424);
+            this.ucTrackingCode1.Name = Get(1424);
             this.ucTrackingCode1.RightToLeft = RightToLeft.Yes;
             this.ucTrackingCode1.Size = new System.Drawing.Size(314, 26);
             this.ucTrackingCode1.TabIndex = 3;
-            this.ucTrackingCode1.txtText = xvf4YueIQI(1448);
+            this.ucTrackingCode1.txtText = Get(1448);
             // 
             // ucContract
             // 
-            ucContract.btnText = xvf4YueIQI(1460);
+            ucContract.btnText = Get(1460);
             ucContract.ChangedContract = false;
             this.tblHeader.SetColumnSpan(ucContract, 5);
             ucContract.Dock = DockStyle.Fill;
-            ucContract.LabelText = xvf4YueIQI(1468);
+            ucContract.LabelText = Get(1468);
             ucContract.lblText = "";
             ucContract.Location = new Point(3, 99);
             ucContract.lstColumnsSize = new int[] { 120, 100, 50, 80 };
             ucContract.MyContract = null;
-            ucContract.Name = xvf4YueIQI(1494);
+            ucContract.Name = Get(1494);
             ucContract.RightToLeft = RightToLeft.Yes;
             ucContract.Size = new Size(678, 104);
             ucContract.TabIndex = 6;
             ucContract.txtText = "";
-            ucContract.txtWaterMarkText = xvf4YueIQI(1518);
+            ucContract.txtWaterMarkText = Get(1518);
             // 
             // txtDescription
             // 
             txtDescription.AcceptsReturn = true;
             this.tblHeader.SetColumnSpan(txtDescription, 4);
             txtDescription.Dock = System.Windows.Forms.DockStyle.Fill;
-            txtDescription.Font = new System.Drawing.Font(xvf4YueIQI(22), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            txtDescription.Font = new System.Drawing.Font(Get(22), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             txtDescription.HelpIndex = null;
             txtDescription.Location = new System.Drawing.Point(3, 209);
             txtDescription.Multiline = true;
-            txtDescription.Name = xvf4YueIQI(106);
+            txtDescription.Name = Get(106);
             txtDescription.RightToLeft = RightToLeft.Yes;
             txtDescription.Size = new System.Drawing.Size(558, 166);
             txtDescription.TabIndex = 7;
-            txtDescription.Tag = xvf4YueIQI(72);
+            txtDescription.Tag = Get(72);
             txtDescription.WaterMark = "";
             // 
             // ucOrg
@@ -371,10 +371,10 @@ namespace ALSARIA.Support
             ucOrg.AddBlankRow = false;
             this.tblHeader.SetColumnSpan(ucOrg, 2);
             ucOrg.Dock = DockStyle.Fill;
-            ucOrg.LableText = xvf4YueIQI(1542);
+            ucOrg.LableText = Get(1542);
             ucOrg.Location = new Point(367, 35);
             ucOrg.lstColumnsSize = new int[] { 120, 0 };
-            ucOrg.Name = xvf4YueIQI(1558);
+            ucOrg.Name = Get(1558);
             ucOrg.RightToLeft = RightToLeft.Yes;
             ucOrg.SelectedOrganization = null;
             ucOrg.SelectedValue = null;
@@ -384,13 +384,13 @@ namespace ALSARIA.Support
             // label7
             // 
             label7.Dock = System.Windows.Forms.DockStyle.Fill;
-            label7.Font = new System.Drawing.Font(xvf4YueIQI(22), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            label7.Font = new System.Drawing.Font(Get(22), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             label7.Location = new System.Drawing.Point(567, 206);
-            label7.Name = xvf4YueIQI(138);
+            label7.Name = Get(138);
             label7.Size = new System.Drawing.Size(114, 172);
             label7.TabIndex = 21;
-            label7.Tag = xvf4YueIQI(154);
-            label7.Text = xvf4YueIQI(1572);
+            label7.Tag = Get(154);
+            label7.Text = Get(1572);
             label7.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // ucFc
@@ -399,11 +399,11 @@ namespace ALSARIA.Support
             this.tblHeader.SetColumnSpan(ucFc, 2);
             ucFc.DisplayMember = "";
             ucFc.Dock = DockStyle.Fill;
-            ucFc.LableText = xvf4YueIQI(1600);
+            ucFc.LableText = Get(1600);
             ucFc.Location = new Point(367, 2);
             ucFc.lstColumnsSize = new int[] { 120, 0 };
             ucFc.Margin = new Padding(3, 2, 3, 2);
-            ucFc.Name = xvf4YueIQI(1614);
+            ucFc.Name = Get(1614);
             ucFc.RightToLeft = RightToLeft.Yes;
             ucFc.SelectedValue = null;
             ucFc.SelectedYear = null;
@@ -413,54 +413,54 @@ namespace ALSARIA.Support
             // label8
             // 
             label8.Dock = System.Windows.Forms.DockStyle.Fill;
-            label8.Font = new System.Drawing.Font(xvf4YueIQI(22), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            label8.Font = new System.Drawing.Font(Get(22), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             label8.Location = new System.Drawing.Point(567, 64);
-            label8.Name = xvf4YueIQI(180);
+            label8.Name = Get(180);
             label8.Size = new System.Drawing.Size(114, 32);
             label8.TabIndex = 21;
-            label8.Tag = xvf4YueIQI(154);
-            label8.Text = xvf4YueIQI(1626);
+            label8.Tag = Get(154);
+            label8.Text = Get(1626);
             label8.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // drpType
             // 
-            drpType.DisplayMember = xvf4YueIQI(1654);
+            drpType.DisplayMember = Get(1654);
             drpType.Dock = System.Windows.Forms.DockStyle.Fill;
             drpType.DropDownStyle = ComboBoxStyle.DropDownList;
-            drpType.Font = new System.Drawing.Font(xvf4YueIQI(22), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            drpType.Font = new System.Drawing.Font(Get(22), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             drpType.FormattingEnabled = true;
-            drpType.Items.AddRange(new object[] { xvf4YueIQI(254), xvf4YueIQI(276), xvf4YueIQI(296), xvf4YueIQI(318) });
+            drpType.Items.AddRange(new object[] { Get(254), Get(276), Get(296), Get(318) });
             drpType.Location = new System.Drawing.Point(367, 67);
-            drpType.Name = xvf4YueIQI(1668);
+            drpType.Name = Get(1668);
             drpType.Size = new System.Drawing.Size(194, 26);
             drpType.TabIndex = 2;
-            drpType.Tag = xvf4YueIQI(346);
-            drpType.ValueMember = xvf4YueIQI(1686);
+            drpType.Tag = Get(346);
+            drpType.ValueMember = Get(1686);
             // 
             // ucAutoCode
             // 
             this.tblHeader.SetColumnSpan(ucAutoCode, 2);
             ucAutoCode.Dock = DockStyle.Fill;
-            ucAutoCode.LabelText = xvf4YueIQI(1694);
+            ucAutoCode.LabelText = Get(1694);
             ucAutoCode.Location = new Point(3, 35);
             ucAutoCode.lstColumnsSize = new int[] { 120, 80, 80 };
-            ucAutoCode.Name = xvf4YueIQI(1704);
+            ucAutoCode.Name = Get(1704);
             ucAutoCode.RightToLeft = RightToLeft.Yes;
             ucAutoCode.Size = new Size(314, 26);
             ucAutoCode.TabIndex = 4;
             ucAutoCode.txtText = "";
-            ucAutoCode.txtWaterMarkText = xvf4YueIQI(1728);
+            ucAutoCode.txtWaterMarkText = Get(1728);
             // 
             // label3
             // 
             label3.Dock = System.Windows.Forms.DockStyle.Fill;
-            label3.Font = new System.Drawing.Font(xvf4YueIQI(22), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            label3.Font = new System.Drawing.Font(Get(22), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             label3.Location = new System.Drawing.Point(203, 64);
-            label3.Name = xvf4YueIQI(698);
+            label3.Name = Get(698);
             label3.Size = new System.Drawing.Size(114, 32);
             label3.TabIndex = 21;
-            label3.Tag = xvf4YueIQI(154);
-            label3.Text = xvf4YueIQI(1734);
+            label3.Tag = Get(154);
+            label3.Text = Get(1734);
             label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // dtTarikh
@@ -469,20 +469,20 @@ namespace ALSARIA.Support
             dtTarikh.Cursor = System.Windows.Forms.Cursors.IBeam;
             dtTarikh.Dock = System.Windows.Forms.DockStyle.Left;
             dtTarikh.ErrorColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            dtTarikh.Font = new System.Drawing.Font(xvf4YueIQI(22), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            dtTarikh.Font = new System.Drawing.Font(Get(22), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             dtTarikh.Location = new System.Drawing.Point(67, 67);
-            dtTarikh.Name = xvf4YueIQI(740);
+            dtTarikh.Name = Get(740);
             dtTarikh.Padding = new System.Windows.Forms.Padding(1);
             dtTarikh.Size = new System.Drawing.Size(130, 26);
             dtTarikh.TabIndex = 5;
-            dtTarikh.Tag = xvf4YueIQI(72);
+            dtTarikh.Tag = Get(72);
             // 
             // ucToolbar
             // 
             ucToolbar.Dock = System.Windows.Forms.DockStyle.Bottom;
             ucToolbar.Location = new System.Drawing.Point(0, 378);
             ucToolbar.Margin = new System.Windows.Forms.Padding(0);
-            ucToolbar.Name = xvf4YueIQI(1750);
+            ucToolbar.Name = Get(1750);
             ucToolbar.RightToLeft = RightToLeft.Yes;
             ucToolbar.Size = new System.Drawing.Size(684, 34);
             ucToolbar.TabIndex = 1;
@@ -494,8 +494,8 @@ namespace ALSARIA.Support
             ClientSize = new System.Drawing.Size(684, 412);
             Controls.Add(tblHeader);
             Controls.Add(ucToolbar);
-            Name = xvf4YueIQI(1772);
-            Text = xvf4YueIQI(1802);
+            Name = Get(1772);
+            Text = Get(1802);
             Load += FrmSupportAdd_Load;
             KeyDown += FrmSupportAdd_KeyDown;
             this.tblHeader.ResumeLayout(false);

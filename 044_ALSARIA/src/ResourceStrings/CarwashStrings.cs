@@ -3,8 +3,8 @@
 // resource reader, which refuse a null.
 namespace ResourceStrings
 {
-    internal static class ResourceStrings
+    internal static class CarwashStrings
     {
-        public static string PiuMgnTqy1(int id) { return string.Empty; }
+        public static string Get(int id) { return string.Empty; }
     }
 }

@@ -44,7 +44,7 @@ namespace ALSARIA.UserControls.Forms
 
             this.TSM.Dock = System.Windows.Forms.DockStyle.Bottom;
 
-            this.TSM.Font = new System.Drawing.Font(j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7318), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)178));
+            this.TSM.Font = new System.Drawing.Font(ResourceStrings.UserControlsStrings.Get(7318), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)178));
 
             this.TSM.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
 
@@ -59,7 +59,7 @@ namespace ALSARIA.UserControls.Forms
 
             this.TSM.Location = new System.Drawing.Point(0, 327);
 
-            this.TSM.Name = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(10024);
+            this.TSM.Name = ResourceStrings.UserControlsStrings.Get(10024);
 
             this.TSM.Padding = new System.Windows.Forms.Padding(0, 0, 10, 0);
 
@@ -78,15 +78,15 @@ namespace ALSARIA.UserControls.Forms
 
             this.btnExit.Margin = new System.Windows.Forms.Padding(0, 1, 2, 2);
 
-            this.btnExit.Name = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(202556);
+            this.btnExit.Name = ResourceStrings.UserControlsStrings.Get(202556);
 
             this.btnExit.Size = new System.Drawing.Size(81, 28);
 
-            this.btnExit.Text = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(196830);
+            this.btnExit.Text = ResourceStrings.UserControlsStrings.Get(196830);
 
-            this.btnExit.ThemeIconID = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204094);
+            this.btnExit.ThemeIconID = ResourceStrings.UserControlsStrings.Get(204094);
 
-            this.btnExit.ToolTipText = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204114);
+            this.btnExit.ToolTipText = ResourceStrings.UserControlsStrings.Get(204114);
 
             this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
 
@@ -98,15 +98,15 @@ namespace ALSARIA.UserControls.Forms
 
             this.btnOk.Margin = new System.Windows.Forms.Padding(0, 1, 2, 2);
 
-            this.btnOk.Name = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(196614);
+            this.btnOk.Name = ResourceStrings.UserControlsStrings.Get(196614);
 
             this.btnOk.Size = new System.Drawing.Size(73, 28);
 
-            this.btnOk.Text = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(196600);
+            this.btnOk.Text = ResourceStrings.UserControlsStrings.Get(196600);
 
-            this.btnOk.ThemeIconID = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204094);
+            this.btnOk.ThemeIconID = ResourceStrings.UserControlsStrings.Get(204094);
 
-            this.btnOk.ToolTipText = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204114);
+            this.btnOk.ToolTipText = ResourceStrings.UserControlsStrings.Get(204114);
 
             this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
 
@@ -126,7 +126,7 @@ namespace ALSARIA.UserControls.Forms
 
             this.filter.MinSize = new System.Drawing.Size(0, 0);
 
-            this.filter.Name = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204140);
+            this.filter.Name = ResourceStrings.UserControlsStrings.Get(204140);
 
             this.filter.Office2007ColorScheme = Janus.Windows.Common.Office2007ColorScheme.Default;
 
@@ -148,9 +148,9 @@ namespace ALSARIA.UserControls.Forms
 
             this.Controls.Add(this.TSM);
 
-            this.Name = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204156);
+            this.Name = ResourceStrings.UserControlsStrings.Get(204156);
 
-            this.Text = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(16906);
+            this.Text = ResourceStrings.UserControlsStrings.Get(16906);
 
             this.TSM.ResumeLayout(false);
 

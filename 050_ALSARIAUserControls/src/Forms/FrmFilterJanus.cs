@@ -51,79 +51,79 @@ namespace ALSARIA.UserControls.Forms
             // Each entry replaces one built-in label by its key, and keys not set here keep the
             // library's default text. All of them are assigned before SourceControl, so the text
             // is in place before the editor is attached to the grid.
-            filter.BuiltInTextList[BuiltInText.AfterADate] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203316);
+            filter.BuiltInTextList[BuiltInText.AfterADate] = ResourceStrings.UserControlsStrings.Get(203316);
 
-            filter.BuiltInTextList[BuiltInText.OnOrAfterADate] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203316);
+            filter.BuiltInTextList[BuiltInText.OnOrAfterADate] = ResourceStrings.UserControlsStrings.Get(203316);
 
-            filter.BuiltInTextList[BuiltInText.After] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203340);
+            filter.BuiltInTextList[BuiltInText.After] = ResourceStrings.UserControlsStrings.Get(203340);
 
-            filter.BuiltInTextList[BuiltInText.Before] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203358);
+            filter.BuiltInTextList[BuiltInText.Before] = ResourceStrings.UserControlsStrings.Get(203358);
 
-            filter.BuiltInTextList[BuiltInText.OnOrBefore] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203364);
+            filter.BuiltInTextList[BuiltInText.OnOrBefore] = ResourceStrings.UserControlsStrings.Get(203364);
 
-            filter.BuiltInTextList[BuiltInText.BetweenDatesMidnight] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(15600);
+            filter.BuiltInTextList[BuiltInText.BetweenDatesMidnight] = ResourceStrings.UserControlsStrings.Get(15600);
 
-            filter.BuiltInTextList[BuiltInText.BetweenDatesNoMidnight] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203394);
+            filter.BuiltInTextList[BuiltInText.BetweenDatesNoMidnight] = ResourceStrings.UserControlsStrings.Get(203394);
 
-            filter.BuiltInTextList[BuiltInText.OnOrBeforeADate] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203404);
+            filter.BuiltInTextList[BuiltInText.OnOrBeforeADate] = ResourceStrings.UserControlsStrings.Get(203404);
 
-            filter.BuiltInTextList[BuiltInText.P_And] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203442);
+            filter.BuiltInTextList[BuiltInText.P_And] = ResourceStrings.UserControlsStrings.Get(203442);
 
-            filter.BuiltInTextList[BuiltInText.And] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(15646);
+            filter.BuiltInTextList[BuiltInText.And] = ResourceStrings.UserControlsStrings.Get(15646);
 
-            filter.BuiltInTextList[BuiltInText.P_AndNot] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(196002);
+            filter.BuiltInTextList[BuiltInText.P_AndNot] = ResourceStrings.UserControlsStrings.Get(196002);
 
-            filter.BuiltInTextList[BuiltInText.Apply] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203502);
+            filter.BuiltInTextList[BuiltInText.Apply] = ResourceStrings.UserControlsStrings.Get(203502);
 
-            filter.BuiltInTextList[BuiltInText.Cancel] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203568);
+            filter.BuiltInTextList[BuiltInText.Cancel] = ResourceStrings.UserControlsStrings.Get(203568);
 
-            filter.BuiltInTextList[BuiltInText.Clear] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203600);
+            filter.BuiltInTextList[BuiltInText.Clear] = ResourceStrings.UserControlsStrings.Get(203600);
 
-            filter.BuiltInTextList[BuiltInText.Close] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203620);
+            filter.BuiltInTextList[BuiltInText.Close] = ResourceStrings.UserControlsStrings.Get(203620);
 
-            filter.BuiltInTextList[BuiltInText.Control_ClearConditionDialog] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(15702);
+            filter.BuiltInTextList[BuiltInText.Control_ClearConditionDialog] = ResourceStrings.UserControlsStrings.Get(15702);
 
-            filter.BuiltInTextList[BuiltInText.Control_AdvanceModeButton] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(15724);
+            filter.BuiltInTextList[BuiltInText.Control_AdvanceModeButton] = ResourceStrings.UserControlsStrings.Get(15724);
 
-            filter.BuiltInTextList[BuiltInText.Control_RemoveMeButton] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203630);
+            filter.BuiltInTextList[BuiltInText.Control_RemoveMeButton] = ResourceStrings.UserControlsStrings.Get(203630);
 
-            filter.BuiltInTextList[BuiltInText.Control_AddNewConditionButton] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203662);
+            filter.BuiltInTextList[BuiltInText.Control_AddNewConditionButton] = ResourceStrings.UserControlsStrings.Get(203662);
 
-            filter.BuiltInTextList[BuiltInText.Control_OkButton] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203684);
+            filter.BuiltInTextList[BuiltInText.Control_OkButton] = ResourceStrings.UserControlsStrings.Get(203684);
 
-            filter.BuiltInTextList[BuiltInText.Control_SaveSearchCriteriaButton] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203704);
+            filter.BuiltInTextList[BuiltInText.Control_SaveSearchCriteriaButton] = ResourceStrings.UserControlsStrings.Get(203704);
 
-            filter.BuiltInTextList[BuiltInText.Control_CancelButton] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203726);
+            filter.BuiltInTextList[BuiltInText.Control_CancelButton] = ResourceStrings.UserControlsStrings.Get(203726);
 
-            filter.BuiltInTextList[BuiltInText.CollapseAll] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203760);
+            filter.BuiltInTextList[BuiltInText.CollapseAll] = ResourceStrings.UserControlsStrings.Get(203760);
 
-            filter.BuiltInTextList[BuiltInText.Date_1YearAgo] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203790);
+            filter.BuiltInTextList[BuiltInText.Date_1YearAgo] = ResourceStrings.UserControlsStrings.Get(203790);
 
-            filter.BuiltInTextList[BuiltInText.Date_EndOfLast2Months] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203818);
+            filter.BuiltInTextList[BuiltInText.Date_EndOfLast2Months] = ResourceStrings.UserControlsStrings.Get(203818);
 
-            filter.BuiltInTextList[BuiltInText.Date_EndOfLast7Days] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(15834);
+            filter.BuiltInTextList[BuiltInText.Date_EndOfLast7Days] = ResourceStrings.UserControlsStrings.Get(15834);
 
-            filter.BuiltInTextList[BuiltInText.Date_FirstDayOfThisYear] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203840);
+            filter.BuiltInTextList[BuiltInText.Date_FirstDayOfThisYear] = ResourceStrings.UserControlsStrings.Get(203840);
 
-            filter.BuiltInTextList[BuiltInText.Date_LastDayOfLast7Months] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203866);
+            filter.BuiltInTextList[BuiltInText.Date_LastDayOfLast7Months] = ResourceStrings.UserControlsStrings.Get(203866);
 
-            filter.BuiltInTextList[BuiltInText.Date_LastDayOf] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203900);
+            filter.BuiltInTextList[BuiltInText.Date_LastDayOf] = ResourceStrings.UserControlsStrings.Get(203900);
 
-            filter.BuiltInTextList[BuiltInText.DateToday] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203924);
+            filter.BuiltInTextList[BuiltInText.DateToday] = ResourceStrings.UserControlsStrings.Get(203924);
 
-            filter.BuiltInTextList[BuiltInText.Down] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203946);
+            filter.BuiltInTextList[BuiltInText.Down] = ResourceStrings.UserControlsStrings.Get(203946);
 
-            filter.BuiltInTextList[BuiltInText.Tip_FilterEditorCreateNewCondition] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203966);
+            filter.BuiltInTextList[BuiltInText.Tip_FilterEditorCreateNewCondition] = ResourceStrings.UserControlsStrings.Get(203966);
 
-            filter.BuiltInTextList[BuiltInText.ExpressionText] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203974);
+            filter.BuiltInTextList[BuiltInText.ExpressionText] = ResourceStrings.UserControlsStrings.Get(203974);
 
-            filter.BuiltInTextList[BuiltInText.EverythingTheRoot] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(203992);
+            filter.BuiltInTextList[BuiltInText.EverythingTheRoot] = ResourceStrings.UserControlsStrings.Get(203992);
 
-            filter.BuiltInTextList[BuiltInText.FEConfGroupOp] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204024);
+            filter.BuiltInTextList[BuiltInText.FEConfGroupOp] = ResourceStrings.UserControlsStrings.Get(204024);
 
-            filter.BuiltInTextList[BuiltInText.ExpandAll] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204036);
+            filter.BuiltInTextList[BuiltInText.ExpandAll] = ResourceStrings.UserControlsStrings.Get(204036);
 
-            filter.BuiltInTextList[BuiltInText.False] = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204068);
+            filter.BuiltInTextList[BuiltInText.False] = ResourceStrings.UserControlsStrings.Get(204068);
 
 
 

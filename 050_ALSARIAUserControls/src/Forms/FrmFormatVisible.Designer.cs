@@ -70,7 +70,7 @@ namespace ALSARIA.UserControls.Forms
 
             this.ucBtn.Margin = new System.Windows.Forms.Padding(0);
 
-            this.ucBtn.Name = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204276);
+            this.ucBtn.Name = ResourceStrings.UserControlsStrings.Get(204276);
 
             this.ucBtn.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 
@@ -87,7 +87,7 @@ namespace ALSARIA.UserControls.Forms
 
             this.ucGrid.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
 
-            this.ucGrid.Name = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(16352);
+            this.ucGrid.Name = ResourceStrings.UserControlsStrings.Get(16352);
 
             this.ucGrid.NextControlForSendingFocuse = null;
 
@@ -131,9 +131,9 @@ namespace ALSARIA.UserControls.Forms
 
             this.MinimumSize = new System.Drawing.Size(426, 345);
 
-            this.Name = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204316);
+            this.Name = ResourceStrings.UserControlsStrings.Get(204316);
 
-            this.Text = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204352);
+            this.Text = ResourceStrings.UserControlsStrings.Get(204352);
 
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(FrmFormatVisible_KeyDown);
 

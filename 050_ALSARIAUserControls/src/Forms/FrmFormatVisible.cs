@@ -75,17 +75,17 @@ namespace ALSARIA.UserControls.Forms
 
                new IntializeGrid(){
 
-                   NameEnglishCol = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(832),
+                   NameEnglishCol = ResourceStrings.UserControlsStrings.Get(832),
 
-                   NameFarsiCol = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204188),
+                   NameFarsiCol = ResourceStrings.UserControlsStrings.Get(204188),
 
                },
 
                 new IntializeGrid(){
 
-                   NameEnglishCol = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204208),
+                   NameEnglishCol = ResourceStrings.UserControlsStrings.Get(204208),
 
-                   NameFarsiCol = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204224),
+                   NameFarsiCol = ResourceStrings.UserControlsStrings.Get(204224),
 
                    ColumnType = Enums.JanusColumnType.SetButton,
 
@@ -113,7 +113,7 @@ namespace ALSARIA.UserControls.Forms
 
                 Click = btnSave_Click,
 
-                Shortcut = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204236),
+                Shortcut = ResourceStrings.UserControlsStrings.Get(204236),
 
             });
 
@@ -125,7 +125,7 @@ namespace ALSARIA.UserControls.Forms
 
                 Click = btnExit_Click,
 
-                Shortcut = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204244),
+                Shortcut = ResourceStrings.UserControlsStrings.Get(204244),
 
             });
 
@@ -143,9 +143,9 @@ namespace ALSARIA.UserControls.Forms
 
             // Reacts only to the button column. The value read from the current row under the
             // given key is converted with ToInt and used as the RowNumber of the row to edit.
-            if (e.Column.Key == j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204208))
+            if (e.Column.Key == ResourceStrings.UserControlsStrings.Get(204208))
 
-                EditFormatColumn(Utility.Types.ToInt(ucGrid.GetCurrentCode(j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204254))));
+                EditFormatColumn(Utility.Types.ToInt(ucGrid.GetCurrentCode(ResourceStrings.UserControlsStrings.Get(204254))));
 
         }
 
@@ -237,7 +237,7 @@ namespace ALSARIA.UserControls.Forms
                 // Reads with the same name, form and group that btnSave_Click writes. For example,
                 // a ucFormName of X gives the fixed prefix followed by X. The connection is
                 // disposed as soon as the read ends.
-                set = ss.GetUserSetting($"{j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(16248)}{_ucFormName}", _formName, $"{j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(16280)}", cnn);
+                set = ss.GetUserSetting($"{ResourceStrings.UserControlsStrings.Get(16248)}{_ucFormName}", _formName, $"{ResourceStrings.UserControlsStrings.Get(16280)}", cnn);
 
             }
 
@@ -304,11 +304,11 @@ namespace ALSARIA.UserControls.Forms
 
                 FormName = _formName,
 
-                Gorooh = $"{j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(16280)}",
+                Gorooh = $"{ResourceStrings.UserControlsStrings.Get(16280)}",
 
                 IsPublic = false,
 
-                Name = $"{j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(16248)}{_ucFormName}",
+                Name = $"{ResourceStrings.UserControlsStrings.Get(16248)}{_ucFormName}",
 
                 Value = Utility.Common.Serialize(_ucSetting)
 

@@ -46,13 +46,13 @@ namespace ALSARIA.UserControls.Forms
             // single-select grids show no tick boxes.
             if (isMultiple)
             {
-                lstCol.Add(new IntializeGrid { Width = 100, NameEnglishCol = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(11944), NameFarsiCol = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(11964), CanEdit = true, ColumnType = JanusColumnType.CheckColumn });
+                lstCol.Add(new IntializeGrid { Width = 100, NameEnglishCol = ResourceStrings.UserControlsStrings.Get(11944), NameFarsiCol = ResourceStrings.UserControlsStrings.Get(11964), CanEdit = true, ColumnType = JanusColumnType.CheckColumn });
             }
 
-            lstCol.Add(new IntializeGrid { Width = 100, NameEnglishCol = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(8028), NameFarsiCol = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(22770) });
-            lstCol.Add(new IntializeGrid { Width = 100, NameEnglishCol = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(832), NameFarsiCol = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(23092) });
-            lstCol.Add(new IntializeGrid { Width = 100, NameEnglishCol = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(208084), NameFarsiCol = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(18604) });
-            lstCol.Add(new IntializeGrid { Width = 100, NameEnglishCol = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(208118), NameFarsiCol = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(208150) });
+            lstCol.Add(new IntializeGrid { Width = 100, NameEnglishCol = ResourceStrings.UserControlsStrings.Get(8028), NameFarsiCol = ResourceStrings.UserControlsStrings.Get(22770) });
+            lstCol.Add(new IntializeGrid { Width = 100, NameEnglishCol = ResourceStrings.UserControlsStrings.Get(832), NameFarsiCol = ResourceStrings.UserControlsStrings.Get(23092) });
+            lstCol.Add(new IntializeGrid { Width = 100, NameEnglishCol = ResourceStrings.UserControlsStrings.Get(208084), NameFarsiCol = ResourceStrings.UserControlsStrings.Get(18604) });
+            lstCol.Add(new IntializeGrid { Width = 100, NameEnglishCol = ResourceStrings.UserControlsStrings.Get(208118), NameFarsiCol = ResourceStrings.UserControlsStrings.Get(208150) });
 
             // Runs in the constructor, before the Shown event binds any rows.
             ucGrid.Initialize(lstCol);
@@ -149,7 +149,7 @@ namespace ALSARIA.UserControls.Forms
         {
             if (ucGrid.DataSource == null)
             {
-                OkErrorMessage.ShowMessage(j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(208162));
+                OkErrorMessage.ShowMessage(ResourceStrings.UserControlsStrings.Get(208162));
                 return;
             }
 
@@ -157,7 +157,7 @@ namespace ALSARIA.UserControls.Forms
             {
                 if (lstKala.Where(a => a.Selected).Count() == 0)
                 {
-                    OkErrorMessage.ShowMessage(j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(208232));
+                    OkErrorMessage.ShowMessage(ResourceStrings.UserControlsStrings.Get(208232));
                     return;
                 }
             }
@@ -165,7 +165,7 @@ namespace ALSARIA.UserControls.Forms
             {
                 if (ucGrid.CurrentRow() == null)
                 {
-                    OkErrorMessage.ShowMessage(j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(208316));
+                    OkErrorMessage.ShowMessage(ResourceStrings.UserControlsStrings.Get(208316));
                     return;
                 }
             }
@@ -179,9 +179,9 @@ namespace ALSARIA.UserControls.Forms
             {
                 // Reads the id and code from the current row by column key; the code uses the same
                 // key as the first data column.
-                CurrentID = ucGrid.GetCurrentCode(j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(824)).ToInt();
+                CurrentID = ucGrid.GetCurrentCode(ResourceStrings.UserControlsStrings.Get(824)).ToInt();
 
-                CurrentCode = ucGrid.GetCurrentCode(j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(8028)).ToString();
+                CurrentCode = ucGrid.GetCurrentCode(ResourceStrings.UserControlsStrings.Get(8028)).ToString();
             }
 
             DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -221,10 +221,10 @@ namespace ALSARIA.UserControls.Forms
             this.ucGrid.Changed = false;
             this.ucGrid.DataSource = null;
             this.ucGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ucGrid.Font = new System.Drawing.Font(j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7318), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucGrid.Font = new System.Drawing.Font(ResourceStrings.UserControlsStrings.Get(7318), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.ucGrid.Location = new System.Drawing.Point(0, 0);
             this.ucGrid.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            this.ucGrid.Name = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(208392);
+            this.ucGrid.Name = ResourceStrings.UserControlsStrings.Get(208392);
             this.ucGrid.NextControlForSendingFocuse = null;
             this.ucGrid.PrintSettings = null;
             ucGrid.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -243,10 +243,10 @@ namespace ALSARIA.UserControls.Forms
             //
             this.ucToolbar.Changed = false;
             this.ucToolbar.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.ucToolbar.Font = new System.Drawing.Font(j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(7318), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucToolbar.Font = new System.Drawing.Font(ResourceStrings.UserControlsStrings.Get(7318), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.ucToolbar.Location = new System.Drawing.Point(0, 578);
             this.ucToolbar.Margin = new System.Windows.Forms.Padding(0);
-            this.ucToolbar.Name = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(204276);
+            this.ucToolbar.Name = ResourceStrings.UserControlsStrings.Get(204276);
             ucToolbar.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ucToolbar.Size = new System.Drawing.Size(714, 34);
             this.ucToolbar.TabIndex = 28;
@@ -258,8 +258,8 @@ namespace ALSARIA.UserControls.Forms
             this.ClientSize = new System.Drawing.Size(714, 612);
             this.Controls.Add(this.ucGrid);
             this.Controls.Add(this.ucToolbar);
-            this.Name = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(208408);
-            this.Text = j4hS6kOqIlfNcFZCDk.Qt8Z5M2oMbbCtgmoOr.zjMyUfH3HE(208452);
+            this.Name = ResourceStrings.UserControlsStrings.Get(208408);
+            this.Text = ResourceStrings.UserControlsStrings.Get(208452);
             this.Shown += new System.EventHandler(this.frmSearchKala_Shown);
             this.ResumeLayout(false);
         }

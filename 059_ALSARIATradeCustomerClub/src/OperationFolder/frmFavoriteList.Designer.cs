@@ -30,7 +30,7 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
             // 
             this.DG.DataSource = null;
             this.DG.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.DG.Font = new System.Drawing.Font(C96GastvQG1T5PFr5Q(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.DG.Font = new System.Drawing.Font(Get(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.DG.Location = new System.Drawing.Point(3, 35);
             this.DG.Name = "DG";
             this.DG.NextControlForSendingFocuse = null;
@@ -50,7 +50,7 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
             // tlb
             // 
             this.tlb.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tlb.Font = new System.Drawing.Font(C96GastvQG1T5PFr5Q(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.tlb.Font = new System.Drawing.Font(Get(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.tlb.Location = new System.Drawing.Point(0, 0);
             this.tlb.Margin = new System.Windows.Forms.Padding(0);
             this.tlb.Name = "tlb";
@@ -60,11 +60,11 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
             // 
             // ucTafsiliProperty_Search
             // 
-            this.ucTafsiliProperty_Search.btnText = C96GastvQG1T5PFr5Q(562);
+            this.ucTafsiliProperty_Search.btnText = Get(562);
             this.ucTafsiliProperty_Search.ChangedTafsili = false;
             this.ucTafsiliProperty_Search.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ucTafsiliProperty_Search.Font = new System.Drawing.Font(C96GastvQG1T5PFr5Q(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.ucTafsiliProperty_Search.LabelText = C96GastvQG1T5PFr5Q(1792);
+            this.ucTafsiliProperty_Search.Font = new System.Drawing.Font(Get(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucTafsiliProperty_Search.LabelText = Get(1792);
             this.ucTafsiliProperty_Search.lblText = "";
             this.ucTafsiliProperty_Search.Location = new System.Drawing.Point(3, 3);
             this.ucTafsiliProperty_Search.lstColumnsSize = new int[] { 120, 100, 50 };
@@ -78,12 +78,12 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
             this.ucTafsiliProperty_Search.Name = "ucTafsiliProperty_Search";
             this.ucTafsiliProperty_Search.NoeHesabPeriod = ALSARIA.Enums.NoeHesab.None;
             this.ucTafsiliProperty_Search.NoeHesabTafsili = ALSARIA.Enums.NoeHesab.None;
-            this.ucTafsiliProperty_Search.NoeHesabTafsiliList = (System.Collections.Generic.List<ALSARIA.Enums.NoeHesab>)resources.GetObject(C96GastvQG1T5PFr5Q(4564));
+            this.ucTafsiliProperty_Search.NoeHesabTafsiliList = (System.Collections.Generic.List<ALSARIA.Enums.NoeHesab>)resources.GetObject(Get(4564));
             this.ucTafsiliProperty_Search.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ucTafsiliProperty_Search.Size = new System.Drawing.Size(570, 26);
             this.ucTafsiliProperty_Search.TabIndex = 45;
             this.ucTafsiliProperty_Search.txtText = "";
-            this.ucTafsiliProperty_Search.txtWaterMarkText = C96GastvQG1T5PFr5Q(258);
+            this.ucTafsiliProperty_Search.txtWaterMarkText = Get(258);
             this.ucTafsiliProperty_Search.TafsiliChanged += new ALSARIA.UserControls.ucTafsiliProperty.delTafsiliChanged(this.ucTafsiliProperty_Search_TafsiliChanged);
             // 
             // tableLayoutPanel1
@@ -109,7 +109,7 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
             this.Controls.Add(this.tableLayoutPanel1);
             this.Controls.Add(this.tlb);
             this.Name = "frmFavoriteList";
-            this.Text = C96GastvQG1T5PFr5Q(5430);
+            this.Text = Get(5430);
             this.Load += new System.EventHandler(this.frmEmployeeList_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmEmployeeList_KeyDown);
             this.tableLayoutPanel1.ResumeLayout(false);

@@ -25,10 +25,10 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
             this.ForSearch = forSearch;
             #region Ribbon
             var l = new List<ToolbarButton>();
-            l.Add(new ToolbarButton { Type = ButtonType.Add, Shortcut = C96GastvQG1T5PFr5Q(239), Click = Btn_AddNew_Click });
-            l.Add(new ToolbarButton { Type = ButtonType.Edit, Shortcut = C96GastvQG1T5PFr5Q(246), Click = Btn_Edit_Click });
-            l.Add(new ToolbarButton { Type = ButtonType.Delete, Shortcut = C96GastvQG1T5PFr5Q(254), Click = Btn_Delete_Click });
-            l.Add(new ToolbarButton { Type = ButtonType.Refresh, Shortcut = C96GastvQG1T5PFr5Q(270), Click = Btn_Refresh_Click });
+            l.Add(new ToolbarButton { Type = ButtonType.Add, Shortcut = Get(239), Click = Btn_AddNew_Click });
+            l.Add(new ToolbarButton { Type = ButtonType.Edit, Shortcut = Get(246), Click = Btn_Edit_Click });
+            l.Add(new ToolbarButton { Type = ButtonType.Delete, Shortcut = Get(254), Click = Btn_Delete_Click });
+            l.Add(new ToolbarButton { Type = ButtonType.Refresh, Shortcut = Get(270), Click = Btn_Refresh_Click });
             tlb.Init(l, true);
             #endregion
 
@@ -116,7 +116,7 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
                 return;
             }
 
-            frmFavoriteAdd frmFavoriteAdd = new frmFavoriteAdd(forEdit: true, id: Types.ToInt(DG.GetCurrentCode(C96GastvQG1T5PFr5Q(89)))) { };
+            frmFavoriteAdd frmFavoriteAdd = new frmFavoriteAdd(forEdit: true, id: Types.ToInt(DG.GetCurrentCode(Get(89)))) { };
             frmFavoriteAdd.ShowDialog();
             // Same rule as adding: refresh on OK or on any change the dialog reports.
             if (frmFavoriteAdd.DialogResult == System.Windows.Forms.DialogResult.OK || frmFavoriteAdd.Changed)
@@ -131,12 +131,12 @@ namespace ALSARIA.Trade.CustomerClub.OperationFolder
             {
                 return;
             }
-            if (YesNoMessage.ShowMessage(C96GastvQG1T5PFr5Q(597), C96GastvQG1T5PFr5Q(592)) != System.Windows.Forms.DialogResult.Yes)
+            if (YesNoMessage.ShowMessage(Get(597), Get(592)) != System.Windows.Forms.DialogResult.Yes)
             {
                 return;
             }
             FavoriteBll bll = new FavoriteBll(CurrentUser);
-            int id = Types.ToInt(DG.GetCurrentCode(C96GastvQG1T5PFr5Q(89)));
+            int id = Types.ToInt(DG.GetCurrentCode(Get(89)));
             using (HesabdariDBDataContext db = GetDb())
             {
 

@@ -1,8 +1,8 @@
 // Hidden-string lookup named by frmSelectMarker: nothing is decoded; it returns the default value (null).
-namespace mSRIbUaNSW6nJJZ0mU
+namespace ResourceStrings
 {
-    internal static class VqP32YwvWjh1LBlOYQ
+    internal static class MapStrings
     {
-        internal static string xSkKYxcgCt(int id) { return null; }
+        internal static string Get(int id) { return null; }
     }
 }

@@ -186,7 +186,7 @@ namespace ALSARIA.Base.Map
             // returning OK.
             if (_points == null || _points.Count == 0)
             {
-                OkInfoMessage.ShowMessage(mSRIbUaNSW6nJJZ0mU.VqP32YwvWjh1LBlOYQ.xSkKYxcgCt(0));
+                OkInfoMessage.ShowMessage(ResourceStrings.MapStrings.Get(0));
             }
             else
             {

@@ -80,14 +80,14 @@ namespace ALSARIA.Trade.Carwash.OperationFolder
         public override bool CheckFormFields()
         {
             if (ucItemProperty1.MyKala == null) {
-                OkErrorMessage.ShowMessage(ResourceStrings.ResourceStrings.PiuMgnTqy1(7346));
+                OkErrorMessage.ShowMessage(ResourceStrings.CarwashStrings.Get(7346));
                 return false;
             }
             // Price must be strictly positive, so zero is rejected. The count field is not checked
             // here.
             if (txtCount.DecimalValue <= 0)
             {
-                OkErrorMessage.ShowMessage(ResourceStrings.ResourceStrings.PiuMgnTqy1(7392));
+                OkErrorMessage.ShowMessage(ResourceStrings.CarwashStrings.Get(7392));
                 return false;
             }
             return true;
