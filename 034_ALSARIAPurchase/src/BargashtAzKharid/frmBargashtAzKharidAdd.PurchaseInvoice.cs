@@ -18,9 +18,9 @@ namespace ALSARIA.Purchase.BargashtAzKharid
         void btnAddFactorKharid_Click(object sender, EventArgs e)
         {
 
-            if (sjggxJmhug.CurrentRow() == null) return;
+            if (ucGridItems.CurrentRow() == null) return;
 
-            int Bd_ID = sjggxJmhug.GetCurrentCode("BD_ID").ToInt();
+            int Bd_ID = ucGridItems.GetCurrentCode("BD_ID").ToInt();
 
             using (frmFactorKharidAdd frm = new frmFactorKharidAdd(true, Bd_ID))
                 frm.ShowDialog();
@@ -29,6 +29,6 @@ namespace ALSARIA.Purchase.BargashtAzKharid
         /// <summary>
         /// A null BD_ID counts as 0, so a detail whose ID is 0 matches it and yields false.
         /// </summary>
-        private bool CheckTakhsisBarkashtIsReal(BargehDetail bd) => aHSP52RO9h.Select(b => b.BD_ID.GetValueOrDefault()).Contains(bd.ID) ? false : true;
+        private bool CheckTakhsisBarkashtIsReal(BargehDetail bd) => lstBargehDetails.Select(b => b.BD_ID.GetValueOrDefault()).Contains(bd.ID) ? false : true;
     }
 }

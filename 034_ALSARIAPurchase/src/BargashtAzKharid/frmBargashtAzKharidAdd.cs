@@ -1,10 +1,10 @@
 /*
- * Records a return of purchased goods to a supplier. The user picks the supplier in TfyguxsdRU,
- * pulls rows from its purchase invoices into the in-memory list aHSP52RO9h, and edits or deletes
- * those rows through the grid sjggxJmhug. Every change to the list is followed by
+ * Records a return of purchased goods to a supplier. The user picks the supplier in ucTafsiliSupplier,
+ * pulls rows from its purchase invoices into the in-memory list lstBargehDetails, and edits or deletes
+ * those rows through the grid ucGridItems. Every change to the list is followed by
  * FillBargehDetails and then CalculateTotalSum. Saving goes through btnSave_Click, which opens one
- * transaction and calls Save. Save runs CheckFormFields, rebuilds the Bargeh header in XhBPNqiA9s
- * from the controls, and hands the header, DetailsForSave and the payment list xDoPGhTMYh to
+ * transaction and calls Save. Save runs CheckFormFields, rebuilds the Bargeh header in _BargehObj
+ * from the controls, and hands the header, DetailsForSave and the payment list lstPayments to
  * FactorBargashtAzKharidBll.
  */
 using System;
@@ -36,7 +36,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
         /// </summary>
         private void selectBargeh_Click(object sender, EventArgs e)
         {
-            if (TfyguxsdRU.MyTafsili == null)
+            if (ucTafsiliSupplier.MyTafsili == null)
             {
                 OkErrorMessage.ShowMessage(FarsiMessages.MoshtariNameTaeenNashodeh);
                 return;
@@ -44,7 +44,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
             // The picker is limited to the supplier's ID and to FactorKharid documents, and it
             // returns the chosen IDs in SelectedIds.
             frmSelectItemsForBack frm = new frmSelectItemsForBack(
-                TfyguxsdRU.MyTafsili.ID,
+                ucTafsiliSupplier.MyTafsili.ID,
                 NoeBargeh.FactorKharid
             );
             if (frm.ShowDialog() != DialogResult.OK)
@@ -76,7 +76,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
                     row.BargehDetailProperties.AddRange(lstBdpList);
                     // A clone is stored rather than the loaded entity, and the context is disposed
                     // right after this loop.
-                    aHSP52RO9h.Add(row.Clone());
+                    lstBargehDetails.Add(row.Clone());
                 }
             }
             // FillBargehDetails redraws the grid before CalculateTotalSum runs, the same order
@@ -86,13 +86,13 @@ namespace ALSARIA.Purchase.BargashtAzKharid
         }
         /// <summary>
         /// Edits the selected row in a dialog that matches its row type. The grid row index is used
-        /// directly as the list index, so the grid must show aHSP52RO9h in the same order.
+        /// directly as the list index, so the grid must show lstBargehDetails in the same order.
         /// </summary>
         private void btnDtlEdit_Click(object sender, EventArgs e)
         {
-            if ((aHSP52RO9h == null) || (!aHSP52RO9h.Any()) || (sjggxJmhug.CurrentRow() == null))
+            if ((lstBargehDetails == null) || (!lstBargehDetails.Any()) || (ucGridItems.CurrentRow() == null))
                 return;
-            BargehDetail mObject = aHSP52RO9h[sjggxJmhug.DG.CurrentRow.RowIndex];
+            BargehDetail mObject = lstBargehDetails[ucGridItems.DG.CurrentRow.RowIndex];
             Form frmForm = null;
             if (mObject != null)
             {
@@ -104,17 +104,17 @@ namespace ALSARIA.Purchase.BargashtAzKharid
                         // The price level is taken from the supplier's SatheGheymatForoosh when it
                         // is set, and defaults to 1 when either the supplier or the level is
                         // missing.
-                        frmForm = new ALSARIA.Sale.frmKalaItemAddBargashAzForoosh(true, TfyguxsdRU.MyTafsili != null ? TfyguxsdRU.MyTafsili.SatheGheymatForoosh != null ? (int)TfyguxsdRU.MyTafsili.SatheGheymatForoosh.Value : 1 : 1)
+                        frmForm = new ALSARIA.Sale.frmKalaItemAddBargashAzForoosh(true, ucTafsiliSupplier.MyTafsili != null ? ucTafsiliSupplier.MyTafsili.SatheGheymatForoosh != null ? (int)ucTafsiliSupplier.MyTafsili.SatheGheymatForoosh.Value : 1 : 1)
                         {
                             MyObject = mObject,
-                            Taf_ID_Moshtari = TfyguxsdRU.MyTafsili != null ? TfyguxsdRU.MyTafsili.ID : 0
+                            Taf_ID_Moshtari = ucTafsiliSupplier.MyTafsili != null ? ucTafsiliSupplier.MyTafsili.ID : 0
                         };
 
                         if (frmForm.ShowDialog() == DialogResult.OK)
                         {
                             // The edited object replaces the list entry at the same index, and
                             // then the grid and totals are rebuilt.
-                            aHSP52RO9h[sjggxJmhug.DG.CurrentRow.RowIndex] = ((ALSARIA.Sale.frmKalaItemAddBargashAzForoosh)frmForm).MyObject;
+                            lstBargehDetails[ucGridItems.DG.CurrentRow.RowIndex] = ((ALSARIA.Sale.frmKalaItemAddBargashAzForoosh)frmForm).MyObject;
                             FillBargehDetails();
                             CalculateTotalSum();
                         }
@@ -127,7 +127,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
                         };
                         if (frmForm.ShowDialog() == DialogResult.OK)
                         {
-                            aHSP52RO9h[sjggxJmhug.DG.CurrentRow.RowIndex] = ((frmKhadamatItemAdd)frmForm).MyObject;
+                            lstBargehDetails[ucGridItems.DG.CurrentRow.RowIndex] = ((frmKhadamatItemAdd)frmForm).MyObject;
                             FillBargehDetails();
                             CalculateTotalSum();
                         }
@@ -139,14 +139,14 @@ namespace ALSARIA.Purchase.BargashtAzKharid
                         };
                         if (frmForm.ShowDialog() == DialogResult.OK)
                         {
-                            aHSP52RO9h[sjggxJmhug.DG.CurrentRow.RowIndex] = ((frmCostItemAdd)frmForm).MyObject;
+                            lstBargehDetails[ucGridItems.DG.CurrentRow.RowIndex] = ((frmCostItemAdd)frmForm).MyObject;
                             FillBargehDetails();
                             CalculateTotalSum();
                         }
                         break;
                 }
             }
-            sjggxJmhug.Focus();
+            ucGridItems.Focus();
         }
 
         /// <summary>
@@ -155,71 +155,71 @@ namespace ALSARIA.Purchase.BargashtAzKharid
         /// </summary>
         private void btnDtlDelete_Click(object sender, EventArgs e)
         {
-            if ((aHSP52RO9h == null) || (!aHSP52RO9h.Any()) || (sjggxJmhug.CurrentRow() == null))
+            if ((lstBargehDetails == null) || (!lstBargehDetails.Any()) || (ucGridItems.CurrentRow() == null))
                 return;
             if (YesNoMessage.ShowMessage(FarsiMessages.ConfirmDelete, FarsiMessages.Delete) == DialogResult.Yes)
             {
                 // The entry is fetched by grid index and then removed by reference. Remove drops
                 // the first equal element, so this relies on that entry being the one at that
                 // index.
-                aHSP52RO9h.Remove(aHSP52RO9h[sjggxJmhug.DG.CurrentRow.RowIndex]);
+                lstBargehDetails.Remove(lstBargehDetails[ucGridItems.DG.CurrentRow.RowIndex]);
                 FillBargehDetails();
                 CalculateTotalSum();
             }
         }
 
         /// <summary>
-        /// With no current row the handler clicks GORPiVWyky, and with a row it clicks OwWPjoLwAs.
+        /// With no current row the handler clicks btnSelectBargeh, and with a row it clicks btnDtlEdit.
         /// </summary>
         private void sjgrdDetails_SelectionChanged(object a, EventArgs b)
         {
-            if (sjggxJmhug.CurrentRow() == null)
+            if (ucGridItems.CurrentRow() == null)
             {
-                GORPiVWyky.PerformClick();
+                btnSelectBargeh.PerformClick();
             }
             else
             {
-                OwWPjoLwAs.PerformClick();
+                btnDtlEdit.PerformClick();
             }
         }
 
         private void sjgrdDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // The '+' key in the grid triggers GORPiVWyky, the same control that SelectionChanged
+            // The '+' key in the grid triggers btnSelectBargeh, the same control that SelectionChanged
             // clicks when no row is selected.
-            if (e.KeyChar == '+') GORPiVWyky.PerformClick();
-            sjggxJmhug.Focus();
+            if (e.KeyChar == '+') btnSelectBargeh.PerformClick();
+            ucGridItems.Focus();
         }
 
         /// <summary>
         /// Maps keys to buttons. F2 is tested on its own, while F5, F6 and F7 trigger the search
-        /// buttons of RgKga1HLQU, TfyguxsdRU and cMbg96fkNX.
+        /// buttons of ucTafsiliHazineVisitor, ucTafsiliSupplier and ucTafsiliVisitor.
         /// </summary>
         private void frmBack_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F2)
-                SlAPJUGKBU.PerformClick();
+                btnSave.PerformClick();
             if (e.KeyCode == Keys.F5)
-                RgKga1HLQU.btnSearch.PerformClick();
+                ucTafsiliHazineVisitor.btnSearch.PerformClick();
             else if (e.KeyCode == Keys.F6)
-                TfyguxsdRU.btnSearch.PerformClick();
+                ucTafsiliSupplier.btnSearch.PerformClick();
             else if (e.KeyCode == Keys.F7)
-                cMbg96fkNX.btnSearch.PerformClick();
+                ucTafsiliVisitor.btnSearch.PerformClick();
             if (e.KeyCode == Keys.Escape)
-                qbVPo0GEyA.PerformClick();
+                btnCancel.PerformClick();
             else if (e.KeyCode == Keys.Enter)
             {
                 // Enter acts only while the grid has focus, so pressing Enter in other fields does
                 // not start a row action.
-                if (sjggxJmhug.DG.Focused)
-                    OwWPjoLwAs.PerformClick();
+                if (ucGridItems.DG.Focused)
+                    btnDtlEdit.PerformClick();
             }
             if (e.KeyCode == Keys.Delete)
             {
                 // Delete likewise acts only while the grid has focus, so the key can still erase
                 // text in the edit boxes.
-                if (sjggxJmhug.DG.Focused)
-                    EVnPt75ktj.PerformClick();
+                if (ucGridItems.DG.Focused)
+                    btnDtlDelete.PerformClick();
             }
         }
 
@@ -248,13 +248,13 @@ namespace ALSARIA.Purchase.BargashtAzKharid
         }
         /// <summary>
         /// Saves inside a single database transaction. A confirmed document cannot be saved again
-        /// unless pgDP4Dkei2 is true.
+        /// unless canEditGhatee is true.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
             if (ForEdit)
             {
-                if (((MyObject.Dom_ID_Vaziat.HasValue) && (MyObject.Dom_ID_Vaziat.Value == (int)VaziatBargeh.Ghatee)) && (!pgDP4Dkei2))
+                if (((MyObject.Dom_ID_Vaziat.HasValue) && (MyObject.Dom_ID_Vaziat.Value == (int)VaziatBargeh.Ghatee)) && (!canEditGhatee))
                 {
                     OkErrorMessage.ShowMessage(FarsiMessages.SanadGhateeShodeh);
                     return;
@@ -286,7 +286,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
             }
             // This line is reached only after a commit. Observers get the header ID, and then the
             // form closes with OK.
-            DataManager.RaiseDataEvent(DataManagerType.Bargeh, wasForEdit ? DataManagerDetailType.BargehUpdate : DataManagerDetailType.BargehInsert, XhBPNqiA9s.ID);
+            DataManager.RaiseDataEvent(DataManagerType.Bargeh, wasForEdit ? DataManagerDetailType.BargehUpdate : DataManagerDetailType.BargehInsert, _BargehObj.ID);
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -297,51 +297,51 @@ namespace ALSARIA.Purchase.BargashtAzKharid
         /// </summary>
         public override bool CheckFormFields()
         {
-            if (!v3gg6IP2cN.dtTarikh.IsValidDate())
+            if (!ucTarikh.dtTarikh.IsValidDate())
             {
                 OkErrorMessage.ShowMessage(FarsiMessages.TarikhEshtebahAst);
                 return false;
             }
-            if (TfyguxsdRU.MyTafsili == null)
+            if (ucTafsiliSupplier.MyTafsili == null)
             {
                 OkErrorMessage.ShowMessage(FarsiMessages.MoshtariNameTaeenNashodeh);
-                TfyguxsdRU.Focus();
+                ucTafsiliSupplier.Focus();
                 return false;
             }
-            if (!aHSP52RO9h.Any())
+            if (!lstBargehDetails.Any())
             {
                 OkErrorMessage.ShowMessage(FarsiMessages.RowsNotNull);
                 return false;
             }
             // An account is required only when its amount is positive. When one is missing, the
-            // tab is switched to pfJgTvfsBG and the missing picker gets focus.
-            if (JESgkxWF53.DecimalValue > 0)
+            // tab is switched to tabAccounts and the missing picker gets focus.
+            if (txtSandoogh.DecimalValue > 0)
             {
-                if (s4WgtUQ2mJ.MyTafsili == null)
+                if (ucTafsiliSandoogh.MyTafsili == null)
                 {
                     OkErrorMessage.ShowMessage(FarsiMessages.CodeTafsiliTaeenNashodeh + " (هزینه بسته بندی)");
-                    rTBg0nvHNB.SelectedTab = pfJgTvfsBG;
-                    s4WgtUQ2mJ.Focus();
+                    tabMain.SelectedTab = tabAccounts;
+                    ucTafsiliSandoogh.Focus();
                     return false;
                 }
             }
-            if (NGtghH4t9b.DecimalValue > 0)
+            if (txtTakhfif.DecimalValue > 0)
             {
-                if (frkgjPM7G0.MyTafsili == null)
+                if (ucTafsiliTakhfif.MyTafsili == null)
                 {
                     OkErrorMessage.ShowMessage(FarsiMessages.CodeTafsiliTaeenNashodeh + " (حساب تخفیف)");
-                    rTBg0nvHNB.SelectedTab = pfJgTvfsBG;
-                    frkgjPM7G0.Focus();
+                    tabMain.SelectedTab = tabAccounts;
+                    ucTafsiliTakhfif.Focus();
                     return false;
                 }
             }
-            if (UI3gDGJtpE.DecimalValue > 0)
+            if (txtEzafeh.DecimalValue > 0)
             {
-                if (hlcgiNWFXc.MyTafsili == null)
+                if (ucTafsiliEzafeh.MyTafsili == null)
                 {
                     OkErrorMessage.ShowMessage(FarsiMessages.CodeTafsiliTaeenNashodeh + " (حساب عوارض)");
-                    rTBg0nvHNB.SelectedTab = pfJgTvfsBG;
-                    hlcgiNWFXc.Focus();
+                    tabMain.SelectedTab = tabAccounts;
+                    ucTafsiliEzafeh.Focus();
                     return false;
                 }
             }
@@ -359,38 +359,38 @@ namespace ALSARIA.Purchase.BargashtAzKharid
                 return false;
             // The header is rebuilt from scratch, keeping only the existing ID and, when editing,
             // Mat_ID. Every other field comes from the controls below.
-            XhBPNqiA9s =
+            _BargehObj =
                 new Bargeh()
                 {
-                    ID = XhBPNqiA9s != null ? XhBPNqiA9s.ID : 0,
-                    Mat_ID = ForEdit ? (XhBPNqiA9s != null ? XhBPNqiA9s.Mat_ID : 0) : 0,
+                    ID = _BargehObj != null ? _BargehObj.ID : 0,
+                    Mat_ID = ForEdit ? (_BargehObj != null ? _BargehObj.Mat_ID : 0) : 0,
                 };
 
             // When automatic coding is on, Code is sent as 0. Otherwise it is the number typed in
             // txtCode.
-            XhBPNqiA9s.Code = i7ugKUpv1J.chkAutoCode.Checked ? 0 : (i7ugKUpv1J.txtCode.Text.Trim() != null ? i7ugKUpv1J.txtCode.Text.Trim().ToInt() : 0);
-            XhBPNqiA9s.Tarikh = v3gg6IP2cN.dtTarikh.GetIntegerDate();
-            XhBPNqiA9s.Saat = v3gg6IP2cN.txtSaat.GetIntTime();
-            XhBPNqiA9s.Dom_ID_Noe = (short)NoeBargeh.BargashtAzKharid;
-            XhBPNqiA9s.Taf_ID_Moshtari = TfyguxsdRU.MyTafsili.ID;
-            XhBPNqiA9s.Sharh = rqugFCfqct.Text.Trim();
+            _BargehObj.Code = ucAutoCode.chkAutoCode.Checked ? 0 : (ucAutoCode.txtCode.Text.Trim() != null ? ucAutoCode.txtCode.Text.Trim().ToInt() : 0);
+            _BargehObj.Tarikh = ucTarikh.dtTarikh.GetIntegerDate();
+            _BargehObj.Saat = ucTarikh.txtSaat.GetIntTime();
+            _BargehObj.Dom_ID_Noe = (short)NoeBargeh.BargashtAzKharid;
+            _BargehObj.Taf_ID_Moshtari = ucTafsiliSupplier.MyTafsili.ID;
+            _BargehObj.Sharh = txtSharh.Text.Trim();
 
             var bll = new FactorBargashtAzKharidBll(UserStatic.CurrentUser);
 
-            // Unchecking wRNgLo5p85 clears the visitor selection. The visitor fields then go down
+            // Unchecking chkVisitor clears the visitor selection. The visitor fields then go down
             // the null branch.
-            if (!wRNgLo5p85.Checked)
-                cMbg96fkNX.MyTafsili = null;
-            if (cMbg96fkNX.MyTafsili != null)
+            if (!chkVisitor.Checked)
+                ucTafsiliVisitor.MyTafsili = null;
+            if (ucTafsiliVisitor.MyTafsili != null)
             {
 
-                XhBPNqiA9s.DarsadeVisitor = hRIg2YZIKw.DoubleValue;
-                XhBPNqiA9s.MablagheVisitor = lR4gHRAZBq.DecimalValue;
-                XhBPNqiA9s.Taf_ID_Visitor = cMbg96fkNX.MyTafsili.ID;
-                // When a visitor is set, RgKga1HLQU must also be set. If it is not, Save returns
+                _BargehObj.DarsadeVisitor = txtDarsadVisitor.DoubleValue;
+                _BargehObj.MablagheVisitor = txtMablaghVisitor.DecimalValue;
+                _BargehObj.Taf_ID_Visitor = ucTafsiliVisitor.MyTafsili.ID;
+                // When a visitor is set, ucTafsiliHazineVisitor must also be set. If it is not, Save returns
                 // false and the transaction is rolled back.
-                if (RgKga1HLQU.MyTafsili != null)
-                    XhBPNqiA9s.Taf_ID_HazineVisitor = RgKga1HLQU.MyTafsili.ID;
+                if (ucTafsiliHazineVisitor.MyTafsili != null)
+                    _BargehObj.Taf_ID_HazineVisitor = ucTafsiliHazineVisitor.MyTafsili.ID;
                 else
                 {
                     OkErrorMessage.ShowMessage(FarsiMessages.CodeTafsiliTaeenNashodeh + " (هزینه ويزيتور)");
@@ -399,56 +399,56 @@ namespace ALSARIA.Purchase.BargashtAzKharid
             }
             else
             {
-                XhBPNqiA9s.Taf_ID_Visitor = null;
-                XhBPNqiA9s.Taf_ID_HazineVisitor = null;
+                _BargehObj.Taf_ID_Visitor = null;
+                _BargehObj.Taf_ID_HazineVisitor = null;
             }
 
             // CheckFormFields has already ensured the picker is filled when this amount is
             // positive. The discount and extra-charge fields are assigned only in that case.
-            if (NGtghH4t9b.DecimalValue > 0)
+            if (txtTakhfif.DecimalValue > 0)
             {
-                XhBPNqiA9s.Taf_ID_Takhfif = frkgjPM7G0.MyTafsili.ID;
-                XhBPNqiA9s.MablaghTakhfif = NGtghH4t9b.DecimalValue;
+                _BargehObj.Taf_ID_Takhfif = ucTafsiliTakhfif.MyTafsili.ID;
+                _BargehObj.MablaghTakhfif = txtTakhfif.DecimalValue;
             }
-            if (UI3gDGJtpE.DecimalValue > 0)
+            if (txtEzafeh.DecimalValue > 0)
             {
-                XhBPNqiA9s.Taf_ID_Ezafeh = hlcgiNWFXc.MyTafsili.ID;
-                XhBPNqiA9s.MablaghEzafeh = UI3gDGJtpE.DecimalValue;
+                _BargehObj.Taf_ID_Ezafeh = ucTafsiliEzafeh.MyTafsili.ID;
+                _BargehObj.MablaghEzafeh = txtEzafeh.DecimalValue;
             }
             // The packing amount and account are set together, and both are cleared to null when
             // the amount is zero.
-            if (JESgkxWF53.DecimalValue > 0)
+            if (txtSandoogh.DecimalValue > 0)
             {
-                XhBPNqiA9s.Taf_ID_Sandoogh = s4WgtUQ2mJ.MyTafsili.ID;
-                XhBPNqiA9s.MablaghSandoogh = JESgkxWF53.DecimalValue;
+                _BargehObj.Taf_ID_Sandoogh = ucTafsiliSandoogh.MyTafsili.ID;
+                _BargehObj.MablaghSandoogh = txtSandoogh.DecimalValue;
             }
             else
             {
-                XhBPNqiA9s.Taf_ID_Sandoogh = null;
-                XhBPNqiA9s.MablaghSandoogh = null;
+                _BargehObj.Taf_ID_Sandoogh = null;
+                _BargehObj.MablaghSandoogh = null;
             }
 
-            if (xDoPGhTMYh == null)
+            if (lstPayments == null)
             {
-                xDoPGhTMYh =
+                lstPayments =
                     new List<DaryaftPardakht>();
             }
 
             // The finance cycle is looked up by the first four digits of the integer date. For
             // example, a yyyymmdd value passes its yyyy part as the cycle code.
             var fc_id = new Finance_CycleBll(UserStatic.CurrentUser).GetFC_IDByFC_Code(
-                               v3gg6IP2cN.dtTarikh.GetIntegerDate().ToString().Substring(0, 4).ToInt(), dbContext);
+                               ucTarikh.dtTarikh.GetIntegerDate().ToString().Substring(0, 4).ToInt(), dbContext);
             // pro_id stays -1 when the dropdown has no data source or no selection.
             var pro_id = -1;
-            if (EZ2gdf25aF.drp.DataSource != null && EZ2gdf25aF.drp.SelectedValue != null)
+            if (ucOrganization.drp.DataSource != null && ucOrganization.drp.SelectedValue != null)
             {
-                pro_id = EZ2gdf25aF.drp.SelectedValue.ToInt();
+                pro_id = ucOrganization.drp.SelectedValue.ToInt();
             }
-            XhBPNqiA9s.FC_ID = fc_id;
-            XhBPNqiA9s.Pro_ID_VahedMali = pro_id;
+            _BargehObj.FC_ID = fc_id;
+            _BargehObj.Pro_ID_VahedMali = pro_id;
 
             // Every payment row gets the same cycle and unit as the header.
-            foreach (var p in xDoPGhTMYh)
+            foreach (var p in lstPayments)
             {
 
                 p.FC_ID = fc_id;
@@ -459,20 +459,20 @@ namespace ALSARIA.Purchase.BargashtAzKharid
             {
                 // For a new document, the IDs and codes on the payment rows are cleared before
                 // they are passed to Add.
-                foreach (var p in xDoPGhTMYh)
+                foreach (var p in lstPayments)
                 {
                     p.ID = 0;
                     p.Code = 0;
                 }
 
-                if (bll.Add(XhBPNqiA9s, DetailsForSave, xDoPGhTMYh, dbContext))
+                if (bll.Add(_BargehObj, DetailsForSave, lstPayments, dbContext))
                 {
                     // ForEdit is set to true, so a second save from this form goes through Update
-                    // with the ID now held in XhBPNqiA9s. The code box shows Code as it stands
+                    // with the ID now held in _BargehObj. The code box shows Code as it stands
                     // after Add.
-                    _lstInsertedId.Add((int)XhBPNqiA9s.ID);
+                    _lstInsertedId.Add((int)_BargehObj.ID);
                     Changed = true;
-                    i7ugKUpv1J.txtCode.Text = XhBPNqiA9s.Code.ToString();
+                    ucAutoCode.txtCode.Text = _BargehObj.Code.ToString();
                     ForEdit = true;
                     OkInfoMessage.ShowMessage();
                 }
@@ -486,9 +486,9 @@ namespace ALSARIA.Purchase.BargashtAzKharid
             {
                 // The edit path works like the add path but calls Update, and txtCode is left
                 // unchanged.
-                if (bll.Update(XhBPNqiA9s, DetailsForSave, xDoPGhTMYh, dbContext))
+                if (bll.Update(_BargehObj, DetailsForSave, lstPayments, dbContext))
                 {
-                    _lstInsertedId.Add((int)XhBPNqiA9s.ID);
+                    _lstInsertedId.Add((int)_BargehObj.ID);
                     Changed = true;
                     ForEdit = true;
                     OkInfoMessage.ShowMessage();
@@ -516,8 +516,8 @@ namespace ALSARIA.Purchase.BargashtAzKharid
         {
             if (!ForEdit)
             {
-                v3gg6IP2cN.dtTarikh.SetIntegerDate(PersianNowDate.NowInt());
-                v3gg6IP2cN.txtSaat.Text = PersianNowDate.nowTime();
+                ucTarikh.dtTarikh.SetIntegerDate(PersianNowDate.NowInt());
+                ucTarikh.txtSaat.Text = PersianNowDate.nowTime();
                 FillBargehDetails();
                 var bll = new FactorBargashtAzKharidBll(UserStatic.CurrentUser);
             }
@@ -525,7 +525,7 @@ namespace ALSARIA.Purchase.BargashtAzKharid
             {
                 FillBargehDetails();
                 CalculateTotalSum();
-                TfyguxsdRU.Enabled = false;
+                ucTafsiliSupplier.Enabled = false;
             }
             // Both paths finish by applying CheckMahdoodiat and the saved settings.
             CheckMahdoodiat();

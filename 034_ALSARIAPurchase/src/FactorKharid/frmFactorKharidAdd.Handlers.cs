@@ -150,16 +150,16 @@ namespace ALSARIA.Purchase.FactorKharid
 
         private void Frm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The prompt appears only when there are lines and ITA8JKZu21 is false. Answering Yes
-            // triggers kRpWQqQKaj through PerformClick.
-            if (_LstDetailDeleted != null && _LstDetailDeleted.Any() && !ITA8JKZu21)
+            // The prompt appears only when there are lines and isSaved is false. Answering Yes
+            // triggers btnToolbarSave through PerformClick.
+            if (_LstDetailDeleted != null && _LstDetailDeleted.Any() && !isSaved)
             {
                 var bool345 = YesNoMessage.ShowMessage(
                     Descriptions.zse278,
                     "خروج");
                 if (bool345 == System.Windows.Forms.DialogResult.Yes)
                 {
-                    this.kRpWQqQKaj.PerformClick();
+                    this.btnToolbarSave.PerformClick();
                 }
             }
         }
@@ -324,9 +324,9 @@ namespace ALSARIA.Purchase.FactorKharid
         private void BtnPardakht_Click(object sender, EventArgs e)
         {
             Treasury.frmPardakhtAdd frm;
-            if (!ITA8JKZu21)
+            if (!isSaved)
             {
-                // When ITA8JKZu21 is false, a missing counterparty falls back to ID 0. The other
+                // When isSaved is false, a missing counterparty falls back to ID 0. The other
                 // branch reads MyTafsili.ID directly.
                 frm = new ALSARIA.Treasury.frmPardakhtAdd(false, ucTafsiliProperty1.MyTafsili?.ID ?? 0);
 
@@ -352,8 +352,8 @@ namespace ALSARIA.Purchase.FactorKharid
                 decimal sumPardakht = 0;
                 if (lstPardakht != null)
                     sumPardakht = lstPardakht.Sum(r => r.Mablagh.GetValueOrDefault());
-                koLWrvfKml.Text = string.Empty;
-                koLWrvfKml.Text = ALSARIA.Utility.Types.ToString(sumPardakht, true);
+                txtSumPardakht.Text = string.Empty;
+                txtSumPardakht.Text = ALSARIA.Utility.Types.ToString(sumPardakht, true);
                 // The totals are refreshed because the paid amount shown here takes part in them.
                 RefreshTotal();
             }
@@ -363,7 +363,7 @@ namespace ALSARIA.Purchase.FactorKharid
         {
             // The control is shown and enabled together only while the discounting checkbox is
             // ticked.
-            MrAvWLuL3r.Enabled = MrAvWLuL3r.Visible = chkVisitor.Checked;
+            tlpVisitor.Enabled = tlpVisitor.Visible = chkVisitor.Checked;
         }
 
         private void BtnNewKala_Click(object sender, EventArgs e)
@@ -372,7 +372,7 @@ namespace ALSARIA.Purchase.FactorKharid
             SettingStatic settingStatic = new SettingStatic();
             using (var db = GetDb())
             {
-                var setting = settingStatic.GetUserSetting("SETTING_KEY", i3xWUr0dn9, ((int)BasicDataType.SystemicUserGroup).ToString(), db);
+                var setting = settingStatic.GetUserSetting("SETTING_KEY", settingsFormName, ((int)BasicDataType.SystemicUserGroup).ToString(), db);
                 if (setting != null && setting.Value == "SETTING_VALUE")
                 {
                     kalaAddSetting = true;

@@ -14,17 +14,17 @@ namespace ALSARIA.Purchase.FactorKharid
     public partial class frmFactorKharidAdd
     {
         /// <summary>Set after the first successful save (SaveData); SetDefaultForm and the closing prompt read it.</summary>
-        bool ITA8JKZu21;
+        bool isSaved;
         /// <summary>Form name the user settings of SetDefaultForm are read under.</summary>
-        string i3xWUr0dn9 = "frmFactorKharidAdd";
+        string settingsFormName = "frmFactorKharidAdd";
         /// <summary>Sum of the payment rows.</summary>
-        sTextBox koLWrvfKml;
+        sTextBox txtSumPardakht;
         /// <summary>Three-digit grouping of the goods total (user setting).</summary>
-        sCheckBox q8BWHbu0DJ;
+        sCheckBox chkGoodsTotalThreeDigits;
         /// <summary>The visitor's accounts and commission, shown while chkVisitor is ticked.</summary>
-        TableLayoutPanel MrAvWLuL3r;
+        TableLayoutPanel tlpVisitor;
         /// <summary>The toolbar's save button, which the closing prompt clicks.</summary>
-        ToolStripButton kRpWQqQKaj => tbNew.Button(ButtonType.Save);
+        ToolStripButton btnToolbarSave => tbNew.Button(ButtonType.Save);
 
         private void InitializeComponent()
         {
@@ -63,8 +63,8 @@ namespace ALSARIA.Purchase.FactorKharid
             this.txtMablaghSandoogh = new sTextBox();
             this.ucTafsiliSandoogh = new ucTafsiliProperty();
             this.chkVisitor = new sCheckBox();
-            this.q8BWHbu0DJ = new sCheckBox();
-            this.MrAvWLuL3r = new TableLayoutPanel();
+            this.chkGoodsTotalThreeDigits = new sCheckBox();
+            this.tlpVisitor = new TableLayoutPanel();
             this.label7 = new Label();
             this.ucTafsiliProperty3 = new ucTafsiliProperty();
             this.txtDarsadVisitor = new sTextBox();
@@ -79,7 +79,7 @@ namespace ALSARIA.Purchase.FactorKharid
             this.label15 = new Label();
             this.sTextBox10 = new sTextBox();
             this.label9 = new Label();
-            this.koLWrvfKml = new sTextBox();
+            this.txtSumPardakht = new sTextBox();
             this.btnPrint = new sButton();
             this.btnDelete = new sButton();
             this.SuspendLayout();
@@ -174,8 +174,8 @@ namespace ALSARIA.Purchase.FactorKharid
             this.chkVisitor.Text = "ویزیتور";
             this.chkVisitor.Name = "chkVisitor";
             this.chkVisitor.CheckedChanged += new EventHandler(this.ChkEskontSanad_CheckedChanged);
-            this.q8BWHbu0DJ.Text = "جداکننده سه رقمی";
-            this.q8BWHbu0DJ.Name = "q8BWHbu0DJ";
+            this.chkGoodsTotalThreeDigits.Text = "جداکننده سه رقمی";
+            this.chkGoodsTotalThreeDigits.Name = "q8BWHbu0DJ";
             this.txtDarsadTakhfif.Name = "txtDarsadTakhfif";
             this.txtMablaghTakhfif.Name = "txtMablaghTakhfif";
             this.ucTafsiliTakhfif.Name = "ucTafsiliTakhfif";
@@ -196,32 +196,32 @@ namespace ALSARIA.Purchase.FactorKharid
             this.tableLayoutPanel10.Controls.Add(this.txtMablaghSandoogh, 2, 2);
             this.tableLayoutPanel10.Controls.Add(this.ucTafsiliSandoogh, 3, 2);
             this.tableLayoutPanel10.Controls.Add(this.chkVisitor, 0, 3);
-            this.tableLayoutPanel10.Controls.Add(this.q8BWHbu0DJ, 0, 4);
-            this.tableLayoutPanel10.Controls.Add(this.MrAvWLuL3r, 1, 3);
-            this.tableLayoutPanel10.SetColumnSpan(this.MrAvWLuL3r, 3);
-            this.tableLayoutPanel10.SetRowSpan(this.MrAvWLuL3r, 2);
+            this.tableLayoutPanel10.Controls.Add(this.chkGoodsTotalThreeDigits, 0, 4);
+            this.tableLayoutPanel10.Controls.Add(this.tlpVisitor, 1, 3);
+            this.tableLayoutPanel10.SetColumnSpan(this.tlpVisitor, 3);
+            this.tableLayoutPanel10.SetRowSpan(this.tlpVisitor, 2);
             this.tableLayoutPanel10.Dock = DockStyle.Fill;
             this.tableLayoutPanel10.Name = "tableLayoutPanel10";
             foreach (Control c in this.tableLayoutPanel10.Controls)
                 c.Dock = DockStyle.Fill;
-            this.MrAvWLuL3r.ColumnCount = 4;
-            this.MrAvWLuL3r.RowCount = 2;
+            this.tlpVisitor.ColumnCount = 4;
+            this.tlpVisitor.RowCount = 2;
             this.label7.Text = "ویزیتور";
             this.label8.Text = "هزینه ویزیتور";
             this.ucTafsiliProperty3.Name = "ucTafsiliProperty3";
             this.ucTafsiliProperty4.Name = "ucTafsiliProperty4";
             this.txtDarsadVisitor.Name = "txtDarsadVisitor";
             this.txtMablaghVisitor.Name = "txtMablaghVisitor";
-            this.MrAvWLuL3r.Controls.Add(this.label7, 0, 0);
-            this.MrAvWLuL3r.Controls.Add(this.ucTafsiliProperty3, 1, 0);
-            this.MrAvWLuL3r.Controls.Add(this.txtDarsadVisitor, 2, 0);
-            this.MrAvWLuL3r.Controls.Add(this.txtMablaghVisitor, 3, 0);
-            this.MrAvWLuL3r.Controls.Add(this.label8, 0, 1);
-            this.MrAvWLuL3r.Controls.Add(this.ucTafsiliProperty4, 1, 1);
-            foreach (Control c in this.MrAvWLuL3r.Controls)
+            this.tlpVisitor.Controls.Add(this.label7, 0, 0);
+            this.tlpVisitor.Controls.Add(this.ucTafsiliProperty3, 1, 0);
+            this.tlpVisitor.Controls.Add(this.txtDarsadVisitor, 2, 0);
+            this.tlpVisitor.Controls.Add(this.txtMablaghVisitor, 3, 0);
+            this.tlpVisitor.Controls.Add(this.label8, 0, 1);
+            this.tlpVisitor.Controls.Add(this.ucTafsiliProperty4, 1, 1);
+            foreach (Control c in this.tlpVisitor.Controls)
                 c.Dock = DockStyle.Fill;
-            this.MrAvWLuL3r.Name = "MrAvWLuL3r";
-            this.MrAvWLuL3r.Enabled = this.MrAvWLuL3r.Visible = false;
+            this.tlpVisitor.Name = "MrAvWLuL3r";
+            this.tlpVisitor.Enabled = this.tlpVisitor.Visible = false;
             this.tabPage2.Controls.Add(this.tableLayoutPanel10);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Text = "حسابها";
@@ -263,8 +263,8 @@ namespace ALSARIA.Purchase.FactorKharid
             this.sTextBox10.Name = "sTextBox10";
             this.sTextBox10.ReadOnly = true;
             this.label9.Text = "پرداختی";
-            this.koLWrvfKml.Name = "koLWrvfKml";
-            this.koLWrvfKml.ReadOnly = true;
+            this.txtSumPardakht.Name = "koLWrvfKml";
+            this.txtSumPardakht.ReadOnly = true;
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Text = "چاپ";
             this.btnDelete.Name = "btnDelete";
@@ -274,7 +274,7 @@ namespace ALSARIA.Purchase.FactorKharid
             this.tableLayoutPanel4.Controls.Add(this.label15, 2, 0);
             this.tableLayoutPanel4.Controls.Add(this.sTextBox10, 3, 0);
             this.tableLayoutPanel4.Controls.Add(this.label9, 4, 0);
-            this.tableLayoutPanel4.Controls.Add(this.koLWrvfKml, 5, 0);
+            this.tableLayoutPanel4.Controls.Add(this.txtSumPardakht, 5, 0);
             this.tableLayoutPanel4.Controls.Add(this.btnPrint, 6, 0);
             this.tableLayoutPanel4.Controls.Add(this.btnDelete, 7, 0);
             foreach (Control c in this.tableLayoutPanel4.Controls)
@@ -316,7 +316,7 @@ namespace ALSARIA.Purchase.FactorKharid
         private void FillPardakhtGrid()
         {
             decimal sumPardakht = lstPardakht == null ? 0 : lstPardakht.Sum(r => r.Mablagh.GetValueOrDefault());
-            koLWrvfKml.Text = ALSARIA.Utility.Types.ToString(sumPardakht, true);
+            txtSumPardakht.Text = ALSARIA.Utility.Types.ToString(sumPardakht, true);
         }
 
         /// <summary>Applies the user's rights to the payment control's buttons.</summary>

@@ -149,14 +149,14 @@ namespace ALSARIA.Purchase.FactorKharid
                 if (bll.Add(_BargehObj, _LstDetailDeleted, lstPardakht, _LstPropertyDeleted, dataContext))
                 {
                     // The saved ID is recorded and the flags are raised so the caller knows data
-                    // changed and printing is allowed; ITA8JKZu21 also switches SetDefaultForm to
+                    // changed and printing is allowed; isSaved also switches SetDefaultForm to
                     // its reduced branch.
                     _lstInsertedId.Add(_BargehObj.ID);
                     Changed = true;
                     IsPrint = true;
 
                     ucAutoCodeProperty1.txtCode.Text = _BargehObj.Code.ToString();
-                    ITA8JKZu21 = true;
+                    isSaved = true;
 
                     if (hasCodeBarcodePattern)
                     {
@@ -186,7 +186,7 @@ namespace ALSARIA.Purchase.FactorKharid
                     _lstInsertedId.Add(_BargehObj.ID);
                     Changed = true;
                     IsPrint = true;
-                    ITA8JKZu21 = true;
+                    isSaved = true;
 
                     if (hasCodeBarcodePattern)
                     {
@@ -231,7 +231,7 @@ namespace ALSARIA.Purchase.FactorKharid
             foreach (SettingParam3Prop item in settingTypeList)
             {
                 // Settings without their own form name are read under this form's name.
-                item.FormName = string.IsNullOrEmpty(item.FormName) ? i3xWUr0dn9 : item.FormName;
+                item.FormName = string.IsNullOrEmpty(item.FormName) ? settingsFormName : item.FormName;
             }
             using (SqlConnection cnn = GetCnn())
             {
@@ -249,7 +249,7 @@ namespace ALSARIA.Purchase.FactorKharid
                 // The full set of defaults is applied only before the first successful save;
                 // afterwards only the supplier and fund are filled, and only when they are still
                 // empty.
-                if (!ITA8JKZu21)
+                if (!isSaved)
                 {
 
                     setting = _LstSetting.FirstOrDefault(n => n.Name.Equals(ControlNames.Common.Tafsili.Visitor));
@@ -330,7 +330,7 @@ namespace ALSARIA.Purchase.FactorKharid
 
                 if (setting != null)
                 {
-                    q8BWHbu0DJ.Checked = Types.ToBool(setting.Value);
+                    chkGoodsTotalThreeDigits.Checked = Types.ToBool(setting.Value);
                 }
             }
         }
