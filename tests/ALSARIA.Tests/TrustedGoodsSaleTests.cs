@@ -86,7 +86,7 @@ namespace ALSARIA.Tests
                 Assert.Equal(150000m, shownLine.Jam);
 
                 // the form's save (_Save) with the date its date box cannot give here
-                var lines = (List<BargehDetail>)form.GetType().GetField("jWHwYxqhMf", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                var lines = (List<BargehDetail>)form.GetType().GetField("lstBargehDetails", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
                 var sale = new Bargeh { Tarikh = 14050825, FC_ID = 1, Pro_ID_VahedMali = 1, Taf_ID_Moshtari = Find<ucTafsiliProperty>(form, "uMrwNBedKy").MyTafsili.ID, Sharh = "فروش امانی 825" };
                 using (var db = Global.GetDB())
                 using (var tx = db.Database.BeginTransaction())

@@ -19,7 +19,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
     public partial class frmTrustedGoodsPurchaseAdd
     {
         /// <summary>Set once a save went through (read nowhere).</summary>
-        bool XNWCGlW72n;
+        bool isSaved;
 
         private void InitializeComponent()
         {

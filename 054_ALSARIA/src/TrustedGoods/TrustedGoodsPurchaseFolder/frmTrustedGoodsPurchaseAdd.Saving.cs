@@ -161,7 +161,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
                 {
                     Changed = true;
                     ucAutoCodeProperty1.txtCode.Text = _MyObject.Code.ToString();
-                    XNWCGlW72n = true;
+                    isSaved = true;
                     OkInfoMessage.ShowMessage();
                 }
                 else
@@ -178,7 +178,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsPurchaseFolder
                 if (hgfBll.Update(_MyObject, LstFactorDetails, _DaryaftPardakhts, db))
                 {
                     Changed = true;
-                    XNWCGlW72n = true;
+                    isSaved = true;
                     OkInfoMessage.ShowMessage();
                 }
                 else

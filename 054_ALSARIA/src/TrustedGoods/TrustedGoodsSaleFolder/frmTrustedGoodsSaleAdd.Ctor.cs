@@ -21,22 +21,22 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
     public partial class frmTrustedGoodsSaleAdd
     {
         /// <summary>The sale's lines, in the grid's order.</summary>
-        List<BargehDetail> jWHwYxqhMf = new List<BargehDetail>();
-        /// <summary>The grid's rows, built from jWHwYxqhMf.</summary>
-        List<TrustedGoodsSaleDetailView> ODdwXP7OWs = new List<TrustedGoodsSaleDetailView>();
+        List<BargehDetail> lstBargehDetails = new List<BargehDetail>();
+        /// <summary>The grid's rows, built from lstBargehDetails.</summary>
+        List<TrustedGoodsSaleDetailView> lstGridRows = new List<TrustedGoodsSaleDetailView>();
         /// <summary>The receipt rows of the sale.</summary>
-        List<DaryaftPardakht> To5wCUluPr = new List<DaryaftPardakht>();
-        KalaBll OiqwGfy0YB;
+        List<DaryaftPardakht> lstDaryaft = new List<DaryaftPardakht>();
+        KalaBll kalaBll;
         /// <summary>The net amount (see _PrepareCalculation).</summary>
-        decimal HHNwLqUyDf;
+        decimal mablaghKhales;
         /// <summary>Lets a final sale be saved again (set nowhere).</summary>
-        bool AVXwIsRegH;
+        bool canEditGhatee;
 
         public frmTrustedGoodsSaleAdd(bool forEdit)
         {
             InitializeComponent();
-            OiqwGfy0YB = new KalaBll(UserStatic.CurrentUser);
-            A9aZDNVlED.Init(new List<ToolbarButton>
+            kalaBll = new KalaBll(UserStatic.CurrentUser);
+            ucToolbar.Init(new List<ToolbarButton>
             {
                 new ToolbarButton { Type = ButtonType.Ok, Click = btnSave_Click },
                 new ToolbarButton { Type = ButtonType.Print, Click = Print_Click },
@@ -58,9 +58,9 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
             {
                 col.Width = 100;
             }
-            hBvZwR6ac6.Initialize(cols);
-            hBvZwR6ac6.DG.DoubleClick += ItemAdd_Click;
-            hBvZwR6ac6.DG.KeyPress += dgvJam_KeyPress;
+            ucGridItems.Initialize(cols);
+            ucGridItems.DG.DoubleClick += ItemAdd_Click;
+            ucGridItems.DG.KeyPress += dgvJam_KeyPress;
             ucAutoCodeProperty1.Init(new List<ToolbarButton>());
             cmbOrganizations.Initialize();
             ForEdit = forEdit;
@@ -73,17 +73,17 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
             set
             {
                 _MyObject = value;
-                jWHwYxqhMf = new List<BargehDetail>();
-                To5wCUluPr = new List<DaryaftPardakht>();
+                lstBargehDetails = new List<BargehDetail>();
+                lstDaryaft = new List<DaryaftPardakht>();
                 if (value == null)
                 {
                     ucAutoCodeProperty1.txtCode.Clear();
                     dt.dtTarikh.SetIntegerDate(0);
-                    uMrwNBedKy.MyTafsili = null;
+                    ucTafsiliMoshtari.MyTafsili = null;
                     txtSharh.Clear();
-                    F0xZHaCG9A.Clear();
-                    VRxwcpl0nZ.Clear();
-                    oSxwSPAWwT.Clear();
+                    txtTakhfif.Clear();
+                    txtEzafeh.Clear();
+                    txtNaghd.Clear();
                 }
                 else
                 {
@@ -92,19 +92,19 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
                     dt.txtSaat.SetShortTime(value.Saat);
                     txtSharh.Text = value.Sharh;
                     cmbOrganizations.drp.SelectedValue = value.Pro_ID_VahedMali;
-                    uMrwNBedKy.SetTafsili(value.Taf_ID_Moshtari.GetValueOrDefault());
+                    ucTafsiliMoshtari.SetTafsili(value.Taf_ID_Moshtari.GetValueOrDefault());
                     if (value.Taf_ID_Takhfif != null)
-                        rUjZZ1aVLC.SetTafsili(value.Taf_ID_Takhfif);
+                        ucTafsiliTakhfif.SetTafsili(value.Taf_ID_Takhfif);
                     if (value.Taf_ID_Ezafeh != null)
-                        UjTwgO2X5l.SetTafsili(value.Taf_ID_Ezafeh);
-                    F0xZHaCG9A.Text = value.MablaghTakhfif.GetValueOrDefault().ToString(true);
-                    VRxwcpl0nZ.Text = value.MablaghEzafeh.GetValueOrDefault().ToString(true);
-                    oSxwSPAWwT.Text = value.MablaghSandoogh.GetValueOrDefault().ToString(true);
+                        ucTafsiliEzafeh.SetTafsili(value.Taf_ID_Ezafeh);
+                    txtTakhfif.Text = value.MablaghTakhfif.GetValueOrDefault().ToString(true);
+                    txtEzafeh.Text = value.MablaghEzafeh.GetValueOrDefault().ToString(true);
+                    txtNaghd.Text = value.MablaghSandoogh.GetValueOrDefault().ToString(true);
                     foreach (var item in value.BargehDetails.ToList())
                     {
-                        jWHwYxqhMf.Add(Clones.Clone(item));
+                        lstBargehDetails.Add(Clones.Clone(item));
                     }
-                    To5wCUluPr = value.DaryaftPardakhts.ToList();
+                    lstDaryaft = value.DaryaftPardakhts.ToList();
                 }
                 _PrepareDataGridView();
                 _PrepareCalculation();
@@ -126,26 +126,26 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
             _MyObject.Tarikh = dt.dtTarikh.GetIntegerDate();
             _MyObject.Saat = dt.txtSaat.GetIntTime();
             _MyObject.Dom_ID_Noe = (short)Enums.NoeBargeh.TrustedGoodsSale;
-            _MyObject.Taf_ID_Moshtari = uMrwNBedKy.MyTafsili?.ID;
+            _MyObject.Taf_ID_Moshtari = ucTafsiliMoshtari.MyTafsili?.ID;
             _MyObject.Sharh = txtSharh.Text.Trim();
-            if (F0xZHaCG9A.DecimalValue > 0)
+            if (txtTakhfif.DecimalValue > 0)
             {
-                _MyObject.Taf_ID_Takhfif = rUjZZ1aVLC.MyTafsili?.ID;
-                _MyObject.MablaghTakhfif = F0xZHaCG9A.DecimalValue;
+                _MyObject.Taf_ID_Takhfif = ucTafsiliTakhfif.MyTafsili?.ID;
+                _MyObject.MablaghTakhfif = txtTakhfif.DecimalValue;
             }
-            if (VRxwcpl0nZ.DecimalValue > 0)
+            if (txtEzafeh.DecimalValue > 0)
             {
-                _MyObject.Taf_ID_Ezafeh = UjTwgO2X5l.MyTafsili?.ID;
-                _MyObject.MablaghEzafeh = VRxwcpl0nZ.DecimalValue;
+                _MyObject.Taf_ID_Ezafeh = ucTafsiliEzafeh.MyTafsili?.ID;
+                _MyObject.MablaghEzafeh = txtEzafeh.DecimalValue;
             }
-            if (oSxwSPAWwT.DecimalValue > 0)
+            if (txtNaghd.DecimalValue > 0)
             {
-                _MyObject.MablaghSandoogh = oSxwSPAWwT.DecimalValue;
+                _MyObject.MablaghSandoogh = txtNaghd.DecimalValue;
             }
             _MyObject.FC_ID = CurrentUser.Current.FC_ID;
             _MyObject.Pro_ID_VahedMali = cmbOrganizations.drp.DataSource != null && cmbOrganizations.drp.SelectedValue != null
                 ? Types.ToInt(cmbOrganizations.drp.SelectedValue.ToString()) : CurrentUser.Current.Pro_ID_VahedMali;
-            foreach (var p in To5wCUluPr)
+            foreach (var p in lstDaryaft)
             {
                 p.FC_ID = _MyObject.FC_ID;
                 p.Pro_ID_VahedMali = _MyObject.Pro_ID_VahedMali;
@@ -153,16 +153,16 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
             var bll = new TrustedGoodsSaleBll(UserStatic.CurrentUser);
             if (!ForEdit)
             {
-                foreach (var item in To5wCUluPr)
+                foreach (var item in lstDaryaft)
                 {
                     item.ID = 0;
                     item.Code = 0;
                 }
-                if (!bll.Add(_MyObject, jWHwYxqhMf, To5wCUluPr, db))
+                if (!bll.Add(_MyObject, lstBargehDetails, lstDaryaft, db))
                     return false;
                 ucAutoCodeProperty1.txtCode.Text = _MyObject.Code.ToString();
             }
-            else if (!bll.Update(_MyObject, jWHwYxqhMf, To5wCUluPr, db))
+            else if (!bll.Update(_MyObject, lstBargehDetails, lstDaryaft, db))
             {
                 return false;
             }

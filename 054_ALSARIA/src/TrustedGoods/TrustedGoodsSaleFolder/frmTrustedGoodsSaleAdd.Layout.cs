@@ -24,31 +24,31 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
         private Label label2;
         private sTextBox txtSharh;
         /// <summary>The customer (F6).</summary>
-        private ucTafsiliProperty uMrwNBedKy;
+        private ucTafsiliProperty ucTafsiliMoshtari;
         /// <summary>The account of the invoice's own discount (F5).</summary>
-        private ucTafsiliProperty rUjZZ1aVLC;
+        private ucTafsiliProperty ucTafsiliTakhfif;
         /// <summary>The account of the invoice's own addition (F7).</summary>
-        private ucTafsiliProperty UjTwgO2X5l;
+        private ucTafsiliProperty ucTafsiliEzafeh;
         private ToolStrip tsDetail;
-        private sToolbarButton mL4wDXXls8;
-        private sToolbarButton cVNwOAk8hd;
-        private sToolbarButton sB9wv3V1q6;
-        private sToolbarButton b0kZjdyVe2;
-        private ucGridJanusProperty hBvZwR6ac6;
-        private sTextBox yaSwxnCU5d;
-        private sTextBox oSxwSPAWwT;
-        private sTextBox xrRwVWNMja;
-        private sTextBox W4Zw3QlOrc;
-        private sTextBox IdiwUEDIEW;
-        private sTextBox VRxwcpl0nZ;
-        private sTextBox wM9wtNpt0q;
-        private sTextBox F0xZHaCG9A;
-        private sTextBox SMYwy586xH;
-        private sTextBox xNCw1LYAko;
-        private sTextBox vnSwPVQ8ce;
-        private Label bqAwQybwGc;
-        private Label fpTwMqgVM9;
-        private ucToolbarProperty A9aZDNVlED;
+        private sToolbarButton btnDtlAdd;
+        private sToolbarButton btnDtlEdit;
+        private sToolbarButton btnDtlDelete;
+        private sToolbarButton btnDtlSettings;
+        private ucGridJanusProperty ucGridItems;
+        private sTextBox txtJamDaryaftha;
+        private sTextBox txtNaghd;
+        private sTextBox txtJamDaryafti;
+        private sTextBox txtJamAghlam;
+        private sTextBox txtJamArzeshAfzoodeh;
+        private sTextBox txtEzafeh;
+        private sTextBox txtJamTakhfif;
+        private sTextBox txtTakhfif;
+        private sTextBox txtKhales;
+        private sTextBox txtMandeh;
+        private sTextBox txtMandehNahaei;
+        private Label lblVaziatMandeh;
+        private Label lblVaziatMandehNahaei;
+        private ucToolbarProperty ucToolbar;
 
         private void InitializeComponent()
         {
@@ -63,29 +63,29 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
             this.cmbOrganizations = new ucOrganizationProperty();
             this.label2 = new Label();
             this.txtSharh = new sTextBox();
-            this.uMrwNBedKy = new ucTafsiliProperty();
-            this.rUjZZ1aVLC = new ucTafsiliProperty();
-            this.UjTwgO2X5l = new ucTafsiliProperty();
+            this.ucTafsiliMoshtari = new ucTafsiliProperty();
+            this.ucTafsiliTakhfif = new ucTafsiliProperty();
+            this.ucTafsiliEzafeh = new ucTafsiliProperty();
             this.tsDetail = new ToolStrip();
-            this.mL4wDXXls8 = new sToolbarButton();
-            this.cVNwOAk8hd = new sToolbarButton();
-            this.sB9wv3V1q6 = new sToolbarButton();
-            this.b0kZjdyVe2 = new sToolbarButton();
-            this.hBvZwR6ac6 = new ucGridJanusProperty();
-            this.yaSwxnCU5d = new sTextBox();
-            this.oSxwSPAWwT = new sTextBox();
-            this.xrRwVWNMja = new sTextBox();
-            this.W4Zw3QlOrc = new sTextBox();
-            this.IdiwUEDIEW = new sTextBox();
-            this.VRxwcpl0nZ = new sTextBox();
-            this.wM9wtNpt0q = new sTextBox();
-            this.F0xZHaCG9A = new sTextBox();
-            this.SMYwy586xH = new sTextBox();
-            this.xNCw1LYAko = new sTextBox();
-            this.vnSwPVQ8ce = new sTextBox();
-            this.bqAwQybwGc = new Label();
-            this.fpTwMqgVM9 = new Label();
-            this.A9aZDNVlED = new ucToolbarProperty();
+            this.btnDtlAdd = new sToolbarButton();
+            this.btnDtlEdit = new sToolbarButton();
+            this.btnDtlDelete = new sToolbarButton();
+            this.btnDtlSettings = new sToolbarButton();
+            this.ucGridItems = new ucGridJanusProperty();
+            this.txtJamDaryaftha = new sTextBox();
+            this.txtNaghd = new sTextBox();
+            this.txtJamDaryafti = new sTextBox();
+            this.txtJamAghlam = new sTextBox();
+            this.txtJamArzeshAfzoodeh = new sTextBox();
+            this.txtEzafeh = new sTextBox();
+            this.txtJamTakhfif = new sTextBox();
+            this.txtTakhfif = new sTextBox();
+            this.txtKhales = new sTextBox();
+            this.txtMandeh = new sTextBox();
+            this.txtMandehNahaei = new sTextBox();
+            this.lblVaziatMandeh = new Label();
+            this.lblVaziatMandehNahaei = new Label();
+            this.ucToolbar = new ucToolbarProperty();
             this.SuspendLayout();
             // 
             // panel1: the form's heading
@@ -106,15 +106,15 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
             this.dt.Name = "dt";
             this.cmbOrganizations.Dock = DockStyle.Fill;
             this.cmbOrganizations.Name = "cmbOrganizations";
-            this.uMrwNBedKy.Dock = DockStyle.Fill;
-            this.uMrwNBedKy.LabelText = "خریدار:";
-            this.uMrwNBedKy.Name = "uMrwNBedKy";
-            this.rUjZZ1aVLC.Dock = DockStyle.Fill;
-            this.rUjZZ1aVLC.LabelText = "تخفیف:";
-            this.rUjZZ1aVLC.Name = "rUjZZ1aVLC";
-            this.UjTwgO2X5l.Dock = DockStyle.Fill;
-            this.UjTwgO2X5l.LabelText = "اضافه:";
-            this.UjTwgO2X5l.Name = "UjTwgO2X5l";
+            this.ucTafsiliMoshtari.Dock = DockStyle.Fill;
+            this.ucTafsiliMoshtari.LabelText = "خریدار:";
+            this.ucTafsiliMoshtari.Name = "uMrwNBedKy";
+            this.ucTafsiliTakhfif.Dock = DockStyle.Fill;
+            this.ucTafsiliTakhfif.LabelText = "تخفیف:";
+            this.ucTafsiliTakhfif.Name = "rUjZZ1aVLC";
+            this.ucTafsiliEzafeh.Dock = DockStyle.Fill;
+            this.ucTafsiliEzafeh.LabelText = "اضافه:";
+            this.ucTafsiliEzafeh.Name = "UjTwgO2X5l";
             this.label2.Dock = DockStyle.Fill;
             this.label2.Text = "شرح:";
             this.label2.TextAlign = ContentAlignment.MiddleRight;
@@ -129,10 +129,10 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
                 this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 30F));
             this.tableLayoutPanel1.Controls.Add(this.ucAutoCodeProperty1, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.dt, 1, 0);
-            this.tableLayoutPanel1.Controls.Add(this.uMrwNBedKy, 2, 0);
+            this.tableLayoutPanel1.Controls.Add(this.ucTafsiliMoshtari, 2, 0);
             this.tableLayoutPanel1.Controls.Add(this.cmbOrganizations, 0, 1);
-            this.tableLayoutPanel1.Controls.Add(this.rUjZZ1aVLC, 1, 1);
-            this.tableLayoutPanel1.Controls.Add(this.UjTwgO2X5l, 2, 1);
+            this.tableLayoutPanel1.Controls.Add(this.ucTafsiliTakhfif, 1, 1);
+            this.tableLayoutPanel1.Controls.Add(this.ucTafsiliEzafeh, 2, 1);
             this.tableLayoutPanel1.Controls.Add(this.label2, 0, 2);
             this.tableLayoutPanel1.Controls.Add(this.txtSharh, 1, 2);
             this.tableLayoutPanel1.SetColumnSpan(this.txtSharh, 2);
@@ -142,37 +142,37 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
             // 
             // tsDetail: add, edit and remove a line, the form's settings
             // 
-            this.mL4wDXXls8.Name = "mL4wDXXls8";
-            this.mL4wDXXls8.Text = "افزودن";
-            this.mL4wDXXls8.Click += new EventHandler(this.mnuBtn_BtnIrsal_Click);
-            this.cVNwOAk8hd.Name = "cVNwOAk8hd";
-            this.cVNwOAk8hd.Text = "ویرایش";
-            this.cVNwOAk8hd.Click += new EventHandler(this.mnuBtn_Edit_Click);
-            this.sB9wv3V1q6.Name = "sB9wv3V1q6";
-            this.sB9wv3V1q6.Text = "حذف";
-            this.sB9wv3V1q6.Click += new EventHandler(this.mnuBin_btnRoeyeKharid_Click);
-            this.b0kZjdyVe2.Name = "b0kZjdyVe2";
-            this.b0kZjdyVe2.Text = "تنظیمات";
-            this.b0kZjdyVe2.Click += new EventHandler(this.btnSetting_Click);
-            this.tsDetail.Items.AddRange(new ToolStripItem[] { this.mL4wDXXls8, this.cVNwOAk8hd, this.sB9wv3V1q6, this.b0kZjdyVe2 });
+            this.btnDtlAdd.Name = "mL4wDXXls8";
+            this.btnDtlAdd.Text = "افزودن";
+            this.btnDtlAdd.Click += new EventHandler(this.mnuBtn_BtnIrsal_Click);
+            this.btnDtlEdit.Name = "cVNwOAk8hd";
+            this.btnDtlEdit.Text = "ویرایش";
+            this.btnDtlEdit.Click += new EventHandler(this.mnuBtn_Edit_Click);
+            this.btnDtlDelete.Name = "sB9wv3V1q6";
+            this.btnDtlDelete.Text = "حذف";
+            this.btnDtlDelete.Click += new EventHandler(this.mnuBin_btnRoeyeKharid_Click);
+            this.btnDtlSettings.Name = "b0kZjdyVe2";
+            this.btnDtlSettings.Text = "تنظیمات";
+            this.btnDtlSettings.Click += new EventHandler(this.btnSetting_Click);
+            this.tsDetail.Items.AddRange(new ToolStripItem[] { this.btnDtlAdd, this.btnDtlEdit, this.btnDtlDelete, this.btnDtlSettings });
             this.tsDetail.Dock = DockStyle.Top;
             this.tsDetail.Name = "tsDetail";
             // 
-            // hBvZwR6ac6: the lines
+            // ucGridItems: the lines
             // 
-            this.hBvZwR6ac6.Dock = DockStyle.Fill;
-            this.hBvZwR6ac6.Name = "hBvZwR6ac6";
+            this.ucGridItems.Dock = DockStyle.Fill;
+            this.ucGridItems.Name = "hBvZwR6ac6";
             // 
             // tableLayoutPanel2: the totals
             // 
             Control[,] totals =
             {
-                { new Label { Text = "جمع اقلام:" }, this.W4Zw3QlOrc, new Label { Text = "جمع دریافت ها:" }, this.yaSwxnCU5d },
-                { new Label { Text = "جمع ارزش افزوده:" }, this.IdiwUEDIEW, new Label { Text = "نقد:" }, this.oSxwSPAWwT },
-                { new Label { Text = "اضافه:" }, this.VRxwcpl0nZ, new Label { Text = "جمع دریافتی:" }, this.xrRwVWNMja },
-                { new Label { Text = "جمع تخفیف:" }, this.wM9wtNpt0q, this.bqAwQybwGc, this.xNCw1LYAko },
-                { new Label { Text = "تخفیف:" }, this.F0xZHaCG9A, this.fpTwMqgVM9, this.vnSwPVQ8ce },
-                { new Label { Text = "خالص:" }, this.SMYwy586xH, null, null },
+                { new Label { Text = "جمع اقلام:" }, this.txtJamAghlam, new Label { Text = "جمع دریافت ها:" }, this.txtJamDaryaftha },
+                { new Label { Text = "جمع ارزش افزوده:" }, this.txtJamArzeshAfzoodeh, new Label { Text = "نقد:" }, this.txtNaghd },
+                { new Label { Text = "اضافه:" }, this.txtEzafeh, new Label { Text = "جمع دریافتی:" }, this.txtJamDaryafti },
+                { new Label { Text = "جمع تخفیف:" }, this.txtJamTakhfif, this.lblVaziatMandeh, this.txtMandeh },
+                { new Label { Text = "تخفیف:" }, this.txtTakhfif, this.lblVaziatMandehNahaei, this.txtMandehNahaei },
+                { new Label { Text = "خالص:" }, this.txtKhales, null, null },
             };
             this.tableLayoutPanel2.ColumnCount = 4;
             this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110F));
@@ -195,34 +195,34 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
                     {
                         t.Name = t.Name.Length == 0 ? "txtTotal" + i + j : t.Name;
                         t.TextAlign = HorizontalAlignment.Right;
-                        t.ReadOnly = t != this.oSxwSPAWwT && t != this.VRxwcpl0nZ && t != this.F0xZHaCG9A;
+                        t.ReadOnly = t != this.txtNaghd && t != this.txtEzafeh && t != this.txtTakhfif;
                         t.ValidationCheck = ValidationStates.NumberDecimal;
                     }
                     this.tableLayoutPanel2.Controls.Add(c, j, i);
                 }
             }
-            this.oSxwSPAWwT.Name = "oSxwSPAWwT";
-            this.VRxwcpl0nZ.Name = "VRxwcpl0nZ";
-            this.F0xZHaCG9A.Name = "F0xZHaCG9A";
-            this.bqAwQybwGc.Name = "bqAwQybwGc";
-            this.fpTwMqgVM9.Name = "fpTwMqgVM9";
+            this.txtNaghd.Name = "oSxwSPAWwT";
+            this.txtEzafeh.Name = "VRxwcpl0nZ";
+            this.txtTakhfif.Name = "F0xZHaCG9A";
+            this.lblVaziatMandeh.Name = "bqAwQybwGc";
+            this.lblVaziatMandehNahaei.Name = "fpTwMqgVM9";
             this.tableLayoutPanel2.Dock = DockStyle.Bottom;
             this.tableLayoutPanel2.Height = 172;
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
             // 
             // panel2: lines above the totals
             // 
-            this.panel2.Controls.Add(this.hBvZwR6ac6);
+            this.panel2.Controls.Add(this.ucGridItems);
             this.panel2.Controls.Add(this.tsDetail);
             this.panel2.Controls.Add(this.tableLayoutPanel2);
             this.panel2.Dock = DockStyle.Fill;
             this.panel2.Name = "panel2";
             // 
-            // A9aZDNVlED: save, print, exit
+            // ucToolbar: save, print, exit
             // 
-            this.A9aZDNVlED.Dock = DockStyle.Bottom;
-            this.A9aZDNVlED.Name = "A9aZDNVlED";
-            this.A9aZDNVlED.Size = new Size(834, 34);
+            this.ucToolbar.Dock = DockStyle.Bottom;
+            this.ucToolbar.Name = "A9aZDNVlED";
+            this.ucToolbar.Size = new Size(834, 34);
             // 
             // frmTrustedGoodsSaleAdd
             // 
@@ -230,7 +230,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.tableLayoutPanel1);
             this.Controls.Add(this.panel1);
-            this.Controls.Add(this.A9aZDNVlED);
+            this.Controls.Add(this.ucToolbar);
             this.KeyPreview = true;
             this.Name = "frmTrustedGoodsSaleAdd";
             this.RightToLeft = RightToLeft.Yes;

@@ -25,7 +25,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
     public partial class frmTrustedGoodsSaleAdd : frmBaseNew
     {
         /// <summary>
-        /// Rebuilds the grid's view list from the raw line items (jWHwYxqhMf) in the same order, so
+        /// Rebuilds the grid's view list from the raw line items (lstBargehDetails) in the same order, so
         /// grid row N always maps to raw item N; edit and delete rely on that index match.
         /// </summary>
         void _PrepareDataGridView()
@@ -34,12 +34,12 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
             KalaBll _Kala_BLL = new KalaBll(ALSARIA.Static.UserStatic.CurrentUser);
             HesabhayeTafsiliBll _HesabhayeTafsili_BLL = new HesabhayeTafsiliBll(ALSARIA.Static.UserStatic.CurrentUser);
             VahedBll _Vahed_BLL = new VahedBll(CurrentUser);
-            ODdwXP7OWs = new List<TrustedGoodsSaleDetailView>();
+            lstGridRows = new List<TrustedGoodsSaleDetailView>();
             int Counter = 1;
             var ColorLists = new List<IDCodeTitleView>();
             // Colour and size titles are loaded only when at least one line is a sale-goods row,
             // because only those rows carry colour and size ids; otherwise the lists stay empty.
-            if (jWHwYxqhMf.Where(l => l.Dom_ID_Noe == (int)BargehDetailRowType.Goods).Any())
+            if (lstBargehDetails.Where(l => l.Dom_ID_Noe == (int)BargehDetailRowType.Goods).Any())
             {
                 using (var db = GetDb())
                 {
@@ -47,7 +47,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
                 }
             }
             var SizeLists = new List<IDCodeTitleView>();
-            if (jWHwYxqhMf.Where(l => l.Dom_ID_Noe == (int)BargehDetailRowType.Goods).Any())
+            if (lstBargehDetails.Where(l => l.Dom_ID_Noe == (int)BargehDetailRowType.Goods).Any())
             {
                 using (var db = GetDb())
                 {
@@ -58,7 +58,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
             {
                 // One context is shared by every name and code lookup for all rows, so a large
                 // invoice costs one connection rather than one per row.
-                foreach (var item in jWHwYxqhMf)
+                foreach (var item in lstBargehDetails)
                 {
                     // Radif numbers rows from 1 on every rebuild, so after a removal the remaining
                     // rows are renumbered without gaps.
@@ -78,9 +78,9 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
                         MeghdarVahedMotevaset = item.TedadVahedMotevaset.GetValueOrDefault(),
                         MeghdarVahedBozorg = item.TedadVahedBozorg.GetValueOrDefault(),
                         NameAnbar = item.Pro_ID_Anbar == null ? string.Empty : _Anbar_BLL.GetNameByID(item.Pro_ID_Anbar.Value, db) + " (" + item.Pro_ID_Anbar.Value.ToString() + ")",
-                        NameKalaKhadamat = item.Dom_ID_Noe != (int)BargehDetailRowType.Goods ? _HesabhayeTafsili_BLL.GetNameByID(item.Taf_ID_Khadamat.GetValueOrDefault(), db) : OiqwGfy0YB.GetNameByID(item.Kal_ID.GetValueOrDefault(), db),
-                        NameVahedBozorg = item.TedadVahedBozorg.HasValue && item.Dom_ID_Noe == (int)BargehDetailRowType.Goods && item.TedadVahedBozorg.Value > 0 ? _Vahed_BLL.GetByID(OiqwGfy0YB.GetByID((int)item.Kal_ID, db).Pro_ID_VahedBozorg.Value, db).Name : string.Empty,
-                        NameVahedMotevaset = item.TedadVahedMotevaset.HasValue && item.Dom_ID_Noe == (int)BargehDetailRowType.Goods && item.TedadVahedMotevaset.Value > 0 ? _Vahed_BLL.GetByID(OiqwGfy0YB.GetByID((int)item.Kal_ID, db).Pro_ID_VahedMotevaset.Value, db).Name : string.Empty,
+                        NameKalaKhadamat = item.Dom_ID_Noe != (int)BargehDetailRowType.Goods ? _HesabhayeTafsili_BLL.GetNameByID(item.Taf_ID_Khadamat.GetValueOrDefault(), db) : kalaBll.GetNameByID(item.Kal_ID.GetValueOrDefault(), db),
+                        NameVahedBozorg = item.TedadVahedBozorg.HasValue && item.Dom_ID_Noe == (int)BargehDetailRowType.Goods && item.TedadVahedBozorg.Value > 0 ? _Vahed_BLL.GetByID(kalaBll.GetByID((int)item.Kal_ID, db).Pro_ID_VahedBozorg.Value, db).Name : string.Empty,
+                        NameVahedMotevaset = item.TedadVahedMotevaset.HasValue && item.Dom_ID_Noe == (int)BargehDetailRowType.Goods && item.TedadVahedMotevaset.Value > 0 ? _Vahed_BLL.GetByID(kalaBll.GetByID((int)item.Kal_ID, db).Pro_ID_VahedMotevaset.Value, db).Name : string.Empty,
                         Sharh = item.SharheRadif,
                         Tedad = item.Tedad,
                         Pro_Title_Unit = _Vahed_BLL.GetName(_Vahed_BLL.GetByID(item.Pro_ID_Unit, db)),
@@ -90,22 +90,22 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
                         Jam = item.Mablagh * (decimal)item.Tedad * (decimal)item.Meghdar1 * (decimal)item.Meghdar2
                         - item.MablagheTakhfif.GetValueOrDefault()
                         + item.MablaghArzeshAfzoodeh.GetValueOrDefault(),
-                        CodeKalaNamayeshi = item.Dom_ID_Noe != (int)BargehDetailRowType.Goods ? _HesabhayeTafsili_BLL.GetCodeByID(item.Taf_ID_Khadamat.GetValueOrDefault(), db).ToString() : OiqwGfy0YB.GetCodeByID(item.Kal_ID.GetValueOrDefault(), db).ToString(),
+                        CodeKalaNamayeshi = item.Dom_ID_Noe != (int)BargehDetailRowType.Goods ? _HesabhayeTafsili_BLL.GetCodeByID(item.Taf_ID_Khadamat.GetValueOrDefault(), db).ToString() : kalaBll.GetCodeByID(item.Kal_ID.GetValueOrDefault(), db).ToString(),
                         Pro_Title_Color = item.Pro_ID_Color > 0 ? ColorLists.FirstOrDefault(l => l.ID == (long)item.Pro_ID_Color).Title : "",
                         Pro_Title_Size = item.Pro_ID_Size > 0 ? SizeLists.FirstOrDefault(l => l.ID == (long)item.Pro_ID_Size).Title : "",
 
                     };
-                    ODdwXP7OWs.Add(x);
+                    lstGridRows.Add(x);
                 }
             }
             {
                 // Always false here because the list was just created above; the grid is bound to
                 // a fresh list on every rebuild, which refreshes the rows.
-                if (ODdwXP7OWs == null)
+                if (lstGridRows == null)
                 {
-                    ODdwXP7OWs = new List<TrustedGoodsSaleDetailView>();
+                    lstGridRows = new List<TrustedGoodsSaleDetailView>();
                 }
-                hBvZwR6ac6.DataSource = ODdwXP7OWs;
+                ucGridItems.DataSource = lstGridRows;
             }
         }
         /// <summary>
@@ -115,30 +115,30 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
         void _PrepareCalculation()
         {
             var TempDPMablagh = 0m;
-            if (To5wCUluPr != null)
+            if (lstDaryaft != null)
             {
-                TempDPMablagh = To5wCUluPr.Sum(l => l.Mablagh).GetValueOrDefault();
+                TempDPMablagh = lstDaryaft.Sum(l => l.Mablagh).GetValueOrDefault();
             }
             // A zero total is shown as a plain "0" rather than through the formatter; the same
             // pattern is used for the other totals.
-            yaSwxnCU5d.Text = TempDPMablagh == 0 ? "0" : Types.ToString(TempDPMablagh, true);
-            xrRwVWNMja.Text = oSxwSPAWwT.DecimalValue + yaSwxnCU5d.DecimalValue == 0 ? "0" : Types.ToString((oSxwSPAWwT.DecimalValue + yaSwxnCU5d.DecimalValue), true);
-            if (jWHwYxqhMf != null && jWHwYxqhMf.Count > 0)
+            txtJamDaryaftha.Text = TempDPMablagh == 0 ? "0" : Types.ToString(TempDPMablagh, true);
+            txtJamDaryafti.Text = txtNaghd.DecimalValue + txtJamDaryaftha.DecimalValue == 0 ? "0" : Types.ToString((txtNaghd.DecimalValue + txtJamDaryaftha.DecimalValue), true);
+            if (lstBargehDetails != null && lstBargehDetails.Count > 0)
             {
                 // The items total is summed only when there is at least one line; with no lines
                 // the box shows zero.
-                W4Zw3QlOrc.Text = ODdwXP7OWs.Sum(l => l.Jam) == 0 ? "0" : Types.ToString(ODdwXP7OWs.Sum(l => l.Jam), true);
+                txtJamAghlam.Text = lstGridRows.Sum(l => l.Jam) == 0 ? "0" : Types.ToString(lstGridRows.Sum(l => l.Jam), true);
             }
             else
             {
-                W4Zw3QlOrc.Text = "0";
+                txtJamAghlam.Text = "0";
             }
-            IdiwUEDIEW.Text = Types.ToString(ODdwXP7OWs.Sum(l => l.MablaghArzeshAfzoodeh) + VRxwcpl0nZ.DecimalValue, true);
-            wM9wtNpt0q.Text = Types.ToString(ODdwXP7OWs.Sum(l => l.MablaghTakhfif) + F0xZHaCG9A.DecimalValue, true);
+            txtJamArzeshAfzoodeh.Text = Types.ToString(lstGridRows.Sum(l => l.MablaghArzeshAfzoodeh) + txtEzafeh.DecimalValue, true);
+            txtJamTakhfif.Text = Types.ToString(lstGridRows.Sum(l => l.MablaghTakhfif) + txtTakhfif.DecimalValue, true);
             // Net amount = visitor share total − VAT total + discount total, each total including
             // its header-level extra. For example 500 − 90 + 300 = 710.
-            HHNwLqUyDf = ODdwXP7OWs.Sum(l => l.MablaghVisitor) - IdiwUEDIEW.DecimalValue + wM9wtNpt0q.DecimalValue; ;
-            SMYwy586xH.Text = HHNwLqUyDf == 0 ? "0" : Types.ToString(HHNwLqUyDf, true);
+            mablaghKhales = lstGridRows.Sum(l => l.MablaghVisitor) - txtJamArzeshAfzoodeh.DecimalValue + txtJamTakhfif.DecimalValue; ;
+            txtKhales.Text = mablaghKhales == 0 ? "0" : Types.ToString(mablaghKhales, true);
             // Declared dynamic only to hold a decimal; Math.Abs and the comparisons are resolved
             // at run time.
             dynamic Mandeh;
@@ -147,33 +147,33 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
             // are added to the prior balance only when they are positive, and the net amount is
             // subtracted. A positive result keeps the creditor label, a negative one flips it to
             // debtor, and zero shows as settled.
-            if (bqAwQybwGc.Text == "بستانکار")
+            if (lblVaziatMandeh.Text == "بستانکار")
             {
-                if (xrRwVWNMja.DecimalValue > 0)
+                if (txtJamDaryafti.DecimalValue > 0)
                 {
-                    Mandeh = xNCw1LYAko.DecimalValue + xrRwVWNMja.DecimalValue - this.SMYwy586xH.DecimalValue;
+                    Mandeh = txtMandeh.DecimalValue + txtJamDaryafti.DecimalValue - this.txtKhales.DecimalValue;
                 }
                 else
                 {
-                    Mandeh = xNCw1LYAko.DecimalValue - this.SMYwy586xH.DecimalValue;
+                    Mandeh = txtMandeh.DecimalValue - this.txtKhales.DecimalValue;
                 }
-                vnSwPVQ8ce.Text = Types.ToString(Math.Abs(Mandeh), true);
-                fpTwMqgVM9.Text = Mandeh > 0 ? "بستانکار" : (Mandeh < 0 ? "بدهکار" : "تسویه");
+                txtMandehNahaei.Text = Types.ToString(Math.Abs(Mandeh), true);
+                lblVaziatMandehNahaei.Text = Mandeh > 0 ? "بستانکار" : (Mandeh < 0 ? "بدهکار" : "تسویه");
             }
-            else if (bqAwQybwGc.Text == "بدهکار")
+            else if (lblVaziatMandeh.Text == "بدهکار")
             {
                 // On the debtor side the signs are reversed: the net amount adds to the debt and
                 // payments reduce it. For example 1000 + 710 − 500 = 1210, shown as debtor.
-                Mandeh = xNCw1LYAko.DecimalValue + this.SMYwy586xH.DecimalValue - xrRwVWNMja.DecimalValue;
-                vnSwPVQ8ce.Text = Mandeh == 0 ? "0" : Types.ToString(Math.Abs(Mandeh), true);
-                fpTwMqgVM9.Text = Mandeh > 0 ? "بدهکار" : (Mandeh < 0 ? "بستانکار" : "تسویه");
+                Mandeh = txtMandeh.DecimalValue + this.txtKhales.DecimalValue - txtJamDaryafti.DecimalValue;
+                txtMandehNahaei.Text = Mandeh == 0 ? "0" : Types.ToString(Math.Abs(Mandeh), true);
+                lblVaziatMandehNahaei.Text = Mandeh > 0 ? "بدهکار" : (Mandeh < 0 ? "بستانکار" : "تسویه");
             }
             else
             {
                 // With no prior balance, only payments minus the net amount count.
-                Mandeh = xrRwVWNMja.DecimalValue - this.SMYwy586xH.DecimalValue;
-                vnSwPVQ8ce.Text = Mandeh == 0 ? "0" : Types.ToString(Math.Abs(Mandeh), true);
-                fpTwMqgVM9.Text = Mandeh > 0 ? "بستانکار" : (Mandeh < 0 ? "بدهکار" : "تسویه");
+                Mandeh = txtJamDaryafti.DecimalValue - this.txtKhales.DecimalValue;
+                txtMandehNahaei.Text = Mandeh == 0 ? "0" : Types.ToString(Math.Abs(Mandeh), true);
+                lblVaziatMandehNahaei.Text = Mandeh > 0 ? "بستانکار" : (Mandeh < 0 ? "بدهکار" : "تسویه");
             }
 
         }
@@ -197,12 +197,12 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
         {
             var Baz = false;
             // Price level 1 is used when no party is chosen or the party has no price level set.
-            var ID = uMrwNBedKy.MyTafsili == null || !uMrwNBedKy.MyTafsili.SatheGheymatForoosh.HasValue ? 1 : uMrwNBedKy.MyTafsili.SatheGheymatForoosh.Value;
+            var ID = ucTafsiliMoshtari.MyTafsili == null || !ucTafsiliMoshtari.MyTafsili.SatheGheymatForoosh.HasValue ? 1 : ucTafsiliMoshtari.MyTafsili.SatheGheymatForoosh.Value;
             var c = new frmKalaItemAddTrustedGoodsSale(Baz, ID);
             var v = c.ShowDialog();
             if (v == DialogResult.OK)
             {
-                jWHwYxqhMf.Add(c.MyObject);
+                lstBargehDetails.Add(c.MyObject);
                 _PrepareDataGridView();
                 _PrepareCalculation();
             }
@@ -210,8 +210,8 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
 
         private void mnuBtn_Edit_Click(object sender, EventArgs e)
         {
-            if (jWHwYxqhMf == null || !jWHwYxqhMf.Any() || hBvZwR6ac6.CurrentRow() == null) return;
-            var b = jWHwYxqhMf[hBvZwR6ac6.DG.CurrentRow.RowIndex];
+            if (lstBargehDetails == null || !lstBargehDetails.Any() || ucGridItems.CurrentRow() == null) return;
+            var b = lstBargehDetails[ucGridItems.DG.CurrentRow.RowIndex];
             Form f = null;
             if (b != null)
             {
@@ -222,7 +222,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
                             var BazControl = true;
                             // As when adding, price level 1 is used when no party is chosen or
                             // the party has no price level set.
-                            var ID = uMrwNBedKy.MyTafsili == null || !uMrwNBedKy.MyTafsili.SatheGheymatForoosh.HasValue ? 1 : uMrwNBedKy.MyTafsili.SatheGheymatForoosh.Value;
+                            var ID = ucTafsiliMoshtari.MyTafsili == null || !ucTafsiliMoshtari.MyTafsili.SatheGheymatForoosh.HasValue ? 1 : ucTafsiliMoshtari.MyTafsili.SatheGheymatForoosh.Value;
                             f = new frmKalaItemAddTrustedGoodsSale(BazControl, ID)
                             {
                                 MyObject = b,
@@ -232,7 +232,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
                                 // The row index is read again after the dialog closes; this
                                 // assumes the current grid row has not moved while the dialog was
                                 // open.
-                                jWHwYxqhMf[hBvZwR6ac6.DG.CurrentRow.RowIndex] = ((frmKalaItemAddTrustedGoodsSale)f).MyObject;
+                                lstBargehDetails[ucGridItems.DG.CurrentRow.RowIndex] = ((frmKalaItemAddTrustedGoodsSale)f).MyObject;
                                 _PrepareDataGridView();
                                 _PrepareCalculation();
                             }
@@ -240,16 +240,16 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
                         }
                 }
             }
-            hBvZwR6ac6.Focus();
+            ucGridItems.Focus();
         }
         private void mnuBin_btnRoeyeKharid_Click(object sender, EventArgs e)
         {
-            if (jWHwYxqhMf == null || !jWHwYxqhMf.Any() || hBvZwR6ac6.CurrentRow() == null) return;
+            if (lstBargehDetails == null || !lstBargehDetails.Any() || ucGridItems.CurrentRow() == null) return;
             if (YesNoMessage.ShowMessage(ALSARIA.Entity.FarsiMessages.Pyam77, "ديدن ساير فروشندگان") == DialogResult.Yes)
             {
                 // Removes by the grid's row index, which matches the list position only because
                 // the grid is rebuilt in list order.
-                jWHwYxqhMf.Remove(jWHwYxqhMf[hBvZwR6ac6.DG.CurrentRow.RowIndex]);
+                lstBargehDetails.Remove(lstBargehDetails[ucGridItems.DG.CurrentRow.RowIndex]);
                 _PrepareDataGridView();
                 _PrepareCalculation();
             }
@@ -258,75 +258,75 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
         {
             // With no row selected this acts as add; otherwise it opens the current row for
             // editing.
-            if (hBvZwR6ac6.CurrentRow() == null)
+            if (ucGridItems.CurrentRow() == null)
             {
-                mL4wDXXls8.PerformClick();
+                btnDtlAdd.PerformClick();
             }
             else
             {
-                cVNwOAk8hd.PerformClick();
+                btnDtlEdit.PerformClick();
             }
         }
         private void dgvJam_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '+')
             {
-                mL4wDXXls8.PerformClick();
+                btnDtlAdd.PerformClick();
             }
-            hBvZwR6ac6.Focus();
+            ucGridItems.Focus();
         }
 
         private void frmTrustedGoodsSaleAdd_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F2)
             {
-                A9aZDNVlED.Button(ButtonType.Ok).PerformClick();
+                ucToolbar.Button(ButtonType.Ok).PerformClick();
             }
             #region کلیدینگ tabpage1
             // F5 is checked twice in this handler, so one press triggers both this search and the
             // later button.
             if (e.KeyCode == Keys.F5)
             {
-                rUjZZ1aVLC.btnSearch.PerformClick();
+                ucTafsiliTakhfif.btnSearch.PerformClick();
             }
             else if (e.KeyCode == Keys.F6)
             {
-                uMrwNBedKy.btnSearch.PerformClick();
+                ucTafsiliMoshtari.btnSearch.PerformClick();
             }
             else if (e.KeyCode == Keys.F7)
             {
-                UjTwgO2X5l.btnSearch.PerformClick();
+                ucTafsiliEzafeh.btnSearch.PerformClick();
             }
             #endregion
             if (e.KeyCode == Keys.Escape)
             {
-                A9aZDNVlED.Button(ButtonType.Cancel).PerformClick();
+                ucToolbar.Button(ButtonType.Cancel).PerformClick();
             }
             else if (e.KeyCode == Keys.Enter)
             {
                 // Enter edits and Delete removes only while the grid itself has focus, so these
                 // keys still work normally in text boxes.
-                if (hBvZwR6ac6.DG.Focused)
+                if (ucGridItems.DG.Focused)
                 {
-                    cVNwOAk8hd.PerformClick();
+                    btnDtlEdit.PerformClick();
                 }
             }
             if (e.KeyCode == Keys.Delete)
             {
-                if (hBvZwR6ac6.DG.Focused)
+                if (ucGridItems.DG.Focused)
                 {
-                    this.sB9wv3V1q6.PerformClick();
+                    this.btnDtlDelete.PerformClick();
                 }
             }
             if (e.KeyCode == Keys.F5)
             {
-                b0kZjdyVe2.PerformClick();
+                btnDtlSettings.PerformClick();
             }
             else if (e.Control)
             {
                 if (e.KeyCode == Keys.P)
                 {
-                    A9aZDNVlED.Button(ButtonType.Print).PerformClick();
+                    ucToolbar.Button(ButtonType.Print).PerformClick();
                 }
             }
         }
@@ -357,7 +357,7 @@ namespace ALSARIA.TrustedGoods.TrustedGoodsSaleFolder
             // A finalised invoice can be saved again only when the override flag is set.
             if (ForEdit)
             {
-                if (MyObject.Dom_ID_Vaziat.HasValue && MyObject.Dom_ID_Vaziat.Value == (int)VaziatBargeh.Ghatee && !AVXwIsRegH)
+                if (MyObject.Dom_ID_Vaziat.HasValue && MyObject.Dom_ID_Vaziat.Value == (int)VaziatBargeh.Ghatee && !canEditGhatee)
                 {
                     OkErrorMessage.ShowMessage(FarsiMessages.SanadGhateeShodeh);
                     return;
