@@ -29,7 +29,7 @@ namespace App.ReceiptPrinting
             : base(currentUser)
         {
             // Scope shared by both GetUserSetting lookups in PrintAttachmentReport.
-            this.settingScope = ResourceStrings.CarwashStrings.Get((int)0);
+            this.settingScope = ResourceStrings.CarwashStrings.Get(0);
             this.bargehServiceBll = new BargehServiceBll(currentUser);
         }
 
@@ -42,9 +42,9 @@ namespace App.ReceiptPrinting
             int reportId = 0;
 
             var setting = settingsBll.GetUserSetting(
-                ResourceStrings.CarwashStrings.Get((int)42),
+                ResourceStrings.CarwashStrings.Get(42),
                 this.settingScope,
-                ResourceStrings.CarwashStrings.Get((int)62),
+                ResourceStrings.CarwashStrings.Get(62),
                 db);
 
             if (setting is null)
@@ -65,7 +65,7 @@ namespace App.ReceiptPrinting
             // set on LastOperationResult and the method throws instead of returning false.
             if (!(reportId > 0))
             {
-                base.LastOperationResult.FarsiMessage = ResourceStrings.CarwashStrings.Get((int)76);
+                base.LastOperationResult.FarsiMessage = ResourceStrings.CarwashStrings.Get(76);
                 throw new HiException(res);
             }
 
@@ -73,16 +73,16 @@ namespace App.ReceiptPrinting
 
             parameters.Add(new ReportParameterModelView
             {
-                Key = ResourceStrings.CarwashStrings.Get((int)156),
+                Key = ResourceStrings.CarwashStrings.Get(156),
                 Value = recordId.ToString(),
             });
 
             // The same setting variable is reused for a second lookup, so the first result is no
             // longer available past this point.
             setting = settingsBll.GetUserSetting(
-                ResourceStrings.CarwashStrings.Get((int)166),
+                ResourceStrings.CarwashStrings.Get(166),
                 this.settingScope,
-                ResourceStrings.CarwashStrings.Get((int)196),
+                ResourceStrings.CarwashStrings.Get(196),
                 db);
 
             // The second parameter is sent only when this setting exists; with no setting the
@@ -91,7 +91,7 @@ namespace App.ReceiptPrinting
             {
                 parameters.Add(new ReportParameterModelView
                 {
-                    Key = ResourceStrings.CarwashStrings.Get((int)216),
+                    Key = ResourceStrings.CarwashStrings.Get(216),
                     Value = setting.Value,
                 });
             }
@@ -163,14 +163,14 @@ namespace ALSARIA.Trade.Carwash
             buttons.Add(new ALSARIA.UserControls.ToolbarButton
             {
                 Type = ALSARIA.UserControls.ButtonType.Save,
-                Shortcut = ResourceStrings.CarwashStrings.Get((int)250),
+                Shortcut = ResourceStrings.CarwashStrings.Get(250),
                 Click = this.btnSave_Click,
             });
 
             buttons.Add(new ALSARIA.UserControls.ToolbarButton
             {
                 Type = ALSARIA.UserControls.ButtonType.Cancel,
-                Shortcut = ResourceStrings.CarwashStrings.Get((int)258),
+                Shortcut = ResourceStrings.CarwashStrings.Get(258),
                 Click = this.btnCancel_Click,
             });
 
@@ -393,11 +393,11 @@ namespace ALSARIA.Trade.Carwash
             this.grpConfig.Controls.Add(this.tlpMain);
             this.grpConfig.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpConfig.Location = new System.Drawing.Point(0, 0);
-            this.grpConfig.Name = ResourceStrings.CarwashStrings.Get((int)268);
+            this.grpConfig.Name = ResourceStrings.CarwashStrings.Get(268);
             this.grpConfig.Size = new System.Drawing.Size(473, 335);
             this.grpConfig.TabIndex = 5;
             this.grpConfig.TabStop = false;
-            this.grpConfig.Text = ResourceStrings.CarwashStrings.Get((int)290);
+            this.grpConfig.Text = ResourceStrings.CarwashStrings.Get(290);
 
             // 
             // tlpMain
@@ -411,7 +411,7 @@ namespace ALSARIA.Trade.Carwash
             this.tlpMain.Controls.Add(this.ucAnbar, 0, 3);
             this.tlpMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpMain.Location = new System.Drawing.Point(3, 19);
-            this.tlpMain.Name = ResourceStrings.CarwashStrings.Get((int)306);
+            this.tlpMain.Name = ResourceStrings.CarwashStrings.Get(306);
             this.tlpMain.RowCount = 7;
             this.tlpMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
             this.tlpMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
@@ -426,11 +426,11 @@ namespace ALSARIA.Trade.Carwash
             // 
             // ucTafsiliTakhfif
             // 
-            this.ucTafsiliTakhfif.btnText = ResourceStrings.CarwashStrings.Get((int)344);
+            this.ucTafsiliTakhfif.btnText = ResourceStrings.CarwashStrings.Get(344);
             this.ucTafsiliTakhfif.ChangedTafsili = false;
             this.tlpMain.SetColumnSpan(this.ucTafsiliTakhfif, 2);
             this.ucTafsiliTakhfif.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ucTafsiliTakhfif.LabelText = ResourceStrings.CarwashStrings.Get((int)352);
+            this.ucTafsiliTakhfif.LabelText = ResourceStrings.CarwashStrings.Get(352);
             this.ucTafsiliTakhfif.lblText = "";
             this.ucTafsiliTakhfif.Location = new System.Drawing.Point(3, 3);
             this.ucTafsiliTakhfif.lstColumnsSize = new int[] {
@@ -444,24 +444,24 @@ namespace ALSARIA.Trade.Carwash
             this.ucTafsiliTakhfif.MySandoogh = null;
             this.ucTafsiliTakhfif.MyService = null;
             this.ucTafsiliTakhfif.MyTafsili = null;
-            this.ucTafsiliTakhfif.Name = ResourceStrings.CarwashStrings.Get((int)384);
+            this.ucTafsiliTakhfif.Name = ResourceStrings.CarwashStrings.Get(384);
             this.ucTafsiliTakhfif.NoeHesabPeriod = ALSARIA.Enums.NoeHesab.HesabTafsililevel3;
             this.ucTafsiliTakhfif.NoeHesabTafsili = ALSARIA.Enums.NoeHesab.HesabTafsililevel3;
-            this.ucTafsiliTakhfif.NoeHesabTafsiliList = (List<ALSARIA.Enums.NoeHesab>)resources.GetObject(ResourceStrings.CarwashStrings.Get((int)406));
+            this.ucTafsiliTakhfif.NoeHesabTafsiliList = (List<ALSARIA.Enums.NoeHesab>)resources.GetObject(ResourceStrings.CarwashStrings.Get(406));
             this.ucTafsiliTakhfif.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ucTafsiliTakhfif.Size = new System.Drawing.Size(461, 26);
             this.ucTafsiliTakhfif.TabIndex = 1;
             this.ucTafsiliTakhfif.txtText = "";
-            this.ucTafsiliTakhfif.txtWaterMarkText = ResourceStrings.CarwashStrings.Get((int)468);
+            this.ucTafsiliTakhfif.txtWaterMarkText = ResourceStrings.CarwashStrings.Get(468);
 
             // 
             // ucTafsiliSandoogh
             // 
-            this.ucTafsiliSandoogh.btnText = ResourceStrings.CarwashStrings.Get((int)344);
+            this.ucTafsiliSandoogh.btnText = ResourceStrings.CarwashStrings.Get(344);
             this.ucTafsiliSandoogh.ChangedTafsili = false;
             this.tlpMain.SetColumnSpan(this.ucTafsiliSandoogh, 2);
             this.ucTafsiliSandoogh.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ucTafsiliSandoogh.LabelText = ResourceStrings.CarwashStrings.Get((int)474);
+            this.ucTafsiliSandoogh.LabelText = ResourceStrings.CarwashStrings.Get(474);
             this.ucTafsiliSandoogh.lblText = "";
             this.ucTafsiliSandoogh.Location = new System.Drawing.Point(3, 35);
             this.ucTafsiliSandoogh.lstColumnsSize = new int[] {
@@ -475,24 +475,24 @@ namespace ALSARIA.Trade.Carwash
             this.ucTafsiliSandoogh.MySandoogh = null;
             this.ucTafsiliSandoogh.MyService = null;
             this.ucTafsiliSandoogh.MyTafsili = null;
-            this.ucTafsiliSandoogh.Name = ResourceStrings.CarwashStrings.Get((int)506);
+            this.ucTafsiliSandoogh.Name = ResourceStrings.CarwashStrings.Get(506);
             this.ucTafsiliSandoogh.NoeHesabPeriod = ALSARIA.Enums.NoeHesab.HesabTafsililevel4;
             this.ucTafsiliSandoogh.NoeHesabTafsili = ALSARIA.Enums.NoeHesab.HesabTafsililevel4;
-            this.ucTafsiliSandoogh.NoeHesabTafsiliList = (List<ALSARIA.Enums.NoeHesab>)resources.GetObject(ResourceStrings.CarwashStrings.Get((int)530));
+            this.ucTafsiliSandoogh.NoeHesabTafsiliList = (List<ALSARIA.Enums.NoeHesab>)resources.GetObject(ResourceStrings.CarwashStrings.Get(530));
             this.ucTafsiliSandoogh.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ucTafsiliSandoogh.Size = new System.Drawing.Size(461, 26);
             this.ucTafsiliSandoogh.TabIndex = 1;
             this.ucTafsiliSandoogh.txtText = "";
-            this.ucTafsiliSandoogh.txtWaterMarkText = ResourceStrings.CarwashStrings.Get((int)468);
+            this.ucTafsiliSandoogh.txtWaterMarkText = ResourceStrings.CarwashStrings.Get(468);
 
             // 
             // ucTafsiliHazinehVisitor
             // 
-            this.ucTafsiliHazinehVisitor.btnText = ResourceStrings.CarwashStrings.Get((int)344);
+            this.ucTafsiliHazinehVisitor.btnText = ResourceStrings.CarwashStrings.Get(344);
             this.ucTafsiliHazinehVisitor.ChangedTafsili = false;
             this.tlpMain.SetColumnSpan(this.ucTafsiliHazinehVisitor, 2);
             this.ucTafsiliHazinehVisitor.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ucTafsiliHazinehVisitor.LabelText = ResourceStrings.CarwashStrings.Get((int)594);
+            this.ucTafsiliHazinehVisitor.LabelText = ResourceStrings.CarwashStrings.Get(594);
             this.ucTafsiliHazinehVisitor.lblText = "";
             this.ucTafsiliHazinehVisitor.Location = new System.Drawing.Point(3, 67);
             this.ucTafsiliHazinehVisitor.lstColumnsSize = new int[] {
@@ -506,24 +506,24 @@ namespace ALSARIA.Trade.Carwash
             this.ucTafsiliHazinehVisitor.MySandoogh = null;
             this.ucTafsiliHazinehVisitor.MyService = null;
             this.ucTafsiliHazinehVisitor.MyTafsili = null;
-            this.ucTafsiliHazinehVisitor.Name = ResourceStrings.CarwashStrings.Get((int)644);
+            this.ucTafsiliHazinehVisitor.Name = ResourceStrings.CarwashStrings.Get(644);
             this.ucTafsiliHazinehVisitor.NoeHesabPeriod = ALSARIA.Enums.NoeHesab.HesabTafsililevel3;
             this.ucTafsiliHazinehVisitor.NoeHesabTafsili = ALSARIA.Enums.NoeHesab.HesabTafsililevel3;
-            this.ucTafsiliHazinehVisitor.NoeHesabTafsiliList = (List<ALSARIA.Enums.NoeHesab>)resources.GetObject(ResourceStrings.CarwashStrings.Get((int)680));
+            this.ucTafsiliHazinehVisitor.NoeHesabTafsiliList = (List<ALSARIA.Enums.NoeHesab>)resources.GetObject(ResourceStrings.CarwashStrings.Get(680));
             this.ucTafsiliHazinehVisitor.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ucTafsiliHazinehVisitor.Size = new System.Drawing.Size(461, 26);
             this.ucTafsiliHazinehVisitor.TabIndex = 1;
             this.ucTafsiliHazinehVisitor.txtText = "";
-            this.ucTafsiliHazinehVisitor.txtWaterMarkText = ResourceStrings.CarwashStrings.Get((int)468);
+            this.ucTafsiliHazinehVisitor.txtWaterMarkText = ResourceStrings.CarwashStrings.Get(468);
 
             // 
             // ucAnbar
             // 
-            this.ucAnbar.btnText = ResourceStrings.CarwashStrings.Get((int)756);
+            this.ucAnbar.btnText = ResourceStrings.CarwashStrings.Get(756);
             this.ucAnbar.ChangedAnbar = false;
             this.tlpMain.SetColumnSpan(this.ucAnbar, 2);
             this.ucAnbar.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ucAnbar.LabelText = ResourceStrings.CarwashStrings.Get((int)764);
+            this.ucAnbar.LabelText = ResourceStrings.CarwashStrings.Get(764);
             this.ucAnbar.lblText = "";
             this.ucAnbar.Location = new System.Drawing.Point(3, 99);
             this.ucAnbar.lstColumnsSize = new int[] {
@@ -531,12 +531,12 @@ namespace ALSARIA.Trade.Carwash
         100,
         50};
             this.ucAnbar.MyAnbar = null;
-            this.ucAnbar.Name = ResourceStrings.CarwashStrings.Get((int)796);
+            this.ucAnbar.Name = ResourceStrings.CarwashStrings.Get(796);
             this.ucAnbar.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ucAnbar.Size = new System.Drawing.Size(461, 26);
             this.ucAnbar.TabIndex = 5;
             this.ucAnbar.txtText = "";
-            this.ucAnbar.txtWaterMarkText = ResourceStrings.CarwashStrings.Get((int)468);
+            this.ucAnbar.txtWaterMarkText = ResourceStrings.CarwashStrings.Get(468);
 
             //
             // ucToolbar
@@ -544,7 +544,7 @@ namespace ALSARIA.Trade.Carwash
             this.ucToolbar.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.ucToolbar.Location = new System.Drawing.Point(0, 335);
             this.ucToolbar.Margin = new System.Windows.Forms.Padding(0);
-            this.ucToolbar.Name = ResourceStrings.CarwashStrings.Get((int)814);
+            this.ucToolbar.Name = ResourceStrings.CarwashStrings.Get(814);
             this.ucToolbar.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ucToolbar.Size = new System.Drawing.Size(473, 32);
             this.ucToolbar.TabIndex = 40;
@@ -557,8 +557,8 @@ namespace ALSARIA.Trade.Carwash
             this.ClientSize = new System.Drawing.Size(473, 367);
             this.Controls.Add(this.grpConfig);
             this.Controls.Add(this.ucToolbar);
-            this.Name = ResourceStrings.CarwashStrings.Get((int)824);
-            this.Text = ResourceStrings.CarwashStrings.Get((int)860);
+            this.Name = ResourceStrings.CarwashStrings.Get(824);
+            this.Text = ResourceStrings.CarwashStrings.Get(860);
             this.Load += new System.EventHandler(this.frmCarwashConfig_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmCarwashConfig_KeyDown);
             this.grpConfig.ResumeLayout(false);
