@@ -415,7 +415,7 @@ namespace ALSARIA.Base.Goods
     using ALSARIA.UserControls;
 
     // The designer part of frmKalaAdd (frmKalaAdd.Designer.cs builds another form): creates the controls declared
-    // above, lays them out in tabs, and names them as the pieces .2 and .4 reach them.
+    // above, lays them out in tabs, and names them as the pieces .Save and .Events reach them.
     public partial class frmKalaAdd
     {
         private TabPage tpKalaInfo;
@@ -608,7 +608,7 @@ namespace ALSARIA.Base.Goods
             tlp.Controls.Add(control, 1, row);
         }
 
-        // The names the pieces .2 and .4 give the controls above.
+        // The names the pieces .Save and .Events give the controls above.
         private sComboBox JqNjUnansP { get { return ddlDom_ID_RowType; } }
         private ucOrganizationProperty Qpgju3MoSO { get { return ucOrganizationProperty1; } }
         private sTextBox BPVLI7WY7h { get { return txtName; } }

@@ -958,7 +958,7 @@ namespace ALSARIA.Enums
         Pas = 119,
         ZemnatiTakhsisDadeShode = 120,
         DarJaryanVosol = DarJarianVosool,
-        // تسویه نشده: a received cheque in hand (موجود), which frmChekDaryaftiView.2 starts its turnover from and lists first (state 110)
+        // تسویه نشده: a received cheque in hand (موجود), which frmChekDaryaftiView.GridHandlers starts its turnover from and lists first (state 110)
         TasviyeNashode = Mojood,
         Tasviyenashode = TasviyeNashode,
         WagozariShode = 123,

@@ -1,4 +1,4 @@
-// The designer fields of frmChekDaryaftiView: frmChekDaryaftiView.4.cs builds these controls in its
+// The designer fields of frmChekDaryaftiView: frmChekDaryaftiView.Layout.cs builds these controls in its
 // InitializeComponent and no file declared them; declared here with the types that build gives them.
 using System.Windows.Forms;
 using ALSARIA.Controls;

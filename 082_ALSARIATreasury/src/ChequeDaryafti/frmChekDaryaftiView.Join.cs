@@ -1,6 +1,6 @@
-// Joins the pieces of frmChekDaryaftiView: the constructor, the handlers frmChekDaryaftiView.4.cs
-// wires and no piece held, the list load, and the other names under which the pieces (.2, .3, .cs,
-// .5, each of another version) reach the controls that .4 builds.
+// Joins the pieces of frmChekDaryaftiView: the constructor, the handlers frmChekDaryaftiView.Layout.cs
+// wires and no piece held, the list load, and the other names under which the pieces (.GridHandlers,
+// .Actions, .cs, .SearchFilters, each of another version) reach the controls that .Layout builds.
 using System;
 using System.Collections.Generic;
 using System.Linq;
