@@ -109,7 +109,7 @@ namespace ALSARIA.Base.Goods
                     var kala = bll.GetByCode(Otjja47ACW.txtCode.Text.Trim(), 0, db);
                     if (kala != null)
                     {
-                        if (YesNoMessage.ShowMessage(TB6MboqgknMmE8WEgj.ajU9On595Zc9hTRnYZ.MOesF2V6lB(5248) + Environment.NewLine + TB6MboqgknMmE8WEgj.ajU9On595Zc9hTRnYZ.MOesF2V6lB(5308), TB6MboqgknMmE8WEgj.ajU9On595Zc9hTRnYZ.MOesF2V6lB(5374)) == DialogResult.Yes)
+                        if (YesNoMessage.ShowMessage(ResourceStrings.GoodsStrings.Get(5248) + Environment.NewLine + ResourceStrings.GoodsStrings.Get(5308), ResourceStrings.GoodsStrings.Get(5374)) == DialogResult.Yes)
                         {
                             MyObject = kala;
                             ForEdit = true;
@@ -173,7 +173,7 @@ namespace ALSARIA.Base.Goods
 
         private void HelpLink_LinkClicked(object a, LinkLabelLinkClickedEventArgs o)
         {
-            Process.Start(TB6MboqgknMmE8WEgj.ajU9On595Zc9hTRnYZ.MOesF2V6lB(5400), TB6MboqgknMmE8WEgj.ajU9On595Zc9hTRnYZ.MOesF2V6lB(5420));
+            Process.Start(ResourceStrings.GoodsStrings.Get(5400), ResourceStrings.GoodsStrings.Get(5420));
         }
 
 
@@ -181,7 +181,7 @@ namespace ALSARIA.Base.Goods
         {
             if (!ForEdit)
             {
-                OkErrorMessage.ShowMessage(TB6MboqgknMmE8WEgj.ajU9On595Zc9hTRnYZ.MOesF2V6lB(5612));
+                OkErrorMessage.ShowMessage(ResourceStrings.GoodsStrings.Get(5612));
                 return;
             }
             int MyKalaId = Sl7LNOeIWw.ID;

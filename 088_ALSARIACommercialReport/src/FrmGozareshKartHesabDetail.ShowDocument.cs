@@ -33,10 +33,10 @@ namespace ALSARIA.CommercialReport
             // The row type comes back as a short. A blank or unparsable cell still reaches the
             // check below, and any value below zero skips the switch and the final refresh
             // entirely.
-            var noeRadif = Types.ToShort(vfXqPQ83Vl.GetCurrentCode(xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7516)));
+            var noeRadif = Types.ToShort(vfXqPQ83Vl.GetCurrentCode(ResourceStrings.CommercialReportStrings.Get(7516)));
             // This one value is passed as the key to every editor below. Which argument position
             // it takes differs from branch to branch, so it must stay where each branch puts it.
-            var hesabRadifOrDisplayCode = Types.ToInt(vfXqPQ83Vl.GetCurrentCode(xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(284)));
+            var hesabRadifOrDisplayCode = Types.ToInt(vfXqPQ83Vl.GetCurrentCode(ResourceStrings.CommercialReportStrings.Get(284)));
             var asm = new HIAssembly();
             // Negative row types open nothing. Only non-negative types reach the switch and the
             // trailing refresh.
@@ -52,7 +52,7 @@ namespace ALSARIA.CommercialReport
                         // form, followed by the row code.
                         pr = new object[] { true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7536), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7576),
+                            ResourceStrings.CommercialReportStrings.Get(7536), ResourceStrings.CommercialReportStrings.Get(7576),
                             pr);
                         // A null form means loading failed, so nothing is shown. The list is
                         // refreshed when the editor closes with OK, or when it sets Changed
@@ -69,7 +69,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.PayaneNaghdevMojodiBank:
                         pr = new object[] { true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7674), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7708),
+                            ResourceStrings.CommercialReportStrings.Get(7674), ResourceStrings.CommercialReportStrings.Get(7708),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -83,7 +83,7 @@ namespace ALSARIA.CommercialReport
                         // cannot be merged.
                         pr = new object[] { true, true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7674), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7808),
+                            ResourceStrings.CommercialReportStrings.Get(7674), ResourceStrings.CommercialReportStrings.Get(7808),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -96,7 +96,7 @@ namespace ALSARIA.CommercialReport
                         // to false.
                         pr = new object[] { true, false, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7674), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7808),
+                            ResourceStrings.CommercialReportStrings.Get(7674), ResourceStrings.CommercialReportStrings.Get(7808),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -109,7 +109,7 @@ namespace ALSARIA.CommercialReport
                         // code sits third here, not second as in most cases.
                         pr = new object[] { true, 0,hesabRadifOrDisplayCode,false };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7674), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7902),
+                            ResourceStrings.CommercialReportStrings.Get(7674), ResourceStrings.CommercialReportStrings.Get(7902),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -120,7 +120,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.PayaneHavaleKarmozd:
                         pr = new object[] { true, hesabRadifOrDisplayCode};
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7674), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(8008),
+                            ResourceStrings.CommercialReportStrings.Get(7674), ResourceStrings.CommercialReportStrings.Get(8008),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -133,7 +133,7 @@ namespace ALSARIA.CommercialReport
                         // differs, true here and false there.
                         pr = new object[] { true, true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7674), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(8112),
+                            ResourceStrings.CommercialReportStrings.Get(7674), ResourceStrings.CommercialReportStrings.Get(8112),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -144,7 +144,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.PayaneTankhahDasti:
                         pr = new object[] { true, false, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7674), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(8112),
+                            ResourceStrings.CommercialReportStrings.Get(7674), ResourceStrings.CommercialReportStrings.Get(8112),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -157,7 +157,7 @@ namespace ALSARIA.CommercialReport
                         // but it loads a different form.
                         pr = new object[] { true, 0, hesabRadifOrDisplayCode,false };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7674), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(8210),
+                            ResourceStrings.CommercialReportStrings.Get(7674), ResourceStrings.CommercialReportStrings.Get(8210),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -168,7 +168,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.PayaneChekBargashti:  
                         pr = new object[] { true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7674), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(8320),
+                            ResourceStrings.CommercialReportStrings.Get(7674), ResourceStrings.CommercialReportStrings.Get(8320),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -179,7 +179,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.PayanChekChap:
                         pr = new object[] { true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7674), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(8418),
+                            ResourceStrings.CommercialReportStrings.Get(7674), ResourceStrings.CommercialReportStrings.Get(8418),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -190,7 +190,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.PayanCheqeSoodatdarPardakhti:
                         pr = new object[] { true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7674), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(8494),
+                            ResourceStrings.CommercialReportStrings.Get(7674), ResourceStrings.CommercialReportStrings.Get(8494),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -201,7 +201,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.GardeshMoshtaraZaman_ModdatDarPasKhor:
                         pr = new object[] { true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(8574), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(8600),
+                            ResourceStrings.CommercialReportStrings.Get(8574), ResourceStrings.CommercialReportStrings.Get(8600),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -212,7 +212,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.ChekPasKhorZamaniDaryafti:
                         pr = new object[] { true, hesabRadifOrDisplayCode};
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(8686), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(8720),
+                            ResourceStrings.CommercialReportStrings.Get(8686), ResourceStrings.CommercialReportStrings.Get(8720),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -223,7 +223,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.ChekPardakhtiZamaniDaryafti:
                         pr = new object[] { true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(8686), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(8810),
+                            ResourceStrings.CommercialReportStrings.Get(8686), ResourceStrings.CommercialReportStrings.Get(8810),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -234,7 +234,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.GardeshChekZamaniDarPasKhor:
                         pr = new object[] { true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(8574), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(8916),
+                            ResourceStrings.CommercialReportStrings.Get(8574), ResourceStrings.CommercialReportStrings.Get(8916),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -250,7 +250,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.SanadArzeshdarMaliyatKhalesFoshA:
                         pr = new object[] { hesabRadifOrDisplayCode };
                         frm3 = (frmBaseView)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7674), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9018),
+                            ResourceStrings.CommercialReportStrings.Get(7674), ResourceStrings.CommercialReportStrings.Get(9018),
                             pr);
 
                         // This view is refreshed on OK or when its Changed flag is set, the same
@@ -277,7 +277,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.SanadArzeshdarMaliyatKhalesKharidB_A:
                         pr = new object[] { hesabRadifOrDisplayCode };
                         frm3 = (frmBaseView)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7674), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9018),
+                            ResourceStrings.CommercialReportStrings.Get(7674), ResourceStrings.CommercialReportStrings.Get(9018),
                             pr);
                         // This view is refreshed on OK or when its Changed flag is set, the same
                         // rule as the group above.
@@ -297,7 +297,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.PayanEstad_CheqeModdatdarPardakhti:
                         pr = new object[] { true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(8574), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9102),
+                            ResourceStrings.CommercialReportStrings.Get(8574), ResourceStrings.CommercialReportStrings.Get(9102),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -310,7 +310,7 @@ namespace ALSARIA.CommercialReport
                         // the same shape against a different form in the same assembly.
                         pr = new object[] { true, 0, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9204), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9262),
+                            ResourceStrings.CommercialReportStrings.Get(9204), ResourceStrings.CommercialReportStrings.Get(9262),
                             pr);
 
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
@@ -322,7 +322,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.PayanChek_OdatBaznePardakhtDaryafti:
                         pr = new object[] { true, 0, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9204), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9368),
+                            ResourceStrings.CommercialReportStrings.Get(9204), ResourceStrings.CommercialReportStrings.Get(9368),
                             pr);
 
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
@@ -334,7 +334,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.PayanChek_PashtNevesi:
                         pr = new object[] { true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9204), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9466),
+                            ResourceStrings.CommercialReportStrings.Get(9204), ResourceStrings.CommercialReportStrings.Get(9466),
                             pr);
 
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
@@ -348,7 +348,7 @@ namespace ALSARIA.CommercialReport
                         // leading flag.
                         pr = new object[] { hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9204), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9562),
+                            ResourceStrings.CommercialReportStrings.Get(9204), ResourceStrings.CommercialReportStrings.Get(9562),
                             pr);
 
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
@@ -366,7 +366,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.PayanForosh:
                         pr = new object[] { true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9666), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9708),
+                            ResourceStrings.CommercialReportStrings.Get(9666), ResourceStrings.CommercialReportStrings.Get(9708),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -377,7 +377,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.PayanForoshKhadamat:
                         pr = new object[] { true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9666), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9802),
+                            ResourceStrings.CommercialReportStrings.Get(9666), ResourceStrings.CommercialReportStrings.Get(9802),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -388,7 +388,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.PayanMarjooEStad:
                         pr = new object[] { true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9900), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9942),
+                            ResourceStrings.CommercialReportStrings.Get(9900), ResourceStrings.CommercialReportStrings.Get(9942),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -399,7 +399,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.PayanKharideKhadamat:
                         pr = new object[] { true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9900), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(10084),
+                            ResourceStrings.CommercialReportStrings.Get(9900), ResourceStrings.CommercialReportStrings.Get(10084),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -413,7 +413,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.PayanBargashtAz_Kharid:
                         pr = new object[] { true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(10210), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(10254),
+                            ResourceStrings.CommercialReportStrings.Get(10210), ResourceStrings.CommercialReportStrings.Get(10254),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -424,7 +424,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.PayanBazargashtKharideKhadamat:
                         pr = new object[] { true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(10210), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(10414),
+                            ResourceStrings.CommercialReportStrings.Get(10210), ResourceStrings.CommercialReportStrings.Get(10414),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -435,7 +435,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.PayaneSanadEbtedayeDore:
                         pr = new object[] { true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(10570), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(10638),
+                            ResourceStrings.CommercialReportStrings.Get(10570), ResourceStrings.CommercialReportStrings.Get(10638),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -446,7 +446,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.PayanChekMasref:
                         pr = new object[] { true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9666), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(10726),
+                            ResourceStrings.CommercialReportStrings.Get(9666), ResourceStrings.CommercialReportStrings.Get(10726),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {
@@ -457,7 +457,7 @@ namespace ALSARIA.CommercialReport
                     case NoeRadifPersonCard.PayanChekVarizi:
                         pr = new object[] { true, hesabRadifOrDisplayCode };
                         frm2 = (frmBaseNew)asm.LoadHIFormWithAssembly(
-                            xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(9666), xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(10876),
+                            ResourceStrings.CommercialReportStrings.Get(9666), ResourceStrings.CommercialReportStrings.Get(10876),
                             pr);
                         if (frm2 != null && (frm2.ShowDialog() == DialogResult.OK || frm2.Changed))
                         {

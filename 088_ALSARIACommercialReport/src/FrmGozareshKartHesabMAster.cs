@@ -119,7 +119,7 @@ namespace ALSARIA.CommercialReport
 
         public FrmGozareshKartHesabMaster(string tag)
         {
-            WBLuhokXMOno3x4AEv.cmYMjwRV0K6Ngs7IdN.sEYTRkduEbOnh();
+            ResourceStrings.CommercialReportStrings.Start();
             InitializeComponent();
 
             #region Form Startup
@@ -129,31 +129,31 @@ namespace ALSARIA.CommercialReport
             // unchecked. A null tag also leaves them all unchecked.
             if (Types.IsNotNull(tag))
             {
-                if (tag == xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(12950))
+                if (tag == ResourceStrings.CommercialReportStrings.Get(12950))
                 {
                     rdbType1.Checked = true;
                 }
-                else if (tag == xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(3030))
+                else if (tag == ResourceStrings.CommercialReportStrings.Get(3030))
                 {
                     rdbType2.Checked = true;
                 }
-                else if (tag == xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(1402))
+                else if (tag == ResourceStrings.CommercialReportStrings.Get(1402))
                 {
                     rdbType3.Checked = true;
                 }
-                else if (tag == xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(1360))
+                else if (tag == ResourceStrings.CommercialReportStrings.Get(1360))
                 {
                     rdbType4.Checked = true;
                 }
-                else if (tag == xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(5668))
+                else if (tag == ResourceStrings.CommercialReportStrings.Get(5668))
                 {
                     rdbType5.Checked = true;
                 }
-                else if (tag == xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(5602))
+                else if (tag == ResourceStrings.CommercialReportStrings.Get(5602))
                 {
                     rdbType6.Checked = true;
                 }
-                else if (tag == xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(12956) || tag == xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(12962))
+                else if (tag == ResourceStrings.CommercialReportStrings.Get(12956) || tag == ResourceStrings.CommercialReportStrings.Get(12962))
                 {
                 }
                 else
@@ -183,13 +183,13 @@ namespace ALSARIA.CommercialReport
 
             {
                 new ToolbarButton { Type = ButtonType.Help, Click = Help, DisplayStyle = ButtonDisplayStyle.Image },
-                new ToolbarButton { Type = ButtonType.Recall, Shortcut = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(250), Click = BtnRefresh_Click },
-                new ToolbarButton { Type = ButtonType.Options, Shortcut = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(12968), Click = BtnOption_Click },
-                new ToolbarButton { Type = ButtonType.Search, Shortcut = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(258), Click = BtnSettingSearch_Click },
+                new ToolbarButton { Type = ButtonType.Recall, Shortcut = ResourceStrings.CommercialReportStrings.Get(250), Click = BtnRefresh_Click },
+                new ToolbarButton { Type = ButtonType.Options, Shortcut = ResourceStrings.CommercialReportStrings.Get(12968), Click = BtnOption_Click },
+                new ToolbarButton { Type = ButtonType.Search, Shortcut = ResourceStrings.CommercialReportStrings.Get(258), Click = BtnSettingSearch_Click },
                 new ToolbarButton { Type = ButtonType.Disable, Click = Btn_CancelFilter_Click },
                 new ToolbarButton { Type = ButtonType.Report, Click = Btn_Report_Click },
-                new ToolbarButton { Type = ButtonType.Exit, Shortcut = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(274), Click = Btn_Exit_Click }
-            }, true, xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(12976));
+                new ToolbarButton { Type = ButtonType.Exit, Shortcut = ResourceStrings.CommercialReportStrings.Get(274), Click = Btn_Exit_Click }
+            }, true, ResourceStrings.CommercialReportStrings.Get(12976));
 
 
 
@@ -212,73 +212,73 @@ namespace ALSARIA.CommercialReport
 
                     new IntializeGrid
                     {
-                        NameEnglishCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(6818),
-                        NameFarsiCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(6838),
+                        NameEnglishCol = ResourceStrings.CommercialReportStrings.Get(6818),
+                        NameFarsiCol = ResourceStrings.CommercialReportStrings.Get(6838),
                         ColumnType = JanusColumnType.CheckBox,
                         CanEdit = true
                     },
                     new IntializeGrid
                     {
-                        NameEnglishCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(6854),
-                        NameFarsiCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(12984),
+                        NameEnglishCol = ResourceStrings.CommercialReportStrings.Get(6854),
+                        NameFarsiCol = ResourceStrings.CommercialReportStrings.Get(12984),
                         SumCol = false
                     },
                     new IntializeGrid
                     {
-                        NameEnglishCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(12996),
-                        NameFarsiCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(13018),
+                        NameEnglishCol = ResourceStrings.CommercialReportStrings.Get(12996),
+                        NameFarsiCol = ResourceStrings.CommercialReportStrings.Get(13018),
                         SumCol = false
                     },
                     new IntializeGrid
                     {
-                        NameEnglishCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(13036),
-                        NameFarsiCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(13048),
+                        NameEnglishCol = ResourceStrings.CommercialReportStrings.Get(13036),
+                        NameFarsiCol = ResourceStrings.CommercialReportStrings.Get(13048),
                         SumCol = false
                     },
                     new IntializeGrid
                     {
-                        NameEnglishCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(13058),
-                        NameFarsiCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(13070),
+                        NameEnglishCol = ResourceStrings.CommercialReportStrings.Get(13058),
+                        NameFarsiCol = ResourceStrings.CommercialReportStrings.Get(13070),
                         SumCol = false
                     },
                     new IntializeGrid
                     {
-                        NameEnglishCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(13090),
-                        NameFarsiCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(13124),
+                        NameEnglishCol = ResourceStrings.CommercialReportStrings.Get(13090),
+                        NameFarsiCol = ResourceStrings.CommercialReportStrings.Get(13124),
                         SumCol = true
                     },
                     new IntializeGrid
                     {
-                        NameEnglishCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(13150),
-                        NameFarsiCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(13186),
+                        NameEnglishCol = ResourceStrings.CommercialReportStrings.Get(13150),
+                        NameFarsiCol = ResourceStrings.CommercialReportStrings.Get(13186),
                         SumCol = true
                     },
                     new IntializeGrid
                     {
-                        NameEnglishCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7132),
-                        NameFarsiCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7150),
-                        ColumnFormat = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7168)
+                        NameEnglishCol = ResourceStrings.CommercialReportStrings.Get(7132),
+                        NameFarsiCol = ResourceStrings.CommercialReportStrings.Get(7150),
+                        ColumnFormat = ResourceStrings.CommercialReportStrings.Get(7168)
                     },
                     new IntializeGrid
                     {
-                        NameEnglishCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(2498),
-                        NameFarsiCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(2514),
-                        ColumnFormat = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(1104)
+                        NameEnglishCol = ResourceStrings.CommercialReportStrings.Get(2498),
+                        NameFarsiCol = ResourceStrings.CommercialReportStrings.Get(2514),
+                        ColumnFormat = ResourceStrings.CommercialReportStrings.Get(1104)
                     },
                     new IntializeGrid
                     {
-                        NameEnglishCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(4100),
-                        NameFarsiCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(4116)
+                        NameEnglishCol = ResourceStrings.CommercialReportStrings.Get(4100),
+                        NameFarsiCol = ResourceStrings.CommercialReportStrings.Get(4116)
                     },
                     new IntializeGrid
                     {
-                        NameEnglishCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(13216),
-                        NameFarsiCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(13260)
+                        NameEnglishCol = ResourceStrings.CommercialReportStrings.Get(13216),
+                        NameFarsiCol = ResourceStrings.CommercialReportStrings.Get(13260)
                     },
                     new IntializeGrid
                     {
-                        NameEnglishCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(3678),
-                        NameFarsiCol = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(13288)
+                        NameEnglishCol = ResourceStrings.CommercialReportStrings.Get(3678),
+                        NameFarsiCol = ResourceStrings.CommercialReportStrings.Get(13288)
                     },
                     #endregion
                 };
@@ -341,23 +341,23 @@ namespace ALSARIA.CommercialReport
 
             // A cell's FormatStyle can be null. It is created first so that setting ForeColor
             // below does not throw.
-            if (e.Row.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(4100)].FormatStyle == null)
-                e.Row.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(4100)].FormatStyle = new GridEXFormatStyle();
+            if (e.Row.Cells[ResourceStrings.CommercialReportStrings.Get(4100)].FormatStyle == null)
+                e.Row.Cells[ResourceStrings.CommercialReportStrings.Get(4100)].FormatStyle = new GridEXFormatStyle();
 
-            if (e.Row.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(2498)].FormatStyle == null)
-                e.Row.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(2498)].FormatStyle = new GridEXFormatStyle();
+            if (e.Row.Cells[ResourceStrings.CommercialReportStrings.Get(2498)].FormatStyle == null)
+                e.Row.Cells[ResourceStrings.CommercialReportStrings.Get(2498)].FormatStyle = new GridEXFormatStyle();
 
-            if (e.Row.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7132)].FormatStyle == null)
-                e.Row.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7132)].FormatStyle = new GridEXFormatStyle();
+            if (e.Row.Cells[ResourceStrings.CommercialReportStrings.Get(7132)].FormatStyle == null)
+                e.Row.Cells[ResourceStrings.CommercialReportStrings.Get(7132)].FormatStyle = new GridEXFormatStyle();
 
             var model = (GardeshHesabMasterView)e.Row.DataRow;
 
             // Both prefix tests run independently. If Mahiat matched both prefixes, the later
             // green assignment would win. Rows matching neither prefix keep their existing colour.
-            if (model.Mahiat.StartsWith(xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7334)))
-                e.Row.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(4100)].FormatStyle.ForeColor = e.Row.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(2498)].FormatStyle.ForeColor = e.Row.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7132)].FormatStyle.ForeColor = Color.Red;
-            if (model.Mahiat.StartsWith(xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7342)))
-                e.Row.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(4100)].FormatStyle.ForeColor = e.Row.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(2498)].FormatStyle.ForeColor = e.Row.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7132)].FormatStyle.ForeColor = Color.Green;
+            if (model.Mahiat.StartsWith(ResourceStrings.CommercialReportStrings.Get(7334)))
+                e.Row.Cells[ResourceStrings.CommercialReportStrings.Get(4100)].FormatStyle.ForeColor = e.Row.Cells[ResourceStrings.CommercialReportStrings.Get(2498)].FormatStyle.ForeColor = e.Row.Cells[ResourceStrings.CommercialReportStrings.Get(7132)].FormatStyle.ForeColor = Color.Red;
+            if (model.Mahiat.StartsWith(ResourceStrings.CommercialReportStrings.Get(7342)))
+                e.Row.Cells[ResourceStrings.CommercialReportStrings.Get(4100)].FormatStyle.ForeColor = e.Row.Cells[ResourceStrings.CommercialReportStrings.Get(2498)].FormatStyle.ForeColor = e.Row.Cells[ResourceStrings.CommercialReportStrings.Get(7132)].FormatStyle.ForeColor = Color.Green;
         }
 
         private void DG_FilterApplied(object sender, EventArgs e)
@@ -375,52 +375,52 @@ namespace ALSARIA.CommercialReport
             // When the grid has no total row, nothing is updated.
             if (gridExRow == null)
                 return;
-            decimal bedeh = Types.ToDecimal(gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(13090)].Value.ToString());
-            decimal bestankar = Types.ToDecimal(gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(13150)].Value.ToString());
+            decimal bedeh = Types.ToDecimal(gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(13090)].Value.ToString());
+            decimal bestankar = Types.ToDecimal(gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(13150)].Value.ToString());
             // The balance is debit minus credit. For example, debit 1,500 and credit 2,000 give
             // -500.
             decimal result = bedeh - bestankar;
             // The magnitude column shows the absolute value, so -500 appears as 500. The sign is
             // carried by the label text and colour set below.
-            gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(2498)].Text = Types.ToString(Math.Abs(result), true);
+            gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(2498)].Text = Types.ToString(Math.Abs(result), true);
             // This column keeps the signed result, so -500 stays -500, formatted with the same
             // format string as its column definition.
-            gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7132)].Text = result.ToString(xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7168));
+            gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(7132)].Text = result.ToString(ResourceStrings.CommercialReportStrings.Get(7168));
             // The total row's cells may have no style yet. Each one is created before alignment
             // and colour are assigned.
-            if (gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(4100)].FormatStyle == null)
-                gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(4100)].FormatStyle = new GridEXFormatStyle();
-            if (gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(2498)].FormatStyle == null)
-                gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(2498)].FormatStyle = new GridEXFormatStyle();
-            if (gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7132)].FormatStyle == null)
-                gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7132)].FormatStyle = new GridEXFormatStyle();
+            if (gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(4100)].FormatStyle == null)
+                gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(4100)].FormatStyle = new GridEXFormatStyle();
+            if (gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(2498)].FormatStyle == null)
+                gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(2498)].FormatStyle = new GridEXFormatStyle();
+            if (gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(7132)].FormatStyle == null)
+                gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(7132)].FormatStyle = new GridEXFormatStyle();
 
-            gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(4100)].FormatStyle.TextAlignment = TextAlignment.Center;
+            gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(4100)].FormatStyle.TextAlignment = TextAlignment.Center;
 
             // A negative result means credit exceeds debit. The label and both balance cells turn
             // green.
             if (result < 0)
             {
-                gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(4100)].Text = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7280);
-                gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(4100)].FormatStyle.ForeColor = Color.Green;
-                gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(2498)].FormatStyle.ForeColor = Color.Green;
-                gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7132)].FormatStyle.ForeColor = Color.Green;
+                gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(4100)].Text = ResourceStrings.CommercialReportStrings.Get(7280);
+                gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(4100)].FormatStyle.ForeColor = Color.Green;
+                gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(2498)].FormatStyle.ForeColor = Color.Green;
+                gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(7132)].FormatStyle.ForeColor = Color.Green;
 
             }
             else if (result > 0)
             {
-                gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(4100)].Text = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7300);
-                gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(4100)].FormatStyle.ForeColor = Color.Red;
-                gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(2498)].FormatStyle.ForeColor = Color.Red;
-                gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7132)].FormatStyle.ForeColor = Color.Red;
+                gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(4100)].Text = ResourceStrings.CommercialReportStrings.Get(7300);
+                gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(4100)].FormatStyle.ForeColor = Color.Red;
+                gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(2498)].FormatStyle.ForeColor = Color.Red;
+                gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(7132)].FormatStyle.ForeColor = Color.Red;
 
             }
             else
             {
-                gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(4100)].Text = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7316);
-                gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(4100)].FormatStyle.ForeColor = Color.Black;
-                gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(2498)].FormatStyle.ForeColor = Color.Black;
-                gridExRow.Cells[xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(7132)].FormatStyle.ForeColor = Color.Black;
+                gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(4100)].Text = ResourceStrings.CommercialReportStrings.Get(7316);
+                gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(4100)].FormatStyle.ForeColor = Color.Black;
+                gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(2498)].FormatStyle.ForeColor = Color.Black;
+                gridExRow.Cells[ResourceStrings.CommercialReportStrings.Get(7132)].FormatStyle.ForeColor = Color.Black;
             }
         }
 
@@ -435,7 +435,7 @@ namespace ALSARIA.CommercialReport
         private void SettingFormStartup()
         {
             string title = string.Empty;
-            title = xA0HbZcnMxRZVJl2oB.yJf2g3gX0IZhMomEhv.Q0HmGHEvGW(13306);
+            title = ResourceStrings.CommercialReportStrings.Get(13306);
             if (rdbType1.Checked)
                 title += rdbType1.Text;
             else if (rdbType2.Checked)

@@ -1,5 +1,5 @@
 using Microsoft.EntityFrameworkCore;
-using MwO9GTcabgMnB5v773;
+using ResourceStrings;
 
 namespace ALSARIA.Trade.Partner.OperationFolder
 {
@@ -43,10 +43,10 @@ namespace ALSARIA.Trade.Partner.OperationFolder
             // 
             ucToolbarBase1.Changed = false;
             ucToolbarBase1.Dock = System.Windows.Forms.DockStyle.Top;
-            ucToolbarBase1.Font = new System.Drawing.Font(WqNAWOGO0rxGWdBWPD.Qumjsdviql(478), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            ucToolbarBase1.Font = new System.Drawing.Font(PartnerStrings.Get(478), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             ucToolbarBase1.Location = new System.Drawing.Point(0, 0);
             ucToolbarBase1.Margin = new System.Windows.Forms.Padding(0);
-            ucToolbarBase1.Name = WqNAWOGO0rxGWdBWPD.Qumjsdviql(494);
+            ucToolbarBase1.Name = PartnerStrings.Get(494);
             ucToolbarBase1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             ucToolbarBase1.Size = new System.Drawing.Size(784, 34);
             ucToolbarBase1.TabIndex = 22;
@@ -62,7 +62,7 @@ namespace ALSARIA.Trade.Partner.OperationFolder
             tableLayoutPanel8.Controls.Add(ucComboAccOrganizationField3, 0, 1);
             tableLayoutPanel8.Dock = System.Windows.Forms.DockStyle.Fill;
             tableLayoutPanel8.Location = new System.Drawing.Point(0, 34);
-            tableLayoutPanel8.Name = WqNAWOGO0rxGWdBWPD.Qumjsdviql(504);
+            tableLayoutPanel8.Name = PartnerStrings.Get(504);
             tableLayoutPanel8.RowCount = 3;
             tableLayoutPanel8.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
             tableLayoutPanel8.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
@@ -79,10 +79,10 @@ namespace ALSARIA.Trade.Partner.OperationFolder
             tableLayoutPanel8.SetColumnSpan(ucGridJanusWithChecked1, 2);
             ucGridJanusWithChecked1.DataSource = null;
             ucGridJanusWithChecked1.Dock = System.Windows.Forms.DockStyle.Fill;
-            ucGridJanusWithChecked1.Font = new System.Drawing.Font(WqNAWOGO0rxGWdBWPD.Qumjsdviql(478), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            ucGridJanusWithChecked1.Font = new System.Drawing.Font(PartnerStrings.Get(478), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             ucGridJanusWithChecked1.Location = new System.Drawing.Point(4, 67);
             ucGridJanusWithChecked1.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            ucGridJanusWithChecked1.Name = WqNAWOGO0rxGWdBWPD.Qumjsdviql(576);
+            ucGridJanusWithChecked1.Name = PartnerStrings.Get(576);
             ucGridJanusWithChecked1.NextControlForSendingFocuse = null;
             ucGridJanusWithChecked1.PrintSettings = null;
             ucGridJanusWithChecked1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -103,11 +103,11 @@ namespace ALSARIA.Trade.Partner.OperationFolder
             ucFinance_CycleField3.Changed = false;
             ucFinance_CycleField3.DisplayMember = "";
             ucFinance_CycleField3.Dock = System.Windows.Forms.DockStyle.Fill;
-            ucFinance_CycleField3.Font = new System.Drawing.Font(WqNAWOGO0rxGWdBWPD.Qumjsdviql(478), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            ucFinance_CycleField3.LableText = WqNAWOGO0rxGWdBWPD.Qumjsdviql(584);
+            ucFinance_CycleField3.Font = new System.Drawing.Font(PartnerStrings.Get(478), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            ucFinance_CycleField3.LableText = PartnerStrings.Get(584);
             ucFinance_CycleField3.Location = new System.Drawing.Point(438, 3);
             ucFinance_CycleField3.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            ucFinance_CycleField3.Name = WqNAWOGO0rxGWdBWPD.Qumjsdviql(604);
+            ucFinance_CycleField3.Name = PartnerStrings.Get(604);
             ucFinance_CycleField3.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             ucFinance_CycleField3.SelectedValue = null;
             ucFinance_CycleField3.SelectedYear = null;
@@ -119,11 +119,11 @@ namespace ALSARIA.Trade.Partner.OperationFolder
             ucComboAccOrganizationField3.AddBlankRow = false;
             ucComboAccOrganizationField3.Changed = false;
             ucComboAccOrganizationField3.Dock = System.Windows.Forms.DockStyle.Fill;
-            ucComboAccOrganizationField3.Font = new System.Drawing.Font(WqNAWOGO0rxGWdBWPD.Qumjsdviql(478), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            ucComboAccOrganizationField3.LableText = WqNAWOGO0rxGWdBWPD.Qumjsdviql(616);
+            ucComboAccOrganizationField3.Font = new System.Drawing.Font(PartnerStrings.Get(478), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            ucComboAccOrganizationField3.LableText = PartnerStrings.Get(616);
             ucComboAccOrganizationField3.Location = new System.Drawing.Point(438, 35);
             ucComboAccOrganizationField3.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            ucComboAccOrganizationField3.Name = WqNAWOGO0rxGWdBWPD.Qumjsdviql(638);
+            ucComboAccOrganizationField3.Name = PartnerStrings.Get(638);
             ucComboAccOrganizationField3.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             ucComboAccOrganizationField3.SelectedOrganization = null;
             ucComboAccOrganizationField3.SelectedValue = null;
@@ -138,8 +138,8 @@ namespace ALSARIA.Trade.Partner.OperationFolder
             Controls.Add(tableLayoutPanel8);
             Controls.Add(ucToolbarBase1);
             MinimumSize = new System.Drawing.Size(400, 400);
-            Name = WqNAWOGO0rxGWdBWPD.Qumjsdviql(1894);
-            Text = WqNAWOGO0rxGWdBWPD.Qumjsdviql(1926);
+            Name = PartnerStrings.Get(1894);
+            Text = PartnerStrings.Get(1926);
             Load += frmPartnerList_Load;
             KeyDown += frmPartnerList_KeyDown;
             tableLayoutPanel8.ResumeLayout(false);

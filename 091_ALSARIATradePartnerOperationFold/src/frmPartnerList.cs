@@ -7,7 +7,7 @@ using ALSARIA.Entity;
 using ALSARIA.EntityView;
 using DataGridViewTextBoxColumn = System.Windows.Forms.DataGridViewTextBoxColumn;
 using Form = System.Windows.Forms.Form;
-using MwO9GTcabgMnB5v773;
+using ResourceStrings;
 using System.Data;
 using System.Linq;
 using DataGridViewComboBoxColumn = System.Windows.Forms.DataGridViewComboBoxColumn;
@@ -45,23 +45,23 @@ namespace ALSARIA.Trade.Partner.OperationFolder
             ucToolbarBase1.Init(listToolbarButton, true, "");
 
             List<IntializeGrid> listGrid = new List<IntializeGrid>();
-            listGrid.Add(new IntializeGrid { NameEnglishCol = WqNAWOGO0rxGWdBWPD.Qumjsdviql(1634), NameFarsiCol = WqNAWOGO0rxGWdBWPD.Qumjsdviql(1650) });
-            listGrid.Add(new IntializeGrid { NameEnglishCol = WqNAWOGO0rxGWdBWPD.Qumjsdviql(1666), NameFarsiCol = WqNAWOGO0rxGWdBWPD.Qumjsdviql(1678) });
-            listGrid.Add(new IntializeGrid { NameEnglishCol = WqNAWOGO0rxGWdBWPD.Qumjsdviql(36), NameFarsiCol = WqNAWOGO0rxGWdBWPD.Qumjsdviql(56) });
-            listGrid.Add(new IntializeGrid { NameEnglishCol = WqNAWOGO0rxGWdBWPD.Qumjsdviql(74), NameFarsiCol = WqNAWOGO0rxGWdBWPD.Qumjsdviql(96) });
+            listGrid.Add(new IntializeGrid { NameEnglishCol = PartnerStrings.Get(1634), NameFarsiCol = PartnerStrings.Get(1650) });
+            listGrid.Add(new IntializeGrid { NameEnglishCol = PartnerStrings.Get(1666), NameFarsiCol = PartnerStrings.Get(1678) });
+            listGrid.Add(new IntializeGrid { NameEnglishCol = PartnerStrings.Get(36), NameFarsiCol = PartnerStrings.Get(56) });
+            listGrid.Add(new IntializeGrid { NameEnglishCol = PartnerStrings.Get(74), NameFarsiCol = PartnerStrings.Get(96) });
             // The column set depends on Config, which the constructor loads once. In percent mode
             // the amount columns are left out and a percent total column is added. A config change
             // only appears when the form is opened again.
             if (!Config.IsPercent)
-                listGrid.Add(new IntializeGrid { NameEnglishCol = WqNAWOGO0rxGWdBWPD.Qumjsdviql(120), NameFarsiCol = WqNAWOGO0rxGWdBWPD.Qumjsdviql(140), SumCol = true });
+                listGrid.Add(new IntializeGrid { NameEnglishCol = PartnerStrings.Get(120), NameFarsiCol = PartnerStrings.Get(140), SumCol = true });
             // The caption of this column switches with the percent mode, but its data field and
             // format stay the same in both modes.
-            listGrid.Add(new IntializeGrid { NameEnglishCol = WqNAWOGO0rxGWdBWPD.Qumjsdviql(1686), NameFarsiCol = Config.IsPercent ? WqNAWOGO0rxGWdBWPD.Qumjsdviql(766) : WqNAWOGO0rxGWdBWPD.Qumjsdviql(782), ColumnFormat = WqNAWOGO0rxGWdBWPD.Qumjsdviql(1700) });
+            listGrid.Add(new IntializeGrid { NameEnglishCol = PartnerStrings.Get(1686), NameFarsiCol = Config.IsPercent ? PartnerStrings.Get(766) : PartnerStrings.Get(782), ColumnFormat = PartnerStrings.Get(1700) });
             if (!Config.IsPercent)
-                listGrid.Add(new IntializeGrid { NameEnglishCol = WqNAWOGO0rxGWdBWPD.Qumjsdviql(1722), NameFarsiCol = WqNAWOGO0rxGWdBWPD.Qumjsdviql(1742), SumCol = true });
+                listGrid.Add(new IntializeGrid { NameEnglishCol = PartnerStrings.Get(1722), NameFarsiCol = PartnerStrings.Get(1742), SumCol = true });
             if (Config.IsPercent)
-                listGrid.Add(new IntializeGrid { NameEnglishCol = WqNAWOGO0rxGWdBWPD.Qumjsdviql(162), NameFarsiCol = WqNAWOGO0rxGWdBWPD.Qumjsdviql(1760), SumCol = true });
-            listGrid.Add(new IntializeGrid { NameEnglishCol = WqNAWOGO0rxGWdBWPD.Qumjsdviql(1780), NameFarsiCol = WqNAWOGO0rxGWdBWPD.Qumjsdviql(1806) });
+                listGrid.Add(new IntializeGrid { NameEnglishCol = PartnerStrings.Get(162), NameFarsiCol = PartnerStrings.Get(1760), SumCol = true });
+            listGrid.Add(new IntializeGrid { NameEnglishCol = PartnerStrings.Get(1780), NameFarsiCol = PartnerStrings.Get(1806) });
 
             // Every column gets the same fixed width of 100, so the grid width grows with the
             // column count. For example, nine columns take 900 pixels.
@@ -156,7 +156,7 @@ namespace ALSARIA.Trade.Partner.OperationFolder
             {
                 // The record is read in a short-lived context that is disposed before the dialog
                 // opens. The edit form therefore gets a detached entity.
-                f.MyObject = bll.GetByID(ucGridJanusWithChecked1.GetCurrentCode(WqNAWOGO0rxGWdBWPD.Qumjsdviql(1824)).ToInt(), db);
+                f.MyObject = bll.GetByID(ucGridJanusWithChecked1.GetCurrentCode(PartnerStrings.Get(1824)).ToInt(), db);
 
             }
             if (f.ShowDialog() == DialogResult.OK)
@@ -169,7 +169,7 @@ namespace ALSARIA.Trade.Partner.OperationFolder
         {
             if (ucGridJanusWithChecked1.CurrentRow() == null) return;
 
-            if (YesNoMessage.ShowMessage(WqNAWOGO0rxGWdBWPD.Qumjsdviql(1832)) == DialogResult.Yes)
+            if (YesNoMessage.ShowMessage(PartnerStrings.Get(1832)) == DialogResult.Yes)
             {
                 PartnerBll bll = new PartnerBll(CurrentUser);
                 using (HesabdariDBDataContext db = GetDb())
@@ -180,7 +180,7 @@ namespace ALSARIA.Trade.Partner.OperationFolder
                     IDbContextTransaction transaction = db.Database.BeginTransaction();
                     try
                     {
-                        if (bll.Delete(ucGridJanusWithChecked1.GetCurrentCode(WqNAWOGO0rxGWdBWPD.Qumjsdviql(1824)).ToInt(), db))
+                        if (bll.Delete(ucGridJanusWithChecked1.GetCurrentCode(PartnerStrings.Get(1824)).ToInt(), db))
                         {
                             transaction.Commit();
                             // The grid is refreshed only after the commit, so it never shows a row
@@ -252,8 +252,8 @@ namespace ALSARIA.Trade.Partner.OperationFolder
             // The ID and code of the current row are handed back to the caller through the OK
             // dialog result.
             if (ucGridJanusWithChecked1.CurrentRow() == null) return;
-            CurrentID = ucGridJanusWithChecked1.GetCurrentCode(WqNAWOGO0rxGWdBWPD.Qumjsdviql(1824)).ToInt();
-            CurrentCode = ucGridJanusWithChecked1.GetCurrentCode(WqNAWOGO0rxGWdBWPD.Qumjsdviql(1666)).ToString();
+            CurrentID = ucGridJanusWithChecked1.GetCurrentCode(PartnerStrings.Get(1824)).ToInt();
+            CurrentCode = ucGridJanusWithChecked1.GetCurrentCode(PartnerStrings.Get(1666)).ToString();
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -265,7 +265,7 @@ namespace ALSARIA.Trade.Partner.OperationFolder
             PartnerBll bll = new PartnerBll(CurrentUser);
             using (HesabdariDBDataContext db = GetDb())
             {
-                ALSARIA.Entity.Partner obj = bll.GetByID(ucGridJanusWithChecked1.GetCurrentCode(WqNAWOGO0rxGWdBWPD.Qumjsdviql(1824)).ToInt(), db);
+                ALSARIA.Entity.Partner obj = bll.GetByID(ucGridJanusWithChecked1.GetCurrentCode(PartnerStrings.Get(1824)).ToInt(), db);
                 // Clearing both ID and Code makes the dialog treat the copied partner as a new
                 // record instead of overwriting the source.
                 obj.ID = obj.Code = 0;

@@ -32,13 +32,13 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
         /// </summary>
         public FrmEmalDastmozdView(bool forSearch)
         {
-            Y2xhTx1qV1q0jJ9a1U.J7PiouTZeAkHl1u5JE.StGoD04xB00cr();
+            ResourceStrings.IndustrialAccountingStrings.Start();
             InitializeComponent();
             System.Collections.Generic.List<ALSARIA.UserControls.ToolbarButton> buttons = new System.Collections.Generic.List<ALSARIA.UserControls.ToolbarButton>();
-            buttons.Add(new ALSARIA.UserControls.ToolbarButton() { Type = ALSARIA.UserControls.ButtonType.Add, Click = new System.Action<object, System.EventArgs>(Add_Click), Shortcut = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(3102) });
-            buttons.Add(new ALSARIA.UserControls.ToolbarButton() { Type = ALSARIA.UserControls.ButtonType.Edit, Click = new System.Action<object, System.EventArgs>(Edit_Click), Shortcut = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(13108) });
-            buttons.Add(new ALSARIA.UserControls.ToolbarButton() { Type = ALSARIA.UserControls.ButtonType.Delete, Click = new System.Action<object, System.EventArgs>(Delete_Click), Shortcut = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(13116) });
-            buttons.Add(new ALSARIA.UserControls.ToolbarButton() { Type = ALSARIA.UserControls.ButtonType.Refresh, Click = new System.Action<object, System.EventArgs>(Refresh_Click), Shortcut = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(868) });
+            buttons.Add(new ALSARIA.UserControls.ToolbarButton() { Type = ALSARIA.UserControls.ButtonType.Add, Click = new System.Action<object, System.EventArgs>(Add_Click), Shortcut = ResourceStrings.IndustrialAccountingStrings.Get(3102) });
+            buttons.Add(new ALSARIA.UserControls.ToolbarButton() { Type = ALSARIA.UserControls.ButtonType.Edit, Click = new System.Action<object, System.EventArgs>(Edit_Click), Shortcut = ResourceStrings.IndustrialAccountingStrings.Get(13108) });
+            buttons.Add(new ALSARIA.UserControls.ToolbarButton() { Type = ALSARIA.UserControls.ButtonType.Delete, Click = new System.Action<object, System.EventArgs>(Delete_Click), Shortcut = ResourceStrings.IndustrialAccountingStrings.Get(13116) });
+            buttons.Add(new ALSARIA.UserControls.ToolbarButton() { Type = ALSARIA.UserControls.ButtonType.Refresh, Click = new System.Action<object, System.EventArgs>(Refresh_Click), Shortcut = ResourceStrings.IndustrialAccountingStrings.Get(868) });
             buttons.Add(new ALSARIA.UserControls.ToolbarButton() { Type = ALSARIA.UserControls.ButtonType.Select, Click = new System.Action<object, System.EventArgs>(Select_Click) });
             // The toolbar is built from this list, so Edit always has a button. CheckMahdoodiat
             // only governs Add, Delete and Refresh.
@@ -49,18 +49,18 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
             // with ForSearch.
             this.ucToolbar.Button(ALSARIA.UserControls.ButtonType.Select).Enabled = this.ucToolbar.Button(ALSARIA.UserControls.ButtonType.Select).Visible = forSearch;
             System.Collections.Generic.List<ALSARIA.EntityView.IntializeGrid> columns = new System.Collections.Generic.List<ALSARIA.EntityView.IntializeGrid>();
-            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(13126), NameFarsiCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(3008), SumCol = false });
-            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1468), NameFarsiCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1484), SumCol = false });
-            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(19512), NameFarsiCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(19534), SumCol = false });
-            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1786), NameFarsiCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1806), SumCol = false });
-            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1822), NameFarsiCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1844), SumCol = false });
-            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(5246), NameFarsiCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1518), SumCol = false });
-            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(19544), NameFarsiCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1556), SumCol = false });
-            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1862), NameFarsiCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1722), SumCol = true });
-            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1736), NameFarsiCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1754), ColumnFormat = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(11306) });
-            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1876), NameFarsiCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1776), SumCol = true });
-            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(13148), NameFarsiCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1144), SumCol = false });
-            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(13168), NameFarsiCol = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(13190), SumCol = false });
+            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = ResourceStrings.IndustrialAccountingStrings.Get(13126), NameFarsiCol = ResourceStrings.IndustrialAccountingStrings.Get(3008), SumCol = false });
+            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = ResourceStrings.IndustrialAccountingStrings.Get(1468), NameFarsiCol = ResourceStrings.IndustrialAccountingStrings.Get(1484), SumCol = false });
+            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = ResourceStrings.IndustrialAccountingStrings.Get(19512), NameFarsiCol = ResourceStrings.IndustrialAccountingStrings.Get(19534), SumCol = false });
+            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = ResourceStrings.IndustrialAccountingStrings.Get(1786), NameFarsiCol = ResourceStrings.IndustrialAccountingStrings.Get(1806), SumCol = false });
+            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = ResourceStrings.IndustrialAccountingStrings.Get(1822), NameFarsiCol = ResourceStrings.IndustrialAccountingStrings.Get(1844), SumCol = false });
+            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = ResourceStrings.IndustrialAccountingStrings.Get(5246), NameFarsiCol = ResourceStrings.IndustrialAccountingStrings.Get(1518), SumCol = false });
+            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = ResourceStrings.IndustrialAccountingStrings.Get(19544), NameFarsiCol = ResourceStrings.IndustrialAccountingStrings.Get(1556), SumCol = false });
+            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = ResourceStrings.IndustrialAccountingStrings.Get(1862), NameFarsiCol = ResourceStrings.IndustrialAccountingStrings.Get(1722), SumCol = true });
+            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = ResourceStrings.IndustrialAccountingStrings.Get(1736), NameFarsiCol = ResourceStrings.IndustrialAccountingStrings.Get(1754), ColumnFormat = ResourceStrings.IndustrialAccountingStrings.Get(11306) });
+            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = ResourceStrings.IndustrialAccountingStrings.Get(1876), NameFarsiCol = ResourceStrings.IndustrialAccountingStrings.Get(1776), SumCol = true });
+            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = ResourceStrings.IndustrialAccountingStrings.Get(13148), NameFarsiCol = ResourceStrings.IndustrialAccountingStrings.Get(1144), SumCol = false });
+            columns.Add(new ALSARIA.EntityView.IntializeGrid() { NameEnglishCol = ResourceStrings.IndustrialAccountingStrings.Get(13168), NameFarsiCol = ResourceStrings.IndustrialAccountingStrings.Get(13190), SumCol = false });
             // Every column gets the same width of 100, replacing any width set per column above.
             foreach (ALSARIA.EntityView.IntializeGrid column in columns)
             {
@@ -117,11 +117,11 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
             ALSARIA.EntityView.MahdoodiatNameIsAllowedView mahdoodiat = null;
             // Entries are matched by exact, case-sensitive name. If a name is absent the button
             // stays off rather than failing.
-            mahdoodiat = mahdoodiatList.FirstOrDefault(a => a.Name.Equals(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(20048)));
+            mahdoodiat = mahdoodiatList.FirstOrDefault(a => a.Name.Equals(ResourceStrings.IndustrialAccountingStrings.Get(20048)));
             this.ucToolbar.Button(ALSARIA.UserControls.ButtonType.Add).Enabled = this.ucToolbar.Button(ALSARIA.UserControls.ButtonType.Add).Visible = mahdoodiat != null && mahdoodiat.IsAllowed;
-            mahdoodiat = mahdoodiatList.FirstOrDefault(a => a.Name.Equals(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(21186)));
+            mahdoodiat = mahdoodiatList.FirstOrDefault(a => a.Name.Equals(ResourceStrings.IndustrialAccountingStrings.Get(21186)));
             this.ucToolbar.Button(ALSARIA.UserControls.ButtonType.Delete).Enabled = this.ucToolbar.Button(ALSARIA.UserControls.ButtonType.Delete).Visible = mahdoodiat != null && mahdoodiat.IsAllowed;
-            mahdoodiat = mahdoodiatList.FirstOrDefault(a => a.Name.Equals(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(21264)));
+            mahdoodiat = mahdoodiatList.FirstOrDefault(a => a.Name.Equals(ResourceStrings.IndustrialAccountingStrings.Get(21264)));
             this.ucToolbar.Button(ALSARIA.UserControls.ButtonType.Refresh).Enabled = this.ucToolbar.Button(ALSARIA.UserControls.ButtonType.Refresh).Visible = mahdoodiat != null && mahdoodiat.IsAllowed;
         }
 
@@ -152,7 +152,7 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
                 // opens. The edit form receives a detached object.
                 using (ALSARIA.Entity.HesabdariDBDataContext db = GetDb())
                 {
-                    frm.MyObject = new ALSARIA.IndustrialAccounting_BLL.EmalDastmozdBll(ALSARIA.Static.UserStatic.CurrentUser).GetByID(ALSARIA.Utility.Types.ToInt(this.ucGrid.GetCurrentCode(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1136))), db);
+                    frm.MyObject = new ALSARIA.IndustrialAccounting_BLL.EmalDastmozdBll(ALSARIA.Static.UserStatic.CurrentUser).GetByID(ALSARIA.Utility.Types.ToInt(this.ucGrid.GetCurrentCode(ResourceStrings.IndustrialAccountingStrings.Get(1136))), db);
                 }
                 if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
@@ -184,7 +184,7 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
                 return;
             }
             // Anything other than an explicit Yes cancels the delete.
-            if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1396), string.Empty, WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1458)) != System.Windows.Forms.DialogResult.Yes)
+            if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage(ResourceStrings.IndustrialAccountingStrings.Get(1396), string.Empty, ResourceStrings.IndustrialAccountingStrings.Get(1458)) != System.Windows.Forms.DialogResult.Yes)
             {
                 return;
             }
@@ -197,7 +197,7 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
                 bool committed = false;
                 try
                 {
-                    if (bll.Delete(ALSARIA.Utility.Types.ToInt(this.ucGrid.GetCurrentCode(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1136))), db))
+                    if (bll.Delete(ALSARIA.Utility.Types.ToInt(this.ucGrid.GetCurrentCode(ResourceStrings.IndustrialAccountingStrings.Get(1136))), db))
                     {
                         transaction.Commit();
                         committed = true;
@@ -291,8 +291,8 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
         /// </summary>
         private void Select_Click(object sender, System.EventArgs e)
         {
-            this.CurrentCode = (this.ucGrid.CurrentRow() != null ? this.ucGrid.GetCurrentCode(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1088))?.ToString() : WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(7580));
-            this.CurrentID = this.ucGrid.CurrentRow() != null ? ALSARIA.Utility.Types.ToInt(this.ucGrid.GetCurrentCode(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1136))) : 0;
+            this.CurrentCode = (this.ucGrid.CurrentRow() != null ? this.ucGrid.GetCurrentCode(ResourceStrings.IndustrialAccountingStrings.Get(1088))?.ToString() : ResourceStrings.IndustrialAccountingStrings.Get(7580));
+            this.CurrentID = this.ucGrid.CurrentRow() != null ? ALSARIA.Utility.Types.ToInt(this.ucGrid.GetCurrentCode(ResourceStrings.IndustrialAccountingStrings.Get(1136))) : 0;
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();
         }
@@ -355,10 +355,10 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
             // 
             this.ucToolbar.Changed = false;
             this.ucToolbar.Dock = System.Windows.Forms.DockStyle.Top;
-            this.ucToolbar.Font = new System.Drawing.Font(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(32), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucToolbar.Font = new System.Drawing.Font(ResourceStrings.IndustrialAccountingStrings.Get(32), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.ucToolbar.Location = new System.Drawing.Point(0, 0);
             this.ucToolbar.Margin = new System.Windows.Forms.Padding(0);
-            this.ucToolbar.Name = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(3120);
+            this.ucToolbar.Name = ResourceStrings.IndustrialAccountingStrings.Get(3120);
             this.ucToolbar.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ucToolbar.Size = new System.Drawing.Size(784, 34);
             this.ucToolbar.TabIndex = 43;
@@ -377,7 +377,7 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
             this.tableLayoutPanelMain.Controls.Add(this.tableLayoutPanelSearch, 1, 1);
             this.tableLayoutPanelMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelMain.Location = new System.Drawing.Point(0, 34);
-            this.tableLayoutPanelMain.Name = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(3322);
+            this.tableLayoutPanelMain.Name = ResourceStrings.IndustrialAccountingStrings.Get(3322);
             this.tableLayoutPanelMain.RowCount = 3;
             this.tableLayoutPanelMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
             this.tableLayoutPanelMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
@@ -392,13 +392,13 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
             this.ucFinanceCycle.Changed = false;
             this.ucFinanceCycle.DisplayMember = "";
             this.ucFinanceCycle.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ucFinanceCycle.Font = new System.Drawing.Font(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(32), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.ucFinanceCycle.LableText = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(6786);
+            this.ucFinanceCycle.Font = new System.Drawing.Font(ResourceStrings.IndustrialAccountingStrings.Get(32), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucFinanceCycle.LableText = ResourceStrings.IndustrialAccountingStrings.Get(6786);
             this.ucFinanceCycle.Location = new System.Drawing.Point(538, 3);
             this.ucFinanceCycle.lstColumnsSize = new int[] {
         0};
             this.ucFinanceCycle.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            this.ucFinanceCycle.Name = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(4888);
+            this.ucFinanceCycle.Name = ResourceStrings.IndustrialAccountingStrings.Get(4888);
             this.ucFinanceCycle.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ucFinanceCycle.SelectedValue = null;
             this.ucFinanceCycle.SelectedYear = null;
@@ -410,13 +410,13 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
             this.ucOrganization.AddBlankRow = false;
             this.ucOrganization.Changed = false;
             this.ucOrganization.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ucOrganization.Font = new System.Drawing.Font(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(32), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.ucOrganization.LableText = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(6732);
+            this.ucOrganization.Font = new System.Drawing.Font(ResourceStrings.IndustrialAccountingStrings.Get(32), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucOrganization.LableText = ResourceStrings.IndustrialAccountingStrings.Get(6732);
             this.ucOrganization.Location = new System.Drawing.Point(538, 35);
             this.ucOrganization.lstColumnsSize = new int[] {
         0};
             this.ucOrganization.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            this.ucOrganization.Name = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(4966);
+            this.ucOrganization.Name = ResourceStrings.IndustrialAccountingStrings.Get(4966);
             this.ucOrganization.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ucOrganization.SelectedOrganization = null;
             this.ucOrganization.SelectedValue = null;
@@ -429,10 +429,10 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
             this.tableLayoutPanelMain.SetColumnSpan(this.ucGrid, 4);
             this.ucGrid.DataSource = null;
             this.ucGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ucGrid.Font = new System.Drawing.Font(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(32), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucGrid.Font = new System.Drawing.Font(ResourceStrings.IndustrialAccountingStrings.Get(32), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.ucGrid.Location = new System.Drawing.Point(4, 67);
             this.ucGrid.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            this.ucGrid.Name = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(8114);
+            this.ucGrid.Name = ResourceStrings.IndustrialAccountingStrings.Get(8114);
             this.ucGrid.NextControlForSendingFocuse = null;
             this.ucGrid.PrintSettings = null;
             this.ucGrid.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -461,7 +461,7 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
             this.tableLayoutPanelDate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelDate.Location = new System.Drawing.Point(134, 0);
             this.tableLayoutPanelDate.Margin = new System.Windows.Forms.Padding(0);
-            this.tableLayoutPanelDate.Name = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(7688);
+            this.tableLayoutPanelDate.Name = ResourceStrings.IndustrialAccountingStrings.Get(7688);
             this.tableLayoutPanelDate.RowCount = 1;
             this.tableLayoutPanelDate.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelDate.Size = new System.Drawing.Size(400, 32);
@@ -470,25 +470,25 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
             // lblToDate
             // 
             this.lblToDate.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblToDate.Font = new System.Drawing.Font(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(32), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblToDate.Font = new System.Drawing.Font(ResourceStrings.IndustrialAccountingStrings.Get(32), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblToDate.Location = new System.Drawing.Point(133, 0);
-            this.lblToDate.Name = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(7078);
+            this.lblToDate.Name = ResourceStrings.IndustrialAccountingStrings.Get(7078);
             this.lblToDate.Size = new System.Drawing.Size(54, 32);
             this.lblToDate.TabIndex = 2;
-            this.lblToDate.Tag = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(720);
-            this.lblToDate.Text = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(7726);
+            this.lblToDate.Tag = ResourceStrings.IndustrialAccountingStrings.Get(720);
+            this.lblToDate.Text = ResourceStrings.IndustrialAccountingStrings.Get(7726);
             this.lblToDate.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // chkDate
             // 
             this.chkDate.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.chkDate.Font = new System.Drawing.Font(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(32), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.chkDate.Font = new System.Drawing.Font(ResourceStrings.IndustrialAccountingStrings.Get(32), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.chkDate.Location = new System.Drawing.Point(323, 3);
-            this.chkDate.Name = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(7736);
+            this.chkDate.Name = ResourceStrings.IndustrialAccountingStrings.Get(7736);
             this.chkDate.Size = new System.Drawing.Size(74, 26);
             this.chkDate.TabIndex = 0;
-            this.chkDate.Tag = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(720);
-            this.chkDate.Text = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(7754);
+            this.chkDate.Tag = ResourceStrings.IndustrialAccountingStrings.Get(720);
+            this.chkDate.Text = ResourceStrings.IndustrialAccountingStrings.Get(7754);
             this.chkDate.UseVisualStyleBackColor = true;
             this.chkDate.CheckedChanged += new System.EventHandler(chkDate_CheckedChanged);
             // 
@@ -500,14 +500,14 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
             this.ucDateFrom.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucDateFrom.Enabled = false;
             this.ucDateFrom.ErrorColor = System.Drawing.Color.FromArgb(255, 0, 0);
-            this.ucDateFrom.Font = new System.Drawing.Font(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(32), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucDateFrom.Font = new System.Drawing.Font(ResourceStrings.IndustrialAccountingStrings.Get(32), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.ucDateFrom.Location = new System.Drawing.Point(193, 3);
-            this.ucDateFrom.Name = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(7774);
+            this.ucDateFrom.Name = ResourceStrings.IndustrialAccountingStrings.Get(7774);
             this.ucDateFrom.Padding = new System.Windows.Forms.Padding(1);
             this.ucDateFrom.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ucDateFrom.Size = new System.Drawing.Size(124, 26);
             this.ucDateFrom.TabIndex = 1;
-            this.ucDateFrom.Tag = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(762);
+            this.ucDateFrom.Tag = ResourceStrings.IndustrialAccountingStrings.Get(762);
             // 
             // ucDateTo
             // 
@@ -517,14 +517,14 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
             this.ucDateTo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucDateTo.Enabled = false;
             this.ucDateTo.ErrorColor = System.Drawing.Color.FromArgb(255, 0, 0);
-            this.ucDateTo.Font = new System.Drawing.Font(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(32), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucDateTo.Font = new System.Drawing.Font(ResourceStrings.IndustrialAccountingStrings.Get(32), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.ucDateTo.Location = new System.Drawing.Point(3, 3);
-            this.ucDateTo.Name = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(7798);
+            this.ucDateTo.Name = ResourceStrings.IndustrialAccountingStrings.Get(7798);
             this.ucDateTo.Padding = new System.Windows.Forms.Padding(1);
             this.ucDateTo.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ucDateTo.Size = new System.Drawing.Size(124, 26);
             this.ucDateTo.TabIndex = 3;
-            this.ucDateTo.Tag = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(762);
+            this.ucDateTo.Tag = ResourceStrings.IndustrialAccountingStrings.Get(762);
             // 
             // tableLayoutPanelSearch
             // 
@@ -539,7 +539,7 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
             this.tableLayoutPanelSearch.Enabled = false;
             this.tableLayoutPanelSearch.Location = new System.Drawing.Point(134, 32);
             this.tableLayoutPanelSearch.Margin = new System.Windows.Forms.Padding(0);
-            this.tableLayoutPanelSearch.Name = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(7824);
+            this.tableLayoutPanelSearch.Name = ResourceStrings.IndustrialAccountingStrings.Get(7824);
             this.tableLayoutPanelSearch.RowCount = 1;
             this.tableLayoutPanelSearch.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelSearch.Size = new System.Drawing.Size(400, 32);
@@ -549,48 +549,48 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
             // lblSearch
             // 
             this.lblSearch.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblSearch.Font = new System.Drawing.Font(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(32), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblSearch.Font = new System.Drawing.Font(ResourceStrings.IndustrialAccountingStrings.Get(32), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblSearch.Location = new System.Drawing.Point(323, 0);
-            this.lblSearch.Name = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(3130);
+            this.lblSearch.Name = ResourceStrings.IndustrialAccountingStrings.Get(3130);
             this.lblSearch.Size = new System.Drawing.Size(74, 32);
             this.lblSearch.TabIndex = 5;
-            this.lblSearch.Tag = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(720);
-            this.lblSearch.Text = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(7862);
+            this.lblSearch.Tag = ResourceStrings.IndustrialAccountingStrings.Get(720);
+            this.lblSearch.Text = ResourceStrings.IndustrialAccountingStrings.Get(7862);
             this.lblSearch.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // txtSearch
             // 
             this.txtSearch.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtSearch.Font = new System.Drawing.Font(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(32), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.txtSearch.Font = new System.Drawing.Font(ResourceStrings.IndustrialAccountingStrings.Get(32), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.txtSearch.HelpIndex = null;
             this.txtSearch.Location = new System.Drawing.Point(3, 3);
             this.txtSearch.Multiline = true;
-            this.txtSearch.Name = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(7878);
+            this.txtSearch.Name = ResourceStrings.IndustrialAccountingStrings.Get(7878);
             this.txtSearch.Size = new System.Drawing.Size(184, 26);
             this.txtSearch.TabIndex = 4;
-            this.txtSearch.Tag = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1176);
-            this.txtSearch.WaterMark = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1020);
+            this.txtSearch.Tag = ResourceStrings.IndustrialAccountingStrings.Get(1176);
+            this.txtSearch.WaterMark = ResourceStrings.IndustrialAccountingStrings.Get(1020);
             // 
             // cmbSearchField
             // 
             this.cmbSearchField.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.cmbSearchField.DisplayMember = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(7896);
+            this.cmbSearchField.DisplayMember = ResourceStrings.IndustrialAccountingStrings.Get(7896);
             this.cmbSearchField.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbSearchField.Font = new System.Drawing.Font(WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(32), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.cmbSearchField.Font = new System.Drawing.Font(ResourceStrings.IndustrialAccountingStrings.Get(32), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.cmbSearchField.FormattingEnabled = true;
             this.cmbSearchField.Items.AddRange(new object[] {
-    WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(19566),
-    WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(19588),
-    WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(19608),
-    WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(6840),
-    WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(19630),
-    WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(19654),
-    WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(19680)});
+    ResourceStrings.IndustrialAccountingStrings.Get(19566),
+    ResourceStrings.IndustrialAccountingStrings.Get(19588),
+    ResourceStrings.IndustrialAccountingStrings.Get(19608),
+    ResourceStrings.IndustrialAccountingStrings.Get(6840),
+    ResourceStrings.IndustrialAccountingStrings.Get(19630),
+    ResourceStrings.IndustrialAccountingStrings.Get(19654),
+    ResourceStrings.IndustrialAccountingStrings.Get(19680)});
             this.cmbSearchField.Location = new System.Drawing.Point(193, 3);
-            this.cmbSearchField.Name = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(7932);
+            this.cmbSearchField.Name = ResourceStrings.IndustrialAccountingStrings.Get(7932);
             this.cmbSearchField.Size = new System.Drawing.Size(124, 26);
             this.cmbSearchField.TabIndex = 0;
-            this.cmbSearchField.Tag = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(1176);
+            this.cmbSearchField.Tag = ResourceStrings.IndustrialAccountingStrings.Get(1176);
             // 
             // FrmEmalDastmozdView
             // 
@@ -600,8 +600,8 @@ namespace ALSARIA.IndustrialAccounting.Dastmozd
             this.Controls.Add(this.tableLayoutPanelMain);
             this.Controls.Add(this.ucToolbar);
             this.MinimumSize = new System.Drawing.Size(800, 600);
-            this.Name = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(19692);
-            this.Text = WQZ4kRrQeGHfDN40np.LSVT6Yk95Z4pvo4nTJ.Yq0JnLyGXA(19734);
+            this.Name = ResourceStrings.IndustrialAccountingStrings.Get(19692);
+            this.Text = ResourceStrings.IndustrialAccountingStrings.Get(19734);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(FrmEmalDastmozdView_FormClosed);
             this.Load += new System.EventHandler(FrmEmalDastmozdView_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(FrmEmalDastmozdView_KeyDown);

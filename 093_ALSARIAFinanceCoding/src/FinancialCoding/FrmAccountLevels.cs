@@ -80,7 +80,7 @@ public class FrmAccountLevels : ALSARIA.Controls.frmBaseView
             _multiSelect = value;
             // Uses the same key as the check-box column added first in InitGridAndToolbar, so only
             // the tick column is toggled.
-            dgHesab.Columns[AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(5278)].Visible = value;
+            dgHesab.Columns[ResourceStrings.FinanceCodingStrings.Get(5278)].Visible = value;
         }
     }
     private void InitGridAndToolbar()
@@ -88,34 +88,34 @@ public class FrmAccountLevels : ALSARIA.Controls.frmBaseView
         var heads = new System.Collections.Generic.List<ALSARIA.EntityView.IntializeGrid>();
         heads.Add(new ALSARIA.EntityView.IntializeGrid()
         {
-            NameEnglishCol = AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(5278),
-            NameFarsiCol = AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(5298),
+            NameEnglishCol = ResourceStrings.FinanceCodingStrings.Get(5278),
+            NameFarsiCol = ResourceStrings.FinanceCodingStrings.Get(5298),
             SumCol = false,
             ColumnType = ALSARIA.Enums.JanusColumnType.CheckBoxColumn,
             CanEdit = true
         });
         heads.Add(new ALSARIA.EntityView.IntializeGrid()
         {
-            NameEnglishCol = AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(2686),
-            NameFarsiCol = AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(5314),
+            NameEnglishCol = ResourceStrings.FinanceCodingStrings.Get(2686),
+            NameFarsiCol = ResourceStrings.FinanceCodingStrings.Get(5314),
             SumCol = false
         });
         heads.Add(new ALSARIA.EntityView.IntializeGrid()
         {
-            NameEnglishCol = AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(2706),
-            NameFarsiCol = AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(360),
+            NameEnglishCol = ResourceStrings.FinanceCodingStrings.Get(2706),
+            NameFarsiCol = ResourceStrings.FinanceCodingStrings.Get(360),
             SumCol = false
         });
         heads.Add(new ALSARIA.EntityView.IntializeGrid()
         {
-            NameEnglishCol = AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(5322),
-            NameFarsiCol = AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(5344),
+            NameEnglishCol = ResourceStrings.FinanceCodingStrings.Get(5322),
+            NameFarsiCol = ResourceStrings.FinanceCodingStrings.Get(5344),
             SumCol = false
         });
         heads.Add(new ALSARIA.EntityView.IntializeGrid()
         {
-            NameEnglishCol = AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(5364),
-            NameFarsiCol = AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(5238),
+            NameEnglishCol = ResourceStrings.FinanceCodingStrings.Get(5364),
+            NameFarsiCol = ResourceStrings.FinanceCodingStrings.Get(5238),
             SumCol = false
         });
         foreach (var head in heads)
@@ -132,17 +132,17 @@ public class FrmAccountLevels : ALSARIA.Controls.frmBaseView
         {
             Type = ALSARIA.UserControls.ButtonType.Refresh,
             Click = new System.Action<object, System.EventArgs>(Refresh_Click),
-            Shortcut = AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(2670)
+            Shortcut = ResourceStrings.FinanceCodingStrings.Get(2670)
         });
         buttonList.Add(new ALSARIA.UserControls.ToolbarButton()
         {
             Type = ALSARIA.UserControls.ButtonType.Search,
             Click = new System.Action<object, System.EventArgs>(Search_Click),
-            Shortcut = AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(2598)
+            Shortcut = ResourceStrings.FinanceCodingStrings.Get(2598)
         });
         // Search and Refresh are the only toolbar buttons, and the key handler and double-click
         // reach them through Tlb.Button.
-        Tlb.Init(buttonList, true, AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(2546));
+        Tlb.Init(buttonList, true, ResourceStrings.FinanceCodingStrings.Get(2546));
     }
     public System.Collections.Generic.List<ALSARIA.Finance.Coding_BLL.Models.HesabFreeView> lstSelectedObjects
     {
@@ -254,7 +254,7 @@ public class FrmAccountLevels : ALSARIA.Controls.frmBaseView
             // With nothing ticked, an error is shown and the window stays open.
             if (lstSelectedID.Count==0)
             {
-                ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(5384));
+                ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.FinanceCodingStrings.Get(5384));
                 return;
             }
         }
@@ -268,7 +268,7 @@ public class FrmAccountLevels : ALSARIA.Controls.frmBaseView
             var currentRow = (ALSARIA.Finance.Coding_BLL.Models.HesabFreeView)dgHesab.DG.CurrentRow.DataRow;
             if (currentRow==null)
             {
-                ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(5462));
+                ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.FinanceCodingStrings.Get(5462));
                 return;
             }
             // In single mode only CurrentID is set, and the selection lists keep whatever they
@@ -332,7 +332,7 @@ public class FrmAccountLevels : ALSARIA.Controls.frmBaseView
         dgHesab.Dock = System.Windows.Forms.DockStyle.Fill;
         dgHesab.Location = new System.Drawing.Point(3, 69);
         dgHesab.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
-        dgHesab.Name = AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(5532);
+        dgHesab.Name = ResourceStrings.FinanceCodingStrings.Get(5532);
         dgHesab.NextControlForSendingFocuse = null;
         dgHesab.PrintSettings = null;
         dgHesab.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -353,7 +353,7 @@ public class FrmAccountLevels : ALSARIA.Controls.frmBaseView
         tlpCustomer.Controls.Add(dgHesab, 0, 2);
         tlpCustomer.Dock = System.Windows.Forms.DockStyle.Fill;
         tlpCustomer.Location = new System.Drawing.Point(0, 0);
-        tlpCustomer.Name = AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(262);
+        tlpCustomer.Name = ResourceStrings.FinanceCodingStrings.Get(262);
         tlpCustomer.RowCount = 3;
         tlpCustomer.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
         tlpCustomer.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
@@ -364,7 +364,7 @@ public class FrmAccountLevels : ALSARIA.Controls.frmBaseView
         cmbMoshtari.Dock = System.Windows.Forms.DockStyle.Right;
         cmbMoshtari.Location = new System.Drawing.Point(103, 35);
         cmbMoshtari.lstColumnsSize = new System.Int32[]{70};
-        cmbMoshtari.Name = AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(5540);
+        cmbMoshtari.Name = ResourceStrings.FinanceCodingStrings.Get(5540);
         cmbMoshtari.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
         cmbMoshtari.Size = new System.Drawing.Size(412, 26);
         cmbMoshtari.TabIndex = 25;
@@ -375,7 +375,7 @@ public class FrmAccountLevels : ALSARIA.Controls.frmBaseView
         cmbHesab.Enabled = false;
         cmbHesab.Location = new System.Drawing.Point(103, 3);
         cmbHesab.lstColumnsSize = new System.Int32[]{70};
-        cmbHesab.Name = AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(5560);
+        cmbHesab.Name = ResourceStrings.FinanceCodingStrings.Get(5560);
         cmbHesab.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
         cmbHesab.Size = new System.Drawing.Size(412, 26);
         cmbHesab.TabIndex = 24;
@@ -383,7 +383,7 @@ public class FrmAccountLevels : ALSARIA.Controls.frmBaseView
         Tlb.Dock = System.Windows.Forms.DockStyle.Bottom;
         Tlb.Location = new System.Drawing.Point(0, 323);
         Tlb.Margin = new System.Windows.Forms.Padding(0);
-        Tlb.Name = AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(5578);
+        Tlb.Name = ResourceStrings.FinanceCodingStrings.Get(5578);
         Tlb.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
         Tlb.Size = new System.Drawing.Size(518, 34);
         Tlb.TabIndex = 44;
@@ -392,8 +392,8 @@ public class FrmAccountLevels : ALSARIA.Controls.frmBaseView
         this.ClientSize = new System.Drawing.Size(518, 357);
         this.Controls.Add(tlpCustomer);
         this.Controls.Add(Tlb);
-        this.Name = AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(5588);
-        this.Text = AjfsyKbN8anmV4STrd.u5CP6rkvgUfgU3MWgx.rORGu0cYLb(5624);
+        this.Name = ResourceStrings.FinanceCodingStrings.Get(5588);
+        this.Text = ResourceStrings.FinanceCodingStrings.Get(5624);
         this.Load += new System.EventHandler(FrmAccountLevels_Load);
         this.KeyDown += new System.Windows.Forms.KeyEventHandler(FrmAccountLevels_KeyDown);
         tlpCustomer.ResumeLayout(false);

@@ -58,7 +58,7 @@ namespace ALSARIA.Trade.Gold_BLL
 
             // The SQL text comes from the string lookup by key; the caller supplies and owns the
             // open connection.
-            string sql = StringLookup.TUuNRX80t4(7392);
+            string sql = GoldStrings.Get(7392);
             var items = cnn.Query<RemittanceKalaView>(sql).ToList();
 
             return items;

@@ -1,4 +1,4 @@
-using static ResourceStrings.StringLookup;
+using static ResourceStrings.GoldStrings;
 using ALSARIA.Utility;
 
 namespace ALSARIA.Trade.Gold_BLL.Models;
@@ -33,7 +33,7 @@ public class FactorGoldView
 	/// Joins Tarikh, formatted with a looked-up format string, a looked-up separator, and SaatSabt
 	/// converted from its integer time form.
 	/// </summary>
-	public string CreateDateTime => Tarikh.ToString(TUuNRX80t4(5510)) + TUuNRX80t4(59320) + Types.ConvertIntTimeTotring(SaatSabt);
+	public string CreateDateTime => Tarikh.ToString(Get(5510)) + Get(59320) + Types.ConvertIntTimeTotring(SaatSabt);
 
 	public int Tarikh
 	{

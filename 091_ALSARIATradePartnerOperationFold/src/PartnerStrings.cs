@@ -1,9 +1,9 @@
 // Hidden-string lookup the partners list calls (its table is not in the tree): it decodes nothing and
 // returns empty text, as the callers hand it to the list's controls (grid column keys and headers, control names).
-namespace MwO9GTcabgMnB5v773
+namespace ResourceStrings
 {
-    internal static class WqNAWOGO0rxGWdBWPD
+    internal static class PartnerStrings
     {
-        internal static string Qumjsdviql(int id) { return string.Empty; }
+        internal static string Get(int id) { return string.Empty; }
     }
 }
