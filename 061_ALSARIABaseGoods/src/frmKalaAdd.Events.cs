@@ -25,16 +25,16 @@ namespace ALSARIA.Base.Goods
         /// <param name="o">System.EventArgs</param>
         private void SetInitialFocus(object a, EventArgs o)
         {
-            if (Otjja47ACW.txtCode.Enabled == true)
+            if (ucAutoCodeProperty.txtCode.Enabled == true)
             {
-                Otjja47ACW.Focus();
+                ucAutoCodeProperty.Focus();
             }
             else
             {
-                BPVLI7WY7h.Focus();
+                txtName.Focus();
             }
 
-            Ut6jecwYVf.lblClear.Left = Ut6jecwYVf.Width - 27;
+            txtEnglishName.lblClear.Left = txtEnglishName.Width - 27;
         }
         /// <summary>
         /// تغییر مربوط انتقال فوکس به تب اطلاعات کالا و انتقال فوکس به نام
@@ -43,9 +43,9 @@ namespace ALSARIA.Base.Goods
         /// <param name="o"></param>
         private void TabMain_SelectedIndexChanged(object a, EventArgs o)
         {
-            if (WGDLJkVvU3.SelectedTab == OiWLEhIBLa)
+            if (tabPage1.SelectedTab == tpKalaInfo)
             {
-                BPVLI7WY7h.Focus();
+                txtName.Focus();
             }
         }
 
@@ -56,10 +56,10 @@ namespace ALSARIA.Base.Goods
         /// <param name="o">System.EventArgs</param>
         private void CalculateSalePrice(object a, EventArgs o)
         {
-            if (MlljIIwUvk.IntegerValue > 0 && HxULzngMlT.DecimalValue != 0)
+            if (txtDarsadSood1.IntegerValue > 0 && txtGheymatKharid1.DecimalValue != 0)
             {
-                muhLTjOEXI.Text = (HxULzngMlT.DecimalValue +
-                                   HxULzngMlT.DecimalValue * MlljIIwUvk.IntegerValue / 100)
+                txtGheymatForoosh1.Text = (txtGheymatKharid1.DecimalValue +
+                                   txtGheymatKharid1.DecimalValue * txtDarsadSood1.IntegerValue / 100)
                     .ToString("#,0");
             }
         }
@@ -71,10 +71,10 @@ namespace ALSARIA.Base.Goods
         /// <param name="o">System.EventArgs</param>
         private void CalculateBuyPrice(object a, EventArgs o)
         {
-            if (TiIjYNo6kY.IntegerValue > 0 && pjmLUZn2CN.DecimalValue != 0)
+            if (txtDarsadSood2.IntegerValue > 0 && txtGheymatKharid2.DecimalValue != 0)
             {
-                bLhjjanRxq.Text = (pjmLUZn2CN.DecimalValue +
-                                   pjmLUZn2CN.DecimalValue * TiIjYNo6kY.IntegerValue / 100)
+                txtGheymatForoosh2.Text = (txtGheymatKharid2.DecimalValue +
+                                   txtGheymatKharid2.DecimalValue * txtDarsadSood2.IntegerValue / 100)
                     .ToString("#,0");
             }
         }
@@ -86,11 +86,11 @@ namespace ALSARIA.Base.Goods
         /// <param name="o">System.EventArgs</param>
         private void CalculateSupportPrice(object a, EventArgs o)
         {
-            if (m2njG6HP2x.IntegerValue > 0 && PZMLM8m7Pn.DecimalValue != 0)
+            if (txtDarsadSood3.IntegerValue > 0 && txtGheymatKharid3.DecimalValue != 0)
             {
-                QvDjXwNqLX.Text =
-                    (PZMLM8m7Pn.DecimalValue +
-                     PZMLM8m7Pn.DecimalValue * m2njG6HP2x.IntegerValue / 100).ToString("#,0");
+                txtGheymatForoosh3.Text =
+                    (txtGheymatKharid3.DecimalValue +
+                     txtGheymatKharid3.DecimalValue * txtDarsadSood3.IntegerValue / 100).ToString("#,0");
             }
         }
 
@@ -101,12 +101,12 @@ namespace ALSARIA.Base.Goods
         /// <param name="o">System.EventArgs</param>
         private void CheckDuplicateCode(object a, EventArgs o)
         {
-            if (Types.IsNotNull(Otjja47ACW.txtCode.Text) && ForEdit == false)
+            if (Types.IsNotNull(ucAutoCodeProperty.txtCode.Text) && ForEdit == false)
             {
                 var bll = new KalaBll(UserStatic.CurrentUser);
                 using (var db = GetDb())
                 {
-                    var kala = bll.GetByCode(Otjja47ACW.txtCode.Text.Trim(), 0, db);
+                    var kala = bll.GetByCode(ucAutoCodeProperty.txtCode.Text.Trim(), 0, db);
                     if (kala != null)
                     {
                         if (YesNoMessage.ShowMessage(ResourceStrings.GoodsStrings.Get(5248) + Environment.NewLine + ResourceStrings.GoodsStrings.Get(5308), ResourceStrings.GoodsStrings.Get(5374)) == DialogResult.Yes)
@@ -158,16 +158,16 @@ namespace ALSARIA.Base.Goods
         {
             if (o.KeyCode != Keys.Enter)
                 return;
-            if (FskjHKaMuR.DoubleValue <= 0 || muhLTjOEXI.DecimalValue <= 0)
+            if (txtTakhfifDarsad.DoubleValue <= 0 || txtGheymatForoosh1.DecimalValue <= 0)
                 return;
-            if (FskjHKaMuR.DoubleValue > 100)
+            if (txtTakhfifDarsad.DoubleValue > 100)
             {
-                Nr7jFUlFaA.Text = "";
+                txtTakhfifMablagh.Text = "";
             }
             else
             {
-                var result = muhLTjOEXI.DecimalValue * (decimal)FskjHKaMuR.DoubleValue / 100;
-                Nr7jFUlFaA.Text = result.ToString("#,0");
+                var result = txtGheymatForoosh1.DecimalValue * (decimal)txtTakhfifDarsad.DoubleValue / 100;
+                txtTakhfifMablagh.Text = result.ToString("#,0");
             }
         }
 
@@ -184,7 +184,7 @@ namespace ALSARIA.Base.Goods
                 OkErrorMessage.ShowMessage(ResourceStrings.GoodsStrings.Get(5612));
                 return;
             }
-            int MyKalaId = Sl7LNOeIWw.ID;
+            int MyKalaId = _myObject.ID;
 
             using (var mm = new frmAttachment(AttachmentType.Kala, MyKalaId))
             {
@@ -195,9 +195,9 @@ namespace ALSARIA.Base.Goods
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (HMPLBGpLvr != null))
+            if (disposing && (components != null))
             {
-                HMPLBGpLvr.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -19,22 +19,22 @@ namespace ALSARIA.Base.Goods
     {
         public override bool CheckFormFields()
         {
-            if (Types.ToInt(JqNjUnansP.SelectedValue) <= 0)
+            if (Types.ToInt(ddlDom_ID_RowType.SelectedValue) <= 0)
             {
-                JqNjUnansP.Focus();
+                ddlDom_ID_RowType.Focus();
                 OkErrorMessage.ShowMessage(FarsiMessages.RowTypeVaredNashode);
                 return false;
             }
-            if (Qpgju3MoSO.SelectedValue.ToInt() == 0)
+            if (ucOrganizationProperty1.SelectedValue.ToInt() == 0)
             {
-                Qpgju3MoSO.Focus();
+                ucOrganizationProperty1.Focus();
                 OkErrorMessage.ShowMessage(FarsiMessages.SherkatSahihNist);
                 return false;
             }
-            if (Types.IsNull(BPVLI7WY7h.Text))
+            if (Types.IsNull(txtName.Text))
             {
-                BPVLI7WY7h.Focus();
-                BPVLI7WY7h.RaiseError();
+                txtName.Focus();
+                txtName.RaiseError();
                 OkErrorMessage.ShowMessage(FarsiMessages.AlrifenVaredNashode);
                 return false;
             }
@@ -44,36 +44,36 @@ namespace ALSARIA.Base.Goods
                 OkErrorMessage.ShowMessage(FarsiMessages.CodeGroohSahihNist);
                 return false;
             }
-            if (WfPjfKFfkH.SelectedValue <= 0)
+            if (ucVahedPropertyDropDownList1.SelectedValue <= 0)
             {
-                WfPjfKFfkH.Focus();
+                ucVahedPropertyDropDownList1.Focus();
                 OkErrorMessage.ShowMessage(FarsiMessages.VahedVaredNashode);
                 return false;
             }
 
-            if (kHYjEeFxUG.SelectedValue > 0)
+            if (ucVahedPropertyDropDownList3.SelectedValue > 0)
             {
-                if (GJpLgAuKhd.DoubleValue == 0)
+                if (txtTedadVahedMotevaset.DoubleValue == 0)
                 {
-                    GJpLgAuKhd.Focus();
-                    GJpLgAuKhd.RaiseError();
+                    txtTedadVahedMotevaset.Focus();
+                    txtTedadVahedMotevaset.RaiseError();
                     OkErrorMessage.ShowMessage(FarsiMessages.TedadVahedMotevasetVaredNashode);
                     return false;
                 }
             }
-            if (fFEjJaLH09.SelectedValue > 0)
+            if (ucVahedPropertyDropDownList2.SelectedValue > 0)
             {
-                if (pWoLxZbcWE.DoubleValue == 0)
+                if (txtTedadVahedBozorg.DoubleValue == 0)
                 {
-                    pWoLxZbcWE.Focus();
-                    pWoLxZbcWE.RaiseError();
+                    txtTedadVahedBozorg.Focus();
+                    txtTedadVahedBozorg.RaiseError();
                     OkErrorMessage.ShowMessage(ALSARIA.Entity.FarsiMessages.TedadVahedKalanVaredNashode);
                     return false;
                 }
             }
-            if (fFEjJaLH09.SelectedValue > 0 && kHYjEeFxUG.SelectedValue <= 0)
+            if (ucVahedPropertyDropDownList2.SelectedValue > 0 && ucVahedPropertyDropDownList3.SelectedValue <= 0)
             {
-                kHYjEeFxUG.Focus();
+                ucVahedPropertyDropDownList3.Focus();
                 OkErrorMessage.ShowMessage(ALSARIA.Entity.FarsiMessages.VahedMotevasetVaredNashode);
                 return false;
             }
@@ -83,30 +83,30 @@ namespace ALSARIA.Base.Goods
                     return false;
             }
 
-            if (Types.ToInt(this.JqNjUnansP.SelectedValue) == enmKalaType.BastehKala.ToInt())
+            if (Types.ToInt(this.ddlDom_ID_RowType.SelectedValue) == enmKalaType.BastehKala.ToInt())
             {
-                if (this.Buv5qSZUKD.IntegerValue <= 0)
+                if (this.txtCodeMelliBarcode.IntegerValue <= 0)
                 {
-                    WGDLJkVvU3.SelectedTab = O4A54Pt4EF;
+                    tabPage1.SelectedTab = tbNominalRoll;
                     OkErrorMessage.ShowMessage(FarsiMessages.TedadDarBastehVaredNashode);
-                    this.Buv5qSZUKD.Focus();
+                    this.txtCodeMelliBarcode.Focus();
                     return false;
                 }
             }
-            else if (Types.ToInt(this.JqNjUnansP.SelectedValue) == enmKalaType.MajmooehKala.ToInt())
+            else if (Types.ToInt(this.ddlDom_ID_RowType.SelectedValue) == enmKalaType.MajmooehKala.ToInt())
             {
-                if (this.Syb5v5ScLw.DoubleValue <= 0)
+                if (this.txtAlamatBarcode.DoubleValue <= 0)
                 {
-                    WGDLJkVvU3.SelectedTab = O4A54Pt4EF;
+                    tabPage1.SelectedTab = tbNominalRoll;
                     OkErrorMessage.ShowMessage(FarsiMessages.TedadDarMajmooehVaredNashode);
-                    this.Syb5v5ScLw.Focus();
+                    this.txtAlamatBarcode.Focus();
                     return false;
                 }
-                if (this.Buv5qSZUKD.IntegerValue <= 0)
+                if (this.txtCodeMelliBarcode.IntegerValue <= 0)
                 {
-                    WGDLJkVvU3.SelectedTab = O4A54Pt4EF;
+                    tabPage1.SelectedTab = tbNominalRoll;
                     OkErrorMessage.ShowMessage(FarsiMessages.TedadDarBastehVaredNashode);
-                    this.Buv5qSZUKD.Focus();
+                    this.txtCodeMelliBarcode.Focus();
                     return false;
                 }
             }
@@ -121,91 +121,91 @@ namespace ALSARIA.Base.Goods
 
             kala newKala = new kala()
             {
-                Pro_ID_VahedMali = Qpgju3MoSO.SelectedValue.ToInt()
+                Pro_ID_VahedMali = ucOrganizationProperty1.SelectedValue.ToInt()
 
             };
-            newKala.ID = ForEdit ? Sl7LNOeIWw.ID : 0;
-            newKala.Mat_ID = ForEdit ? Sl7LNOeIWw.Mat_ID : 0;
-            newKala.Code = ForEdit ? Otjja47ACW.txtCode.IntegerValue.ToString() : Otjja47ACW.chkAutoCode.Checked ? "0" : Otjja47ACW.txtCode.IntegerValue.ToString();
+            newKala.ID = ForEdit ? _myObject.ID : 0;
+            newKala.Mat_ID = ForEdit ? _myObject.Mat_ID : 0;
+            newKala.Code = ForEdit ? ucAutoCodeProperty.txtCode.IntegerValue.ToString() : ucAutoCodeProperty.chkAutoCode.Checked ? "0" : ucAutoCodeProperty.txtCode.IntegerValue.ToString();
             newKala.Pro_ID_Grooh = ucGroohKala.MyGroohKala.ID;
-            newKala.CodeMelli = yNJLCgZZWy.Text;
-            newKala.Pro_ID_Vahed = WfPjfKFfkH.SelectedValue;
-            newKala.EnglishName = Ut6jecwYVf.Text;
-            newKala.IsActive = t5sLHtVsNB.Checked;
-            newKala.Name = BPVLI7WY7h.Text;
-            newKala.MohreEstandard = iq0LunDkOp.Checked;
-            newKala.Sharh = ypYLZgTuh0.Text;
-            newKala.Tolidi = eqRLcEfwC1.Checked;
+            newKala.CodeMelli = txtCodeMeli.Text;
+            newKala.Pro_ID_Vahed = ucVahedPropertyDropDownList1.SelectedValue;
+            newKala.EnglishName = txtEnglishName.Text;
+            newKala.IsActive = chkIsActive.Checked;
+            newKala.Name = txtName.Text;
+            newKala.MohreEstandard = chkMohreEstandard.Checked;
+            newKala.Sharh = txtSharh.Text;
+            newKala.Tolidi = chkTolidi.Checked;
             newKala.TarikhAkharinFaaliat = PersianNowDate.NowInt();
-            newKala.GheymatForoosh1 = muhLTjOEXI.DecimalValue;
-            newKala.GheymatForoosh2 = bLhjjanRxq.DecimalValue;
-            newKala.GheymatForoosh3 = QvDjXwNqLX.DecimalValue;
-            newKala.GheymatKharid1 = HxULzngMlT.DecimalValue;
-            newKala.GheymatKharid2 = pjmLUZn2CN.DecimalValue;
-            newKala.GheymatKharid3 = PZMLM8m7Pn.DecimalValue;
-            newKala.Dom_ID_RowType = JqNjUnansP.SelectedValue.ToInt();
-            newKala.GheymatForoosh4 = ForEdit ? Sl7LNOeIWw.GheymatForoosh4 : 0;
-            newKala.GheymatForoosh5 = ForEdit ? Sl7LNOeIWw.GheymatForoosh5 : 0;
-            newKala.GheymatKharid4 = ForEdit ? Sl7LNOeIWw.GheymatKharid4 : 0;
-            newKala.GheymatKharid5 = ForEdit ? Sl7LNOeIWw.GheymatKharid5 : 0;
-            newKala.Title2 = ForEdit ? Sl7LNOeIWw.Title2 : "";
-            newKala.GheimatForoosh = wygjAKbVE7.DecimalValue;
-            newKala.DarsadVisitorKala = KwnjBQltZ8.DoubleValue;
-            newKala.SaghfSefareshKala = r8qjbS83Au.DoubleValue;
-            newKala.Dom_ID_HasSerial = X75jtXdghj.Checked ? 507 : 508;
-            newKala.Dom_ID_HasSize = tfQjy9Ugjq.Checked ? 507 : 508;
-            newKala.Dom_ID_HasColor = bJnj8qdPel.Checked ? 507 : 508;
-            newKala.Dom_ID_HeavyGoods = UkbjrcXHu2.Checked ? 507 : 508;
-            newKala.TechnicalCode = jHHjMYZmEt.Text.Trim();
-            Sl7LNOeIWw = newKala;
+            newKala.GheymatForoosh1 = txtGheymatForoosh1.DecimalValue;
+            newKala.GheymatForoosh2 = txtGheymatForoosh2.DecimalValue;
+            newKala.GheymatForoosh3 = txtGheymatForoosh3.DecimalValue;
+            newKala.GheymatKharid1 = txtGheymatKharid1.DecimalValue;
+            newKala.GheymatKharid2 = txtGheymatKharid2.DecimalValue;
+            newKala.GheymatKharid3 = txtGheymatKharid3.DecimalValue;
+            newKala.Dom_ID_RowType = ddlDom_ID_RowType.SelectedValue.ToInt();
+            newKala.GheymatForoosh4 = ForEdit ? _myObject.GheymatForoosh4 : 0;
+            newKala.GheymatForoosh5 = ForEdit ? _myObject.GheymatForoosh5 : 0;
+            newKala.GheymatKharid4 = ForEdit ? _myObject.GheymatKharid4 : 0;
+            newKala.GheymatKharid5 = ForEdit ? _myObject.GheymatKharid5 : 0;
+            newKala.Title2 = ForEdit ? _myObject.Title2 : "";
+            newKala.GheimatForoosh = txtGheymatForoosh.DecimalValue;
+            newKala.DarsadVisitorKala = txtDarsadVisitor.DoubleValue;
+            newKala.SaghfSefareshKala = txtSaghfSefareshKala.DoubleValue;
+            newKala.Dom_ID_HasSerial = chkSerial.Checked ? 507 : 508;
+            newKala.Dom_ID_HasSize = chkSize.Checked ? 507 : 508;
+            newKala.Dom_ID_HasColor = chkTej.Checked ? 507 : 508;
+            newKala.Dom_ID_HeavyGoods = chkKalayeSangin.Checked ? 507 : 508;
+            newKala.TechnicalCode = txtTechShomare.Text.Trim();
+            _myObject = newKala;
 
-            if (kHYjEeFxUG.SelectedValue > 0)
+            if (ucVahedPropertyDropDownList3.SelectedValue > 0)
             {
-                Sl7LNOeIWw.Pro_ID_VahedMotevaset = kHYjEeFxUG.SelectedValue;
-                Sl7LNOeIWw.TedadVahedMotevaset = GJpLgAuKhd.DoubleValue;
+                _myObject.Pro_ID_VahedMotevaset = ucVahedPropertyDropDownList3.SelectedValue;
+                _myObject.TedadVahedMotevaset = txtTedadVahedMotevaset.DoubleValue;
             }
             else
             {
-                Sl7LNOeIWw.Pro_ID_VahedMotevaset = null;
-                Sl7LNOeIWw.TedadVahedMotevaset = null;
+                _myObject.Pro_ID_VahedMotevaset = null;
+                _myObject.TedadVahedMotevaset = null;
             }
-            if (fFEjJaLH09.SelectedValue > 0)
+            if (ucVahedPropertyDropDownList2.SelectedValue > 0)
             {
-                Sl7LNOeIWw.Pro_ID_VahedBozorg = fFEjJaLH09.SelectedValue;
-                Sl7LNOeIWw.TedadVahedBozorg = pWoLxZbcWE.DoubleValue;
+                _myObject.Pro_ID_VahedBozorg = ucVahedPropertyDropDownList2.SelectedValue;
+                _myObject.TedadVahedBozorg = txtTedadVahedBozorg.DoubleValue;
             }
             else
             {
-                Sl7LNOeIWw.Pro_ID_VahedBozorg = null;
-                Sl7LNOeIWw.TedadVahedBozorg = null;
+                _myObject.Pro_ID_VahedBozorg = null;
+                _myObject.TedadVahedBozorg = null;
             }
-            if (QDsj1yXdK1.DoubleValue > 0)
-                Sl7LNOeIWw.DarsadMaliatArzeshAfzoodehF = QDsj1yXdK1.DoubleValue;
+            if (txtDarsadMaliatArzeshAfzoodehF.DoubleValue > 0)
+                _myObject.DarsadMaliatArzeshAfzoodehF = txtDarsadMaliatArzeshAfzoodehF.DoubleValue;
             else
-                Sl7LNOeIWw.DarsadMaliatArzeshAfzoodehF = null;
-            if (z52j2OoN58.DoubleValue > 0)
-                Sl7LNOeIWw.DarsadMaliatArzeshAfzoodehKH = z52j2OoN58.DoubleValue;
+                _myObject.DarsadMaliatArzeshAfzoodehF = null;
+            if (txtDarsadMaliatArzeshAfzoodehKH.DoubleValue > 0)
+                _myObject.DarsadMaliatArzeshAfzoodehKH = txtDarsadMaliatArzeshAfzoodehKH.DoubleValue;
             else
-                Sl7LNOeIWw.DarsadMaliatArzeshAfzoodehKH = null;
-            if (FskjHKaMuR.DoubleValue > 0)
-                Sl7LNOeIWw.TakhfifDarsad = FskjHKaMuR.DoubleValue;
+                _myObject.DarsadMaliatArzeshAfzoodehKH = null;
+            if (txtTakhfifDarsad.DoubleValue > 0)
+                _myObject.TakhfifDarsad = txtTakhfifDarsad.DoubleValue;
             else
-                Sl7LNOeIWw.TakhfifDarsad = null;
-            if (Nr7jFUlFaA.DecimalValue > 0)
-                Sl7LNOeIWw.TakhfifMablagh = Nr7jFUlFaA.DecimalValue;
+                _myObject.TakhfifDarsad = null;
+            if (txtTakhfifMablagh.DecimalValue > 0)
+                _myObject.TakhfifMablagh = txtTakhfifMablagh.DecimalValue;
             else
-                Sl7LNOeIWw.TakhfifMablagh = null;
+                _myObject.TakhfifMablagh = null;
 
             List<BarCode> lstBarCode = new List<BarCode>();
-            for (int i = 0; i < qD4LyWQ0E6.Items.Count; i++)
+            for (int i = 0; i < lbBarcodes.Items.Count; i++)
             {
                 lstBarCode.Add(new BarCode()
                 {
-                    Code = qD4LyWQ0E6.Items[i].ToString()
+                    Code = lbBarcodes.Items[i].ToString()
                 });
             }
 
-            nxOLoSEbYI = new List<KalaProperty>();
+            _kalaProperties = new List<KalaProperty>();
             //اگر کالا گروهش باکد داشته باشد اطلاعات دینامیک هم باید ذخیره شود
             if (ucGroohKala.MyGroohKala.CS_ID > 0)
             {
@@ -217,31 +217,31 @@ namespace ALSARIA.Base.Goods
                     kalaProperty.CSD_ID = item.CSD_ID;
                     kalaProperty.Value = item.Value;
 
-                    nxOLoSEbYI.Add(kalaProperty);
+                    _kalaProperties.Add(kalaProperty);
                 }
             }
 
             List<KalaProperty> lstKP = new List<KalaProperty>();
 
-            if (Types.ToInt(JqNjUnansP.SelectedValue) == enmKalaType.BastehKala.ToInt())
+            if (Types.ToInt(ddlDom_ID_RowType.SelectedValue) == enmKalaType.BastehKala.ToInt())
             {
                 lstKP.Add(new KalaProperty()
                 {
                     Dom_ID = ALSARIA.Enums.KalaPropertyType.TedadDarBasteh.ToInt(),
-                    Value = Buv5qSZUKD.IntegerValue.ToString()
+                    Value = txtCodeMelliBarcode.IntegerValue.ToString()
                 });
             }
-            else if (Types.ToInt(JqNjUnansP.SelectedValue) == enmKalaType.MajmooehKala.ToInt())
+            else if (Types.ToInt(ddlDom_ID_RowType.SelectedValue) == enmKalaType.MajmooehKala.ToInt())
             {
                 lstKP.Add(new KalaProperty()
                 {
                     Dom_ID = ALSARIA.Enums.KalaPropertyType.TedadDarBasteh.ToInt(),
-                    Value = Buv5qSZUKD.IntegerValue.ToString()
+                    Value = txtCodeMelliBarcode.IntegerValue.ToString()
                 });
                 lstKP.Add(new KalaProperty()
                 {
                     Dom_ID = KalaPropertyType.TedadDarMajmooeh.ToInt(),
-                    Percent = Syb5v5ScLw.DoubleValue
+                    Percent = txtAlamatBarcode.DoubleValue
                 });
             }
 
@@ -260,26 +260,26 @@ namespace ALSARIA.Base.Goods
                 {
                     if (!ForEdit)
                     {
-                        KalaBll.Add(Sl7LNOeIWw, lstBarCode, nxOLoSEbYI, db);
+                        KalaBll.Add(_myObject, lstBarCode, _kalaProperties, db);
                         foreach (var item in lstKP)
                         {
-                            item.Kal_ID = Sl7LNOeIWw.ID;
+                            item.Kal_ID = _myObject.ID;
                             KalaPropertyBll.Add(item, db);
                         }
                     }
                     else
                     {
-                        KalaBll.Update(Sl7LNOeIWw, lstBarCode, nxOLoSEbYI, db);
+                        KalaBll.Update(_myObject, lstBarCode, _kalaProperties, db);
 
-                        KalaPropertyBll.DeleteByKal_ID(Sl7LNOeIWw.ID, lstType, db);
+                        KalaPropertyBll.DeleteByKal_ID(_myObject.ID, lstType, db);
                         foreach (var item in lstKP)
                         {
-                            item.Kal_ID = Sl7LNOeIWw.ID;
+                            item.Kal_ID = _myObject.ID;
                             KalaPropertyBll.Add(item, db);
                         }
                     }
                     DbContextTransaction.Commit();
-                    _lstInsertedId.Add(Sl7LNOeIWw.ID);
+                    _lstInsertedId.Add(_myObject.ID);
                     OkInfoMessage.ShowMessage();
                     this.DialogResult = DialogResult.OK;
                     this.Close();
@@ -294,9 +294,9 @@ namespace ALSARIA.Base.Goods
 
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            if (qD4LyWQ0E6.SelectedIndex < 0)
+            if (lbBarcodes.SelectedIndex < 0)
                 return;
-            qD4LyWQ0E6.Items.RemoveAt(qD4LyWQ0E6.SelectedIndex);
+            lbBarcodes.Items.RemoveAt(lbBarcodes.SelectedIndex);
         }
 
         private void tabsMain_SelectedIndexChanged(object sender, EventArgs e)
@@ -314,71 +314,71 @@ namespace ALSARIA.Base.Goods
         private void frmKalaAdd_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F2)
-                KQSjDS3Khj.Button(ButtonType.Save).PerformClick();
+                ucToolbarProperty.Button(ButtonType.Save).PerformClick();
             if (e.KeyCode == Keys.Escape)
-                KQSjDS3Khj.Button(ButtonType.Cancel).PerformClick();
+                ucToolbarProperty.Button(ButtonType.Cancel).PerformClick();
             else if (e.KeyCode == Keys.F5)
             {
-                if (WGDLJkVvU3.SelectedTab == OiWLEhIBLa)
+                if (tabPage1.SelectedTab == tpKalaInfo)
                 {
                     ucGroohKala.btnSearch.PerformClick();
                 }
             }
             else if (e.KeyCode == Keys.F9)
-                WGDLJkVvU3.SelectedTab = OiWLEhIBLa;
+                tabPage1.SelectedTab = tpKalaInfo;
         }
 
         private void btnCodeGenerator_KeyDown(object sender, KeyEventArgs e)
         {
 
             if (e.KeyCode == Keys.Delete)
-                getLtaxXVU.PerformClick();
+                btnRemove.PerformClick();
         }
 
         private void txtBarCode_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (string.IsNullOrEmpty(GFxLfsSbtC.Text.Trim()))
+                if (string.IsNullOrEmpty(txtBarCode.Text.Trim()))
                     return;
 
                 KalaBll bllKala = new KalaBll(UserStatic.CurrentUser);
                 using (HesabdariDBDataContext db = GetDb())
                 {
-                    BarCode objBarCode = bllKala.GetBarcode(GFxLfsSbtC.Text, 0, db);
+                    BarCode objBarCode = bllKala.GetBarcode(txtBarCode.Text, 0, db);
                     if (objBarCode != null)
                     {
-                        if (objBarCode.Kal_ID != Sl7LNOeIWw.ID)
+                        if (objBarCode.Kal_ID != _myObject.ID)
                         {
                             string KalaName = bllKala.GetNameByID(objBarCode.Kal_ID, db);
                             OkErrorMessage.ShowMessage(string.Format(FarsiMessages.BarCodeTekrariAst, KalaName));
-                            GFxLfsSbtC.Focus();
+                            txtBarCode.Focus();
                             return;
                         }
                     }
                 }
 
-                if (qD4LyWQ0E6.Items.Count > 0)
+                if (lbBarcodes.Items.Count > 0)
                 {
-                    foreach (var item in qD4LyWQ0E6.Items)
+                    foreach (var item in lbBarcodes.Items)
                     {
-                        if (item.Equals(GFxLfsSbtC.Text.Trim()))
+                        if (item.Equals(txtBarCode.Text.Trim()))
                         {
-                            OkErrorMessage.ShowMessage(string.Format(FarsiMessages.BarCodeTekrariAst, BPVLI7WY7h.Text.Trim()));
-                            GFxLfsSbtC.Focus();
+                            OkErrorMessage.ShowMessage(string.Format(FarsiMessages.BarCodeTekrariAst, txtName.Text.Trim()));
+                            txtBarCode.Focus();
                             return;
                         }
                     }
                 }
-                qD4LyWQ0E6.Items.Add(GFxLfsSbtC.Text.Trim());
-                GFxLfsSbtC.Clear();
-                GFxLfsSbtC.Focus();
+                lbBarcodes.Items.Add(txtBarCode.Text.Trim());
+                txtBarCode.Clear();
+                txtBarCode.Focus();
             }
         }
 
         private void btnAddNewProportion_Click(object sender, EventArgs e)
         {
-            if (!B08LRdj52C)
+            if (!isattachment)
             {
                 OkErrorMessage.ShowMessage(ALSARIA.Entity.FarsiMessages.AmalieyatGerefteNashod);
                 return;
@@ -394,7 +394,7 @@ namespace ALSARIA.Base.Goods
             kala objExistKala = null;
             using (HesabdariDBDataContext db = GetDb())
             {
-                objExistKala = bllKala.GetByName(BPVLI7WY7h.Text.Trim(), 0, db);
+                objExistKala = bllKala.GetByName(txtName.Text.Trim(), 0, db);
             }
 
             if (objExistKala != null)

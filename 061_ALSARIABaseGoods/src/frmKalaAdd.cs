@@ -415,7 +415,7 @@ namespace ALSARIA.Base.Goods
     using ALSARIA.UserControls;
 
     // The designer part of frmKalaAdd (frmKalaAdd.Designer.cs builds another form): creates the controls declared
-    // above, lays them out in tabs, and names them as the pieces .Save and .Events reach them.
+    // above and lays them out in tabs.
     public partial class frmKalaAdd
     {
         private TabPage tpKalaInfo;
@@ -607,57 +607,6 @@ namespace ALSARIA.Base.Goods
             tlp.Controls.Add(label, 0, row);
             tlp.Controls.Add(control, 1, row);
         }
-
-        // The names the pieces .Save and .Events give the controls above.
-        private sComboBox JqNjUnansP { get { return ddlDom_ID_RowType; } }
-        private ucOrganizationProperty Qpgju3MoSO { get { return ucOrganizationProperty1; } }
-        private sTextBox BPVLI7WY7h { get { return txtName; } }
-        private ucVahedPropertyDropDownList WfPjfKFfkH { get { return ucVahedPropertyDropDownList1; } }
-        private ucVahedPropertyDropDownList kHYjEeFxUG { get { return ucVahedPropertyDropDownList3; } }
-        private sTextBox GJpLgAuKhd { get { return txtTedadVahedMotevaset; } }
-        private ucVahedPropertyDropDownList fFEjJaLH09 { get { return ucVahedPropertyDropDownList2; } }
-        private sTextBox pWoLxZbcWE { get { return txtTedadVahedBozorg; } }
-        private kala Sl7LNOeIWw { get { return _myObject; } set { _myObject = value; } }
-        private List<KalaProperty> nxOLoSEbYI { get { return _kalaProperties; } set { _kalaProperties = value; } }
-        private ucAutoCodeProperty Otjja47ACW { get { return ucAutoCodeProperty; } }
-        private sTextBox yNJLCgZZWy { get { return txtCodeMeli; } }
-        private sTextBox Ut6jecwYVf { get { return txtEnglishName; } }
-        private sCheckBox t5sLHtVsNB { get { return chkIsActive; } }
-        private sCheckBox iq0LunDkOp { get { return chkMohreEstandard; } }
-        private sTextBox ypYLZgTuh0 { get { return txtSharh; } }
-        private sCheckBox eqRLcEfwC1 { get { return chkTolidi; } }
-        private sTextBox muhLTjOEXI { get { return txtGheymatForoosh1; } }
-        private sTextBox bLhjjanRxq { get { return txtGheymatForoosh2; } }
-        private sTextBox QvDjXwNqLX { get { return txtGheymatForoosh3; } }
-        private sTextBox HxULzngMlT { get { return txtGheymatKharid1; } }
-        private sTextBox pjmLUZn2CN { get { return txtGheymatKharid2; } }
-        private sTextBox PZMLM8m7Pn { get { return txtGheymatKharid3; } }
-        private sTextBox wygjAKbVE7 { get { return txtGheymatForoosh; } }
-        private sTextBox KwnjBQltZ8 { get { return txtDarsadVisitor; } }
-        private sTextBox r8qjbS83Au { get { return txtSaghfSefareshKala; } }
-        private sCheckBox X75jtXdghj { get { return chkSerial; } }
-        private sCheckBox tfQjy9Ugjq { get { return chkSize; } }
-        private sCheckBox bJnj8qdPel { get { return chkTej; } }
-        private sCheckBox UkbjrcXHu2 { get { return chkKalayeSangin; } }
-        private sTextBox jHHjMYZmEt { get { return txtTechShomare; } }
-        private sTextBox QDsj1yXdK1 { get { return txtDarsadMaliatArzeshAfzoodehF; } }
-        private sTextBox z52j2OoN58 { get { return txtDarsadMaliatArzeshAfzoodehKH; } }
-        private sTextBox FskjHKaMuR { get { return txtTakhfifDarsad; } }
-        private sTextBox Nr7jFUlFaA { get { return txtTakhfifMablagh; } }
-        private sListBox qD4LyWQ0E6 { get { return lbBarcodes; } }
-        private sTextBox GFxLfsSbtC { get { return txtBarCode; } }
-        private sButton getLtaxXVU { get { return btnRemove; } }
-        private sTextBox Buv5qSZUKD { get { return txtCodeMelliBarcode; } }
-        private sTextBox Syb5v5ScLw { get { return txtAlamatBarcode; } }
-        private sTextBox MlljIIwUvk { get { return txtDarsadSood1; } }
-        private sTextBox TiIjYNo6kY { get { return txtDarsadSood2; } }
-        private sTextBox m2njG6HP2x { get { return txtDarsadSood3; } }
-        private sTabPage WGDLJkVvU3 { get { return tabPage1; } }
-        private TabPage OiWLEhIBLa { get { return tpKalaInfo; } }
-        private TabPage O4A54Pt4EF { get { return tbNominalRoll; } }
-        private ucToolbarProperty KQSjDS3Khj { get { return ucToolbarProperty; } }
-        private System.ComponentModel.IContainer HMPLBGpLvr { get { return components; } }
-        private bool B08LRdj52C { get { return isattachment; } }
 
         /// <summary>Reloads the dynamic fields of the chosen goods group.</summary>
         private void ReloadByProportion()
