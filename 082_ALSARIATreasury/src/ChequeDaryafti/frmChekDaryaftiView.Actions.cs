@@ -1,12 +1,12 @@
 /*
  * Moves the selected received cheque between VaziatChek states and handles the view's menu,
  * keyboard, settings, printing and close events. Each state-change handler follows one path. It
- * reads the row's ID from qLgm45fB88 and asks cWBXoEKPmM.GetChekStatusDaryafti whether the
- * target state is allowed. It then reloads the record through PgTXM8eIa4.GetByID, checks its
+ * reads the row's ID from ucGridJanusProperty1 and asks chekBll.GetChekStatusDaryafti whether the
+ * target state is allowed. It then reloads the record through bargehBll.GetByID, checks its
  * current Dom_ID_VaziatChek and shows a dialog. Only on OK does it write the state and call
  * RefreshWithIds for that one id. Every database step opens its own context from GetDb and
  * disposes it straight away, so no context or transaction spans the dialogs. Other reloads are
- * done by clicking M12m33Eq8o, the button that F5 also clicks.
+ * done by clicking sToolbarButton4, the button that F5 also clicks.
  */
 using ALSARIA.Trade.Control;
 //System
@@ -50,19 +50,19 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
     /// </summary>
     private void GridEvents_NaghdCheck(object sender, EventArgs e) {
       #region Checkings
-      if (this.qLgm45fB88.CurrentRow() == null)
+      if (this.ucGridJanusProperty1.CurrentRow() == null)
         return;
       // Types.ToInt converts the row's ID cell. The same id drives the status check, the reload,
       // the dialog and the refresh.
-      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.ID));
+      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.ucGridJanusProperty1.GetCurrentCode(DaryaftPardakht.FN.ID));
       ALSARIA.Entity.DaryaftPardakht oDaryaftPardakht = null;
       using (var db = GetDb()) {
         try {
           // A false result means the target state is refused, and the reason is in
           // LastOperationResult. An exception here is only shown, and the handler then goes on to
           // the reload.
-          if (!this.cWBXoEKPmM.GetChekStatusDaryafti(pDNB_ID_Daryaft_Pardakht, VaziatChek.Naqdshodeh, db)) {
-            OkErrorMessage.ShowMessage(this.cWBXoEKPmM.LastOperationResult);
+          if (!this.chekBll.GetChekStatusDaryafti(pDNB_ID_Daryaft_Pardakht, VaziatChek.Naqdshodeh, db)) {
+            OkErrorMessage.ShowMessage(this.chekBll.LastOperationResult);
             return;
           }
         } catch (Exception ex) {
@@ -70,7 +70,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
         }
       }
       using (var db = GetDb())
-        oDaryaftPardakht = this.PgTXM8eIa4.GetByID(pDNB_ID_Daryaft_Pardakht, db);
+        oDaryaftPardakht = this.bargehBll.GetByID(pDNB_ID_Daryaft_Pardakht, db);
 
       // Example: a record whose Dom_ID_VaziatChek equals (int)VaziatChek.Vosool opens
       // FrmGardeshCheks for Naqdshodeh. One equal to NazdeSandogh falls through to the SadorShodeh
@@ -82,7 +82,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
           // The state is written only after the dialog returns OK, in a new context, and only that
           // row is refreshed.
           using (var db = GetDb())
-            if (PgTXM8eIa4.UpdateVaziatCheck(pDNB_ID_Daryaft_Pardakht, VaziatChek.Naqdshodeh, db))
+            if (bargehBll.UpdateVaziatCheck(pDNB_ID_Daryaft_Pardakht, VaziatChek.Naqdshodeh, db))
               this.RefreshWithIds(new System.Collections.Generic.List<int> { pDNB_ID_Daryaft_Pardakht });
 
         }
@@ -102,14 +102,14 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
     /// </summary>
     private void GridEvents_ToSanadWarrenty(object sender, EventArgs e) {
       #region Checkings
-      if (this.qLgm45fB88.CurrentRow() == null)
+      if (this.ucGridJanusProperty1.CurrentRow() == null)
         return;
-      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.ID));
+      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.ucGridJanusProperty1.GetCurrentCode(DaryaftPardakht.FN.ID));
       ALSARIA.Entity.DaryaftPardakht oDaryaftPardakht = null;
       using (var db = GetDb()) {
         try {
-          if (!this.cWBXoEKPmM.GetChekStatusDaryafti(pDNB_ID_Daryaft_Pardakht, VaziatChek.Zemanat, db)) {
-            OkErrorMessage.ShowMessage(this.cWBXoEKPmM.LastOperationResult);
+          if (!this.chekBll.GetChekStatusDaryafti(pDNB_ID_Daryaft_Pardakht, VaziatChek.Zemanat, db)) {
+            OkErrorMessage.ShowMessage(this.chekBll.LastOperationResult);
             return;
           }
         } catch (Exception ex) {
@@ -117,19 +117,19 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
         }
       }
       using (var db = GetDb())
-        oDaryaftPardakht = this.PgTXM8eIa4.GetByID(pDNB_ID_Daryaft_Pardakht, db);
+        oDaryaftPardakht = this.bargehBll.GetByID(pDNB_ID_Daryaft_Pardakht, db);
 
       if (oDaryaftPardakht.Dom_ID_VaziatChek == (int)VaziatChek.Vosool || oDaryaftPardakht.Dom_ID_VaziatChek == (int)VaziatChek.SanadAkhz) {
           ALSARIA.Treasury.GardeshCheque.FrmGardeshCheks oFrmGardeshCheks = new ALSARIA.Treasury.GardeshCheque.FrmGardeshCheks(VaziatChek.Zemanat, pDNB_ID_Daryaft_Pardakht);
           DialogResult tmpDialogResult = oFrmGardeshCheks.ShowDialog();
           if (tmpDialogResult == DialogResult.OK) {
             using (var db = GetDb()) {
-              if (PgTXM8eIa4.UpdateVaziatCheck(pDNB_ID_Daryaft_Pardakht, VaziatChek.Zemanat, db)) {
+              if (bargehBll.UpdateVaziatCheck(pDNB_ID_Daryaft_Pardakht, VaziatChek.Zemanat, db)) {
                 ALSARIA.Controls.MessageForms.OkInfoMessage.ShowMessage(ALSARIA.Entity.FarsiMessages.SBASaraE);
                 this.RefreshWithIds(new System.Collections.Generic.List<int> {pDNB_ID_Daryaft_Pardakht});
               }
               else{
-                ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(this.cWBXoEKPmM.LastOperationResult);
+                ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(this.chekBll.LastOperationResult);
                   // Setting DialogResult and then calling Close ends this view itself, not just
                   // the action. A caller that opened the view with ShowDialog receives Cancel.
                   DialogResult = DialogResult.Cancel;
@@ -152,12 +152,12 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
     /// </summary>
     private void GridEvents_DoubleClick(object sender, EventArgs e) {
       #region Checkings
-      if (this.qLgm45fB88.CurrentRow() == null || this.qLgm45fB88.DG.RowCount < 1)
+      if (this.ucGridJanusProperty1.CurrentRow() == null || this.ucGridJanusProperty1.DG.RowCount < 1)
         return;
       #endregion
 
 
-      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.ID));
+      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.ucGridJanusProperty1.GetCurrentCode(DaryaftPardakht.FN.ID));
       ALSARIA.Treasury.GardeshCheque.frmGardeshChek f = new ALSARIA.Treasury.GardeshCheque.frmGardeshChek(pDNB_ID_Daryaft_Pardakht);
       if (f.ShowDialog() == DialogResult.OK || f.Changed) {
         this.RefreshWithIds(new System.Collections.Generic.List<int> { pDNB_ID_Daryaft_Pardakht });
@@ -175,7 +175,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
     /// </summary>
     private void Grid_SelectionChanged() {
       #region Checkings
-      if (this.qLgm45fB88.DataSource == null|| this.qLgm45fB88.CurrentRow()==null)
+      if (this.ucGridJanusProperty1.DataSource == null|| this.ucGridJanusProperty1.CurrentRow()==null)
         return;
       #endregion
     }
@@ -185,7 +185,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
     /// is examined.
     /// </summary>
     private void GridEvents_KeyUp(object sender, KeyEventArgs e) {
-      if (this.qLgm45fB88.DataSource == null || this.qLgm45fB88.DG.RowCount == 0)
+      if (this.ucGridJanusProperty1.DataSource == null || this.ucGridJanusProperty1.DG.RowCount == 0)
         return;
       if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
         Grid_SelectionChanged();
@@ -201,7 +201,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
     /// </summary>
     private void MenuEvents_ShowRasGiriChek(object sender, EventArgs e) {
 
-      if (this.qLgm45fB88.DataSource == null || this.qLgm45fB88.CurrentRow() == null) {
+      if (this.ucGridJanusProperty1.DataSource == null || this.ucGridJanusProperty1.CurrentRow() == null) {
         return;
       }
 
@@ -211,10 +211,10 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
           OkErrorMessage.ShowMessage(objBargehDaryaftBll.LastOperationResult);
           return;
         }
-      // GetDataRows reads every row of qLgm45fB88, not just the current one. Example: three rows
+      // GetDataRows reads every row of ucGridJanusProperty1, not just the current one. Example: three rows
       // with IsRasGiri false, true and false give two ids. An empty result shows a message and
       // opens no form.
-      List<int> chekIds = this.qLgm45fB88.GetDataRows<ALSARIA.Treasury_BLL.Models.CheckViewDaryafti>().Where(c => c.IsRasGiri == false).Select(c => c.ID).ToList();
+      List<int> chekIds = this.ucGridJanusProperty1.GetDataRows<ALSARIA.Treasury_BLL.Models.CheckViewDaryafti>().Where(c => c.IsRasGiri == false).Select(c => c.ID).ToList();
       if (!chekIds.Any()) {
         OkErrorMessage.ShowMessage("چکی برای ارائه به بانک یافت نشد!");
         return;
@@ -233,14 +233,14 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
     /// </summary>
     private void GridEvents_UnNaghdCheck(object sender, EventArgs e) {
       #region Checkings
-      if (this.qLgm45fB88.CurrentRow() == null)
+      if (this.ucGridJanusProperty1.CurrentRow() == null)
         return;
-      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.ID));
+      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.ucGridJanusProperty1.GetCurrentCode(DaryaftPardakht.FN.ID));
       ALSARIA.Entity.DaryaftPardakht oDaryaftPardakht = null;
       using (var db = GetDb()) {
         try {
-          if (!this.cWBXoEKPmM.GetChekStatusDaryafti(pDNB_ID_Daryaft_Pardakht, VaziatChek.NaghdShodeh, db)) {
-            OkErrorMessage.ShowMessage(this.cWBXoEKPmM.LastOperationResult);
+          if (!this.chekBll.GetChekStatusDaryafti(pDNB_ID_Daryaft_Pardakht, VaziatChek.NaghdShodeh, db)) {
+            OkErrorMessage.ShowMessage(this.chekBll.LastOperationResult);
             return;
           }
         } catch (Exception ex) {
@@ -248,7 +248,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
         }
       }
       using (var db = GetDb())
-        oDaryaftPardakht = this.PgTXM8eIa4.GetByID(pDNB_ID_Daryaft_Pardakht, db);
+        oDaryaftPardakht = this.bargehBll.GetByID(pDNB_ID_Daryaft_Pardakht, db);
       #endregion 
 
       if (oDaryaftPardakht.Dom_ID_VaziatChek == (int)VaziatChek.Vosool || oDaryaftPardakht.Dom_ID_VaziatChek == (int)VaziatChek.SanadAkhz) {
@@ -258,7 +258,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
         f.DaryaftPardakht_ID = pDNB_ID_Daryaft_Pardakht;
         if (f.ShowDialog() == DialogResult.OK) {
           using (var db = GetDb()) {
-            var vRes = this.PgTXM8eIa4.UpdateVaziatCheck(pDNB_ID_Daryaft_Pardakht, VaziatChek.NaghdShodeh, db);
+            var vRes = this.bargehBll.UpdateVaziatCheck(pDNB_ID_Daryaft_Pardakht, VaziatChek.NaghdShodeh, db);
             if (vRes) {
               ALSARIA.Controls.MessageForms.OkInfoMessage.ShowMessage(ALSARIA.Entity.FarsiMessages.SabtShod);
               this.RefreshWithIds(new System.Collections.Generic.List<int> { pDNB_ID_Daryaft_Pardakht });
@@ -266,7 +266,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
             else {
               // On a failed update, the error is shown, the view's DialogResult is set to Cancel
               // and the view closes, the same as in the Zemanat move.
-              ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(this.cWBXoEKPmM.LastOperationResult);
+              ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(this.chekBll.LastOperationResult);
                 DialogResult = DialogResult.Cancel;
               this.Close();
             }
@@ -285,20 +285,20 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
     /// the delete inside a transaction.
     /// </summary>
     private void GridEvents_OnReset(object sender, EventArgs e) {
-      if (this.qLgm45fB88.CurrentRow() == null)
+      if (this.ucGridJanusProperty1.CurrentRow() == null)
         return;
 
-      int DNB_ID_DaryaftPardakht = Types.ToInt(qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.ID));
+      int DNB_ID_DaryaftPardakht = Types.ToInt(ucGridJanusProperty1.GetCurrentCode(DaryaftPardakht.FN.ID));
       // Unlike the other handlers, this check uses the grid cell rather than a reloaded record.
       // The cell is converted with Types.ToShort and compared to the enum cast to short.
-      if (Types.ToShort(qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.Dom_ID_VaziatChek)) == (short)VaziatChek.GhateeShodeh) {
+      if (Types.ToShort(ucGridJanusProperty1.GetCurrentCode(DaryaftPardakht.FN.Dom_ID_VaziatChek)) == (short)VaziatChek.GhateeShodeh) {
         ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ALSARIA.Entity.FarsiMessages.SanadGhateeShodeh);
         return;
       }
       using (var db = GetDb()) {
         try {
-          if (!this.cWBXoEKPmM.GetChekStatusDaryafti(DNB_ID_DaryaftPardakht, VaziatChek.Vosool, db)) {
-            OkErrorMessage.ShowMessage(this.cWBXoEKPmM.LastOperationResult);
+          if (!this.chekBll.GetChekStatusDaryafti(DNB_ID_DaryaftPardakht, VaziatChek.Vosool, db)) {
+            OkErrorMessage.ShowMessage(this.chekBll.LastOperationResult);
             return;
           }
         } catch (Exception ex) {
@@ -314,7 +314,7 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
         // is stored.
         using (IDbContextTransaction tran = db.Database.BeginTransaction(System.Data.IsolationLevel.ReadUncommitted)) {
           try {
-            this.cWBXoEKPmM.DeleteEndGardeshChekDaryafti(DNB_ID_DaryaftPardakht, db);
+            this.chekBll.DeleteEndGardeshChekDaryafti(DNB_ID_DaryaftPardakht, db);
 
             tran.Commit();
             OkInfoMessage.ShowMessage(FarsiMessages.OperationSuccessful);
@@ -334,14 +334,14 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
     /// </summary>
     private void GridEvents_ToSanadAkhz(object sender, EventArgs e) {
       #region Checkings
-      if (this.qLgm45fB88.CurrentRow() == null)
+      if (this.ucGridJanusProperty1.CurrentRow() == null)
         return;
-      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.ID));
+      int pDNB_ID_Daryaft_Pardakht = Types.ToInt(this.ucGridJanusProperty1.GetCurrentCode(DaryaftPardakht.FN.ID));
       ALSARIA.Entity.DaryaftPardakht oDaryaftPardakht = null;
       using (var db = GetDb()) {
         try {
-          if (!this.cWBXoEKPmM.GetChekStatusDaryafti(pDNB_ID_Daryaft_Pardakht, VaziatChek.SanadAkhz, db)) {
-            OkErrorMessage.ShowMessage(this.cWBXoEKPmM.LastOperationResult);
+          if (!this.chekBll.GetChekStatusDaryafti(pDNB_ID_Daryaft_Pardakht, VaziatChek.SanadAkhz, db)) {
+            OkErrorMessage.ShowMessage(this.chekBll.LastOperationResult);
             return;
           }
         } catch (Exception ex) {
@@ -350,14 +350,14 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
       }
 
       using (var db = GetDb())
-        oDaryaftPardakht = this.PgTXM8eIa4.GetByID(pDNB_ID_Daryaft_Pardakht, db);
+        oDaryaftPardakht = this.bargehBll.GetByID(pDNB_ID_Daryaft_Pardakht, db);
 
       if (oDaryaftPardakht.Dom_ID_VaziatChek == (int)VaziatChek.NazdeSandogh) {
           ALSARIA.Treasury.GardeshCheque.FrmGardeshCheks oFrmGardeshCheks = new ALSARIA.Treasury.GardeshCheque.FrmGardeshCheks(VaziatChek.SanadAkhz, pDNB_ID_Daryaft_Pardakht);
           DialogResult tmpDialogResult = oFrmGardeshCheks.ShowDialog();
           if (tmpDialogResult == DialogResult.OK) {
             using (var db = GetDb())
-              if (PgTXM8eIa4.UpdateVaziatCheck(pDNB_ID_Daryaft_Pardakht, VaziatChek.SanadAkhz, db))
+              if (bargehBll.UpdateVaziatCheck(pDNB_ID_Daryaft_Pardakht, VaziatChek.SanadAkhz, db))
                 RefreshWithIds(new System.Collections.Generic.List<int> { pDNB_ID_Daryaft_Pardakht });
           }
       }
@@ -372,13 +372,13 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
     /// context, and the form receives it after that context is disposed.
     /// </summary>
     private void GridEvents_CopyCheck(object sender, EventArgs e) {
-      if (this.qLgm45fB88.CurrentRow() == null || this.qLgm45fB88.DG.RowCount == 0)
+      if (this.ucGridJanusProperty1.CurrentRow() == null || this.ucGridJanusProperty1.DG.RowCount == 0)
         return;
 
       frmChekDaryaftiAdd frm = new frmChekDaryaftiAdd(false);
       BargehDaryaftBll objBargehDaryaftBll = new BargehDaryaftBll(UserStatic.CurrentUser);
       using (var db = GetDb()) {
-        ALSARIA.Entity.DaryaftPardakht oDaryaftPardakht = objBargehDaryaftBll.GetByID(Types.ToInt(this.qLgm45fB88.GetCurrentCode(DaryaftPardakht.FN.ID)), db);
+        ALSARIA.Entity.DaryaftPardakht oDaryaftPardakht = objBargehDaryaftBll.GetByID(Types.ToInt(this.ucGridJanusProperty1.GetCurrentCode(DaryaftPardakht.FN.ID)), db);
         // ID, Mat_ID, Code and Bar_ID are cleared and GardesheCheks is replaced with an empty
         // list. The copy therefore carries no identity, code, link or movement history from the
         // source.
@@ -402,10 +402,10 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
 
     private void GridEvents_New(object sender, EventArgs e) {
 
-      // When tf9mpaidLH has index 1 selected, the new cheque is flagged IsAvalDoreh before the
+      // When cmbFilter1 has index 1 selected, the new cheque is flagged IsAvalDoreh before the
       // form opens. The using block disposes the form after the refresh.
       using (ALSARIA.Treasury.ChequePardakhti.frmChekDaryaftiAdd frm = new ALSARIA.Treasury.ChequePardakhti.frmChekDaryaftiAdd(false)) {
-        if (this.tf9mpaidLH.SelectedIndex == 1)
+        if (this.cmbFilter1.SelectedIndex == 1)
           frm.IsAvalDoreh = true;
       
         if (frm.ShowDialog() == DialogResult.OK || frm.Changed) {
@@ -428,17 +428,17 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
     }
 
     private void GridEvents_PrintCheques(object sender, EventArgs e) {
-      // Printing is skipped when qUJXFvuyHf is null.
-      if (this.qUJXFvuyHf == null)
+      // Printing is skipped when cheques is null.
+      if (this.cheques == null)
         return;
       PrintCheques(true);
     }
 
     private void PrintCheques(bool printAll) {
       #region Report
-      // Every loaded row of qLgm45fB88 goes to the report, not only highlighted rows. Cancelling
+      // Every loaded row of ucGridJanusProperty1 goes to the report, not only highlighted rows. Cancelling
       // FrmSelectReport returns before any preview.
-      var selectedItems = this.qLgm45fB88.GetDataRows<ALSARIA.Treasury_BLL.Models.CheckViewDaryafti>().ToList();
+      var selectedItems = this.ucGridJanusProperty1.GetDataRows<ALSARIA.Treasury_BLL.Models.CheckViewDaryafti>().ToList();
      
 
       FrmSelectReport f = new FrmSelectReport(Enums.ReportType.DaryaftiChecks);
@@ -454,12 +454,12 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
 
 
     /// <summary>
-    /// When ForSearch is false, this clicks kyumBhW6wA, the same button that F3 and Enter click.
+    /// When ForSearch is false, this clicks sToolbarButton2, the same button that F3 and Enter click.
     /// </summary>
     private void MenuEvents_Search_Click(object sender, EventArgs e) {
         #region Checking
         if (!this.ForSearch) {
-            this.kyumBhW6wA.PerformClick();
+            this.sToolbarButton2.PerformClick();
         }
         #endregion
     }
@@ -480,8 +480,8 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
     }
 
     /// <summary>
-    /// Runs on the background thread started by CheksLastDaySettingLoader. PEaXzgqndu is only ever
-    /// set to true here, when the value is "1". aBmmsAgaxr receives the stored value or the fixed
+    /// Runs on the background thread started by CheksLastDaySettingLoader. isLastDayCashBalance is only ever
+    /// set to true here, when the value is "1". lastDayCashBalanceValue receives the stored value or the fixed
     /// fallback text when no setting exists.
     /// </summary>
     private void LastDaySettingCashBalance() {
@@ -489,16 +489,16 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
       using (var db = GetDb()) {
         ALSARIA.Entity.Setting s = oSettingStatic.GetUserSetting(Setting.FN.Key, Sanad.FN.Dom_ID_Type, Setting.FN.Dom_ID_Type, db);
         if (s != null && s.Value == "1")
-          PEaXzgqndu = true;
+          isLastDayCashBalance = true;
         s = oSettingStatic.GetUserSetting(Setting.FN.Key, Sanad.FN.Dom_ID_Type, Setting.FN.Dom_ID_Type, db);
-        aBmmsAgaxr = s == null ? "[na] ناموجودی" : s.Value;
+        lastDayCashBalanceValue = s == null ? "[na] ناموجودی" : s.Value;
       }
       oSettingStatic = null;
     }
     
     /// <summary>
-    /// Applies the stored setting to aSpmCY3xav and then starts LastDaySettingCashBalance on
-    /// MDVmf4vOhK. Example: a stored value "3" selects 3, while a value that converts to 0 or less
+    /// Applies the stored setting to cmbFilter2 and then starts LastDaySettingCashBalance on
+    /// lastDaySettingThread. Example: a stored value "3" selects 3, while a value that converts to 0 or less
     /// leaves the selection unchanged.
     /// </summary>
     private void CheksLastDaySettingLoader() {
@@ -507,14 +507,14 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
         ALSARIA.Entity.Setting s = oSettingStatic.GetUserSetting(Setting.FN.Key, Sanad.FN.Dom_ID_Type, Setting.FN.Dom_ID_Type, db);
         oSettingStatic = null;
         if (s != null && Types.ToInt(s.Value) > 0) {
-          this.aSpmCY3xav.SelectedValue = Types.ToInt(s.Value);
+          this.cmbFilter2.SelectedValue = Types.ToInt(s.Value);
         }
       }
 
-      MDVmf4vOhK = new Th(LastDaySettingCashBalance);
+      lastDaySettingThread = new Th(LastDaySettingCashBalance);
       // As a background thread, it does not keep the process alive once the UI closes.
-      MDVmf4vOhK.IsBackground = true;
-      MDVmf4vOhK.Start();
+      lastDaySettingThread.IsBackground = true;
+      lastDaySettingThread.Start();
     }
 
     /// <summary>
@@ -522,45 +522,45 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
     /// </summary>
     private void frmNozoolEjbariasticView_Shown(object sender, EventArgs e) {
       if(this.FormShown)
-        this.M12m33Eq8o.PerformClick();
+        this.sToolbarButton4.PerformClick();
     }
 
     /// <summary>
     /// Maps shortcut keys to toolbar buttons. F6 matches a case but does nothing. Enter clicks
-    /// kyumBhW6wA only when qLgm45fB88 has focus and the view is not in ForSearch mode.
+    /// sToolbarButton2 only when ucGridJanusProperty1 has focus and the view is not in ForSearch mode.
     /// </summary>
     private void BargetKeyDown(object sender, KeyEventArgs e) {
       switch (e.KeyCode) {
         case (Keys.F2):    //Add New
-          this.WGpmV5Jvxt.PerformClick();
+          this.sToolbarButton1.PerformClick();
           break;
         case (Keys.F3):    //Edit 
-          this.kyumBhW6wA.PerformClick();
+          this.sToolbarButton2.PerformClick();
           break;
         case (Keys.F5):    //Refresh
-          this.M12m33Eq8o.PerformClick();
+          this.sToolbarButton4.PerformClick();
           break;
         case (Keys.F6):    //Search!
           break;
         case Keys.F12://log 
-          this.pnIm0gVbOg.PerformClick();
+          this.sToolbarButton7.PerformClick();
           break;
         case Keys.Delete:  //delete 
-          this.AhImyN3Nsf.PerformClick();
+          this.sToolbarButton3.PerformClick();
           break;
         case Keys.Escape:
           this.Close();
           break;
         case Keys.Enter:
-          if (this.qLgm45fB88.Focused) {
+          if (this.ucGridJanusProperty1.Focused) {
             if (!ForSearch) {
-              this.kyumBhW6wA.PerformClick();
+              this.sToolbarButton2.PerformClick();
             }
           }
           break;
         case Keys.C:
           if (e.Control) {
-            this.GFZmcCyGq5.PerformClick();
+            this.sToolbarButton8.PerformClick();
           }
           break;
       }
@@ -568,24 +568,24 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
       // Control.ModifierKeys is read when the handler runs and must equal Keys.Control exactly.
       // Example: Ctrl+Shift+P gives Control|Shift and is ignored.
       if (e.KeyCode == Keys.P && Control.ModifierKeys == Keys.Control) {
-        this.OSumAVscXW.PerformClick();
+        this.sToolbarButton5.PerformClick();
       }
     }
 
     /// <summary>
-    /// Interrupt only wakes a thread blocked in a wait, sleep or join, so a running Q5jmxl1E1M
+    /// Interrupt only wakes a thread blocked in a wait, sleep or join, so a running workerThread
     /// carries on until it next blocks. Any exception from Interrupt is swallowed.
     /// </summary>
     private void frmChekDaryaftiView_FormClosed(object sender, FormClosedEventArgs e) {
-      if (Q5jmxl1E1M != null && Q5jmxl1E1M.IsAlive) {
+      if (workerThread != null && workerThread.IsAlive) {
         try {
-          Q5jmxl1E1M.Interrupt();
+          workerThread.Interrupt();
         } catch {
           //do Nothing!!!!!
         }
       }
-      qUJXFvuyHf = WJyXvXi1Lg = null;
-      this.qLgm45fB88.DataSource = null;
+      cheques = filteredCheques = null;
+      this.ucGridJanusProperty1.DataSource = null;
       // GetTotalMemory(true) forces a garbage collection before returning, so the cleared data can
       // be reclaimed.
       GC.GetTotalMemory(true);
@@ -594,32 +594,32 @@ namespace ALSARIA.Treasury.ChequeDaryafti {
 
     private void toolStrip_MenuNew_SizeChanged() {
       if(this.FormShown)
-        this.M12m33Eq8o.PerformClick();
+        this.sToolbarButton4.PerformClick();
     }
     private void ToolStrip_SizeChanged() {
       if (this.FormShown)
-        this.M12m33Eq8o.PerformClick();
+        this.sToolbarButton4.PerformClick();
     }
 
     /// <summary>
     /// Unlike the size-change handlers, this one reloads without checking FormShown.
     /// </summary>
     private void cmbAvalDoreh_SelectedIndexChanged(object sender, EventArgs e) {
-      this.M12m33Eq8o.PerformClick();
+      this.sToolbarButton4.PerformClick();
     }
 
     private void RefreshIfShown() {
       if (this.FormShown)
-        this.M12m33Eq8o.PerformClick();
+        this.sToolbarButton4.PerformClick();
     }
 
     /// <summary>
-    /// LKgmOvDC5e is disposed only on an explicit dispose, never from the finalizer path. The base
+    /// components is disposed only on an explicit dispose, never from the finalizer path. The base
     /// class is disposed afterwards.
     /// </summary>
     protected override void Dispose(bool disposing) {
-      if (disposing && (LKgmOvDC5e != null)) {
-        LKgmOvDC5e.Dispose();
+      if (disposing && (components != null)) {
+        components.Dispose();
       }
       base.Dispose(disposing);
     }

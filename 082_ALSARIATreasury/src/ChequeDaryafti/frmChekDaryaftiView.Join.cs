@@ -26,9 +26,9 @@ namespace ALSARIA.Treasury.ChequeDaryafti
         private string sortColumn = string.Empty;
         private readonly GardesheChekBll chekBll;
         private readonly BargehDaryaftBll bargehBll;
-        private Thread Q5jmxl1E1M, MDVmf4vOhK;
-        private bool PEaXzgqndu;
-        private string aBmmsAgaxr;
+        private Thread workerThread, lastDaySettingThread;
+        private bool isLastDayCashBalance;
+        private string lastDayCashBalanceValue;
 
         public frmChekDaryaftiView()
         {
@@ -39,42 +39,23 @@ namespace ALSARIA.Treasury.ChequeDaryafti
 
         #region Other names of the controls and lists
         private ucGridJanusProperty ucgrid => ucGridJanusProperty1;
-        private ucGridJanusProperty qLgm45fB88 => ucGridJanusProperty1;
         private ucGridJanusProperty chequesGrid => ucGridJanusProperty1;
         private ucDate ucDateAzTarikh => ucDateFrom;
-        private ucDate qAdmk0wdOo => ucDateFrom;
         private ucDate ucDateTaTarikh => ucDateTo;
-        private ucDate ynVmTQV0gt => ucDateTo;
         private sCheckBox extraFilterCheckBox => chkDate;
         private sCheckBox chkID => chkRange;
         private sCheckBox amountFilterCheckBox => chkRange;
         private sTextBox txtIDFrom => txtRangeFrom;
         private sTextBox amountTextBox => txtRangeFrom;
-        private sTextBox DYZmJF3T9o => txtRangeFrom;
         private sTextBox txtIDTo => txtRangeTo;
         private sTextBox searchTextBox => txtSearchKey;
-        private sTextBox GxKm1O4QTv => txtSearchKey;
         private sComboBox searchFieldComboBox => cmbSearchField;
         private sComboBox cmb_Takmili => cmbSearchField;
         private sComboBox statusComboBox => cmbFilter1;
-        private sComboBox tf9mpaidLH => cmbFilter1;
         private sComboBox cmbPayment_Status => cmbFilter1;
         private sComboBox cmbStatus => cmbFilter2;
-        private sComboBox aSpmCY3xav => cmbFilter2;
         private ucKarbaranProperty selectionComboBox => ucKarbaranProperty1;
-        private sToolbarButton WGpmV5Jvxt => sToolbarButton1;
-        private sToolbarButton kyumBhW6wA => sToolbarButton2;
-        private sToolbarButton AhImyN3Nsf => sToolbarButton3;
-        private sToolbarButton M12m33Eq8o => sToolbarButton4;
-        private sToolbarButton OSumAVscXW => sToolbarButton5;
-        private sToolbarButton pnIm0gVbOg => sToolbarButton7;
-        private sToolbarButton GFZmcCyGq5 => sToolbarButton8;
-        private GardesheChekBll cWBXoEKPmM => chekBll;
-        private BargehDaryaftBll PgTXM8eIa4 => bargehBll;
-        private System.ComponentModel.IContainer LKgmOvDC5e => components;
         private List<CheckViewDaryafti> lstCheks => cheques;
-        private List<CheckViewDaryafti> qUJXFvuyHf { get => cheques; set => cheques = value; }
-        private List<CheckViewDaryafti> WJyXvXi1Lg { get => filteredCheques; set => filteredCheques = value; }
         #endregion
 
         #region List

@@ -1,7 +1,7 @@
 /*
  * Predicates that each test one received-cheque row against the value of a search control.
- * DYZmJF3T9o supplies a minimum amount, GxKm1O4QTv supplies a code or substring that many
- * predicates share, and qAdmk0wdOo and ynVmTQV0gt bound the collection date.
+ * txtRangeFrom supplies a minimum amount, txtSearchKey supplies a code or substring that many
+ * predicates share, and ucDateFrom and ucDateTo bound the collection date.
  */
 using System.Windows.Forms;
 using ALSARIA.Authentication_BLL;
@@ -32,46 +32,46 @@ public partial class frmChekDaryaftiView : frmBaseView
     /// <summary>
     /// Inclusive: with a value of 500, a cheque of exactly 500 passes.
     /// </summary>
-    private bool IsMablaghAtLeast(CheckViewDaryafti a) => a.Mablagh >= DYZmJF3T9o.DecimalValue;
+    private bool IsMablaghAtLeast(CheckViewDaryafti a) => a.Mablagh >= txtRangeFrom.DecimalValue;
 
     /// <summary>
-    /// Matches only the exact integer read from GxKm1O4QTv.
+    /// Matches only the exact integer read from txtSearchKey.
     /// </summary>
-    private bool IsCodeEqual(CheckViewDaryafti a) => a.Code == GxKm1O4QTv.IntegerValue;
+    private bool IsCodeEqual(CheckViewDaryafti a) => a.Code == txtSearchKey.IntegerValue;
 
-    private bool ShomarehChekContains(CheckViewDaryafti a) => a.ShomarehChek.Contains(GxKm1O4QTv.Text);
+    private bool ShomarehChekContains(CheckViewDaryafti a) => a.ShomarehChek.Contains(txtSearchKey.Text);
 
-    private bool ShomarehHesabContains(CheckViewDaryafti a) => a.ShomarehHesab.Contains(GxKm1O4QTv.Text);
+    private bool ShomarehHesabContains(CheckViewDaryafti a) => a.ShomarehHesab.Contains(txtSearchKey.Text);
 
-    private bool NameBankContains(CheckViewDaryafti a) => a.NameBank.Contains(GxKm1O4QTv.Text);
+    private bool NameBankContains(CheckViewDaryafti a) => a.NameBank.Contains(txtSearchKey.Text);
 
-    private bool NameShobeContains(CheckViewDaryafti a) => a.NameShobe.Contains(GxKm1O4QTv.Text);
+    private bool NameShobeContains(CheckViewDaryafti a) => a.NameShobe.Contains(txtSearchKey.Text);
 
-    private bool VaziatChekContains(CheckViewDaryafti a) => a.Dom_Title_VaziatChek.Contains(GxKm1O4QTv.Text.ToLower());
+    private bool VaziatChekContains(CheckViewDaryafti a) => a.Dom_Title_VaziatChek.Contains(txtSearchKey.Text.ToLower());
 
     /// <summary>
     /// Matches digits anywhere in the amount's text, so "500" matches 1500000.
     /// </summary>
-    private bool MablaghContains(CheckViewDaryafti a) => a.Mablagh.ToString().Contains(GxKm1O4QTv.Text.ToLower());
+    private bool MablaghContains(CheckViewDaryafti a) => a.Mablagh.ToString().Contains(txtSearchKey.Text.ToLower());
 
-    private bool TafCodeCreditContains(CheckViewDaryafti a) => a.Taf_Code_Credit.ToString().Contains(GxKm1O4QTv.Text.ToLower());
+    private bool TafCodeCreditContains(CheckViewDaryafti a) => a.Taf_Code_Credit.ToString().Contains(txtSearchKey.Text.ToLower());
 
-    private bool TafTitleCreditContains(CheckViewDaryafti a) => a.Taf_Title_Credit.Contains(GxKm1O4QTv.Text.ToLower());
+    private bool TafTitleCreditContains(CheckViewDaryafti a) => a.Taf_Title_Credit.Contains(txtSearchKey.Text.ToLower());
 
-    private bool TafCodeDebitContains(CheckViewDaryafti a) => a.Taf_Code_Debit.ToString().Contains(GxKm1O4QTv.Text.ToLower());
+    private bool TafCodeDebitContains(CheckViewDaryafti a) => a.Taf_Code_Debit.ToString().Contains(txtSearchKey.Text.ToLower());
 
-    private bool TafTitleDebitContains(CheckViewDaryafti a) => a.Taf_Title_Debit.Contains(GxKm1O4QTv.Text.ToLower());
+    private bool TafTitleDebitContains(CheckViewDaryafti a) => a.Taf_Title_Debit.Contains(txtSearchKey.Text.ToLower());
 
     /// <summary>
     /// Lowercases both sides, so the description match ignores case.
     /// </summary>
-    private bool SharhContains(CheckViewDaryafti a) => a.Sharh.ToLower().Contains(GxKm1O4QTv.Text.ToLower());
+    private bool SharhContains(CheckViewDaryafti a) => a.Sharh.ToLower().Contains(txtSearchKey.Text.ToLower());
 
     /// <summary>
     /// Both date bounds are inclusive, and both sides are compared as integer dates.
     /// </summary>
     private bool IsTarikhVosoolInRange(CheckViewDaryafti a) =>
-        a.TarikhVosool >= qAdmk0wdOo.GetIntegerDate() && a.TarikhVosool <= ynVmTQV0gt.GetIntegerDate();
+        a.TarikhVosool >= ucDateFrom.GetIntegerDate() && a.TarikhVosool <= ucDateTo.GetIntegerDate();
 
     #endregion SearchFilters
 }
