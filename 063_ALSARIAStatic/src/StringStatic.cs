@@ -4,10 +4,10 @@ namespace ALSARIA.Static
 {
     public static class StringStatic
     {
-        public static readonly string YdaKhYTLDltbUWbGwb = default;
-        public static readonly string vewJqhSMvsEFDSpRHR = default;
-        public static readonly string ZFixxeXlNWQoxjvIJsA = default;
-        public static readonly string DFpCVfPpkOugBVNAcfICT = default;
-        public static readonly string epAqDhpJUornOBb = default;
+        public static readonly string CodeColumn = default;
+        public static readonly string TitleColumn = default;
+        public static readonly string MoinNotSelected = default;
+        public static readonly string NoRowSelected = default;
+        public static readonly string IdColumn = default;
     }
 }

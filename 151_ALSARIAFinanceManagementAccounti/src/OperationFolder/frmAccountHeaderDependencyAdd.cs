@@ -32,8 +32,8 @@ namespace ALSARIA.Finance.ManagementAccounting.OperationFolder
             components = null;
             InitializeComponent();
             var aGrids = new List<IntializeGrid>();
-            aGrids.Add(new IntializeGrid() { NameEnglishCol = StringStatic.YdaKhYTLDltbUWbGwb, NameFarsiCol = ("کد") });
-            aGrids.Add(new IntializeGrid() { NameEnglishCol = StringStatic.vewJqhSMvsEFDSpRHR, NameFarsiCol = ("عنوان") });
+            aGrids.Add(new IntializeGrid() { NameEnglishCol = StringStatic.CodeColumn, NameFarsiCol = ("کد") });
+            aGrids.Add(new IntializeGrid() { NameEnglishCol = StringStatic.TitleColumn, NameFarsiCol = ("عنوان") });
 
             foreach (var aIt in aGrids)
             {
@@ -60,7 +60,7 @@ namespace ALSARIA.Finance.ManagementAccounting.OperationFolder
         {
             if (ucMoin.MyMoin == null)
             {
-                OkErrorMessage.ShowMessage(StringStatic.ZFixxeXlNWQoxjvIJsA);
+                OkErrorMessage.ShowMessage(StringStatic.MoinNotSelected);
                 return;
             }
 
@@ -131,7 +131,7 @@ namespace ALSARIA.Finance.ManagementAccounting.OperationFolder
         {
             if (ucMoin.MyMoin == null)
             {
-                OkErrorMessage.ShowMessage(StringStatic.ZFixxeXlNWQoxjvIJsA);
+                OkErrorMessage.ShowMessage(StringStatic.MoinNotSelected);
                 return;
             }
         }
@@ -140,11 +140,11 @@ namespace ALSARIA.Finance.ManagementAccounting.OperationFolder
         {
             if (DG.CurrentRow() == null)
             {
-                OkErrorMessage.ShowMessage(StringStatic.DFpCVfPpkOugBVNAcfICT);
+                OkErrorMessage.ShowMessage(StringStatic.NoRowSelected);
                 return;
             }
 
-            int aiId = Types.ToInt(DG.GetCurrentCode(StringStatic.epAqDhpJUornOBb));
+            int aiId = Types.ToInt(DG.GetCurrentCode(StringStatic.IdColumn));
             if (aiId <= 0)
                 return;
 
