@@ -106,7 +106,7 @@ namespace ALSARIA.Base.SettingManagement.uc
         /// </summary>
         public ucOmoomi()
         {
-            Y7ujfZjfrBcapEkbR3.j3FBZQXAw0QApNvJg4.gHavqNlhOgRNC();
+            ResourceStrings.SettingManagementStrings.Start();
             this.components = (IContainer)null;
             this.InitializeComponent();
         }
@@ -130,40 +130,40 @@ namespace ALSARIA.Base.SettingManagement.uc
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(11166),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44),
+                    Name = ResourceStrings.SettingManagementStrings.Get(11166),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(44),
                     IsPublic = new bool?(true),
-                    Tag = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34588),
+                    Tag = ResourceStrings.SettingManagementStrings.Get(34588),
                     Value = (((Control)this.txtCompanyName).Text)
                 }, db);
                 settingStatic.SaveSetting(new ALSARIA.Entity.Setting()
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34608),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44),
+                    Name = ResourceStrings.SettingManagementStrings.Get(34608),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(44),
                     IsPublic = new bool?(true),
-                    Tag = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34626),
+                    Tag = ResourceStrings.SettingManagementStrings.Get(34626),
                     Value = (((Control)this.txtCompanyTitle).Text)
                 }, db);
                 settingStatic.SaveSetting(new ALSARIA.Entity.Setting()
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34646),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44),
+                    Name = ResourceStrings.SettingManagementStrings.Get(34646),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(44),
                     IsPublic = new bool?(true),
-                    Tag = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34684),
+                    Tag = ResourceStrings.SettingManagementStrings.Get(34684),
                     Value = (((Control)this.txtAddress).Text)
                 }, db);
                 settingStatic.SaveSetting(new ALSARIA.Entity.Setting()
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34706),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44),
+                    Name = ResourceStrings.SettingManagementStrings.Get(34706),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(44),
                     IsPublic = new bool?(true),
-                    Tag = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34736),
+                    Tag = ResourceStrings.SettingManagementStrings.Get(34736),
                     Value = (((Control)this.txtContact).Text)
                 }, db);
                 // Only the economic code, national ID and postal code are trimmed, so " 1234 " is
@@ -173,30 +173,30 @@ namespace ALSARIA.Base.SettingManagement.uc
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34758),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44),
+                    Name = ResourceStrings.SettingManagementStrings.Get(34758),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(44),
                     IsPublic = new bool?(true),
-                    Tag = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34792),
+                    Tag = ResourceStrings.SettingManagementStrings.Get(34792),
                     Value = (((Control)this.txtEconomicCode).Text.Trim())
                 }, db);
                 settingStatic.SaveSetting(new ALSARIA.Entity.Setting()
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34816),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44),
+                    Name = ResourceStrings.SettingManagementStrings.Get(34816),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(44),
                     IsPublic = new bool?(true),
-                    Tag = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34850),
+                    Tag = ResourceStrings.SettingManagementStrings.Get(34850),
                     Value = (((Control)this.txtNationalId).Text.Trim())
                 }, db);
                 settingStatic.SaveSetting(new ALSARIA.Entity.Setting()
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34872),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44),
+                    Name = ResourceStrings.SettingManagementStrings.Get(34872),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(44),
                     IsPublic = new bool?(true),
-                    Tag = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34902),
+                    Tag = ResourceStrings.SettingManagementStrings.Get(34902),
                     Value = (((Control)this.txtPostalCode).Text.Trim())
                 }, db);
                 // On/off values are encoded as one of two fixed strings: the 4990 string when
@@ -206,21 +206,21 @@ namespace ALSARIA.Base.SettingManagement.uc
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34920),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44),
+                    Name = ResourceStrings.SettingManagementStrings.Get(34920),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(44),
                     IsPublic = new bool?(true),
                     Tag = string.Empty,
-                    Value = this.chkShowOptions.Checked ? yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990) : yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4474)
+                    Value = this.chkShowOptions.Checked ? ResourceStrings.SettingManagementStrings.Get(4990) : ResourceStrings.SettingManagementStrings.Get(4474)
                 }, db);
                 settingStatic.SaveSetting(new ALSARIA.Entity.Setting()
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34970),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44),
+                    Name = ResourceStrings.SettingManagementStrings.Get(34970),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(44),
                     IsPublic = new bool?(true),
                     Tag = string.Empty,
-                    Value = this.chkOption1.Checked ? yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990) : yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4474)
+                    Value = this.chkOption1.Checked ? ResourceStrings.SettingManagementStrings.Get(4990) : ResourceStrings.SettingManagementStrings.Get(4474)
                 }, db);
                 // If IsNotNull says the box has text, IntegerValue is formatted, so typing 30
                 // stores "30". If the box is empty, the same string used for an unchecked flag is
@@ -229,31 +229,31 @@ namespace ALSARIA.Base.SettingManagement.uc
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34998),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44),
+                    Name = ResourceStrings.SettingManagementStrings.Get(34998),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(44),
                     IsPublic = new bool?(true),
                     Tag = string.Empty,
-                    Value = ALSARIA.Utility.Types.IsNotNull(((Control)this.txtOption1Value).Text) ? this.txtOption1Value.IntegerValue.ToString() : yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4474)
+                    Value = ALSARIA.Utility.Types.IsNotNull(((Control)this.txtOption1Value).Text) ? this.txtOption1Value.IntegerValue.ToString() : ResourceStrings.SettingManagementStrings.Get(4474)
                 }, db);
                 settingStatic.SaveSetting(new ALSARIA.Entity.Setting()
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35026),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44),
+                    Name = ResourceStrings.SettingManagementStrings.Get(35026),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(44),
                     IsPublic = new bool?(true),
                     Tag = string.Empty,
-                    Value = this.chkOption2.Checked ? yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990) : yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4474)
+                    Value = this.chkOption2.Checked ? ResourceStrings.SettingManagementStrings.Get(4990) : ResourceStrings.SettingManagementStrings.Get(4474)
                 }, db);
                 settingStatic.SaveSetting(new ALSARIA.Entity.Setting()
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35080),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44),
+                    Name = ResourceStrings.SettingManagementStrings.Get(35080),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(44),
                     IsPublic = new bool?(true),
                     Tag = string.Empty,
-                    Value = ALSARIA.Utility.Types.IsNotNull(((Control)this.txtOption2Value).Text) ? this.txtOption2Value.IntegerValue.ToString() : yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4474)
+                    Value = ALSARIA.Utility.Types.IsNotNull(((Control)this.txtOption2Value).Text) ? this.txtOption2Value.IntegerValue.ToString() : ResourceStrings.SettingManagementStrings.Get(4474)
                 }, db);
                 // Stores the selected position rather than the item text. The value is "-1" when
                 // nothing is selected and "0" to "4" otherwise.
@@ -261,8 +261,8 @@ namespace ALSARIA.Base.SettingManagement.uc
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35126),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44),
+                    Name = ResourceStrings.SettingManagementStrings.Get(35126),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(44),
                     IsPublic = new bool?(true),
                     Tag = string.Empty,
                     Value = this.cmbOption2Mode.SelectedIndex.ToString()
@@ -271,11 +271,11 @@ namespace ALSARIA.Base.SettingManagement.uc
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35152),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44),
+                    Name = ResourceStrings.SettingManagementStrings.Get(35152),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(44),
                     IsPublic = new bool?(true),
                     Tag = string.Empty,
-                    Value = this.chkInventoryOption3.Checked ? yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990) : yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4474)
+                    Value = this.chkInventoryOption3.Checked ? ResourceStrings.SettingManagementStrings.Get(4990) : ResourceStrings.SettingManagementStrings.Get(4474)
                 }, db);
                 // Uses its own Gorooh, unlike the other records. The nested choice checks
                 // MianginMozoon first, then Fifo, and falls through to Lifo, so Lifo is stored
@@ -285,8 +285,8 @@ namespace ALSARIA.Base.SettingManagement.uc
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35182),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35220),
+                    Name = ResourceStrings.SettingManagementStrings.Get(35182),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(35220),
                     IsPublic = new bool?(true),
                     Tag = string.Empty,
                     Value = this.rbMianginMozoon.Checked ? ALSARIA.Utility.Types.ToShort((object)ALSARIA.Enums.NoeMohasebehAnbar.MianginMozoon).ToString() : (this.rbFifo.Checked ? ALSARIA.Utility.Types.ToShort((object)ALSARIA.Enums.NoeMohasebehAnbar.Fifo).ToString() : ALSARIA.Utility.Types.ToShort((object)ALSARIA.Enums.NoeMohasebehAnbar.Lifo).ToString())
@@ -295,11 +295,11 @@ namespace ALSARIA.Base.SettingManagement.uc
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35240),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44),
+                    Name = ResourceStrings.SettingManagementStrings.Get(35240),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(44),
                     IsPublic = new bool?(true),
                     Tag = string.Empty,
-                    Value = this.chkInventoryOption4.Checked ? yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990) : yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4474)
+                    Value = this.chkInventoryOption4.Checked ? ResourceStrings.SettingManagementStrings.Get(4990) : ResourceStrings.SettingManagementStrings.Get(4474)
                 }, db);
                 // From this record on, IsPublic is false. The sixteen records above are saved with
                 // IsPublic true.
@@ -307,11 +307,11 @@ namespace ALSARIA.Base.SettingManagement.uc
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35272),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44),
+                    Name = ResourceStrings.SettingManagementStrings.Get(35272),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(44),
                     IsPublic = new bool?(false),
                     Tag = string.Empty,
-                    Value = this.chkOption3.Checked ? yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990) : yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4474)
+                    Value = this.chkOption3.Checked ? ResourceStrings.SettingManagementStrings.Get(4990) : ResourceStrings.SettingManagementStrings.Get(4474)
                 }, db);
                 // Formats IntegerValue in every case; this field has no empty-text branch like the
                 // two numeric fields above.
@@ -319,8 +319,8 @@ namespace ALSARIA.Base.SettingManagement.uc
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35326),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44),
+                    Name = ResourceStrings.SettingManagementStrings.Get(35326),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(44),
                     IsPublic = new bool?(false),
                     Tag = string.Empty,
                     Value = this.txtOption3Value.IntegerValue.ToString()
@@ -329,11 +329,11 @@ namespace ALSARIA.Base.SettingManagement.uc
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35398),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44),
+                    Name = ResourceStrings.SettingManagementStrings.Get(35398),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(44),
                     IsPublic = new bool?(false),
                     Tag = string.Empty,
-                    Value = this.chkInventoryOption1.Checked ? yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990) : yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4474)
+                    Value = this.chkInventoryOption1.Checked ? ResourceStrings.SettingManagementStrings.Get(4990) : ResourceStrings.SettingManagementStrings.Get(4474)
                 }, db);
                 // Uses a Gorooh and Tag of its own. Load must query with the same group for this
                 // record to be found.
@@ -341,11 +341,11 @@ namespace ALSARIA.Base.SettingManagement.uc
                 {
                     Kar_ID = new int?(ALSARIA.Static.UserStatic.CurrentUser.ID),
                     FormName = string.Empty,
-                    Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35442),
-                    Gorooh = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35472),
+                    Name = ResourceStrings.SettingManagementStrings.Get(35442),
+                    Gorooh = ResourceStrings.SettingManagementStrings.Get(35472),
                     IsPublic = new bool?(false),
-                    Tag = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35488),
-                    Value = this.chkInventoryOption2.Checked ? yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990) : yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4474)
+                    Tag = ResourceStrings.SettingManagementStrings.Get(35488),
+                    Value = this.chkInventoryOption2.Checked ? ResourceStrings.SettingManagementStrings.Get(4990) : ResourceStrings.SettingManagementStrings.Get(4474)
                 }, db);
             }
             // Returns true whenever all writes complete. An exception thrown by SaveSetting
@@ -366,62 +366,62 @@ namespace ALSARIA.Base.SettingManagement.uc
             {
                 // Looks up a record by setting name, empty form name and group. A null result
                 // means no stored value, and the control keeps what InitializeComponent gave it.
-                ALSARIA.Entity.Setting userSetting1 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(11166), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44), db);
+                ALSARIA.Entity.Setting userSetting1 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(11166), string.Empty, ResourceStrings.SettingManagementStrings.Get(44), db);
                 if (userSetting1 != null)
                     ((Control)this.txtCompanyName).Text = userSetting1.Value.ToString();
-                ALSARIA.Entity.Setting userSetting2 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34646), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44), db);
+                ALSARIA.Entity.Setting userSetting2 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(34646), string.Empty, ResourceStrings.SettingManagementStrings.Get(44), db);
                 if (userSetting2 != null)
                     ((Control)this.txtAddress).Text = userSetting2.Value.ToString();
-                ALSARIA.Entity.Setting userSetting3 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34706), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44), db);
+                ALSARIA.Entity.Setting userSetting3 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(34706), string.Empty, ResourceStrings.SettingManagementStrings.Get(44), db);
                 if (userSetting3 != null)
                     ((Control)this.txtContact).Text = userSetting3.Value.ToString();
-                ALSARIA.Entity.Setting userSetting4 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34758), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44), db);
+                ALSARIA.Entity.Setting userSetting4 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(34758), string.Empty, ResourceStrings.SettingManagementStrings.Get(44), db);
                 if (userSetting4 != null)
                     ((Control)this.txtEconomicCode).Text = userSetting4.Value.ToString();
-                ALSARIA.Entity.Setting userSetting5 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34816), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44), db);
+                ALSARIA.Entity.Setting userSetting5 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(34816), string.Empty, ResourceStrings.SettingManagementStrings.Get(44), db);
                 if (userSetting5 != null)
                     ((Control)this.txtNationalId).Text = userSetting5.Value.ToString();
-                ALSARIA.Entity.Setting userSetting6 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34872), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44), db);
+                ALSARIA.Entity.Setting userSetting6 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(34872), string.Empty, ResourceStrings.SettingManagementStrings.Get(44), db);
                 if (userSetting6 != null)
                     ((Control)this.txtPostalCode).Text = userSetting6.Value.ToString();
-                ALSARIA.Entity.Setting userSetting7 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34608), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44), db);
+                ALSARIA.Entity.Setting userSetting7 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(34608), string.Empty, ResourceStrings.SettingManagementStrings.Get(44), db);
                 if (userSetting7 != null)
                     ((Control)this.txtCompanyTitle).Text = userSetting7.Value;
-                ALSARIA.Entity.Setting userSetting8 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34920), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44), db);
+                ALSARIA.Entity.Setting userSetting8 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(34920), string.Empty, ResourceStrings.SettingManagementStrings.Get(44), db);
                 // Checked only when the stored text equals the checked-flag string. Because
                 // CheckedChanged fires only on a real change, the options group becomes visible
                 // only when this sets the box to true.
                 if (userSetting8 != null)
-                    this.chkShowOptions.Checked = userSetting8.Value == yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990);
-                ALSARIA.Entity.Setting userSetting9 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34970), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44), db);
+                    this.chkShowOptions.Checked = userSetting8.Value == ResourceStrings.SettingManagementStrings.Get(4990);
+                ALSARIA.Entity.Setting userSetting9 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(34970), string.Empty, ResourceStrings.SettingManagementStrings.Get(44), db);
                 if (userSetting9 != null)
-                    this.chkOption1.Checked = userSetting9.Value == yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990);
-                ALSARIA.Entity.Setting userSetting10 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34998), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44), db);
+                    this.chkOption1.Checked = userSetting9.Value == ResourceStrings.SettingManagementStrings.Get(4990);
+                ALSARIA.Entity.Setting userSetting10 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(34998), string.Empty, ResourceStrings.SettingManagementStrings.Get(44), db);
                 // Puts the stored text back unchanged. That text is either the formatted integer
                 // or the unchecked-flag string written when the box was empty.
                 if (userSetting10 != null)
                     ((Control)this.txtOption1Value).Text = userSetting10.Value;
-                ALSARIA.Entity.Setting userSetting11 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35026), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44), db);
+                ALSARIA.Entity.Setting userSetting11 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(35026), string.Empty, ResourceStrings.SettingManagementStrings.Get(44), db);
                 if (userSetting11 != null)
-                    this.chkOption2.Checked = userSetting11.Value == yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990);
-                ALSARIA.Entity.Setting userSetting12 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35080), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44), db);
+                    this.chkOption2.Checked = userSetting11.Value == ResourceStrings.SettingManagementStrings.Get(4990);
+                ALSARIA.Entity.Setting userSetting12 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(35080), string.Empty, ResourceStrings.SettingManagementStrings.Get(44), db);
                 if (userSetting12 != null)
                     ((Control)this.txtOption2Value).Text = userSetting12.Value;
-                ALSARIA.Entity.Setting userSetting13 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35126), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44), db);
+                ALSARIA.Entity.Setting userSetting13 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(35126), string.Empty, ResourceStrings.SettingManagementStrings.Get(44), db);
                 // The stored index goes through ToInt and is assigned directly.
                 // ComboBox.SelectedIndex throws ArgumentOutOfRangeException for any value outside
                 // -1 to 4, given the combo's five items.
                 if (userSetting13 != null)
                     this.cmbOption2Mode.SelectedIndex = ALSARIA.Utility.Types.ToInt((object)userSetting13.Value);
-                ALSARIA.Entity.Setting userSetting14 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35152), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44), db);
+                ALSARIA.Entity.Setting userSetting14 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(35152), string.Empty, ResourceStrings.SettingManagementStrings.Get(44), db);
                 if (userSetting14 != null)
-                    this.chkInventoryOption3.Checked = userSetting14.Value == yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990);
-                ALSARIA.Entity.Setting userSetting15 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35240), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44), db);
+                    this.chkInventoryOption3.Checked = userSetting14.Value == ResourceStrings.SettingManagementStrings.Get(4990);
+                ALSARIA.Entity.Setting userSetting15 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(35240), string.Empty, ResourceStrings.SettingManagementStrings.Get(44), db);
                 if (userSetting15 != null)
-                    this.chkInventoryOption4.Checked = userSetting15.Value == yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990);
+                    this.chkInventoryOption4.Checked = userSetting15.Value == ResourceStrings.SettingManagementStrings.Get(4990);
                 // Queried with the costing group, not the common group, to match the save. If this
                 // record is missing, the else branch checks MianginMozoon.
-                ALSARIA.Entity.Setting userSetting16 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35182), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35220), db);
+                ALSARIA.Entity.Setting userSetting16 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(35182), string.Empty, ResourceStrings.SettingManagementStrings.Get(35220), db);
                 if (userSetting16 != null)
                 {
                     // The stored number is cast back to NoeMohasebehAnbar. A number that matches
@@ -442,21 +442,21 @@ namespace ALSARIA.Base.SettingManagement.uc
                 }
                 else
                     this.rbMianginMozoon.Checked = true;
-                ALSARIA.Entity.Setting userSetting17 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35272), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44), db);
+                ALSARIA.Entity.Setting userSetting17 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(35272), string.Empty, ResourceStrings.SettingManagementStrings.Get(44), db);
                 if (userSetting17 != null)
-                    this.chkOption3.Checked = userSetting17.Value == yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990);
-                ALSARIA.Entity.Setting userSetting18 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35326), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44), db);
+                    this.chkOption3.Checked = userSetting17.Value == ResourceStrings.SettingManagementStrings.Get(4990);
+                ALSARIA.Entity.Setting userSetting18 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(35326), string.Empty, ResourceStrings.SettingManagementStrings.Get(44), db);
                 if (userSetting18 != null)
                     ((Control)this.txtOption3Value).Text = userSetting18.Value;
-                ALSARIA.Entity.Setting userSetting19 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35398), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(44), db);
+                ALSARIA.Entity.Setting userSetting19 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(35398), string.Empty, ResourceStrings.SettingManagementStrings.Get(44), db);
                 if (userSetting19 != null)
-                    this.chkInventoryOption1.Checked = userSetting19.Value == yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990);
-                ALSARIA.Entity.Setting userSetting20 = settingStatic.GetUserSetting(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35442), string.Empty, yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35472), db);
+                    this.chkInventoryOption1.Checked = userSetting19.Value == ResourceStrings.SettingManagementStrings.Get(4990);
+                ALSARIA.Entity.Setting userSetting20 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(35442), string.Empty, ResourceStrings.SettingManagementStrings.Get(35472), db);
                 // Last lookup in the method, so returning early when the record is missing skips
                 // only the assignment below.
                 if (userSetting20 == null)
                     return;
-                this.chkInventoryOption2.Checked = userSetting20.Value == yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990);
+                this.chkInventoryOption2.Checked = userSetting20.Value == ResourceStrings.SettingManagementStrings.Get(4990);
             }
         }
 
@@ -680,7 +680,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.tlpGeneral.Controls.Add((Control)this.txtPostalCode, 1, 6);
             this.tlpGeneral.Dock = DockStyle.Fill;
             this.tlpGeneral.Location = new Point(3, 3);
-            this.tlpGeneral.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4532);
+            this.tlpGeneral.Name = ResourceStrings.SettingManagementStrings.Get(4532);
             this.tlpGeneral.RowCount = 12;
             this.tlpGeneral.RowStyles.Add(new RowStyle(SizeType.Absolute, 34f));
             this.tlpGeneral.RowStyles.Add(new RowStyle(SizeType.Absolute, 34f));
@@ -697,116 +697,116 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.tlpGeneral.Size = new Size(663, 524);
             this.tlpGeneral.TabIndex = 3;
             this.chkShowOptions.Dock = DockStyle.Fill;
-            this.chkShowOptions.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.chkShowOptions.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.chkShowOptions.Location = new Point(516, 241);
-            this.chkShowOptions.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34920);
+            this.chkShowOptions.Name = ResourceStrings.SettingManagementStrings.Get(34920);
             this.chkShowOptions.Size = new Size(144, 28);
             this.chkShowOptions.TabIndex = 0;
-            this.chkShowOptions.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.chkShowOptions.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35502);
+            this.chkShowOptions.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.chkShowOptions.Text = ResourceStrings.SettingManagementStrings.Get(35502);
             this.chkShowOptions.UseVisualStyleBackColor = true;
             this.chkShowOptions.CheckedChanged += new EventHandler(this.chkShowOptions_CheckedChanged);
             this.txtEconomicCode.Dock = DockStyle.Fill;
-            this.txtEconomicCode.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.txtEconomicCode.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.txtEconomicCode.HelpIndex = (string)null;
             this.txtEconomicCode.Location = new Point(192, 139);
             this.txtEconomicCode.MaxLength = 14;
             this.txtEconomicCode.Multiline = true;
-            this.txtEconomicCode.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34758);
+            this.txtEconomicCode.Name = ResourceStrings.SettingManagementStrings.Get(34758);
             this.txtEconomicCode.RightToLeft = RightToLeft.Yes;
             this.txtEconomicCode.Size = new Size(318, 28);
             this.txtEconomicCode.TabIndex = 0;
-            this.txtEconomicCode.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(10218);
+            this.txtEconomicCode.Tag = (object)ResourceStrings.SettingManagementStrings.Get(10218);
             this.txtEconomicCode.TextAlign = HorizontalAlignment.Right;
             this.txtEconomicCode.ValidationCheck = ALSARIA.Controls.ValidationStates.Effortfull;
-            this.txtEconomicCode.WaterMark = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35540);
+            this.txtEconomicCode.WaterMark = ResourceStrings.SettingManagementStrings.Get(35540);
             this.txtEconomicCode.TextChanged += new EventHandler(this.Setting_Changed);
             this.lblCompanyTitle.AutoEllipsis = true;
             this.lblCompanyTitle.Dock = DockStyle.Fill;
             this.lblCompanyTitle.Location = new Point(516, 34);
-            this.lblCompanyTitle.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(19210);
+            this.lblCompanyTitle.Name = ResourceStrings.SettingManagementStrings.Get(19210);
             this.lblCompanyTitle.Size = new Size(144, 34);
             this.lblCompanyTitle.TabIndex = 22;
-            this.lblCompanyTitle.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.lblCompanyTitle.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35570);
+            this.lblCompanyTitle.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblCompanyTitle.Text = ResourceStrings.SettingManagementStrings.Get(35570);
             this.lblCompanyTitle.TextAlign = ContentAlignment.MiddleRight;
             this.lblContact.AutoEllipsis = true;
             this.lblContact.Dock = DockStyle.Fill;
             this.lblContact.Location = new Point(516, 102);
-            this.lblContact.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35602);
+            this.lblContact.Name = ResourceStrings.SettingManagementStrings.Get(35602);
             this.lblContact.Size = new Size(144, 34);
             this.lblContact.TabIndex = 16;
-            this.lblContact.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.lblContact.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(33556);
+            this.lblContact.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblContact.Text = ResourceStrings.SettingManagementStrings.Get(33556);
             this.lblContact.TextAlign = ContentAlignment.MiddleRight;
             this.lblCompanyName.AutoEllipsis = true;
             this.lblCompanyName.Dock = DockStyle.Fill;
             this.lblCompanyName.Location = new Point(516, 0);
-            this.lblCompanyName.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35618);
+            this.lblCompanyName.Name = ResourceStrings.SettingManagementStrings.Get(35618);
             this.lblCompanyName.Size = new Size(144, 34);
             this.lblCompanyName.TabIndex = 8;
-            this.lblCompanyName.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.lblCompanyName.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35636);
+            this.lblCompanyName.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblCompanyName.Text = ResourceStrings.SettingManagementStrings.Get(35636);
             this.lblCompanyName.TextAlign = ContentAlignment.MiddleRight;
             this.lblAddress.AutoEllipsis = true;
             this.lblAddress.Dock = DockStyle.Fill;
             this.lblAddress.Location = new Point(516, 68);
-            this.lblAddress.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(7022);
+            this.lblAddress.Name = ResourceStrings.SettingManagementStrings.Get(7022);
             this.lblAddress.Size = new Size(144, 34);
             this.lblAddress.TabIndex = 15;
-            this.lblAddress.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.lblAddress.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35656);
+            this.lblAddress.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblAddress.Text = ResourceStrings.SettingManagementStrings.Get(35656);
             this.lblAddress.TextAlign = ContentAlignment.MiddleRight;
             this.txtCompanyName.Dock = DockStyle.Fill;
-            this.txtCompanyName.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.txtCompanyName.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.txtCompanyName.HelpIndex = (string)null;
             this.txtCompanyName.Location = new Point(192, 3);
             this.txtCompanyName.MaxLength = 200;
             this.txtCompanyName.Multiline = true;
-            this.txtCompanyName.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35668);
+            this.txtCompanyName.Name = ResourceStrings.SettingManagementStrings.Get(35668);
             this.txtCompanyName.RightToLeft = RightToLeft.Yes;
             this.txtCompanyName.Size = new Size(318, 28);
             this.txtCompanyName.TabIndex = 0;
-            this.txtCompanyName.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990);
-            this.txtCompanyName.WaterMark = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35686);
+            this.txtCompanyName.Tag = (object)ResourceStrings.SettingManagementStrings.Get(4990);
+            this.txtCompanyName.WaterMark = ResourceStrings.SettingManagementStrings.Get(35686);
             this.txtCompanyName.TextChanged += new EventHandler(this.txtCompanyName_TextChanged);
             this.tlpGeneral.SetColumnSpan((Control)this.txtAddress, 2);
             this.txtAddress.Dock = DockStyle.Fill;
-            this.txtAddress.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.txtAddress.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.txtAddress.HelpIndex = (string)null;
             this.txtAddress.Location = new Point(3, 71);
             this.txtAddress.MaxLength = 200;
             this.txtAddress.Multiline = true;
-            this.txtAddress.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35750);
+            this.txtAddress.Name = ResourceStrings.SettingManagementStrings.Get(35750);
             this.txtAddress.RightToLeft = RightToLeft.Yes;
             this.txtAddress.Size = new Size(507, 28);
             this.txtAddress.TabIndex = 2;
-            this.txtAddress.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990);
-            this.txtAddress.WaterMark = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35772);
+            this.txtAddress.Tag = (object)ResourceStrings.SettingManagementStrings.Get(4990);
+            this.txtAddress.WaterMark = ResourceStrings.SettingManagementStrings.Get(35772);
             this.txtAddress.TextChanged += new EventHandler(this.txtAddress_TextChanged);
             this.tlpGeneral.SetColumnSpan((Control)this.txtContact, 2);
             this.txtContact.Dock = DockStyle.Fill;
-            this.txtContact.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.txtContact.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.txtContact.HelpIndex = (string)null;
             this.txtContact.Location = new Point(3, 105);
             this.txtContact.MaxLength = 200;
             this.txtContact.Multiline = true;
-            this.txtContact.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35816);
+            this.txtContact.Name = ResourceStrings.SettingManagementStrings.Get(35816);
             this.txtContact.RightToLeft = RightToLeft.Yes;
             this.txtContact.Size = new Size(507, 28);
             this.txtContact.TabIndex = 3;
-            this.txtContact.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990);
-            this.txtContact.WaterMark = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35772);
+            this.txtContact.Tag = (object)ResourceStrings.SettingManagementStrings.Get(4990);
+            this.txtContact.WaterMark = ResourceStrings.SettingManagementStrings.Get(35772);
             this.txtContact.TextChanged += new EventHandler(this.txtContact_TextChanged);
             this.tlpGeneral.SetColumnSpan((Control)this.grpOptions, 3);
             this.grpOptions.Controls.Add((Control)this.tlpOptions);
             this.grpOptions.Dock = DockStyle.Fill;
             this.grpOptions.Location = new Point(3, 275);
-            this.grpOptions.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35832);
+            this.grpOptions.Name = ResourceStrings.SettingManagementStrings.Get(35832);
             this.grpOptions.Size = new Size(657, 154);
             this.grpOptions.TabIndex = 4;
             this.grpOptions.TabStop = false;
-            this.grpOptions.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35862);
+            this.grpOptions.Text = ResourceStrings.SettingManagementStrings.Get(35862);
             this.grpOptions.Visible = false;
             this.tlpOptions.ColumnCount = 1;
             this.tlpOptions.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
@@ -815,7 +815,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.tlpOptions.Controls.Add((Control)this.tlpOption2, 0, 1);
             this.tlpOptions.Dock = DockStyle.Fill;
             this.tlpOptions.Location = new Point(3, 18);
-            this.tlpOptions.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(16744);
+            this.tlpOptions.Name = ResourceStrings.SettingManagementStrings.Get(16744);
             this.tlpOptions.RowCount = 4;
             this.tlpOptions.RowStyles.Add(new RowStyle(SizeType.Absolute, 30f));
             this.tlpOptions.RowStyles.Add(new RowStyle(SizeType.Absolute, 30f));
@@ -831,19 +831,19 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.tlpOption3.Dock = DockStyle.Fill;
             this.tlpOption3.Location = new Point(0, 60);
             this.tlpOption3.Margin = new Padding(0);
-            this.tlpOption3.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35896);
+            this.tlpOption3.Name = ResourceStrings.SettingManagementStrings.Get(35896);
             this.tlpOption3.RowCount = 1;
             this.tlpOption3.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             this.tlpOption3.Size = new Size(651, 30);
             this.tlpOption3.TabIndex = 27;
             this.chkOption3.Dock = DockStyle.Fill;
-            this.chkOption3.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.chkOption3.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.chkOption3.Location = new Point(293, 3);
-            this.chkOption3.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(35944);
+            this.chkOption3.Name = ResourceStrings.SettingManagementStrings.Get(35944);
             this.chkOption3.Size = new Size(355, 24);
             this.chkOption3.TabIndex = 0;
-            this.chkOption3.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.chkOption3.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36004);
+            this.chkOption3.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.chkOption3.Text = ResourceStrings.SettingManagementStrings.Get(36004);
             this.chkOption3.UseVisualStyleBackColor = true;
             this.chkOption3.CheckedChanged += new EventHandler(this.chkOption3_CheckedChanged);
             this.tlpOption3Value.ColumnCount = 3;
@@ -856,45 +856,45 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.tlpOption3Value.Dock = DockStyle.Fill;
             this.tlpOption3Value.Location = new Point(0, 0);
             this.tlpOption3Value.Margin = new Padding(0);
-            this.tlpOption3Value.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36068);
+            this.tlpOption3Value.Name = ResourceStrings.SettingManagementStrings.Get(36068);
             this.tlpOption3Value.RowCount = 1;
             this.tlpOption3Value.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             this.tlpOption3Value.Size = new Size(290, 30);
             this.tlpOption3Value.TabIndex = 1;
             this.tlpOption3Value.Visible = false;
             this.lblOption3Value.Dock = DockStyle.Fill;
-            this.lblOption3Value.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.lblOption3Value.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.lblOption3Value.Location = new Point(238, 0);
-            this.lblOption3Value.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(12452);
+            this.lblOption3Value.Name = ResourceStrings.SettingManagementStrings.Get(12452);
             this.lblOption3Value.Size = new Size(49, 30);
             this.lblOption3Value.TabIndex = 3;
-            this.lblOption3Value.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.lblOption3Value.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36128);
+            this.lblOption3Value.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblOption3Value.Text = ResourceStrings.SettingManagementStrings.Get(36128);
             this.lblOption3Value.TextAlign = ContentAlignment.MiddleRight;
             this.txtOption3Value.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.txtOption3Value.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.txtOption3Value.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.txtOption3Value.HelpIndex = (string)null;
             this.txtOption3Value.Location = new Point(166, 1);
             this.txtOption3Value.Margin = new Padding(1);
             this.txtOption3Value.MaxLength = 15;
             this.txtOption3Value.Multiline = true;
-            this.txtOption3Value.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36144);
+            this.txtOption3Value.Name = ResourceStrings.SettingManagementStrings.Get(36144);
             this.txtOption3Value.RightToLeft = RightToLeft.Yes;
             this.txtOption3Value.Size = new Size(68, 26);
             this.txtOption3Value.TabIndex = 0;
-            this.txtOption3Value.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(10218);
+            this.txtOption3Value.Tag = (object)ResourceStrings.SettingManagementStrings.Get(10218);
             this.txtOption3Value.TextAlign = HorizontalAlignment.Right;
             this.txtOption3Value.ValidationCheck = ALSARIA.Controls.ValidationStates.Effortfull;
-            this.txtOption3Value.WaterMark = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4658);
+            this.txtOption3Value.WaterMark = ResourceStrings.SettingManagementStrings.Get(4658);
             this.txtOption3Value.TextChanged += new EventHandler(this.txtOption3Value_TextChanged);
             this.lblOption3Unit.Dock = DockStyle.Fill;
-            this.lblOption3Unit.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.lblOption3Unit.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.lblOption3Unit.Location = new Point(-16, 0);
-            this.lblOption3Unit.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(15296);
+            this.lblOption3Unit.Name = ResourceStrings.SettingManagementStrings.Get(15296);
             this.lblOption3Unit.Size = new Size(178, 30);
             this.lblOption3Unit.TabIndex = 5;
-            this.lblOption3Unit.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.lblOption3Unit.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36222);
+            this.lblOption3Unit.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblOption3Unit.Text = ResourceStrings.SettingManagementStrings.Get(36222);
             this.lblOption3Unit.TextAlign = ContentAlignment.MiddleLeft;
             this.tlpOption1.ColumnCount = 2;
             this.tlpOption1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 360f));
@@ -904,19 +904,19 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.tlpOption1.Dock = DockStyle.Fill;
             this.tlpOption1.Location = new Point(0, 0);
             this.tlpOption1.Margin = new Padding(0);
-            this.tlpOption1.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(6020);
+            this.tlpOption1.Name = ResourceStrings.SettingManagementStrings.Get(6020);
             this.tlpOption1.RowCount = 1;
             this.tlpOption1.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             this.tlpOption1.Size = new Size(651, 30);
             this.tlpOption1.TabIndex = 25;
             this.chkOption1.Dock = DockStyle.Fill;
-            this.chkOption1.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.chkOption1.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.chkOption1.Location = new Point(294, 3);
-            this.chkOption1.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36252);
+            this.chkOption1.Name = ResourceStrings.SettingManagementStrings.Get(36252);
             this.chkOption1.Size = new Size(354, 24);
             this.chkOption1.TabIndex = 0;
-            this.chkOption1.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.chkOption1.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36286);
+            this.chkOption1.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.chkOption1.Text = ResourceStrings.SettingManagementStrings.Get(36286);
             this.chkOption1.UseVisualStyleBackColor = true;
             this.chkOption1.CheckedChanged += new EventHandler(this.chkOption1_CheckedChanged);
             this.tlpOption1Value.ColumnCount = 3;
@@ -929,45 +929,45 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.tlpOption1Value.Dock = DockStyle.Fill;
             this.tlpOption1Value.Location = new Point(0, 0);
             this.tlpOption1Value.Margin = new Padding(0);
-            this.tlpOption1Value.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36310);
+            this.tlpOption1Value.Name = ResourceStrings.SettingManagementStrings.Get(36310);
             this.tlpOption1Value.RowCount = 1;
             this.tlpOption1Value.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             this.tlpOption1Value.Size = new Size(291, 30);
             this.tlpOption1Value.TabIndex = 1;
             this.tlpOption1Value.Visible = false;
             this.lblOption1Value.Dock = DockStyle.Fill;
-            this.lblOption1Value.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.lblOption1Value.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.lblOption1Value.Location = new Point(239, 0);
-            this.lblOption1Value.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(7072);
+            this.lblOption1Value.Name = ResourceStrings.SettingManagementStrings.Get(7072);
             this.lblOption1Value.Size = new Size(49, 30);
             this.lblOption1Value.TabIndex = 3;
-            this.lblOption1Value.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.lblOption1Value.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36344);
+            this.lblOption1Value.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblOption1Value.Text = ResourceStrings.SettingManagementStrings.Get(36344);
             this.lblOption1Value.TextAlign = ContentAlignment.MiddleRight;
             this.txtOption1Value.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.txtOption1Value.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.txtOption1Value.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.txtOption1Value.HelpIndex = (string)null;
             this.txtOption1Value.Location = new Point(167, 1);
             this.txtOption1Value.Margin = new Padding(1);
             this.txtOption1Value.MaxLength = 15;
             this.txtOption1Value.Multiline = true;
-            this.txtOption1Value.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36360);
+            this.txtOption1Value.Name = ResourceStrings.SettingManagementStrings.Get(36360);
             this.txtOption1Value.RightToLeft = RightToLeft.Yes;
             this.txtOption1Value.Size = new Size(68, 26);
             this.txtOption1Value.TabIndex = 0;
-            this.txtOption1Value.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(10218);
+            this.txtOption1Value.Tag = (object)ResourceStrings.SettingManagementStrings.Get(10218);
             this.txtOption1Value.TextAlign = HorizontalAlignment.Right;
             this.txtOption1Value.ValidationCheck = ALSARIA.Controls.ValidationStates.Effortfull;
-            this.txtOption1Value.WaterMark = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4658);
+            this.txtOption1Value.WaterMark = ResourceStrings.SettingManagementStrings.Get(4658);
             this.txtOption1Value.TextChanged += new EventHandler(this.Setting_Changed);
             this.lblOption1Unit.Dock = DockStyle.Fill;
-            this.lblOption1Unit.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.lblOption1Unit.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.lblOption1Unit.Location = new Point(-175, 0);
-            this.lblOption1Unit.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(19270);
+            this.lblOption1Unit.Name = ResourceStrings.SettingManagementStrings.Get(19270);
             this.lblOption1Unit.Size = new Size(338, 30);
             this.lblOption1Unit.TabIndex = 5;
-            this.lblOption1Unit.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.lblOption1Unit.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36222);
+            this.lblOption1Unit.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblOption1Unit.Text = ResourceStrings.SettingManagementStrings.Get(36222);
             this.lblOption1Unit.TextAlign = ContentAlignment.MiddleLeft;
             this.tlpOption2.ColumnCount = 2;
             this.tlpOption2.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 210f));
@@ -977,7 +977,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.tlpOption2.Dock = DockStyle.Fill;
             this.tlpOption2.Location = new Point(0, 30);
             this.tlpOption2.Margin = new Padding(0);
-            this.tlpOption2.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36378);
+            this.tlpOption2.Name = ResourceStrings.SettingManagementStrings.Get(36378);
             this.tlpOption2.RowCount = 1;
             this.tlpOption2.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             this.tlpOption2.Size = new Size(651, 30);
@@ -994,166 +994,166 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.tlpOption2Value.Dock = DockStyle.Fill;
             this.tlpOption2Value.Location = new Point(0, 0);
             this.tlpOption2Value.Margin = new Padding(0);
-            this.tlpOption2Value.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36430);
+            this.tlpOption2Value.Name = ResourceStrings.SettingManagementStrings.Get(36430);
             this.tlpOption2Value.RowCount = 1;
             this.tlpOption2Value.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             this.tlpOption2Value.Size = new Size(441, 30);
             this.tlpOption2Value.TabIndex = 1;
             this.tlpOption2Value.Visible = false;
             this.cmbOption2Mode.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.cmbOption2Mode.DisplayMember = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(7228);
+            this.cmbOption2Mode.DisplayMember = ResourceStrings.SettingManagementStrings.Get(7228);
             this.cmbOption2Mode.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cmbOption2Mode.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.cmbOption2Mode.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.cmbOption2Mode.FormattingEnabled = true;
             this.cmbOption2Mode.Items.AddRange(new object[5]
             {
-                (object) yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36472),
-                (object) yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36496),
-                (object) yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36524),
-                (object) yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36542),
-                (object) yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36582)
+                (object) ResourceStrings.SettingManagementStrings.Get(36472),
+                (object) ResourceStrings.SettingManagementStrings.Get(36496),
+                (object) ResourceStrings.SettingManagementStrings.Get(36524),
+                (object) ResourceStrings.SettingManagementStrings.Get(36542),
+                (object) ResourceStrings.SettingManagementStrings.Get(36582)
             });
             this.cmbOption2Mode.Location = new Point(294, 3);
-            this.cmbOption2Mode.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36608);
+            this.cmbOption2Mode.Name = ResourceStrings.SettingManagementStrings.Get(36608);
             this.cmbOption2Mode.Size = new Size(144, 26);
             this.cmbOption2Mode.TabIndex = 24;
-            this.cmbOption2Mode.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990);
+            this.cmbOption2Mode.Tag = (object)ResourceStrings.SettingManagementStrings.Get(4990);
             this.cmbOption2Mode.SelectedIndexChanged += new EventHandler(this.Setting_Changed);
             this.lblOption2Value.Dock = DockStyle.Fill;
-            this.lblOption2Value.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.lblOption2Value.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.lblOption2Value.Location = new Point(239, 0);
-            this.lblOption2Value.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(12468);
+            this.lblOption2Value.Name = ResourceStrings.SettingManagementStrings.Get(12468);
             this.lblOption2Value.Size = new Size(49, 30);
             this.lblOption2Value.TabIndex = 3;
-            this.lblOption2Value.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.lblOption2Value.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36128);
+            this.lblOption2Value.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblOption2Value.Text = ResourceStrings.SettingManagementStrings.Get(36128);
             this.lblOption2Value.TextAlign = ContentAlignment.MiddleRight;
             this.txtOption2Value.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.txtOption2Value.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.txtOption2Value.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.txtOption2Value.HelpIndex = (string)null;
             this.txtOption2Value.Location = new Point(167, 1);
             this.txtOption2Value.Margin = new Padding(1);
             this.txtOption2Value.MaxLength = 15;
             this.txtOption2Value.Multiline = true;
-            this.txtOption2Value.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36640);
+            this.txtOption2Value.Name = ResourceStrings.SettingManagementStrings.Get(36640);
             this.txtOption2Value.RightToLeft = RightToLeft.Yes;
             this.txtOption2Value.Size = new Size(68, 26);
             this.txtOption2Value.TabIndex = 0;
-            this.txtOption2Value.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(10218);
+            this.txtOption2Value.Tag = (object)ResourceStrings.SettingManagementStrings.Get(10218);
             this.txtOption2Value.TextAlign = HorizontalAlignment.Right;
             this.txtOption2Value.ValidationCheck = ALSARIA.Controls.ValidationStates.Effortfull;
-            this.txtOption2Value.WaterMark = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4658);
+            this.txtOption2Value.WaterMark = ResourceStrings.SettingManagementStrings.Get(4658);
             this.txtOption2Value.TextChanged += new EventHandler(this.Setting_Changed);
             this.lblOption2Unit.Dock = DockStyle.Fill;
-            this.lblOption2Unit.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.lblOption2Unit.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.lblOption2Unit.Location = new Point(3, 0);
-            this.lblOption2Unit.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(8680);
+            this.lblOption2Unit.Name = ResourceStrings.SettingManagementStrings.Get(8680);
             this.lblOption2Unit.Size = new Size(160, 30);
             this.lblOption2Unit.TabIndex = 5;
-            this.lblOption2Unit.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.lblOption2Unit.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36222);
+            this.lblOption2Unit.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblOption2Unit.Text = ResourceStrings.SettingManagementStrings.Get(36222);
             this.lblOption2Unit.TextAlign = ContentAlignment.MiddleLeft;
             this.chkOption2.Dock = DockStyle.Fill;
-            this.chkOption2.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.chkOption2.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.chkOption2.Location = new Point(444, 3);
-            this.chkOption2.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36692);
+            this.chkOption2.Name = ResourceStrings.SettingManagementStrings.Get(36692);
             this.chkOption2.Size = new Size(204, 24);
             this.chkOption2.TabIndex = 0;
-            this.chkOption2.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.chkOption2.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36752);
+            this.chkOption2.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.chkOption2.Text = ResourceStrings.SettingManagementStrings.Get(36752);
             this.chkOption2.UseVisualStyleBackColor = true;
             this.chkOption2.CheckedChanged += new EventHandler(this.chkOption2_CheckedChanged);
             this.txtCompanyTitle.Dock = DockStyle.Fill;
-            this.txtCompanyTitle.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.txtCompanyTitle.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.txtCompanyTitle.HelpIndex = (string)null;
             this.txtCompanyTitle.Location = new Point(192, 37);
             this.txtCompanyTitle.MaxLength = 200;
             this.txtCompanyTitle.Multiline = true;
-            this.txtCompanyTitle.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36808);
+            this.txtCompanyTitle.Name = ResourceStrings.SettingManagementStrings.Get(36808);
             this.txtCompanyTitle.RightToLeft = RightToLeft.Yes;
             this.txtCompanyTitle.Size = new Size(318, 28);
             this.txtCompanyTitle.TabIndex = 1;
-            this.txtCompanyTitle.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4990);
-            this.txtCompanyTitle.WaterMark = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36832);
+            this.txtCompanyTitle.Tag = (object)ResourceStrings.SettingManagementStrings.Get(4990);
+            this.txtCompanyTitle.WaterMark = ResourceStrings.SettingManagementStrings.Get(36832);
             this.txtCompanyTitle.TextChanged += new EventHandler(this.Setting_Changed);
             this.lblEconomicCode.AutoEllipsis = true;
             this.lblEconomicCode.Dock = DockStyle.Fill;
             this.lblEconomicCode.Location = new Point(516, 136);
-            this.lblEconomicCode.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(20934);
+            this.lblEconomicCode.Name = ResourceStrings.SettingManagementStrings.Get(20934);
             this.lblEconomicCode.Size = new Size(144, 34);
             this.lblEconomicCode.TabIndex = 16;
-            this.lblEconomicCode.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.lblEconomicCode.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34792);
+            this.lblEconomicCode.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblEconomicCode.Text = ResourceStrings.SettingManagementStrings.Get(34792);
             this.lblEconomicCode.TextAlign = ContentAlignment.MiddleRight;
             this.lblNationalId.AutoEllipsis = true;
             this.lblNationalId.Dock = DockStyle.Fill;
             this.lblNationalId.Location = new Point(516, 170);
-            this.lblNationalId.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36884);
+            this.lblNationalId.Name = ResourceStrings.SettingManagementStrings.Get(36884);
             this.lblNationalId.Size = new Size(144, 34);
             this.lblNationalId.TabIndex = 16;
-            this.lblNationalId.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.lblNationalId.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36902);
+            this.lblNationalId.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblNationalId.Text = ResourceStrings.SettingManagementStrings.Get(36902);
             this.lblNationalId.TextAlign = ContentAlignment.MiddleRight;
             this.lblPostalCode.AutoEllipsis = true;
             this.lblPostalCode.Dock = DockStyle.Fill;
             this.lblPostalCode.Location = new Point(516, 204);
-            this.lblPostalCode.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36924);
+            this.lblPostalCode.Name = ResourceStrings.SettingManagementStrings.Get(36924);
             this.lblPostalCode.Size = new Size(144, 34);
             this.lblPostalCode.TabIndex = 16;
-            this.lblPostalCode.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.lblPostalCode.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34902);
+            this.lblPostalCode.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblPostalCode.Text = ResourceStrings.SettingManagementStrings.Get(34902);
             this.lblPostalCode.TextAlign = ContentAlignment.MiddleRight;
             this.txtNationalId.Dock = DockStyle.Fill;
-            this.txtNationalId.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.txtNationalId.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.txtNationalId.HelpIndex = (string)null;
             this.txtNationalId.Location = new Point(192, 173);
             this.txtNationalId.MaxLength = 11;
             this.txtNationalId.Multiline = true;
-            this.txtNationalId.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34816);
+            this.txtNationalId.Name = ResourceStrings.SettingManagementStrings.Get(34816);
             this.txtNationalId.RightToLeft = RightToLeft.Yes;
             this.txtNationalId.Size = new Size(318, 28);
             this.txtNationalId.TabIndex = 0;
-            this.txtNationalId.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(10218);
+            this.txtNationalId.Tag = (object)ResourceStrings.SettingManagementStrings.Get(10218);
             this.txtNationalId.TextAlign = HorizontalAlignment.Right;
             this.txtNationalId.ValidationCheck = ALSARIA.Controls.ValidationStates.Effortfull;
-            this.txtNationalId.WaterMark = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36942);
+            this.txtNationalId.WaterMark = ResourceStrings.SettingManagementStrings.Get(36942);
             this.txtNationalId.TextChanged += new EventHandler(this.Setting_Changed);
             this.txtPostalCode.Dock = DockStyle.Fill;
-            this.txtPostalCode.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.txtPostalCode.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.txtPostalCode.HelpIndex = (string)null;
             this.txtPostalCode.Location = new Point(192, 207);
             this.txtPostalCode.MaxLength = 10;
             this.txtPostalCode.Multiline = true;
-            this.txtPostalCode.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(34872);
+            this.txtPostalCode.Name = ResourceStrings.SettingManagementStrings.Get(34872);
             this.txtPostalCode.RightToLeft = RightToLeft.Yes;
             this.txtPostalCode.Size = new Size(318, 28);
             this.txtPostalCode.TabIndex = 0;
-            this.txtPostalCode.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(10218);
+            this.txtPostalCode.Tag = (object)ResourceStrings.SettingManagementStrings.Get(10218);
             this.txtPostalCode.TextAlign = HorizontalAlignment.Right;
             this.txtPostalCode.ValidationCheck = ALSARIA.Controls.ValidationStates.Effortfull;
-            this.txtPostalCode.WaterMark = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36958);
+            this.txtPostalCode.WaterMark = ResourceStrings.SettingManagementStrings.Get(36958);
             this.txtPostalCode.TextChanged += new EventHandler(this.Setting_Changed);
-            this.pnlHeader.BackgroundImage = (Image)componentResourceManager.GetObject(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3582));
+            this.pnlHeader.BackgroundImage = (Image)componentResourceManager.GetObject(ResourceStrings.SettingManagementStrings.Get(3582));
             this.pnlHeader.Controls.Add((Control)this.lblHeader);
             this.pnlHeader.Dock = DockStyle.Top;
             this.pnlHeader.Location = new Point(0, 0);
-            this.pnlHeader.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3630);
+            this.pnlHeader.Name = ResourceStrings.SettingManagementStrings.Get(3630);
             this.pnlHeader.Size = new Size(677, 40);
             this.pnlHeader.TabIndex = 2;
             this.lblHeader.BackColor = Color.Transparent;
             this.lblHeader.Dock = DockStyle.Fill;
-            this.lblHeader.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 9.75f, FontStyle.Bold, GraphicsUnit.Point);
+            this.lblHeader.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 9.75f, FontStyle.Bold, GraphicsUnit.Point);
             this.lblHeader.Location = new Point(0, 0);
-            this.lblHeader.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(4770);
+            this.lblHeader.Name = ResourceStrings.SettingManagementStrings.Get(4770);
             this.lblHeader.Size = new Size(677, 40);
             this.lblHeader.TabIndex = 0;
-            this.lblHeader.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(36974);
+            this.lblHeader.Text = ResourceStrings.SettingManagementStrings.Get(36974);
             this.lblHeader.TextAlign = ContentAlignment.MiddleLeft;
             this.tabSettings.Controls.Add((Control)this.tabGeneral);
             this.tabSettings.Controls.Add((Control)this.tabInventory);
             this.tabSettings.Dock = DockStyle.Fill;
             this.tabSettings.Location = new Point(0, 40);
-            this.tabSettings.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5972);
+            this.tabSettings.Name = ResourceStrings.SettingManagementStrings.Get(5972);
             this.tabSettings.RightToLeftLayout = true;
             this.tabSettings.SelectedIndex = 0;
             this.tabSettings.Size = new Size(677, 557);
@@ -1161,20 +1161,20 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.tabGeneral.BackColor = SystemColors.Control;
             this.tabGeneral.Controls.Add((Control)this.tlpGeneral);
             this.tabGeneral.Location = new Point(4, 23);
-            this.tabGeneral.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5994);
+            this.tabGeneral.Name = ResourceStrings.SettingManagementStrings.Get(5994);
             this.tabGeneral.Padding = new Padding(3);
             this.tabGeneral.Size = new Size(669, 530);
             this.tabGeneral.TabIndex = 1;
-            this.tabGeneral.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37012);
+            this.tabGeneral.Text = ResourceStrings.SettingManagementStrings.Get(37012);
             this.tabInventory.BackColor = SystemColors.Control;
             this.tabInventory.Controls.Add((Control)this.tlpInventory);
             this.tabInventory.Location = new Point(4, 23);
-            this.tabInventory.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37030);
+            this.tabInventory.Name = ResourceStrings.SettingManagementStrings.Get(37030);
             this.tabInventory.Padding = new Padding(3);
             this.tabInventory.RightToLeft = RightToLeft.Yes;
             this.tabInventory.Size = new Size(669, 530);
             this.tabInventory.TabIndex = 0;
-            this.tabInventory.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37072);
+            this.tabInventory.Text = ResourceStrings.SettingManagementStrings.Get(37072);
             this.tlpInventory.ColumnCount = 3;
             this.tlpInventory.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33333f));
             this.tlpInventory.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33334f));
@@ -1186,7 +1186,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.tlpInventory.Controls.Add((Control)this.chkInventoryOption3, 0, 6);
             this.tlpInventory.Dock = DockStyle.Fill;
             this.tlpInventory.Location = new Point(3, 3);
-            this.tlpInventory.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(20804);
+            this.tlpInventory.Name = ResourceStrings.SettingManagementStrings.Get(20804);
             this.tlpInventory.RowCount = 8;
             this.tlpInventory.RowStyles.Add(new RowStyle(SizeType.Absolute, 30f));
             this.tlpInventory.RowStyles.Add(new RowStyle(SizeType.Absolute, 30f));
@@ -1199,34 +1199,34 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.tlpInventory.Size = new Size(663, 524);
             this.tlpInventory.TabIndex = 4;
             this.tlpInventory.SetColumnSpan((Control)this.chkInventoryOption4, 2);
-            this.chkInventoryOption4.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.chkInventoryOption4.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.chkInventoryOption4.Location = new Point(225, 213);
-            this.chkInventoryOption4.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37094);
+            this.chkInventoryOption4.Name = ResourceStrings.SettingManagementStrings.Get(37094);
             this.chkInventoryOption4.Size = new Size(435, 28);
             this.chkInventoryOption4.TabIndex = 29;
-            this.chkInventoryOption4.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.chkInventoryOption4.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37132);
+            this.chkInventoryOption4.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.chkInventoryOption4.Text = ResourceStrings.SettingManagementStrings.Get(37132);
             this.chkInventoryOption4.UseVisualStyleBackColor = true;
             this.chkInventoryOption4.CheckedChanged += new EventHandler(this.chkInventoryOption4_CheckedChanged);
             this.chkInventoryOption2.Dock = DockStyle.Fill;
             this.chkInventoryOption2.ImageAlign = ContentAlignment.MiddleLeft;
             this.chkInventoryOption2.Location = new Point(446, 153);
-            this.chkInventoryOption2.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37196);
+            this.chkInventoryOption2.Name = ResourceStrings.SettingManagementStrings.Get(37196);
             this.chkInventoryOption2.Size = new Size(214, 24);
             this.chkInventoryOption2.TabIndex = 27;
-            this.chkInventoryOption2.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37232);
+            this.chkInventoryOption2.Text = ResourceStrings.SettingManagementStrings.Get(37232);
             this.chkInventoryOption2.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.chkInventoryOption2.UseVisualStyleBackColor = true;
             this.chkInventoryOption2.CheckedChanged += new EventHandler(this.chkInventoryOption2_CheckedChanged);
             this.tlpInventory.SetColumnSpan((Control)this.chkInventoryOption1, 2);
             this.chkInventoryOption1.Dock = DockStyle.Fill;
-            this.chkInventoryOption1.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.chkInventoryOption1.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.chkInventoryOption1.Location = new Point(225, 123);
-            this.chkInventoryOption1.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37266);
+            this.chkInventoryOption1.Name = ResourceStrings.SettingManagementStrings.Get(37266);
             this.chkInventoryOption1.Size = new Size(435, 24);
             this.chkInventoryOption1.TabIndex = 26;
-            this.chkInventoryOption1.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.chkInventoryOption1.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37316);
+            this.chkInventoryOption1.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.chkInventoryOption1.Text = ResourceStrings.SettingManagementStrings.Get(37316);
             this.chkInventoryOption1.UseVisualStyleBackColor = true;
             this.chkInventoryOption1.CheckedChanged += new EventHandler(this.Setting_Changed);
             this.tlpInventory.SetColumnSpan((Control)this.grpCostingMethod, 2);
@@ -1234,55 +1234,55 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.grpCostingMethod.Controls.Add((Control)this.rbFifo);
             this.grpCostingMethod.Controls.Add((Control)this.rbMianginMozoon);
             this.grpCostingMethod.Location = new Point(393, 3);
-            this.grpCostingMethod.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37398);
+            this.grpCostingMethod.Name = ResourceStrings.SettingManagementStrings.Get(37398);
             this.tlpInventory.SetRowSpan((Control)this.grpCostingMethod, 4);
             this.grpCostingMethod.Size = new Size(267, 114);
             this.grpCostingMethod.TabIndex = 25;
             this.grpCostingMethod.TabStop = false;
-            this.grpCostingMethod.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37420);
+            this.grpCostingMethod.Text = ResourceStrings.SettingManagementStrings.Get(37420);
             this.rbLifo.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.rbLifo.Location = new Point(17, 84);
-            this.rbLifo.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37478);
+            this.rbLifo.Name = ResourceStrings.SettingManagementStrings.Get(37478);
             this.rbLifo.Size = new Size(227, 27);
             this.rbLifo.TabIndex = 7;
-            this.rbLifo.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37494);
-            this.rbLifo.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37500);
+            this.rbLifo.Tag = (object)ResourceStrings.SettingManagementStrings.Get(37494);
+            this.rbLifo.Text = ResourceStrings.SettingManagementStrings.Get(37500);
             this.rbLifo.UseVisualStyleBackColor = true;
             this.rbLifo.CheckedChanged += new EventHandler(this.rbLifo_CheckedChanged);
             this.rbFifo.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.rbFifo.Location = new Point(17, 53);
-            this.rbFifo.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37564);
+            this.rbFifo.Name = ResourceStrings.SettingManagementStrings.Get(37564);
             this.rbFifo.Size = new Size(227, 27);
             this.rbFifo.TabIndex = 6;
-            this.rbFifo.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37494);
-            this.rbFifo.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37580);
+            this.rbFifo.Tag = (object)ResourceStrings.SettingManagementStrings.Get(37494);
+            this.rbFifo.Text = ResourceStrings.SettingManagementStrings.Get(37580);
             this.rbFifo.UseVisualStyleBackColor = true;
             this.rbFifo.CheckedChanged += new EventHandler(this.rbFifo_CheckedChanged);
             this.rbMianginMozoon.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.rbMianginMozoon.Checked = true;
             this.rbMianginMozoon.Location = new Point(17, 21);
-            this.rbMianginMozoon.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37644);
+            this.rbMianginMozoon.Name = ResourceStrings.SettingManagementStrings.Get(37644);
             this.rbMianginMozoon.Size = new Size(227, 27);
             this.rbMianginMozoon.TabIndex = 5;
             this.rbMianginMozoon.TabStop = true;
-            this.rbMianginMozoon.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37494);
-            this.rbMianginMozoon.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37666);
+            this.rbMianginMozoon.Tag = (object)ResourceStrings.SettingManagementStrings.Get(37494);
+            this.rbMianginMozoon.Text = ResourceStrings.SettingManagementStrings.Get(37666);
             this.rbMianginMozoon.UseVisualStyleBackColor = true;
             this.rbMianginMozoon.CheckedChanged += new EventHandler(this.rbMianginMozoon_CheckedChanged);
             this.tlpInventory.SetColumnSpan((Control)this.chkInventoryOption3, 2);
-            this.chkInventoryOption3.Font = new Font(yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
+            this.chkInventoryOption3.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
             this.chkInventoryOption3.Location = new Point(225, 183);
-            this.chkInventoryOption3.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37726);
+            this.chkInventoryOption3.Name = ResourceStrings.SettingManagementStrings.Get(37726);
             this.chkInventoryOption3.Size = new Size(435, 24);
             this.chkInventoryOption3.TabIndex = 28;
-            this.chkInventoryOption3.Tag = (object)yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(5514);
-            this.chkInventoryOption3.Text = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37762);
+            this.chkInventoryOption3.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.chkInventoryOption3.Text = ResourceStrings.SettingManagementStrings.Get(37762);
             this.chkInventoryOption3.UseVisualStyleBackColor = true;
             this.chkInventoryOption3.CheckedChanged += new EventHandler(this.chkInventoryOption3_CheckedChanged);
             this.AutoScaleMode = AutoScaleMode.None;
             this.Controls.Add((Control)this.tabSettings);
             this.Controls.Add((Control)this.pnlHeader);
-            this.Name = yqmt1CoXkf5yOR1fME.aFWpV8qRYdgZvoUS04.Y2qDiemsIn(37868);
+            this.Name = ResourceStrings.SettingManagementStrings.Get(37868);
             this.Size = new Size(677, 597);
             this.Load += new EventHandler(this.ucOmoomi_Load);
             ((Control)this.tlpGeneral).ResumeLayout(false);
