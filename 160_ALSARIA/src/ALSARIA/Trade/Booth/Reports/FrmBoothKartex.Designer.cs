@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using ALSARIA.Base.SettingManagement;
 using ALSARIA.EntityView;
 using ALSARIA.Entity;
-using dWyNQFsn1WgmL2a6Ne;
+using ResourceStrings;
 using System;
 namespace ALSARIA.Trade.Booth.Reports
 {
@@ -123,7 +123,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.tlpHeader.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 51.10701F));
             this.tlpHeader.Controls.Add(this.lblHeader, 0, 0);
             this.tlpHeader.Location = new System.Drawing.Point(0, 0);
-            this.tlpHeader.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4162);
+            this.tlpHeader.Name = BoothStrings.Get(4162);
             this.tlpHeader.RowCount = 1;
             this.tlpHeader.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
             this.tlpHeader.Size = new System.Drawing.Size(200, 100);
@@ -132,27 +132,27 @@ namespace ALSARIA.Trade.Booth.Reports
             // lblHeader
             // 
             this.lblHeader.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblHeader.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblHeader.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblHeader.Location = new System.Drawing.Point(3, 0);
-            this.lblHeader.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4216);
+            this.lblHeader.Name = BoothStrings.Get(4216);
             this.lblHeader.Size = new System.Drawing.Size(29, 100);
             this.lblHeader.TabIndex = 0;
-            this.lblHeader.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(4232);
-            this.lblHeader.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(498);
+            this.lblHeader.Tag = BoothStrings.Get(4232);
+            this.lblHeader.Text = BoothStrings.Get(498);
             this.lblHeader.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblInfo
             // 
             this.lblInfo.AutoEllipsis = true;
             this.lblInfo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblInfo.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 9.0F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);
+            this.lblInfo.Font = new System.Drawing.Font(BoothStrings.Get(4200), 9.0F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);
             this.lblInfo.ForeColor = System.Drawing.Color.MediumBlue;
             this.lblInfo.Location = new System.Drawing.Point(3, 0);
-            this.lblInfo.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4238);
+            this.lblInfo.Name = BoothStrings.Get(4238);
             this.lblInfo.Size = new System.Drawing.Size(271, 32);
             this.lblInfo.TabIndex = 3;
-            this.lblInfo.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(4254);
-            this.lblInfo.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(538);
+            this.lblInfo.Tag = BoothStrings.Get(4254);
+            this.lblInfo.Text = BoothStrings.Get(538);
             this.lblInfo.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // tlpGrids
@@ -163,7 +163,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.tlpGrids.Controls.Add(this.gridDetail, 0, 1);
             this.tlpGrids.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpGrids.Location = new System.Drawing.Point(3, 3);
-            this.tlpGrids.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4260);
+            this.tlpGrids.Name = BoothStrings.Get(4260);
             this.tlpGrids.RowCount = 2;
             this.tlpGrids.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tlpGrids.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
@@ -177,7 +177,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.gridMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridMain.Location = new System.Drawing.Point(3, 4);
             this.gridMain.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.gridMain.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4278);
+            this.gridMain.Name = BoothStrings.Get(4278);
             this.gridMain.NextControlForSendingFocuse = null;
             this.gridMain.PrintSettings = null;
             this.gridMain.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -198,7 +198,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.gridDetail.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridDetail.Location = new System.Drawing.Point(3, 250);
             this.gridDetail.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.gridDetail.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4300);
+            this.gridDetail.Name = BoothStrings.Get(4300);
             this.gridDetail.NextControlForSendingFocuse = null;
             this.gridDetail.PrintSettings = null;
             this.gridDetail.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -216,13 +216,13 @@ namespace ALSARIA.Trade.Booth.Reports
             // chkDateExtra
             // 
             this.chkDateExtra.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.chkDateExtra.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.chkDateExtra.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.chkDateExtra.Location = new System.Drawing.Point(3, 3);
-            this.chkDateExtra.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4324);
+            this.chkDateExtra.Name = BoothStrings.Get(4324);
             this.chkDateExtra.Size = new System.Drawing.Size(189, 26);
             this.chkDateExtra.TabIndex = 59;
-            this.chkDateExtra.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(4232);
-            this.chkDateExtra.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(4354);
+            this.chkDateExtra.Tag = BoothStrings.Get(4232);
+            this.chkDateExtra.Text = BoothStrings.Get(4354);
             this.chkDateExtra.UseVisualStyleBackColor = true;
             this.chkDateExtra.Visible = false;
             // 
@@ -231,12 +231,12 @@ namespace ALSARIA.Trade.Booth.Reports
             this.grpReportType.Controls.Add(this.tlpReportType);
             this.grpReportType.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpReportType.Location = new System.Drawing.Point(3, 3);
-            this.grpReportType.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4394);
+            this.grpReportType.Name = BoothStrings.Get(4394);
             this.tlpFilters.SetRowSpan(this.grpReportType, 2);
             this.grpReportType.Size = new System.Drawing.Size(279, 58);
             this.grpReportType.TabIndex = 57;
             this.grpReportType.TabStop = false;
-            this.grpReportType.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(4416);
+            this.grpReportType.Text = BoothStrings.Get(4416);
             // 
             // tlpReportType
             // 
@@ -250,7 +250,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.tlpReportType.Controls.Add(this.rbReportType2, 1, 0);
             this.tlpReportType.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpReportType.Location = new System.Drawing.Point(3, 19);
-            this.tlpReportType.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4440);
+            this.tlpReportType.Name = BoothStrings.Get(4440);
             this.tlpReportType.RowCount = 1;
             this.tlpReportType.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tlpReportType.Size = new System.Drawing.Size(273, 36);
@@ -261,11 +261,11 @@ namespace ALSARIA.Trade.Booth.Reports
             this.rbReportType1.Checked = true;
             this.rbReportType1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rbReportType1.Location = new System.Drawing.Point(136, 3);
-            this.rbReportType1.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4478);
+            this.rbReportType1.Name = BoothStrings.Get(4478);
             this.rbReportType1.Size = new System.Drawing.Size(134, 30);
             this.rbReportType1.TabIndex = 0;
             this.rbReportType1.TabStop = true;
-            this.rbReportType1.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(4514);
+            this.rbReportType1.Text = BoothStrings.Get(4514);
             this.rbReportType1.UseVisualStyleBackColor = true;
             this.rbReportType1.CheckedChanged += new System.EventHandler(this.rbReportType1_CheckedChanged);
             // 
@@ -273,10 +273,10 @@ namespace ALSARIA.Trade.Booth.Reports
             // 
             this.rbReportType3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rbReportType3.Location = new System.Drawing.Point(-64, 3);
-            this.rbReportType3.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4546);
+            this.rbReportType3.Name = BoothStrings.Get(4546);
             this.rbReportType3.Size = new System.Drawing.Size(94, 30);
             this.rbReportType3.TabIndex = 1;
-            this.rbReportType3.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(4564);
+            this.rbReportType3.Text = BoothStrings.Get(4564);
             this.rbReportType3.UseVisualStyleBackColor = true;
             this.rbReportType3.Visible = false;
             this.rbReportType3.CheckedChanged += new System.EventHandler(this.rbReportType3_CheckedChanged);
@@ -285,10 +285,10 @@ namespace ALSARIA.Trade.Booth.Reports
             // 
             this.rbReportType2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rbReportType2.Location = new System.Drawing.Point(36, 3);
-            this.rbReportType2.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4578);
+            this.rbReportType2.Name = BoothStrings.Get(4578);
             this.rbReportType2.Size = new System.Drawing.Size(94, 30);
             this.rbReportType2.TabIndex = 1;
-            this.rbReportType2.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(4602);
+            this.rbReportType2.Text = BoothStrings.Get(4602);
             this.rbReportType2.UseVisualStyleBackColor = true;
             this.rbReportType2.Visible = false;
             this.rbReportType2.CheckedChanged += new System.EventHandler(this.rbReportType2_CheckedChanged);
@@ -298,7 +298,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.grpOrder.Controls.Add(this.tlpOrder);
             this.grpOrder.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpOrder.Location = new System.Drawing.Point(573, 335);
-            this.grpOrder.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4618);
+            this.grpOrder.Name = BoothStrings.Get(4618);
             this.grpOrder.Size = new System.Drawing.Size(194, 54);
             this.grpOrder.TabIndex = 56;
             this.grpOrder.TabStop = false;
@@ -312,7 +312,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.tlpOrder.Controls.Add(this.rbOrder2, 1, 0);
             this.tlpOrder.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpOrder.Location = new System.Drawing.Point(3, 19);
-            this.tlpOrder.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4640);
+            this.tlpOrder.Name = BoothStrings.Get(4640);
             this.tlpOrder.RowCount = 1;
             this.tlpOrder.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tlpOrder.Size = new System.Drawing.Size(188, 32);
@@ -323,11 +323,11 @@ namespace ALSARIA.Trade.Booth.Reports
             this.rbOrder1.Checked = true;
             this.rbOrder1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rbOrder1.Location = new System.Drawing.Point(97, 3);
-            this.rbOrder1.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4678);
+            this.rbOrder1.Name = BoothStrings.Get(4678);
             this.rbOrder1.Size = new System.Drawing.Size(88, 26);
             this.rbOrder1.TabIndex = 1;
             this.rbOrder1.TabStop = true;
-            this.rbOrder1.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(4700);
+            this.rbOrder1.Text = BoothStrings.Get(4700);
             this.rbOrder1.UseVisualStyleBackColor = true;
             this.rbOrder1.CheckedChanged += new System.EventHandler(this.rbOrder1_CheckedChanged);
             // 
@@ -335,10 +335,10 @@ namespace ALSARIA.Trade.Booth.Reports
             // 
             this.rbOrder2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rbOrder2.Location = new System.Drawing.Point(3, 3);
-            this.rbOrder2.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4716);
+            this.rbOrder2.Name = BoothStrings.Get(4716);
             this.rbOrder2.Size = new System.Drawing.Size(88, 26);
             this.rbOrder2.TabIndex = 0;
-            this.rbOrder2.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(4738);
+            this.rbOrder2.Text = BoothStrings.Get(4738);
             this.rbOrder2.UseVisualStyleBackColor = true;
             this.rbOrder2.CheckedChanged += new System.EventHandler(this.rbOrder2_CheckedChanged);
             // 
@@ -348,7 +348,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.grpDocumentType.Controls.Add(this.tlpDocumentType);
             this.grpDocumentType.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpDocumentType.Location = new System.Drawing.Point(3, 335);
-            this.grpDocumentType.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4752);
+            this.grpDocumentType.Name = BoothStrings.Get(4752);
             this.grpDocumentType.Size = new System.Drawing.Size(564, 54);
             this.grpDocumentType.TabIndex = 55;
             this.grpDocumentType.TabStop = false;
@@ -372,7 +372,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.tlpDocumentType.Controls.Add(this.rbDocType3, 2, 0);
             this.tlpDocumentType.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpDocumentType.Location = new System.Drawing.Point(3, 19);
-            this.tlpDocumentType.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4786);
+            this.tlpDocumentType.Name = BoothStrings.Get(4786);
             this.tlpDocumentType.RowCount = 1;
             this.tlpDocumentType.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tlpDocumentType.Size = new System.Drawing.Size(558, 32);
@@ -383,10 +383,10 @@ namespace ALSARIA.Trade.Booth.Reports
             this.rbDocType6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rbDocType6.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.rbDocType6.Location = new System.Drawing.Point(21, 3);
-            this.rbDocType6.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4824);
+            this.rbDocType6.Name = BoothStrings.Get(4824);
             this.rbDocType6.Size = new System.Drawing.Size(74, 26);
             this.rbDocType6.TabIndex = 59;
-            this.rbDocType6.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(4844);
+            this.rbDocType6.Text = BoothStrings.Get(4844);
             this.rbDocType6.UseVisualStyleBackColor = true;
             this.rbDocType6.Visible = false;
             this.rbDocType6.CheckedChanged += new System.EventHandler(this.rbDocType6_CheckedChanged);
@@ -397,11 +397,11 @@ namespace ALSARIA.Trade.Booth.Reports
             this.rbDocTypeAll.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rbDocTypeAll.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.rbDocTypeAll.Location = new System.Drawing.Point(481, 3);
-            this.rbDocTypeAll.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4858);
+            this.rbDocTypeAll.Name = BoothStrings.Get(4858);
             this.rbDocTypeAll.Size = new System.Drawing.Size(74, 26);
             this.rbDocTypeAll.TabIndex = 1;
             this.rbDocTypeAll.TabStop = true;
-            this.rbDocTypeAll.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(4874);
+            this.rbDocTypeAll.Text = BoothStrings.Get(4874);
             this.rbDocTypeAll.UseVisualStyleBackColor = true;
             this.rbDocTypeAll.CheckedChanged += new System.EventHandler(this.rbDocTypeAll_CheckedChanged);
             // 
@@ -411,10 +411,10 @@ namespace ALSARIA.Trade.Booth.Reports
             this.rbDocType5.Enabled = false;
             this.rbDocType5.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.rbDocType5.Location = new System.Drawing.Point(101, 3);
-            this.rbDocType5.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4886);
+            this.rbDocType5.Name = BoothStrings.Get(4886);
             this.rbDocType5.Size = new System.Drawing.Size(114, 26);
             this.rbDocType5.TabIndex = 58;
-            this.rbDocType5.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(4920);
+            this.rbDocType5.Text = BoothStrings.Get(4920);
             this.rbDocType5.UseVisualStyleBackColor = true;
             this.rbDocType5.Visible = false;
             this.rbDocType5.CheckedChanged += new System.EventHandler(this.rbDocType5_CheckedChanged);
@@ -424,10 +424,10 @@ namespace ALSARIA.Trade.Booth.Reports
             this.rbDocType2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rbDocType2.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.rbDocType2.Location = new System.Drawing.Point(381, 3);
-            this.rbDocType2.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4944);
+            this.rbDocType2.Name = BoothStrings.Get(4944);
             this.rbDocType2.Size = new System.Drawing.Size(94, 26);
             this.rbDocType2.TabIndex = 0;
-            this.rbDocType2.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(4970);
+            this.rbDocType2.Text = BoothStrings.Get(4970);
             this.rbDocType2.UseVisualStyleBackColor = true;
             this.rbDocType2.CheckedChanged += new System.EventHandler(this.rbDocType2_CheckedChanged);
             // 
@@ -436,10 +436,10 @@ namespace ALSARIA.Trade.Booth.Reports
             this.rbDocType4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rbDocType4.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.rbDocType4.Location = new System.Drawing.Point(221, 3);
-            this.rbDocType4.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(4992);
+            this.rbDocType4.Name = BoothStrings.Get(4992);
             this.rbDocType4.Size = new System.Drawing.Size(74, 26);
             this.rbDocType4.TabIndex = 57;
-            this.rbDocType4.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(5014);
+            this.rbDocType4.Text = BoothStrings.Get(5014);
             this.rbDocType4.UseVisualStyleBackColor = true;
             this.rbDocType4.CheckedChanged += new System.EventHandler(this.rbDocType4_CheckedChanged);
             // 
@@ -448,23 +448,23 @@ namespace ALSARIA.Trade.Booth.Reports
             this.rbDocType3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rbDocType3.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.rbDocType3.Location = new System.Drawing.Point(301, 3);
-            this.rbDocType3.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5028);
+            this.rbDocType3.Name = BoothStrings.Get(5028);
             this.rbDocType3.Size = new System.Drawing.Size(74, 26);
             this.rbDocType3.TabIndex = 39;
-            this.rbDocType3.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(1136);
+            this.rbDocType3.Text = BoothStrings.Get(1136);
             this.rbDocType3.UseVisualStyleBackColor = true;
             this.rbDocType3.CheckedChanged += new System.EventHandler(this.rbDocType3_CheckedChanged);
             // 
             // chkPersonGroup
             // 
             this.chkPersonGroup.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.chkPersonGroup.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.chkPersonGroup.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.chkPersonGroup.Location = new System.Drawing.Point(573, 201);
-            this.chkPersonGroup.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5046);
+            this.chkPersonGroup.Name = BoothStrings.Get(5046);
             this.chkPersonGroup.Size = new System.Drawing.Size(194, 28);
             this.chkPersonGroup.TabIndex = 4;
-            this.chkPersonGroup.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(4232);
-            this.chkPersonGroup.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(5080);
+            this.chkPersonGroup.Tag = BoothStrings.Get(4232);
+            this.chkPersonGroup.Text = BoothStrings.Get(5080);
             this.chkPersonGroup.UseVisualStyleBackColor = true;
             this.chkPersonGroup.CheckedChanged += new System.EventHandler(this.chkPersonGroup_CheckedChanged);
             // 
@@ -472,26 +472,26 @@ namespace ALSARIA.Trade.Booth.Reports
             // 
             this.chkProductGroup.BackColor = System.Drawing.Color.FromArgb(235, 245, 255);
             this.chkProductGroup.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.chkProductGroup.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.chkProductGroup.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.chkProductGroup.Location = new System.Drawing.Point(573, 133);
-            this.chkProductGroup.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5120);
+            this.chkProductGroup.Name = BoothStrings.Get(5120);
             this.chkProductGroup.Size = new System.Drawing.Size(194, 28);
             this.chkProductGroup.TabIndex = 0;
-            this.chkProductGroup.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(4232);
-            this.chkProductGroup.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(5150);
+            this.chkProductGroup.Tag = BoothStrings.Get(4232);
+            this.chkProductGroup.Text = BoothStrings.Get(5150);
             this.chkProductGroup.UseVisualStyleBackColor = false;
             this.chkProductGroup.CheckedChanged += new System.EventHandler(this.chkProductGroup_CheckedChanged);
             // 
             // chkProduct
             // 
             this.chkProduct.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.chkProduct.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.chkProduct.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.chkProduct.Location = new System.Drawing.Point(573, 167);
-            this.chkProduct.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5188);
+            this.chkProduct.Name = BoothStrings.Get(5188);
             this.chkProduct.Size = new System.Drawing.Size(194, 28);
             this.chkProduct.TabIndex = 2;
-            this.chkProduct.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(4232);
-            this.chkProduct.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(5206);
+            this.chkProduct.Tag = BoothStrings.Get(4232);
+            this.chkProduct.Text = BoothStrings.Get(5206);
             this.chkProduct.UseVisualStyleBackColor = true;
             this.chkProduct.CheckedChanged += new System.EventHandler(this.chkProduct_CheckedChanged);
             // 
@@ -513,7 +513,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.tlpDate.Enabled = false;
             this.tlpDate.Location = new System.Drawing.Point(0, 64);
             this.tlpDate.Margin = new System.Windows.Forms.Padding(0);
-            this.tlpDate.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5234);
+            this.tlpDate.Name = BoothStrings.Get(5234);
             this.tlpDate.RowCount = 1;
             this.tlpDate.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tlpDate.Size = new System.Drawing.Size(570, 34);
@@ -522,25 +522,25 @@ namespace ALSARIA.Trade.Booth.Reports
             // lblDateFrom
             // 
             this.lblDateFrom.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblDateFrom.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblDateFrom.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblDateFrom.Location = new System.Drawing.Point(523, 0);
-            this.lblDateFrom.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5260);
+            this.lblDateFrom.Name = BoothStrings.Get(5260);
             this.lblDateFrom.Size = new System.Drawing.Size(44, 34);
             this.lblDateFrom.TabIndex = 5;
-            this.lblDateFrom.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(4232);
-            this.lblDateFrom.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(5286);
+            this.lblDateFrom.Tag = BoothStrings.Get(4232);
+            this.lblDateFrom.Text = BoothStrings.Get(5286);
             this.lblDateFrom.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblDateTo
             // 
             this.lblDateTo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblDateTo.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblDateTo.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblDateTo.Location = new System.Drawing.Point(343, 0);
-            this.lblDateTo.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5294);
+            this.lblDateTo.Name = BoothStrings.Get(5294);
             this.lblDateTo.Size = new System.Drawing.Size(44, 34);
             this.lblDateTo.TabIndex = 9;
-            this.lblDateTo.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(4232);
-            this.lblDateTo.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(5322);
+            this.lblDateTo.Tag = BoothStrings.Get(4232);
+            this.lblDateTo.Text = BoothStrings.Get(5322);
             this.lblDateTo.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // dateFrom
@@ -549,13 +549,13 @@ namespace ALSARIA.Trade.Booth.Reports
             this.dateFrom.Cursor = System.Windows.Forms.Cursors.IBeam;
             this.dateFrom.Dock = System.Windows.Forms.DockStyle.Left;
             this.dateFrom.ErrorColor = System.Drawing.Color.FromArgb(255, 0, 0);
-            this.dateFrom.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.dateFrom.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.dateFrom.Location = new System.Drawing.Point(393, 3);
-            this.dateFrom.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5332);
+            this.dateFrom.Name = BoothStrings.Get(5332);
             this.dateFrom.Padding = new System.Windows.Forms.Padding(1);
             this.dateFrom.Size = new System.Drawing.Size(124, 28);
             this.dateFrom.TabIndex = 0;
-            this.dateFrom.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(5356);
+            this.dateFrom.Tag = BoothStrings.Get(5356);
             // 
             // dateTo
             // 
@@ -563,50 +563,50 @@ namespace ALSARIA.Trade.Booth.Reports
             this.dateTo.Cursor = System.Windows.Forms.Cursors.IBeam;
             this.dateTo.Dock = System.Windows.Forms.DockStyle.Left;
             this.dateTo.ErrorColor = System.Drawing.Color.FromArgb(255, 0, 0);
-            this.dateTo.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.dateTo.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.dateTo.Location = new System.Drawing.Point(213, 3);
-            this.dateTo.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5362);
+            this.dateTo.Name = BoothStrings.Get(5362);
             this.dateTo.Padding = new System.Windows.Forms.Padding(1);
             this.dateTo.Size = new System.Drawing.Size(124, 28);
             this.dateTo.TabIndex = 1;
-            this.dateTo.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(5356);
+            this.dateTo.Tag = BoothStrings.Get(5356);
             // 
             // chkAccount
             // 
             this.chkAccount.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.chkAccount.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.chkAccount.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.chkAccount.Location = new System.Drawing.Point(573, 235);
-            this.chkAccount.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5388);
+            this.chkAccount.Name = BoothStrings.Get(5388);
             this.chkAccount.Size = new System.Drawing.Size(194, 28);
             this.chkAccount.TabIndex = 6;
-            this.chkAccount.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(4232);
-            this.chkAccount.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(5412);
+            this.chkAccount.Tag = BoothStrings.Get(4232);
+            this.chkAccount.Text = BoothStrings.Get(5412);
             this.chkAccount.UseVisualStyleBackColor = true;
             this.chkAccount.CheckedChanged += new System.EventHandler(this.chkAccount_CheckedChanged);
             // 
             // chkStore
             // 
             this.chkStore.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.chkStore.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.chkStore.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.chkStore.Location = new System.Drawing.Point(573, 269);
-            this.chkStore.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5442);
+            this.chkStore.Name = BoothStrings.Get(5442);
             this.chkStore.Size = new System.Drawing.Size(194, 28);
             this.chkStore.TabIndex = 8;
-            this.chkStore.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(4232);
-            this.chkStore.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(5462);
+            this.chkStore.Tag = BoothStrings.Get(4232);
+            this.chkStore.Text = BoothStrings.Get(5462);
             this.chkStore.UseVisualStyleBackColor = true;
             this.chkStore.CheckedChanged += new System.EventHandler(this.chkStore_CheckedChanged);
             // 
             // chkDate
             // 
             this.chkDate.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.chkDate.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.chkDate.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.chkDate.Location = new System.Drawing.Point(573, 67);
-            this.chkDate.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5490);
+            this.chkDate.Name = BoothStrings.Get(5490);
             this.chkDate.Size = new System.Drawing.Size(194, 28);
             this.chkDate.TabIndex = 10;
-            this.chkDate.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(4232);
-            this.chkDate.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(5510);
+            this.chkDate.Tag = BoothStrings.Get(4232);
+            this.chkDate.Text = BoothStrings.Get(5510);
             this.chkDate.UseVisualStyleBackColor = true;
             this.chkDate.CheckedChanged += new System.EventHandler(this.chkDate_CheckedChanged);
             // 
@@ -627,7 +627,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.tlpPersonGroup.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpPersonGroup.Enabled = false;
             this.tlpPersonGroup.Location = new System.Drawing.Point(3, 201);
-            this.tlpPersonGroup.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5540);
+            this.tlpPersonGroup.Name = BoothStrings.Get(5540);
             this.tlpPersonGroup.RowCount = 1;
             this.tlpPersonGroup.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tlpPersonGroup.Size = new System.Drawing.Size(564, 28);
@@ -638,7 +638,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.personGroupFrom.btnText = "";
             this.personGroupFrom.ChangedGroohAshkhas = false;
             this.personGroupFrom.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.personGroupFrom.LabelText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5286);
+            this.personGroupFrom.LabelText = BoothStrings.Get(5286);
             this.personGroupFrom.lblText = "";
             this.personGroupFrom.Location = new System.Drawing.Point(283, 1);
             this.personGroupFrom.lstColumnsSize = new int[] {
@@ -647,19 +647,19 @@ namespace ALSARIA.Trade.Booth.Reports
         30};
             this.personGroupFrom.Margin = new System.Windows.Forms.Padding(1);
             this.personGroupFrom.MyGroohAshkhas = null;
-            this.personGroupFrom.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5578);
+            this.personGroupFrom.Name = BoothStrings.Get(5578);
             this.personGroupFrom.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.personGroupFrom.Size = new System.Drawing.Size(280, 26);
             this.personGroupFrom.TabIndex = 62;
             this.personGroupFrom.txtText = "";
-            this.personGroupFrom.txtWaterMarkText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5614);
+            this.personGroupFrom.txtWaterMarkText = BoothStrings.Get(5614);
             // 
             // personGroupTo
             // 
             this.personGroupTo.btnText = "";
             this.personGroupTo.ChangedGroohAshkhas = false;
             this.personGroupTo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.personGroupTo.LabelText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5322);
+            this.personGroupTo.LabelText = BoothStrings.Get(5322);
             this.personGroupTo.lblText = "";
             this.personGroupTo.Location = new System.Drawing.Point(1, 1);
             this.personGroupTo.lstColumnsSize = new int[] {
@@ -668,12 +668,12 @@ namespace ALSARIA.Trade.Booth.Reports
         30};
             this.personGroupTo.Margin = new System.Windows.Forms.Padding(1);
             this.personGroupTo.MyGroohAshkhas = null;
-            this.personGroupTo.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5620);
+            this.personGroupTo.Name = BoothStrings.Get(5620);
             this.personGroupTo.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.personGroupTo.Size = new System.Drawing.Size(280, 26);
             this.personGroupTo.TabIndex = 62;
             this.personGroupTo.txtText = "";
-            this.personGroupTo.txtWaterMarkText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5614);
+            this.personGroupTo.txtWaterMarkText = BoothStrings.Get(5614);
             // 
             // tlpProductGroup
             // 
@@ -692,7 +692,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.tlpProductGroup.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpProductGroup.Enabled = false;
             this.tlpProductGroup.Location = new System.Drawing.Point(3, 133);
-            this.tlpProductGroup.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5658);
+            this.tlpProductGroup.Name = BoothStrings.Get(5658);
             this.tlpProductGroup.RowCount = 1;
             this.tlpProductGroup.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tlpProductGroup.Size = new System.Drawing.Size(564, 28);
@@ -703,7 +703,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.productGroupFrom.btnText = "";
             this.productGroupFrom.ChangedGroohKala = false;
             this.productGroupFrom.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.productGroupFrom.LabelText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5286);
+            this.productGroupFrom.LabelText = BoothStrings.Get(5286);
             this.productGroupFrom.lblText = "";
             this.productGroupFrom.Location = new System.Drawing.Point(283, 1);
             this.productGroupFrom.lstColumnsSize = new int[] {
@@ -712,19 +712,19 @@ namespace ALSARIA.Trade.Booth.Reports
         30};
             this.productGroupFrom.Margin = new System.Windows.Forms.Padding(1);
             this.productGroupFrom.MyGroohKala = null;
-            this.productGroupFrom.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5688);
+            this.productGroupFrom.Name = BoothStrings.Get(5688);
             this.productGroupFrom.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.productGroupFrom.Size = new System.Drawing.Size(280, 26);
             this.productGroupFrom.TabIndex = 62;
             this.productGroupFrom.txtText = "";
-            this.productGroupFrom.txtWaterMarkText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5614);
+            this.productGroupFrom.txtWaterMarkText = BoothStrings.Get(5614);
             // 
             // productGroupTo
             // 
             this.productGroupTo.btnText = "";
             this.productGroupTo.ChangedGroohKala = false;
             this.productGroupTo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.productGroupTo.LabelText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5322);
+            this.productGroupTo.LabelText = BoothStrings.Get(5322);
             this.productGroupTo.lblText = "";
             this.productGroupTo.Location = new System.Drawing.Point(1, 1);
             this.productGroupTo.lstColumnsSize = new int[] {
@@ -733,12 +733,12 @@ namespace ALSARIA.Trade.Booth.Reports
         30};
             this.productGroupTo.Margin = new System.Windows.Forms.Padding(1);
             this.productGroupTo.MyGroohKala = null;
-            this.productGroupTo.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5718);
+            this.productGroupTo.Name = BoothStrings.Get(5718);
             this.productGroupTo.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.productGroupTo.Size = new System.Drawing.Size(280, 26);
             this.productGroupTo.TabIndex = 62;
             this.productGroupTo.txtText = "";
-            this.productGroupTo.txtWaterMarkText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5614);
+            this.productGroupTo.txtWaterMarkText = BoothStrings.Get(5614);
             // 
             // tlpStore
             // 
@@ -757,7 +757,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.tlpStore.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpStore.Enabled = false;
             this.tlpStore.Location = new System.Drawing.Point(3, 269);
-            this.tlpStore.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5750);
+            this.tlpStore.Name = BoothStrings.Get(5750);
             this.tlpStore.RowCount = 1;
             this.tlpStore.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tlpStore.Size = new System.Drawing.Size(564, 28);
@@ -768,7 +768,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.storeFrom.btnText = "";
             this.storeFrom.ChangedAnbar = false;
             this.storeFrom.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.storeFrom.LabelText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5286);
+            this.storeFrom.LabelText = BoothStrings.Get(5286);
             this.storeFrom.lblText = "";
             this.storeFrom.Location = new System.Drawing.Point(283, 1);
             this.storeFrom.lstColumnsSize = new int[] {
@@ -777,19 +777,19 @@ namespace ALSARIA.Trade.Booth.Reports
         30};
             this.storeFrom.Margin = new System.Windows.Forms.Padding(1);
             this.storeFrom.MyAnbar = null;
-            this.storeFrom.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5774);
+            this.storeFrom.Name = BoothStrings.Get(5774);
             this.storeFrom.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.storeFrom.Size = new System.Drawing.Size(280, 26);
             this.storeFrom.TabIndex = 62;
             this.storeFrom.txtText = "";
-            this.storeFrom.txtWaterMarkText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5614);
+            this.storeFrom.txtWaterMarkText = BoothStrings.Get(5614);
             // 
             // storeTo
             // 
             this.storeTo.btnText = "";
             this.storeTo.ChangedAnbar = false;
             this.storeTo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.storeTo.LabelText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5322);
+            this.storeTo.LabelText = BoothStrings.Get(5322);
             this.storeTo.lblText = "";
             this.storeTo.Location = new System.Drawing.Point(1, 1);
             this.storeTo.lstColumnsSize = new int[] {
@@ -798,12 +798,12 @@ namespace ALSARIA.Trade.Booth.Reports
         30};
             this.storeTo.Margin = new System.Windows.Forms.Padding(1);
             this.storeTo.MyAnbar = null;
-            this.storeTo.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5796);
+            this.storeTo.Name = BoothStrings.Get(5796);
             this.storeTo.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.storeTo.Size = new System.Drawing.Size(280, 26);
             this.storeTo.TabIndex = 62;
             this.storeTo.txtText = "";
-            this.storeTo.txtWaterMarkText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5614);
+            this.storeTo.txtWaterMarkText = BoothStrings.Get(5614);
             // 
             // tlpAccount
             // 
@@ -822,7 +822,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.tlpAccount.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpAccount.Enabled = false;
             this.tlpAccount.Location = new System.Drawing.Point(3, 235);
-            this.tlpAccount.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5820);
+            this.tlpAccount.Name = BoothStrings.Get(5820);
             this.tlpAccount.RowCount = 1;
             this.tlpAccount.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tlpAccount.Size = new System.Drawing.Size(564, 28);
@@ -833,7 +833,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.accountFrom.btnText = "";
             this.accountFrom.ChangedTafsili = false;
             this.accountFrom.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.accountFrom.LabelText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5286);
+            this.accountFrom.LabelText = BoothStrings.Get(5286);
             this.accountFrom.lblText = "";
             this.accountFrom.Location = new System.Drawing.Point(283, 1);
             this.accountFrom.lstColumnsSize = new int[] {
@@ -848,20 +848,20 @@ namespace ALSARIA.Trade.Booth.Reports
             this.accountFrom.MySandoogh = null;
             this.accountFrom.MyService = null;
             this.accountFrom.MyTafsili = null;
-            this.accountFrom.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5848);
-            this.accountFrom.NoeHesabTafsiliList = ((System.Collections.Generic.List<ALSARIA.Enums.NoeHesab>)(resources.GetObject(o8RF13EUN8V1UObmpj.diOQc0RQlj(5874))));
+            this.accountFrom.Name = BoothStrings.Get(5848);
+            this.accountFrom.NoeHesabTafsiliList = ((System.Collections.Generic.List<ALSARIA.Enums.NoeHesab>)(resources.GetObject(BoothStrings.Get(5874))));
             this.accountFrom.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.accountFrom.Size = new System.Drawing.Size(280, 26);
             this.accountFrom.TabIndex = 0;
             this.accountFrom.txtText = "";
-            this.accountFrom.txtWaterMarkText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5614);
+            this.accountFrom.txtWaterMarkText = BoothStrings.Get(5614);
             // 
             // accountTo
             // 
             this.accountTo.btnText = "";
             this.accountTo.ChangedTafsili = false;
             this.accountTo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.accountTo.LabelText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5322);
+            this.accountTo.LabelText = BoothStrings.Get(5322);
             this.accountTo.lblText = "";
             this.accountTo.Location = new System.Drawing.Point(1, 1);
             this.accountTo.lstColumnsSize = new int[] {
@@ -876,13 +876,13 @@ namespace ALSARIA.Trade.Booth.Reports
             this.accountTo.MySandoogh = null;
             this.accountTo.MyService = null;
             this.accountTo.MyTafsili = null;
-            this.accountTo.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(5940);
-            this.accountTo.NoeHesabTafsiliList = ((System.Collections.Generic.List<ALSARIA.Enums.NoeHesab>)(resources.GetObject(o8RF13EUN8V1UObmpj.diOQc0RQlj(5968))));
+            this.accountTo.Name = BoothStrings.Get(5940);
+            this.accountTo.NoeHesabTafsiliList = ((System.Collections.Generic.List<ALSARIA.Enums.NoeHesab>)(resources.GetObject(BoothStrings.Get(5968))));
             this.accountTo.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.accountTo.Size = new System.Drawing.Size(280, 26);
             this.accountTo.TabIndex = 0;
             this.accountTo.txtText = "";
-            this.accountTo.txtWaterMarkText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5614);
+            this.accountTo.txtWaterMarkText = BoothStrings.Get(5614);
             // 
             // tlpProduct
             // 
@@ -901,7 +901,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.tlpProduct.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpProduct.Enabled = false;
             this.tlpProduct.Location = new System.Drawing.Point(3, 167);
-            this.tlpProduct.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6036);
+            this.tlpProduct.Name = BoothStrings.Get(6036);
             this.tlpProduct.RowCount = 1;
             this.tlpProduct.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tlpProduct.Size = new System.Drawing.Size(564, 28);
@@ -912,7 +912,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.productFrom.btnText = "";
             this.productFrom.ChangedKala = false;
             this.productFrom.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.productFrom.LabelText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5286);
+            this.productFrom.LabelText = BoothStrings.Get(5286);
             this.productFrom.lblText = "";
             this.productFrom.Location = new System.Drawing.Point(283, 1);
             this.productFrom.lstColumnsSize = new int[] {
@@ -921,7 +921,7 @@ namespace ALSARIA.Trade.Booth.Reports
         30};
             this.productFrom.Margin = new System.Windows.Forms.Padding(1);
             this.productFrom.MyKala = null;
-            this.productFrom.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6058);
+            this.productFrom.Name = BoothStrings.Get(6058);
             this.productFrom.Pro_ID_Color = 0;
             this.productFrom.Pro_ID_Size = 0;
             this.productFrom.Restoration_ID = 0;
@@ -929,14 +929,14 @@ namespace ALSARIA.Trade.Booth.Reports
             this.productFrom.Size = new System.Drawing.Size(280, 26);
             this.productFrom.TabIndex = 62;
             this.productFrom.txtText = "";
-            this.productFrom.txtWaterMarkText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5614);
+            this.productFrom.txtWaterMarkText = BoothStrings.Get(5614);
             // 
             // productTo
             // 
             this.productTo.btnText = "";
             this.productTo.ChangedKala = false;
             this.productTo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.productTo.LabelText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5322);
+            this.productTo.LabelText = BoothStrings.Get(5322);
             this.productTo.lblText = "";
             this.productTo.Location = new System.Drawing.Point(1, 1);
             this.productTo.lstColumnsSize = new int[] {
@@ -945,7 +945,7 @@ namespace ALSARIA.Trade.Booth.Reports
         30};
             this.productTo.Margin = new System.Windows.Forms.Padding(1);
             this.productTo.MyKala = null;
-            this.productTo.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6078);
+            this.productTo.Name = BoothStrings.Get(6078);
             this.productTo.Pro_ID_Color = 0;
             this.productTo.Pro_ID_Size = 0;
             this.productTo.Restoration_ID = 0;
@@ -953,7 +953,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.productTo.Size = new System.Drawing.Size(280, 26);
             this.productTo.TabIndex = 62;
             this.productTo.txtText = "";
-            this.productTo.txtWaterMarkText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5614);
+            this.productTo.txtWaterMarkText = BoothStrings.Get(5614);
             // 
             // tabMain
             // 
@@ -961,7 +961,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.tabMain.Controls.Add(this.tabResult);
             this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabMain.Location = new System.Drawing.Point(0, 0);
-            this.tabMain.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6100);
+            this.tabMain.Name = BoothStrings.Get(6100);
             this.tabMain.RightToLeftLayout = true;
             this.tabMain.SelectedIndex = 0;
             this.tabMain.Size = new System.Drawing.Size(784, 527);
@@ -972,11 +972,11 @@ namespace ALSARIA.Trade.Booth.Reports
             this.tabFilters.BackColor = System.Drawing.SystemColors.Control;
             this.tabFilters.Controls.Add(this.tlpFilters);
             this.tabFilters.Location = new System.Drawing.Point(4, 25);
-            this.tabFilters.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6118);
+            this.tabFilters.Name = BoothStrings.Get(6118);
             this.tabFilters.Padding = new System.Windows.Forms.Padding(3);
             this.tabFilters.Size = new System.Drawing.Size(776, 498);
             this.tabFilters.TabIndex = 0;
-            this.tabFilters.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(6140);
+            this.tabFilters.Text = BoothStrings.Get(6140);
             // 
             // tlpFilters
             // 
@@ -1011,7 +1011,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.tlpFilters.Controls.Add(this.tlpRangeCombos, 2, 9);
             this.tlpFilters.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpFilters.Location = new System.Drawing.Point(3, 3);
-            this.tlpFilters.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6154);
+            this.tlpFilters.Name = BoothStrings.Get(6154);
             this.tlpFilters.RowCount = 14;
             this.tlpFilters.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
             this.tlpFilters.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
@@ -1033,13 +1033,13 @@ namespace ALSARIA.Trade.Booth.Reports
             // chkTime
             // 
             this.chkTime.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.chkTime.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.chkTime.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.chkTime.Location = new System.Drawing.Point(573, 101);
-            this.chkTime.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6172);
+            this.chkTime.Name = BoothStrings.Get(6172);
             this.chkTime.Size = new System.Drawing.Size(194, 26);
             this.chkTime.TabIndex = 10;
-            this.chkTime.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(4232);
-            this.chkTime.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(6190);
+            this.chkTime.Tag = BoothStrings.Get(4232);
+            this.chkTime.Text = BoothStrings.Get(6190);
             this.chkTime.UseVisualStyleBackColor = true;
             this.chkTime.CheckedChanged += new System.EventHandler(this.chkTime_CheckedChanged);
             // 
@@ -1059,7 +1059,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.tlpTime.Enabled = false;
             this.tlpTime.Location = new System.Drawing.Point(285, 98);
             this.tlpTime.Margin = new System.Windows.Forms.Padding(0);
-            this.tlpTime.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6218);
+            this.tlpTime.Name = BoothStrings.Get(6218);
             this.tlpTime.RowCount = 1;
             this.tlpTime.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tlpTime.Size = new System.Drawing.Size(285, 32);
@@ -1070,37 +1070,37 @@ namespace ALSARIA.Trade.Booth.Reports
             this.timeTo.BackColor = System.Drawing.Color.LightSlateGray;
             this.timeTo.Cursor = System.Windows.Forms.Cursors.IBeam;
             this.timeTo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.timeTo.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(6240), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.timeTo.Font = new System.Drawing.Font(BoothStrings.Get(6240), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.timeTo.Location = new System.Drawing.Point(28, 3);
-            this.timeTo.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6284);
+            this.timeTo.Name = BoothStrings.Get(6284);
             this.timeTo.Padding = new System.Windows.Forms.Padding(1);
             this.timeTo.SendTab = true;
             this.timeTo.Size = new System.Drawing.Size(74, 26);
             this.timeTo.TabIndex = 2;
-            this.timeTo.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(5356);
+            this.timeTo.Tag = BoothStrings.Get(5356);
             // 
             // lblTimeFrom
             // 
             this.lblTimeFrom.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblTimeFrom.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblTimeFrom.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblTimeFrom.Location = new System.Drawing.Point(238, 0);
-            this.lblTimeFrom.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6308);
+            this.lblTimeFrom.Name = BoothStrings.Get(6308);
             this.lblTimeFrom.Size = new System.Drawing.Size(44, 32);
             this.lblTimeFrom.TabIndex = 5;
-            this.lblTimeFrom.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(4232);
-            this.lblTimeFrom.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(5286);
+            this.lblTimeFrom.Tag = BoothStrings.Get(4232);
+            this.lblTimeFrom.Text = BoothStrings.Get(5286);
             this.lblTimeFrom.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblTimeTo
             // 
             this.lblTimeTo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblTimeTo.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblTimeTo.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblTimeTo.Location = new System.Drawing.Point(108, 0);
-            this.lblTimeTo.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6324);
+            this.lblTimeTo.Name = BoothStrings.Get(6324);
             this.lblTimeTo.Size = new System.Drawing.Size(44, 32);
             this.lblTimeTo.TabIndex = 9;
-            this.lblTimeTo.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(4232);
-            this.lblTimeTo.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(5322);
+            this.lblTimeTo.Tag = BoothStrings.Get(4232);
+            this.lblTimeTo.Text = BoothStrings.Get(5322);
             this.lblTimeTo.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // timeFrom
@@ -1108,29 +1108,29 @@ namespace ALSARIA.Trade.Booth.Reports
             this.timeFrom.BackColor = System.Drawing.Color.LightSlateGray;
             this.timeFrom.Cursor = System.Windows.Forms.Cursors.IBeam;
             this.timeFrom.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.timeFrom.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(6240), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.timeFrom.Font = new System.Drawing.Font(BoothStrings.Get(6240), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.timeFrom.Location = new System.Drawing.Point(158, 3);
-            this.timeFrom.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6340);
+            this.timeFrom.Name = BoothStrings.Get(6340);
             this.timeFrom.Padding = new System.Windows.Forms.Padding(1);
             this.timeFrom.SendTab = true;
             this.timeFrom.Size = new System.Drawing.Size(74, 26);
             this.timeFrom.TabIndex = 1;
-            this.timeFrom.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(5356);
+            this.timeFrom.Tag = BoothStrings.Get(5356);
             // 
             // clbItems
             // 
-            this.clbItems.CheckedItemsInt = ((System.Collections.Generic.List<int>)(resources.GetObject(o8RF13EUN8V1UObmpj.diOQc0RQlj(6362))));
+            this.clbItems.CheckedItemsInt = ((System.Collections.Generic.List<int>)(resources.GetObject(BoothStrings.Get(6362))));
             this.clbItems.CheckedItemsString = "";
             this.clbItems.Dock = System.Windows.Forms.DockStyle.Fill;
             this.clbItems.Location = new System.Drawing.Point(570, 392);
             this.clbItems.Margin = new System.Windows.Forms.Padding(0);
-            this.clbItems.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6410);
+            this.clbItems.Name = BoothStrings.Get(6410);
             this.clbItems.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.tlpFilters.SetRowSpan(this.clbItems, 3);
             this.clbItems.SaveSetting = false;
             this.clbItems.Size = new System.Drawing.Size(200, 100);
             this.clbItems.TabIndex = 68;
-            this.clbItems.Title = o8RF13EUN8V1UObmpj.diOQc0RQlj(6426);
+            this.clbItems.Title = BoothStrings.Get(6426);
             // 
             // lstProducts
             // 
@@ -1138,7 +1138,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.lstProducts.FormattingEnabled = true;
             this.lstProducts.ItemHeight = 16;
             this.lstProducts.Location = new System.Drawing.Point(288, 427);
-            this.lstProducts.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6446);
+            this.lstProducts.Name = BoothStrings.Get(6446);
             this.tlpFilters.SetRowSpan(this.lstProducts, 2);
             this.lstProducts.Size = new System.Drawing.Size(279, 62);
             this.lstProducts.TabIndex = 71;
@@ -1148,7 +1148,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.productSelector.btnText = "";
             this.productSelector.ChangedKala = false;
             this.productSelector.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.productSelector.LabelText = o8RF13EUN8V1UObmpj.diOQc0RQlj(6472);
+            this.productSelector.LabelText = BoothStrings.Get(6472);
             this.productSelector.lblText = "";
             this.productSelector.Location = new System.Drawing.Point(288, 394);
             this.productSelector.lstColumnsSize = new int[] {
@@ -1157,7 +1157,7 @@ namespace ALSARIA.Trade.Booth.Reports
         30};
             this.productSelector.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.productSelector.MyKala = null;
-            this.productSelector.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6496);
+            this.productSelector.Name = BoothStrings.Get(6496);
             this.productSelector.Pro_ID_Color = 0;
             this.productSelector.Pro_ID_Size = 0;
             this.productSelector.Restoration_ID = 0;
@@ -1165,7 +1165,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.productSelector.Size = new System.Drawing.Size(279, 28);
             this.productSelector.TabIndex = 69;
             this.productSelector.txtText = "";
-            this.productSelector.txtWaterMarkText = o8RF13EUN8V1UObmpj.diOQc0RQlj(5614);
+            this.productSelector.txtWaterMarkText = BoothStrings.Get(5614);
             this.productSelector.KalaChanged += new ALSARIA.UserControls.ucKalaProperty.delKalaChanged(this.productSelector_KalaChanged);
             // 
             // financeCycle
@@ -1174,10 +1174,10 @@ namespace ALSARIA.Trade.Booth.Reports
             this.tlpFilters.SetColumnSpan(this.financeCycle, 2);
             this.financeCycle.DisplayMember = "";
             this.financeCycle.Dock = System.Windows.Forms.DockStyle.Left;
-            this.financeCycle.LableText = o8RF13EUN8V1UObmpj.diOQc0RQlj(6512);
+            this.financeCycle.LableText = BoothStrings.Get(6512);
             this.financeCycle.Location = new System.Drawing.Point(386, 3);
             this.financeCycle.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            this.financeCycle.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6532);
+            this.financeCycle.Name = BoothStrings.Get(6532);
             this.financeCycle.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.financeCycle.SelectedValue = null;
             this.financeCycle.SelectedYear = null;
@@ -1189,10 +1189,10 @@ namespace ALSARIA.Trade.Booth.Reports
             this.organization.AddBlankRow = true;
             this.tlpFilters.SetColumnSpan(this.organization, 2);
             this.organization.Dock = System.Windows.Forms.DockStyle.Left;
-            this.organization.LableText = o8RF13EUN8V1UObmpj.diOQc0RQlj(6566);
+            this.organization.LableText = BoothStrings.Get(6566);
             this.organization.Location = new System.Drawing.Point(386, 35);
             this.organization.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            this.organization.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6588);
+            this.organization.Name = BoothStrings.Get(6588);
             this.organization.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.organization.SelectedOrganization = null;
             this.organization.SelectedValue = null;
@@ -1202,13 +1202,13 @@ namespace ALSARIA.Trade.Booth.Reports
             // chkRange
             // 
             this.chkRange.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.chkRange.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.chkRange.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.chkRange.Location = new System.Drawing.Point(573, 303);
-            this.chkRange.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6620);
+            this.chkRange.Name = BoothStrings.Get(6620);
             this.chkRange.Size = new System.Drawing.Size(194, 26);
             this.chkRange.TabIndex = 8;
-            this.chkRange.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(4232);
-            this.chkRange.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(6642);
+            this.chkRange.Tag = BoothStrings.Get(4232);
+            this.chkRange.Text = BoothStrings.Get(6642);
             this.chkRange.UseVisualStyleBackColor = true;
             this.chkRange.CheckedChanged += new System.EventHandler(this.chkRange_CheckedChanged);
             // 
@@ -1228,7 +1228,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.tlpRange.Enabled = false;
             this.tlpRange.Location = new System.Drawing.Point(285, 300);
             this.tlpRange.Margin = new System.Windows.Forms.Padding(0);
-            this.tlpRange.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6674);
+            this.tlpRange.Name = BoothStrings.Get(6674);
             this.tlpRange.RowCount = 1;
             this.tlpRange.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tlpRange.Size = new System.Drawing.Size(285, 32);
@@ -1236,57 +1236,57 @@ namespace ALSARIA.Trade.Booth.Reports
             // 
             // txtRangeFrom
             // 
-            this.txtRangeFrom.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.txtRangeFrom.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.txtRangeFrom.HelpIndex = null;
             this.txtRangeFrom.Location = new System.Drawing.Point(146, 3);
             this.txtRangeFrom.Multiline = true;
-            this.txtRangeFrom.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6700);
+            this.txtRangeFrom.Name = BoothStrings.Get(6700);
             this.txtRangeFrom.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtRangeFrom.Size = new System.Drawing.Size(86, 26);
             this.txtRangeFrom.TabIndex = 23;
-            this.txtRangeFrom.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(5356);
+            this.txtRangeFrom.Tag = BoothStrings.Get(5356);
             this.txtRangeFrom.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtRangeFrom.ValidationCheck = ALSARIA.Controls.ValidationStates.Zero;
-            this.txtRangeFrom.WaterMark = o8RF13EUN8V1UObmpj.diOQc0RQlj(6734);
+            this.txtRangeFrom.WaterMark = BoothStrings.Get(6734);
             // 
             // lblRangeFrom
             // 
             this.lblRangeFrom.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblRangeFrom.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblRangeFrom.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblRangeFrom.Location = new System.Drawing.Point(238, 0);
-            this.lblRangeFrom.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6762);
+            this.lblRangeFrom.Name = BoothStrings.Get(6762);
             this.lblRangeFrom.Size = new System.Drawing.Size(44, 32);
             this.lblRangeFrom.TabIndex = 5;
-            this.lblRangeFrom.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(4232);
-            this.lblRangeFrom.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(5286);
+            this.lblRangeFrom.Tag = BoothStrings.Get(4232);
+            this.lblRangeFrom.Text = BoothStrings.Get(5286);
             this.lblRangeFrom.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblRangeTo
             // 
             this.lblRangeTo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblRangeTo.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblRangeTo.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblRangeTo.Location = new System.Drawing.Point(96, 0);
-            this.lblRangeTo.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6778);
+            this.lblRangeTo.Name = BoothStrings.Get(6778);
             this.lblRangeTo.Size = new System.Drawing.Size(44, 32);
             this.lblRangeTo.TabIndex = 9;
-            this.lblRangeTo.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(4232);
-            this.lblRangeTo.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(5322);
+            this.lblRangeTo.Tag = BoothStrings.Get(4232);
+            this.lblRangeTo.Text = BoothStrings.Get(5322);
             this.lblRangeTo.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // txtRangeTo
             // 
-            this.txtRangeTo.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.txtRangeTo.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.txtRangeTo.HelpIndex = null;
             this.txtRangeTo.Location = new System.Drawing.Point(4, 3);
             this.txtRangeTo.Multiline = true;
-            this.txtRangeTo.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6794);
+            this.txtRangeTo.Name = BoothStrings.Get(6794);
             this.txtRangeTo.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtRangeTo.Size = new System.Drawing.Size(86, 26);
             this.txtRangeTo.TabIndex = 23;
-            this.txtRangeTo.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(5356);
+            this.txtRangeTo.Tag = BoothStrings.Get(5356);
             this.txtRangeTo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtRangeTo.ValidationCheck = ALSARIA.Controls.ValidationStates.Zero;
-            this.txtRangeTo.WaterMark = o8RF13EUN8V1UObmpj.diOQc0RQlj(6734);
+            this.txtRangeTo.WaterMark = BoothStrings.Get(6734);
             // 
             // tlpRangeCombos
             // 
@@ -1299,7 +1299,7 @@ namespace ALSARIA.Trade.Booth.Reports
             this.tlpRangeCombos.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpRangeCombos.Location = new System.Drawing.Point(1, 301);
             this.tlpRangeCombos.Margin = new System.Windows.Forms.Padding(1);
-            this.tlpRangeCombos.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6830);
+            this.tlpRangeCombos.Name = BoothStrings.Get(6830);
             this.tlpRangeCombos.RowCount = 1;
             this.tlpRangeCombos.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tlpRangeCombos.Size = new System.Drawing.Size(283, 30);
@@ -1307,49 +1307,49 @@ namespace ALSARIA.Trade.Booth.Reports
             // 
             // cmbRange1
             // 
-            this.cmbRange1.DisplayMember = o8RF13EUN8V1UObmpj.diOQc0RQlj(1156);
+            this.cmbRange1.DisplayMember = BoothStrings.Get(1156);
             this.cmbRange1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.cmbRange1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbRange1.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.cmbRange1.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.cmbRange1.FormattingEnabled = true;
             this.cmbRange1.Location = new System.Drawing.Point(145, 3);
-            this.cmbRange1.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6868);
+            this.cmbRange1.Name = BoothStrings.Get(6868);
             this.cmbRange1.Size = new System.Drawing.Size(135, 26);
             this.cmbRange1.TabIndex = 72;
-            this.cmbRange1.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(6888);
-            this.cmbRange1.ValueMember = o8RF13EUN8V1UObmpj.diOQc0RQlj(1148);
+            this.cmbRange1.Tag = BoothStrings.Get(6888);
+            this.cmbRange1.ValueMember = BoothStrings.Get(1148);
             // 
             // cmbRange2
             // 
-            this.cmbRange2.DisplayMember = o8RF13EUN8V1UObmpj.diOQc0RQlj(1156);
+            this.cmbRange2.DisplayMember = BoothStrings.Get(1156);
             this.cmbRange2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.cmbRange2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbRange2.Font = new System.Drawing.Font(o8RF13EUN8V1UObmpj.diOQc0RQlj(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.cmbRange2.Font = new System.Drawing.Font(BoothStrings.Get(4200), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.cmbRange2.FormattingEnabled = true;
             this.cmbRange2.Location = new System.Drawing.Point(3, 3);
-            this.cmbRange2.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6894);
+            this.cmbRange2.Name = BoothStrings.Get(6894);
             this.cmbRange2.Size = new System.Drawing.Size(136, 26);
             this.cmbRange2.TabIndex = 73;
-            this.cmbRange2.Tag = o8RF13EUN8V1UObmpj.diOQc0RQlj(6888);
-            this.cmbRange2.ValueMember = o8RF13EUN8V1UObmpj.diOQc0RQlj(1148);
+            this.cmbRange2.Tag = BoothStrings.Get(6888);
+            this.cmbRange2.ValueMember = BoothStrings.Get(1148);
             // 
             // tabResult
             // 
             this.tabResult.BackColor = System.Drawing.SystemColors.Control;
             this.tabResult.Controls.Add(this.tlpGrids);
             this.tabResult.Location = new System.Drawing.Point(4, 25);
-            this.tabResult.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6912);
+            this.tabResult.Name = BoothStrings.Get(6912);
             this.tabResult.Padding = new System.Windows.Forms.Padding(3);
             this.tabResult.Size = new System.Drawing.Size(776, 498);
             this.tabResult.TabIndex = 1;
-            this.tabResult.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(6930);
+            this.tabResult.Text = BoothStrings.Get(6930);
             // 
             // toolbar
             // 
             this.toolbar.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.toolbar.Location = new System.Drawing.Point(0, 527);
             this.toolbar.Margin = new System.Windows.Forms.Padding(0);
-            this.toolbar.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6948);
+            this.toolbar.Name = BoothStrings.Get(6948);
             this.toolbar.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.toolbar.Size = new System.Drawing.Size(784, 34);
             this.toolbar.TabIndex = 84;
@@ -1362,8 +1362,8 @@ namespace ALSARIA.Trade.Booth.Reports
             this.Controls.Add(this.tabMain);
             this.Controls.Add(this.toolbar);
             this.MinimumSize = new System.Drawing.Size(800, 600);
-            this.Name = o8RF13EUN8V1UObmpj.diOQc0RQlj(6958);
-            this.Text = o8RF13EUN8V1UObmpj.diOQc0RQlj(6990);
+            this.Name = BoothStrings.Get(6958);
+            this.Text = BoothStrings.Get(6990);
             this.Load += new System.EventHandler(this.FrmBoothKartex_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmBoothKartex_KeyDown);
             this.tlpHeader.ResumeLayout(false);
