@@ -6,7 +6,7 @@ namespace App.Reports
     {
         public System.Collections.Generic.List<ALSARIA.Common.GoodsSerial_BLL.Models.KalaSerialKardexReportView> GetSerialKardexReport(ALSARIA.Entity.HesabdariDBDataContext dataContext)
         {
-            var sql = string.Format(ResourceStrings.GoodsSerialStrings.Get(2610));
+            var sql = string.Format(ResourceStrings.SerialKardexStrings.Get(2610));
             var result = dataContext.ExecuteQuery<ALSARIA.Common.GoodsSerial_BLL.Models.KalaSerialKardexReportView>(sql);
             return result;
         }

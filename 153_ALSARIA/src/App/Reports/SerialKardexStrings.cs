@@ -2,7 +2,7 @@
 // decodes nothing and returns the default value (see DESIGN.md, hidden strings).
 namespace ResourceStrings
 {
-    internal static class GoodsSerialStrings
+    internal static class SerialKardexStrings
     {
         internal static string Get(int id) => default;
     }
