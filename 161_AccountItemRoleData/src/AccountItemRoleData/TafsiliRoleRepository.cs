@@ -13,7 +13,7 @@ using System.Data.SqlClient;
 using Microsoft.EntityFrameworkCore;
 using ALSARIA.Common_BLL;
 
-namespace GKH7I9bfodfIU6buFt
+namespace AccountItemRoleData
 {
     /// <summary>
     /// Role rows of a detail account, keyed by Taf_ID; each call saves at once and always returns
