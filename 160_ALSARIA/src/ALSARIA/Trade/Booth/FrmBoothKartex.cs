@@ -19,7 +19,7 @@ namespace ALSARIA.Trade.Booth
             private bool grd_kartexanbar_Filtering_CustomFilter(int kalaId)
             {
                 // Compares by ID alone, so a row passes only for the exact item picked.
-                return (kalaId == SmAy7auZnK.MyKala.ID);
+                return (kalaId == ucKala.MyKala.ID);
             }
         }
     }

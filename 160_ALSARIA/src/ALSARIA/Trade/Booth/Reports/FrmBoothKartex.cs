@@ -120,49 +120,49 @@ namespace ALSARIA.Trade.Booth.Reports
 
         private void chkAzTarikh_CheckedChanged(object sender, EventArgs e)
         {
-            // BWxyOyx0ID is usable only while FBZyGJlpk0 is checked. Focus moves to H18yXG81K4
+            // BWxyOyx0ID is usable only while chkAzTarikh is checked. Focus moves to H18yXG81K4
             // only when the box is turned on.
-            BWxyOyx0ID.Enabled = FBZyGJlpk0.Checked;
-            if (FBZyGJlpk0.Checked)
+            BWxyOyx0ID.Enabled = chkAzTarikh.Checked;
+            if (chkAzTarikh.Checked)
                 H18yXG81K4.Focus();
         }
 
         private void AddKalaToCriteria()
         {
-            // Nothing is added until a goods item is chosen in SmAy7auZnK.
-            if (SmAy7auZnK.MyKala == null)
+            // Nothing is added until a goods item is chosen in ucKala.
+            if (ucKala.MyKala == null)
                
                 return;
 
-            // Each goods ID is added to the criteria only once. zKhThLtSj and DrgyMaycH3.Items are
+            // Each goods ID is added to the criteria only once. kalaIds and lstKala.Items are
             // appended together, so item i in the list stays paired with ID i.
-            if (!zKhThLtSj.Any(x => x == SmAy7auZnK.MyKala.ID))
+            if (!kalaIds.Any(x => x == ucKala.MyKala.ID))
             {
-                zKhThLtSj.Add(SmAy7auZnK.MyKala.ID);
+                kalaIds.Add(ucKala.MyKala.ID);
                 // The list entry shows the goods as "Code-Name".
-                DrgyMaycH3.Items.Add(SmAy7auZnK.MyKala.Code + "-" + SmAy7auZnK.MyKala.Name);
+                lstKala.Items.Add(ucKala.MyKala.Code + "-" + ucKala.MyKala.Name);
             }
         }
         private void chbSTypeKala_CheckedChanged(object sender, EventArgs e)
         {
-            // f45ycLuQJU follows D7Hy35xyBX in the same way, and focus goes to cdYyRyHQNZ on
+            // f45ycLuQJU follows chbSTypeKala in the same way, and focus goes to cdYyRyHQNZ on
             // check.
-            f45ycLuQJU.Enabled = D7Hy35xyBX.Checked;
-            if (D7Hy35xyBX.Checked)
+            f45ycLuQJU.Enabled = chbSTypeKala.Checked;
+            if (chbSTypeKala.Checked)
                 cdYyRyHQNZ.Focus();
         }
         private void grdSanadhayeAnbar_DoubleClick(object sender, EventArgs e)
         {
             // A double-click on the header, on empty space or on an unbound grid has no row to
             // read, so the handler exits before any document type or ID is looked up.
-            if (jN1yN0KPdZ.DataSource == null || jN1yN0KPdZ.CurrentRow() == null || jN1yN0KPdZ.DG.RowCount < 1)
+            if (grdSanadhayeAnbar.DataSource == null || grdSanadhayeAnbar.CurrentRow() == null || grdSanadhayeAnbar.DG.RowCount < 1)
                 return;
             object[] param = null;
             frmBaseNew frm = null;
             // The document type and ID are read by the column names from enumBoothMain.
             // Types.ToInt turns the cell text into an int, so a renamed column breaks this lookup.
-            int noeBargeh = Types.ToInt(jN1yN0KPdZ.GetCurrentCode(Enum.GetName(typeof(enumBoothMain), enumBoothMain.NoeBargeh)));
-            int BargehID = Types.ToInt(jN1yN0KPdZ.GetCurrentCode(Enum.GetName(typeof(enumBoothMain), enumBoothMain.ID)));
+            int noeBargeh = Types.ToInt(grdSanadhayeAnbar.GetCurrentCode(Enum.GetName(typeof(enumBoothMain), enumBoothMain.NoeBargeh)));
+            int BargehID = Types.ToInt(grdSanadhayeAnbar.GetCurrentCode(Enum.GetName(typeof(enumBoothMain), enumBoothMain.ID)));
             HIAssembly iAssembly = new HIAssembly();
             // A negative type is not a valid NoeBargehKartex value here, so nothing is opened for
             // it.
@@ -179,30 +179,30 @@ namespace ALSARIA.Trade.Booth.Reports
                     // matched by position.
                     param = new object[] { 0, true, BargehID };
                     frm = (frmBaseNew)iAssembly.LoadHIFormWithAssembly("HI.Trade.Booth.UI", "FrmBargehFroshBesimAvalPorsantiSabtModiriat", param);
-                    // The list is reloaded by clicking the Show button of LL7yZ4t07X. This happens
+                    // The list is reloaded by clicking the Show button of the toolbar. This happens
                     // when the dialog returns OK, or when the form reports Changed after any other
                     // close, so edits saved before a cancel still show up.
                     if (frm != null && ((frm.ShowDialog() == DialogResult.OK) || frm.Changed))
-                        ((TButton)LL7yZ4t07X.Button(ButtonType.Show)).PerformClick();
+                        ((TButton)toolbar.Button(ButtonType.Show)).PerformClick();
                     break;
                 case NoeBargehKartex.FrooshAhdi:
                     param = new object[] { true, BargehID };
                     // FrooshAhdi and FrooshAhdiFaridar open the same form with the same arguments.
                     frm = (frmBaseNew)iAssembly.LoadHIFormWithAssembly("HI.Trade.Booth.UI", "FrmBargehFrooshAhdi", param);
                     if (frm != null && ((frm.ShowDialog() == DialogResult.OK) || frm.Changed))
-                        ((TButton)LL7yZ4t07X.Button(ButtonType.Show)).PerformClick();
+                        ((TButton)toolbar.Button(ButtonType.Show)).PerformClick();
                     break;
                 case NoeBargehKartex.FrooshAhdiFaridar:
                     param = new object[] { true, BargehID };
                     frm = (frmBaseNew)iAssembly.LoadHIFormWithAssembly("HI.Trade.Booth.UI", "FrmBargehFrooshAhdi", param);
                     if (frm != null && ((frm.ShowDialog() == DialogResult.OK) || frm.Changed))
-                        ((TButton)LL7yZ4t07X.Button(ButtonType.Show)).PerformClick();
+                        ((TButton)toolbar.Button(ButtonType.Show)).PerformClick();
                     break;
                 case NoeBargehKartex.BargehFroshFactor:
                     param = new object[] { true, BargehID };
                     frm = (frmBaseNew)iAssembly.LoadHIFormWithAssembly("HI.Trade.Booth.UI", "FrmBargehFroshFactor", param);
                     if (frm != null && ((frm.ShowDialog() == DialogResult.OK) || frm.Changed))
-                        ((TButton)LL7yZ4t07X.Button(ButtonType.Show)).PerformClick();
+                        ((TButton)toolbar.Button(ButtonType.Show)).PerformClick();
                     break;
                 case NoeBargehKartex.BargehFroshKhadamat:
                     param = new object[] { true, BargehID };
@@ -210,25 +210,25 @@ namespace ALSARIA.Trade.Booth.Reports
                     // FrmBargehFroshKhadamat.
                     frm = (frmBaseNew)iAssembly.LoadHIFormWithAssembly("HI.Trade.Booth.UI", "FrmBargehFroshKhadamat", param);
                     if (frm != null && ((frm.ShowDialog() == DialogResult.OK) || frm.Changed))
-                        ((TButton)LL7yZ4t07X.Button(ButtonType.Show)).PerformClick();
+                        ((TButton)toolbar.Button(ButtonType.Show)).PerformClick();
                     break;
                 case NoeBargehKartex.BargehFroshVasateNaghlie:
                     param = new object[] { true, BargehID };
                     frm = (frmBaseNew)iAssembly.LoadHIFormWithAssembly("HI.Trade.Booth.UI", "FrmBargehFroshKhadamat", param);
                     if (frm != null && ((frm.ShowDialog() == DialogResult.OK) || frm.Changed))
-                        ((TButton)LL7yZ4t07X.Button(ButtonType.Show)).PerformClick();
+                        ((TButton)toolbar.Button(ButtonType.Show)).PerformClick();
                     break;
                 case NoeBargehKartex.BargehKharidKala:
                     param = new object[] { true, BargehID };
                     frm = (frmBaseNew)iAssembly.LoadHIFormWithAssembly("HI.Trade.Booth.UI", "FrmBargehKharidKala", param);
                     if (frm != null && ((frm.ShowDialog() == DialogResult.OK) || frm.Changed))
-                        ((TButton)LL7yZ4t07X.Button(ButtonType.Show)).PerformClick();
+                        ((TButton)toolbar.Button(ButtonType.Show)).PerformClick();
                     break;
                 case NoeBargehKartex.BargehKharidKalaBimeh:
                     param = new object[] { true, BargehID };
                     frm = (frmBaseNew)iAssembly.LoadHIFormWithAssembly("HI.Trade.Booth.UI", "FrmBargehKharidKala", param);
                     if (frm != null && ((frm.ShowDialog() == DialogResult.OK) || frm.Changed))
-                        ((TButton)LL7yZ4t07X.Button(ButtonType.Show)).PerformClick();
+                        ((TButton)toolbar.Button(ButtonType.Show)).PerformClick();
                     break;
                 case NoeBargehKartex.BargehKharidKhadamat:
                     // Purchase-service documents put 0 between the flag and the ID. This is a
@@ -237,7 +237,7 @@ namespace ALSARIA.Trade.Booth.Reports
                     param = new object[] { true, 0, BargehID };
                     frm = (frmBaseNew)iAssembly.LoadHIFormWithAssembly("HI.Trade.Booth.UI", "FrmBargehKharidKhadamat", param);
                     if (frm != null && ((frm.ShowDialog() == DialogResult.OK) || frm.Changed))
-                        ((TButton)LL7yZ4t07X.Button(ButtonType.Show)).PerformClick();
+                        ((TButton)toolbar.Button(ButtonType.Show)).PerformClick();
                     break;
                 case NoeBargehKartex.BargehMostaradAmani:
                     // Both returned-goods types open FrmBargehKharidKala with the three-argument
@@ -245,13 +245,13 @@ namespace ALSARIA.Trade.Booth.Reports
                     param = new object[] { true, 0, BargehID };
                     frm = (frmBaseNew)iAssembly.LoadHIFormWithAssembly("HI.Trade.Booth.UI", "FrmBargehKharidKala", param);
                     if (frm != null && ((frm.ShowDialog() == DialogResult.OK) || frm.Changed))
-                        ((TButton)LL7yZ4t07X.Button(ButtonType.Show)).PerformClick();
+                        ((TButton)toolbar.Button(ButtonType.Show)).PerformClick();
                     break;
                 case NoeBargehKartex.BargehMostaradVasati:
                     param = new object[] { true, 0, BargehID };
                     frm = (frmBaseNew)iAssembly.LoadHIFormWithAssembly("HI.Trade.Booth.UI", "FrmBargehKharidKala", param);
                     if (frm != null && ((frm.ShowDialog() == DialogResult.OK) || frm.Changed))
-                        ((TButton)LL7yZ4t07X.Button(ButtonType.Show)).PerformClick();
+                        ((TButton)toolbar.Button(ButtonType.Show)).PerformClick();
                     break;
                 // These three return types share one form. The group below opens the same form
                 // with the same arguments.
@@ -261,14 +261,14 @@ namespace ALSARIA.Trade.Booth.Reports
                     param = new object[] { true, BargehID };
                     frm = (frmBaseNew)iAssembly.LoadHIFormWithAssembly("HI.Trade.Booth.UI", "FrmBargehBargashtKala", param);
                     if (frm != null && ((frm.ShowDialog() == DialogResult.OK) || frm.Changed))
-                        ((TButton)LL7yZ4t07X.Button(ButtonType.Show)).PerformClick();
+                        ((TButton)toolbar.Button(ButtonType.Show)).PerformClick();
                     break;
                 case NoeBargehKartex.BargehBargashtFroshAhdi:
                 case NoeBargehKartex.BargehBargashtKharidKhadamat:
                     param = new object[] { true, BargehID };
                     frm = (frmBaseNew)iAssembly.LoadHIFormWithAssembly("HI.Trade.Booth.UI", "FrmBargehBargashtKala", param);
                     if (frm != null && ((frm.ShowDialog() == DialogResult.OK) || frm.Changed))
-                        ((TButton)LL7yZ4t07X.Button(ButtonType.Show)).PerformClick();
+                        ((TButton)toolbar.Button(ButtonType.Show)).PerformClick();
                     break;
                 // Pre-invoice rows open no form and show no message. Returning here also skips the
                 // access message in the default case.
@@ -281,13 +281,13 @@ namespace ALSARIA.Trade.Booth.Reports
                     // FrmReceiptHavaleDaryafti from the store report assembly.
                     frm = (frmBaseNew)iAssembly.LoadHIFormWithAssembly("HI.Trade.Store.Report_UI", "FrmReceiptHavaleDaryafti", param);
                     if (frm != null && ((frm.ShowDialog() == DialogResult.OK) || frm.Changed))
-                        ((TButton)LL7yZ4t07X.Button(ButtonType.Show)).PerformClick();
+                        ((TButton)toolbar.Button(ButtonType.Show)).PerformClick();
                     break;
                 case NoeBargehKartex.ReceiptHavaleSanadMovaghat:
                     param = new object[] { true, BargehID };
                     frm = (frmBaseNew)iAssembly.LoadHIFormWithAssembly("HI.Trade.Store.Report_UI", "FrmReceiptHavaleDaryafti", param);
                     if (frm != null && ((frm.ShowDialog() == DialogResult.OK) || frm.Changed))
-                        ((TButton)LL7yZ4t07X.Button(ButtonType.Show)).PerformClick();
+                        ((TButton)toolbar.Button(ButtonType.Show)).PerformClick();
                     break;
                 // Cash received vouchers open nothing and show no message.
                 case NoeBargehKartex.HavaleDaryaftiNaghdi:
@@ -296,13 +296,13 @@ namespace ALSARIA.Trade.Booth.Reports
                     param = new object[] { true, BargehID };
                     frm = (frmBaseNew)iAssembly.LoadHIFormWithAssembly("HI.Trade.Store.Report_UI", "FrmMostanadeAsnadPardakht", param);
                     if (frm != null && ((frm.ShowDialog() == DialogResult.OK) || frm.Changed))
-                        ((TButton)LL7yZ4t07X.Button(ButtonType.Show)).PerformClick();
+                        ((TButton)toolbar.Button(ButtonType.Show)).PerformClick();
                     break;
                 case NoeBargehKartex.MostanadeAsnadeDriyaft:
                     param = new object[] { true, BargehID };
                     frm = (frmBaseNew)iAssembly.LoadHIFormWithAssembly("HI.Trade.Store.Report_UI", "FrmMostanadeAsnadDaryaft", param);
                     if (frm != null && ((frm.ShowDialog() == DialogResult.OK) || frm.Changed))
-                        ((TButton)LL7yZ4t07X.Button(ButtonType.Show)).PerformClick();
+                        ((TButton)toolbar.Button(ButtonType.Show)).PerformClick();
                     break;
                 // Any type without a case here, including new enum members, falls through to the
                 // access-rights message instead of opening a form.
@@ -316,10 +316,10 @@ namespace ALSARIA.Trade.Booth.Reports
 
         protected override void Dispose(bool disposing)
         {
-            // itZ7IJU6o is released only when disposing is true, before the base form disposes its
+            // components is released only when disposing is true, before the base form disposes its
             // own resources.
-            if (disposing && itZ7IJU6o != null)
-                itZ7IJU6o.Dispose();
+            if (disposing && components != null)
+                components.Dispose();
             base.Dispose(disposing);
         }
     }
