@@ -62,8 +62,8 @@ namespace ALSARIA.Base.SettingManagement.uc
 
         private void chkID_CheckedChanged(object a, EventArgs o)
         {
-            RXWiZQPiZ8.Visible = RsxidjE3jN.Checked;
-            nEnig0gfIF.SelectedIndex = 0;
+            RXWiZQPiZ8.Visible = chkID.Checked;
+            cmbDateOption.SelectedIndex = 0;
             Changed = true;
         }
 
@@ -327,7 +327,7 @@ namespace ALSARIA.Base.SettingManagement.uc
 
         private void cmbDateOption_SelectedIndexChanged(object a, EventArgs o)
         {
-            if (nEnig0gfIF.SelectedIndex == 1)
+            if (cmbDateOption.SelectedIndex == 1)
             {
                 avpiOJ1uqB.Visible = true;
                 poriKhUT74.SetIntegerDate(PersianNowDate.NowInt());
@@ -342,9 +342,9 @@ namespace ALSARIA.Base.SettingManagement.uc
 
         private void txtNoDaySpan_TextChanged(object a, EventArgs o)
         {
-            if (RLJifb8tHL.IntegerValue > 0)
+            if (txtNoDaySpan.IntegerValue > 0)
             {
-                poriKhUT74.Text = PersianNowDate.AddToDate(PersianNowDate.now(), RLJifb8tHL.IntegerValue);
+                poriKhUT74.Text = PersianNowDate.AddToDate(PersianNowDate.now(), txtNoDaySpan.IntegerValue);
             }
             else
             {
@@ -411,8 +411,8 @@ namespace ALSARIA.Base.SettingManagement.uc
         private void chkAllowTaxVat_CheckedChanged_1(object a, EventArgs e)
         {
             Changed = true;
-            YUTiN1QkYb.Visible = NyTixJ6I9M.Checked;
-            bjuiPilW3g.Visible = NyTixJ6I9M.Checked;
+            YUTiN1QkYb.Visible = chkAllowTaxVat.Checked;
+            bjuiPilW3g.Visible = chkAllowTaxVat.Checked;
         }
 
         private void cmbNoeFactorForoosh_SelectedIndexChanged(object sender, EventArgs e)
@@ -428,7 +428,7 @@ namespace ALSARIA.Base.SettingManagement.uc
         private void chkTolidForFactorTedadMojodi_CheckedChanged_1(object sender, EventArgs e)
         {
             Changed = true;
-            bool visible = QINi3XSfrI.Checked;
+            bool visible = chkTolidForFactorTedadMojodi.Checked;
             Q48iEL2IG2.Visible = visible;
             cDJiG0S0nr.Visible = visible;
             jcLiqP7tNM.Visible = visible;
@@ -508,9 +508,9 @@ namespace ALSARIA.Base.SettingManagement.uc
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && m5uIIADAFW != null)
+            if (disposing && components != null)
             {
-                m5uIIADAFW.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
