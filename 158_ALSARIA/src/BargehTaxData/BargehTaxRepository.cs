@@ -7,7 +7,7 @@ using Microsoft.EntityFrameworkCore;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using U5NBgIuso1iX8ZVZhL;
+using ResourceStrings;
 namespace BargehTaxData
 {
     /// <summary>
@@ -318,7 +318,7 @@ namespace BargehTaxData
         {
             // Ids are parsed to integers before they go into the SQL text, so only numbers and
             // commas reach the query.
-            string query = StringTable.XGyCe6Tfn1(13020) + ToIdList(Ids) + StringTable.XGyCe6Tfn1(15236);
+            string query = BargehTaxStrings.Get(13020) + ToIdList(Ids) + BargehTaxStrings.Get(15236);
             return db.ExecuteQuery<BargehTaxHeaderPrint>(query);
         }
 

@@ -270,9 +270,9 @@ namespace ALSARIA.Trade.BargehTax_BLL
 
         private static string Join(string prefix, string name)
         {
-            // The separator comes from StringTable.XGyCe6Tfn1(6742). An empty prefix returns the
+            // The separator comes from ResourceStrings.BargehTaxStrings.Get(6742). An empty prefix returns the
             // name alone, so root-level keys have no leading separator.
-            return (String.IsNullOrEmpty(prefix) ? name : (prefix + StringTable.XGyCe6Tfn1(6742) + name));
+            return (String.IsNullOrEmpty(prefix) ? name : (prefix + ResourceStrings.BargehTaxStrings.Get(6742) + name));
         }
     }
 }
