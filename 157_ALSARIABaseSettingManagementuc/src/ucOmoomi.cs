@@ -107,7 +107,7 @@ namespace ALSARIA.Base.SettingManagement.uc
         public ucOmoomi()
         {
             ResourceStrings.SettingManagementStrings.Start();
-            this.components = (IContainer)null;
+            this.components = null;
             this.InitializeComponent();
         }
 
@@ -702,13 +702,13 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.chkShowOptions.Name = ResourceStrings.SettingManagementStrings.Get(34920);
             this.chkShowOptions.Size = new Size(144, 28);
             this.chkShowOptions.TabIndex = 0;
-            this.chkShowOptions.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.chkShowOptions.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.chkShowOptions.Text = ResourceStrings.SettingManagementStrings.Get(35502);
             this.chkShowOptions.UseVisualStyleBackColor = true;
             this.chkShowOptions.CheckedChanged += new EventHandler(this.chkShowOptions_CheckedChanged);
             this.txtEconomicCode.Dock = DockStyle.Fill;
             this.txtEconomicCode.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
-            this.txtEconomicCode.HelpIndex = (string)null;
+            this.txtEconomicCode.HelpIndex = null;
             this.txtEconomicCode.Location = new Point(192, 139);
             this.txtEconomicCode.MaxLength = 14;
             this.txtEconomicCode.Multiline = true;
@@ -716,7 +716,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.txtEconomicCode.RightToLeft = RightToLeft.Yes;
             this.txtEconomicCode.Size = new Size(318, 28);
             this.txtEconomicCode.TabIndex = 0;
-            this.txtEconomicCode.Tag = (object)ResourceStrings.SettingManagementStrings.Get(10218);
+            this.txtEconomicCode.Tag = ResourceStrings.SettingManagementStrings.Get(10218);
             this.txtEconomicCode.TextAlign = HorizontalAlignment.Right;
             this.txtEconomicCode.ValidationCheck = ALSARIA.Controls.ValidationStates.Effortfull;
             this.txtEconomicCode.WaterMark = ResourceStrings.SettingManagementStrings.Get(35540);
@@ -727,7 +727,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.lblCompanyTitle.Name = ResourceStrings.SettingManagementStrings.Get(19210);
             this.lblCompanyTitle.Size = new Size(144, 34);
             this.lblCompanyTitle.TabIndex = 22;
-            this.lblCompanyTitle.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblCompanyTitle.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.lblCompanyTitle.Text = ResourceStrings.SettingManagementStrings.Get(35570);
             this.lblCompanyTitle.TextAlign = ContentAlignment.MiddleRight;
             this.lblContact.AutoEllipsis = true;
@@ -736,7 +736,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.lblContact.Name = ResourceStrings.SettingManagementStrings.Get(35602);
             this.lblContact.Size = new Size(144, 34);
             this.lblContact.TabIndex = 16;
-            this.lblContact.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblContact.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.lblContact.Text = ResourceStrings.SettingManagementStrings.Get(33556);
             this.lblContact.TextAlign = ContentAlignment.MiddleRight;
             this.lblCompanyName.AutoEllipsis = true;
@@ -745,7 +745,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.lblCompanyName.Name = ResourceStrings.SettingManagementStrings.Get(35618);
             this.lblCompanyName.Size = new Size(144, 34);
             this.lblCompanyName.TabIndex = 8;
-            this.lblCompanyName.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblCompanyName.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.lblCompanyName.Text = ResourceStrings.SettingManagementStrings.Get(35636);
             this.lblCompanyName.TextAlign = ContentAlignment.MiddleRight;
             this.lblAddress.AutoEllipsis = true;
@@ -754,12 +754,12 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.lblAddress.Name = ResourceStrings.SettingManagementStrings.Get(7022);
             this.lblAddress.Size = new Size(144, 34);
             this.lblAddress.TabIndex = 15;
-            this.lblAddress.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblAddress.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.lblAddress.Text = ResourceStrings.SettingManagementStrings.Get(35656);
             this.lblAddress.TextAlign = ContentAlignment.MiddleRight;
             this.txtCompanyName.Dock = DockStyle.Fill;
             this.txtCompanyName.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
-            this.txtCompanyName.HelpIndex = (string)null;
+            this.txtCompanyName.HelpIndex = null;
             this.txtCompanyName.Location = new Point(192, 3);
             this.txtCompanyName.MaxLength = 200;
             this.txtCompanyName.Multiline = true;
@@ -767,13 +767,13 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.txtCompanyName.RightToLeft = RightToLeft.Yes;
             this.txtCompanyName.Size = new Size(318, 28);
             this.txtCompanyName.TabIndex = 0;
-            this.txtCompanyName.Tag = (object)ResourceStrings.SettingManagementStrings.Get(4990);
+            this.txtCompanyName.Tag = ResourceStrings.SettingManagementStrings.Get(4990);
             this.txtCompanyName.WaterMark = ResourceStrings.SettingManagementStrings.Get(35686);
             this.txtCompanyName.TextChanged += new EventHandler(this.txtCompanyName_TextChanged);
             this.tlpGeneral.SetColumnSpan((Control)this.txtAddress, 2);
             this.txtAddress.Dock = DockStyle.Fill;
             this.txtAddress.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
-            this.txtAddress.HelpIndex = (string)null;
+            this.txtAddress.HelpIndex = null;
             this.txtAddress.Location = new Point(3, 71);
             this.txtAddress.MaxLength = 200;
             this.txtAddress.Multiline = true;
@@ -781,13 +781,13 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.txtAddress.RightToLeft = RightToLeft.Yes;
             this.txtAddress.Size = new Size(507, 28);
             this.txtAddress.TabIndex = 2;
-            this.txtAddress.Tag = (object)ResourceStrings.SettingManagementStrings.Get(4990);
+            this.txtAddress.Tag = ResourceStrings.SettingManagementStrings.Get(4990);
             this.txtAddress.WaterMark = ResourceStrings.SettingManagementStrings.Get(35772);
             this.txtAddress.TextChanged += new EventHandler(this.txtAddress_TextChanged);
             this.tlpGeneral.SetColumnSpan((Control)this.txtContact, 2);
             this.txtContact.Dock = DockStyle.Fill;
             this.txtContact.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
-            this.txtContact.HelpIndex = (string)null;
+            this.txtContact.HelpIndex = null;
             this.txtContact.Location = new Point(3, 105);
             this.txtContact.MaxLength = 200;
             this.txtContact.Multiline = true;
@@ -795,7 +795,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.txtContact.RightToLeft = RightToLeft.Yes;
             this.txtContact.Size = new Size(507, 28);
             this.txtContact.TabIndex = 3;
-            this.txtContact.Tag = (object)ResourceStrings.SettingManagementStrings.Get(4990);
+            this.txtContact.Tag = ResourceStrings.SettingManagementStrings.Get(4990);
             this.txtContact.WaterMark = ResourceStrings.SettingManagementStrings.Get(35772);
             this.txtContact.TextChanged += new EventHandler(this.txtContact_TextChanged);
             this.tlpGeneral.SetColumnSpan((Control)this.grpOptions, 3);
@@ -842,7 +842,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.chkOption3.Name = ResourceStrings.SettingManagementStrings.Get(35944);
             this.chkOption3.Size = new Size(355, 24);
             this.chkOption3.TabIndex = 0;
-            this.chkOption3.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.chkOption3.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.chkOption3.Text = ResourceStrings.SettingManagementStrings.Get(36004);
             this.chkOption3.UseVisualStyleBackColor = true;
             this.chkOption3.CheckedChanged += new EventHandler(this.chkOption3_CheckedChanged);
@@ -868,12 +868,12 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.lblOption3Value.Name = ResourceStrings.SettingManagementStrings.Get(12452);
             this.lblOption3Value.Size = new Size(49, 30);
             this.lblOption3Value.TabIndex = 3;
-            this.lblOption3Value.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblOption3Value.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.lblOption3Value.Text = ResourceStrings.SettingManagementStrings.Get(36128);
             this.lblOption3Value.TextAlign = ContentAlignment.MiddleRight;
             this.txtOption3Value.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.txtOption3Value.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
-            this.txtOption3Value.HelpIndex = (string)null;
+            this.txtOption3Value.HelpIndex = null;
             this.txtOption3Value.Location = new Point(166, 1);
             this.txtOption3Value.Margin = new Padding(1);
             this.txtOption3Value.MaxLength = 15;
@@ -882,7 +882,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.txtOption3Value.RightToLeft = RightToLeft.Yes;
             this.txtOption3Value.Size = new Size(68, 26);
             this.txtOption3Value.TabIndex = 0;
-            this.txtOption3Value.Tag = (object)ResourceStrings.SettingManagementStrings.Get(10218);
+            this.txtOption3Value.Tag = ResourceStrings.SettingManagementStrings.Get(10218);
             this.txtOption3Value.TextAlign = HorizontalAlignment.Right;
             this.txtOption3Value.ValidationCheck = ALSARIA.Controls.ValidationStates.Effortfull;
             this.txtOption3Value.WaterMark = ResourceStrings.SettingManagementStrings.Get(4658);
@@ -893,7 +893,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.lblOption3Unit.Name = ResourceStrings.SettingManagementStrings.Get(15296);
             this.lblOption3Unit.Size = new Size(178, 30);
             this.lblOption3Unit.TabIndex = 5;
-            this.lblOption3Unit.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblOption3Unit.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.lblOption3Unit.Text = ResourceStrings.SettingManagementStrings.Get(36222);
             this.lblOption3Unit.TextAlign = ContentAlignment.MiddleLeft;
             this.tlpOption1.ColumnCount = 2;
@@ -915,7 +915,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.chkOption1.Name = ResourceStrings.SettingManagementStrings.Get(36252);
             this.chkOption1.Size = new Size(354, 24);
             this.chkOption1.TabIndex = 0;
-            this.chkOption1.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.chkOption1.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.chkOption1.Text = ResourceStrings.SettingManagementStrings.Get(36286);
             this.chkOption1.UseVisualStyleBackColor = true;
             this.chkOption1.CheckedChanged += new EventHandler(this.chkOption1_CheckedChanged);
@@ -941,12 +941,12 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.lblOption1Value.Name = ResourceStrings.SettingManagementStrings.Get(7072);
             this.lblOption1Value.Size = new Size(49, 30);
             this.lblOption1Value.TabIndex = 3;
-            this.lblOption1Value.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblOption1Value.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.lblOption1Value.Text = ResourceStrings.SettingManagementStrings.Get(36344);
             this.lblOption1Value.TextAlign = ContentAlignment.MiddleRight;
             this.txtOption1Value.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.txtOption1Value.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
-            this.txtOption1Value.HelpIndex = (string)null;
+            this.txtOption1Value.HelpIndex = null;
             this.txtOption1Value.Location = new Point(167, 1);
             this.txtOption1Value.Margin = new Padding(1);
             this.txtOption1Value.MaxLength = 15;
@@ -955,7 +955,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.txtOption1Value.RightToLeft = RightToLeft.Yes;
             this.txtOption1Value.Size = new Size(68, 26);
             this.txtOption1Value.TabIndex = 0;
-            this.txtOption1Value.Tag = (object)ResourceStrings.SettingManagementStrings.Get(10218);
+            this.txtOption1Value.Tag = ResourceStrings.SettingManagementStrings.Get(10218);
             this.txtOption1Value.TextAlign = HorizontalAlignment.Right;
             this.txtOption1Value.ValidationCheck = ALSARIA.Controls.ValidationStates.Effortfull;
             this.txtOption1Value.WaterMark = ResourceStrings.SettingManagementStrings.Get(4658);
@@ -966,7 +966,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.lblOption1Unit.Name = ResourceStrings.SettingManagementStrings.Get(19270);
             this.lblOption1Unit.Size = new Size(338, 30);
             this.lblOption1Unit.TabIndex = 5;
-            this.lblOption1Unit.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblOption1Unit.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.lblOption1Unit.Text = ResourceStrings.SettingManagementStrings.Get(36222);
             this.lblOption1Unit.TextAlign = ContentAlignment.MiddleLeft;
             this.tlpOption2.ColumnCount = 2;
@@ -1007,17 +1007,17 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.cmbOption2Mode.FormattingEnabled = true;
             this.cmbOption2Mode.Items.AddRange(new object[5]
             {
-                (object) ResourceStrings.SettingManagementStrings.Get(36472),
-                (object) ResourceStrings.SettingManagementStrings.Get(36496),
-                (object) ResourceStrings.SettingManagementStrings.Get(36524),
-                (object) ResourceStrings.SettingManagementStrings.Get(36542),
-                (object) ResourceStrings.SettingManagementStrings.Get(36582)
+                ResourceStrings.SettingManagementStrings.Get(36472),
+                ResourceStrings.SettingManagementStrings.Get(36496),
+                ResourceStrings.SettingManagementStrings.Get(36524),
+                ResourceStrings.SettingManagementStrings.Get(36542),
+                ResourceStrings.SettingManagementStrings.Get(36582)
             });
             this.cmbOption2Mode.Location = new Point(294, 3);
             this.cmbOption2Mode.Name = ResourceStrings.SettingManagementStrings.Get(36608);
             this.cmbOption2Mode.Size = new Size(144, 26);
             this.cmbOption2Mode.TabIndex = 24;
-            this.cmbOption2Mode.Tag = (object)ResourceStrings.SettingManagementStrings.Get(4990);
+            this.cmbOption2Mode.Tag = ResourceStrings.SettingManagementStrings.Get(4990);
             this.cmbOption2Mode.SelectedIndexChanged += new EventHandler(this.Setting_Changed);
             this.lblOption2Value.Dock = DockStyle.Fill;
             this.lblOption2Value.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
@@ -1025,12 +1025,12 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.lblOption2Value.Name = ResourceStrings.SettingManagementStrings.Get(12468);
             this.lblOption2Value.Size = new Size(49, 30);
             this.lblOption2Value.TabIndex = 3;
-            this.lblOption2Value.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblOption2Value.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.lblOption2Value.Text = ResourceStrings.SettingManagementStrings.Get(36128);
             this.lblOption2Value.TextAlign = ContentAlignment.MiddleRight;
             this.txtOption2Value.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.txtOption2Value.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
-            this.txtOption2Value.HelpIndex = (string)null;
+            this.txtOption2Value.HelpIndex = null;
             this.txtOption2Value.Location = new Point(167, 1);
             this.txtOption2Value.Margin = new Padding(1);
             this.txtOption2Value.MaxLength = 15;
@@ -1039,7 +1039,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.txtOption2Value.RightToLeft = RightToLeft.Yes;
             this.txtOption2Value.Size = new Size(68, 26);
             this.txtOption2Value.TabIndex = 0;
-            this.txtOption2Value.Tag = (object)ResourceStrings.SettingManagementStrings.Get(10218);
+            this.txtOption2Value.Tag = ResourceStrings.SettingManagementStrings.Get(10218);
             this.txtOption2Value.TextAlign = HorizontalAlignment.Right;
             this.txtOption2Value.ValidationCheck = ALSARIA.Controls.ValidationStates.Effortfull;
             this.txtOption2Value.WaterMark = ResourceStrings.SettingManagementStrings.Get(4658);
@@ -1050,7 +1050,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.lblOption2Unit.Name = ResourceStrings.SettingManagementStrings.Get(8680);
             this.lblOption2Unit.Size = new Size(160, 30);
             this.lblOption2Unit.TabIndex = 5;
-            this.lblOption2Unit.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblOption2Unit.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.lblOption2Unit.Text = ResourceStrings.SettingManagementStrings.Get(36222);
             this.lblOption2Unit.TextAlign = ContentAlignment.MiddleLeft;
             this.chkOption2.Dock = DockStyle.Fill;
@@ -1059,13 +1059,13 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.chkOption2.Name = ResourceStrings.SettingManagementStrings.Get(36692);
             this.chkOption2.Size = new Size(204, 24);
             this.chkOption2.TabIndex = 0;
-            this.chkOption2.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.chkOption2.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.chkOption2.Text = ResourceStrings.SettingManagementStrings.Get(36752);
             this.chkOption2.UseVisualStyleBackColor = true;
             this.chkOption2.CheckedChanged += new EventHandler(this.chkOption2_CheckedChanged);
             this.txtCompanyTitle.Dock = DockStyle.Fill;
             this.txtCompanyTitle.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
-            this.txtCompanyTitle.HelpIndex = (string)null;
+            this.txtCompanyTitle.HelpIndex = null;
             this.txtCompanyTitle.Location = new Point(192, 37);
             this.txtCompanyTitle.MaxLength = 200;
             this.txtCompanyTitle.Multiline = true;
@@ -1073,7 +1073,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.txtCompanyTitle.RightToLeft = RightToLeft.Yes;
             this.txtCompanyTitle.Size = new Size(318, 28);
             this.txtCompanyTitle.TabIndex = 1;
-            this.txtCompanyTitle.Tag = (object)ResourceStrings.SettingManagementStrings.Get(4990);
+            this.txtCompanyTitle.Tag = ResourceStrings.SettingManagementStrings.Get(4990);
             this.txtCompanyTitle.WaterMark = ResourceStrings.SettingManagementStrings.Get(36832);
             this.txtCompanyTitle.TextChanged += new EventHandler(this.Setting_Changed);
             this.lblEconomicCode.AutoEllipsis = true;
@@ -1082,7 +1082,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.lblEconomicCode.Name = ResourceStrings.SettingManagementStrings.Get(20934);
             this.lblEconomicCode.Size = new Size(144, 34);
             this.lblEconomicCode.TabIndex = 16;
-            this.lblEconomicCode.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblEconomicCode.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.lblEconomicCode.Text = ResourceStrings.SettingManagementStrings.Get(34792);
             this.lblEconomicCode.TextAlign = ContentAlignment.MiddleRight;
             this.lblNationalId.AutoEllipsis = true;
@@ -1091,7 +1091,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.lblNationalId.Name = ResourceStrings.SettingManagementStrings.Get(36884);
             this.lblNationalId.Size = new Size(144, 34);
             this.lblNationalId.TabIndex = 16;
-            this.lblNationalId.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblNationalId.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.lblNationalId.Text = ResourceStrings.SettingManagementStrings.Get(36902);
             this.lblNationalId.TextAlign = ContentAlignment.MiddleRight;
             this.lblPostalCode.AutoEllipsis = true;
@@ -1100,12 +1100,12 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.lblPostalCode.Name = ResourceStrings.SettingManagementStrings.Get(36924);
             this.lblPostalCode.Size = new Size(144, 34);
             this.lblPostalCode.TabIndex = 16;
-            this.lblPostalCode.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.lblPostalCode.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.lblPostalCode.Text = ResourceStrings.SettingManagementStrings.Get(34902);
             this.lblPostalCode.TextAlign = ContentAlignment.MiddleRight;
             this.txtNationalId.Dock = DockStyle.Fill;
             this.txtNationalId.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
-            this.txtNationalId.HelpIndex = (string)null;
+            this.txtNationalId.HelpIndex = null;
             this.txtNationalId.Location = new Point(192, 173);
             this.txtNationalId.MaxLength = 11;
             this.txtNationalId.Multiline = true;
@@ -1113,14 +1113,14 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.txtNationalId.RightToLeft = RightToLeft.Yes;
             this.txtNationalId.Size = new Size(318, 28);
             this.txtNationalId.TabIndex = 0;
-            this.txtNationalId.Tag = (object)ResourceStrings.SettingManagementStrings.Get(10218);
+            this.txtNationalId.Tag = ResourceStrings.SettingManagementStrings.Get(10218);
             this.txtNationalId.TextAlign = HorizontalAlignment.Right;
             this.txtNationalId.ValidationCheck = ALSARIA.Controls.ValidationStates.Effortfull;
             this.txtNationalId.WaterMark = ResourceStrings.SettingManagementStrings.Get(36942);
             this.txtNationalId.TextChanged += new EventHandler(this.Setting_Changed);
             this.txtPostalCode.Dock = DockStyle.Fill;
             this.txtPostalCode.Font = new Font(ResourceStrings.SettingManagementStrings.Get(3420), 11.25f, FontStyle.Regular, GraphicsUnit.Point);
-            this.txtPostalCode.HelpIndex = (string)null;
+            this.txtPostalCode.HelpIndex = null;
             this.txtPostalCode.Location = new Point(192, 207);
             this.txtPostalCode.MaxLength = 10;
             this.txtPostalCode.Multiline = true;
@@ -1128,7 +1128,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.txtPostalCode.RightToLeft = RightToLeft.Yes;
             this.txtPostalCode.Size = new Size(318, 28);
             this.txtPostalCode.TabIndex = 0;
-            this.txtPostalCode.Tag = (object)ResourceStrings.SettingManagementStrings.Get(10218);
+            this.txtPostalCode.Tag = ResourceStrings.SettingManagementStrings.Get(10218);
             this.txtPostalCode.TextAlign = HorizontalAlignment.Right;
             this.txtPostalCode.ValidationCheck = ALSARIA.Controls.ValidationStates.Effortfull;
             this.txtPostalCode.WaterMark = ResourceStrings.SettingManagementStrings.Get(36958);
@@ -1204,7 +1204,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.chkInventoryOption4.Name = ResourceStrings.SettingManagementStrings.Get(37094);
             this.chkInventoryOption4.Size = new Size(435, 28);
             this.chkInventoryOption4.TabIndex = 29;
-            this.chkInventoryOption4.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.chkInventoryOption4.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.chkInventoryOption4.Text = ResourceStrings.SettingManagementStrings.Get(37132);
             this.chkInventoryOption4.UseVisualStyleBackColor = true;
             this.chkInventoryOption4.CheckedChanged += new EventHandler(this.chkInventoryOption4_CheckedChanged);
@@ -1225,7 +1225,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.chkInventoryOption1.Name = ResourceStrings.SettingManagementStrings.Get(37266);
             this.chkInventoryOption1.Size = new Size(435, 24);
             this.chkInventoryOption1.TabIndex = 26;
-            this.chkInventoryOption1.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.chkInventoryOption1.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.chkInventoryOption1.Text = ResourceStrings.SettingManagementStrings.Get(37316);
             this.chkInventoryOption1.UseVisualStyleBackColor = true;
             this.chkInventoryOption1.CheckedChanged += new EventHandler(this.Setting_Changed);
@@ -1245,7 +1245,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.rbLifo.Name = ResourceStrings.SettingManagementStrings.Get(37478);
             this.rbLifo.Size = new Size(227, 27);
             this.rbLifo.TabIndex = 7;
-            this.rbLifo.Tag = (object)ResourceStrings.SettingManagementStrings.Get(37494);
+            this.rbLifo.Tag = ResourceStrings.SettingManagementStrings.Get(37494);
             this.rbLifo.Text = ResourceStrings.SettingManagementStrings.Get(37500);
             this.rbLifo.UseVisualStyleBackColor = true;
             this.rbLifo.CheckedChanged += new EventHandler(this.rbLifo_CheckedChanged);
@@ -1254,7 +1254,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.rbFifo.Name = ResourceStrings.SettingManagementStrings.Get(37564);
             this.rbFifo.Size = new Size(227, 27);
             this.rbFifo.TabIndex = 6;
-            this.rbFifo.Tag = (object)ResourceStrings.SettingManagementStrings.Get(37494);
+            this.rbFifo.Tag = ResourceStrings.SettingManagementStrings.Get(37494);
             this.rbFifo.Text = ResourceStrings.SettingManagementStrings.Get(37580);
             this.rbFifo.UseVisualStyleBackColor = true;
             this.rbFifo.CheckedChanged += new EventHandler(this.rbFifo_CheckedChanged);
@@ -1265,7 +1265,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.rbMianginMozoon.Size = new Size(227, 27);
             this.rbMianginMozoon.TabIndex = 5;
             this.rbMianginMozoon.TabStop = true;
-            this.rbMianginMozoon.Tag = (object)ResourceStrings.SettingManagementStrings.Get(37494);
+            this.rbMianginMozoon.Tag = ResourceStrings.SettingManagementStrings.Get(37494);
             this.rbMianginMozoon.Text = ResourceStrings.SettingManagementStrings.Get(37666);
             this.rbMianginMozoon.UseVisualStyleBackColor = true;
             this.rbMianginMozoon.CheckedChanged += new EventHandler(this.rbMianginMozoon_CheckedChanged);
@@ -1275,7 +1275,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             this.chkInventoryOption3.Name = ResourceStrings.SettingManagementStrings.Get(37726);
             this.chkInventoryOption3.Size = new Size(435, 24);
             this.chkInventoryOption3.TabIndex = 28;
-            this.chkInventoryOption3.Tag = (object)ResourceStrings.SettingManagementStrings.Get(5514);
+            this.chkInventoryOption3.Tag = ResourceStrings.SettingManagementStrings.Get(5514);
             this.chkInventoryOption3.Text = ResourceStrings.SettingManagementStrings.Get(37762);
             this.chkInventoryOption3.UseVisualStyleBackColor = true;
             this.chkInventoryOption3.CheckedChanged += new EventHandler(this.chkInventoryOption3_CheckedChanged);
