@@ -46,7 +46,7 @@ namespace ALSARIA.Base.SettingManagement.uc
                 // reads back with ToBool.
                 settingStatic.SaveSetting(new Setting()
                 {
-                    Kar_ID = (int)UserStatic.CurrentUser.ID,
+                    Kar_ID = UserStatic.CurrentUser.ID,
                     FormName = _FormName,
                     Name = "TedadRadifHavalehCheck",
                     Gorooh = "MalibahshParams",
@@ -58,7 +58,7 @@ namespace ALSARIA.Base.SettingManagement.uc
                 // restores with ToLong.
                 settingStatic.SaveSetting(new Setting()
                 {
-                    Kar_ID = (int)UserStatic.CurrentUser.ID,
+                    Kar_ID = UserStatic.CurrentUser.ID,
                     FormName = _FormName,
                     Name = "NoeHesabMoshahsaDarkhasti",
                     Gorooh = "MalibahshParams",

@@ -289,7 +289,7 @@ namespace ALSARIA.Base.SettingManagement.uc
                     Gorooh = ResourceStrings.SettingManagementStrings.Get(35220),
                     IsPublic = new bool?(true),
                     Tag = string.Empty,
-                    Value = this.rbMianginMozoon.Checked ? ALSARIA.Utility.Types.ToShort((object)ALSARIA.Enums.NoeMohasebehAnbar.MianginMozoon).ToString() : (this.rbFifo.Checked ? ALSARIA.Utility.Types.ToShort((object)ALSARIA.Enums.NoeMohasebehAnbar.Fifo).ToString() : ALSARIA.Utility.Types.ToShort((object)ALSARIA.Enums.NoeMohasebehAnbar.Lifo).ToString())
+                    Value = this.rbMianginMozoon.Checked ? ALSARIA.Utility.Types.ToShort(ALSARIA.Enums.NoeMohasebehAnbar.MianginMozoon).ToString() : (this.rbFifo.Checked ? ALSARIA.Utility.Types.ToShort(ALSARIA.Enums.NoeMohasebehAnbar.Fifo).ToString() : ALSARIA.Utility.Types.ToShort(ALSARIA.Enums.NoeMohasebehAnbar.Lifo).ToString())
                 }, db);
                 settingStatic.SaveSetting(new ALSARIA.Entity.Setting()
                 {
@@ -412,7 +412,7 @@ namespace ALSARIA.Base.SettingManagement.uc
                 // ComboBox.SelectedIndex throws ArgumentOutOfRangeException for any value outside
                 // -1 to 4, given the combo's five items.
                 if (userSetting13 != null)
-                    this.cmbOption2Mode.SelectedIndex = ALSARIA.Utility.Types.ToInt((object)userSetting13.Value);
+                    this.cmbOption2Mode.SelectedIndex = ALSARIA.Utility.Types.ToInt(userSetting13.Value);
                 ALSARIA.Entity.Setting userSetting14 = settingStatic.GetUserSetting(ResourceStrings.SettingManagementStrings.Get(35152), string.Empty, ResourceStrings.SettingManagementStrings.Get(44), db);
                 if (userSetting14 != null)
                     this.chkInventoryOption3.Checked = userSetting14.Value == ResourceStrings.SettingManagementStrings.Get(4990);
