@@ -67,8 +67,7 @@ namespace ALSARIA.PaymentGateway_BLL
 		public List<OnlineInvoiceParameterView> GetViewByOiid(int oiId, SqlConnection context)
 		{
 			var query = @"select * from onl_vw_onlineInvoiceParameter where oI_ID = @oiId";
-			var result = context.Query<OnlineInvoiceParameterView>(query, new { oiId }).ToList();
-			return result;
+			return context.Query<OnlineInvoiceParameterView>(query, new { oiId }).ToList();
 		}
 	}
 }

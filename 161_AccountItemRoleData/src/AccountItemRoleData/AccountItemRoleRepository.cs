@@ -21,8 +21,7 @@ namespace AccountItemRoleData
         public List<AccountItemRole> QueryByAccountItemId(int isHesab, SqlConnection conn)
         {
             // Filters on Dom_ID, not AI_ID; the value passed in is bound as the Dom_ID parameter.
-            List<AccountItemRole> res = conn.Query<AccountItemRole>("select * from " + TableName + " where Dom_ID=@Dom_ID", new { Dom_ID = isHesab }).ToList();
-            return res;
+            return conn.Query<AccountItemRole>("select * from " + TableName + " where Dom_ID=@Dom_ID", new { Dom_ID = isHesab }).ToList();
         }
         public void Insert(AccountItemRole _Entity, HesabdariDBDataContext Context)
         {
@@ -68,19 +67,16 @@ namespace AccountItemRoleData
         }
         public bool ExistsById(int Id, HesabdariDBDataContext Context)
         {
-            bool result = Context.AccountItemRoles.Any(x => x.ID == Id);
-            return result;
+            return Context.AccountItemRoles.Any(x => x.ID == Id);
         }
         public AccountItemRole GetById(int Id, HesabdariDBDataContext Context)
         {
             // Returns null when no row has this ID.
-            AccountItemRole res= Context.AccountItemRoles.FirstOrDefault(x => x.ID == Id);            
-             return res;
+            return Context.AccountItemRoles.FirstOrDefault(x => x.ID == Id);
         }
         public List<AccountItemRole> GetByAiId(int ai_Id, HesabdariDBDataContext Context)
         {
-            List<AccountItemRole> res = Context.AccountItemRoles.Where(x => x.AI_ID == ai_Id).ToList();
-            return res;
+            return Context.AccountItemRoles.Where(x => x.AI_ID == ai_Id).ToList();
         }
     }
 }

@@ -44,8 +44,7 @@ namespace AccountingReportQueries
             // parse.
             SQL += Environment.NewLine + " ORDER BY RowNumber";
 
-            var Result = SqlCn.Query<AccountCodesReportView>(SQL).ToList();
-            return Result;
+            return SqlCn.Query<AccountCodesReportView>(SQL).ToList();
 
         }
 

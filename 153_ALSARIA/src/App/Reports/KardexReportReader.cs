@@ -7,8 +7,7 @@ namespace App.Reports
         public System.Collections.Generic.List<ALSARIA.Common.GoodsSerial_BLL.Models.KalaSerialKardexReportView> GetSerialKardexReport(ALSARIA.Entity.HesabdariDBDataContext dataContext)
         {
             var sql = string.Format(ResourceStrings.SerialKardexStrings.Get(2610));
-            var result = dataContext.ExecuteQuery<ALSARIA.Common.GoodsSerial_BLL.Models.KalaSerialKardexReportView>(sql);
-            return result;
+            return dataContext.ExecuteQuery<ALSARIA.Common.GoodsSerial_BLL.Models.KalaSerialKardexReportView>(sql);
         }
     }
 }

@@ -66,8 +66,7 @@ namespace Accounting.Vouchers
             {
                 query += @" And Code <=" + selectedCodeTo;
             }
-            var result = connection.Query<VoucherView>(query).ToList();
-            return result;
+            return connection.Query<VoucherView>(query).ToList();
         }
 
         public int GetNextVoucherId(HesabdariDBDataContext thisDataContext)
@@ -108,8 +107,7 @@ namespace Accounting.Vouchers
         }
         public int GetVoucherStatus(int id, HesabdariDBDataContext thisDataContext)
         {
-            int status = thisDataContext.Vouchers.Where(t => t.ID == id).Select(t => t.Dom_ID_Vaziat).FirstOrDefault();
-            return status;
+            return thisDataContext.Vouchers.Where(t => t.ID == id).Select(t => t.Dom_ID_Vaziat).FirstOrDefault();
         }
 
         public bool VoucherCodeExists(int code, int finnancialYear, int unitId, int excludedVoucherId, HesabdariDBDataContext thisDataContext)
@@ -325,8 +323,7 @@ namespace Accounting.Vouchers
         public VoucherDeleteConfirmInfo GetVoucherDeleteConfirmInfo(int id, SqlConnection connection)
         {
             var query = $"exec [Hi_Prc_GetVoucherDeleteConfirmInfo] {id}";
-            var result = connection.Query<VoucherDeleteConfirmInfo>(query).FirstOrDefault();
-            return result;
+            return connection.Query<VoucherDeleteConfirmInfo>(query).FirstOrDefault();
 
         }
 

@@ -126,8 +126,7 @@ namespace AccountingReport.Turnover
             // rows are interleaved by SanadDateID.
             Query += Environment.NewLine + "ORDER BY [SanadDateID]";
             
-            var d = Conn.Query<AccountTurnoverView>(Query).ToList();
-            return d;
+            return Conn.Query<AccountTurnoverView>(Query).ToList();
         }
 
         /// <summary>

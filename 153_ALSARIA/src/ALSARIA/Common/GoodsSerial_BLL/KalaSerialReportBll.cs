@@ -80,8 +80,7 @@ namespace ALSARIA.Common.GoodsSerial_BLL
         /// </summary>
         public List<KalaSerialReportView> GetAllView(int kalId, HesabdariDBDataContext db)
         {
-            List<KalaSerialReportView> view = _kalaSerialReportDAL.GetSerialReport(kalId, db);
-            return view;
+            return _kalaSerialReportDAL.GetSerialReport(kalId, db);
         }
         #endregion
     }

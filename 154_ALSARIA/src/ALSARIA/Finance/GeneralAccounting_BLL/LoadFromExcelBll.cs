@@ -47,8 +47,7 @@ namespace ALSARIA.Finance.GeneralAccounting_BLL
                 and ([AccountDependency].[Dom_ID_BelongTo] = {0}
                     or [AccountDependency].[Dom_ID_BelongTo] = {1})
         ", 459, v.AI_ID_Kol, 458, levelCondition);
-            List<AccountDependencyControlView> res = db.ExecuteQuery<AccountDependencyControlView>(query).ToList();
-            return res;
+            return db.ExecuteQuery<AccountDependencyControlView>(query).ToList();
         }
         public AccountControlView SetAccount(VoucherItemView v, HesabdariDBDataContext db)
         {

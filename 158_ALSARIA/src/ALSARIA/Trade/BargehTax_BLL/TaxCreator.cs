@@ -321,8 +321,7 @@ namespace ALSARIA.Trade.BargehTax_BLL
         public int? GetCustomerType(TaxHeader model,HesabdariDBDataContext db)
         {
             Domain domain = new ALSARIA.Common_BLL.DomainBll(CurrentUser).GetByID(model.Dom_ID_CustomerType, db);
-            int? result = domain.Priority;
-            return result;
+            return domain.Priority;
         }
 
         /// <summary>

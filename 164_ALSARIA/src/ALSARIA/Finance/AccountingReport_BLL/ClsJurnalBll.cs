@@ -30,8 +30,7 @@ namespace ALSARIA.Finance.AccountingReport_BLL
             if (filter.lstVaziat == null) filter.lstVaziat = new List<int>();
             if (filter.lstKols == null) filter.lstKols = new List<int>();
             if (filter.lstMarjaAkhz == null) filter.lstMarjaAkhz = new List<int>();
-            List<JurnalView> GetList = dJurnal.GetList(filter, db);
-            return GetList;
+            return dJurnal.GetList(filter, db);
         }
 
     }
