@@ -10,192 +10,192 @@ namespace ALSARIA.Base.SettingManagement.uc
 
         #region checkBox
 
-        private void ucFactorForoosh_CheckedChanged(object a, EventArgs o)
+        private void ucFactorForoosh_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void ucHazineAlaveBarPath_CheckedChanged(object a, EventArgs o)
+        private void ucHazineAlaveBarPath_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void ucHazineHamlHavaleDarPath_CheckedChanged(object a, EventArgs o)
+        private void ucHazineHamlHavaleDarPath_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void ucKalaPath_CheckedChanged(object a, EventArgs o)
+        private void ucKalaPath_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void ucKasrTakhfifFromHamkar_CheckedChanged(object a, EventArgs o)
+        private void ucKasrTakhfifFromHamkar_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void ucTakhfifPath_CheckedChanged(object a, EventArgs o)
+        private void ucTakhfifPath_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void chkAllowTaxVat_CheckedChanged(object a, EventArgs o)
+        private void chkAllowTaxVat_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void chkFactorMojodi_CheckedChanged(object a, EventArgs o)
+        private void chkFactorMojodi_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void chkShowTaxVat_CheckedChanged(object a, EventArgs o)
+        private void chkShowTaxVat_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void chkTolidForFactorTedadMojodi_CheckedChanged(object a, EventArgs o)
+        private void chkTolidForFactorTedadMojodi_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void chkID_CheckedChanged(object a, EventArgs o)
+        private void chkID_CheckedChanged(object sender, EventArgs e)
         {
             RXWiZQPiZ8.Visible = chkID.Checked;
             cmbDateOption.SelectedIndex = 0;
             Changed = true;
         }
 
-        private void chkTakhfifEnable_CheckedChanged(object a, EventArgs o)
+        private void chkTakhfifEnable_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void chkTakhfifForm_CheckedChanged(object a, EventArgs o)
+        private void chkTakhfifForm_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void chkTheTarif_CheckedChanged(object a, EventArgs o)
+        private void chkTheTarif_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void chkTarh_CheckedChanged(object a, EventArgs o)
+        private void chkTarh_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void chkTax_CheckedChanged(object a, EventArgs o)
+        private void chkTax_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void cmbNoeGamyabyForosh_SelectedIndexChanged(object a, EventArgs o)
+        private void cmbNoeGamyabyForosh_SelectedIndexChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void rdbFint_CheckedChanged(object a, EventArgs o)
+        private void rdbFint_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void rdbFotoKala_CheckedChanged(object a, EventArgs o)
+        private void rdbFotoKala_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void rdbNar_CheckedChanged(object a, EventArgs o)
+        private void rdbNar_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void rdbPoorsant_CheckedChanged(object a, EventArgs o)
+        private void rdbPoorsant_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void rdbRadif_CheckedChanged(object a, EventArgs o)
+        private void rdbRadif_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void rdbSatr_CheckedChanged(object a, EventArgs o)
+        private void rdbSatr_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void rdbTakhfif_CheckedChanged(object a, EventArgs o)
+        private void rdbTakhfif_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void rdbTipKala_CheckedChanged(object a,
-         EventArgs o)
+        private void rdbTipKala_CheckedChanged(object sender,
+         EventArgs e)
         {
             Changed = true;
         }
 
-        private void cmbTakhfif_SelectedIndexChanged(object a, EventArgs o)
+        private void cmbTakhfif_SelectedIndexChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void cmbFintoolOLoazAddKarKerd_SelectedIndexChanged(object a, EventArgs o)
+        private void cmbFintoolOLoazAddKarKerd_SelectedIndexChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void cmbFintTakhfifTafzilPanel_SelectedIndexChanged(object a, EventArgs o)
+        private void cmbFintTakhfifTafzilPanel_SelectedIndexChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void cmbLoadItoolFT_SelectedIndexChanged(object a, EventArgs o)
+        private void cmbLoadItoolFT_SelectedIndexChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void cmbLoadItooloOhineTanzimFactorForosh_SelectedIndexChanged(object a, EventArgs o)
+        private void cmbLoadItooloOhineTanzimFactorForosh_SelectedIndexChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void cmbLoadItooloOhinFactorForoosh_SelectedIndexChanged(object a, EventArgs o)
+        private void cmbLoadItooloOhinFactorForoosh_SelectedIndexChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void cmbMohasebeMaliyatArzeshAfzoodeh_SelectedIndexChanged(object a,
-         EventArgs o)
+        private void cmbMohasebeMaliyatArzeshAfzoodeh_SelectedIndexChanged(object sender,
+         EventArgs e)
         {
             Changed = true;
         }
 
-        private void cmbSaatMarkazDaramadForosh_SelectedIndexChanged(object a, EventArgs o)
+        private void cmbSaatMarkazDaramadForosh_SelectedIndexChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void cmbSatooloNahyeh_SelectedIndexChanged(object a, EventArgs o)
+        private void cmbSatooloNahyeh_SelectedIndexChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void cmbTaratibEstefadeAzOrdibeheshtTolid_SelectedIndexChanged(object a,
-         EventArgs o)
+        private void cmbTaratibEstefadeAzOrdibeheshtTolid_SelectedIndexChanged(object sender,
+         EventArgs e)
         {
             Changed = true;
         }
 
-        private void cmbTaratibTozihat_SelectedIndexChanged(object a, EventArgs o)
+        private void cmbTaratibTozihat_SelectedIndexChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void cmbVaziyatDaramadForosh_SelectedIndexChanged(object a, EventArgs o)
+        private void cmbVaziyatDaramadForosh_SelectedIndexChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
@@ -205,52 +205,52 @@ namespace ALSARIA.Base.SettingManagement.uc
 
         #region radioButton
 
-        private void rbFotoKalaDar_CheckedChanged(object a, EventArgs o)
+        private void rbFotoKalaDar_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void rbNameMosavi_CheckedChanged(object a, EventArgs o)
+        private void rbNameMosavi_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void rdbRahAhan_CheckedChanged(object a, EventArgs o)
+        private void rdbRahAhan_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void rbTidKala_CheckedChanged(object a, EventArgs o)
+        private void rbTidKala_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void rbCodeKalaDar_CheckedChanged(object a, EventArgs o)
+        private void rbCodeKalaDar_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void rbMosavyPoorsantDar_CheckedChanged(object a, EventArgs o)
+        private void rbMosavyPoorsantDar_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void rbKhandoi_CheckedChanged(object a, EventArgs o)
+        private void rbKhandoi_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void rbJahazDar_CheckedChanged(object a, EventArgs o)
+        private void rbJahazDar_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void rbNarKhandoi_CheckedChanged(object a, EventArgs o)
+        private void rbNarKhandoi_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void rbPinPad_CheckedChanged(object a, EventArgs o)
+        private void rbPinPad_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
@@ -259,27 +259,27 @@ namespace ALSARIA.Base.SettingManagement.uc
 
         #region textbox
 
-        private void txtFactorDarsadMolhaghat_TextChanged(object a, EventArgs o)
+        private void txtFactorDarsadMolhaghat_TextChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void datepeAzTarikh_DateChanged(object a, EventArgs o)
+        private void datepeAzTarikh_DateChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void datepeTatTarikh_DateChanged(object a, EventArgs o)
+        private void datepeTatTarikh_DateChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void txtFactorTedadMarkzZarb_ValueChanged(object a, EventArgs o)
+        private void txtFactorTedadMarkzZarb_ValueChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void txtFactorHadeAksarAdad_ValueChanged(object a, EventArgs o)
+        private void txtFactorHadeAksarAdad_ValueChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
@@ -289,22 +289,22 @@ namespace ALSARIA.Base.SettingManagement.uc
 
         #region dateTimePicker
 
-        private void dtpTaghir_ValueChanged(object a, EventArgs o)
+        private void dtpTaghir_ValueChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void dtpHadeAgal_ValueChanged(object a, EventArgs o)
+        private void dtpHadeAgal_ValueChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void dtpAzTarikh_ValueChanged(object a, EventArgs o)
+        private void dtpAzTarikh_ValueChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void dtpTatTarikh_ValueChanged(object a, EventArgs o)
+        private void dtpTatTarikh_ValueChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
@@ -313,19 +313,19 @@ namespace ALSARIA.Base.SettingManagement.uc
 
         #region NudsComboListTextChanged
 
-        private void txtFactorTedadMarkzZarb_TextChanged(object a, EventArgs o)
+        private void txtFactorTedadMarkzZarb_TextChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void txtFactorHadeAksarAdad_TextChanged(object a, EventArgs o)
+        private void txtFactorHadeAksarAdad_TextChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
         #endregion
 
-        private void cmbDateOption_SelectedIndexChanged(object a, EventArgs o)
+        private void cmbDateOption_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cmbDateOption.SelectedIndex == 1)
             {
@@ -340,7 +340,7 @@ namespace ALSARIA.Base.SettingManagement.uc
             Changed = true;
         }
 
-        private void txtNoDaySpan_TextChanged(object a, EventArgs o)
+        private void txtNoDaySpan_TextChanged(object sender, EventArgs e)
         {
             if (txtNoDaySpan.IntegerValue > 0)
             {
@@ -352,63 +352,63 @@ namespace ALSARIA.Base.SettingManagement.uc
             }
         }
 
-        private void One_Changed(object a, EventArgs o)
+        private void One_Changed(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void One_KeyUp(object a, System.Windows.Forms.KeyEventArgs o)
+        private void One_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
         }
 
-        private void One_PreviewKeyDown(object a, PreviewKeyDownEventArgs o)
+        private void One_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if (o.KeyCode == Keys.F4)
+            if (e.KeyCode == Keys.F4)
             {
                 iKei40cPK7.btnSearch.PerformClick();
             }
-            else if (o.KeyCode == Keys.F5)
+            else if (e.KeyCode == Keys.F5)
             {
             }
-            else if (o.KeyCode == Keys.F6)
+            else if (e.KeyCode == Keys.F6)
             {
                 Op7iDbMrxD.btnSearch.PerformClick();
             }
-            else if (o.KeyCode == Keys.F7)
+            else if (e.KeyCode == Keys.F7)
             {
                 gGmirp1kIy.btnSearch.PerformClick();
             }
-            else if (o.KeyCode == Keys.F8)
+            else if (e.KeyCode == Keys.F8)
             {
                 XCii2OHnYP.btnSearch.PerformClick();
             }
-            else if (o.KeyCode == Keys.F9)
+            else if (e.KeyCode == Keys.F9)
             {
                 noeiYKkbDU.btnSearch.PerformClick();
             }
         }
 
-        private void txtFactorMaxLength_ValueChanged(object a, EventArgs o)
+        private void txtFactorMaxLength_ValueChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void cmbTolidForoosh_SelectedIndexChanged(object a, EventArgs o)
+        private void cmbTolidForoosh_SelectedIndexChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void cmbLimitForoosh_SelectedIndexChanged(object a, EventArgs o)
+        private void cmbLimitForoosh_SelectedIndexChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void ucCNAPath_CheckedChanged(object a, EventArgs o)
+        private void ucCNAPath_CheckedChanged(object sender, EventArgs e)
         {
             Changed = true;
         }
 
-        private void chkAllowTaxVat_CheckedChanged_1(object a, EventArgs e)
+        private void chkAllowTaxVat_CheckedChanged_1(object sender, EventArgs e)
         {
             Changed = true;
             YUTiN1QkYb.Visible = chkAllowTaxVat.Checked;
