@@ -359,7 +359,7 @@ namespace ALSARIA.Base.SettingManagement.uc
         /// handlers wired in InitializeComponent, so these handlers also set Changed and toggle the
         /// value rows during loading.
         /// </summary>
-        private void ucOmoomi_Load(object a, EventArgs o)
+        private void ucOmoomi_Load(object sender, EventArgs e)
         {
             ALSARIA.Static.SettingStatic settingStatic = new ALSARIA.Static.SettingStatic();
             using (ALSARIA.Entity.HesabdariDBDataContext db = this.GetDb())
@@ -464,17 +464,17 @@ namespace ALSARIA.Base.SettingManagement.uc
         /// The address and contact handlers below do the same thing. Any edit marks the page as
         /// changed.
         /// </summary>
-        private void txtCompanyName_TextChanged(object a, EventArgs o)
+        private void txtCompanyName_TextChanged(object sender, EventArgs e)
         {
             this.Changed = true;
         }
 
-        private void txtAddress_TextChanged(object a, EventArgs o)
+        private void txtAddress_TextChanged(object sender, EventArgs e)
         {
             this.Changed = true;
         }
 
-        private void txtContact_TextChanged(object a, EventArgs o)
+        private void txtContact_TextChanged(object sender, EventArgs e)
         {
             this.Changed = true;
         }
@@ -483,7 +483,7 @@ namespace ALSARIA.Base.SettingManagement.uc
         /// Shows the option 1 value row only while the box is checked. The Changed flag is set
         /// whether the box is being checked or unchecked.
         /// </summary>
-        private void chkOption1_CheckedChanged(object a, EventArgs o)
+        private void chkOption1_CheckedChanged(object sender, EventArgs e)
         {
             ((Control)this.tlpOption1Value).Visible = this.chkOption1.Checked;
             this.Changed = true;
@@ -494,7 +494,7 @@ namespace ALSARIA.Base.SettingManagement.uc
         /// option 1 and option 2 value boxes, the option 2 mode combo and chkInventoryOption1. It
         /// only marks the page as changed.
         /// </summary>
-        private void Setting_Changed(object a, EventArgs o)
+        private void Setting_Changed(object sender, EventArgs e)
         {
             this.Changed = true;
         }
@@ -502,7 +502,7 @@ namespace ALSARIA.Base.SettingManagement.uc
         /// <summary>
         /// Shows or hides the mode combo, the number box and the unit label for option 2 together.
         /// </summary>
-        private void chkOption2_CheckedChanged(object a, EventArgs o)
+        private void chkOption2_CheckedChanged(object sender, EventArgs e)
         {
             ((Control)this.tlpOption2Value).Visible = this.chkOption2.Checked;
             this.Changed = true;
@@ -511,13 +511,13 @@ namespace ALSARIA.Base.SettingManagement.uc
         /// <summary>
         /// Hiding the group hides only the controls. Their values are still saved by SaveSettings.
         /// </summary>
-        private void chkShowOptions_CheckedChanged(object a, EventArgs o)
+        private void chkShowOptions_CheckedChanged(object sender, EventArgs e)
         {
             ((Control)this.grpOptions).Visible = this.chkShowOptions.Checked;
             this.Changed = true;
         }
 
-        private void chkInventoryOption3_CheckedChanged(object a, EventArgs o)
+        private void chkInventoryOption3_CheckedChanged(object sender, EventArgs e)
         {
             this.Changed = true;
         }
@@ -527,22 +527,22 @@ namespace ALSARIA.Base.SettingManagement.uc
         /// button being set. Each raise sets Changed again, so the extra call has no further
         /// effect.
         /// </summary>
-        private void rbMianginMozoon_CheckedChanged(object a, EventArgs o)
+        private void rbMianginMozoon_CheckedChanged(object sender, EventArgs e)
         {
             this.Changed = true;
         }
 
-        private void rbFifo_CheckedChanged(object a, EventArgs o)
+        private void rbFifo_CheckedChanged(object sender, EventArgs e)
         {
             this.Changed = true;
         }
 
-        private void rbLifo_CheckedChanged(object a, EventArgs o)
+        private void rbLifo_CheckedChanged(object sender, EventArgs e)
         {
             this.Changed = true;
         }
 
-        private void chkInventoryOption4_CheckedChanged(object a, EventArgs o)
+        private void chkInventoryOption4_CheckedChanged(object sender, EventArgs e)
         {
             this.Changed = true;
         }
@@ -551,7 +551,7 @@ namespace ALSARIA.Base.SettingManagement.uc
         /// Marks the page as changed and updates the row's visibility first. Then, only when the
         /// box is checked, it moves focus into the value box so the user can type at once.
         /// </summary>
-        private void chkOption3_CheckedChanged(object a, EventArgs o)
+        private void chkOption3_CheckedChanged(object sender, EventArgs e)
         {
             this.Changed = true;
             ((Control)this.tlpOption3Value).Visible = this.chkOption3.Checked;
@@ -560,12 +560,12 @@ namespace ALSARIA.Base.SettingManagement.uc
             ((Control)this.txtOption3Value).Focus();
         }
 
-        private void txtOption3Value_TextChanged(object a, EventArgs o)
+        private void txtOption3Value_TextChanged(object sender, EventArgs e)
         {
             this.Changed = true;
         }
 
-        private void chkInventoryOption2_CheckedChanged(object a, EventArgs o)
+        private void chkInventoryOption2_CheckedChanged(object sender, EventArgs e)
         {
             this.Changed = true;
         }
