@@ -52,13 +52,13 @@ namespace ALSARIA.Sale
             buttons.Add(new ToolbarButton
             {
                 Type = ButtonType.OK,
-                Shortcut = Lookup.uL3PTsKe3W(134),
+                Shortcut = SaleStrings.Get(134),
                 Click = this.BtnOk_Click
             });
             buttons.Add(new ToolbarButton
             {
                 Type = ButtonType.Cancel,
-                Shortcut = Lookup.uL3PTsKe3W(142),
+                Shortcut = SaleStrings.Get(142),
                 Click = this.BtnCancel_Click
             });
             // The toolbar keeps these three buttons so that Form_KeyDown can later find OK and
@@ -126,7 +126,7 @@ namespace ALSARIA.Sale
         public override bool ForEdit
         {
             get { return base.ForEdit; }
-            set { base.ForEdit = value; this.Text = value ? Lookup.uL3PTsKe3W(3018) : Lookup.uL3PTsKe3W(2984); }
+            set { base.ForEdit = value; this.Text = value ? SaleStrings.Get(3018) : SaleStrings.Get(2984); }
         }
 
         private BargehDetail myObject;
@@ -208,7 +208,7 @@ namespace ALSARIA.Sale
                 // keeps the config's default, and the row's own warehouse is left alone.
                 if (!this.ForEdit)
                 {
-                    entStg = stg.GetUserSetting(Lookup.uL3PTsKe3W(1888), Lookup.uL3PTsKe3W(2362), Lookup.uL3PTsKe3W(1822), db);
+                    entStg = stg.GetUserSetting(SaleStrings.Get(1888), SaleStrings.Get(2362), SaleStrings.Get(1822), db);
                     if (entStg != null)
                     {
                         setting.Pro_ID_Anbar = entStg.Value.ToInt();
@@ -216,10 +216,10 @@ namespace ALSARIA.Sale
                 }
              
 
-                entStg = new SettingStatic().GetUserSetting(Lookup.uL3PTsKe3W(2730), Lookup.uL3PTsKe3W(2362), Lookup.uL3PTsKe3W(2026), db);
+                entStg = new SettingStatic().GetUserSetting(SaleStrings.Get(2730), SaleStrings.Get(2362), SaleStrings.Get(2026), db);
                 // The stock alarm is on only when a setting exists and matches one exact value; if
                 // the setting is missing, it is off.
-                if (entStg != null && entStg.Value == Lookup.uL3PTsKe3W(644))
+                if (entStg != null && entStg.Value == SaleStrings.Get(644))
                 {
                     setting.NamayeshAlarmMojoodiKala = true;
                 }
@@ -229,11 +229,11 @@ namespace ALSARIA.Sale
                     setting.NamayeshAlarmMojoodiKala = false;
                 }
 
-                entStg = stg.GetUserSetting(Lookup.uL3PTsKe3W(1984), Lookup.uL3PTsKe3W(2362), Lookup.uL3PTsKe3W(2026), db);
+                entStg = stg.GetUserSetting(SaleStrings.Get(1984), SaleStrings.Get(2362), SaleStrings.Get(2026), db);
                 // The packaging and row display flags work the other way round: they are hidden
                 // only when the stored value matches one specific string. A missing setting
                 // therefore leaves them shown.
-                if (entStg != null && entStg.Value == Lookup.uL3PTsKe3W(2046))
+                if (entStg != null && entStg.Value == SaleStrings.Get(2046))
                 {
                     setting.NamayeshBasteBandi1 = false;
                 }
@@ -243,8 +243,8 @@ namespace ALSARIA.Sale
                     setting.NamayeshBasteBandi1 = true;
                 }
 
-                entStg = stg.GetUserSetting(Lookup.uL3PTsKe3W(2830), Lookup.uL3PTsKe3W(2362), Lookup.uL3PTsKe3W(2026), db);
-                if (entStg != null && entStg.Value == Lookup.uL3PTsKe3W(644))
+                entStg = stg.GetUserSetting(SaleStrings.Get(2830), SaleStrings.Get(2362), SaleStrings.Get(2026), db);
+                if (entStg != null && entStg.Value == SaleStrings.Get(644))
                 {
                     setting.NamayeshAlarmHaddehSefareshKala = true;
                 }
@@ -254,8 +254,8 @@ namespace ALSARIA.Sale
                     setting.NamayeshAlarmHaddehSefareshKala = false;
                 }
 
-                entStg = stg.GetUserSetting(Lookup.uL3PTsKe3W(2052), Lookup.uL3PTsKe3W(2362), Lookup.uL3PTsKe3W(2026), db);
-                if (entStg != null && entStg.Value == Lookup.uL3PTsKe3W(2046))
+                entStg = stg.GetUserSetting(SaleStrings.Get(2052), SaleStrings.Get(2362), SaleStrings.Get(2026), db);
+                if (entStg != null && entStg.Value == SaleStrings.Get(2046))
                 {
                     setting.NamayeshBasteBandi2 = false;
                 }
@@ -263,8 +263,8 @@ namespace ALSARIA.Sale
                 {
                     setting.NamayeshBasteBandi2 = true;
                 }
-                entStg = stg.GetUserSetting(Lookup.uL3PTsKe3W(2094), Lookup.uL3PTsKe3W(2362), Lookup.uL3PTsKe3W(2026), db);
-                if (entStg != null && entStg.Value == Lookup.uL3PTsKe3W(2046))
+                entStg = stg.GetUserSetting(SaleStrings.Get(2094), SaleStrings.Get(2362), SaleStrings.Get(2026), db);
+                if (entStg != null && entStg.Value == SaleStrings.Get(2046))
                 {
                     setting.NamayeshToolArz = false;
                 }
@@ -273,8 +273,8 @@ namespace ALSARIA.Sale
                     setting.NamayeshToolArz = true;
                 }
 
-                entStg = stg.GetUserSetting(Lookup.uL3PTsKe3W(2196), Lookup.uL3PTsKe3W(2362), Lookup.uL3PTsKe3W(2026), db);
-                if (entStg != null && entStg.Value == Lookup.uL3PTsKe3W(2046))
+                entStg = stg.GetUserSetting(SaleStrings.Get(2196), SaleStrings.Get(2362), SaleStrings.Get(2026), db);
+                if (entStg != null && entStg.Value == SaleStrings.Get(2046))
                 {
                     setting.NamayeshSharhRadif = false;
                 }
@@ -283,7 +283,7 @@ namespace ALSARIA.Sale
                     setting.NamayeshSharhRadif = true;
                 }
 
-                entStg = stg.GetUserSetting(Lookup.uL3PTsKe3W(2894), Lookup.uL3PTsKe3W(2362), Lookup.uL3PTsKe3W(2026), db);
+                entStg = stg.GetUserSetting(SaleStrings.Get(2894), SaleStrings.Get(2362), SaleStrings.Get(2026), db);
                 // Attachments and booth display come from the stored value through ToBool, and
                 // both default to false when no setting is stored.
                 if (entStg != null)
@@ -295,7 +295,7 @@ namespace ALSARIA.Sale
                 {
                     setting.ShowAttachmentOfGoods = false;
                 }
-                entStg = stg.GetUserSetting(Lookup.uL3PTsKe3W(2340), Lookup.uL3PTsKe3W(2362), Lookup.uL3PTsKe3W(2026), db);
+                entStg = stg.GetUserSetting(SaleStrings.Get(2340), SaleStrings.Get(2362), SaleStrings.Get(2026), db);
                 if (entStg != null)
                 {
                     setting.NamayeshBooth = entStg.Value.ToBool();
@@ -324,7 +324,7 @@ namespace ALSARIA.Sale
 
         private void BtnSettings_Click(object sender, System.EventArgs e)
         {
-            var frm = new frmSettings(Lookup.uL3PTsKe3W(2940));
+            var frm = new frmSettings(SaleStrings.Get(2940));
             DialogResult settingsResult;
             try
             {
@@ -339,7 +339,7 @@ namespace ALSARIA.Sale
 
             // Even after OK, the new settings are applied to this open form only if the user
             // answers Yes.
-            if (YesNoMessage.ShowMessage(Lookup.uL3PTsKe3W(2484), Lookup.uL3PTsKe3W(2572)) ==
+            if (YesNoMessage.ShowMessage(SaleStrings.Get(2484), SaleStrings.Get(2572)) ==
                 System.Windows.Forms.DialogResult.Yes)
             {
                 LoadSettings();
@@ -381,19 +381,19 @@ namespace ALSARIA.Sale
             base.SuspendLayout();
             this.ucToolbarProperty1.Changed = false;
             this.ucToolbarProperty1.Dock = DockStyle.Bottom;
-            this.ucToolbarProperty1.Font = new System.Drawing.Font(Lookup.uL3PTsKe3W(602), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucToolbarProperty1.Font = new System.Drawing.Font(SaleStrings.Get(602), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.ucToolbarProperty1.Location = new System.Drawing.Point(0, 445);
             this.ucToolbarProperty1.Margin = new Padding(0);
-            this.ucToolbarProperty1.Name = Lookup.uL3PTsKe3W(1320);
+            this.ucToolbarProperty1.Name = SaleStrings.Get(1320);
             this.ucToolbarProperty1.RightToLeft = RightToLeft.Yes;
             this.ucToolbarProperty1.Size = new System.Drawing.Size(784, 34);
             this.ucToolbarProperty1.TabIndex = 41;
             this.ucKalaItemAdd1.ActionType = FormActionType.Add;
             this.ucKalaItemAdd1.Changed = false;
             this.ucKalaItemAdd1.Dock = DockStyle.Fill;
-            this.ucKalaItemAdd1.Font = new System.Drawing.Font(Lookup.uL3PTsKe3W(602), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucKalaItemAdd1.Font = new System.Drawing.Font(SaleStrings.Get(602), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.ucKalaItemAdd1.Location = new System.Drawing.Point(0, 0);
-            this.ucKalaItemAdd1.Name = Lookup.uL3PTsKe3W(2582);
+            this.ucKalaItemAdd1.Name = SaleStrings.Get(2582);
             this.ucKalaItemAdd1.RightToLeft = RightToLeft.Yes;
             this.ucKalaItemAdd1.Size = new System.Drawing.Size(784, 445);
             this.ucKalaItemAdd1.TabIndex = 42;
@@ -403,8 +403,8 @@ namespace ALSARIA.Sale
             base.ClientSize = new System.Drawing.Size(784, 479);
             base.Controls.Add(this.ucKalaItemAdd1);
             base.Controls.Add(this.ucToolbarProperty1);
-            base.Name = Lookup.uL3PTsKe3W(3052);
-            this.Text = Lookup.uL3PTsKe3W(2984);
+            base.Name = SaleStrings.Get(3052);
+            this.Text = SaleStrings.Get(2984);
             base.FormClosing += new FormClosingEventHandler(this.Form_FormClosing);
             base.Load += new System.EventHandler(this.Form_Load);
             base.Shown += new System.EventHandler(this.Form_Shown);

@@ -62,10 +62,10 @@ namespace ALSARIA.Sms
     }
 }
 
-internal static class alPaB38D358h4ueXPd
+namespace ResourceStrings
 {
-    internal static class U3ZfmfSFYY2iQd8odZ
+    internal static class SmsStrings
     {
-        internal static string ruqA2WdxNK(int id) { return default; }
+        internal static string Get(int id) { return default; }
     }
 }

@@ -28,13 +28,13 @@ namespace ALSARIA.Sms
             InitializeComponent();
 
             List<IntializeGrid> gridHeader = new List<IntializeGrid>();
-            gridHeader.Add(new IntializeGrid { NameEnglishCol = alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(650), NameFarsiCol = alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(4380) });
-            gridHeader.Add(new IntializeGrid { NameEnglishCol = alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(4402), NameFarsiCol = alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(4454)});
-            gridHeader.Add(new IntializeGrid{NameEnglishCol = alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(592),NameFarsiCol = alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(4490)});
-            gridHeader.Add(new IntializeGrid{NameEnglishCol = alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(4504),NameFarsiCol = alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(1186)});
-            gridHeader.Add(new IntializeGrid{NameEnglishCol = alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(4524),NameFarsiCol = alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(4534)});
-            gridHeader.Add(new IntializeGrid{NameEnglishCol = alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(4564),NameFarsiCol = alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(4574)});
-            gridHeader.Add(new IntializeGrid{NameEnglishCol = alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(4600),NameFarsiCol = alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(1262)});
+            gridHeader.Add(new IntializeGrid { NameEnglishCol = ResourceStrings.SmsStrings.Get(650), NameFarsiCol = ResourceStrings.SmsStrings.Get(4380) });
+            gridHeader.Add(new IntializeGrid { NameEnglishCol = ResourceStrings.SmsStrings.Get(4402), NameFarsiCol = ResourceStrings.SmsStrings.Get(4454)});
+            gridHeader.Add(new IntializeGrid{NameEnglishCol = ResourceStrings.SmsStrings.Get(592),NameFarsiCol = ResourceStrings.SmsStrings.Get(4490)});
+            gridHeader.Add(new IntializeGrid{NameEnglishCol = ResourceStrings.SmsStrings.Get(4504),NameFarsiCol = ResourceStrings.SmsStrings.Get(1186)});
+            gridHeader.Add(new IntializeGrid{NameEnglishCol = ResourceStrings.SmsStrings.Get(4524),NameFarsiCol = ResourceStrings.SmsStrings.Get(4534)});
+            gridHeader.Add(new IntializeGrid{NameEnglishCol = ResourceStrings.SmsStrings.Get(4564),NameFarsiCol = ResourceStrings.SmsStrings.Get(4574)});
+            gridHeader.Add(new IntializeGrid{NameEnglishCol = ResourceStrings.SmsStrings.Get(4600),NameFarsiCol = ResourceStrings.SmsStrings.Get(1262)});
 
 
 
@@ -140,7 +140,7 @@ namespace ALSARIA.Sms
             // The row key is read from the same column registered first in the grid header, so
             // that column must stay in the header list for edit and delete to find the code.
             using (frmSmsCompanyServiceAdd frm = new frmSmsCompanyServiceAdd(true,
-                Types.ToInt(ucGrid1.GetCurrentCode(alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(650)))))
+                Types.ToInt(ucGrid1.GetCurrentCode(ResourceStrings.SmsStrings.Get(650)))))
             {
                 if (frm.ShowDialog() == DialogResult.OK)
                     RefreshDG();
@@ -153,7 +153,7 @@ namespace ALSARIA.Sms
             // Checked before asking for confirmation so the user is never prompted when nothing is
             // selected.
             if (ucGrid1.CurrentRow() == null) return;
-            if (YesNoMessage.ShowMessage(alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(1276)) != DialogResult.Yes)
+            if (YesNoMessage.ShowMessage(ResourceStrings.SmsStrings.Get(1276)) != DialogResult.Yes)
                 return;
 
             SmsCompanyServiceBll SmsCompanyServiceBLL = new SmsCompanyServiceBll(CurrentUser);
@@ -167,7 +167,7 @@ namespace ALSARIA.Sms
                 try
                 {
                     SmsCompanyServiceBLL.Delete(
-                        Types.ToInt(ucGrid1.GetCurrentCode(alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(650))), db);
+                        Types.ToInt(ucGrid1.GetCurrentCode(ResourceStrings.SmsStrings.Get(650))), db);
                     transaction.Commit();
                     committed = true;
                     RefreshDG();
@@ -253,7 +253,7 @@ namespace ALSARIA.Sms
             ucToolbar1.Dock = DockStyle.Top;
             ucToolbar1.Location = new Point(0, 0);
             ucToolbar1.Margin = new Padding(0);
-            ucToolbar1.Name = alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(432);
+            ucToolbar1.Name = ResourceStrings.SmsStrings.Get(432);
             ucToolbar1.RightToLeft = RightToLeft.Yes;
             ucToolbar1.Size = new Size(487, 32);
             ucToolbar1.TabIndex = 38;
@@ -263,7 +263,7 @@ namespace ALSARIA.Sms
             ucGrid1.DataSource = null;
             ucGrid1.Dock = DockStyle.Fill;
             ucGrid1.Location = new Point(0, 32);
-            ucGrid1.Name = alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(1338);
+            ucGrid1.Name = ResourceStrings.SmsStrings.Get(1338);
             ucGrid1.NextControlForSendingFocuse = null;
             ucGrid1.PrintSettings = null;
             ucGrid1.RightToLeft = RightToLeft.Yes;
@@ -285,8 +285,8 @@ namespace ALSARIA.Sms
             ClientSize = new Size(487, 349);
             Controls.Add(ucGrid1);
             Controls.Add(ucToolbar1);
-            Name = alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(4636);
-            Text = alPaB38D358h4ueXPd.U3ZfmfSFYY2iQd8odZ.ruqA2WdxNK(4688);
+            Name = ResourceStrings.SmsStrings.Get(4636);
+            Text = ResourceStrings.SmsStrings.Get(4688);
             Load += frmBaseView_Load;
             KeyDown += frmLegalAccountsView_KeyDown;
             ResumeLayout(false);

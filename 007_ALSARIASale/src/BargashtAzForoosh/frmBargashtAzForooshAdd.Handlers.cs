@@ -36,20 +36,20 @@ namespace ALSARIA.Sale.BargashtAzForoosh
 
             // A zero sum shows the resource text 2046 rather than a formatted number, so later
             // reads of this label's DecimalValue depend on how that text parses.
-            PupxV07eVa.Text = QxPFx6EUKX != 0 ? Types.ToString(QxPFx6EUKX, true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
+            PupxV07eVa.Text = QxPFx6EUKX != 0 ? Types.ToString(QxPFx6EUKX, true) : ResourceStrings.SaleStrings.Get(2046);
 
             // M7vFl06IL5 is WNIxuBIb6n plus the paid total just shown, e.g. 500 + 1200 = 1700.
-            M7vFl06IL5.Text = WNIxuBIb6n.DecimalValue + PupxV07eVa.DecimalValue != 0 ? Types.ToString(WNIxuBIb6n.DecimalValue + PupxV07eVa.DecimalValue, true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
+            M7vFl06IL5.Text = WNIxuBIb6n.DecimalValue + PupxV07eVa.DecimalValue != 0 ? Types.ToString(WNIxuBIb6n.DecimalValue + PupxV07eVa.DecimalValue, true) : ResourceStrings.SaleStrings.Get(2046);
 
             // The check is on IYSFdPCXhv but the sum is over NH6FaKQRJf; with an empty or null
             // IYSFdPCXhv the label shows text 2046 without summing.
             if (IYSFdPCXhv != null && IYSFdPCXhv.Count > 0)
             {
                 yiXFytY1Le = NH6FaKQRJf.Sum(p => p.PPasKhaliZarb);
-                txtTax.Text = yiXFytY1Le != 0 ? Types.ToString(yiXFytY1Le, true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
+                txtTax.Text = yiXFytY1Le != 0 ? Types.ToString(yiXFytY1Le, true) : ResourceStrings.SaleStrings.Get(2046);
             }
             else
-                txtTax.Text = ResourceStrings.Lookup.uL3PTsKe3W(2046);
+                txtTax.Text = ResourceStrings.SaleStrings.Get(2046);
 
             // yiXFytY1Le is reused as a scratch value: first the PPasKhaliZarb sum, then Mablagh,
             // then Takhfif, then the net, then the balance.
@@ -67,7 +67,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
 
 
 
-            txtFinalAmount.Text = yiXFytY1Le != 0 ? Types.ToString(yiXFytY1Le, true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
+            txtFinalAmount.Text = yiXFytY1Le != 0 ? Types.ToString(yiXFytY1Le, true) : ResourceStrings.SaleStrings.Get(2046);
 
             // Reset before the balance branch; which branch runs depends on the text of YYeFLkALjo
             // matching resource 7728, resource 7766, or neither.
@@ -75,7 +75,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             // Case 7728: the difference M7vFl06IL5 − txtFinalAmount is set against VkUFjbBKWF. The
             // sign of the result chooses the status text in H73xGe4fv3 (7728, 7766, or 7748 when
             // it is exactly zero).
-            if (YYeFLkALjo.Text == ResourceStrings.Lookup.uL3PTsKe3W(7728))
+            if (YYeFLkALjo.Text == ResourceStrings.SaleStrings.Get(7728))
             {
                 yiXFytY1Le = M7vFl06IL5.DecimalValue - txtFinalAmount.DecimalValue;
                 if (yiXFytY1Le > 0)
@@ -83,29 +83,29 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                     // Example: VkUFjbBKWF 1000, difference 300 → 700, shown as 700 with status
                     // 7728; difference 1300 → −300, shown as 300 with status 7766.
                     yiXFytY1Le = VkUFjbBKWF.DecimalValue - yiXFytY1Le;
-                    loDFtZ4fwM.Text = yiXFytY1Le != 0 ? Types.ToString(Math.Abs(yiXFytY1Le), true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
-                    H73xGe4fv3.Text = yiXFytY1Le > 0 ? ResourceStrings.Lookup.uL3PTsKe3W(7728) :
+                    loDFtZ4fwM.Text = yiXFytY1Le != 0 ? Types.ToString(Math.Abs(yiXFytY1Le), true) : ResourceStrings.SaleStrings.Get(2046);
+                    H73xGe4fv3.Text = yiXFytY1Le > 0 ? ResourceStrings.SaleStrings.Get(7728) :
 
-                   yiXFytY1Le < 0 ? ResourceStrings.Lookup.uL3PTsKe3W(7766) :
+                   yiXFytY1Le < 0 ? ResourceStrings.SaleStrings.Get(7766) :
 
-                    ResourceStrings.Lookup.uL3PTsKe3W(7748);
+                    ResourceStrings.SaleStrings.Get(7748);
                 }
                 else if (yiXFytY1Le < 0)
                 {
                     // A negative difference is added, e.g. 1000 + |−300| = 1300, and the status is
                     // always 7728.
                     yiXFytY1Le = VkUFjbBKWF.DecimalValue + Math.Abs(yiXFytY1Le);
-                    loDFtZ4fwM.Text = yiXFytY1Le != 0 ? Types.ToString(Math.Abs(yiXFytY1Le), true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
-                    H73xGe4fv3.Text = ResourceStrings.Lookup.uL3PTsKe3W(7728);
+                    loDFtZ4fwM.Text = yiXFytY1Le != 0 ? Types.ToString(Math.Abs(yiXFytY1Le), true) : ResourceStrings.SaleStrings.Get(2046);
+                    H73xGe4fv3.Text = ResourceStrings.SaleStrings.Get(7728);
                 }
                 else
                 {
                     // Zero difference shows VkUFjbBKWF unchanged, as an absolute value.
                     loDFtZ4fwM.Text = Types.ToString(Math.Abs(VkUFjbBKWF.DecimalValue), true);
-                    H73xGe4fv3.Text = ResourceStrings.Lookup.uL3PTsKe3W(7728);
+                    H73xGe4fv3.Text = ResourceStrings.SaleStrings.Get(7728);
                 }
             }
-            else if (YYeFLkALjo.Text == ResourceStrings.Lookup.uL3PTsKe3W(7766))
+            else if (YYeFLkALjo.Text == ResourceStrings.SaleStrings.Get(7766))
             {
                 // Case 7766: here a positive difference is added to VkUFjbBKWF, the reverse of the
                 // 7728 case.
@@ -118,11 +118,11 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                     yiXFytY1Le = M7vFl06IL5.DecimalValue + VkUFjbBKWF.DecimalValue - txtFinalAmount.DecimalValue;
                     loDFtZ4fwM.Text = Types.ToString(Math.Abs(yiXFytY1Le), true);
                     H73xGe4fv3.Text = M7vFl06IL5.DecimalValue + VkUFjbBKWF.DecimalValue >
-                        txtFinalAmount.DecimalValue ? ResourceStrings.Lookup.uL3PTsKe3W(7766) :
+                        txtFinalAmount.DecimalValue ? ResourceStrings.SaleStrings.Get(7766) :
 
-                        M7vFl06IL5.DecimalValue + VkUFjbBKWF.DecimalValue < txtFinalAmount.DecimalValue ? ResourceStrings.Lookup.uL3PTsKe3W(7728) :
+                        M7vFl06IL5.DecimalValue + VkUFjbBKWF.DecimalValue < txtFinalAmount.DecimalValue ? ResourceStrings.SaleStrings.Get(7728) :
 
-                        ResourceStrings.Lookup.uL3PTsKe3W(7748);
+                        ResourceStrings.SaleStrings.Get(7748);
                 }
                 else if (yiXFytY1Le < 0)
                 {
@@ -131,18 +131,18 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                     yiXFytY1Le = VkUFjbBKWF.DecimalValue - Math.Abs(yiXFytY1Le);
                     loDFtZ4fwM.Text = Types.ToString(Math.Abs(yiXFytY1Le), true);
                     H73xGe4fv3.Text = Math.Abs(txtFinalAmount.DecimalValue - M7vFl06IL5.DecimalValue) >
-                        VkUFjbBKWF.DecimalValue ? ResourceStrings.Lookup.uL3PTsKe3W(7728) :
+                        VkUFjbBKWF.DecimalValue ? ResourceStrings.SaleStrings.Get(7728) :
 
-                        Math.Abs(txtFinalAmount.DecimalValue - M7vFl06IL5.DecimalValue) < VkUFjbBKWF.DecimalValue ? ResourceStrings.Lookup.uL3PTsKe3W(7766) :
+                        Math.Abs(txtFinalAmount.DecimalValue - M7vFl06IL5.DecimalValue) < VkUFjbBKWF.DecimalValue ? ResourceStrings.SaleStrings.Get(7766) :
 
-                        ResourceStrings.Lookup.uL3PTsKe3W(7748);
+                        ResourceStrings.SaleStrings.Get(7748);
                 }
                 else
                 {
                     // This branch uses plain ToString, not Types.ToString, so it is formatted
                     // differently from the other branches.
                     loDFtZ4fwM.Text = VkUFjbBKWF.DecimalValue.ToString();
-                    H73xGe4fv3.Text = ResourceStrings.Lookup.uL3PTsKe3W(7766);
+                    H73xGe4fv3.Text = ResourceStrings.SaleStrings.Get(7766);
                 }
             }
             else
@@ -152,18 +152,18 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                 yiXFytY1Le = M7vFl06IL5.DecimalValue - txtFinalAmount.DecimalValue;
                 if (yiXFytY1Le > 0)
                 {
-                    loDFtZ4fwM.Text = yiXFytY1Le != 0 ? Types.ToString(Math.Abs(yiXFytY1Le), true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
-                    H73xGe4fv3.Text = ResourceStrings.Lookup.uL3PTsKe3W(7766);
+                    loDFtZ4fwM.Text = yiXFytY1Le != 0 ? Types.ToString(Math.Abs(yiXFytY1Le), true) : ResourceStrings.SaleStrings.Get(2046);
+                    H73xGe4fv3.Text = ResourceStrings.SaleStrings.Get(7766);
                 }
                 else if (yiXFytY1Le < 0)
                 {
-                    loDFtZ4fwM.Text = yiXFytY1Le != 0 ? Types.ToString(Math.Abs(yiXFytY1Le), true) : ResourceStrings.Lookup.uL3PTsKe3W(2046);
-                    H73xGe4fv3.Text = ResourceStrings.Lookup.uL3PTsKe3W(7728);
+                    loDFtZ4fwM.Text = yiXFytY1Le != 0 ? Types.ToString(Math.Abs(yiXFytY1Le), true) : ResourceStrings.SaleStrings.Get(2046);
+                    H73xGe4fv3.Text = ResourceStrings.SaleStrings.Get(7728);
                 }
                 else
                 {
-                    loDFtZ4fwM.Text = ResourceStrings.Lookup.uL3PTsKe3W(2046);
-                    H73xGe4fv3.Text = ResourceStrings.Lookup.uL3PTsKe3W(7748);
+                    loDFtZ4fwM.Text = ResourceStrings.SaleStrings.Get(2046);
+                    H73xGe4fv3.Text = ResourceStrings.SaleStrings.Get(7748);
                 }
             }
         }
@@ -180,13 +180,13 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                 if (!RNjFHo1oss)
                 {
 
-                    defSetting = settingStatic.GetUserSetting(ResourceStrings.Lookup.uL3PTsKe3W(34850), ResourceStrings.Lookup.uL3PTsKe3W(34886), ResourceStrings.Lookup.uL3PTsKe3W(34850), context);
+                    defSetting = settingStatic.GetUserSetting(ResourceStrings.SaleStrings.Get(34850), ResourceStrings.SaleStrings.Get(34886), ResourceStrings.SaleStrings.Get(34850), context);
                     // A default never overwrites an account that is already chosen.
                     if (defSetting != null && ucCustomer.MyTafsili == null)
                         ucCustomer.SetTafsili(Types.ToLong(defSetting.Value));
 
 
-                    defSetting = settingStatic.GetUserSetting(ResourceStrings.Lookup.uL3PTsKe3W(8622), ResourceStrings.Lookup.uL3PTsKe3W(34886), ResourceStrings.Lookup.uL3PTsKe3W(1822), context);
+                    defSetting = settingStatic.GetUserSetting(ResourceStrings.SaleStrings.Get(8622), ResourceStrings.SaleStrings.Get(34886), ResourceStrings.SaleStrings.Get(1822), context);
                     if (defSetting != null)
                         ucOrganization.drp.SelectedValue = Types.ToInt(defSetting.Value);
                 }
@@ -194,7 +194,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                 {
                     if (ucCustomer.MyTafsili == null)
                     {
-                        defSetting = settingStatic.GetUserSetting(ResourceStrings.Lookup.uL3PTsKe3W(34850), ResourceStrings.Lookup.uL3PTsKe3W(34886), ResourceStrings.Lookup.uL3PTsKe3W(34850), context);
+                        defSetting = settingStatic.GetUserSetting(ResourceStrings.SaleStrings.Get(34850), ResourceStrings.SaleStrings.Get(34886), ResourceStrings.SaleStrings.Get(34850), context);
                         if (defSetting != null && ucCustomer.MyTafsili == null)
                             ucCustomer.SetTafsili(Types.ToLong(defSetting.Value));
                     }
@@ -241,7 +241,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             // first.
             if (ucCustomer.MyTafsili == null)
             {
-                ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.Lookup.uL3PTsKe3W(34936));
+                ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.SaleStrings.Get(34936));
                 return;
             }
             frmSelectItemsForBack f = new frmSelectItemsForBack(ucCustomer.MyTafsili.ID, NoeBargeh.FactorForoosh);
@@ -287,10 +287,10 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         void btnSettings_Click(
             object sender, EventArgs e)
         {
-            using (frmSettings fr = new frmSettings(ResourceStrings.Lookup.uL3PTsKe3W(35012)))
+            using (frmSettings fr = new frmSettings(ResourceStrings.SaleStrings.Get(35012)))
             if (fr.ShowDialog() == DialogResult.OK)
             {
-                if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage(ResourceStrings.Lookup.uL3PTsKe3W(2484), ResourceStrings.Lookup.uL3PTsKe3W(2572)) == DialogResult.Yes)
+                if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage(ResourceStrings.SaleStrings.Get(2484), ResourceStrings.SaleStrings.Get(2572)) == DialogResult.Yes)
                 {
                     LoadDefaultSettings();
                 }
@@ -313,7 +313,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                     else
                     {
                         transaction.Rollback();
-                        ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.Lookup.uL3PTsKe3W(35066));
+                        ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.SaleStrings.Get(35066));
                         return;
                     }
                 }
@@ -395,7 +395,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         {
             if (IYSFdPCXhv == null || !IYSFdPCXhv.Any() || gridItems.CurrentRow() == null || gridItems.DataSource == null)
                 return;
-            if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage(ResourceStrings.Lookup.uL3PTsKe3W(9044), ResourceStrings.Lookup.uL3PTsKe3W(9104)) == DialogResult.Yes)
+            if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage(ResourceStrings.SaleStrings.Get(9044), ResourceStrings.SaleStrings.Get(9104)) == DialogResult.Yes)
             {
                 // Removes the entry by the grid row index, which relies on the same row-to-list
                 // order.
@@ -420,7 +420,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                 // This branch needs a customer, unlike the other branch's 0 fallback.
                 if (ucCustomer.MyTafsili == null)
                 {
-                    ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.Lookup.uL3PTsKe3W(34936));
+                    ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ResourceStrings.SaleStrings.Get(34936));
                     return;
                 }
                 frm = new frmPardakhtAdd(true, ucCustomer.MyTafsili.ID);
@@ -521,7 +521,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             // triggers a save click before the close continues.
             if (IYSFdPCXhv != null && IYSFdPCXhv.Any() && !RNjFHo1oss)
             {
-                if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage(ResourceStrings.Lookup.uL3PTsKe3W(35098), ResourceStrings.Lookup.uL3PTsKe3W(2572)) == DialogResult.Yes)
+                if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage(ResourceStrings.SaleStrings.Get(35098), ResourceStrings.SaleStrings.Get(2572)) == DialogResult.Yes)
                 {
                     btnSave.PerformClick();
                 }

@@ -55,15 +55,12 @@ namespace ALSARIA.Sale
     }
 }
 
-// Hidden-string lookup that frmFactorForooshAdd.4.cs calls (its table is not in the tree): it decodes nothing and
+// Hidden-string lookup that frmFactorForooshAdd.Events.cs calls (its table is not in the tree): it decodes nothing and
 // returns empty text, as the value goes to a grid column name and a title.
-namespace ALSARIA.Sale.FactorForoosh
+namespace ResourceStrings
 {
-    internal static class jHFm43kthO5RPdOK1g
+    internal static class SaleInvoiceStrings
     {
-        internal static class YY1ZjRZGcQDQp5GEwV
-        {
-            public static string Wm3HBI8n8k(int id) { return string.Empty; }
-        }
+        public static string Get(int id) { return string.Empty; }
     }
 }

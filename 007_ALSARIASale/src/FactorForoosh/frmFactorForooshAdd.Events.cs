@@ -32,13 +32,13 @@ namespace ALSARIA.Sale.FactorForoosh
                 private void backWorkerPrepareFormFill_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
                 {
                         this.PrepareFormFillCompleted();
-                        this.Text = this.Text.Replace(jHFm43kthO5RPdOK1g.YY1ZjRZGcQDQp5GEwV.Wm3HBI8n8k(21788), string.Empty);
+                        this.Text = this.Text.Replace(ResourceStrings.SaleInvoiceStrings.Get(21788), string.Empty);
                 }
                 private bool IsDetailSelected(BargehDetail tempfactorDetail)
                 {
                         // Matches a detail row against the grid's current row value, converted
                         // with Types.ToInt.
-                        return tempfactorDetail.RowNumber == Types.ToInt(ucGridPropertyDetail.GetCurrentCode(jHFm43kthO5RPdOK1g.YY1ZjRZGcQDQp5GEwV.Wm3HBI8n8k(28104)));
+                        return tempfactorDetail.RowNumber == Types.ToInt(ucGridPropertyDetail.GetCurrentCode(ResourceStrings.SaleInvoiceStrings.Get(28104)));
                 }
 
 		private void ucDaryaftControl_onDaryaftUpdated(List<ALSARIA.Entity.DaryaftPardakht> newDaryaftList)

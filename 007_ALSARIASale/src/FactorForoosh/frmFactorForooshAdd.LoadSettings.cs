@@ -30,178 +30,178 @@ public partial class frmFactorForooshAdd : frmBaseNew
         {
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(8524),
-                GroupName = Lookup.uL3PTsKe3W(8524)!
+                Name = SaleStrings.Get(8524),
+                GroupName = SaleStrings.Get(8524)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(21058),
-                GroupName = Lookup.uL3PTsKe3W(1822)!
+                Name = SaleStrings.Get(21058),
+                GroupName = SaleStrings.Get(1822)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(1710),
+                Name = SaleStrings.Get(1710),
                 GroupName = string.Empty!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(21128),
-                GroupName = Lookup.uL3PTsKe3W(21196)!
+                Name = SaleStrings.Get(21128),
+                GroupName = SaleStrings.Get(21196)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(21218),
-                GroupName = Lookup.uL3PTsKe3W(21196)!
+                Name = SaleStrings.Get(21218),
+                GroupName = SaleStrings.Get(21196)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(21280),
-                GroupName = Lookup.uL3PTsKe3W(21196)!
+                Name = SaleStrings.Get(21280),
+                GroupName = SaleStrings.Get(21196)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(21350),
-                GroupName = Lookup.uL3PTsKe3W(21196)!
+                Name = SaleStrings.Get(21350),
+                GroupName = SaleStrings.Get(21196)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(21402),
-                GroupName = Lookup.uL3PTsKe3W(1822)!
+                Name = SaleStrings.Get(21402),
+                GroupName = SaleStrings.Get(1822)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(8488),
+                Name = SaleStrings.Get(8488),
                 GroupName = string.Empty!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(21444),
+                Name = SaleStrings.Get(21444),
                 GroupName = string.Empty!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(21468),
+                Name = SaleStrings.Get(21468),
                 GroupName = string.Empty!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(21488),
+                Name = SaleStrings.Get(21488),
                 GroupName = string.Empty!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(1934),
-                GroupName = Lookup.uL3PTsKe3W(8558)!
+                Name = SaleStrings.Get(1934),
+                GroupName = SaleStrings.Get(8558)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(2614),
-                GroupName = Lookup.uL3PTsKe3W(1822)!
+                Name = SaleStrings.Get(2614),
+                GroupName = SaleStrings.Get(1822)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(8570),
-                GroupName = Lookup.uL3PTsKe3W(8558)!
+                Name = SaleStrings.Get(8570),
+                GroupName = SaleStrings.Get(8558)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(8622),
-                GroupName = Lookup.uL3PTsKe3W(1822)!
+                Name = SaleStrings.Get(8622),
+                GroupName = SaleStrings.Get(1822)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(2614),
-                GroupName = Lookup.uL3PTsKe3W(1822)!
+                Name = SaleStrings.Get(2614),
+                GroupName = SaleStrings.Get(1822)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(8592),
-                GroupName = Lookup.uL3PTsKe3W(1822)!
+                Name = SaleStrings.Get(8592),
+                GroupName = SaleStrings.Get(1822)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(8678),
+                Name = SaleStrings.Get(8678),
                 GroupName = ""!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(8702),
-                GroupName = Lookup.uL3PTsKe3W(1822)!
+                Name = SaleStrings.Get(8702),
+                GroupName = SaleStrings.Get(1822)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(6066),
-                GroupName = Lookup.uL3PTsKe3W(2026)!
+                Name = SaleStrings.Get(6066),
+                GroupName = SaleStrings.Get(2026)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(6170),
-                GroupName = Lookup.uL3PTsKe3W(2026)!
+                Name = SaleStrings.Get(6170),
+                GroupName = SaleStrings.Get(2026)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(8732),
-                GroupName = Lookup.uL3PTsKe3W(2026)!
+                Name = SaleStrings.Get(8732),
+                GroupName = SaleStrings.Get(2026)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(21516),
-                GroupName = Lookup.uL3PTsKe3W(2026)!
+                Name = SaleStrings.Get(21516),
+                GroupName = SaleStrings.Get(2026)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(8750),
-                GroupName = Lookup.uL3PTsKe3W(2026)!
+                Name = SaleStrings.Get(8750),
+                GroupName = SaleStrings.Get(2026)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(8768),
-                GroupName = Lookup.uL3PTsKe3W(2026)!
+                Name = SaleStrings.Get(8768),
+                GroupName = SaleStrings.Get(2026)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(8798),
-                GroupName = Lookup.uL3PTsKe3W(2026)!
+                Name = SaleStrings.Get(8798),
+                GroupName = SaleStrings.Get(2026)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(6434),
-                GroupName = Lookup.uL3PTsKe3W(2026)!
+                Name = SaleStrings.Get(6434),
+                GroupName = SaleStrings.Get(2026)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(21542),
-                GroupName = Lookup.uL3PTsKe3W(2026)!
+                Name = SaleStrings.Get(21542),
+                GroupName = SaleStrings.Get(2026)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(21570),
-                GroupName = Lookup.uL3PTsKe3W(2026)!
+                Name = SaleStrings.Get(21570),
+                GroupName = SaleStrings.Get(2026)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(21600),
-                GroupName = Lookup.uL3PTsKe3W(1822)!
+                Name = SaleStrings.Get(21600),
+                GroupName = SaleStrings.Get(1822)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(21626),
-                GroupName = Lookup.uL3PTsKe3W(21626)!
+                Name = SaleStrings.Get(21626),
+                GroupName = SaleStrings.Get(21626)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(21652),
-                GroupName = Lookup.uL3PTsKe3W(21626)!
+                Name = SaleStrings.Get(21652),
+                GroupName = SaleStrings.Get(21626)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(21688),
-                GroupName = Lookup.uL3PTsKe3W(21626)!
+                Name = SaleStrings.Get(21688),
+                GroupName = SaleStrings.Get(21626)!
             },
             new SettingParam3Prop
             {
-                Name = Lookup.uL3PTsKe3W(21732),
-                GroupName = Lookup.uL3PTsKe3W(21778)!
+                Name = SaleStrings.Get(21732),
+                GroupName = SaleStrings.Get(21778)!
             }
         };
         // Requests built without a form name are scoped to this form's DefaultFormName before the
@@ -231,41 +231,41 @@ public partial class frmFactorForooshAdd : frmBaseNew
         // FirstOrDefault takes the first row with this name and form name; a missing row leaves
         // settingFlagOne unchanged instead of forcing it to false.
         var setting = list.FirstOrDefault(it =>
-                              it.Name == Lookup.uL3PTsKe3W(8524) &&
-                              it.FormName == Lookup.uL3PTsKe3W(20568));
+                              it.Name == SaleStrings.Get(8524) &&
+                              it.FormName == SaleStrings.Get(20568));
         if (setting != null)
-            settingFlagOne = setting.Value == Lookup.uL3PTsKe3W(644);
+            settingFlagOne = setting.Value == SaleStrings.Get(644);
         setting = list.FirstOrDefault(it =>
-                      it.Name == Lookup.uL3PTsKe3W(1934) &&
-                      it.FormName == Lookup.uL3PTsKe3W(20568));
+                      it.Name == SaleStrings.Get(1934) &&
+                      it.FormName == SaleStrings.Get(20568));
         if (setting != null)
-            settingFlagTwo = setting.Value == Lookup.uL3PTsKe3W(644);
+            settingFlagTwo = setting.Value == SaleStrings.Get(644);
         setting = list.FirstOrDefault(it =>
-                      it.Name == Lookup.uL3PTsKe3W(8570) &&
-                      it.FormName == Lookup.uL3PTsKe3W(20568));
+                      it.Name == SaleStrings.Get(8570) &&
+                      it.FormName == SaleStrings.Get(20568));
         if (setting != null)
-            settingFlagThree = setting.Value == Lookup.uL3PTsKe3W(644);
+            settingFlagThree = setting.Value == SaleStrings.Get(644);
         setting = list.FirstOrDefault(it =>
-                      it.Name == Lookup.uL3PTsKe3W(8592) &&
-                      it.FormName == Lookup.uL3PTsKe3W(20568));
+                      it.Name == SaleStrings.Get(8592) &&
+                      it.FormName == SaleStrings.Get(20568));
         if (setting != null)
-            settingFlagFour = setting.Value == Lookup.uL3PTsKe3W(644);
+            settingFlagFour = setting.Value == SaleStrings.Get(644);
         // This lookup filters by name only, so a row with this name from any form can set
         // settingFlagFive.
-        setting = list.FirstOrDefault(it => it.Name == Lookup.uL3PTsKe3W(8678));
+        setting = list.FirstOrDefault(it => it.Name == SaleStrings.Get(8678));
         // ToBool is used here rather than the text comparison above, so the accepted spellings of
         // "true" follow that helper.
         if (setting != null) settingFlagFive = setting.Value.ToBool();
         // ApplyVat is read from a different form name than the flags above, so the VAT choice
         // comes from another form's stored setting.
         setting = list.FirstOrDefault(it =>
-                      it.Name == Lookup.uL3PTsKe3W(21402) &&
-                      it.FormName == Lookup.uL3PTsKe3W(16186));
+                      it.Name == SaleStrings.Get(21402) &&
+                      it.FormName == SaleStrings.Get(16186));
         // When no row is found ApplyVat keeps whatever value it already had.
         if (setting != null) ApplyVat = setting.Value.ToBool();
         setting = list.FirstOrDefault(it =>
-                      it.Name == Lookup.uL3PTsKe3W(6066) &&
-                      it.FormName == Lookup.uL3PTsKe3W(20568));
+                      it.Name == SaleStrings.Get(6066) &&
+                      it.FormName == SaleStrings.Get(20568));
         // A stored default customer is loaded only when the row exists; otherwise Customer is left
         // untouched.
         if (setting != null)
@@ -284,7 +284,7 @@ public partial class frmFactorForooshAdd : frmBaseNew
     {
         // The suffix is appended each time this runs, so calling it twice would add it twice to
         // the title.
-        Text += Lookup.uL3PTsKe3W(21788);
+        Text += SaleStrings.Get(21788);
         // The worker runs its DoWork handler off the UI thread; RunWorkerCompleted is raised back
         // on the thread that started it when that thread is the UI thread, which is where control
         // updates belong.

@@ -45,14 +45,14 @@ namespace ALSARIA.Sale.FactorForoosh
                 return;
             }
             XNDvSl8lU2();
-            this.Text = this.Text.Replace(ResourceStrings.Lookup.uL3PTsKe3W(21788), string.Empty);
+            this.Text = this.Text.Replace(ResourceStrings.SaleStrings.Get(21788), string.Empty);
         }
 
         private bool IsCurrentRow(BargehDetail a)
         {
             // A row matches only when its RowNumber equals the grid's current code converted to an
             // int.
-            return a.RowNumber == Utility.Types.ToInt(this.QqBpjHYg48.GetCurrentCode(ResourceStrings.Lookup.uL3PTsKe3W(28104)));
+            return a.RowNumber == Utility.Types.ToInt(this.QqBpjHYg48.GetCurrentCode(ResourceStrings.SaleStrings.Get(28104)));
         }
 
         public delegate void delRecordSaved(FormActionType action, int id);

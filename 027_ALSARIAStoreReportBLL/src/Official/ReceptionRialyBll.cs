@@ -53,79 +53,79 @@ namespace ALSARIA.Store.Report_BLL.Official
             // column leaves those properties at their defaults.
             lstGrid.Add(new ALSARIA.EntityView.IntializeGrid()
             {
-                NameEnglishCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8416),
-                NameFarsiCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8436),
+                NameEnglishCol = ResourceStrings.StoreReportStrings.Get(8416),
+                NameFarsiCol = ResourceStrings.StoreReportStrings.Get(8436),
                 CanEdit = true,
                 ColumnType = ALSARIA.Enums.JanusColumnType.MoradOmumi
             });
             lstGrid.Add(new ALSARIA.EntityView.IntializeGrid()
             {
-                NameEnglishCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8452),
-                NameFarsiCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8486)
+                NameEnglishCol = ResourceStrings.StoreReportStrings.Get(8452),
+                NameFarsiCol = ResourceStrings.StoreReportStrings.Get(8486)
             });
             lstGrid.Add(new ALSARIA.EntityView.IntializeGrid()
             {
-                NameEnglishCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8500),
-                NameFarsiCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(9900)
+                NameEnglishCol = ResourceStrings.StoreReportStrings.Get(8500),
+                NameFarsiCol = ResourceStrings.StoreReportStrings.Get(9900)
             });
             lstGrid.Add(new ALSARIA.EntityView.IntializeGrid()
             {
-                NameEnglishCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8544),
-                NameFarsiCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(9924)
+                NameEnglishCol = ResourceStrings.StoreReportStrings.Get(8544),
+                NameFarsiCol = ResourceStrings.StoreReportStrings.Get(9924)
             });
             lstGrid.Add(new ALSARIA.EntityView.IntializeGrid()
             {
-                NameEnglishCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8592),
-                NameFarsiCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(9948),
+                NameEnglishCol = ResourceStrings.StoreReportStrings.Get(8592),
+                NameFarsiCol = ResourceStrings.StoreReportStrings.Get(9948),
             });
             lstGrid.Add(new ALSARIA.EntityView.IntializeGrid()
             {
-                NameEnglishCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8652),
-                NameFarsiCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8672)
+                NameEnglishCol = ResourceStrings.StoreReportStrings.Get(8652),
+                NameFarsiCol = ResourceStrings.StoreReportStrings.Get(8672)
             });
             lstGrid.Add(new ALSARIA.EntityView.IntializeGrid()
             {
-                NameEnglishCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8690),
-                NameFarsiCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8712),
+                NameEnglishCol = ResourceStrings.StoreReportStrings.Get(8690),
+                NameFarsiCol = ResourceStrings.StoreReportStrings.Get(8712),
             });
             lstGrid.Add(new ALSARIA.EntityView.IntializeGrid()
             {
-                NameEnglishCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8736),
-                NameFarsiCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8768)
+                NameEnglishCol = ResourceStrings.StoreReportStrings.Get(8736),
+                NameFarsiCol = ResourceStrings.StoreReportStrings.Get(8768)
             });
             lstGrid.Add(new ALSARIA.EntityView.IntializeGrid()
             {
-                NameEnglishCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8780),
-                NameFarsiCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8826),
+                NameEnglishCol = ResourceStrings.StoreReportStrings.Get(8780),
+                NameFarsiCol = ResourceStrings.StoreReportStrings.Get(8826),
             });
             lstGrid.Add(new ALSARIA.EntityView.IntializeGrid()
             {
-                NameEnglishCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8844),
-                NameFarsiCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8864),
+                NameEnglishCol = ResourceStrings.StoreReportStrings.Get(8844),
+                NameFarsiCol = ResourceStrings.StoreReportStrings.Get(8864),
             });
             // This column and the next are the only ones with SumCol set, so they are the two
             // columns that request a total.
             lstGrid.Add(new ALSARIA.EntityView.IntializeGrid()
             {
-                NameEnglishCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8878),
-                NameFarsiCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8892),
+                NameEnglishCol = ResourceStrings.StoreReportStrings.Get(8878),
+                NameFarsiCol = ResourceStrings.StoreReportStrings.Get(8892),
                 SumCol = true
             });
             lstGrid.Add(new ALSARIA.EntityView.IntializeGrid()
             {
-                NameEnglishCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8904),
-                NameFarsiCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8924),
+                NameEnglishCol = ResourceStrings.StoreReportStrings.Get(8904),
+                NameFarsiCol = ResourceStrings.StoreReportStrings.Get(8924),
                 SumCol = true
             });
             lstGrid.Add(new ALSARIA.EntityView.IntializeGrid()
             {
-                NameEnglishCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8944),
-                NameFarsiCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8964),
+                NameEnglishCol = ResourceStrings.StoreReportStrings.Get(8944),
+                NameFarsiCol = ResourceStrings.StoreReportStrings.Get(8964),
             });
             lstGrid.Add(new ALSARIA.EntityView.IntializeGrid()
             {
-                NameEnglishCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(8988),
-                NameFarsiCol = XX2LY8TZMRuZV73TU5.AW0PPrIAbfTX0sgVUm.iXXRkCCUS0(9030),
+                NameEnglishCol = ResourceStrings.StoreReportStrings.Get(8988),
+                NameFarsiCol = ResourceStrings.StoreReportStrings.Get(9030),
             });
             // Width is set in one pass after all columns are built rather than in each
             // initializer; with fourteen columns at 100 each, the grid's columns add up to a width

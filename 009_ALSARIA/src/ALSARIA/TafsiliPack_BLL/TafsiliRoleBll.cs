@@ -30,8 +30,8 @@ namespace ALSARIA.TafsiliPack_BLL
 		}
 		public void Validation(TafsiliRole entity, ALSARIA.Entity.HesabdariDBDataContext db)
 		{
-			if (!(entity.Dom_ID > 0)) { res.FarsiMessage = MessageResolver.GetString(3784); res.EnglishMessage = MessageResolver.GetString(3832); throw new HiException(res); }
-			if (entity.Taf_ID == 0) { res.FarsiMessage = MessageResolver.GetString(2772); throw new HiException(res); }
+			if (!(entity.Dom_ID > 0)) { res.FarsiMessage = TafsiliRoleStrings.Get(3784); res.EnglishMessage = TafsiliRoleStrings.Get(3832); throw new HiException(res); }
+			if (entity.Taf_ID == 0) { res.FarsiMessage = TafsiliRoleStrings.Get(2772); throw new HiException(res); }
 		}
 		public bool Update(TafsiliRole entity, ALSARIA.Entity.HesabdariDBDataContext db)
 		{

@@ -2,8 +2,8 @@
 // returns the default value of the type the callers need.
 namespace ResourceStrings
 {
-    internal static class Lookup
+    internal static class SaleStrings
     {
-        public static string uL3PTsKe3W(int id) { return default; }
+        public static string Get(int id) { return default; }
     }
 }

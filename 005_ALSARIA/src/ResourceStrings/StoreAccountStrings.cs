@@ -3,9 +3,9 @@
 // Mono's table layout and the text boxes refuse a null).
 namespace ResourceStrings
 {
-    internal static class StringResources
+    internal static class StoreAccountStrings
     {
-        public static string XEtNVcAIZ0(int id) { return string.Empty; }
+        public static string Get(int id) { return string.Empty; }
         public static string GetString(int id) { return string.Empty; }
     }
 }

@@ -2,8 +2,8 @@
 // and returns the default value of the type the callers need.
 namespace ResourceStrings
 {
-    internal static class MessageResolver
+    internal static class TafsiliRoleStrings
     {
-        public static string GetString(int id) { return default; }
+        public static string Get(int id) { return default; }
     }
 }
