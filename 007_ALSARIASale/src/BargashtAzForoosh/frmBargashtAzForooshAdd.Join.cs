@@ -1,6 +1,6 @@
 /*
  * Written for ALSARIA from the pieces of the sale-return form (frmBargashtAzForooshAdd.Layout.cs lays out the controls,
- * .4.cs holds the handlers): what no piece holds. The constructor, the working lists the handlers read (return
+ * .Handlers.cs holds the handlers): what no piece holds. The constructor, the working lists the handlers read (return
  * lines, their grid rows, payments, the saved slip), the balance boxes the totals write (row 4 of tlpTotals),
  * VxcowE41fo (the grid of the lines), cZ6oJBDg0m (the save through FactorBargashtAzForooshBll), Print (ReturnSlipPrint), loading a
  * saved return by its code, and the handlers the layout wires that no piece holds.
