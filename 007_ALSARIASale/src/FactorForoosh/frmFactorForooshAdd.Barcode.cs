@@ -2,10 +2,10 @@
  * Handles three parts of the sale invoice form: barcode entry, the paired discount amount and
  * percent fields, and the payment section. A scanned barcode is looked up as a goods record and
  * checked against the user's warehouse, stock and discount settings. It is then priced from the
- * customer's price tier. The result is either merged into a matching line found in L7dcZlB0fH or
- * appended as a new BargehDetail to aRNcHdk46R, and a fixed sequence of follow-up calls runs
- * afterwards. Payments are DaryaftPardakht records collected in RKWc1kmNtx; their total is shown
- * and the grid IEnpq2Tf8l is rebound after each one. Three radio buttons pick the payment mode,
+ * customer's price tier. The result is either merged into a matching line found in BargehDetails or
+ * appended as a new BargehDetail to BargehDetails, and a fixed sequence of follow-up calls runs
+ * afterwards. Payments are DaryaftPardakht records collected in DaryaftPardakhts; their total is shown
+ * and the grid ucDaryaft1 is rebound after each one. Three radio buttons pick the payment mode,
  * which sets the visible inputs and what the settle click does.
  */
 namespace ALSARIA.Sale.FactorForoosh
@@ -60,7 +60,7 @@ namespace ALSARIA.Sale.FactorForoosh
 		{
 			// An empty box does nothing. The text is trimmed only at lookup, so a box holding only
 			// spaces still reaches the barcode lookup.
-			if (J4Wc5YgwxT.Text.Length < 1)
+			if (txtBarcode.Text.Length < 1)
 				return;
 
 			KalaBll MyKalaBll = new KalaBll(UserStatic.CurrentUser);
@@ -69,12 +69,12 @@ namespace ALSARIA.Sale.FactorForoosh
 			// follow-up calls at the end.
 			using (HesabdariDBDataContext Db = base.GetDb())
 			{
-				var kala = MyKalaBll.GetKalaByBarCode(J4Wc5YgwxT.Text.Trim(), 0, Db);
+				var kala = MyKalaBll.GetKalaByBarCode(txtBarcode.Text.Trim(), 0, Db);
 				if (kala == null)
 				{
 					OkErrorMessage.ShowMessage("بارکد نامعتبر !");
-					J4Wc5YgwxT.Clear();
-					J4Wc5YgwxT.Focus();
+					txtBarcode.Clear();
+					txtBarcode.Focus();
 					return;
 				}
 				int Pro_ID_AnbarDefault = 0;
@@ -91,14 +91,14 @@ namespace ALSARIA.Sale.FactorForoosh
 				else
 				{
 					OkErrorMessage.ShowMessage("انبار پیش فرض کاربر وارد نشده است !");
-					J4Wc5YgwxT.Clear();
-					J4Wc5YgwxT.Focus();
+					txtBarcode.Clear();
+					txtBarcode.Focus();
 					return;
 				}
-				// When zgEcL58f2U is set, an account id must be configured or the scan stops. It
+				// When _saleAutoCalcIncomeOutcome is set, an account id must be configured or the scan stops. It
 				// is kept in fc_id and later written to Taf_ID_ArzeshAfzoodeh on lines whose goods
 				// carry a VAT percent.
-				if (zgEcL58f2U)
+				if (_saleAutoCalcIncomeOutcome)
 				{
 					MySetting = MyStatic.GetUserSetting("SaleSetting_AccountPriceAfzayesh", "0", AuthenticationStatic.CurrentLinkUser, Db);
 					if (MySetting != null && MySetting.Value != "-1")
@@ -118,8 +118,8 @@ namespace ALSARIA.Sale.FactorForoosh
 				if (MySetting != null && MySetting.Value == "1")
 				{
 					Finance_CycleBll bll = new Finance_CycleBll(CurrentUser);
-					int fc_iD = bll.GetFC_IDByFC_Code(PersianNowDate.getYear(KBFajA6fQi.dtTarikh.GetIntegerDate()), Db);
-					double nmojodi = y1Rcs3WxfT.GetMojoodiKala(fc_iD, kala.ID, Pro_ID_AnbarDefault, KBFajA6fQi.dtTarikh.GetIntegerDate(), Db);
+					int fc_iD = bll.GetFC_IDByFC_Code(PersianNowDate.getYear(ucDateTime.dtTarikh.GetIntegerDate()), Db);
+					double nmojodi = NewKalaBll.GetMojoodiKala(fc_iD, kala.ID, Pro_ID_AnbarDefault, ucDateTime.dtTarikh.GetIntegerDate(), Db);
 					if (nmojodi == 0)
 						OkErrorMessage.ShowMessage("کالای موجودی ندارد!");
 					else if (nmojodi < 0)
@@ -132,7 +132,7 @@ namespace ALSARIA.Sale.FactorForoosh
 				// khadamatMamadi_TafID must then be set and exist, or the scan is aborted.
 				if (kala.TakhfifDarsad.GetValueOrDefault() > 0 || kala.TakhfifMablagh > 0)
 				{
-					MySetting = MyStatic.GetUserSetting("SaleSetting_Takhfif", zIMcRdeMbn, "False", Db);
+					MySetting = MyStatic.GetUserSetting("SaleSetting_Takhfif", BargehType_Value, "False", Db);
 
 					if (MySetting != null && MySetting.Value == "True")
 					{
@@ -140,8 +140,8 @@ namespace ALSARIA.Sale.FactorForoosh
 						if (MySetting == null || MySetting.Value == "-1")
 						{
 							OkErrorMessage.ShowMessage("تفصیلی تخفیف مربوطه تنظیم نشده است !");
-							J4Wc5YgwxT.Clear();
-							J4Wc5YgwxT.Focus();
+							txtBarcode.Clear();
+							txtBarcode.Focus();
 							return;
 						}
 						else
@@ -150,8 +150,8 @@ namespace ALSARIA.Sale.FactorForoosh
 							if (TafsiliTakhfif == null)
 							{
 								OkErrorMessage.ShowMessage("تفصیلی تخفیف مربوطه یافت نشد !");
-								J4Wc5YgwxT.Clear();
-								J4Wc5YgwxT.Focus();
+								txtBarcode.Clear();
+								txtBarcode.Focus();
 								return;
 							}
 						}
@@ -160,9 +160,9 @@ namespace ALSARIA.Sale.FactorForoosh
 				}
 
 				// The list is created on first use so the first new line can be appended.
-				if (aRNcHdk46R == null)
+				if (BargehDetails == null)
 				{
-					aRNcHdk46R = new List<BargehDetail>();
+					BargehDetails = new List<BargehDetail>();
 				}
 
 				decimal Price = 0;
@@ -172,9 +172,9 @@ namespace ALSARIA.Sale.FactorForoosh
 				// Tier 0 uses GheymatForoosh1, tier 1 uses GheymatForoosh2, and any other tier
 				// uses GheymatForoosh3. With no customer selected, Price stays 0 and the price
 				// dialog below opens.
-				if (nJOaLg7FJn.MyTafsili != null)
+				if (nsTanzimatFactor_Taf_ID_Moshtari.MyTafsili != null)
 				{
-					switch (nJOaLg7FJn.MyTafsili.SatheGheymatForoosh)
+					switch (nsTanzimatFactor_Taf_ID_Moshtari.MyTafsili.SatheGheymatForoosh)
 					{
 						case 0:
 							Price = kala.GheymatForoosh1 ?? 0;
@@ -195,8 +195,8 @@ namespace ALSARIA.Sale.FactorForoosh
 					if (_frmUpdatePriceKalaWithBarcode.ShowDialog() != DialogResult.OK)
 					{
 						OkErrorMessage.ShowMessage("قیمت محصول وارد نشده است");
-						J4Wc5YgwxT.Clear();
-						J4Wc5YgwxT.Focus();
+						txtBarcode.Clear();
+						txtBarcode.Focus();
 						return;
 					}
 
@@ -266,7 +266,7 @@ namespace ALSARIA.Sale.FactorForoosh
 					{
 						return;
 					}
-					if (zgEcL58f2U)
+					if (_saleAutoCalcIncomeOutcome)
 					{
 						if (kala.DarsadMaliatArzeshAfzoodehF > 0)
 						{
@@ -278,16 +278,16 @@ namespace ALSARIA.Sale.FactorForoosh
 							bargasr.MablaghArzeshAfzoodeh = Types.ToDecimal(((Types.ToDecimal(bargasr.Tedad) * bargasr.Mablagh) - TakhfifMoney) * Types.ToDecimal(kala.DarsadMaliatArzeshAfzoodehF ?? 0) / 100);
 						}
 					}
-					aRNcHdk46R.Add(ALSARIA.Utility.Clones.Clone(_frmKalaItemAddForoosh.MyObject));
+					BargehDetails.Add(ALSARIA.Utility.Clones.Clone(_frmKalaItemAddForoosh.MyObject));
 				}
 				else
 				{
-					// Goods without variants are matched by Kal_ID in L7dcZlB0fH; only when no
-					// match exists is a new line appended to aRNcHdk46R.
-					var find = L7dcZlB0fH.FirstOrDefault(x => x.Kal_ID == kala.ID);
+					// Goods without variants are matched by Kal_ID in BargehDetails; only when no
+					// match exists is a new line appended to BargehDetails.
+					var find = BargehDetails.FirstOrDefault(x => x.Kal_ID == kala.ID);
 					if (find == null)
 					{
-						if (zgEcL58f2U)
+						if (_saleAutoCalcIncomeOutcome)
 						{
 							if (kala.DarsadMaliatArzeshAfzoodehF > 0)
 							{
@@ -296,7 +296,7 @@ namespace ALSARIA.Sale.FactorForoosh
 								bargasr.MablaghArzeshAfzoodeh = Types.ToDecimal(((Types.ToDecimal(bargasr.Tedad) * bargasr.Mablagh) - TakhfifMoney) * Types.ToDecimal(kala.DarsadMaliatArzeshAfzoodehF ?? 0) / 100);
 							}
 						}
-						aRNcHdk46R.Add(bargasr);
+						BargehDetails.Add(bargasr);
 					}
 					else
 					{
@@ -311,7 +311,7 @@ namespace ALSARIA.Sale.FactorForoosh
 							find.Taf_ID_Takhfif = TafsiliTakhfif.ID;
 							find.MablagheTakhfif = (TakhfifMoney) * Types.ToDecimal(find.Tedad);
 						}
-						if (zgEcL58f2U)
+						if (_saleAutoCalcIncomeOutcome)
 						{
 							if (find.DarsadeArzeshAfzoodeh > 0)
 							{
@@ -323,68 +323,68 @@ namespace ALSARIA.Sale.FactorForoosh
 			}
 			// These calls run only after a successful add, once the data context is disposed;
 			// every early return above skips them.
-			dP6ZSvcS8U();
-			lXnZItI4yE();
-			J4Wc5YgwxT.Clear();
-			J4Wc5YgwxT.Focus();
-			HX7ZK8fF4B();
-			LwdZQaMUII();
+			nudRadifDetail_Value();
+			CalculateFooter();
+			txtBarcode.Clear();
+			txtBarcode.Focus();
+			CalculateCommission();
+			RefreshControls();
 		}
 		#endregion btncode
 
 		#region txtProduct_Tedad_TextChanged
 		/// <summary>
-		/// Fills xa2a4sWFu5 from the percent in W0oa8m17M6 only while it is zero, so a typed amount
-		/// is kept. The base is y33aX9Bqmo minus ye3aY4rXLK. For example, a base of 2000 - 200 =
-		/// 1800 at 10 percent gives 180. A zero y33aX9Bqmo writes "0", and a non-positive percent
+		/// Fills txtMablaghTakhfif from the percent in txtDarsadTakhfif only while it is zero, so a typed amount
+		/// is kept. The base is txtMabna minus txtKasr. For example, a base of 2000 - 200 =
+		/// 1800 at 10 percent gives 180. A zero txtMabna writes "0", and a non-positive percent
 		/// leaves the box empty.
 		/// </summary>
 		private void txtProduct_Tedad_TextChanged(object sender, EventArgs e)
 		{
-			if (xa2a4sWFu5.DecimalValue != 0)
+			if (txtMablaghTakhfif.DecimalValue != 0)
 				return;
 
-			if (y33aX9Bqmo.DecimalValue == 0)
+			if (txtMabna.DecimalValue == 0)
 			{
-				xa2a4sWFu5.Text = "0";
+				txtMablaghTakhfif.Text = "0";
 				return;
 			}
 
-			if (W0oa8m17M6.DoubleValue > 0)
+			if (txtDarsadTakhfif.DoubleValue > 0)
 			{
-				decimal retval = y33aX9Bqmo.DecimalValue - ye3aY4rXLK.DecimalValue;
-				retval = retval * Types.ToDecimal(W0oa8m17M6.DoubleValue) / 100;
-				xa2a4sWFu5.Text = retval != 0 ? Types.ToString(retval,true): "0";
+				decimal retval = txtMabna.DecimalValue - txtKasr.DecimalValue;
+				retval = retval * Types.ToDecimal(txtDarsadTakhfif.DoubleValue) / 100;
+				txtMablaghTakhfif.Text = retval != 0 ? Types.ToString(retval,true): "0";
 			}
 			else
 			{
-				xa2a4sWFu5.Text = string.Empty;
+				txtMablaghTakhfif.Text = string.Empty;
 			}
 		}
 		#endregion
 
 		/// <summary>
-		/// Works the other way from the handler above: the percent in W0oa8m17M6 is the amount over
+		/// Works the other way from the handler above: the percent in txtDarsadTakhfif is the amount over
 		/// the same base, rounded to three places, e.g. 180 * 100 / 1800 = 10. A non-positive
 		/// amount empties the percent box.
 		/// </summary>
 		private void txtProduct_Mashmol_TextChanged(object sender, EventArgs e)
 		{
-			if (y33aX9Bqmo.DecimalValue == 0 || y33aX9Bqmo.DecimalValue - ye3aY4rXLK.DecimalValue == 0)
+			if (txtMabna.DecimalValue == 0 || txtMabna.DecimalValue - txtKasr.DecimalValue == 0)
 			{
-				W0oa8m17M6.Text = "0";
+				txtDarsadTakhfif.Text = "0";
 				return;
 			}
 
-			if (xa2a4sWFu5.DecimalValue > 0)
+			if (txtMablaghTakhfif.DecimalValue > 0)
 			{
-				decimal retval = xa2a4sWFu5.DecimalValue;
-				retval = retval * 100 / (y33aX9Bqmo.DecimalValue - ye3aY4rXLK.DecimalValue);
-				W0oa8m17M6.Text = retval != 0 ? Math.Round(retval, 3).ToString() : "0";
+				decimal retval = txtMablaghTakhfif.DecimalValue;
+				retval = retval * 100 / (txtMabna.DecimalValue - txtKasr.DecimalValue);
+				txtDarsadTakhfif.Text = retval != 0 ? Math.Round(retval, 3).ToString() : "0";
 			}
 			else
 			{
-				W0oa8m17M6.Text = string.Empty;
+				txtDarsadTakhfif.Text = string.Empty;
 			}
 		}
 
@@ -394,90 +394,90 @@ namespace ALSARIA.Sale.FactorForoosh
 		}
 
 		/// <summary>
-		/// Any key pressed here clears EOTpggBhAh when it holds text.
+		/// Any key pressed here clears txtTedad when it holds text.
 		/// </summary>
 		private void txtProduct_Tedad_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (ALSARIA.Utility.Types.IsNotNull(EOTpggBhAh.Text))
+			if (ALSARIA.Utility.Types.IsNotNull(txtTedad.Text))
 			{
-				this.EOTpggBhAh.Clear();
+				this.txtTedad.Clear();
 			}
 		}
 		/// <summary>
-		/// Records one payment from tCJaimQ9px and returns true only if a DaryaftPardakht was
+		/// Records one payment from txtPardakht and returns true only if a DaryaftPardakht was
 		/// added, so callers can stop on failure. Checks run in this order: customer chosen,
-		/// positive amount, valid invoice date, then the payer H9HcK0bhDM must be set with
+		/// positive amount, valid invoice date, then the payer _payerTafsili must be set with
 		/// Dom_ID_Noe 49.
 		/// </summary>
 		private bool btnDaryaftPardakht_onClick()
 		{
-			if (this.nJOaLg7FJn.MyTafsili == null)
+			if (this.nsTanzimatFactor_Taf_ID_Moshtari.MyTafsili == null)
 			{
 				OkErrorMessage.ShowMessage("مشخصات طرف حساب حدید نشده است");
-				this.nJOaLg7FJn.Focus();
+				this.nsTanzimatFactor_Taf_ID_Moshtari.Focus();
 				return false;
 			}
-			else if (tCJaimQ9px.DecimalValue <= 0)
+			else if (txtPardakht.DecimalValue <= 0)
 			{
 				OkErrorMessage.ShowMessage("مبلغل  پرداخت وارد نشده است");
-				this.tCJaimQ9px.Focus();
+				this.txtPardakht.Focus();
 				return false;
 			}
 			else
 			{
 				// An empty document number defaults to "CH" before the record is built.
-				if (string.IsNullOrEmpty(this.IDLpPwWywk.Text.Trim()))
+				if (string.IsNullOrEmpty(this.txtShomareh.Text.Trim()))
 				{
-					this.IDLpPwWywk.Text = "CH";
+					this.txtShomareh.Text = "CH";
 				}
-				if (!this.KBFajA6fQi.dtTarikh.IsValidDate())
+				if (!this.ucDateTime.dtTarikh.IsValidDate())
 				{
 					OkErrorMessage.ShowMessage("تاریخ پرداخت درست نیست");
-					this.KBFajA6fQi.Focus();
+					this.ucDateTime.Focus();
 					return false;
 				}
 				SettingStatic saleFacSetting = new SettingStatic();
 				using (HesabdariDBDataContext Db = base.GetDb())
 				{
-					if (H9HcK0bhDM == null)
+					if (_payerTafsili == null)
 					{
 						OkErrorMessage.ShowMessage("تفصیلی  پرداخت کننده مشخص نشده است");
 						return false;
 					}
-					if (H9HcK0bhDM.Dom_ID_Noe != 49)
+					if (_payerTafsili.Dom_ID_Noe != 49)
 					{
 						OkErrorMessage.ShowMessage("تفصیلی انتخاب شده از نوع طرف قرار داد سمت مشتری نیست");
 						return false;
 					}
-					// The payer H9HcK0bhDM is the debit side and the selected customer the credit
+					// The payer _payerTafsili is the debit side and the selected customer the credit
 					// side. The two type codes are fixed, and the date is the invoice date.
 					DaryaftPardakht dary = new DaryaftPardakht
 					{
 						ID = 0,
 						Code = 0,
-						Taf_ID_BedehKar = this.H9HcK0bhDM.ID,
-						Mablagh = tCJaimQ9px.DecimalValue,
+						Taf_ID_BedehKar = this._payerTafsili.ID,
+						Mablagh = txtPardakht.DecimalValue,
 						Dom_ID_NoeMaster = 38,
 						Dom_ID_NoeDetail = 45,
-						ShomarehSanad = this.IDLpPwWywk.Text.Trim(),
-						Tarikh = this.KBFajA6fQi.dtTarikh.GetIntegerDate()
+						ShomarehSanad = this.txtShomareh.Text.Trim(),
+						Tarikh = this.ucDateTime.dtTarikh.GetIntegerDate()
 					};
-					if (this.nJOaLg7FJn.MyTafsili != null)
+					if (this.nsTanzimatFactor_Taf_ID_Moshtari.MyTafsili != null)
 					{
-						dary.Taf_ID_BestanKar = this.nJOaLg7FJn.MyTafsili.ID;
+						dary.Taf_ID_BestanKar = this.nsTanzimatFactor_Taf_ID_Moshtari.MyTafsili.ID;
 					}
-					this.RKWc1kmNtx.Add(dary);
+					this.DaryaftPardakhts.Add(dary);
 				}
 				// The total is recomputed over all recorded payments, counting a null Mablagh as
-				// 0. The grid is then rebound, and the amount, zrqpukably and document number are
+				// 0. The grid is then rebound, and the amount, txtKart and document number are
 				// cleared for the next entry.
-				decimal Sum = this.RKWc1kmNtx.Sum(x => x.Mablagh ?? 0);
-				this.Jt0aMZFJCX.Text = ALSARIA.Utility.Types.ToString(Sum, true);
-				this.lXnZItI4yE();
-				this.IEnpq2Tf8l.UpdateData(this.RKWc1kmNtx);
-				this.tCJaimQ9px.Text = this.zrqpukably.Text = string.Empty;
-				this.IDLpPwWywk.Text = string.Empty;
-				this.a4XkVIl9FS();
+				decimal Sum = this.DaryaftPardakhts.Sum(x => x.Mablagh ?? 0);
+				this.txtDaryafti.Text = ALSARIA.Utility.Types.ToString(Sum, true);
+				this.CalculateFooter();
+				this.ucDaryaft1.UpdateData(this.DaryaftPardakhts);
+				this.txtPardakht.Text = this.txtKart.Text = string.Empty;
+				this.txtShomareh.Text = string.Empty;
+				this.UpdateDaryaftList();
 				return true;
 			}
 		}
@@ -495,12 +495,12 @@ namespace ALSARIA.Sale.FactorForoosh
 		}
 
 		/// <summary>
-		/// Refreshes vfkat7dQcv and dP2aRt2G6P after the splitter moves.
+		/// Refreshes dgBargehDetails and ucDaryaft1 after the splitter moves.
 		/// </summary>
 		private void ucGoodsAdd1_dgListView1_SplitterMoved(object sender, SplitterEventArgs e)
 		{
-			this.vfkat7dQcv.Refresh();
-			this.dP2aRt2G6P.Refresh();
+			this.dgBargehDetails.Refresh();
+			this.ucDaryaft1.Refresh();
 		}
 
 		private void label7_Click(object sender, EventArgs e)
@@ -510,33 +510,33 @@ namespace ALSARIA.Sale.FactorForoosh
 
 		/// <summary>
 		/// Shared display logic for the three payment radios. All three are reset, then the first
-		/// checked one of qnIpVZ9HAw, yOBpr9DMDT and pnwpH5Cill gets the highlight colour and check
-		/// image. k0ZpdjqPdl and zrqpukably are shown and enabled only in pnwpH5Cill mode, which
-		/// also moves focus to k0ZpdjqPdl.
+		/// checked one of rdbTasvieMande, rdbPardakhtKamel and rdbCharge gets the highlight colour and check
+		/// image. txtCharge and txtKart are shown and enabled only in rdbCharge mode, which
+		/// also moves focus to txtCharge.
 		/// </summary>
 		private void rdbSaleArz_Send_Pay_Charge_Click()
 		{
 
-			qnIpVZ9HAw.BackColor = yOBpr9DMDT.BackColor = pnwpH5Cill.BackColor = Color.Transparent;
-			qnIpVZ9HAw.Image = yOBpr9DMDT.Image = pnwpH5Cill.Image = null;
-			k0ZpdjqPdl.Visible = k0ZpdjqPdl.Enabled = zrqpukably.Visible = zrqpukably.Enabled = pnwpH5Cill.Checked;
+			rdbTasvieMande.BackColor = rdbPardakhtKamel.BackColor = rdbCharge.BackColor = Color.Transparent;
+			rdbTasvieMande.Image = rdbPardakhtKamel.Image = rdbCharge.Image = null;
+			txtCharge.Visible = txtCharge.Enabled = txtKart.Visible = txtKart.Enabled = rdbCharge.Checked;
 
 			Color bkcolor = ColorTranslator.FromHtml("#FFF2F2B1");
-			if (qnIpVZ9HAw.Checked)
+			if (rdbTasvieMande.Checked)
 			{
-				qnIpVZ9HAw.BackColor = bkcolor;
-				qnIpVZ9HAw.Image = Images.Png(ImageType.GreenCheck);
+				rdbTasvieMande.BackColor = bkcolor;
+				rdbTasvieMande.Image = Images.Png(ImageType.GreenCheck);
 			}
-			else if (yOBpr9DMDT.Checked)
+			else if (rdbPardakhtKamel.Checked)
 			{
-				yOBpr9DMDT.BackColor = bkcolor;
-				yOBpr9DMDT.Image = Images.Png(ImageType.GreenCheck);
+				rdbPardakhtKamel.BackColor = bkcolor;
+				rdbPardakhtKamel.Image = Images.Png(ImageType.GreenCheck);
 			}
-			else if (pnwpH5Cill.Checked)
+			else if (rdbCharge.Checked)
 			{
-				pnwpH5Cill.BackColor = bkcolor;
-				pnwpH5Cill.Image = Images.Png(ImageType.GreenCheck);
-				k0ZpdjqPdl.Focus();
+				rdbCharge.BackColor = bkcolor;
+				rdbCharge.Image = Images.Png(ImageType.GreenCheck);
+				txtCharge.Focus();
 			}
 		}
 
@@ -547,9 +547,9 @@ namespace ALSARIA.Sale.FactorForoosh
 
 		private void txtPayByPos_TextChanged(object sender, EventArgs e)
 		{
-			// Copies lZ8p1S88bt into WHxauicG5b on every change, before lXnZItI4yE runs.
-			WHxauicG5b.Text = lZ8p1S88bt.Text;
-			lXnZItI4yE();
+			// Copies txtPos into txtPosSum on every change, before CalculateFooter runs.
+			txtPosSum.Text = txtPos.Text;
+			CalculateFooter();
 		}
 
 		private void rdbSaleArz_Send_Pay_Cash_CheckedChanged(object sender, EventArgs e)
@@ -559,7 +559,7 @@ namespace ALSARIA.Sale.FactorForoosh
 
 		private void SelectTabPage1()
 		{
-			zLpaFQjkh4.SelectedTab = VCNpTF8xIv;
+			JtabControl1.SelectedTab = tabPageDetails;
 		}
 
 		private void UpdateTabPage1()
@@ -572,54 +572,54 @@ namespace ALSARIA.Sale.FactorForoosh
 
 		private void SelectTabPage2()
 		{
-			zLpaFQjkh4.SelectedTab = x7AaBl4BcK;
+			JtabControl1.SelectedTab = tabPagePayment;
 		}
 
 		/// <summary>
-		/// Leaving pnwpH5Cill mode clears the amount, zrqpukably, hQMaPk0UPy and k0ZpdjqPdl, so no
+		/// Leaving rdbCharge mode clears the amount, txtKart, txtChargeSum and txtCharge, so no
 		/// earlier entry carries over.
 		/// </summary>
 		private void rdbSaleArz_Send_Pay_Charge_Click(object sender, EventArgs e)
 		{
 
 			rdbSaleArz_Send_Pay_Charge_Click();
-			if (!pnwpH5Cill.Checked)
+			if (!rdbCharge.Checked)
 			{
-				tCJaimQ9px.Text = zrqpukably.Text = hQMaPk0UPy.Text = k0ZpdjqPdl.Text = string.Empty;
-				lXnZItI4yE();
+				txtPardakht.Text = txtKart.Text = txtChargeSum.Text = txtCharge.Text = string.Empty;
+				CalculateFooter();
 			}
 		}
 
 		/// <summary>
-		/// Settles the invoice according to the mode. For qnIpVZ9HAw or yOBpr9DMDT, U8epEX5Zc5 must
-		/// be positive and a4HpDXuLWI not negative. nXEZ0iSTCG runs only if no check stops first;
-		/// in pnwpH5Cill mode it runs with no checks at all.
+		/// Settles the invoice according to the mode. For rdbTasvieMande or rdbPardakhtKamel, txtBedehkar must
+		/// be positive and txtMande not negative. DoPayAndPrint runs only if no check stops first;
+		/// in rdbCharge mode it runs with no checks at all.
 		/// </summary>
 		private void rdbSaleArz_Send_Pay_Cash_Click(object sender, EventArgs e)
 		{
 
-			if (qnIpVZ9HAw.Checked || yOBpr9DMDT.Checked)
+			if (rdbTasvieMande.Checked || rdbPardakhtKamel.Checked)
 			{
-				if (Types.ToDecimal(U8epEX5Zc5.Text) <= 0)
+				if (Types.ToDecimal(txtBedehkar.Text) <= 0)
 				{
 					OkErrorMessage.ShowMessage("مبلغ بدهکار شما بر حسب کالاهای خریداری شده، صفر می باشد.");
 					return;
 				}
-				if (a4HpDXuLWI.DecimalValue < 0)
+				if (txtMande.DecimalValue < 0)
 				{
 					OkErrorMessage.ShowMessage("مبلغ فاکتور قابل پرداخت منفی می باشد.");
 					return;
 				}
 			}
-			if (qnIpVZ9HAw.Checked)
+			if (rdbTasvieMande.Checked)
 			{
-				// The remainder is y33aX9Bqmo minus all recorded payments, e.g. 5000 - 3000 =
-				// 2000, and is written to hQMaPk0UPy. A zero or negative remainder stops the
+				// The remainder is txtMabna minus all recorded payments, e.g. 5000 - 3000 =
+				// 2000, and is written to txtChargeSum. A zero or negative remainder stops the
 				// settle.
-				decimal ResBed = y33aX9Bqmo.DecimalValue - RKWc1kmNtx.Sum(x => x.Mablagh).GetValueOrDefault();
+				decimal ResBed = txtMabna.DecimalValue - DaryaftPardakhts.Sum(x => x.Mablagh).GetValueOrDefault();
 				if (ResBed > 0)
 				{
-					hQMaPk0UPy.Text = ALSARIA.Utility.Types.ToString(ResBed, true);
+					txtChargeSum.Text = ALSARIA.Utility.Types.ToString(ResBed, true);
 				}
 				else
 				{
@@ -627,25 +627,25 @@ namespace ALSARIA.Sale.FactorForoosh
 					return;
 				}
 			}
-			else if (yOBpr9DMDT.Checked)
+			else if (rdbPardakhtKamel.Checked)
 			{
-				// The payable amount in a4HpDXuLWI is recorded as a payment through the same
+				// The payable amount in txtMande is recorded as a payment through the same
 				// checks as a manual entry; if that fails, the settle stops.
-				this.tCJaimQ9px.Text = this.a4HpDXuLWI.Text;
+				this.txtPardakht.Text = this.txtMande.Text;
 				if (!this.btnDaryaftPardakht_onClick())
 				{
 					return;
 				}
 			}
 
-			nXEZ0iSTCG(null, null);
+			DoPayAndPrint(null, null);
 		}
 
 		private void txtSaleArz_Send_Pay_Charge_TextChanged(object sender, EventArgs e)
 		{
-			// Copies k0ZpdjqPdl into hQMaPk0UPy on every change, before lXnZItI4yE runs.
-			hQMaPk0UPy.Text = k0ZpdjqPdl.Text;
-			lXnZItI4yE();
+			// Copies txtCharge into txtChargeSum on every change, before CalculateFooter runs.
+			txtChargeSum.Text = txtCharge.Text;
+			CalculateFooter();
 		}
 
 		private void btnctrZForosh_Click(object sender, EventArgs e)
@@ -654,12 +654,12 @@ namespace ALSARIA.Sale.FactorForoosh
 
 		private void txtAddKala_KeyDown(object sender, KeyEventArgs e)
 		{
-			// Enter copies zrqpukably into the payment amount even when it is then rejected; a
+			// Enter copies txtKart into the payment amount even when it is then rejected; a
 			// payment is recorded only when the value is positive.
 			if (e.KeyCode == Keys.Enter)
 			{
-				tCJaimQ9px.Text = zrqpukably.Text;
-				if (this.zrqpukably.DecimalValue <= 0)
+				txtPardakht.Text = txtKart.Text;
+				if (this.txtKart.DecimalValue <= 0)
 				{
 					return;
 				}

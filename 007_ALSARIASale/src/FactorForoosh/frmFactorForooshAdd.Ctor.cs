@@ -2,8 +2,8 @@
 // (033 frmStartup opens it from the caller-id panel, 007 frmBargashtAzForooshAdd shows a saved invoice), MyObject and
 // RecordSaved, the form's lists and settings, the load (PrepareFormFill on a worker, PrepareFormFillCompleted on the
 // UI thread), the refresh sequence the pieces call after each change (row numbers, footer, controls), and save(db),
-// which DoPayAndPrint (.2.cs) runs in its transaction. The obfuscated names of .cs/.3.cs/.4.cs that stand for the same
-// things as the plain names of .2.cs point at them. The delegate delRecordSaved stands in .4.cs.
+// which DoPayAndPrint (.PayAndPrint.cs) runs in its transaction. The other names of .cs/.Barcode.cs/.Events.cs that stand for
+// the same things as the plain names of .PayAndPrint.cs point at them. The delegate delRecordSaved stands in .Events.cs.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -61,38 +61,25 @@ namespace ALSARIA.Sale.FactorForoosh
         /// <summary>The invoice's receipts (ucDaryaft1 and the payment boxes add to it).</summary>
         public List<DaryaftPardakht> DaryaftPardakhts { get; set; } = new List<DaryaftPardakht>();
 
-        private List<BargehDetail> aRNcHdk46R { get => BargehDetails; set => BargehDetails = value; }
-        private List<BargehDetail> L7dcZlB0fH => BargehDetails;
-        private List<DaryaftPardakht> RKWc1kmNtx => DaryaftPardakhts;
         private List<DaryaftPardakht> _FactorDaryaftList { get => DaryaftPardakhts; set => DaryaftPardakhts = value ?? new List<DaryaftPardakht>(); }
         private List<BargehProperty> _FactorPropList = new List<BargehProperty>();
         private Bargeh _bargeh => MyObject;
         private delRecordSaved _FactorPayambak => RecordSaved;
 
-        private ALSARIA.UserControls.ucTafsiliProperty nJOaLg7FJn => nsTanzimatFactor_Taf_ID_Moshtari;
-        private ALSARIA.UserControls.ucDateTime KBFajA6fQi => ucDateTime;
-        private ALSARIA.Trade.Base.ucDaryaft IEnpq2Tf8l => ucDaryaft1;
         private ALSARIA.UserControls.ucGridJanusProperty ucGridPropertyDetail => dgBargehDetails;
-        private ALSARIA.Controls.sTabPage zLpaFQjkh4 => JtabControl1;
-        private TabPage VCNpTF8xIv => tabPageDetails;
-        private TabPage x7AaBl4BcK => tabPagePayment;
-        private Control vfkat7dQcv => dgBargehDetails;
-        private Control dP2aRt2G6P => ucDaryaft1;
-        private KalaBll y1Rcs3WxfT => new KalaBll(UserStatic.CurrentUser);
+        private KalaBll NewKalaBll => new KalaBll(UserStatic.CurrentUser);
 
         /// <summary>The form name its settings are stored under.</summary>
-        private readonly string zIMcRdeMbn = "frmFactorForooshAdd";
-        private string BargehType_Value => zIMcRdeMbn;
+        private readonly string BargehType_Value = "frmFactorForooshAdd";
         private const string Printing_PrintingType_Value = "Printing";
         private const string Printing_PrintingType_ValueCheck = "Printing";
         private const string Msg_Value = "Msg";
 
         /// <summary>This form's stored settings by name (ReadMySetting).</summary>
-        private Dictionary<string, string> JQVcF08rNS = new Dictionary<string, string>();
-        private Dictionary<string, string> _MyGeneralParam => JQVcF08rNS;
-        private bool FqYcIwZT1m, CQEcSm8YPF, r4tcNccEpa, D6PcigSCCb, hujcDwTV1B, zgEcL58f2U;
+        private Dictionary<string, string> _MyGeneralParam = new Dictionary<string, string>();
+        private bool _projectNegin, _projectPlomp, _projectManage, _projectDana, _saleAutoCalcVaznBarAsaseDaftareKol, _saleAutoCalcIncomeOutcome;
         /// <summary>The payer account of the payment boxes (setting hamkaransms).</summary>
-        private Tafsili H9HcK0bhDM;
+        private Tafsili _payerTafsili;
         private readonly System.Data.IsolationLevel _isolationLevel = System.Data.IsolationLevel.ReadCommitted;
 
         public bool DeleteWithoutConfirm { get; set; }
@@ -106,7 +93,7 @@ namespace ALSARIA.Sale.FactorForoosh
         private void LoadSetting()
         {
             ReadMySetting();
-            DeleteWithoutConfirm = JQVcF08rNS.ContainsKey("DeleteWithoutConfirm") && JQVcF08rNS["DeleteWithoutConfirm"].IsTrue();
+            DeleteWithoutConfirm = _MyGeneralParam.ContainsKey("DeleteWithoutConfirm") && _MyGeneralParam["DeleteWithoutConfirm"].IsTrue();
         }
 
         #endregion
@@ -205,20 +192,20 @@ namespace ALSARIA.Sale.FactorForoosh
             decimal kol = jameKol - takhfif + arzeshAfzoodeh + tax - txtMablaghTakhfifNaghd.DecimalValue
                           + txtMablaghService.DecimalValue + (chkFee.Checked ? txtMablaghFee.DecimalValue : 0);
             txtJameKol.Text = jameKol.ToString(true);
-            y33aX9Bqmo.Text = jameKol.ToString(true);
-            ye3aY4rXLK.Text = takhfif.ToString(true);
+            txtMabna.Text = jameKol.ToString(true);
+            txtKasr.Text = takhfif.ToString(true);
             tb_PriceNet.Text = tax.ToString(true);
             txtMablaghKol.Text = kol.ToString(true);
-            U8epEX5Zc5.Text = kol.ToString(true);
+            txtBedehkar.Text = kol.ToString(true);
             PardakhtPrice();
         }
 
         /// <summary>What is received (receipts, cash, card, charge) and what remains to pay.</summary>
         private void PardakhtPrice()
         {
-            decimal daryafti = DaryaftPardakhts.Sum(o => o.Mablagh ?? 0) + txtNaghad.DecimalValue + WHxauicG5b.DecimalValue + hQMaPk0UPy.DecimalValue;
-            Jt0aMZFJCX.Text = daryafti.ToString(true);
-            a4HpDXuLWI.Text = (txtMablaghKol.DecimalValue - daryafti).ToString(true);
+            decimal daryafti = DaryaftPardakhts.Sum(o => o.Mablagh ?? 0) + txtNaghad.DecimalValue + txtPosSum.DecimalValue + txtChargeSum.DecimalValue;
+            txtDaryafti.Text = daryafti.ToString(true);
+            txtMande.Text = (txtMablaghKol.DecimalValue - daryafti).ToString(true);
         }
 
         private void InitializingSumSetting()
@@ -276,12 +263,7 @@ namespace ALSARIA.Sale.FactorForoosh
             ucDaryaft1.UpdateData(DaryaftPardakhts);
         }
 
-        private void dP6ZSvcS8U() => nudRadifDetail_Value();
-        private void lXnZItI4yE() => CalculateFooter();
-        private void HX7ZK8fF4B() => CalculateCommission();
-        private void LwdZQaMUII() => RefreshControls();
-        private void a4XkVIl9FS() => ucDaryaft1.UpdateData(DaryaftPardakhts);
-        private void nXEZ0iSTCG(object sender, EventArgs e) => DoPayAndPrint(sender, e);
+        private void UpdateDaryaftList() => ucDaryaft1.UpdateData(DaryaftPardakhts);
 
         #endregion
 
@@ -356,7 +338,7 @@ namespace ALSARIA.Sale.FactorForoosh
         {
             using (HesabdariDBDataContext db = GetDb())
             {
-                var item = new SettingStatic().GetUserSetting("FactorForooshReport", zIMcRdeMbn, Printing_PrintingType_Value, db);
+                var item = new SettingStatic().GetUserSetting("FactorForooshReport", BargehType_Value, Printing_PrintingType_Value, db);
                 int reportId = item != null ? item.Value.ToInt() : 0;
                 if (reportId <= 0)
                 {

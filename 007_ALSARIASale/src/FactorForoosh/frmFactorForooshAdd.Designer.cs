@@ -45,10 +45,10 @@ namespace ALSARIA.Sale.FactorForoosh
             this.btnEditRow = new ALSARIA.Controls.sButton();
             this.btnDeleteRow = new ALSARIA.Controls.sButton();
             this.lblBarcode = new System.Windows.Forms.Label();
-            this.J4Wc5YgwxT = new ALSARIA.Controls.sTextBox();
+            this.txtBarcode = new ALSARIA.Controls.sTextBox();
             this.btnCode = new ALSARIA.Controls.sButton();
             this.lblTedad = new System.Windows.Forms.Label();
-            this.EOTpggBhAh = new ALSARIA.Controls.sTextBox();
+            this.txtTedad = new ALSARIA.Controls.sTextBox();
             this.dgBargehDetails = new ALSARIA.UserControls.ucGridJanusProperty();
             this.tlpPayment = new System.Windows.Forms.TableLayoutPanel();
             this.lblSandoogh = new System.Windows.Forms.Label();
@@ -57,23 +57,23 @@ namespace ALSARIA.Sale.FactorForoosh
             this.txtNaghad = new ALSARIA.Controls.sTextBox();
             this.lblNaghadPardakht = new System.Windows.Forms.Label();
             this.txtNaghadPardakht = new ALSARIA.Controls.sTextBox();
-            this.qnIpVZ9HAw = new ALSARIA.Controls.sRadioButton();
-            this.yOBpr9DMDT = new ALSARIA.Controls.sRadioButton();
-            this.pnwpH5Cill = new ALSARIA.Controls.sRadioButton();
+            this.rdbTasvieMande = new ALSARIA.Controls.sRadioButton();
+            this.rdbPardakhtKamel = new ALSARIA.Controls.sRadioButton();
+            this.rdbCharge = new ALSARIA.Controls.sRadioButton();
             this.lblPardakht = new System.Windows.Forms.Label();
-            this.tCJaimQ9px = new ALSARIA.Controls.sTextBox();
+            this.txtPardakht = new ALSARIA.Controls.sTextBox();
             this.lblShomareh = new System.Windows.Forms.Label();
-            this.IDLpPwWywk = new ALSARIA.Controls.sTextBox();
+            this.txtShomareh = new ALSARIA.Controls.sTextBox();
             this.lblKart = new System.Windows.Forms.Label();
-            this.zrqpukably = new ALSARIA.Controls.sTextBox();
+            this.txtKart = new ALSARIA.Controls.sTextBox();
             this.lblCharge = new System.Windows.Forms.Label();
-            this.k0ZpdjqPdl = new ALSARIA.Controls.sTextBox();
+            this.txtCharge = new ALSARIA.Controls.sTextBox();
             this.lblChargeSum = new System.Windows.Forms.Label();
-            this.hQMaPk0UPy = new ALSARIA.Controls.sTextBox();
+            this.txtChargeSum = new ALSARIA.Controls.sTextBox();
             this.lblPos = new System.Windows.Forms.Label();
-            this.lZ8p1S88bt = new ALSARIA.Controls.sTextBox();
+            this.txtPos = new ALSARIA.Controls.sTextBox();
             this.lblPosSum = new System.Windows.Forms.Label();
-            this.WHxauicG5b = new ALSARIA.Controls.sTextBox();
+            this.txtPosSum = new ALSARIA.Controls.sTextBox();
             this.btnDaryaftPardakht = new ALSARIA.Controls.sButton();
             this.btnSettle = new ALSARIA.Controls.sButton();
             this.GpBoxFee = new System.Windows.Forms.GroupBox();
@@ -98,19 +98,19 @@ namespace ALSARIA.Sale.FactorForoosh
             this.lblMablaghKol = new System.Windows.Forms.Label();
             this.txtMablaghKol = new ALSARIA.Controls.sTextBox();
             this.lblDaryafti = new System.Windows.Forms.Label();
-            this.Jt0aMZFJCX = new ALSARIA.Controls.sTextBox();
+            this.txtDaryafti = new ALSARIA.Controls.sTextBox();
             this.lblMande = new System.Windows.Forms.Label();
-            this.a4HpDXuLWI = new ALSARIA.Controls.sTextBox();
+            this.txtMande = new ALSARIA.Controls.sTextBox();
             this.lblBedehkar = new System.Windows.Forms.Label();
-            this.U8epEX5Zc5 = new ALSARIA.Controls.sTextBox();
+            this.txtBedehkar = new ALSARIA.Controls.sTextBox();
             this.lblMabna = new System.Windows.Forms.Label();
-            this.y33aX9Bqmo = new ALSARIA.Controls.sTextBox();
+            this.txtMabna = new ALSARIA.Controls.sTextBox();
             this.lblKasr = new System.Windows.Forms.Label();
-            this.ye3aY4rXLK = new ALSARIA.Controls.sTextBox();
+            this.txtKasr = new ALSARIA.Controls.sTextBox();
             this.lblDarsad = new System.Windows.Forms.Label();
-            this.W0oa8m17M6 = new ALSARIA.Controls.sTextBox();
+            this.txtDarsadTakhfif = new ALSARIA.Controls.sTextBox();
             this.lblMablaghTakhfif = new System.Windows.Forms.Label();
-            this.xa2a4sWFu5 = new ALSARIA.Controls.sTextBox();
+            this.txtMablaghTakhfif = new ALSARIA.Controls.sTextBox();
             this.pnlButtons = new ALSARIA.Controls.sPanelKeys();
             this.btnSaveOnly = new ALSARIA.Controls.sButton();
             this.btnSettings = new ALSARIA.Controls.sButton();
@@ -303,11 +303,11 @@ namespace ALSARIA.Sale.FactorForoosh
             this.lblBarcode.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.pnlDetailTools.Controls.Add(this.lblBarcode);
             // 
-            // J4Wc5YgwxT
+            // txtBarcode
             // 
-            this.J4Wc5YgwxT.Name = "J4Wc5YgwxT";
-            this.J4Wc5YgwxT.Size = new System.Drawing.Size(110, 28);
-            this.pnlDetailTools.Controls.Add(this.J4Wc5YgwxT);
+            this.txtBarcode.Name = "J4Wc5YgwxT";
+            this.txtBarcode.Size = new System.Drawing.Size(110, 28);
+            this.pnlDetailTools.Controls.Add(this.txtBarcode);
             // 
             // btnCode
             // 
@@ -324,11 +324,11 @@ namespace ALSARIA.Sale.FactorForoosh
             this.lblTedad.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.pnlDetailTools.Controls.Add(this.lblTedad);
             // 
-            // EOTpggBhAh
+            // txtTedad
             // 
-            this.EOTpggBhAh.Name = "EOTpggBhAh";
-            this.EOTpggBhAh.Size = new System.Drawing.Size(110, 28);
-            this.pnlDetailTools.Controls.Add(this.EOTpggBhAh);
+            this.txtTedad.Name = "EOTpggBhAh";
+            this.txtTedad.Size = new System.Drawing.Size(110, 28);
+            this.pnlDetailTools.Controls.Add(this.txtTedad);
             // 
             // dgBargehDetails
             // 
@@ -390,26 +390,26 @@ namespace ALSARIA.Sale.FactorForoosh
             this.txtNaghadPardakht.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpPayment.Controls.Add(this.txtNaghadPardakht);
             // 
-            // qnIpVZ9HAw
+            // rdbTasvieMande
             // 
-            this.qnIpVZ9HAw.Name = "qnIpVZ9HAw";
-            this.qnIpVZ9HAw.Text = "تسویه باقیمانده";
-            this.qnIpVZ9HAw.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpPayment.Controls.Add(this.qnIpVZ9HAw);
+            this.rdbTasvieMande.Name = "qnIpVZ9HAw";
+            this.rdbTasvieMande.Text = "تسویه باقیمانده";
+            this.rdbTasvieMande.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpPayment.Controls.Add(this.rdbTasvieMande);
             // 
-            // yOBpr9DMDT
+            // rdbPardakhtKamel
             // 
-            this.yOBpr9DMDT.Name = "yOBpr9DMDT";
-            this.yOBpr9DMDT.Text = "پرداخت کامل";
-            this.yOBpr9DMDT.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpPayment.Controls.Add(this.yOBpr9DMDT);
+            this.rdbPardakhtKamel.Name = "yOBpr9DMDT";
+            this.rdbPardakhtKamel.Text = "پرداخت کامل";
+            this.rdbPardakhtKamel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpPayment.Controls.Add(this.rdbPardakhtKamel);
             // 
-            // pnwpH5Cill
+            // rdbCharge
             // 
-            this.pnwpH5Cill.Name = "pnwpH5Cill";
-            this.pnwpH5Cill.Text = "شارژ";
-            this.pnwpH5Cill.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpPayment.Controls.Add(this.pnwpH5Cill);
+            this.rdbCharge.Name = "pnwpH5Cill";
+            this.rdbCharge.Text = "شارژ";
+            this.rdbCharge.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpPayment.Controls.Add(this.rdbCharge);
             // 
             // lblPardakht
             // 
@@ -419,11 +419,11 @@ namespace ALSARIA.Sale.FactorForoosh
             this.lblPardakht.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.tlpPayment.Controls.Add(this.lblPardakht);
             // 
-            // tCJaimQ9px
+            // txtPardakht
             // 
-            this.tCJaimQ9px.Name = "tCJaimQ9px";
-            this.tCJaimQ9px.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpPayment.Controls.Add(this.tCJaimQ9px);
+            this.txtPardakht.Name = "tCJaimQ9px";
+            this.txtPardakht.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpPayment.Controls.Add(this.txtPardakht);
             // 
             // lblShomareh
             // 
@@ -433,11 +433,11 @@ namespace ALSARIA.Sale.FactorForoosh
             this.lblShomareh.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.tlpPayment.Controls.Add(this.lblShomareh);
             // 
-            // IDLpPwWywk
+            // txtShomareh
             // 
-            this.IDLpPwWywk.Name = "IDLpPwWywk";
-            this.IDLpPwWywk.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpPayment.Controls.Add(this.IDLpPwWywk);
+            this.txtShomareh.Name = "IDLpPwWywk";
+            this.txtShomareh.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpPayment.Controls.Add(this.txtShomareh);
             // 
             // lblKart
             // 
@@ -447,11 +447,11 @@ namespace ALSARIA.Sale.FactorForoosh
             this.lblKart.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.tlpPayment.Controls.Add(this.lblKart);
             // 
-            // zrqpukably
+            // txtKart
             // 
-            this.zrqpukably.Name = "zrqpukably";
-            this.zrqpukably.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpPayment.Controls.Add(this.zrqpukably);
+            this.txtKart.Name = "zrqpukably";
+            this.txtKart.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpPayment.Controls.Add(this.txtKart);
             // 
             // lblCharge
             // 
@@ -461,11 +461,11 @@ namespace ALSARIA.Sale.FactorForoosh
             this.lblCharge.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.tlpPayment.Controls.Add(this.lblCharge);
             // 
-            // k0ZpdjqPdl
+            // txtCharge
             // 
-            this.k0ZpdjqPdl.Name = "k0ZpdjqPdl";
-            this.k0ZpdjqPdl.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpPayment.Controls.Add(this.k0ZpdjqPdl);
+            this.txtCharge.Name = "k0ZpdjqPdl";
+            this.txtCharge.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpPayment.Controls.Add(this.txtCharge);
             // 
             // lblChargeSum
             // 
@@ -475,11 +475,11 @@ namespace ALSARIA.Sale.FactorForoosh
             this.lblChargeSum.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.tlpPayment.Controls.Add(this.lblChargeSum);
             // 
-            // hQMaPk0UPy
+            // txtChargeSum
             // 
-            this.hQMaPk0UPy.Name = "hQMaPk0UPy";
-            this.hQMaPk0UPy.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpPayment.Controls.Add(this.hQMaPk0UPy);
+            this.txtChargeSum.Name = "hQMaPk0UPy";
+            this.txtChargeSum.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpPayment.Controls.Add(this.txtChargeSum);
             // 
             // lblPos
             // 
@@ -489,11 +489,11 @@ namespace ALSARIA.Sale.FactorForoosh
             this.lblPos.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.tlpPayment.Controls.Add(this.lblPos);
             // 
-            // lZ8p1S88bt
+            // txtPos
             // 
-            this.lZ8p1S88bt.Name = "lZ8p1S88bt";
-            this.lZ8p1S88bt.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpPayment.Controls.Add(this.lZ8p1S88bt);
+            this.txtPos.Name = "lZ8p1S88bt";
+            this.txtPos.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpPayment.Controls.Add(this.txtPos);
             // 
             // lblPosSum
             // 
@@ -503,11 +503,11 @@ namespace ALSARIA.Sale.FactorForoosh
             this.lblPosSum.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.tlpPayment.Controls.Add(this.lblPosSum);
             // 
-            // WHxauicG5b
+            // txtPosSum
             // 
-            this.WHxauicG5b.Name = "WHxauicG5b";
-            this.WHxauicG5b.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpPayment.Controls.Add(this.WHxauicG5b);
+            this.txtPosSum.Name = "WHxauicG5b";
+            this.txtPosSum.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpPayment.Controls.Add(this.txtPosSum);
             // 
             // btnDaryaftPardakht
             // 
@@ -679,11 +679,11 @@ namespace ALSARIA.Sale.FactorForoosh
             this.lblDaryafti.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.tlpFooter.Controls.Add(this.lblDaryafti);
             // 
-            // Jt0aMZFJCX
+            // txtDaryafti
             // 
-            this.Jt0aMZFJCX.Name = "Jt0aMZFJCX";
-            this.Jt0aMZFJCX.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpFooter.Controls.Add(this.Jt0aMZFJCX);
+            this.txtDaryafti.Name = "Jt0aMZFJCX";
+            this.txtDaryafti.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpFooter.Controls.Add(this.txtDaryafti);
             // 
             // lblMande
             // 
@@ -693,11 +693,11 @@ namespace ALSARIA.Sale.FactorForoosh
             this.lblMande.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.tlpFooter.Controls.Add(this.lblMande);
             // 
-            // a4HpDXuLWI
+            // txtMande
             // 
-            this.a4HpDXuLWI.Name = "a4HpDXuLWI";
-            this.a4HpDXuLWI.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpFooter.Controls.Add(this.a4HpDXuLWI);
+            this.txtMande.Name = "a4HpDXuLWI";
+            this.txtMande.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpFooter.Controls.Add(this.txtMande);
             // 
             // lblBedehkar
             // 
@@ -707,11 +707,11 @@ namespace ALSARIA.Sale.FactorForoosh
             this.lblBedehkar.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.tlpFooter.Controls.Add(this.lblBedehkar);
             // 
-            // U8epEX5Zc5
+            // txtBedehkar
             // 
-            this.U8epEX5Zc5.Name = "U8epEX5Zc5";
-            this.U8epEX5Zc5.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpFooter.Controls.Add(this.U8epEX5Zc5);
+            this.txtBedehkar.Name = "U8epEX5Zc5";
+            this.txtBedehkar.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpFooter.Controls.Add(this.txtBedehkar);
             // 
             // lblMabna
             // 
@@ -721,11 +721,11 @@ namespace ALSARIA.Sale.FactorForoosh
             this.lblMabna.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.tlpFooter.Controls.Add(this.lblMabna);
             // 
-            // y33aX9Bqmo
+            // txtMabna
             // 
-            this.y33aX9Bqmo.Name = "y33aX9Bqmo";
-            this.y33aX9Bqmo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpFooter.Controls.Add(this.y33aX9Bqmo);
+            this.txtMabna.Name = "y33aX9Bqmo";
+            this.txtMabna.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpFooter.Controls.Add(this.txtMabna);
             // 
             // lblKasr
             // 
@@ -735,11 +735,11 @@ namespace ALSARIA.Sale.FactorForoosh
             this.lblKasr.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.tlpFooter.Controls.Add(this.lblKasr);
             // 
-            // ye3aY4rXLK
+            // txtKasr
             // 
-            this.ye3aY4rXLK.Name = "ye3aY4rXLK";
-            this.ye3aY4rXLK.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpFooter.Controls.Add(this.ye3aY4rXLK);
+            this.txtKasr.Name = "ye3aY4rXLK";
+            this.txtKasr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpFooter.Controls.Add(this.txtKasr);
             // 
             // lblDarsad
             // 
@@ -749,11 +749,11 @@ namespace ALSARIA.Sale.FactorForoosh
             this.lblDarsad.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.tlpFooter.Controls.Add(this.lblDarsad);
             // 
-            // W0oa8m17M6
+            // txtDarsadTakhfif
             // 
-            this.W0oa8m17M6.Name = "W0oa8m17M6";
-            this.W0oa8m17M6.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpFooter.Controls.Add(this.W0oa8m17M6);
+            this.txtDarsadTakhfif.Name = "W0oa8m17M6";
+            this.txtDarsadTakhfif.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpFooter.Controls.Add(this.txtDarsadTakhfif);
             // 
             // lblMablaghTakhfif
             // 
@@ -763,11 +763,11 @@ namespace ALSARIA.Sale.FactorForoosh
             this.lblMablaghTakhfif.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.tlpFooter.Controls.Add(this.lblMablaghTakhfif);
             // 
-            // xa2a4sWFu5
+            // txtMablaghTakhfif
             // 
-            this.xa2a4sWFu5.Name = "xa2a4sWFu5";
-            this.xa2a4sWFu5.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpFooter.Controls.Add(this.xa2a4sWFu5);
+            this.txtMablaghTakhfif.Name = "xa2a4sWFu5";
+            this.txtMablaghTakhfif.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpFooter.Controls.Add(this.txtMablaghTakhfif);
             // 
             // pnlButtons
             // 
@@ -792,19 +792,19 @@ namespace ALSARIA.Sale.FactorForoosh
             this.btnEditRow.Click += new System.EventHandler(this.btnEditRow_Click);
             this.btnDeleteRow.Click += new System.EventHandler(this.btnDeleteRow_Click);
             this.btnCode.Click += new System.EventHandler(this.btnCode_Click);
-            this.EOTpggBhAh.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtProduct_Tedad_KeyDown);
+            this.txtTedad.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtProduct_Tedad_KeyDown);
             this.btnDaryaftPardakht.Click += new System.EventHandler(this.btnDaryaftPardakht_Click);
             this.btnSettle.Click += new System.EventHandler(this.rdbSaleArz_Send_Pay_Cash_Click);
-            this.qnIpVZ9HAw.CheckedChanged += new System.EventHandler(this.rdbSaleArz_Send_Pay_Cash_CheckedChanged);
-            this.yOBpr9DMDT.CheckedChanged += new System.EventHandler(this.rdbSaleArz_Send_Pay_Cash_CheckedChanged);
-            this.pnwpH5Cill.CheckedChanged += new System.EventHandler(this.rdbSaleArz_Send_Pay_Charge_CheckedChanged);
-            this.pnwpH5Cill.Click += new System.EventHandler(this.rdbSaleArz_Send_Pay_Charge_Click);
-            this.lZ8p1S88bt.TextChanged += new System.EventHandler(this.txtPayByPos_TextChanged);
-            this.k0ZpdjqPdl.TextChanged += new System.EventHandler(this.txtSaleArz_Send_Pay_Charge_TextChanged);
-            this.zrqpukably.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtAddKala_KeyDown);
+            this.rdbTasvieMande.CheckedChanged += new System.EventHandler(this.rdbSaleArz_Send_Pay_Cash_CheckedChanged);
+            this.rdbPardakhtKamel.CheckedChanged += new System.EventHandler(this.rdbSaleArz_Send_Pay_Cash_CheckedChanged);
+            this.rdbCharge.CheckedChanged += new System.EventHandler(this.rdbSaleArz_Send_Pay_Charge_CheckedChanged);
+            this.rdbCharge.Click += new System.EventHandler(this.rdbSaleArz_Send_Pay_Charge_Click);
+            this.txtPos.TextChanged += new System.EventHandler(this.txtPayByPos_TextChanged);
+            this.txtCharge.TextChanged += new System.EventHandler(this.txtSaleArz_Send_Pay_Charge_TextChanged);
+            this.txtKart.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtAddKala_KeyDown);
             this.chkFee.CheckedChanged += new System.EventHandler(this.ChkFee_CheckedChanged);
-            this.W0oa8m17M6.TextChanged += new System.EventHandler(this.txtProduct_Tedad_TextChanged);
-            this.xa2a4sWFu5.TextChanged += new System.EventHandler(this.txtProduct_Mashmol_TextChanged);
+            this.txtDarsadTakhfif.TextChanged += new System.EventHandler(this.txtProduct_Tedad_TextChanged);
+            this.txtMablaghTakhfif.TextChanged += new System.EventHandler(this.txtProduct_Mashmol_TextChanged);
             this.btnSaveOnly.Click += new System.EventHandler(this.DoPayAndPrint);
             this.btnSettings.Click += new System.EventHandler(this.btnSettings_Click);
             this.ucDaryaft1.OnDaryaftPardakhtChanged += new ALSARIA.Trade.Base.ucDaryaft.DaryaftPardakhtChanged(this.ucDaryaftControl_onDaryaftUpdated);
@@ -878,10 +878,10 @@ namespace ALSARIA.Sale.FactorForoosh
         private ALSARIA.Controls.sButton btnEditRow;
         private ALSARIA.Controls.sButton btnDeleteRow;
         private System.Windows.Forms.Label lblBarcode;
-        private ALSARIA.Controls.sTextBox J4Wc5YgwxT;
+        private ALSARIA.Controls.sTextBox txtBarcode;
         private ALSARIA.Controls.sButton btnCode;
         private System.Windows.Forms.Label lblTedad;
-        private ALSARIA.Controls.sTextBox EOTpggBhAh;
+        private ALSARIA.Controls.sTextBox txtTedad;
         private ALSARIA.UserControls.ucGridJanusProperty dgBargehDetails;
         private System.Windows.Forms.TableLayoutPanel tlpPayment;
         private System.Windows.Forms.Label lblSandoogh;
@@ -890,23 +890,23 @@ namespace ALSARIA.Sale.FactorForoosh
         private ALSARIA.Controls.sTextBox txtNaghad;
         private System.Windows.Forms.Label lblNaghadPardakht;
         private ALSARIA.Controls.sTextBox txtNaghadPardakht;
-        private ALSARIA.Controls.sRadioButton qnIpVZ9HAw;
-        private ALSARIA.Controls.sRadioButton yOBpr9DMDT;
-        private ALSARIA.Controls.sRadioButton pnwpH5Cill;
+        private ALSARIA.Controls.sRadioButton rdbTasvieMande;
+        private ALSARIA.Controls.sRadioButton rdbPardakhtKamel;
+        private ALSARIA.Controls.sRadioButton rdbCharge;
         private System.Windows.Forms.Label lblPardakht;
-        private ALSARIA.Controls.sTextBox tCJaimQ9px;
+        private ALSARIA.Controls.sTextBox txtPardakht;
         private System.Windows.Forms.Label lblShomareh;
-        private ALSARIA.Controls.sTextBox IDLpPwWywk;
+        private ALSARIA.Controls.sTextBox txtShomareh;
         private System.Windows.Forms.Label lblKart;
-        private ALSARIA.Controls.sTextBox zrqpukably;
+        private ALSARIA.Controls.sTextBox txtKart;
         private System.Windows.Forms.Label lblCharge;
-        private ALSARIA.Controls.sTextBox k0ZpdjqPdl;
+        private ALSARIA.Controls.sTextBox txtCharge;
         private System.Windows.Forms.Label lblChargeSum;
-        private ALSARIA.Controls.sTextBox hQMaPk0UPy;
+        private ALSARIA.Controls.sTextBox txtChargeSum;
         private System.Windows.Forms.Label lblPos;
-        private ALSARIA.Controls.sTextBox lZ8p1S88bt;
+        private ALSARIA.Controls.sTextBox txtPos;
         private System.Windows.Forms.Label lblPosSum;
-        private ALSARIA.Controls.sTextBox WHxauicG5b;
+        private ALSARIA.Controls.sTextBox txtPosSum;
         private ALSARIA.Controls.sButton btnDaryaftPardakht;
         private ALSARIA.Controls.sButton btnSettle;
         private System.Windows.Forms.GroupBox GpBoxFee;
@@ -931,19 +931,19 @@ namespace ALSARIA.Sale.FactorForoosh
         private System.Windows.Forms.Label lblMablaghKol;
         private ALSARIA.Controls.sTextBox txtMablaghKol;
         private System.Windows.Forms.Label lblDaryafti;
-        private ALSARIA.Controls.sTextBox Jt0aMZFJCX;
+        private ALSARIA.Controls.sTextBox txtDaryafti;
         private System.Windows.Forms.Label lblMande;
-        private ALSARIA.Controls.sTextBox a4HpDXuLWI;
+        private ALSARIA.Controls.sTextBox txtMande;
         private System.Windows.Forms.Label lblBedehkar;
-        private ALSARIA.Controls.sTextBox U8epEX5Zc5;
+        private ALSARIA.Controls.sTextBox txtBedehkar;
         private System.Windows.Forms.Label lblMabna;
-        private ALSARIA.Controls.sTextBox y33aX9Bqmo;
+        private ALSARIA.Controls.sTextBox txtMabna;
         private System.Windows.Forms.Label lblKasr;
-        private ALSARIA.Controls.sTextBox ye3aY4rXLK;
+        private ALSARIA.Controls.sTextBox txtKasr;
         private System.Windows.Forms.Label lblDarsad;
-        private ALSARIA.Controls.sTextBox W0oa8m17M6;
+        private ALSARIA.Controls.sTextBox txtDarsadTakhfif;
         private System.Windows.Forms.Label lblMablaghTakhfif;
-        private ALSARIA.Controls.sTextBox xa2a4sWFu5;
+        private ALSARIA.Controls.sTextBox txtMablaghTakhfif;
         private ALSARIA.Controls.sPanelKeys pnlButtons;
         private ALSARIA.Controls.sButton btnSaveOnly;
         private ALSARIA.Controls.sButton btnSettings;

@@ -50,7 +50,7 @@ namespace ALSARIA.Sale.FactorForoosh
     public partial class frmFactorForooshAdd : frmBaseNew
     {
         /// <summary>
-        /// Reads the settings before the form relies on them, and fills JQVcF08rNS plus the flag
+        /// Reads the settings before the form relies on them, and fills _MyGeneralParam plus the flag
         /// and account fields that code elsewhere in the class reads.
         /// </summary>
         private void ReadMySetting()
@@ -95,11 +95,11 @@ namespace ALSARIA.Sale.FactorForoosh
             lstSettingParam.Add(new ALSARIA.Common_BLL.Models.SettingParam3Prop() { Name = Tags.CarTradePelakNo, GroupName = Tags.ProjectCarTrade });
             lstSettingParam.Add(new ALSARIA.Common_BLL.Models.SettingParam3Prop() { Name = Tags.hamkaransms, GroupName = Tags.grpalert });
 
-            // Entries whose FormName is null or empty are scoped to this form through zIMcRdeMbn,
+            // Entries whose FormName is null or empty are scoped to this form through BargehType_Value,
             // so the lookup reads this form's rows for the current user.
             foreach (var item in lstSettingParam.Where(c => string.IsNullOrEmpty(c.FormName)))
             {
-                item.FormName = zIMcRdeMbn;
+                item.FormName = BargehType_Value;
             }
 
             var setStatic = new SettingStatic();
@@ -118,31 +118,31 @@ namespace ALSARIA.Sale.FactorForoosh
             // The map is rebuilt from scratch on each call, so values from an earlier read never
             // linger; Dictionary.Add throws ArgumentException if the returned list holds the same
             // Name twice.
-            JQVcF08rNS = new Dictionary<string, string>();
+            _MyGeneralParam = new Dictionary<string, string>();
             foreach (var item in lstSetting)
             {
-                JQVcF08rNS.Add(item.Name, item.Value);
+                _MyGeneralParam.Add(item.Name, item.Value);
             }
             // Each flag changes only when its setting was returned; a missing setting leaves the
             // field at whatever value it already had.
             var vSh = lstSetting.FirstOrDefault(c => c.Name == Tags.ProjectNEGIN);
             // Only the exact string "1" turns the flag on: "1" gives true, while "0", "true" or an
             // empty value give false.
-            if (vSh != null) { FqYcIwZT1m = vSh.Value == "1"; }
+            if (vSh != null) { _projectNegin = vSh.Value == "1"; }
 
             vSh = lstSetting.FirstOrDefault(c => c.Name == Tags.ProjectPlomp);
-            if (vSh != null) { CQEcSm8YPF = vSh.Value == "1"; }
+            if (vSh != null) { _projectPlomp = vSh.Value == "1"; }
 
             vSh = lstSetting.FirstOrDefault(c => c.Name == Tags.ProjectManage);
-            if (vSh != null) { r4tcNccEpa = vSh.Value == "1"; }
+            if (vSh != null) { _projectManage = vSh.Value == "1"; }
 
             vSh = lstSetting.FirstOrDefault(c => c.Name == Tags.ProjectDana);
-            if (vSh != null) { D6PcigSCCb = vSh.Value == "1"; }
+            if (vSh != null) { _projectDana = vSh.Value == "1"; }
 
             vSh = lstSetting.FirstOrDefault(c => c.Name == Tags.SaleAutoCalcVaznBarAsaseDaftareKol);
-            if (vSh != null) { hujcDwTV1B = vSh.Value.ToBool(); }
+            if (vSh != null) { _saleAutoCalcVaznBarAsaseDaftareKol = vSh.Value.ToBool(); }
             vSh = lstSetting.FirstOrDefault(c => c.Name == Tags.SaleAutoCalcIncomeOutcome);
-            if (vSh != null) { zgEcL58f2U = vSh.Value.ToBool(); }
+            if (vSh != null) { _saleAutoCalcIncomeOutcome = vSh.Value.ToBool(); }
             // The value stored under this name is used as a numeric account ID rather than as an
             // on/off switch.
             vSh = lstSetting.FirstOrDefault(c => c.Name == Tags.hamkaransms);
@@ -153,8 +153,8 @@ namespace ALSARIA.Sale.FactorForoosh
                 using (HesabdariDBDataContext db = GetDb())
                 {
                     // The stored text is converted with ToLong and passed to GetByID, and the
-                    // record that comes back is kept in H9HcK0bhDM for later use.
-                    H9HcK0bhDM = new HesabhayeTafsiliBll(ALSARIA.Static.UserStatic.CurrentUser).GetByID(vSh.Value.ToLong(), db);
+                    // record that comes back is kept in _payerTafsili for later use.
+                    _payerTafsili = new HesabhayeTafsiliBll(ALSARIA.Static.UserStatic.CurrentUser).GetByID(vSh.Value.ToLong(), db);
                 }
             }
         }
