@@ -5,7 +5,7 @@ using ALSARIA.Trade.Base_BLL;
 using ALSARIA.Trade.Base_BLL.Dal;
 using ALSARIA.Trade.RealEstate_BLL.Models;
 using ALSARIA.Utility;
-namespace bYY7Txm6i62gxRcNr5
+namespace ALSARIA.Trade.RealEstate_BLL.Dal
 {
     class EstateFactorDal: BargehDal
     {
