@@ -26,111 +26,111 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         /// </summary>
         void CalculateTotals()
         {
-            if (BTrFgXj6RI != null)
+            if (_payments != null)
             {
-                // When the payment list is null, QxPFx6EUKX keeps its previous value and is not
+                // When the payment list is null, _paidTotal keeps its previous value and is not
                 // reset to zero.
-                QxPFx6EUKX = BTrFgXj6RI.Sum(p => p.Mablagh ?? 0);
+                _paidTotal = _payments.Sum(p => p.Mablagh ?? 0);
             }
-            PupxV07eVa.Text = string.Empty;
+            txtPaid.Text = string.Empty;
 
             // A zero sum shows the resource text 2046 rather than a formatted number, so later
             // reads of this label's DecimalValue depend on how that text parses.
-            PupxV07eVa.Text = QxPFx6EUKX != 0 ? Types.ToString(QxPFx6EUKX, true) : ResourceStrings.SaleStrings.Get(2046);
+            txtPaid.Text = _paidTotal != 0 ? Types.ToString(_paidTotal, true) : ResourceStrings.SaleStrings.Get(2046);
 
             // M7vFl06IL5 is WNIxuBIb6n plus the paid total just shown, e.g. 500 + 1200 = 1700.
-            M7vFl06IL5.Text = WNIxuBIb6n.DecimalValue + PupxV07eVa.DecimalValue != 0 ? Types.ToString(WNIxuBIb6n.DecimalValue + PupxV07eVa.DecimalValue, true) : ResourceStrings.SaleStrings.Get(2046);
+            M7vFl06IL5.Text = WNIxuBIb6n.DecimalValue + txtPaid.DecimalValue != 0 ? Types.ToString(WNIxuBIb6n.DecimalValue + txtPaid.DecimalValue, true) : ResourceStrings.SaleStrings.Get(2046);
 
-            // The check is on IYSFdPCXhv but the sum is over NH6FaKQRJf; with an empty or null
-            // IYSFdPCXhv the label shows text 2046 without summing.
-            if (IYSFdPCXhv != null && IYSFdPCXhv.Count > 0)
+            // The check is on _returnLines but the sum is over _returnRows; with an empty or null
+            // _returnLines the label shows text 2046 without summing.
+            if (_returnLines != null && _returnLines.Count > 0)
             {
-                yiXFytY1Le = NH6FaKQRJf.Sum(p => p.PPasKhaliZarb);
-                txtTax.Text = yiXFytY1Le != 0 ? Types.ToString(yiXFytY1Le, true) : ResourceStrings.SaleStrings.Get(2046);
+                _scratchAmount = _returnRows.Sum(p => p.PPasKhaliZarb);
+                txtTax.Text = _scratchAmount != 0 ? Types.ToString(_scratchAmount, true) : ResourceStrings.SaleStrings.Get(2046);
             }
             else
                 txtTax.Text = ResourceStrings.SaleStrings.Get(2046);
 
-            // yiXFytY1Le is reused as a scratch value: first the PPasKhaliZarb sum, then Mablagh,
+            // _scratchAmount is reused as a scratch value: first the PPasKhaliZarb sum, then Mablagh,
             // then Takhfif, then the net, then the balance.
-            yiXFytY1Le = NH6FaKQRJf.Sum(p => p.Mablagh);
+            _scratchAmount = _returnRows.Sum(p => p.Mablagh);
             // Line amounts are added on top of txtAddition, e.g. 300 + 4000 = 4300.
-            txtSumAmount.Text = Types.ToString(txtAddition.DecimalValue + yiXFytY1Le, true);
+            txtSumAmount.Text = Types.ToString(txtAddition.DecimalValue + _scratchAmount, true);
 
-            yiXFytY1Le = NH6FaKQRJf.Sum(p => p.Takhfif);
+            _scratchAmount = _returnRows.Sum(p => p.Takhfif);
             // Discounts are txtDiscount plus the line Takhfif sum, e.g. 50 + 150 = 200.
-            txtSumDiscount.Text = Types.ToString(txtDiscount.DecimalValue + yiXFytY1Le, true);
+            txtSumDiscount.Text = Types.ToString(txtDiscount.DecimalValue + _scratchAmount, true);
 
             // Net = txtTax + txtSumAmount − txtSumDiscount, e.g. 100 + 4300 − 200 = 4200. It reads
             // the label texts just set, so those must be written first.
-            yiXFytY1Le = txtTax.DecimalValue + txtSumAmount.DecimalValue - txtSumDiscount.DecimalValue;
+            _scratchAmount = txtTax.DecimalValue + txtSumAmount.DecimalValue - txtSumDiscount.DecimalValue;
 
 
 
-            txtFinalAmount.Text = yiXFytY1Le != 0 ? Types.ToString(yiXFytY1Le, true) : ResourceStrings.SaleStrings.Get(2046);
+            txtFinalAmount.Text = _scratchAmount != 0 ? Types.ToString(_scratchAmount, true) : ResourceStrings.SaleStrings.Get(2046);
 
             // Reset before the balance branch; which branch runs depends on the text of YYeFLkALjo
             // matching resource 7728, resource 7766, or neither.
-            yiXFytY1Le = 0;
+            _scratchAmount = 0;
             // Case 7728: the difference M7vFl06IL5 − txtFinalAmount is set against VkUFjbBKWF. The
-            // sign of the result chooses the status text in H73xGe4fv3 (7728, 7766, or 7748 when
+            // sign of the result chooses the status text in lblBalanceStatus (7728, 7766, or 7748 when
             // it is exactly zero).
             if (YYeFLkALjo.Text == ResourceStrings.SaleStrings.Get(7728))
             {
-                yiXFytY1Le = M7vFl06IL5.DecimalValue - txtFinalAmount.DecimalValue;
-                if (yiXFytY1Le > 0)
+                _scratchAmount = M7vFl06IL5.DecimalValue - txtFinalAmount.DecimalValue;
+                if (_scratchAmount > 0)
                 {
                     // Example: VkUFjbBKWF 1000, difference 300 → 700, shown as 700 with status
                     // 7728; difference 1300 → −300, shown as 300 with status 7766.
-                    yiXFytY1Le = VkUFjbBKWF.DecimalValue - yiXFytY1Le;
-                    loDFtZ4fwM.Text = yiXFytY1Le != 0 ? Types.ToString(Math.Abs(yiXFytY1Le), true) : ResourceStrings.SaleStrings.Get(2046);
-                    H73xGe4fv3.Text = yiXFytY1Le > 0 ? ResourceStrings.SaleStrings.Get(7728) :
+                    _scratchAmount = VkUFjbBKWF.DecimalValue - _scratchAmount;
+                    txtBalance.Text = _scratchAmount != 0 ? Types.ToString(Math.Abs(_scratchAmount), true) : ResourceStrings.SaleStrings.Get(2046);
+                    lblBalanceStatus.Text = _scratchAmount > 0 ? ResourceStrings.SaleStrings.Get(7728) :
 
-                   yiXFytY1Le < 0 ? ResourceStrings.SaleStrings.Get(7766) :
+                   _scratchAmount < 0 ? ResourceStrings.SaleStrings.Get(7766) :
 
                     ResourceStrings.SaleStrings.Get(7748);
                 }
-                else if (yiXFytY1Le < 0)
+                else if (_scratchAmount < 0)
                 {
                     // A negative difference is added, e.g. 1000 + |−300| = 1300, and the status is
                     // always 7728.
-                    yiXFytY1Le = VkUFjbBKWF.DecimalValue + Math.Abs(yiXFytY1Le);
-                    loDFtZ4fwM.Text = yiXFytY1Le != 0 ? Types.ToString(Math.Abs(yiXFytY1Le), true) : ResourceStrings.SaleStrings.Get(2046);
-                    H73xGe4fv3.Text = ResourceStrings.SaleStrings.Get(7728);
+                    _scratchAmount = VkUFjbBKWF.DecimalValue + Math.Abs(_scratchAmount);
+                    txtBalance.Text = _scratchAmount != 0 ? Types.ToString(Math.Abs(_scratchAmount), true) : ResourceStrings.SaleStrings.Get(2046);
+                    lblBalanceStatus.Text = ResourceStrings.SaleStrings.Get(7728);
                 }
                 else
                 {
                     // Zero difference shows VkUFjbBKWF unchanged, as an absolute value.
-                    loDFtZ4fwM.Text = Types.ToString(Math.Abs(VkUFjbBKWF.DecimalValue), true);
-                    H73xGe4fv3.Text = ResourceStrings.SaleStrings.Get(7728);
+                    txtBalance.Text = Types.ToString(Math.Abs(VkUFjbBKWF.DecimalValue), true);
+                    lblBalanceStatus.Text = ResourceStrings.SaleStrings.Get(7728);
                 }
             }
             else if (YYeFLkALjo.Text == ResourceStrings.SaleStrings.Get(7766))
             {
                 // Case 7766: here a positive difference is added to VkUFjbBKWF, the reverse of the
                 // 7728 case.
-                yiXFytY1Le = M7vFl06IL5.DecimalValue - txtFinalAmount.DecimalValue;
+                _scratchAmount = M7vFl06IL5.DecimalValue - txtFinalAmount.DecimalValue;
 
-                if (yiXFytY1Le > 0)
+                if (_scratchAmount > 0)
                 {
                     // Example: 1700 + 1000 − 4200 = −1500, shown as 1500. The status compares the
                     // two sides directly rather than the sign of the result.
-                    yiXFytY1Le = M7vFl06IL5.DecimalValue + VkUFjbBKWF.DecimalValue - txtFinalAmount.DecimalValue;
-                    loDFtZ4fwM.Text = Types.ToString(Math.Abs(yiXFytY1Le), true);
-                    H73xGe4fv3.Text = M7vFl06IL5.DecimalValue + VkUFjbBKWF.DecimalValue >
+                    _scratchAmount = M7vFl06IL5.DecimalValue + VkUFjbBKWF.DecimalValue - txtFinalAmount.DecimalValue;
+                    txtBalance.Text = Types.ToString(Math.Abs(_scratchAmount), true);
+                    lblBalanceStatus.Text = M7vFl06IL5.DecimalValue + VkUFjbBKWF.DecimalValue >
                         txtFinalAmount.DecimalValue ? ResourceStrings.SaleStrings.Get(7766) :
 
                         M7vFl06IL5.DecimalValue + VkUFjbBKWF.DecimalValue < txtFinalAmount.DecimalValue ? ResourceStrings.SaleStrings.Get(7728) :
 
                         ResourceStrings.SaleStrings.Get(7748);
                 }
-                else if (yiXFytY1Le < 0)
+                else if (_scratchAmount < 0)
                 {
                     // Example: difference −400 with VkUFjbBKWF 1000 → 600; the status is 7728 only
                     // when |difference| exceeds VkUFjbBKWF.
-                    yiXFytY1Le = VkUFjbBKWF.DecimalValue - Math.Abs(yiXFytY1Le);
-                    loDFtZ4fwM.Text = Types.ToString(Math.Abs(yiXFytY1Le), true);
-                    H73xGe4fv3.Text = Math.Abs(txtFinalAmount.DecimalValue - M7vFl06IL5.DecimalValue) >
+                    _scratchAmount = VkUFjbBKWF.DecimalValue - Math.Abs(_scratchAmount);
+                    txtBalance.Text = Types.ToString(Math.Abs(_scratchAmount), true);
+                    lblBalanceStatus.Text = Math.Abs(txtFinalAmount.DecimalValue - M7vFl06IL5.DecimalValue) >
                         VkUFjbBKWF.DecimalValue ? ResourceStrings.SaleStrings.Get(7728) :
 
                         Math.Abs(txtFinalAmount.DecimalValue - M7vFl06IL5.DecimalValue) < VkUFjbBKWF.DecimalValue ? ResourceStrings.SaleStrings.Get(7766) :
@@ -141,34 +141,34 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                 {
                     // This branch uses plain ToString, not Types.ToString, so it is formatted
                     // differently from the other branches.
-                    loDFtZ4fwM.Text = VkUFjbBKWF.DecimalValue.ToString();
-                    H73xGe4fv3.Text = ResourceStrings.SaleStrings.Get(7766);
+                    txtBalance.Text = VkUFjbBKWF.DecimalValue.ToString();
+                    lblBalanceStatus.Text = ResourceStrings.SaleStrings.Get(7766);
                 }
             }
             else
             {
                 // Any other text: the balance is only the difference, with 7766 when positive,
                 // 7728 when negative and 2046/7748 when zero.
-                yiXFytY1Le = M7vFl06IL5.DecimalValue - txtFinalAmount.DecimalValue;
-                if (yiXFytY1Le > 0)
+                _scratchAmount = M7vFl06IL5.DecimalValue - txtFinalAmount.DecimalValue;
+                if (_scratchAmount > 0)
                 {
-                    loDFtZ4fwM.Text = yiXFytY1Le != 0 ? Types.ToString(Math.Abs(yiXFytY1Le), true) : ResourceStrings.SaleStrings.Get(2046);
-                    H73xGe4fv3.Text = ResourceStrings.SaleStrings.Get(7766);
+                    txtBalance.Text = _scratchAmount != 0 ? Types.ToString(Math.Abs(_scratchAmount), true) : ResourceStrings.SaleStrings.Get(2046);
+                    lblBalanceStatus.Text = ResourceStrings.SaleStrings.Get(7766);
                 }
-                else if (yiXFytY1Le < 0)
+                else if (_scratchAmount < 0)
                 {
-                    loDFtZ4fwM.Text = yiXFytY1Le != 0 ? Types.ToString(Math.Abs(yiXFytY1Le), true) : ResourceStrings.SaleStrings.Get(2046);
-                    H73xGe4fv3.Text = ResourceStrings.SaleStrings.Get(7728);
+                    txtBalance.Text = _scratchAmount != 0 ? Types.ToString(Math.Abs(_scratchAmount), true) : ResourceStrings.SaleStrings.Get(2046);
+                    lblBalanceStatus.Text = ResourceStrings.SaleStrings.Get(7728);
                 }
                 else
                 {
-                    loDFtZ4fwM.Text = ResourceStrings.SaleStrings.Get(2046);
-                    H73xGe4fv3.Text = ResourceStrings.SaleStrings.Get(7748);
+                    txtBalance.Text = ResourceStrings.SaleStrings.Get(2046);
+                    lblBalanceStatus.Text = ResourceStrings.SaleStrings.Get(7748);
                 }
             }
         }
         /// <summary>
-        /// Fills defaults from user settings. When RNjFHo1oss is true, only a missing ucCustomer
+        /// Fills defaults from user settings. When _isSaved is true, only a missing ucCustomer
         /// account is filled and ucOrganization is left alone.
         /// </summary>
         void LoadDefaultSettings()
@@ -177,7 +177,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             Setting defSetting;
             using (var context = GetDb())
             {
-                if (!RNjFHo1oss)
+                if (!_isSaved)
                 {
 
                     defSetting = settingStatic.GetUserSetting(ResourceStrings.SaleStrings.Get(34850), ResourceStrings.SaleStrings.Get(34886), ResourceStrings.SaleStrings.Get(34850), context);
@@ -226,7 +226,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             else
             {
                 ucCustomer.Enabled = false;
-                VxcowE41fo();
+                FillGrid();
                 CalculateTotals();
             }
             CheckMahdoodiat();
@@ -252,7 +252,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                     var l = new FactorBargashtAzForooshBll(base.CurrentUser).GetDetails(f.SelectedIds, context);
                     // Skips source lines that are already in the list, matched on BD_ID, so
                     // selecting the same item twice does not duplicate it.
-                    l = l.Where(p => !IYSFdPCXhv.Select(p => p.BD_ID).Contains(p.ID)).ToList();
+                    l = l.Where(p => !_returnLines.Select(p => p.BD_ID).Contains(p.ID)).ToList();
 
                     foreach (var item in l)
                     {
@@ -276,10 +276,10 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                         // property objects with the source entity.
                         item.BargehDetailProperties = new List<BargehDetailProperty>();
                         item.BargehDetailProperties.AddRange(BargehDetailPropertyList);
-                        IYSFdPCXhv.Add(Clones.Clone(item));
+                        _returnLines.Add(Clones.Clone(item));
                     }
                 }
-                VxcowE41fo();
+                FillGrid();
                 CalculateTotals();
             }
         }
@@ -308,7 +308,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                 var transaction = context.Database.BeginTransaction();
                 try
                 {
-                    if (cZ6oJBDg0m(context))
+                    if (SaveReturn(context))
                         transaction.Commit();
                     else
                     {
@@ -327,7 +327,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             ALSARIA.Controls.MessageForms.OkInfoMessage.ShowMessage();
             // Notification and closing happen only after a successful commit, since every failure
             // path returns earlier.
-            DataManager.RaiseDataEvent(DataManagerType.Bargeh, ForEdit ? DataManagerDetailType.Edit : DataManagerDetailType.New, tBwFNivF25.ID);
+            DataManager.RaiseDataEvent(DataManagerType.Bargeh, ForEdit ? DataManagerDetailType.Edit : DataManagerDetailType.New, _savedReturn.ID);
 
             DialogResult = DialogResult.OK;
             Close();
@@ -336,14 +336,14 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         void grdItems_DoubleClick(
             object sender, EventArgs e)
         {
-            if (IYSFdPCXhv == null || !IYSFdPCXhv.Any() || gridItems.CurrentRow() == null)
+            if (_returnLines == null || !_returnLines.Any() || gridItems.CurrentRow() == null)
                 return;
 
 
             // Guards against a grid row index that is beyond the list.
-            if (IYSFdPCXhv.Count > gridItems.DG.CurrentRow.RowIndex)
+            if (_returnLines.Count > gridItems.DG.CurrentRow.RowIndex)
             {
-                var item = IYSFdPCXhv[gridItems.DG.CurrentRow.RowIndex];
+                var item = _returnLines[gridItems.DG.CurrentRow.RowIndex];
 
                 Form frm = null;
                 if (item != null)
@@ -358,8 +358,8 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                         {
                             // The edited object replaces the list entry at the same index, so the
                             // grid order must match the list order.
-                            IYSFdPCXhv[gridItems.DG.CurrentRow.RowIndex] = ((frmKalaItemAddBargashAzForoosh)frm).MyObject;
-                            VxcowE41fo();
+                            _returnLines[gridItems.DG.CurrentRow.RowIndex] = ((frmKalaItemAddBargashAzForoosh)frm).MyObject;
+                            FillGrid();
                             CalculateTotals();
                         }
                     }
@@ -369,8 +369,8 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                         { MyObject = item };
                         if (frm.ShowDialog() == DialogResult.OK)
                         {
-                            IYSFdPCXhv[gridItems.DG.CurrentRow.RowIndex] = ((frmCostItemAdd)frm).MyObject;
-                            VxcowE41fo();
+                            _returnLines[gridItems.DG.CurrentRow.RowIndex] = ((frmCostItemAdd)frm).MyObject;
+                            FillGrid();
                             CalculateTotals();
                         }
                     }
@@ -380,8 +380,8 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                         { MyObject = item };
                         if (frm.ShowDialog() == DialogResult.OK)
                         {
-                            IYSFdPCXhv[gridItems.DG.CurrentRow.RowIndex] = ((frmKhadamatItemAdd)frm).MyObject;
-                            VxcowE41fo();
+                            _returnLines[gridItems.DG.CurrentRow.RowIndex] = ((frmKhadamatItemAdd)frm).MyObject;
+                            FillGrid();
                             CalculateTotals();
                         }
                     }
@@ -393,14 +393,14 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         void btnDelete_Click(
             object sender, EventArgs e)
         {
-            if (IYSFdPCXhv == null || !IYSFdPCXhv.Any() || gridItems.CurrentRow() == null || gridItems.DataSource == null)
+            if (_returnLines == null || !_returnLines.Any() || gridItems.CurrentRow() == null || gridItems.DataSource == null)
                 return;
             if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage(ResourceStrings.SaleStrings.Get(9044), ResourceStrings.SaleStrings.Get(9104)) == DialogResult.Yes)
             {
                 // Removes the entry by the grid row index, which relies on the same row-to-list
                 // order.
-                IYSFdPCXhv.Remove(IYSFdPCXhv[gridItems.DG.CurrentRow.RowIndex]);
-                VxcowE41fo();
+                _returnLines.Remove(_returnLines[gridItems.DG.CurrentRow.RowIndex]);
+                FillGrid();
                 CalculateTotals();
             }
         }
@@ -409,11 +409,11 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             object sender, EventArgs e)
         {
             frmPardakhtAdd frm;
-            if (!RNjFHo1oss)
+            if (!_isSaved)
             {
                 frm = new frmPardakhtAdd(false, ucCustomer.MyTafsili != null ? ucCustomer.MyTafsili.ID : 0);
-                if (BTrFgXj6RI != null)
-                    frm.LstPardakht = BTrFgXj6RI;
+                if (_payments != null)
+                    frm.LstPardakht = _payments;
             }
             else
             {
@@ -424,20 +424,20 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                     return;
                 }
                 frm = new frmPardakhtAdd(true, ucCustomer.MyTafsili.ID);
-                if (BTrFgXj6RI != null)
-                    frm.LstPardakht = BTrFgXj6RI;
+                if (_payments != null)
+                    frm.LstPardakht = _payments;
             }
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                BTrFgXj6RI = frm.LstPardakht;
+                _payments = frm.LstPardakht;
                 var mablagh = 0M;
-                if (BTrFgXj6RI != null)
+                if (_payments != null)
                 {
-                    mablagh = BTrFgXj6RI.Sum(p => p.Mablagh ?? 0);
+                    mablagh = _payments.Sum(p => p.Mablagh ?? 0);
                 }
-                PupxV07eVa.Text = string.Empty;
+                txtPaid.Text = string.Empty;
                 // The label is set here and CalculateTotals sets it again from the same list.
-                PupxV07eVa.Text = Types.ToString(mablagh, true);
+                txtPaid.Text = Types.ToString(mablagh, true);
                 CalculateTotals();
             }
         }
@@ -517,9 +517,9 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         void frmBargashtAzForooshAdd_FormClosing(
             object sender, FormClosingEventArgs e)
         {
-            // When new lines exist and RNjFHo1oss is false, closing asks whether to save; a Yes
+            // When new lines exist and _isSaved is false, closing asks whether to save; a Yes
             // triggers a save click before the close continues.
-            if (IYSFdPCXhv != null && IYSFdPCXhv.Any() && !RNjFHo1oss)
+            if (_returnLines != null && _returnLines.Any() && !_isSaved)
             {
                 if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage(ResourceStrings.SaleStrings.Get(35098), ResourceStrings.SaleStrings.Get(2572)) == DialogResult.Yes)
                 {

@@ -2,7 +2,7 @@
  * Written for ALSARIA from the pieces of the sale-return form (frmBargashtAzForooshAdd.Layout.cs lays out the controls,
  * .Handlers.cs holds the handlers): what no piece holds. The constructor, the working lists the handlers read (return
  * lines, their grid rows, payments, the saved slip), the balance boxes the totals write (row 4 of tlpTotals),
- * VxcowE41fo (the grid of the lines), cZ6oJBDg0m (the save through FactorBargashtAzForooshBll), Print (ReturnSlipPrint), loading a
+ * FillGrid (the grid of the lines), SaveReturn (the save through FactorBargashtAzForooshBll), Print (ReturnSlipPrint), loading a
  * saved return by its code, and the handlers the layout wires that no piece holds.
  */
 using System;
@@ -25,25 +25,25 @@ namespace ALSARIA.Sale.BargashtAzForoosh
     public partial class frmBargashtAzForooshAdd : frmBaseNew
     {
         /// <summary>The return lines (copies of the invoice lines picked, BD_ID pointing at each).</summary>
-        private List<BargehDetail> IYSFdPCXhv = new List<BargehDetail>();
-        /// <summary>The grid rows of IYSFdPCXhv, in the same order.</summary>
-        private List<FactorBargashtAzForooshDetailView> NH6FaKQRJf = new List<FactorBargashtAzForooshDetailView>();
+        private List<BargehDetail> _returnLines = new List<BargehDetail>();
+        /// <summary>The grid rows of _returnLines, in the same order.</summary>
+        private List<FactorBargashtAzForooshDetailView> _returnRows = new List<FactorBargashtAzForooshDetailView>();
         /// <summary>The payments of the return.</summary>
-        private List<DaryaftPardakht> BTrFgXj6RI = new List<DaryaftPardakht>();
-        private decimal QxPFx6EUKX;
-        private decimal yiXFytY1Le;
+        private List<DaryaftPardakht> _payments = new List<DaryaftPardakht>();
+        private decimal _paidTotal;
+        private decimal _scratchAmount;
         /// <summary>Set once the return is saved (later saves update it).</summary>
-        private bool RNjFHo1oss;
+        private bool _isSaved;
         /// <summary>The saved return slip.</summary>
-        private Bargeh tBwFNivF25;
+        private Bargeh _savedReturn;
 
-        private sTextBox PupxV07eVa;
+        private sTextBox txtPaid;
         private sTextBox WNIxuBIb6n;
         private sTextBox M7vFl06IL5;
         private Label YYeFLkALjo;
         private sTextBox VkUFjbBKWF;
-        private sTextBox loDFtZ4fwM;
-        private Label H73xGe4fv3;
+        private sTextBox txtBalance;
+        private Label lblBalanceStatus;
 
         public frmBargashtAzForooshAdd()
         {
@@ -69,8 +69,8 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             ucOrganization.Initialize();
             ucContract.Init();
             ucPayment.Init();
-            ucPayment.UpdateData(BTrFgXj6RI);
-            ucPayment.OnDaryaftPardakhtChanged += l => { BTrFgXj6RI = l; CalculateTotals(); };
+            ucPayment.UpdateData(_payments);
+            ucPayment.OnDaryaftPardakhtChanged += l => { _payments = l; CalculateTotals(); };
             mnuPrintOption1.Click += new EventHandler(btnPrintPreview_Click);
             mnuPrintOption2.Click += new EventHandler(btnPrint_Click);
             KeyPreview = true;
@@ -80,22 +80,22 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         /// <summary>The paid and balance boxes of the totals, in the last row of tlpTotals.</summary>
         private void InitializeBalance()
         {
-            PupxV07eVa = new sTextBox { Name = "PupxV07eVa", ReadOnly = true, TabStop = false, Dock = DockStyle.Fill };
+            txtPaid = new sTextBox { Name = "PupxV07eVa", ReadOnly = true, TabStop = false, Dock = DockStyle.Fill };
             WNIxuBIb6n = new sTextBox { Name = "WNIxuBIb6n", Dock = DockStyle.Fill };
             M7vFl06IL5 = new sTextBox { Name = "M7vFl06IL5", ReadOnly = true, TabStop = false, Dock = DockStyle.Fill };
             YYeFLkALjo = new Label { Name = "YYeFLkALjo", AutoSize = true, Dock = DockStyle.Fill };
             VkUFjbBKWF = new sTextBox { Name = "VkUFjbBKWF", ReadOnly = true, TabStop = false, Dock = DockStyle.Fill };
-            loDFtZ4fwM = new sTextBox { Name = "loDFtZ4fwM", ReadOnly = true, TabStop = false, Dock = DockStyle.Fill };
-            H73xGe4fv3 = new Label { Name = "H73xGe4fv3", AutoSize = true, Dock = DockStyle.Fill };
+            txtBalance = new sTextBox { Name = "loDFtZ4fwM", ReadOnly = true, TabStop = false, Dock = DockStyle.Fill };
+            lblBalanceStatus = new Label { Name = "H73xGe4fv3", AutoSize = true, Dock = DockStyle.Fill };
             WNIxuBIb6n.Leave += new EventHandler(OnValueChanged1);
             tlpTotals.SuspendLayout();
-            tlpTotals.Controls.Add(PupxV07eVa, 0, 4);
+            tlpTotals.Controls.Add(txtPaid, 0, 4);
             tlpTotals.Controls.Add(WNIxuBIb6n, 1, 4);
             tlpTotals.Controls.Add(M7vFl06IL5, 2, 4);
             tlpTotals.Controls.Add(YYeFLkALjo, 3, 4);
             tlpTotals.Controls.Add(VkUFjbBKWF, 4, 4);
-            tlpTotals.Controls.Add(loDFtZ4fwM, 5, 4);
-            tlpTotals.Controls.Add(H73xGe4fv3, 6, 4);
+            tlpTotals.Controls.Add(txtBalance, 5, 4);
+            tlpTotals.Controls.Add(lblBalanceStatus, 6, 4);
             tlpTotals.ResumeLayout(false);
         }
 
@@ -112,10 +112,10 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         /// <summary>The saved return being shown: assigning one loads its header, lines and payments for edit.</summary>
         public Bargeh MyObject
         {
-            get { return tBwFNivF25; }
+            get { return _savedReturn; }
             set
             {
-                tBwFNivF25 = value;
+                _savedReturn = value;
                 if (value == null)
                     return;
                 ucDocumentCode.txtCode.Text = value.Code.ToString();
@@ -125,46 +125,46 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                     ucCustomer.SetTafsili(value.Taf_ID_Moshtari.Value);
                 txtDiscount.Text = Types.ToString(value.MablaghTakhfif.GetValueOrDefault(), true);
                 txtAddition.Text = Types.ToString(value.MablaghEzafeh.GetValueOrDefault(), true);
-                IYSFdPCXhv = (value.BargehDetails ?? new List<BargehDetail>()).Select(c => Clones.Clone(c)).ToList();
-                BTrFgXj6RI = (value.DaryaftPardakhts ?? new List<DaryaftPardakht>()).Select(c => Clones.Clone(c)).ToList();
-                ucPayment.UpdateData(BTrFgXj6RI);
-                RNjFHo1oss = true;
+                _returnLines = (value.BargehDetails ?? new List<BargehDetail>()).Select(c => Clones.Clone(c)).ToList();
+                _payments = (value.DaryaftPardakhts ?? new List<DaryaftPardakht>()).Select(c => Clones.Clone(c)).ToList();
+                ucPayment.UpdateData(_payments);
+                _isSaved = true;
                 ForEdit = true;
                 ucCustomer.Enabled = false;
-                VxcowE41fo();
+                FillGrid();
                 CalculateTotals();
             }
         }
 
-        /// <summary>Shows IYSFdPCXhv in the grid, one row per line in the list's order.</summary>
-        void VxcowE41fo()
+        /// <summary>Shows _returnLines in the grid, one row per line in the list's order.</summary>
+        void FillGrid()
         {
             int radif = 1;
-            NH6FaKQRJf = IYSFdPCXhv.Select(c => new FactorBargashtAzForooshDetailView(c, radif++)).ToList();
-            gridItems.DataSource = NH6FaKQRJf;
+            _returnRows = _returnLines.Select(c => new FactorBargashtAzForooshDetailView(c, radif++)).ToList();
+            gridItems.DataSource = _returnRows;
         }
 
         /// <summary>
-        /// Saves the return: the header from the form, the lines in IYSFdPCXhv and the payments in BTrFgXj6RI through
+        /// Saves the return: the header from the form, the lines in _returnLines and the payments in _payments through
         /// FactorBargashtAzForooshBll (Add the first time, Update after), in the caller's context and transaction.
         /// </summary>
-        bool cZ6oJBDg0m(HesabdariDBDataContext db)
+        bool SaveReturn(HesabdariDBDataContext db)
         {
             if (ucCustomer.MyTafsili == null)
             {
                 OkErrorMessage.ShowMessage("لطفا ابتدا مشتری را انتخاب نمائید");
                 return false;
             }
-            if (!IYSFdPCXhv.Any())
+            if (!_returnLines.Any())
             {
                 OkErrorMessage.ShowMessage("وارد کردن حداقل یک ردیف الزامی می باشد.");
                 return false;
             }
 
-            var entity = tBwFNivF25 != null ? Clones.Clone(tBwFNivF25) : new Bargeh();
+            var entity = _savedReturn != null ? Clones.Clone(_savedReturn) : new Bargeh();
             entity.BargehDetails = null;
             entity.DaryaftPardakhts = null;
-            entity.Code = ucDocumentCode.chkAutoCode.Checked && !RNjFHo1oss ? 0 : ucDocumentCode.txtCode.IntegerValue;
+            entity.Code = ucDocumentCode.chkAutoCode.Checked && !_isSaved ? 0 : ucDocumentCode.txtCode.IntegerValue;
             entity.Tarikh = ucDate.dtTarikh.GetIntegerDate();
             entity.Saat = ucDate.txtSaat.GetIntTime();
             entity.Taf_ID_Moshtari = ucCustomer.MyTafsili.ID;
@@ -179,16 +179,16 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             entity.MablaghEzafeh = txtAddition.DecimalValue;
 
             var bll = new FactorBargashtAzForooshBll(CurrentUser);
-            var payments = BTrFgXj6RI ?? new List<DaryaftPardakht>();
-            bool saved = RNjFHo1oss && entity.ID > 0
-                ? bll.Update(entity, IYSFdPCXhv, payments, db)
-                : bll.Add(entity, IYSFdPCXhv, payments, db);
+            var payments = _payments ?? new List<DaryaftPardakht>();
+            bool saved = _isSaved && entity.ID > 0
+                ? bll.Update(entity, _returnLines, payments, db)
+                : bll.Add(entity, _returnLines, payments, db);
             if (!saved)
                 return false;
 
-            tBwFNivF25 = entity;
+            _savedReturn = entity;
             ucDocumentCode.txtCode.Text = entity.Code.ToString();
-            RNjFHo1oss = true;
+            _isSaved = true;
             Changed = true;
             return true;
         }
@@ -196,7 +196,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         /// <summary>Prints (or previews) the saved return on the default return-invoice template.</summary>
         void Print(bool preview)
         {
-            ALSARIA.Trade.Base.ReturnSlipPrint.Print(CurrentUser, ReportType.FactorForooshReturn, tBwFNivF25, ucCustomer.MyTafsili?.Title, NH6FaKQRJf, "برگشت از فروش", preview);
+            ALSARIA.Trade.Base.ReturnSlipPrint.Print(CurrentUser, ReportType.FactorForooshReturn, _savedReturn, ucCustomer.MyTafsili?.Title, _returnRows, "برگشت از فروش", preview);
         }
 
         /// <summary>A goods line typed in by hand (frmKalaItemAddBargashAzForoosh).</summary>
@@ -208,8 +208,8 @@ namespace ALSARIA.Sale.BargashtAzForoosh
             };
             if (frm.ShowDialog() == DialogResult.OK && frm.MyObject != null)
             {
-                IYSFdPCXhv.Add(frm.MyObject);
-                VxcowE41fo();
+                _returnLines.Add(frm.MyObject);
+                FillGrid();
                 CalculateTotals();
             }
         }
@@ -234,19 +234,19 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                     OkErrorMessage.ShowMessage(FarsiMessages.NoRecordFound);
                     return;
                 }
-                var picked = IYSFdPCXhv.Select(c => c.BD_ID).ToList();
+                var picked = _returnLines.Select(c => c.BD_ID).ToList();
                 var lines = new FactorBargashtAzForooshBll(CurrentUser).GetDetails(sale.BargehDetails.Select(c => c.ID).ToList(), db);
                 foreach (var item in lines.Where(c => !picked.Contains(c.ID)))
                 {
                     item.BD_ID = item.ID;
                     item.ID = 0;
                     item.BargehDetailProperties = item.BargehDetailProperties?.Select(p => Clones.Clone(p)).ToList() ?? new List<BargehDetailProperty>();
-                    IYSFdPCXhv.Add(Clones.Clone(item));
+                    _returnLines.Add(Clones.Clone(item));
                 }
             }
             if (ucCustomer.MyTafsili == null)
                 ucCustomer.SetTafsili(customer.ID);
-            VxcowE41fo();
+            FillGrid();
             CalculateTotals();
         }
 
@@ -258,7 +258,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                 var transaction = db.Database.BeginTransaction();
                 try
                 {
-                    if (!cZ6oJBDg0m(db))
+                    if (!SaveReturn(db))
                     {
                         transaction.Rollback();
                         return;
@@ -273,18 +273,18 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                 }
             }
             OkInfoMessage.ShowMessage();
-            DataManager.RaiseDataEvent(DataManagerType.Bargeh, ForEdit ? DataManagerDetailType.Edit : DataManagerDetailType.New, tBwFNivF25.ID);
+            DataManager.RaiseDataEvent(DataManagerType.Bargeh, ForEdit ? DataManagerDetailType.Edit : DataManagerDetailType.New, _savedReturn.ID);
 
-            tBwFNivF25 = null;
-            RNjFHo1oss = false;
+            _savedReturn = null;
+            _isSaved = false;
             ForEdit = false;
-            IYSFdPCXhv = new List<BargehDetail>();
-            BTrFgXj6RI = new List<DaryaftPardakht>();
-            ucPayment.UpdateData(BTrFgXj6RI);
+            _returnLines = new List<BargehDetail>();
+            _payments = new List<DaryaftPardakht>();
+            ucPayment.UpdateData(_payments);
             ucCustomer.Enabled = true;
             txtDescription.Text = string.Empty;
             ucDocumentCode.txtCode.Text = string.Empty;
-            VxcowE41fo();
+            FillGrid();
             CalculateTotals();
         }
 
@@ -307,7 +307,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
         /// <summary>Deletes the return shown (after a Yes) and closes.</summary>
         void ucDocumentCode_btnDeleteClicked(object sender, EventArgs e)
         {
-            if (tBwFNivF25 == null || tBwFNivF25.ID <= 0)
+            if (_savedReturn == null || _savedReturn.ID <= 0)
                 return;
             if (YesNoMessage.ShowMessage("آیا از حذف برگشت از فروش اطمینان دارید؟", "حذف") != DialogResult.Yes)
                 return;
@@ -316,7 +316,7 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                 var transaction = db.Database.BeginTransaction();
                 try
                 {
-                    new FactorBargashtAzForooshBll(CurrentUser).Delete(tBwFNivF25.ID, db);
+                    new FactorBargashtAzForooshBll(CurrentUser).Delete(_savedReturn.ID, db);
                     transaction.Commit();
                 }
                 catch (Exception ex)
@@ -326,8 +326,8 @@ namespace ALSARIA.Sale.BargashtAzForoosh
                     return;
                 }
             }
-            DataManager.RaiseDataEvent(DataManagerType.Bargeh, DataManagerDetailType.Delete, tBwFNivF25.ID);
-            IYSFdPCXhv = new List<BargehDetail>();
+            DataManager.RaiseDataEvent(DataManagerType.Bargeh, DataManagerDetailType.Delete, _savedReturn.ID);
+            _returnLines = new List<BargehDetail>();
             DialogResult = DialogResult.OK;
             Close();
         }
