@@ -58,7 +58,7 @@ namespace ALSARIA.Trade.Base
                         MNn5jcTQoO.Clear(); //TedadVahedMotevaset
                         pr05iMCRMc.Clear(); //TedadVahedBozorg
                         mur5JE3NTG.Clear(); //Sharh
-                        LN051k7B20.txt.Clear();
+                        ucTedad.txt.Clear();
                         UZd5o1mwcv.Clear(); //Vahed Bozorg
                         CNG50YWvY5.Clear();  //Vahed Motevaset
                         i1nq57mxw4.Text = string.Empty; //Vahed Kochak
@@ -136,7 +136,7 @@ namespace ALSARIA.Trade.Base
                         // The small-unit box gets whatever the large and medium counts do not
                         // cover. Example: Tedad 100, Meghdar1 1, Meghdar2 2 gives TedadKol 50; two
                         // medium units of 12 plus one large of 1 × 12 make 36, leaving 14.
-                        LN051k7B20.txt.Text = (TedadKol - TedadEnteha).ToString(true, 4);
+                        ucTedad.txt.Text = (TedadKol - TedadEnteha).ToString(true, 4);
                         var tafsiliBLL = new HesabhayeTafsiliBll(UserStatic.CurrentUser);
                         // Visitor controls are filled only when a visitor is set; otherwise they
                         // are cleared here.
@@ -264,7 +264,7 @@ namespace ALSARIA.Trade.Base
             // Quantity must be non-zero only when the document type asks for it.
             if (bvI5PojYge.DoubleValue == 0 && u5EQohDjCD.CheckQuantity)
             {
-                LN051k7B20.Focus();
+                ucTedad.Focus();
                 ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage("لطفا مقدار بیشتر از صفر وارد کنید.");
                 return false;
             }
@@ -312,7 +312,7 @@ namespace ALSARIA.Trade.Base
                 {
                     ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage("تعداد سرئال های مشخص شده با تعداد کالا همخوانی ندارد.");
                     vOXqUQ1JEl.SelectedTab = WvPq2L8JGE;
-                    LN051k7B20.Focus();
+                    ucTedad.Focus();
                     return false;
                 }
                 // Grouping by Serial finds repeats; equal serials in different entries fail the

@@ -31,11 +31,11 @@ namespace ALSARIA.Trade.Base
         private List<BargehDetailProperty> _BargehDetailProperties => kalaItemAddDetails;
         private NoeBargeh NoeBarge => Noe_baraWorkFlow;
         private int BDH_ID => fanCode;
-        private sTextBox txtTedad => LN051k7B20.txt;
+        private sTextBox txtTedad => ucTedad.txt;
         private BargehDetail _BargehDetail { get => currentBargehDetail; set => currentBargehDetail = value; }
 
         // Controls only .3/.7 name.
-        private ucTextBox LN051k7B20;
+        private ucTextBox ucTedad;
         private ucTextBoxDropDownProperty ucTextBoxDropDown1;
         private ucTafsiliComboProperty UC_TafsiliCombo_Takhfif;
         private sTextBox txtMeghdar1, txtMeghdar2, txtTedadVahedMotevaset, txtAverageUnitValue, txtTedadVahedBozorg, txtLargeUnitValue;
@@ -54,7 +54,7 @@ namespace ALSARIA.Trade.Base
             txtNoeVazn = new ucAnbar_DropDownList { Name = "txtNoeVazn" };
             ucKala1 = new ucKalaProperty { Name = "ucKala1" };
             txtSearchKala = new ucTextBoxDropDownProperty { Name = "txtSearchKala" };
-            LN051k7B20 = new ucTextBox { Name = "txtTedad" };
+            ucTedad = new ucTextBox { Name = "txtTedad" };
             ucTextBoxDropDown1 = new ucTextBoxDropDownProperty { Name = "txtMablagh" };
             txtNumber = new ucTextBox { Name = "txtNumber" };
             btnKeyboard = new sButton { Name = "btnKeyboard" };
@@ -86,7 +86,7 @@ namespace ALSARIA.Trade.Base
             txtShenase = New("txtShenase"); txtKarmozd = New("txtKarmozd");
 
             // Rows 0-1 goods and amounts, 2-4 discount, VAT, visitor, 5 the tabs (serials, car, tax).
-            System.Windows.Forms.Control[] cells = { txtNoeVazn, ucKala1, txtSearchKala, LN051k7B20, ucTextBoxDropDown1, txtMeghdar1, txtMeghdar2, ucScalesProperty1,
+            System.Windows.Forms.Control[] cells = { txtNoeVazn, ucKala1, txtSearchKala, ucTedad, ucTextBoxDropDown1, txtMeghdar1, txtMeghdar2, ucScalesProperty1,
                 UC_TafsiliCombo_Takhfif, txtDarsadTakhfif, txtMablaghTakhfif, ucMoin1,
                 ucTafsili_Items1, txtDarsadArzeshAfzoodeh, txtMablaghArzeshAfzoodeh, ucBooth1,
                 ucTafsiliProperty2, ucTafsiliProperty3, txtDarsadVisitor, txtMablagheVisitor };
@@ -189,7 +189,7 @@ namespace ALSARIA.Trade.Base
             }
             if (txtTedad.DoubleValue <= 0 && _Config.CheckQuantity)
             {
-                LN051k7B20.Focus();
+                ucTedad.Focus();
                 OkErrorMessage.ShowMessage("لطفا مقدار بیشتر از صفر وارد کنید.");
                 return false;
             }

@@ -16,7 +16,7 @@ namespace ALSARIA.Trade.Base
                 // The field keeps its previous text when no quantity was chosen.
                 return;
             }
-            LN051k7B20.txt.Text = Qty.ToString("N3");
+            ucTedad.txt.Text = Qty.ToString("N3");
         }
     }
 }
