@@ -11,7 +11,7 @@ using ALSARIA.Treasury_BLL;
 using ALSARIA.Treasury_BLL.Models;
 using ALSARIA.UserControls;
 using Xunit;
-using static ALSARIA.Tests.Issue33TreasuryTests;
+using static ALSARIA.Tests.ChequeAndVoucherTests;
 
 namespace ALSARIA.Tests
 {

@@ -460,7 +460,7 @@ namespace ALSARIA.Tests
             {
                 frm.Show();
                 // its Load's AGI listener serves until the window is closed: closed once it listens (or could not), so the close ends it
-                Assert.True(MenuRow.Until(() => Issue34StoreTests.AgiListens() || MenuRow.Settled(frm)));
+                Assert.True(MenuRow.Until(() => StoreTests.AgiListens() || MenuRow.Settled(frm)));
                 ((ComboBox)frm.Controls.Find("cboCamapign", true)[0]).SelectedValue = campaignId;
                 ((ucToolbarProperty)frm.Controls.Find("tbMain", true)[0]).Button("btnStartCalling").PerformClick();
                 frm.Close();

@@ -316,7 +316,7 @@ namespace ALSARIA.Tests
                 Assert.True(new ProductFormulCombineBll(user).Add(header,
                     new List<ProductFormulCombine> { new ProductFormulCombine { PF_ID = formulas.GetByCode(7661, db).ID, Title = "مرحله 1" } }, db));
             }
-            var timer = Issue34StoreTests.Answer(new List<string>());
+            var timer = StoreTests.Answer(new List<string>());
             try
             {
                 using (var frm = new ALSARIA.IndustrialAccounting.FormulTolidCombined.frmProductFormulCombinedAdd(true))

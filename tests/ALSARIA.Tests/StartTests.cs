@@ -196,7 +196,7 @@ namespace ALSARIA.Tests
         {
             ALSARIA.Static.UserStatic.CurrentUser = Admin();
             var shown = new List<string>();
-            using (Issue33TreasuryTests.OnDialog<Form>(shown, f => { })) // closes the message boxes, noting them
+            using (ChequeAndVoucherTests.OnDialog<Form>(shown, f => { })) // closes the message boxes, noting them
             {
                 using (var form = new ALSARIA.Common.Persons.frmPersonsAdd(false))
                 {

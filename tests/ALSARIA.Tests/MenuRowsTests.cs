@@ -10,7 +10,7 @@ using Xunit;
 namespace ALSARIA.Tests
 {
     [Collection("database")]
-    public class Issue31MenuRowsTests
+    public class MenuRowsTests
     {
         private static CurrentUserView Admin() => ALSARIA.Static.UserStatic.CurrentUser = new CurrentUserView
         {

@@ -15,7 +15,7 @@ namespace ALSARIA.Tests
     /// <summary>Issue 32 (items 2, 4, 5): the admin's buttons, a typed detail-account code and a guarantee, each through its
     /// screen opened from its menu row.</summary>
     [Collection("database")]
-    public class Issue32ScreensTests
+    public class ScreensTests
     {
         private static CurrentUserView Admin()
         {

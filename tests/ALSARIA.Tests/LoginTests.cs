@@ -14,7 +14,7 @@ namespace ALSARIA.Tests
 {
     /// <summary>Issue 31, items 1-2: the login form signs the seeded admin in; the screens whose resource sets were missing open.</summary>
     [Collection("database")]
-    public class Issue31LoginTests
+    public class LoginTests
     {
         /// <summary>Closes every message box (the program's and the framework's), noting its kind.</summary>
         private static Timer Answer(List<string> shown)

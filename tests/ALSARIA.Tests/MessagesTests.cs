@@ -15,7 +15,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace ALSARIA.Tests
 {
     [Collection("database")]
-    public class Issue32MessagesTests
+    public class MessagesTests
     {
         private static CurrentUserView Admin()
         {

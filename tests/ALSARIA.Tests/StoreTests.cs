@@ -16,7 +16,7 @@ namespace ALSARIA.Tests
 {
     /// <summary>Issue 34: stock-taking slips, group SMS, campaign times, the post list and the report designer's file, each from its menu row; ids start with 9934.</summary>
     [Collection("database")]
-    public class Issue34StoreTests
+    public class StoreTests
     {
         internal static CurrentUserView Admin()
         {

@@ -10,12 +10,12 @@ using ALSARIA.Enums;
 using ALSARIA.ReportGenerator;
 using ALSARIA.UserControls;
 using Xunit;
-using static ALSARIA.Tests.Issue33TreasuryTests;
+using static ALSARIA.Tests.ChequeAndVoucherTests;
 
 namespace ALSARIA.Tests
 {
     [Collection("database")]
-    public class Issue40SeedTests
+    public class SeedListsTests
     {
         /// <summary>The report list shows the nine categories it names, and a report added under one through its Add is stored and listed there.</summary>
         [Fact]

@@ -7,14 +7,14 @@ using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.UserControls;
 using Xunit;
-using static ALSARIA.Tests.Issue34StoreTests;
+using static ALSARIA.Tests.StoreTests;
 using Timer = System.Windows.Forms.Timer;
 
 namespace ALSARIA.Tests
 {
     /// <summary>Issue 39: the resource classes written for the build give their texts (from FarsiMessages); ids start with 99395.</summary>
     [Collection("database")]
-    public class Issue39ResourceClassesTests
+    public class ResourceClassesTests
     {
         /// <summary>The group SMS form refuses a send without a service, then one without a receiver, each with its text.</summary>
         [Fact]

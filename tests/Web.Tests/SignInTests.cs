@@ -7,10 +7,10 @@ using Xunit;
 namespace ALSARIA.Web.Tests
 {
     [Collection("web")]
-    public class Issue35SignInTests
+    public class SignInTests
     {
         private readonly WebFixture _web;
-        public Issue35SignInTests(WebFixture web) { _web = web; }
+        public SignInTests(WebFixture web) { _web = web; }
 
         private static FormUrlEncodedContent Form(string user, string pass) =>
             new FormUrlEncodedContent(new Dictionary<string, string> { ["Username"] = user, ["Pass"] = pass });

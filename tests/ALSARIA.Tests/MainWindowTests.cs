@@ -15,7 +15,7 @@ namespace ALSARIA.Tests
 {
     /// <summary>Issue 38: after the login form the main window stays open; the shrink screen shows the log size.</summary>
     [Collection("database")]
-    public class Issue38MainWindowTests
+    public class MainWindowTests
     {
         [Fact]
         public void TheClassicMainWindowStaysOpenAfterTheLoginUntilItIsClosed()

@@ -22,7 +22,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace ALSARIA.Tests
 {
     [Collection("database")]
-    public class Issue33TreasuryTests
+    public class ChequeAndVoucherTests
     {
         internal static CurrentUserView Admin()
         {

@@ -15,7 +15,7 @@ namespace ALSARIA.Tests
 {
     /// <summary>Issue 31, item 4: a code typed into a screen's account picker finds the account; ids start with 3141.</summary>
     [Collection("database")]
-    public class Issue31PickerListsTests
+    public class PickerListsTests
     {
         private static void Admin() => ALSARIA.Static.UserStatic.CurrentUser = new CurrentUserView
         {

@@ -8,7 +8,7 @@ using ALSARIA.Enums;
 using ALSARIA.Trade.Guarantee.OperationFolder;
 using ALSARIA.UserControls;
 using Xunit;
-using static ALSARIA.Tests.Issue34StoreTests;
+using static ALSARIA.Tests.StoreTests;
 using Timer = System.Windows.Forms.Timer;
 
 namespace ALSARIA.Tests
@@ -16,7 +16,7 @@ namespace ALSARIA.Tests
     /// <summary>Issue 40 (item 2): a cheque guarantee keeps the bank and branch its BLL requires; ids start with 994. (Item 1, the
     /// payment gateway, is tested by tests/Web.Tests through the desktop's PaymentGatewayBll.)</summary>
     [Collection("database")]
-    public class Issue40ValuesTests
+    public class GuaranteeValuesTests
     {
         private static CurrentUserView Admin()
         {

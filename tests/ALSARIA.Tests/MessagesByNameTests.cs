@@ -16,14 +16,14 @@ using ALSARIA.Finance.GeneralAccounting;
 using ALSARIA.Treasury.ChequePardakhti;
 using ALSARIA.UserControls;
 using Xunit;
-using static ALSARIA.Tests.Issue33TreasuryTests;
+using static ALSARIA.Tests.ChequeAndVoucherTests;
 
 namespace ALSARIA.Tests
 {
     [Collection("database")]
-    public class Issue39MessagesTests
+    public class MessagesByNameTests
     {
-        private static CurrentUserView Admin39()
+        private static CurrentUserView AdminWithGuarantee()
         {
             var user = Admin();
             user.ClientCount = 1000;
@@ -80,7 +80,7 @@ namespace ALSARIA.Tests
         [Fact]
         public void AGuaranteeWhoseDateReadsNoneIsRefusedWithItsText()
         {
-            var user = Admin39();
+            var user = AdminWithGuarantee();
             var contract = new Contract { Code = 993901, Title = "قرارداد 993901", Taf_ID = 1, Dom_ID_Status = 1003 };
             using (var db = Global.GetDB())
                 Assert.True(new ALSARIA.Trade.Contractor_BLL.ContractBll(user).Add(contract, db));
@@ -106,7 +106,7 @@ namespace ALSARIA.Tests
         [Fact]
         public void APaidChequeWithNoNumberIsRefusedWithItsTextInThePaymentsList()
         {
-            Admin39();
+            AdminWithGuarantee();
             using (var db = Global.GetDB())
             {
                 db.Tafsilis.Add(new Tafsili { ID = 993902, Code = 993902, Title = "بانک 993902", Pro_ID_VahedMali = 1, Dom_ID_Noe = (short)NoeHesab.Tafsil_Bank });
@@ -140,7 +140,7 @@ namespace ALSARIA.Tests
         [Fact]
         public void AVoucherWhoseDebitsAndCreditsDifferIsRefusedWithItsText()
         {
-            Admin39();
+            AdminWithGuarantee();
             using (var db = Global.GetDB())
             {
                 db.AccountItems.AddRange(

@@ -15,7 +15,7 @@ namespace ALSARIA.Tests
 {
     /// <summary>Issue 31, items 3-6: each screen opened from its menu row does the job that failed; ids start with 3131.</summary>
     [Collection("database")]
-    public class Issue31LookupsTests : System.IDisposable
+    public class LookupsTests : System.IDisposable
     {
         // The tax list's loading thread sets the process's default thread culture to en-US: it is put back after each test.
         private readonly System.Globalization.CultureInfo defaultCulture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture;
