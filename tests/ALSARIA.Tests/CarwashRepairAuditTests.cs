@@ -15,7 +15,7 @@ using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Club stations, carwash line dialogs, repair workflow and contractor jobs (issues 17, 14, 18) that the other
+    /// <summary>Club stations, carwash line dialogs, repair workflow and contractor jobs that the other
     /// tests leave untested. Ids and codes start with 9919.</summary>
     [Collection("database")]
     public class CarwashRepairAuditTests

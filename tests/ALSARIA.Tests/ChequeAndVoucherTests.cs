@@ -1,4 +1,4 @@
-// Issue 33: received cheques from their list (New, the turnover menu) and the accounting reports over the vouchers entered.
+// Received cheques from their list (New, the turnover menu) and the accounting reports over the vouchers entered.
 using System;
 using System.Collections.Generic;
 using System.Linq;

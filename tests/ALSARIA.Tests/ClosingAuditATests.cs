@@ -10,7 +10,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Closing audit of issues 6-12: the jobs that had no test, each opened from its menu row.</summary>
+    /// <summary>Closing audit: the jobs that had no test, each opened from its menu row.</summary>
     [Collection("database")]
     public class ClosingAuditATests
     {

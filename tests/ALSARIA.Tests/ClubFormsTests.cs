@@ -9,7 +9,7 @@ using Xunit;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Club and carwash screens brought into the build (issues 17/18), on the fixture's database.</summary>
+    /// <summary>Club and carwash screens brought into the build, on the fixture's database.</summary>
     [Collection("database")]
     public class ClubFormsTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Customer club coupons and booth reports (issue 17) through their screens, on the fixture's database.</summary>
+    /// <summary>Customer club coupons and booth reports through their screens, on the fixture's database.</summary>
     [Collection("database")]
     public class ClubReportFormsTests
     {

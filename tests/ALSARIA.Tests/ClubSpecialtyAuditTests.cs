@@ -13,7 +13,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Club, carwash and trade specialties (issues 17/18) through their menu rows: the jobs the other club and
+    /// <summary>Club, carwash and trade specialties through their menu rows: the jobs the other club and
     /// trade tests leave untested. Ids and codes start with 9875.</summary>
     [Collection("database")]
     public class ClubSpecialtyAuditTests

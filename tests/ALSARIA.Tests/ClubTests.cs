@@ -12,7 +12,7 @@ using Xunit;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Club station jobs (issue 17) through their BLLs on the fixture's database.</summary>
+    /// <summary>Club station jobs through their BLLs on the fixture's database.</summary>
     [Collection("database")]
     public class ClubTests
     {

@@ -12,7 +12,7 @@ using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Common data (102) and workflow (081) screens of issues 6 and 20 that had no test, opened from their menu
+    /// <summary>Common data (102) and workflow (081) screens that had no test, opened from their menu
     /// rows; ids and names start with 988.</summary>
     [Collection("database")]
     public class CommonToolsAuditTests

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>The contracts hub (issue 18): frmContractView from its menu row, its add form, items and history.</summary>
+    /// <summary>The contracts hub: frmContractView from its menu row, its add form, items and history.</summary>
     [Collection("database")]
     public class ContractFormsTests
     {

@@ -17,7 +17,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Follow-ups (پرونده, 111): their actions and their workflow (issue 20). Ids and codes start with 9921.</summary>
+    /// <summary>Follow-ups (پرونده, 111): their actions and their workflow. Ids and codes start with 9921.</summary>
     [Collection("database")]
     public class FollowUpTests
     {

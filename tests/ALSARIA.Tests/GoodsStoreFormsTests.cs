@@ -13,7 +13,7 @@ using Xunit;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Goods and store documents (issue 7): each job of the area from its menu row; codes and ids start with 980.</summary>
+    /// <summary>Goods and store documents: each job of the area from its menu row; codes and ids start with 980.</summary>
     [Collection("database")]
     public class GoodsStoreFormsTests
     {

@@ -13,8 +13,8 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Issue 40 (item 2): a cheque guarantee keeps the bank and branch its BLL requires; ids start with 994. (Item 1, the
-    /// payment gateway, is tested by tests/Web.Tests through the desktop's PaymentGatewayBll.)</summary>
+    /// <summary>A cheque guarantee keeps the bank and branch its BLL requires; ids start with 994. (The
+    /// payment gateway is tested by tests/Web.Tests through the desktop's PaymentGatewayBll.)</summary>
     [Collection("database")]
     public class GuaranteeValuesTests
     {

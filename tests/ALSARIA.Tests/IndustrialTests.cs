@@ -10,7 +10,7 @@ using Xunit;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Industrial accounting and repair (issue 14): a production formula, a production order with its costs, a repair reception, through their BLLs as the forms call them.</summary>
+    /// <summary>Industrial accounting and repair: a production formula, a production order with its costs, a repair reception, through their BLLs as the forms call them.</summary>
     [Collection("database")]
     public class IndustrialTests
     {

@@ -12,7 +12,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Issue 31, items 1-2: the login form signs the seeded admin in; the screens whose resource sets were missing open.</summary>
+    /// <summary>The login form signs the seeded admin in; the screens whose resource sets were missing open.</summary>
     [Collection("database")]
     public class LoginTests
     {

@@ -1,4 +1,4 @@
-// Issue 31, items 3-6: hidden-string lookups handed to controls, the pickers' kind lists, the grid's SelectionChanged and the online invoice parameters' view.
+// Hidden-string lookups handed to controls, the pickers' kind lists, the grid's SelectionChanged and the online invoice parameters' view.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -13,7 +13,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Issue 31, items 3-6: each screen opened from its menu row does the job that failed; ids start with 3131.</summary>
+    /// <summary>Each screen opened from its menu row does its job; ids start with 3131.</summary>
     [Collection("database")]
     public class LookupsTests : System.IDisposable
     {

@@ -13,7 +13,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Issue 38: after the login form the main window stays open; the shrink screen shows the log size.</summary>
+    /// <summary>After the login form the main window stays open; the shrink screen shows the log size.</summary>
     [Collection("database")]
     public class MainWindowTests
     {

@@ -1,4 +1,4 @@
-// Issue 31 item 7: the menu rows of dialogs that open only from their caller are hidden; entry screens open from their rows.
+// The menu rows of dialogs that open only from their caller are hidden; entry screens open from their rows.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;

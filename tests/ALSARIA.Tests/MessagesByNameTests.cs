@@ -1,4 +1,4 @@
-// Issue 39: the refusals whose texts the resource classes read from FarsiMessages by name, shown through their screens,
+// The refusals whose texts the resource classes read from FarsiMessages by name, shown through their screens,
 // and a text for every name the built code asks FarsiMessages' resources for.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Issue 32 item 1: the refusals that read FarsiMessages show their texts, each screen opened from its menu row.
+// The refusals that read FarsiMessages show their texts, each screen opened from its menu row.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;

@@ -1,4 +1,4 @@
-// Issue 31, item 4: the account pickers' kind lists that the screens' designers read from their resource sets.
+// The account pickers' kind lists that the screens' designers read from their resource sets.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -13,7 +13,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Issue 31, item 4: a code typed into a screen's account picker finds the account; ids start with 3141.</summary>
+    /// <summary>A code typed into a screen's account picker finds the account; ids start with 3141.</summary>
     [Collection("database")]
     public class PickerListsTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Industrial accounting (issue 14) through its forms: combined production, its list, add form and card.</summary>
+    /// <summary>Industrial accounting through its forms: combined production, its list, add form and card.</summary>
     [Collection("database")]
     public class ProductionFormsTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Purchase screens (issue 9): the purchase invoice opened from its menu row and saved through its own save path.</summary>
+    /// <summary>Purchase screens: the purchase invoice opened from its menu row and saved through its own save path.</summary>
     [Collection("database")]
     public class PurchaseFormTests
     {

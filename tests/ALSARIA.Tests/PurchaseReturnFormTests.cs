@@ -15,7 +15,7 @@ using Xunit;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>The purchase return form (برگشت از خرید, issue 9) on the fixture's database (fiscal year 1405 of the seed).</summary>
+    /// <summary>The purchase return form (برگشت از خرید) on the fixture's database (fiscal year 1405 of the seed).</summary>
     [Collection("database")]
     public class PurchaseReturnFormTests
     {

@@ -13,7 +13,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Jobs of issues 20 and 17 the closing audit left untested: the club station's goods-line dialog. Ids and
+    /// <summary>Jobs the closing audit left untested: the club station's goods-line dialog. Ids and
     /// codes start with 9929.</summary>
     [Collection("database")]
     public class RemainingJobsTests

@@ -12,7 +12,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Issue 39: the resource classes written for the build give their texts (from FarsiMessages); ids start with 99395.</summary>
+    /// <summary>The resource classes written for the build give their texts (from FarsiMessages); ids start with 99395.</summary>
     [Collection("database")]
     public class ResourceClassesTests
     {

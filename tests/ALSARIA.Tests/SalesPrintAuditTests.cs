@@ -14,7 +14,7 @@ using Xunit;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Sale jobs of issue 9 that had no test: a coupon on a sale, the reminder of a saved invoice, the invoice and return prints.</summary>
+    /// <summary>Sale jobs that had no test: a coupon on a sale, the reminder of a saved invoice, the invoice and return prints.</summary>
     [Collection("database")]
     public class SalesPrintAuditTests
     {

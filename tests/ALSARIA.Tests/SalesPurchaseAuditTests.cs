@@ -13,7 +13,7 @@ using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Sales and purchase jobs (issue 9) that had no test: opened from their menu rows or their callers, on the fixture's database.</summary>
+    /// <summary>Sales and purchase jobs that had no test: opened from their menu rows or their callers, on the fixture's database.</summary>
     [Collection("database")]
     public class SalesPurchaseAuditTests
     {

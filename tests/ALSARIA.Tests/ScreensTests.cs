@@ -12,7 +12,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Issue 32 (items 2, 4, 5): the admin's buttons, a typed detail-account code and a guarantee, each through its
+    /// <summary>The admin's buttons, a typed detail-account code and a guarantee, each through its
     /// screen opened from its menu row.</summary>
     [Collection("database")]
     public class ScreensTests

@@ -1,4 +1,4 @@
-// Issue 40, items 3 and 4: the seed's report categories (Domain list ReportGroup) and the payments list's operations (AmaliateSystem), each through its screen.
+// The seed's report categories (Domain list ReportGroup) and the payments list's operations (AmaliateSystem), each through its screen.
 using System;
 using System.Collections.Generic;
 using System.Linq;

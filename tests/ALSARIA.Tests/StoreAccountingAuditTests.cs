@@ -10,7 +10,7 @@ using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Store accounting audit (issue 8): the store account's detail screen, the referential kardex and the stock-row check of the commercial store.</summary>
+    /// <summary>Store accounting audit: the store account's detail screen, the referential kardex and the stock-row check of the commercial store.</summary>
     [Collection("database")]
     public class StoreAccountingAuditTests
     {

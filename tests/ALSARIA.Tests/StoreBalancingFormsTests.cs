@@ -12,7 +12,7 @@ using Xunit;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Goods balancing (تعدیل کالا, issue 8): its line dialog (129) and its BLLs (119). Its lists stay out of the
+    /// <summary>Goods balancing (تعدیل کالا): its line dialog (129) and its BLLs (119). Its lists stay out of the
     /// build (their DAL reads columns of another version), so the slip is saved through the BLL call their add form makes.</summary>
     [Collection("database")]
     public class StoreBalancingFormsTests

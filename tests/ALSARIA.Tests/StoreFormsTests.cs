@@ -12,7 +12,7 @@ using Xunit;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Store screens (issue 8): trusted-goods purchase, goods balances carried into the next year.</summary>
+    /// <summary>Store screens: trusted-goods purchase, goods balances carried into the next year.</summary>
     [Collection("database")]
     public class StoreFormsTests
     {

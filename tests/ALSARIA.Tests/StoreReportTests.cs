@@ -12,7 +12,7 @@ using Xunit;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Store reports (issue 8): the goods kardex over store receipts and drafts.</summary>
+    /// <summary>Store reports: the goods kardex over store receipts and drafts.</summary>
     [Collection("database")]
     public class StoreReportTests
     {
@@ -299,7 +299,7 @@ namespace ALSARIA.Tests
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Store accounting (issue 8): store accounting documents (رسید و حواله انبار) and their screen.</summary>
+    /// <summary>Store accounting: store accounting documents (رسید و حواله انبار) and their screen.</summary>
     [Collection("database")]
     public class StoreAccountTests
     {

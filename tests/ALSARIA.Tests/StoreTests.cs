@@ -14,7 +14,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Issue 34: stock-taking slips, group SMS, campaign times, the post list and the report designer's file, each from its menu row; ids start with 9934.</summary>
+    /// <summary>Stock-taking slips, group SMS, campaign times, the post list and the report designer's file, each from its menu row; ids start with 9934.</summary>
     [Collection("database")]
     public class StoreTests
     {

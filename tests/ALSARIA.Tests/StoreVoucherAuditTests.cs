@@ -22,7 +22,7 @@ using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Audit of store accounting and goods/store documents (issues 7, 8): store vouchers, unconfirmed movements, serial edit, report filter groups, addition lines, stock-taking periods, the draft list.</summary>
+    /// <summary>Audit of store accounting and goods/store documents: store vouchers, unconfirmed movements, serial edit, report filter groups, addition lines, stock-taking periods, the draft list.</summary>
     [Collection("database")]
     public class StoreVoucherAuditTests
     {

@@ -14,7 +14,7 @@ using static ALSARIA.Tests.MenuRow;
 namespace ALSARIA.Tests
 {
     /// <summary>
-    /// Untested jobs of issues 20 and 6: the Markdown tool and its SFTP browser, the map, cars, reminders and the
+    /// Untested jobs: the Markdown tool and its SFTP browser, the map, cars, reminders and the
     /// sign-in/out log; ids and names start with 9918.
     /// </summary>
     [Collection("database")]

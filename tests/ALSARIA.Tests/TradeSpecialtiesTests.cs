@@ -12,7 +12,7 @@ using Xunit;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Trade specialties (issue 18): real estate listings and contractor base data through their BLLs on the fixture's database.</summary>
+    /// <summary>Trade specialties: real estate listings and contractor base data through their BLLs on the fixture's database.</summary>
     [Collection("database")]
     public class TradeSpecialtiesTests
     {

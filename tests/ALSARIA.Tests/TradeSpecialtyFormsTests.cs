@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Trade specialties (issues 17/18) through their forms: real estate listings, contract coefficients.</summary>
+    /// <summary>Trade specialties through their forms: real estate listings, contract coefficients.</summary>
     [Collection("database")]
     public class TradeSpecialtyFormsTests
     {

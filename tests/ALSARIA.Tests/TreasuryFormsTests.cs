@@ -14,7 +14,7 @@ using Xunit;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Treasury list screens (issue 11) opened from their menu rows, on the fixture's database.</summary>
+    /// <summary>Treasury list screens opened from their menu rows, on the fixture's database.</summary>
     [Collection("database")]
     public class TreasuryFormsTests
     {

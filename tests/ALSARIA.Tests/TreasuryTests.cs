@@ -16,7 +16,7 @@ using Xunit;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Treasury and payments jobs (issue 11) through their BLLs as the forms call them, on the fixture's database.</summary>
+    /// <summary>Treasury and payments jobs through their BLLs as the forms call them, on the fixture's database.</summary>
     [Collection("database")]
     public class TreasuryTests
     {

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Trusted-goods sale (issue 8): frmTrustedGoodsSaleAdd with its line dialog, and its list.</summary>
+    /// <summary>Trusted-goods sale: frmTrustedGoodsSaleAdd with its line dialog, and its list.</summary>
     [Collection("database")]
     public class TrustedGoodsSaleTests
     {

@@ -19,7 +19,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>The view-voucher and delete-voucher buttons of the document lists (issues 7, 8, 9, 13, 18): each hands
+    /// <summary>The view-voucher and delete-voucher buttons of the document lists: each hands
     /// the voucher screen (frmVoucherAdd) the document's voucher; ids and codes start with 9928.</summary>
     [Collection("database")]
     public class VoucherButtonsTests

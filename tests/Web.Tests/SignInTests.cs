@@ -1,4 +1,4 @@
-// Issue 35: the Core API's sign-in (POST /login) and the pages behind it.
+// The Core API's sign-in (POST /login) and the pages behind it.
 extern alias api;
 using System.Net;
 using Microsoft.AspNetCore.Mvc.Testing;
