@@ -10,9 +10,9 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Closing audit: the jobs that had no test, each opened from its menu row.</summary>
+    /// <summary>The jobs that had no test, each opened from its menu row.</summary>
     [Collection("database")]
-    public class ClosingAuditATests
+    public class BaseJobsTests
     {
         private static CurrentUserView Admin() => new CurrentUserView
         {

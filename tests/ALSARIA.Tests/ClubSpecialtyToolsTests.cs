@@ -14,9 +14,9 @@ using static ALSARIA.Tests.MenuRow;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Closing audit of the club, trade-specialty and tools jobs that had no test: each screen opened from its menu row.</summary>
+    /// <summary>The club, trade-specialty and tools jobs that had no test: each screen opened from its menu row.</summary>
     [Collection("database")]
-    public class ClosingAuditBTests
+    public class ClubSpecialtyToolsTests
     {
         private static CurrentUserView Admin()
         {

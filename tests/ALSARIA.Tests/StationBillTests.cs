@@ -13,10 +13,10 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace ALSARIA.Tests
 {
-    /// <summary>Jobs the closing audit left untested: the club station's goods-line dialog. Ids and
+    /// <summary>The club station's goods-line dialog. Ids and
     /// codes start with 9929.</summary>
     [Collection("database")]
-    public class RemainingJobsTests
+    public class StationBillTests
     {
         private static CurrentUserView Admin()
         {
