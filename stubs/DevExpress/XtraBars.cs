@@ -50,8 +50,7 @@ namespace DevExpress.XtraBars
 
         public BarButtonItem CreateButton(string caption)
         {
-            var item = new BarButtonItem(manager, caption);
-            return item;
+            return new BarButtonItem(manager, caption);
         }
 
         protected override void InsertItem(int index, BarItem item)
