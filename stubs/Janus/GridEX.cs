@@ -859,7 +859,7 @@ namespace Janus.Windows.GridEX
                 sum += d;
                 n++;
             }
-            if (function == AggregateFunction.Average) return n == 0 ? (object)null : sum / n;
+            if (function == AggregateFunction.Average) return n == 0 ? null : sum / n;
             return sum;
         }
 

@@ -32,7 +32,7 @@ namespace SqlServerStandIn
             cn.Open();
             using var cmd = new NpgsqlCommand("SELECT oid FROM pg_database WHERE datname = @n", cn);
             cmd.Parameters.AddWithValue("n", database);
-            return cmd.ExecuteScalar() is uint oid ? oid : (uint?)null;
+            return cmd.ExecuteScalar() is uint oid ? oid : null;
         }
 
         /// <summary>Creates the database when it is missing, then sets it up.</summary>

@@ -375,7 +375,7 @@ namespace SqlServerStandIn
                         {
                             v = type switch
                             {
-                                0x26 => len == 1 ? (object)(short)d[p] : len == 2 ? BitConverter.ToInt16(d, p) : len == 4 ? BitConverter.ToInt32(d, p) : (object)BitConverter.ToInt64(d, p),
+                                0x26 => len == 1 ? (short)d[p] : len == 2 ? BitConverter.ToInt16(d, p) : len == 4 ? BitConverter.ToInt32(d, p) : (object)BitConverter.ToInt64(d, p),
                                 0x68 => d[p] != 0,
                                 0x6D => len == 4 ? (object)BitConverter.ToSingle(d, p) : BitConverter.ToDouble(d, p),
                                 0x6E => MoneyValue(d, p, len),
@@ -409,7 +409,7 @@ namespace SqlServerStandIn
                 case 0x28:
                     {
                         int len = d[p++];
-                        object v = len == 0 ? null : (object)new DateTime(1, 1, 1).AddDays(d[p] | d[p + 1] << 8 | d[p + 2] << 16);
+                        object v = len == 0 ? null : new DateTime(1, 1, 1).AddDays(d[p] | d[p + 1] << 8 | d[p + 2] << 16);
                         p += len;
                         return (v, NpgsqlDbType.Date);
                     }
@@ -690,7 +690,7 @@ namespace SqlServerStandIn
                 else
                 {
                     int scale = 0;
-                    foreach (decimal v in vals) scale = Math.Max(scale, (int)((decimal.GetBits(v)[3] >> 16) & 0xFF));
+                    foreach (decimal v in vals) scale = Math.Max(scale, (decimal.GetBits(v)[3] >> 16) & 0xFF);
                     c.Prec = 38; c.Scale = (byte)Math.Min(scale, 18);
                 }
                 if (c.Prec > 38) c.Prec = 38;
