@@ -177,7 +177,7 @@ namespace ALSARIA.StoreRequest.AdditionFolder
             this.ucKalaItemAdd1.ActionType = ALSARIA.Enums.FormActionType.New;
             this.ucKalaItemAdd1.Changed = false;
             this.ucKalaItemAdd1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ucKalaItemAdd1.Font = new System.Drawing.Font(TextCatalog.ResourceText.kPb8ALIKGt(108), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.ucKalaItemAdd1.Font = new System.Drawing.Font(ResourceStrings.StoreRequestStrings.Get(108), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.ucKalaItemAdd1.Location = new System.Drawing.Point(0, 0);
             this.ucKalaItemAdd1.Name = "ucKalaItemAdd1";
             this.ucKalaItemAdd1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;

@@ -1,9 +1,9 @@
 // Hidden-string lookup the code calls (its table is not in the tree): it decodes nothing and returns the
 // empty text (font names the controls use must not be null).
-namespace TextCatalog
+namespace ResourceStrings
 {
-    internal static class ResourceText
+    internal static class StoreRequestStrings
     {
-        public static string kPb8ALIKGt(int id) { return string.Empty; }
+        public static string Get(int id) { return string.Empty; }
     }
 }
