@@ -147,25 +147,25 @@ namespace ALSARIA.Trade.RealEstate
                 this.ddlTel.Init(ALSARIA.Enums.NoeRadifProperties.EstateTel, true);
                 #endregion
                 List<ToolbarButton> bt = new List<ToolbarButton>();
-                bt.Add(new ToolbarButton {  Type = ButtonType.OK, Click = this.exHF6lbnur, Shortcut = Ahs6tOhRsZxk1JrqOX.GqDWZfaXyNCh1Nei3h.rds6CxxvNG(0)});
+                bt.Add(new ToolbarButton {  Type = ButtonType.OK, Click = this.exHF6lbnur, Shortcut = ResourceStrings.RealEstateStrings.Get(0)});
                 bt.Add(new ToolbarButton {  Type = ButtonType.Other, Click = this.AddVisit_Click});
-                bt.Add(new ToolbarButton {  Type = ButtonType.Report, Click = this.e7tFypXiWd, Shortcut = Ahs6tOhRsZxk1JrqOX.GqDWZfaXyNCh1Nei3h.rds6CxxvNG(8)});
+                bt.Add(new ToolbarButton {  Type = ButtonType.Report, Click = this.e7tFypXiWd, Shortcut = ResourceStrings.RealEstateStrings.Get(8)});
                 this.toolbarMain.Init(bt, true, "");
-                 this.toolbarMain.SetTitle(ALSARIA.UserControls.ButtonType.Other, Ahs6tOhRsZxk1JrqOX.GqDWZfaXyNCh1Nei3h.rds6CxxvNG(3818));
+                 this.toolbarMain.SetTitle(ALSARIA.UserControls.ButtonType.Other, ResourceStrings.RealEstateStrings.Get(3818));
                 // ActionType is set here, after the toolbars are built and before the control
                 // structure list is bound; its setter may disable cmbControlStructure, which must
                 // already exist.
                 this.ActionType = action;
                 this.cmbControlStructure.DataSource = controlStructureBll.GetListView(ALSARIA.Enums.ControlStructureType.RealEstate, true, db);
-                this.cmbControlStructure.DisplayMember = Ahs6tOhRsZxk1JrqOX.GqDWZfaXyNCh1Nei3h.rds6CxxvNG(18);
-                this.cmbControlStructure.ValueMember = Ahs6tOhRsZxk1JrqOX.GqDWZfaXyNCh1Nei3h.rds6CxxvNG(32);
+                this.cmbControlStructure.DisplayMember = ResourceStrings.RealEstateStrings.Get(18);
+                this.cmbControlStructure.ValueMember = ResourceStrings.RealEstateStrings.Get(32);
                 this.gridVisits.Initialize(new EstateVisitBll(base.CurrentUser).InitGrid());
                 this.gridVisits.DG.RowDoubleClick += new Janus.Windows.GridEX.RowActionEventHandler(this.gridVisits_RowDoubleClick);
                 bt = new List<ToolbarButton>();
-                bt.Add(new ToolbarButton {  Type = ButtonType.Add, Shortcut = Ahs6tOhRsZxk1JrqOX.GqDWZfaXyNCh1Nei3h.rds6CxxvNG(0), Click = this.AddVisit_Click});
-                bt.Add(new ToolbarButton {  Type = ButtonType.Edit, Shortcut = Ahs6tOhRsZxk1JrqOX.GqDWZfaXyNCh1Nei3h.rds6CxxvNG(40), Click = this.EditVisit_Click});
-                bt.Add(new ToolbarButton {  Type = ButtonType.Delete, Shortcut = Ahs6tOhRsZxk1JrqOX.GqDWZfaXyNCh1Nei3h.rds6CxxvNG(48), Click = this.DeleteVisit_Click});
-                bt.Add(new ToolbarButton {  Type = ButtonType.View, Shortcut = Ahs6tOhRsZxk1JrqOX.GqDWZfaXyNCh1Nei3h.rds6CxxvNG(64), Click = this.ViewVisits_Click});
+                bt.Add(new ToolbarButton {  Type = ButtonType.Add, Shortcut = ResourceStrings.RealEstateStrings.Get(0), Click = this.AddVisit_Click});
+                bt.Add(new ToolbarButton {  Type = ButtonType.Edit, Shortcut = ResourceStrings.RealEstateStrings.Get(40), Click = this.EditVisit_Click});
+                bt.Add(new ToolbarButton {  Type = ButtonType.Delete, Shortcut = ResourceStrings.RealEstateStrings.Get(48), Click = this.DeleteVisit_Click});
+                bt.Add(new ToolbarButton {  Type = ButtonType.View, Shortcut = ResourceStrings.RealEstateStrings.Get(64), Click = this.ViewVisits_Click});
                 bt.Add(new ToolbarButton {  Type = ButtonType.SendSms, Click = this.SendSms_Click});
                 this.toolbarVisits.Init(bt, true, "");
             }
@@ -184,11 +184,11 @@ namespace ALSARIA.Trade.RealEstate
                 // listing cannot be switched to another structure.
                 if (value == FormActionType.New)
                 {
-                    this.Text = Ahs6tOhRsZxk1JrqOX.GqDWZfaXyNCh1Nei3h.rds6CxxvNG(3842);
+                    this.Text = ResourceStrings.RealEstateStrings.Get(3842);
                 }
                 else
                 {
-                    this.Text = Ahs6tOhRsZxk1JrqOX.GqDWZfaXyNCh1Nei3h.rds6CxxvNG(3862);
+                    this.Text = ResourceStrings.RealEstateStrings.Get(3862);
                      this.cmbControlStructure.Enabled = false;
                 }
             }
@@ -402,7 +402,7 @@ namespace ALSARIA.Trade.RealEstate
                 return;
             }
             
-            int id = ALSARIA.Utility.Types.ToInt(this.gridVisits.GetCurrentCode(Ahs6tOhRsZxk1JrqOX.GqDWZfaXyNCh1Nei3h.rds6CxxvNG(32)));
+            int id = ALSARIA.Utility.Types.ToInt(this.gridVisits.GetCurrentCode(ResourceStrings.RealEstateStrings.Get(32)));
             // The index is captured before the dialog opens because the reload afterwards replaces
             // the grid rows.
             int rowIndex = this.gridVisits.CurrentRowIndex();
@@ -436,7 +436,7 @@ namespace ALSARIA.Trade.RealEstate
                 return;
             }
             
-            int id = ALSARIA.Utility.Types.ToInt(this.gridVisits.GetCurrentCode(Ahs6tOhRsZxk1JrqOX.GqDWZfaXyNCh1Nei3h.rds6CxxvNG(32)));
+            int id = ALSARIA.Utility.Types.ToInt(this.gridVisits.GetCurrentCode(ResourceStrings.RealEstateStrings.Get(32)));
             ALSARIA.Trade.RealEstate_BLL.EstateVisitBll blReceiptHelper = new EstateVisitBll(ALSARIA.Static.UserStatic.CurrentUser);
             using (HesabdariDBDataContext db = base.GetDb())
             {
@@ -479,7 +479,7 @@ namespace ALSARIA.Trade.RealEstate
                 return;
             }
             
-            int id = ALSARIA.Utility.Types.ToInt(this.gridVisits.GetCurrentCode(Ahs6tOhRsZxk1JrqOX.GqDWZfaXyNCh1Nei3h.rds6CxxvNG(32)));
+            int id = ALSARIA.Utility.Types.ToInt(this.gridVisits.GetCurrentCode(ResourceStrings.RealEstateStrings.Get(32)));
             string mob = this.txtMobile.Text.Trim();
             // The mobile on the selected party's record takes precedence over the typed mobile
             // whenever it is non-null and non-empty; a blank party mobile falls back to the text
@@ -490,7 +490,7 @@ namespace ALSARIA.Trade.RealEstate
             }
 
             List<ALSARIA.EntityView.KeyValue> References = new List<ALSARIA.EntityView.KeyValue>();
-            References.Add(new ALSARIA.EntityView.KeyValue {  Key = Ahs6tOhRsZxk1JrqOX.GqDWZfaXyNCh1Nei3h.rds6CxxvNG(3478), Value = id});
+            References.Add(new ALSARIA.EntityView.KeyValue {  Key = ResourceStrings.RealEstateStrings.Get(3478), Value = id});
             ALSARIA.Sms.frmSendCustomSms frm = new frmSendCustomSms(ALSARIA.Enums.SmsReferenceType.Estate, mob, References);
             frm.ShowDialog();
             frm.Dispose();
