@@ -201,7 +201,7 @@ namespace ColorModels
                 // [0, 360]
 
                 if ((value < 0) || (value > 360))
-                    throw new ArgumentOutOfRangeException(Y72otcU9HV5W6xaBBB.FontCatalog.taoGjo4PuZ(1066), value, Y72otcU9HV5W6xaBBB.FontCatalog.taoGjo4PuZ(1076));
+                    throw new ArgumentOutOfRangeException(ResourceStrings.ControlsStrings.Get(1066), value, ResourceStrings.ControlsStrings.Get(1076));
 
                 // 360 and 0 are the same hue, so a stored hue is always below 360.
                 hue = (value == 360) ? 0 : value;
@@ -219,7 +219,7 @@ namespace ColorModels
                 // [0, 1]
 
                 if ((value < 0) || (value > 1))
-                    throw new ArgumentOutOfRangeException(Y72otcU9HV5W6xaBBB.FontCatalog.taoGjo4PuZ(1152), value, Y72otcU9HV5W6xaBBB.FontCatalog.taoGjo4PuZ(1174));
+                    throw new ArgumentOutOfRangeException(ResourceStrings.ControlsStrings.Get(1152), value, ResourceStrings.ControlsStrings.Get(1174));
 
                 lightness = value;
             }
@@ -236,7 +236,7 @@ namespace ColorModels
                 // [0, 1]
 
                 if ((value < 0) || (value > 1))
-                    throw new ArgumentOutOfRangeException(Y72otcU9HV5W6xaBBB.FontCatalog.taoGjo4PuZ(1258), value, Y72otcU9HV5W6xaBBB.FontCatalog.taoGjo4PuZ(1282));
+                    throw new ArgumentOutOfRangeException(ResourceStrings.ControlsStrings.Get(1258), value, ResourceStrings.ControlsStrings.Get(1282));
 
                 saturation = value;
             }

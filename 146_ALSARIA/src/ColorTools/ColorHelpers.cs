@@ -1,7 +1,7 @@
 using ColorModels;
 using System;
 using System.Drawing;
-using Y72otcU9HV5W6xaBBB;
+using ResourceStrings;
 
 namespace ColorTools
 {
@@ -10,7 +10,7 @@ namespace ColorTools
         public static System.Drawing.Color Darken(System.Drawing.Color color, double amount)
         {
             if ((amount < 0) || (amount > 1))
-                throw new ArgumentOutOfRangeException(Y72otcU9HV5W6xaBBB.FontCatalog.taoGjo4PuZ(1368), amount, Y72otcU9HV5W6xaBBB.FontCatalog.taoGjo4PuZ(1386));
+                throw new ArgumentOutOfRangeException(ResourceStrings.ControlsStrings.Get(1368), amount, ResourceStrings.ControlsStrings.Get(1386));
 
             // Alpha is not carried through the HSL round trip; the result is always opaque.
             HslColor hsl = new HslColor(color);
@@ -25,7 +25,7 @@ namespace ColorTools
         public static System.Drawing.Color Lighten(System.Drawing.Color color, double amount)
         {
             if ((amount < 0) || (amount > 1))
-                throw new ArgumentOutOfRangeException(Y72otcU9HV5W6xaBBB.FontCatalog.taoGjo4PuZ(1368), amount, Y72otcU9HV5W6xaBBB.FontCatalog.taoGjo4PuZ(1386));
+                throw new ArgumentOutOfRangeException(ResourceStrings.ControlsStrings.Get(1368), amount, ResourceStrings.ControlsStrings.Get(1386));
 
             HslColor hsl = new HslColor(color);
 

@@ -1,6 +1,6 @@
 using System;
 using System.Globalization;
-using Y72otcU9HV5W6xaBBB;
+using ResourceStrings;
 
 #pragma warning disable CS8600, CS8602, CS8618, CS0649
 
@@ -18,7 +18,7 @@ namespace NumberWords
             set => currencyName = value;
         }
 
-        public static string FullSpelling => spelledNumber + FontCatalog.taoGjo4PuZ(16) + currencyName;
+        public static string FullSpelling => spelledNumber + ControlsStrings.Get(16) + currencyName;
 
         /// <summary>
         /// Splits the input into whole-number groups of three digits and spells each group, working
@@ -33,9 +33,9 @@ namespace NumberWords
             try
             {
                 number = number.Trim();
-                if (number.Contains(FontCatalog.taoGjo4PuZ(22)))
+                if (number.Contains(ControlsStrings.Get(22)))
                 {
-                    number = number.Replace(FontCatalog.taoGjo4PuZ(22), string.Empty);
+                    number = number.Replace(ControlsStrings.Get(22), string.Empty);
                     isNegative = true;
                 }
                 // Round-tripping through double removes leading zeros and surrounding formatting,
@@ -69,56 +69,56 @@ namespace NumberWords
                     case 4:
                         // A leading digit equal to the looked-up value takes a fixed word in place
                         // of the spelled digit followed by the thousand word.
-                        if (naketrService.Substring(0, 1) != FontCatalog.taoGjo4PuZ(28)) { naketr = SpellUpToThreeDigits(naketrService.Substring(0, 1)) + FontCatalog.taoGjo4PuZ(34); }
-                        else { naketr = FontCatalog.taoGjo4PuZ(48); }
+                        if (naketrService.Substring(0, 1) != ControlsStrings.Get(28)) { naketr = SpellUpToThreeDigits(naketrService.Substring(0, 1)) + ControlsStrings.Get(34); }
+                        else { naketr = ControlsStrings.Get(48); }
 
                         // The joining word and the lower part are added only when the trailing
                         // group differs from the looked-up comparison text, so a round amount ends
                         // at the group word.
-                        if (naketrService.Substring(1, 3) != FontCatalog.taoGjo4PuZ(60)) { naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(naketrService.Substring(1, 3)); }
+                        if (naketrService.Substring(1, 3) != ControlsStrings.Get(60)) { naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(naketrService.Substring(1, 3)); }
                         break;
                     case 5:
-                        naketr = SpellUpToThreeDigits(naketrService.Substring(0, 2)) + FontCatalog.taoGjo4PuZ(34);
-                        if (naketrService.Substring(2, 3) != FontCatalog.taoGjo4PuZ(60)) { naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(naketrService.Substring(2, 3)); }
+                        naketr = SpellUpToThreeDigits(naketrService.Substring(0, 2)) + ControlsStrings.Get(34);
+                        if (naketrService.Substring(2, 3) != ControlsStrings.Get(60)) { naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(naketrService.Substring(2, 3)); }
                         break;
                     case 6:
-                        naketr = SpellUpToThreeDigits(naketrService.Substring(0, 3)) + FontCatalog.taoGjo4PuZ(34);
-                        if (naketrService.Substring(3, 3) != FontCatalog.taoGjo4PuZ(60)) { naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(naketrService.Substring(3, 3)); }
+                        naketr = SpellUpToThreeDigits(naketrService.Substring(0, 3)) + ControlsStrings.Get(34);
+                        if (naketrService.Substring(3, 3) != ControlsStrings.Get(60)) { naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(naketrService.Substring(3, 3)); }
                         break;
                     case 7:
-                        naketr = SpellUpToThreeDigits(naketrService.Substring(0, 1)) + FontCatalog.taoGjo4PuZ(80);
+                        naketr = SpellUpToThreeDigits(naketrService.Substring(0, 1)) + ControlsStrings.Get(80);
                         // The recursive call overwrites spelledNumber with only the lower part;
                         // the caller reassigns it afterwards, so the field ends up holding the
                         // full result.
-                        if (naketrService.Substring(1, 6) != FontCatalog.taoGjo4PuZ(98)) { naketr += FontCatalog.taoGjo4PuZ(70) + SpellNumber(naketrService.Substring(1, 6)); }
+                        if (naketrService.Substring(1, 6) != ControlsStrings.Get(98)) { naketr += ControlsStrings.Get(70) + SpellNumber(naketrService.Substring(1, 6)); }
                         break; /* 1,234,567 */
                     case 8:
-                        naketr = SpellUpToThreeDigits(naketrService.Substring(0, 2)) + FontCatalog.taoGjo4PuZ(80);
-                        if (naketrService.Substring(2, 6) != FontCatalog.taoGjo4PuZ(98)) { naketr += FontCatalog.taoGjo4PuZ(70) + SpellNumber(naketrService.Substring(2, 6)); }
+                        naketr = SpellUpToThreeDigits(naketrService.Substring(0, 2)) + ControlsStrings.Get(80);
+                        if (naketrService.Substring(2, 6) != ControlsStrings.Get(98)) { naketr += ControlsStrings.Get(70) + SpellNumber(naketrService.Substring(2, 6)); }
                         break; /* 12,345,678 */
                     case 9:
-                        naketr = SpellUpToThreeDigits(naketrService.Substring(0, 3)) + FontCatalog.taoGjo4PuZ(80);
-                        if (naketrService.Substring(3, 6) != FontCatalog.taoGjo4PuZ(98)) { naketr += FontCatalog.taoGjo4PuZ(70) + SpellNumber(naketrService.Substring(3, 6)); }
+                        naketr = SpellUpToThreeDigits(naketrService.Substring(0, 3)) + ControlsStrings.Get(80);
+                        if (naketrService.Substring(3, 6) != ControlsStrings.Get(98)) { naketr += ControlsStrings.Get(70) + SpellNumber(naketrService.Substring(3, 6)); }
                         break; /* 123,456,789 */
                     case 10:
-                        naketr = SpellUpToThreeDigits(naketrService.Substring(0, 1)) + FontCatalog.taoGjo4PuZ(114);
-                        if (naketrService.Substring(1, 9) != FontCatalog.taoGjo4PuZ(134)) { naketr += FontCatalog.taoGjo4PuZ(70) + SpellNumber(naketrService.Substring(1, 9)); }
+                        naketr = SpellUpToThreeDigits(naketrService.Substring(0, 1)) + ControlsStrings.Get(114);
+                        if (naketrService.Substring(1, 9) != ControlsStrings.Get(134)) { naketr += ControlsStrings.Get(70) + SpellNumber(naketrService.Substring(1, 9)); }
                         break; /* 1,234,567,890 */
                     case 11:
-                        naketr = SpellUpToThreeDigits(naketrService.Substring(0, 2)) + FontCatalog.taoGjo4PuZ(114);
-                        if (naketrService.Substring(2, 9) != FontCatalog.taoGjo4PuZ(134)) { naketr += FontCatalog.taoGjo4PuZ(70) + SpellNumber(naketrService.Substring(2, 9)); }
+                        naketr = SpellUpToThreeDigits(naketrService.Substring(0, 2)) + ControlsStrings.Get(114);
+                        if (naketrService.Substring(2, 9) != ControlsStrings.Get(134)) { naketr += ControlsStrings.Get(70) + SpellNumber(naketrService.Substring(2, 9)); }
                         break; /* 12,345,678,901 */
                     case 12:
-                        naketr = SpellUpToThreeDigits(naketrService.Substring(0, 3)) + FontCatalog.taoGjo4PuZ(114);
-                        if (naketrService.Substring(3, 9) != FontCatalog.taoGjo4PuZ(134)) { naketr += FontCatalog.taoGjo4PuZ(70) + SpellNumber(naketrService.Substring(3, 9)); }
+                        naketr = SpellUpToThreeDigits(naketrService.Substring(0, 3)) + ControlsStrings.Get(114);
+                        if (naketrService.Substring(3, 9) != ControlsStrings.Get(134)) { naketr += ControlsStrings.Get(70) + SpellNumber(naketrService.Substring(3, 9)); }
                         break; /* 123,456,789,012 */
                 }
 
                 // spelledNumber is shared static state, so FullSpelling reflects whichever call
                 // ran last, including nested recursive calls and calls to SpellUpToThreeDigits.
                 // Concurrent callers will see one another's results.
-                spelledNumber = (isNegative ? FontCatalog.taoGjo4PuZ(156) : "") + naketr;
-                return (isNegative ? FontCatalog.taoGjo4PuZ(156) : "") + naketr;
+                spelledNumber = (isNegative ? ControlsStrings.Get(156) : "") + naketr;
+                return (isNegative ? ControlsStrings.Get(156) : "") + naketr;
             }
             catch
             {
@@ -136,7 +136,7 @@ namespace NumberWords
         /// </summary>
         public static string SpellWithCurrency(string number)
         {
-            string naketr = string.Format(FontCatalog.taoGjo4PuZ(170), SpellNumber(number), currencyName);
+            string naketr = string.Format(ControlsStrings.Get(170), SpellNumber(number), currencyName);
             return naketr;
         }
 
@@ -155,44 +155,44 @@ namespace NumberWords
                     case 1:
                         // Each single digit maps to its own fixed word; any value not matched in
                         // the chain leaves the result empty.
-                        if (number == FontCatalog.taoGjo4PuZ(188)) { naketr = FontCatalog.taoGjo4PuZ(242); }
-                        else if (number == FontCatalog.taoGjo4PuZ(28)) { naketr = FontCatalog.taoGjo4PuZ(252); }
-                        else if (number == FontCatalog.taoGjo4PuZ(194)) { naketr = FontCatalog.taoGjo4PuZ(260); }
-                        else if (number == FontCatalog.taoGjo4PuZ(200)) { naketr = FontCatalog.taoGjo4PuZ(268); }
-                        else if (number == FontCatalog.taoGjo4PuZ(206)) { naketr = FontCatalog.taoGjo4PuZ(276); }
-                        else if (number == FontCatalog.taoGjo4PuZ(212)) { naketr = FontCatalog.taoGjo4PuZ(288); }
-                        else if (number == FontCatalog.taoGjo4PuZ(218)) { naketr = FontCatalog.taoGjo4PuZ(298); }
-                        else if (number == FontCatalog.taoGjo4PuZ(224)) { naketr = FontCatalog.taoGjo4PuZ(306); }
-                        else if (number == FontCatalog.taoGjo4PuZ(230)) { naketr = FontCatalog.taoGjo4PuZ(316); }
-                        else if (number == FontCatalog.taoGjo4PuZ(236)) { naketr = FontCatalog.taoGjo4PuZ(326); }
+                        if (number == ControlsStrings.Get(188)) { naketr = ControlsStrings.Get(242); }
+                        else if (number == ControlsStrings.Get(28)) { naketr = ControlsStrings.Get(252); }
+                        else if (number == ControlsStrings.Get(194)) { naketr = ControlsStrings.Get(260); }
+                        else if (number == ControlsStrings.Get(200)) { naketr = ControlsStrings.Get(268); }
+                        else if (number == ControlsStrings.Get(206)) { naketr = ControlsStrings.Get(276); }
+                        else if (number == ControlsStrings.Get(212)) { naketr = ControlsStrings.Get(288); }
+                        else if (number == ControlsStrings.Get(218)) { naketr = ControlsStrings.Get(298); }
+                        else if (number == ControlsStrings.Get(224)) { naketr = ControlsStrings.Get(306); }
+                        else if (number == ControlsStrings.Get(230)) { naketr = ControlsStrings.Get(316); }
+                        else if (number == ControlsStrings.Get(236)) { naketr = ControlsStrings.Get(326); }
                         break;
                     case 2:
                         // These exact two-digit matches are special forms. For a tens digit of one
                         // or less, the result is then left as the match set it; higher tens digits
                         // go through the tens chain below, which overwrites the result.
-                        if (number == FontCatalog.taoGjo4PuZ(334)) { naketr = FontCatalog.taoGjo4PuZ(414); }
-                        else if (number == FontCatalog.taoGjo4PuZ(342)) { naketr = FontCatalog.taoGjo4PuZ(422); }
-                        else if (number == FontCatalog.taoGjo4PuZ(350)) { naketr = FontCatalog.taoGjo4PuZ(436); }
-                        else if (number == FontCatalog.taoGjo4PuZ(358)) { naketr = FontCatalog.taoGjo4PuZ(452); }
-                        else if (number == FontCatalog.taoGjo4PuZ(366)) { naketr = FontCatalog.taoGjo4PuZ(466); }
-                        else if (number == FontCatalog.taoGjo4PuZ(374)) { naketr = FontCatalog.taoGjo4PuZ(482); }
-                        else if (number == FontCatalog.taoGjo4PuZ(382)) { naketr = FontCatalog.taoGjo4PuZ(498); }
-                        else if (number == FontCatalog.taoGjo4PuZ(390)) { naketr = FontCatalog.taoGjo4PuZ(514); }
-                        else if (number == FontCatalog.taoGjo4PuZ(398)) { naketr = FontCatalog.taoGjo4PuZ(526); }
-                        else if (number == FontCatalog.taoGjo4PuZ(406)) { naketr = FontCatalog.taoGjo4PuZ(538); }
+                        if (number == ControlsStrings.Get(334)) { naketr = ControlsStrings.Get(414); }
+                        else if (number == ControlsStrings.Get(342)) { naketr = ControlsStrings.Get(422); }
+                        else if (number == ControlsStrings.Get(350)) { naketr = ControlsStrings.Get(436); }
+                        else if (number == ControlsStrings.Get(358)) { naketr = ControlsStrings.Get(452); }
+                        else if (number == ControlsStrings.Get(366)) { naketr = ControlsStrings.Get(466); }
+                        else if (number == ControlsStrings.Get(374)) { naketr = ControlsStrings.Get(482); }
+                        else if (number == ControlsStrings.Get(382)) { naketr = ControlsStrings.Get(498); }
+                        else if (number == ControlsStrings.Get(390)) { naketr = ControlsStrings.Get(514); }
+                        else if (number == ControlsStrings.Get(398)) { naketr = ControlsStrings.Get(526); }
+                        else if (number == ControlsStrings.Get(406)) { naketr = ControlsStrings.Get(538); }
 
                         // For tens digits listed below, the tens word is used, and a non-matching
                         // units digit is appended after the joining word by a recursive one-digit
                         // call.
                         string tensDigit = number.Substring(0, 1);
-                        if (tensDigit == FontCatalog.taoGjo4PuZ(194)) { naketr = FontCatalog.taoGjo4PuZ(552); if (number.Substring(1, 1) != FontCatalog.taoGjo4PuZ(188)) { naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(number.Substring(1, 1)); } }
-                        else if (tensDigit == FontCatalog.taoGjo4PuZ(200)) { naketr = FontCatalog.taoGjo4PuZ(564); if (number.Substring(1, 1) != FontCatalog.taoGjo4PuZ(188)) { naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(number.Substring(1, 1)); } }
-                        else if (tensDigit == FontCatalog.taoGjo4PuZ(206)) { naketr = FontCatalog.taoGjo4PuZ(572); if (number.Substring(1, 1) != FontCatalog.taoGjo4PuZ(188)) { naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(number.Substring(1, 1)); } }
-                        else if (tensDigit == FontCatalog.taoGjo4PuZ(212)) { naketr = FontCatalog.taoGjo4PuZ(582); if (number.Substring(1, 1) != FontCatalog.taoGjo4PuZ(188)) { naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(number.Substring(1, 1)); } }
-                        else if (tensDigit == FontCatalog.taoGjo4PuZ(218)) { naketr = FontCatalog.taoGjo4PuZ(596); if (number.Substring(1, 1) != FontCatalog.taoGjo4PuZ(188)) { naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(number.Substring(1, 1)); } }
-                        else if (tensDigit == FontCatalog.taoGjo4PuZ(224)) { naketr = FontCatalog.taoGjo4PuZ(606); if (number.Substring(1, 1) != FontCatalog.taoGjo4PuZ(188)) { naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(number.Substring(1, 1)); } }
-                        else if (tensDigit == FontCatalog.taoGjo4PuZ(230)) { naketr = FontCatalog.taoGjo4PuZ(620); if (number.Substring(1, 1) != FontCatalog.taoGjo4PuZ(188)) { naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(number.Substring(1, 1)); } }
-                        else if (tensDigit == FontCatalog.taoGjo4PuZ(236)) { naketr = FontCatalog.taoGjo4PuZ(634); if (number.Substring(1, 1) != FontCatalog.taoGjo4PuZ(188)) { naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(number.Substring(1, 1)); } }
+                        if (tensDigit == ControlsStrings.Get(194)) { naketr = ControlsStrings.Get(552); if (number.Substring(1, 1) != ControlsStrings.Get(188)) { naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(number.Substring(1, 1)); } }
+                        else if (tensDigit == ControlsStrings.Get(200)) { naketr = ControlsStrings.Get(564); if (number.Substring(1, 1) != ControlsStrings.Get(188)) { naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(number.Substring(1, 1)); } }
+                        else if (tensDigit == ControlsStrings.Get(206)) { naketr = ControlsStrings.Get(572); if (number.Substring(1, 1) != ControlsStrings.Get(188)) { naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(number.Substring(1, 1)); } }
+                        else if (tensDigit == ControlsStrings.Get(212)) { naketr = ControlsStrings.Get(582); if (number.Substring(1, 1) != ControlsStrings.Get(188)) { naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(number.Substring(1, 1)); } }
+                        else if (tensDigit == ControlsStrings.Get(218)) { naketr = ControlsStrings.Get(596); if (number.Substring(1, 1) != ControlsStrings.Get(188)) { naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(number.Substring(1, 1)); } }
+                        else if (tensDigit == ControlsStrings.Get(224)) { naketr = ControlsStrings.Get(606); if (number.Substring(1, 1) != ControlsStrings.Get(188)) { naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(number.Substring(1, 1)); } }
+                        else if (tensDigit == ControlsStrings.Get(230)) { naketr = ControlsStrings.Get(620); if (number.Substring(1, 1) != ControlsStrings.Get(188)) { naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(number.Substring(1, 1)); } }
+                        else if (tensDigit == ControlsStrings.Get(236)) { naketr = ControlsStrings.Get(634); if (number.Substring(1, 1) != ControlsStrings.Get(188)) { naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(number.Substring(1, 1)); } }
                         break;
                     case 3:
                         // The hundreds word comes from the leading digit. The last two digits are
@@ -200,15 +200,15 @@ namespace NumberWords
                         // recursion drops any leading zero, so 105 spells its final part as the
                         // one-digit 5.
                         string hundredsDigit = number.Substring(0, 1);
-                        if (hundredsDigit == FontCatalog.taoGjo4PuZ(28)) { naketr = FontCatalog.taoGjo4PuZ(644); if (number.Substring(1, 2) != FontCatalog.taoGjo4PuZ(652)) naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(number.Substring(1, 2)); }
-                        else if (hundredsDigit == FontCatalog.taoGjo4PuZ(194)) { naketr = FontCatalog.taoGjo4PuZ(660); if (number.Substring(1, 2) != FontCatalog.taoGjo4PuZ(652)) naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(number.Substring(1, 2)); }
-                        else if (hundredsDigit == FontCatalog.taoGjo4PuZ(200)) { naketr = FontCatalog.taoGjo4PuZ(674); if (number.Substring(1, 2) != FontCatalog.taoGjo4PuZ(652)) naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(number.Substring(1, 2)); }
-                        else if (hundredsDigit == FontCatalog.taoGjo4PuZ(206)) { naketr = FontCatalog.taoGjo4PuZ(686); if (number.Substring(1, 2) != FontCatalog.taoGjo4PuZ(652)) naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(number.Substring(1, 2)); }
-                        else if (hundredsDigit == FontCatalog.taoGjo4PuZ(212)) { naketr = FontCatalog.taoGjo4PuZ(702); if (number.Substring(1, 2) != FontCatalog.taoGjo4PuZ(652)) naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(number.Substring(1, 2)); }
-                        else if (hundredsDigit == FontCatalog.taoGjo4PuZ(218)) { naketr = FontCatalog.taoGjo4PuZ(716); if (number.Substring(1, 2) != FontCatalog.taoGjo4PuZ(652)) naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(number.Substring(1, 2)); }
-                        else if (hundredsDigit == FontCatalog.taoGjo4PuZ(224)) { naketr = FontCatalog.taoGjo4PuZ(728); if (number.Substring(1, 2) != FontCatalog.taoGjo4PuZ(652)) naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(number.Substring(1, 2)); }
-                        else if (hundredsDigit == FontCatalog.taoGjo4PuZ(230)) { naketr = FontCatalog.taoGjo4PuZ(742); if (number.Substring(1, 2) != FontCatalog.taoGjo4PuZ(652)) naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(number.Substring(1, 2)); }
-                        else if (hundredsDigit == FontCatalog.taoGjo4PuZ(236)) { naketr = FontCatalog.taoGjo4PuZ(756); if (number.Substring(1, 2) != FontCatalog.taoGjo4PuZ(652)) naketr += FontCatalog.taoGjo4PuZ(70) + SpellUpToThreeDigits(number.Substring(1, 2)); }
+                        if (hundredsDigit == ControlsStrings.Get(28)) { naketr = ControlsStrings.Get(644); if (number.Substring(1, 2) != ControlsStrings.Get(652)) naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(number.Substring(1, 2)); }
+                        else if (hundredsDigit == ControlsStrings.Get(194)) { naketr = ControlsStrings.Get(660); if (number.Substring(1, 2) != ControlsStrings.Get(652)) naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(number.Substring(1, 2)); }
+                        else if (hundredsDigit == ControlsStrings.Get(200)) { naketr = ControlsStrings.Get(674); if (number.Substring(1, 2) != ControlsStrings.Get(652)) naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(number.Substring(1, 2)); }
+                        else if (hundredsDigit == ControlsStrings.Get(206)) { naketr = ControlsStrings.Get(686); if (number.Substring(1, 2) != ControlsStrings.Get(652)) naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(number.Substring(1, 2)); }
+                        else if (hundredsDigit == ControlsStrings.Get(212)) { naketr = ControlsStrings.Get(702); if (number.Substring(1, 2) != ControlsStrings.Get(652)) naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(number.Substring(1, 2)); }
+                        else if (hundredsDigit == ControlsStrings.Get(218)) { naketr = ControlsStrings.Get(716); if (number.Substring(1, 2) != ControlsStrings.Get(652)) naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(number.Substring(1, 2)); }
+                        else if (hundredsDigit == ControlsStrings.Get(224)) { naketr = ControlsStrings.Get(728); if (number.Substring(1, 2) != ControlsStrings.Get(652)) naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(number.Substring(1, 2)); }
+                        else if (hundredsDigit == ControlsStrings.Get(230)) { naketr = ControlsStrings.Get(742); if (number.Substring(1, 2) != ControlsStrings.Get(652)) naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(number.Substring(1, 2)); }
+                        else if (hundredsDigit == ControlsStrings.Get(236)) { naketr = ControlsStrings.Get(756); if (number.Substring(1, 2) != ControlsStrings.Get(652)) naketr += ControlsStrings.Get(70) + SpellUpToThreeDigits(number.Substring(1, 2)); }
                         break;
                 }
                 // This overwrites the shared result as well, which is why SpellNumber must assign

@@ -1,9 +1,9 @@
 // Hidden-string lookup the code calls (its table is not in the tree): it decodes nothing and returns the
 // empty text (format strings, column headers and names the controls use must not be null).
-namespace Y72otcU9HV5W6xaBBB
+namespace ResourceStrings
 {
-    internal static class FontCatalog
+    internal static class ControlsStrings
     {
-        public static string taoGjo4PuZ(int id) { return string.Empty; }
+        public static string Get(int id) { return string.Empty; }
     }
 }

@@ -25,7 +25,7 @@ using ALSARIA.Authentication_BLL;
 using ALSARIA.Enums;
 using ALSARIA.Controls.MessageForms;
 using Localization;
-using Y72otcU9HV5W6xaBBB;
+using ResourceStrings;
 
 namespace ALSARIA.Controls
 {
@@ -175,7 +175,7 @@ namespace ALSARIA.Controls
                             {
                                 Kar_ID = UserStatic.CurrentUser.ID,
                                 FormName = _frmName,
-                                Gorooh = FontCatalog.taoGjo4PuZ(1806) + (Name.Equals(FontCatalog.taoGjo4PuZ(1828)) ? string.Empty : Name),
+                                Gorooh = ControlsStrings.Get(1806) + (Name.Equals(ControlsStrings.Get(1828)) ? string.Empty : Name),
                                 IsPublic = false,
                                 Name = column.Index.ToString(),
                                 Value = column.Width.ToString()
@@ -222,7 +222,7 @@ namespace ALSARIA.Controls
                 {
                     Kar_ID = UserStatic.CurrentUser.ID,
                     FormName = _frmName,
-                    Gorooh = FontCatalog.taoGjo4PuZ(1806) + (Name.Equals(FontCatalog.taoGjo4PuZ(1828)) ? string.Empty : Name),
+                    Gorooh = ControlsStrings.Get(1806) + (Name.Equals(ControlsStrings.Get(1828)) ? string.Empty : Name),
                     IsPublic = false,
                     Name = colIndex.ToString(),
                     Value = dg.Columns[colIndex].Width.ToString()
@@ -259,8 +259,8 @@ namespace ALSARIA.Controls
                 // from memory.
                 using (HesabdariDBDataContext db = Global.GetDB())
                 {
-                    lstSetting = settingStatic.GetUserSettingByGrooh(FontCatalog.taoGjo4PuZ(1836), "", db);
-                    uniformSetting = settingStatic.GetUserSetting(FontCatalog.taoGjo4PuZ(1844), string.Empty, string.Empty, db);
+                    lstSetting = settingStatic.GetUserSettingByGrooh(ControlsStrings.Get(1836), "", db);
+                    uniformSetting = settingStatic.GetUserSetting(ControlsStrings.Get(1844), string.Empty, string.Empty, db);
                 }
                 // The theme is applied only when this flag setting exists and holds true;
                 // otherwise the grid keeps its current colours.
@@ -269,30 +269,30 @@ namespace ALSARIA.Controls
                     if (loadTheme)
                     {
                         //datagrid column header backcolor
-                        setting = GetColumnSetting(lstSetting, FontCatalog.taoGjo4PuZ(1868));
+                        setting = GetColumnSetting(lstSetting, ControlsStrings.Get(1868));
                         // Colours are stored as ARGB integers. For example, -16777216 is
                         // 0xFF000000, an opaque black.
                         if (setting != null) dg.ColumnHeadersDefaultCellStyle.BackColor = Color.FromArgb(setting.Value.ToInt());
-                        setting = GetColumnSetting(lstSetting, FontCatalog.taoGjo4PuZ(1906));
+                        setting = GetColumnSetting(lstSetting, ControlsStrings.Get(1906));
                         if (setting != null) dg.ColumnHeadersDefaultCellStyle.ForeColor = Color.FromArgb(setting.Value.ToInt());
-                        setting = GetColumnSetting(lstSetting, FontCatalog.taoGjo4PuZ(1944));
+                        setting = GetColumnSetting(lstSetting, ControlsStrings.Get(1944));
                         // The chained assignment also records the default back colour for undoing
                         // highlights.
                         if (setting != null) dg.DefaultCellStyle.BackColor = _defaultBackColor = Color.FromArgb(setting.Value.ToInt());
-                        setting = GetColumnSetting(lstSetting, FontCatalog.taoGjo4PuZ(1976));
+                        setting = GetColumnSetting(lstSetting, ControlsStrings.Get(1976));
                         if (setting != null) dg.DefaultCellStyle.ForeColor = Color.FromArgb(setting.Value.ToInt());
-                        setting = GetColumnSetting(lstSetting, FontCatalog.taoGjo4PuZ(2008));
+                        setting = GetColumnSetting(lstSetting, ControlsStrings.Get(2008));
                         if (setting != null) dg.DefaultCellStyle.SelectionBackColor = Color.FromArgb(setting.Value.ToInt());
-                        setting = GetColumnSetting(lstSetting, FontCatalog.taoGjo4PuZ(2056));
+                        setting = GetColumnSetting(lstSetting, ControlsStrings.Get(2056));
                         if (setting != null) dg.DefaultCellStyle.SelectionForeColor = Color.FromArgb(setting.Value.ToInt());
-                        setting = GetColumnSetting(lstSetting, FontCatalog.taoGjo4PuZ(2104));
+                        setting = GetColumnSetting(lstSetting, ControlsStrings.Get(2104));
                         // Records the alternating back colour for the same purpose.
                         if (setting != null) dg.AlternatingRowsDefaultCellStyle.BackColor = _alternatingBackColor = Color.FromArgb(setting.Value.ToInt());
-                        setting = GetColumnSetting(lstSetting, FontCatalog.taoGjo4PuZ(2146));
+                        setting = GetColumnSetting(lstSetting, ControlsStrings.Get(2146));
                         if (setting != null) dg.AlternatingRowsDefaultCellStyle.ForeColor = Color.FromArgb(setting.Value.ToInt());
-                        setting = GetColumnSetting(lstSetting, FontCatalog.taoGjo4PuZ(2188));
+                        setting = GetColumnSetting(lstSetting, ControlsStrings.Get(2188));
                         if (setting != null) dg.AlternatingRowsDefaultCellStyle.SelectionBackColor = Color.FromArgb(setting.Value.ToInt());
-                        setting = GetColumnSetting(lstSetting, FontCatalog.taoGjo4PuZ(2246));
+                        setting = GetColumnSetting(lstSetting, ControlsStrings.Get(2246));
                         if (setting != null) dg.AlternatingRowsDefaultCellStyle.SelectionForeColor = Color.FromArgb(setting.Value.ToInt());
                     }
                 }
@@ -300,7 +300,7 @@ namespace ALSARIA.Controls
                 // A separate flag, read in a fresh context, gates the fonts.
                 using (HesabdariDBDataContext db = Global.GetDB())
                 {
-                    uniformSetting = settingStatic.GetUserSetting(FontCatalog.taoGjo4PuZ(2304), string.Empty, string.Empty, db);
+                    uniformSetting = settingStatic.GetUserSetting(ControlsStrings.Get(2304), string.Empty, string.Empty, db);
                 }
                 if (uniformSetting != null && uniformSetting.Value.ToBool())
                 {
@@ -309,24 +309,24 @@ namespace ALSARIA.Controls
                         // Header font defaults are size 10 and regular, with the family from a
                         // fixed catalog entry; each stored value replaces one default.
                         Font font;
-                        string fName = FontCatalog.taoGjo4PuZ(0);
+                        string fName = ControlsStrings.Get(0);
                         float fSize = 10;
                         bool isBold = false;
-                        setting = GetColumnSetting(lstSetting, FontCatalog.taoGjo4PuZ(2326));
+                        setting = GetColumnSetting(lstSetting, ControlsStrings.Get(2326));
                         if (setting != null) fName = setting.Value;
-                        setting = GetColumnSetting(lstSetting, FontCatalog.taoGjo4PuZ(2362));
+                        setting = GetColumnSetting(lstSetting, ControlsStrings.Get(2362));
                         if (setting != null) fSize = setting.Value.ToFloat();
-                        setting = GetColumnSetting(lstSetting, FontCatalog.taoGjo4PuZ(2398));
+                        setting = GetColumnSetting(lstSetting, ControlsStrings.Get(2398));
                         if (setting != null) isBold = setting.Value.ToBool();
                         font = new Font(fName, fSize, isBold ? FontStyle.Bold : FontStyle.Regular);
                         dg.ColumnHeadersDefaultCellStyle.Font = font;
 
                         //cell font
-                        setting = GetColumnSetting(lstSetting, FontCatalog.taoGjo4PuZ(2434));
+                        setting = GetColumnSetting(lstSetting, ControlsStrings.Get(2434));
                         if (setting != null) fName = setting.Value;
-                        setting = GetColumnSetting(lstSetting, FontCatalog.taoGjo4PuZ(2464));
+                        setting = GetColumnSetting(lstSetting, ControlsStrings.Get(2464));
                         if (setting != null) fSize = setting.Value.ToFloat();
-                        setting = GetColumnSetting(lstSetting, FontCatalog.taoGjo4PuZ(2494));
+                        setting = GetColumnSetting(lstSetting, ControlsStrings.Get(2494));
                         if (setting != null) isBold = setting.Value.ToBool();
                         font = new Font(fName, fSize, isBold ? FontStyle.Bold : FontStyle.Regular);
                         dg.DefaultCellStyle.Font = font;
@@ -342,7 +342,7 @@ namespace ALSARIA.Controls
                     // Off a form, settings are looked up under an empty form name.
                     _frmName = frm == null ? string.Empty : frm.Name;
                     using (HesabdariDBDataContext db = Global.GetDB())
-                        lstSetting = settingStatic.GetUserSettingByGrooh(FontCatalog.taoGjo4PuZ(1806) + (Name.Equals(FontCatalog.taoGjo4PuZ(1828)) ? string.Empty : Name), _frmName, db);
+                        lstSetting = settingStatic.GetUserSettingByGrooh(ControlsStrings.Get(1806) + (Name.Equals(ControlsStrings.Get(1828)) ? string.Empty : Name), _frmName, db);
 
                     // Reset on every load so that the comparison in SaveColumnsWidth always starts
                     // from the latest stored widths.
@@ -419,8 +419,8 @@ namespace ALSARIA.Controls
                     column.DefaultCellStyle.Format = Formats.NumberStandardFormat;
                     column.DefaultCellStyle.FormatProvider = Formats.NumberFormatCulture;
                 }
-                else if (column.HeaderText.ToLower().Contains(FontCatalog.taoGjo4PuZ(2524)) || column.HeaderText.Contains(FontCatalog.taoGjo4PuZ(2540)) ||
-                    column.HeaderText.Contains(FontCatalog.taoGjo4PuZ(2554)))
+                else if (column.HeaderText.ToLower().Contains(ControlsStrings.Get(2524)) || column.HeaderText.Contains(ControlsStrings.Get(2540)) ||
+                    column.HeaderText.Contains(ControlsStrings.Get(2554)))
                 {
                     column.DefaultCellStyle.Format = Formats.DateStandardFormat;
                 }
@@ -493,7 +493,7 @@ namespace ALSARIA.Controls
                     _k--;
                 };
                 Controls.Add(lblQuickSearch);
-                lblQuickSearch.Font = new Font(FontCatalog.taoGjo4PuZ(0), 8F, FontStyle.Bold);
+                lblQuickSearch.Font = new Font(ControlsStrings.Get(0), 8F, FontStyle.Bold);
                 lblQuickSearch.Image = Images.Png(ImageType.Search);
                 lblQuickSearch.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
                 lblQuickSearch.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -537,26 +537,26 @@ namespace ALSARIA.Controls
                 contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip();
                 menuCopyToExcel = new ToolStripMenuItem();
                 menuSearch = new ToolStripMenuItem();
-                contextMenuStrip1.Font = new System.Drawing.Font(FontCatalog.taoGjo4PuZ(884), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+                contextMenuStrip1.Font = new System.Drawing.Font(ControlsStrings.Get(884), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
                 contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { menuSearch, menuCopyToExcel });
-                contextMenuStrip1.Name = FontCatalog.taoGjo4PuZ(2568);
+                contextMenuStrip1.Name = ControlsStrings.Get(2568);
                 contextMenuStrip1.RenderMode = ToolStripRenderMode.System;
                 contextMenuStrip1.Size = new System.Drawing.Size(159, 132);
 
                 this.menuCopyToExcel.Image = Images.Png(ImageType.ExportToExcel);
-                this.menuCopyToExcel.Name = FontCatalog.taoGjo4PuZ(2606);
+                this.menuCopyToExcel.Name = ControlsStrings.Get(2606);
                 this.menuCopyToExcel.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.E;
                 this.menuCopyToExcel.ShowShortcutKeys = true;
                 this.menuCopyToExcel.Size = new System.Drawing.Size(158, 22);
-                this.menuCopyToExcel.Text = FontCatalog.taoGjo4PuZ(2642);
+                this.menuCopyToExcel.Text = ControlsStrings.Get(2642);
                 this.menuCopyToExcel.Click += new System.EventHandler(this.menuCopyToExcel_Click);
 
                 this.menuSearch.Image = Images.Png(ImageType.Search);
-                this.menuSearch.Name = FontCatalog.taoGjo4PuZ(2672);
+                this.menuSearch.Name = ControlsStrings.Get(2672);
                 this.menuSearch.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F;
                 this.menuSearch.ShowShortcutKeys = true;
                 this.menuSearch.Size = new System.Drawing.Size(158, 22);
-                this.menuSearch.Text = FontCatalog.taoGjo4PuZ(2694);
+                this.menuSearch.Text = ControlsStrings.Get(2694);
                 this.menuSearch.Click += new System.EventHandler(this.menuSearch_Click);
 
                 this.ContextMenuStrip = contextMenuStrip1;
@@ -622,11 +622,11 @@ namespace ALSARIA.Controls
             {
                 mlst = _mahdoodiatBll.GetMahdoodiatView(OperationSystem.OModiriatShobe, db);
             }
-            MahdoodiatNameIsAllowedView mah = mlst.FirstOrDefault(a => a.Name.Equals(FontCatalog.taoGjo4PuZ(13148)));
+            MahdoodiatNameIsAllowedView mah = mlst.FirstOrDefault(a => a.Name.Equals(ControlsStrings.Get(13148)));
             // A missing entry counts as not allowed, the same as an explicit denial.
             if (mah == null || !mah.IsAllowed)
             {
-                OkErrorMessage.ShowMessage(FontCatalog.taoGjo4PuZ(2724));
+                OkErrorMessage.ShowMessage(ControlsStrings.Get(2724));
             }
             else
             {
@@ -636,8 +636,8 @@ namespace ALSARIA.Controls
                     Form frm = FindForm();
                     // The default file name is the parent form's caption, or a fixed name when the
                     // grid is not on a form.
-                    sfd.FileName = frm != null ? frm.Text : FontCatalog.taoGjo4PuZ(2840);
-                    sfd.Filter = FontCatalog.taoGjo4PuZ(2852);
+                    sfd.FileName = frm != null ? frm.Text : ControlsStrings.Get(2840);
+                    sfd.Filter = ControlsStrings.Get(2852);
                     DialogResult res = sfd.ShowDialog();
                     if (res == DialogResult.OK)
                     {
@@ -701,8 +701,8 @@ namespace ALSARIA.Controls
                 e.Column.DefaultCellStyle.Format = Formats.NumberStandardFormat;
                 e.Column.DefaultCellStyle.FormatProvider = Formats.NumberFormatCulture;
             }
-            else if (e.Column.HeaderText.ToLower().Contains(FontCatalog.taoGjo4PuZ(2524)) || e.Column.HeaderText.Contains(FontCatalog.taoGjo4PuZ(2540)) ||
-                e.Column.HeaderText.Contains(FontCatalog.taoGjo4PuZ(2554)))
+            else if (e.Column.HeaderText.ToLower().Contains(ControlsStrings.Get(2524)) || e.Column.HeaderText.Contains(ControlsStrings.Get(2540)) ||
+                e.Column.HeaderText.Contains(ControlsStrings.Get(2554)))
             {
                 e.Column.DefaultCellStyle.Format = Formats.DateStandardFormat;
 
@@ -757,7 +757,7 @@ namespace ALSARIA.Controls
             // Letters, digits and one fixed extra character extend the search text and restart the
             // search from the top. Example: typing 1 then 2 selects the first row whose cell text
             // contains "12".
-            if (char.IsLetter(e.KeyChar) || char.IsDigit(e.KeyChar) || e.KeyChar.ToString().Equals(FontCatalog.taoGjo4PuZ(16)))
+            if (char.IsLetter(e.KeyChar) || char.IsDigit(e.KeyChar) || e.KeyChar.ToString().Equals(ControlsStrings.Get(16)))
             {
                 lblQuickSearch.Text += e.KeyChar.ToString();
                 IsInSearchMode = true;
@@ -877,7 +877,7 @@ namespace ALSARIA.Controls
         {
             // A fixed catalog string is returned when there is no current row or the cell holds
             // null.
-            string result = FontCatalog.taoGjo4PuZ(188);
+            string result = ControlsStrings.Get(188);
             if (Rows == null) return result;
             if (Columns == null) return result;
             if (CurrentRow == null) return result;
