@@ -1,5 +1,5 @@
 namespace ALSARIA.Resource.Properties {
-    using static ResourceKeys.KeyDecoder;
+    using static ResourceStrings.ResourceKeyStrings;
     
     
     /// <summary>

@@ -1,7 +1,7 @@
 /*
  * Exposes one block of the suite's images as static, read-only properties on the partial Resources
  * class. Every getter takes the same path: it passes a fixed integer to
- * ResourceKeys.KeyDecoder.GetKey, hands the returned key and the shared static resourceCulture
+ * ResourceStrings.ResourceKeyStrings.GetKey, hands the returned key and the shared static resourceCulture
  * field to ResourceManager.GetObject, and casts the result to Bitmap or Icon. The getters keep no
  * state of their own and have no required call order. Most images come in families that differ
  * only by a numeric suffix, and each member of a family has its own integer and so its own lookup.
@@ -25,7 +25,7 @@ namespace ALSARIA.Resource.Properties
 				// resourceCulture is read when the getter runs, not when the class loads. A change
 				// to that field therefore applies to the next property read, and images already
 				// handed out are unaffected.
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(10834), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(10834), resourceCulture);
 				// A C# reference cast lets null through unchanged, so a key with no stored object
 				// makes this property return null rather than throw here. A stored object that is
 				// not a Bitmap raises InvalidCastException at this cast.
@@ -42,7 +42,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(10854), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(10854), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -51,7 +51,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(10886), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(10886), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -64,7 +64,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(10916), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(10916), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -78,7 +78,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(10942), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(10942), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -87,7 +87,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(10964), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(10964), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -96,7 +96,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(10986), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(10986), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -105,7 +105,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11008), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11008), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -119,7 +119,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11030), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11030), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -128,7 +128,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11056), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11056), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -137,7 +137,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11080), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11080), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -146,7 +146,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11104), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11104), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -155,7 +155,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11128), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11128), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -164,7 +164,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11152), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11152), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -177,7 +177,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11176), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11176), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -191,7 +191,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11192), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11192), resourceCulture);
 				return (Icon)obj;
 			}
 		}
@@ -205,7 +205,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11206), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11206), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -218,7 +218,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11222), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11222), resourceCulture);
 				return (Icon)obj;
 			}
 		}
@@ -227,7 +227,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11248), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11248), resourceCulture);
 				return (Icon)obj;
 			}
 		}
@@ -240,7 +240,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11272), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11272), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -249,7 +249,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11296), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11296), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -258,7 +258,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11320), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11320), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -267,7 +267,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11344), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11344), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -280,7 +280,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11368), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11368), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -289,7 +289,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11386), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11386), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -298,7 +298,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11404), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11404), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -307,7 +307,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11424), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11424), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -316,7 +316,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11444), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11444), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -328,7 +328,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11464), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11464), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -337,7 +337,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11478), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11478), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -346,7 +346,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11492), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11492), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -355,7 +355,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11512), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11512), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -364,7 +364,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11532), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11532), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -373,7 +373,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11560), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11560), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -386,7 +386,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11588), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11588), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -395,7 +395,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11610), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11610), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -404,7 +404,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11632), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11632), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -413,7 +413,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11654), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11654), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -422,7 +422,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11674), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11674), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -435,7 +435,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11694), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11694), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -444,7 +444,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11732), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11732), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -453,7 +453,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11750), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11750), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -462,7 +462,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11768), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11768), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -475,7 +475,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11786), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11786), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -484,7 +484,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11818), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11818), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -493,7 +493,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11850), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11850), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -506,7 +506,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11882), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11882), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -519,7 +519,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11914), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11914), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -528,7 +528,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11952), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11952), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -537,7 +537,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(11990), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(11990), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -546,7 +546,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12028), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12028), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -559,7 +559,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12066), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12066), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -568,7 +568,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12110), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12110), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -577,7 +577,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12154), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12154), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -586,7 +586,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12198), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12198), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -595,7 +595,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12242), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12242), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -608,7 +608,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12264), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12264), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -617,7 +617,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12286), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12286), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -626,7 +626,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12308), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12308), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -635,7 +635,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12330), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12330), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -644,7 +644,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12352), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12352), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -653,7 +653,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12374), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12374), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -666,7 +666,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12396), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12396), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -675,7 +675,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12442), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12442), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -684,7 +684,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12488), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12488), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -693,7 +693,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12534), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12534), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -702,7 +702,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12580), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12580), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -711,7 +711,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12608), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12608), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -720,7 +720,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12636), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12636), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -729,7 +729,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12664), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12664), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -738,7 +738,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12692), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12692), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -747,7 +747,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12710), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12710), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -760,7 +760,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12728), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12728), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -769,7 +769,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12746), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12746), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -778,7 +778,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12764), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12764), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -791,7 +791,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12782), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12782), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -800,7 +800,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12802), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12802), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -809,7 +809,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12822), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12822), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -818,7 +818,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12842), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12842), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -827,7 +827,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12862), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12862), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -840,7 +840,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12882), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12882), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -849,7 +849,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12898), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12898), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -858,7 +858,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12914), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12914), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -867,7 +867,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12930), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12930), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -879,7 +879,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12946), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12946), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -888,7 +888,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12972), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12972), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -897,7 +897,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(12998), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(12998), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -906,7 +906,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(13024), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(13024), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -915,7 +915,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(13050), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(13050), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -924,7 +924,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(13072), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(13072), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -933,7 +933,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(13094), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(13094), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -942,7 +942,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(13116), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(13116), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -954,7 +954,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(13138), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(13138), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -963,7 +963,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(13160), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(13160), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -972,7 +972,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(13182), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(13182), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -981,7 +981,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(13204), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(13204), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -990,7 +990,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(13222), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(13222), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -999,7 +999,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(13240), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(13240), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -1011,7 +1011,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(13258), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(13258), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}
@@ -1025,7 +1025,7 @@ namespace ALSARIA.Resource.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject(ResourceKeys.KeyDecoder.GetKey(13288), resourceCulture);
+				object obj = ResourceManager.GetObject(ResourceStrings.ResourceKeyStrings.GetKey(13288), resourceCulture);
 				return (Bitmap)obj;
 			}
 		}

@@ -35,9 +35,9 @@ namespace ALSARIA.Resource.Properties {
     }
 }
 
-namespace ResourceKeys {
+namespace ResourceStrings {
     /// <summary>Hidden resource keys: decodes nothing (see README, "Hidden strings").</summary>
-    internal static class KeyDecoder {
+    internal static class ResourceKeyStrings {
         internal static string GetKey(int id) { return default; }
         internal static string Decode(int id) { return default; }
     }
