@@ -26,10 +26,10 @@ namespace ALSARIA.PcPos {
             // 
             this.ucToolbarProperty1.Changed = false;
             this.ucToolbarProperty1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.ucToolbarProperty1.Font = new System.Drawing.Font(ResourceStrings.StringTable.J8t2rkorhi(496), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucToolbarProperty1.Font = new System.Drawing.Font(ResourceStrings.CommonStrings.GetDesignerText(496), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.ucToolbarProperty1.Location = new System.Drawing.Point(0, 319);
             this.ucToolbarProperty1.Margin = new System.Windows.Forms.Padding(0);
-            this.ucToolbarProperty1.Name = ResourceStrings.StringTable.J8t2rkorhi(56);
+            this.ucToolbarProperty1.Name = ResourceStrings.CommonStrings.GetDesignerText(56);
             this.ucToolbarProperty1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ucToolbarProperty1.Size = new System.Drawing.Size(474, 32);
             this.ucToolbarProperty1.TabIndex = 38;
@@ -47,7 +47,7 @@ namespace ALSARIA.PcPos {
             this.tableLayoutPanel1.Controls.Add(this.chEnabled, 1, 2);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel1.Name = ResourceStrings.StringTable.J8t2rkorhi(66);
+            this.tableLayoutPanel1.Name = ResourceStrings.CommonStrings.GetDesignerText(66);
             this.tableLayoutPanel1.RowCount = 4;
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
@@ -60,52 +60,52 @@ namespace ALSARIA.PcPos {
             // checkBoxWarning
             // 
             this.checkBoxWarning.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.checkBoxWarning.Font = new System.Drawing.Font(ResourceStrings.StringTable.J8t2rkorhi(496), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.checkBoxWarning.Font = new System.Drawing.Font(ResourceStrings.CommonStrings.GetDesignerText(496), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.checkBoxWarning.Location = new System.Drawing.Point(347, 67);
-            this.checkBoxWarning.Name = ResourceStrings.StringTable.J8t2rkorhi(914);
+            this.checkBoxWarning.Name = ResourceStrings.CommonStrings.GetDesignerText(914);
             this.checkBoxWarning.Size = new System.Drawing.Size(124, 26);
             this.checkBoxWarning.TabIndex = 29;
-            this.checkBoxWarning.Tag = ResourceStrings.StringTable.J8t2rkorhi(944);
-            this.checkBoxWarning.Text = ResourceStrings.StringTable.J8t2rkorhi(950);
+            this.checkBoxWarning.Tag = ResourceStrings.CommonStrings.GetDesignerText(944);
+            this.checkBoxWarning.Text = ResourceStrings.CommonStrings.GetDesignerText(950);
             this.checkBoxWarning.UseVisualStyleBackColor = true;
             // 
             // label1
             // 
             this.label1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.label1.Font = new System.Drawing.Font(ResourceStrings.StringTable.J8t2rkorhi(496), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.label1.Font = new System.Drawing.Font(ResourceStrings.CommonStrings.GetDesignerText(496), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.label1.Location = new System.Drawing.Point(347, 32);
-            this.label1.Name = ResourceStrings.StringTable.J8t2rkorhi(980);
+            this.label1.Name = ResourceStrings.CommonStrings.GetDesignerText(980);
             this.label1.Size = new System.Drawing.Size(124, 32);
             this.label1.TabIndex = 25;
-            this.label1.Tag = ResourceStrings.StringTable.J8t2rkorhi(944);
-            this.label1.Text = ResourceStrings.StringTable.J8t2rkorhi(996);
+            this.label1.Tag = ResourceStrings.CommonStrings.GetDesignerText(944);
+            this.label1.Text = ResourceStrings.CommonStrings.GetDesignerText(996);
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // sComboBox1
             // 
-            this.sComboBox1.DisplayMember = ResourceStrings.StringTable.J8t2rkorhi(1026);
+            this.sComboBox1.DisplayMember = ResourceStrings.CommonStrings.GetDesignerText(1026);
             this.sComboBox1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sComboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.sComboBox1.Font = new System.Drawing.Font(ResourceStrings.StringTable.J8t2rkorhi(496), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.sComboBox1.Font = new System.Drawing.Font(ResourceStrings.CommonStrings.GetDesignerText(496), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.sComboBox1.FormattingEnabled = true;
             this.sComboBox1.Location = new System.Drawing.Point(3, 35);
-            this.sComboBox1.Name = ResourceStrings.StringTable.J8t2rkorhi(1040);
+            this.sComboBox1.Name = ResourceStrings.CommonStrings.GetDesignerText(1040);
             this.sComboBox1.Size = new System.Drawing.Size(338, 26);
             this.sComboBox1.TabIndex = 26;
-            this.sComboBox1.Tag = ResourceStrings.StringTable.J8t2rkorhi(1058);
-            this.sComboBox1.ValueMember = ResourceStrings.StringTable.J8t2rkorhi(1064);
+            this.sComboBox1.Tag = ResourceStrings.CommonStrings.GetDesignerText(1058);
+            this.sComboBox1.ValueMember = ResourceStrings.CommonStrings.GetDesignerText(1064);
             this.sComboBox1.SelectedValueChanged += new System.EventHandler(this.sComboBox1_SelectedValueChanged);
             // 
             // txtTMS_Title
             // 
-            this.txtTMS_Title.btnText = ResourceStrings.StringTable.J8t2rkorhi(1072);
+            this.txtTMS_Title.btnText = ResourceStrings.CommonStrings.GetDesignerText(1072);
             this.txtTMS_Title.Changed = false;
             this.txtTMS_Title.ChangedTafsili = false;
             this.tableLayoutPanel1.SetColumnSpan(this.txtTMS_Title, 2);
             this.txtTMS_Title.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtTMS_Title.FC_ID = 0;
-            this.txtTMS_Title.Font = new System.Drawing.Font(ResourceStrings.StringTable.J8t2rkorhi(496), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.txtTMS_Title.LabelText = ResourceStrings.StringTable.J8t2rkorhi(1080);
+            this.txtTMS_Title.Font = new System.Drawing.Font(ResourceStrings.CommonStrings.GetDesignerText(496), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.txtTMS_Title.LabelText = ResourceStrings.CommonStrings.GetDesignerText(1080);
             this.txtTMS_Title.lblText = "";
             this.txtTMS_Title.Location = new System.Drawing.Point(3, 3);
             this.txtTMS_Title.lstColumnsSize = new int[] { 130, 100, 50 };
@@ -116,10 +116,10 @@ namespace ALSARIA.PcPos {
             this.txtTMS_Title.MySandoogh = null;
             this.txtTMS_Title.MyService = null;
             this.txtTMS_Title.MyTafsili = null;
-            this.txtTMS_Title.Name = ResourceStrings.StringTable.J8t2rkorhi(1098);
+            this.txtTMS_Title.Name = ResourceStrings.CommonStrings.GetDesignerText(1098);
             this.txtTMS_Title.NoeHesabPeriod = ALSARIA.Enums.NoeHesab.Tafsili;
             this.txtTMS_Title.NoeHesabTafsili = ALSARIA.Enums.NoeHesab.Tafsili;
-            this.txtTMS_Title.NoeHesabTafsiliList = ((System.Collections.Generic.List<ALSARIA.Enums.NoeHesab>)(resources.GetObject(ResourceStrings.StringTable.J8t2rkorhi(1114))));
+            this.txtTMS_Title.NoeHesabTafsiliList = ((System.Collections.Generic.List<ALSARIA.Enums.NoeHesab>)(resources.GetObject(ResourceStrings.CommonStrings.GetDesignerText(1114))));
             this.txtTMS_Title.Pro_ID_VahedMali = 0;
             this.txtTMS_Title.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtTMS_Title.ShowRemind = false;
@@ -127,31 +127,31 @@ namespace ALSARIA.PcPos {
             this.txtTMS_Title.TabIndex = 27;
             this.txtTMS_Title.ToDate = 0;
             this.txtTMS_Title.txtText = "";
-            this.txtTMS_Title.txtWaterMarkText = ResourceStrings.StringTable.J8t2rkorhi(1170);
+            this.txtTMS_Title.txtWaterMarkText = ResourceStrings.CommonStrings.GetDesignerText(1170);
             // 
             // gbDetails
             // 
             this.tableLayoutPanel1.SetColumnSpan(this.gbDetails, 2);
             this.gbDetails.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gbDetails.Location = new System.Drawing.Point(3, 99);
-            this.gbDetails.Name = ResourceStrings.StringTable.J8t2rkorhi(84);
+            this.gbDetails.Name = ResourceStrings.CommonStrings.GetDesignerText(84);
             this.gbDetails.Size = new System.Drawing.Size(468, 217);
             this.gbDetails.TabIndex = 28;
             this.gbDetails.TabStop = false;
-            this.gbDetails.Text = ResourceStrings.StringTable.J8t2rkorhi(1176);
+            this.gbDetails.Text = ResourceStrings.CommonStrings.GetDesignerText(1176);
             // 
             // chEnabled
             // 
             this.chEnabled.Checked = true;
             this.chEnabled.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chEnabled.Dock = System.Windows.Forms.DockStyle.Left;
-            this.chEnabled.Font = new System.Drawing.Font(ResourceStrings.StringTable.J8t2rkorhi(496), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.chEnabled.Font = new System.Drawing.Font(ResourceStrings.CommonStrings.GetDesignerText(496), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.chEnabled.Location = new System.Drawing.Point(217, 67);
-            this.chEnabled.Name = ResourceStrings.StringTable.J8t2rkorhi(1210);
+            this.chEnabled.Name = ResourceStrings.CommonStrings.GetDesignerText(1210);
             this.chEnabled.Size = new System.Drawing.Size(124, 26);
             this.chEnabled.TabIndex = 29;
-            this.chEnabled.Tag = ResourceStrings.StringTable.J8t2rkorhi(944);
-            this.chEnabled.Text = ResourceStrings.StringTable.J8t2rkorhi(1232);
+            this.chEnabled.Tag = ResourceStrings.CommonStrings.GetDesignerText(944);
+            this.chEnabled.Text = ResourceStrings.CommonStrings.GetDesignerText(1232);
             this.chEnabled.UseVisualStyleBackColor = true;
             // 
             // frmPosAdd
@@ -162,8 +162,8 @@ namespace ALSARIA.PcPos {
             this.Controls.Add(this.tableLayoutPanel1);
             this.Controls.Add(this.ucToolbarProperty1);
             this.MinimumSize = new System.Drawing.Size(490, 390);
-            this.Name = ResourceStrings.StringTable.J8t2rkorhi(1244);
-            this.Text = ResourceStrings.StringTable.J8t2rkorhi(1266);
+            this.Name = ResourceStrings.CommonStrings.GetDesignerText(1244);
+            this.Text = ResourceStrings.CommonStrings.GetDesignerText(1266);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmPosAdd_KeyDown);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -37,7 +37,7 @@ namespace ALSARIA.PcPos {
             buttons.Add(new ToolbarButton() { Type = ButtonType.Save, Click = saveClick });
             Action<object, EventArgs> exitClick = this.Exit_Click;
             buttons.Add(new ToolbarButton() { Type = ButtonType.Exit, Click = exitClick });
-            ucToolbarProperty1.Init(buttons, true, ResourceStrings.StringTable.J8t2rkorhi(628));
+            ucToolbarProperty1.Init(buttons, true, ResourceStrings.CommonStrings.GetDesignerText(628));
 
             // This is set after the toolbar is built because the PREVIEW branch of the setter
             // hides and disables that toolbar.

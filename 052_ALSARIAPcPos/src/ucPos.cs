@@ -165,7 +165,7 @@ namespace ALSARIA.PcPos
             var samanModel = SamanKishSearch();
 
             if (samanModel == null)
-                OkErrorMessage.ShowMessage("اطلاعات دستگاه پوز به درستی ثبت نشده", ResourceStrings.StringTable.J8t2rkorhi(2906));
+                OkErrorMessage.ShowMessage("اطلاعات دستگاه پوز به درستی ثبت نشده", ResourceStrings.CommonStrings.GetDesignerText(2906));
             else
             {
                 // The connection test runs on a worker thread so that a slow or unreachable
@@ -754,61 +754,61 @@ namespace ALSARIA.PcPos
             else
             {
                 string strResult = "";
-                if (test == ResourceStrings.StringTable.J8t2rkorhi(3256))
+                if (test == ResourceStrings.CommonStrings.GetDesignerText(3256))
                 {
-                    strResult = ResourceStrings.StringTable.J8t2rkorhi(3264);
+                    strResult = ResourceStrings.CommonStrings.GetDesignerText(3264);
                 }
                 else if (test == "95")
                 {
-                    strResult = ResourceStrings.StringTable.J8t2rkorhi(3306);
+                    strResult = ResourceStrings.CommonStrings.GetDesignerText(3306);
                 }
-                else if (test == ResourceStrings.StringTable.J8t2rkorhi(3354))
+                else if (test == ResourceStrings.CommonStrings.GetDesignerText(3354))
                 {
-                    strResult = ResourceStrings.StringTable.J8t2rkorhi(3362);
+                    strResult = ResourceStrings.CommonStrings.GetDesignerText(3362);
                 }
-                else if (test == ResourceStrings.StringTable.J8t2rkorhi(3426))
+                else if (test == ResourceStrings.CommonStrings.GetDesignerText(3426))
                 {
-                    strResult = ResourceStrings.StringTable.J8t2rkorhi(3434);
+                    strResult = ResourceStrings.CommonStrings.GetDesignerText(3434);
                 }
-                else if (test == ResourceStrings.StringTable.J8t2rkorhi(3516))
+                else if (test == ResourceStrings.CommonStrings.GetDesignerText(3516))
                 {
-                    strResult = ResourceStrings.StringTable.J8t2rkorhi(3524);
+                    strResult = ResourceStrings.CommonStrings.GetDesignerText(3524);
                 }
-                else if (test == ResourceStrings.StringTable.J8t2rkorhi(3592))
+                else if (test == ResourceStrings.CommonStrings.GetDesignerText(3592))
                 {
-                    strResult = ResourceStrings.StringTable.J8t2rkorhi(3600);
+                    strResult = ResourceStrings.CommonStrings.GetDesignerText(3600);
                 }
                 else if (test == "99")
                 {
-                    strResult = ResourceStrings.StringTable.J8t2rkorhi(3684);
+                    strResult = ResourceStrings.CommonStrings.GetDesignerText(3684);
                 }
-                else if (test == ResourceStrings.StringTable.J8t2rkorhi(3726))
+                else if (test == ResourceStrings.CommonStrings.GetDesignerText(3726))
                 {
-                    strResult = ResourceStrings.StringTable.J8t2rkorhi(3734);
+                    strResult = ResourceStrings.CommonStrings.GetDesignerText(3734);
                 }
                 else if (test == "97")
                 {
                     strResult = "خطا در شروع پرداخت اطلاعات پرداخت موجود نمی باشد(97)";
                 }
-                else if (test == ResourceStrings.StringTable.J8t2rkorhi(3898))
+                else if (test == ResourceStrings.CommonStrings.GetDesignerText(3898))
                 {
-                    strResult = ResourceStrings.StringTable.J8t2rkorhi(3906);
+                    strResult = ResourceStrings.CommonStrings.GetDesignerText(3906);
                 }
-                else if (test == ResourceStrings.StringTable.J8t2rkorhi(3974))
+                else if (test == ResourceStrings.CommonStrings.GetDesignerText(3974))
                 {
-                    strResult = ResourceStrings.StringTable.J8t2rkorhi(3982);
+                    strResult = ResourceStrings.CommonStrings.GetDesignerText(3982);
                 }
-                else if (test == ResourceStrings.StringTable.J8t2rkorhi(4022))
+                else if (test == ResourceStrings.CommonStrings.GetDesignerText(4022))
                 {
-                    strResult = ResourceStrings.StringTable.J8t2rkorhi(4030);
+                    strResult = ResourceStrings.CommonStrings.GetDesignerText(4030);
                 }
-                else if (test == ResourceStrings.StringTable.J8t2rkorhi(4096))
+                else if (test == ResourceStrings.CommonStrings.GetDesignerText(4096))
                 {
-                    strResult = ResourceStrings.StringTable.J8t2rkorhi(4104);
+                    strResult = ResourceStrings.CommonStrings.GetDesignerText(4104);
                 }
-                else if (test == ResourceStrings.StringTable.J8t2rkorhi(4136))
+                else if (test == ResourceStrings.CommonStrings.GetDesignerText(4136))
                 {
-                    strResult = ResourceStrings.StringTable.J8t2rkorhi(4144);
+                    strResult = ResourceStrings.CommonStrings.GetDesignerText(4144);
                 }
                 else
                 {
@@ -963,32 +963,32 @@ namespace ALSARIA.PcPos
             // lblStatus
             // 
             this.lblStatus.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.lblStatus.Font = new System.Drawing.Font(ResourceStrings.StringTable.J8t2rkorhi(538), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblStatus.Font = new System.Drawing.Font(ResourceStrings.CommonStrings.GetDesignerText(538), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblStatus.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblStatus.Location = new System.Drawing.Point(90, 56);
             this.lblStatus.Name = "lblStatus";
             this.lblStatus.Size = new System.Drawing.Size(362, 28);
             this.lblStatus.TabIndex = 31;
-            this.lblStatus.Text = ResourceStrings.StringTable.J8t2rkorhi(592);
+            this.lblStatus.Text = ResourceStrings.CommonStrings.GetDesignerText(592);
             this.lblStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lblType
             // 
             this.lblType.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.lblType.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblType.Font = new System.Drawing.Font(ResourceStrings.StringTable.J8t2rkorhi(538), 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);
+            this.lblType.Font = new System.Drawing.Font(ResourceStrings.CommonStrings.GetDesignerText(538), 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);
             this.lblType.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblType.Location = new System.Drawing.Point(90, 0);
             this.lblType.Name = "lblType";
             this.lblType.Size = new System.Drawing.Size(362, 56);
             this.lblType.TabIndex = 31;
-            this.lblType.Text = ResourceStrings.StringTable.J8t2rkorhi(4490);
+            this.lblType.Text = ResourceStrings.CommonStrings.GetDesignerText(4490);
             this.lblType.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // btnStart
             // 
             this.btnStart.Dock = System.Windows.Forms.DockStyle.Left;
-            this.btnStart.Font = new System.Drawing.Font(ResourceStrings.StringTable.J8t2rkorhi(538), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);
+            this.btnStart.Font = new System.Drawing.Font(ResourceStrings.CommonStrings.GetDesignerText(538), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);
             this.btnStart.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.btnStart.Location = new System.Drawing.Point(0, 0);
             this.btnStart.Name = "btnStart";

@@ -10,8 +10,7 @@ using ALSARIA.Static;
 using ALSARIA.Common_BLL;
 using ALSARIA.Base.Goods_BLL;
 using ALSARIA.Entity;
-using Localization;
-using StringTable = Localization.StringTable;
+using ResourceStrings;
 namespace ALSARIA.Store.Document
 {
     public partial class frmReceptionItemAdd : frmBaseNew
@@ -29,8 +28,8 @@ namespace ALSARIA.Store.Document
             #region toolbar 
 
             var btns = new List<ToolbarButton>();
-            btns.Add(new ToolbarButton { Type = ButtonType.Save, Shortcut = StringTable.ERKFWcQtqW(354), Click = btnOk_Click });
-            btns.Add(new ToolbarButton { Type = ButtonType.Cancel, Shortcut = StringTable.ERKFWcQtqW(362), Click = btnCancel_Click });
+            btns.Add(new ToolbarButton { Type = ButtonType.Save, Shortcut = LocalizationStrings.GetDesignerText(354), Click = btnOk_Click });
+            btns.Add(new ToolbarButton { Type = ButtonType.Cancel, Shortcut = LocalizationStrings.GetDesignerText(362), Click = btnCancel_Click });
             ucToolbarProperty1.Init(btns, true, "");
             #endregion
 
@@ -121,7 +120,7 @@ namespace ALSARIA.Store.Document
             else if (txtPrice.DecimalValue==0)
             {
                 txtPrice.Focus();
-                OkErrorMessage.ShowMessage(StringTable.ERKFWcQtqW(2002));
+                OkErrorMessage.ShowMessage(LocalizationStrings.GetDesignerText(2002));
                 return false;
             }
             return true;

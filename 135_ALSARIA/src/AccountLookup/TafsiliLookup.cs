@@ -1,6 +1,6 @@
 using ALSARIA.Common_BLL.Models;
 using ALSARIA.Entity;
-using Localization;
+using ResourceStrings;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,7 +25,7 @@ namespace AccountLookup
                 {
                     foreach (var item in v)
                     {
-                        result.Append(StringTable.l19QfID3Y3(9498));
+                        result.Append(LocalizationStrings.Get(9498));
                         result.Append(Environment.NewLine);
                         result.Append("الگوی محصول با کد: " + item.Code.ToString());
                         result.Append(Environment.NewLine);
@@ -46,7 +46,7 @@ namespace AccountLookup
         }
         public bool UpdateLastActivityDate(int person_ID, int year_ID, int taf_ID, HesabdariDBDataContext db)
         {
-            string separator = StringTable.l19QfID3Y3(9664);
+            string separator = LocalizationStrings.Get(9664);
             string s = "exec [dbo].[prcPersonCardDetailResultAkharinUpdate] @Person_ID = " + person_ID.ToString() + ", @HesabdariYear_ID = " + year_ID.ToString() + separator + taf_ID.ToString() + separator + "206" + separator + "209";
             List<prcPersonCardDetailResultAkharinUpdate> temp = db.ExecuteQuery<prcPersonCardDetailResultAkharinUpdate>(s).ToList();
             if (temp.Count == 0)

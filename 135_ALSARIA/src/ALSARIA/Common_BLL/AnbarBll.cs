@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ResourceStrings;
-using HNKfWSmk2iQRfJRMgg;
 using ALSARIA.Common_BLL.Models;
 using ALSARIA.Entity;
 using ALSARIA.Common_DAL;
@@ -90,8 +89,8 @@ namespace ALSARIA.Common_BLL
             {
                 if (entity.Pro_ID_VahedMali == null)
                 {
-                    res.FarsiMessage = ResourceStrings.StringTable.EkkZTYX4vg(31166);
-                    res.EnglishMessage = ResourceStrings.StringTable.EkkZTYX4vg(31218);
+                    res.FarsiMessage = ResourceStrings.CommonStrings.Get(31166);
+                    res.EnglishMessage = ResourceStrings.CommonStrings.Get(31218);
                     throw new HiException(res);
                 }
                 if (entity.Code == 0)
@@ -146,8 +145,8 @@ namespace ALSARIA.Common_BLL
 
                 if (entity.Pro_ID_VahedMali == null)
                 {
-                    res.FarsiMessage = ResourceStrings.StringTable.EkkZTYX4vg(31166);
-                    res.EnglishMessage = ResourceStrings.StringTable.EkkZTYX4vg(31218);
+                    res.FarsiMessage = ResourceStrings.CommonStrings.Get(31166);
+                    res.EnglishMessage = ResourceStrings.CommonStrings.Get(31218);
                     throw new HiException(res);
                 }
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ResourceStrings;
-using kQbmSxbGC8e2PFNfyNl;
 using ALSARIA.Common_BLL.Models;
 using ALSARIA.Entity;
 using ALSARIA.Common_DAL;
@@ -36,7 +35,7 @@ namespace ALSARIA.Common_BLL
             }
             catch (Exception exp)
             {
-                res.FarsiMessage = ResourceStrings.StringTable.EkkZTYX4vg(31284) ;
+                res.FarsiMessage = ResourceStrings.CommonStrings.Get(31284) ;
                 res.EnglishMessage =exp.Message;
                 return false;
             }

@@ -41,9 +41,9 @@ namespace ALSARIA.Common_BLL
                 Thread.Sleep(1);
                 Percent++;
                 string TableName = item.GetTableName();
-                if (TableName.ToLower() == ResourceStrings.StringTable.EkkZTYX4vg(31324) || TableName.ToLower() == ResourceStrings.StringTable.EkkZTYX4vg(31344) || TableName.ToLower() == ResourceStrings.StringTable.EkkZTYX4vg(31358))
+                if (TableName.ToLower() == ResourceStrings.CommonStrings.Get(31324) || TableName.ToLower() == ResourceStrings.CommonStrings.Get(31344) || TableName.ToLower() == ResourceStrings.CommonStrings.Get(31358))
                     continue;
-                PercentString = ResourceStrings.StringTable.EkkZTYX4vg(31384) + TableName + ResourceStrings.StringTable.EkkZTYX4vg(31412);
+                PercentString = ResourceStrings.CommonStrings.Get(31384) + TableName + ResourceStrings.CommonStrings.Get(31412);
                 PercentChanged?.Invoke(Percent, PercentString, DoneThread);
 
                 var allEntityProperties = item.GetProperties();
@@ -54,16 +54,16 @@ namespace ALSARIA.Common_BLL
 
 
                         Boolean KamelanMonExeStiz = false;
-                        if (TableName.ToLower() == ResourceStrings.StringTable.EkkZTYX4vg(31440) && Pro.Name.ToLower() == ResourceStrings.StringTable.EkkZTYX4vg(31460))
+                        if (TableName.ToLower() == ResourceStrings.CommonStrings.Get(31440) && Pro.Name.ToLower() == ResourceStrings.CommonStrings.Get(31460))
                             KamelanMonExeStiz = true;
-                        if (TableName.ToLower() == ResourceStrings.StringTable.EkkZTYX4vg(31474))
+                        if (TableName.ToLower() == ResourceStrings.CommonStrings.Get(31474))
                         {
-                            if (Pro.Name.ToLower() == ResourceStrings.StringTable.EkkZTYX4vg(31500) || Pro.Name.ToLower() == ResourceStrings.StringTable.EkkZTYX4vg(31520))
+                            if (Pro.Name.ToLower() == ResourceStrings.CommonStrings.Get(31500) || Pro.Name.ToLower() == ResourceStrings.CommonStrings.Get(31520))
                                 continue;
                         }
 
-                        sb.Append(ResourceStrings.StringTable.EkkZTYX4vg(31542) + TableName + ResourceStrings.StringTable.EkkZTYX4vg(31560) + Pro.Name + ResourceStrings.StringTable.EkkZTYX4vg(31574) + (KamelanMonExeStiz ? ResourceStrings.StringTable.EkkZTYX4vg(31632) : "") + Pro.Name + (KamelanMonExeStiz ? ResourceStrings.StringTable.EkkZTYX4vg(10486) : "") + ResourceStrings.StringTable.EkkZTYX4vg(31680));
-                        sb.Append(Pro.Name + ResourceStrings.StringTable.EkkZTYX4vg(31768) + (KamelanMonExeStiz ? ResourceStrings.StringTable.EkkZTYX4vg(31632) : "") + Pro.Name + (KamelanMonExeStiz ? ResourceStrings.StringTable.EkkZTYX4vg(10486) : "") + ResourceStrings.StringTable.EkkZTYX4vg(31840) + Environment.NewLine);
+                        sb.Append(ResourceStrings.CommonStrings.Get(31542) + TableName + ResourceStrings.CommonStrings.Get(31560) + Pro.Name + ResourceStrings.CommonStrings.Get(31574) + (KamelanMonExeStiz ? ResourceStrings.CommonStrings.Get(31632) : "") + Pro.Name + (KamelanMonExeStiz ? ResourceStrings.CommonStrings.Get(10486) : "") + ResourceStrings.CommonStrings.Get(31680));
+                        sb.Append(Pro.Name + ResourceStrings.CommonStrings.Get(31768) + (KamelanMonExeStiz ? ResourceStrings.CommonStrings.Get(31632) : "") + Pro.Name + (KamelanMonExeStiz ? ResourceStrings.CommonStrings.Get(10486) : "") + ResourceStrings.CommonStrings.Get(31840) + Environment.NewLine);
                     }
 
                 }
@@ -78,14 +78,14 @@ namespace ALSARIA.Common_BLL
 
 
 
-            PercentString = ResourceStrings.StringTable.EkkZTYX4vg(31858) + Environment.NewLine +
-                            ResourceStrings.StringTable.EkkZTYX4vg(31922);
+            PercentString = ResourceStrings.CommonStrings.Get(31858) + Environment.NewLine +
+                            ResourceStrings.CommonStrings.Get(31922);
 
             PercentChanged?.Invoke(Percent, PercentString, DoneThread);
             Boolean AbjamShod = _dal.Execuit(SQL, db);
             if (!AbjamShod)
                 return;
-            PercentString = ResourceStrings.StringTable.EkkZTYX4vg(32012);
+            PercentString = ResourceStrings.CommonStrings.Get(32012);
             PercentChanged?.Invoke(Percent, PercentString, DoneThread);
             DoneThread = true;
             PercentChanged?.Invoke(Percent, PercentString, DoneThread);

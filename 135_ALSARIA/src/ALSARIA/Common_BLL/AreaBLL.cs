@@ -45,7 +45,7 @@ namespace ALSARIA.Common_BLL
 
             if (!entity.Pro_ID.HasValue)
             {
-                res.FarsiMessage = ResourceStrings.StringTable.EkkZTYX4vg(32082) ;
+                res.FarsiMessage = ResourceStrings.CommonStrings.Get(32082) ;
                 throw new HiException(res);
             }
             if (entity.ID == 0)
@@ -88,7 +88,7 @@ namespace ALSARIA.Common_BLL
             }
             if (!entity.Pro_ID.HasValue)
             {
-                res.FarsiMessage = ResourceStrings.StringTable.EkkZTYX4vg(32082);
+                res.FarsiMessage = ResourceStrings.CommonStrings.Get(32082);
                 throw new HiException(res);
             }
 

@@ -53,7 +53,7 @@ namespace ALSARIA.Common_BLL
             }
             catch (Exception exp)
             {
-                base.LastOperationResult.FarsiMessage = ResourceStrings.StringTable.EkkZTYX4vg(32128);
+                base.LastOperationResult.FarsiMessage = ResourceStrings.CommonStrings.Get(32128);
                 base.LastOperationResult.EnglishMessage = exp.Message;
                 return false;
             }
@@ -130,7 +130,7 @@ namespace ALSARIA.Common_BLL
         {
             string[] Remain = _dal.GetTitles(Global.DefaultDbName);
             if (Remain == null || Remain.Length == 0)
-                return ResourceStrings.StringTable.EkkZTYX4vg(32212);
+                return ResourceStrings.CommonStrings.Get(32212);
             for (int i = 0; i < Remain.Length; i++)
                 Remain[i] = Remain[i].ToLower().Replace(Global.DefaultDbName.ToLower(), string.Empty);
 

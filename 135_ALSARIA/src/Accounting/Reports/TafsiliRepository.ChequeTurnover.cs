@@ -44,40 +44,40 @@ namespace Accounting.Reports
           switch ((VaziatBargeh?) debtorItem.Dom_ID_Vaziat)
           {
             case VaziatBargeh.BargehBargashtShodAzMabda:
-              debtorStatus = StringTable.EkkZTYX4vg(14958);
+              debtorStatus = CommonStrings.Get(14958);
               break;
             case VaziatBargeh.BargehBargashtShodAzMoghasad:
-              debtorStatus = StringTable.EkkZTYX4vg(14972);
+              debtorStatus = CommonStrings.Get(14972);
               break;
             case VaziatBargeh.BargehDarfeshardeSakhtShode:
-              debtorStatus = StringTable.EkkZTYX4vg(14990);
+              debtorStatus = CommonStrings.Get(14990);
               break;
             case VaziatBargeh.BargehPardakhtNashode:
-              debtorStatus = StringTable.EkkZTYX4vg(15010);
+              debtorStatus = CommonStrings.Get(15010);
               break;
           }
           // A type with no case appends no label, but the code line below is still written.
           switch ((NoeBargehDaryaftPardakht) debtorItem.Dom_ID_NoeMaster)
           {
             case NoeBargehDaryaftPardakht.Bargeh_Moghat:
-              result.Append(StringTable.EkkZTYX4vg(16256));
+              result.Append(CommonStrings.Get(16256));
               break;
             case NoeBargehDaryaftPardakht.Bargeh_Mostaghim:
-              result.Append(StringTable.EkkZTYX4vg(16294));
+              result.Append(CommonStrings.Get(16294));
               break;
             case NoeBargehDaryaftPardakht.Cheque:
-              result.Append(StringTable.EkkZTYX4vg(16332));
+              result.Append(CommonStrings.Get(16332));
               break;
             case NoeBargehDaryaftPardakht.CreditCard:
-              result.Append(StringTable.EkkZTYX4vg(16368));
+              result.Append(CommonStrings.Get(16368));
               break;
             case NoeBargehDaryaftPardakht.SelfReport:
-              result.Append(StringTable.EkkZTYX4vg(16404));
+              result.Append(CommonStrings.Get(16404));
               break;
           }
           // Each slip gives two lines: type label, then code followed by status.
           result.Append(Environment.NewLine);
-          result.Append(StringTable.EkkZTYX4vg(16620) + debtorItem.Code.ToString() + StringTable.EkkZTYX4vg(15662) + debtorStatus);
+          result.Append(CommonStrings.Get(16620) + debtorItem.Code.ToString() + CommonStrings.Get(15662) + debtorStatus);
           result.Append(Environment.NewLine);
         }
       }
@@ -99,38 +99,38 @@ namespace Accounting.Reports
           switch ((VaziatBargeh?) creditorItem.Dom_ID_Vaziat)
           {
             case VaziatBargeh.BargehBargashtShodAzMabda:
-              creditorStatus = StringTable.EkkZTYX4vg(14958);
+              creditorStatus = CommonStrings.Get(14958);
               break;
             case VaziatBargeh.BargehBargashtShodAzMoghasad:
-              creditorStatus = StringTable.EkkZTYX4vg(14972);
+              creditorStatus = CommonStrings.Get(14972);
               break;
             case VaziatBargeh.BargehDarfeshardeSakhtShode:
-              creditorStatus = StringTable.EkkZTYX4vg(14990);
+              creditorStatus = CommonStrings.Get(14990);
               break;
             case VaziatBargeh.BargehPardakhtNashode:
-              creditorStatus = StringTable.EkkZTYX4vg(15010);
+              creditorStatus = CommonStrings.Get(15010);
               break;
           }
           switch ((NoeBargehDaryaftPardakht) creditorItem.Dom_ID_NoeMaster)
           {
             case NoeBargehDaryaftPardakht.Bargeh_Moghat:
-              result.Append(StringTable.EkkZTYX4vg(16256));
+              result.Append(CommonStrings.Get(16256));
               break;
             case NoeBargehDaryaftPardakht.Bargeh_Mostaghim:
-              result.Append(StringTable.EkkZTYX4vg(16294));
+              result.Append(CommonStrings.Get(16294));
               break;
             case NoeBargehDaryaftPardakht.Cheque:
-              result.Append(StringTable.EkkZTYX4vg(16332));
+              result.Append(CommonStrings.Get(16332));
               break;
             case NoeBargehDaryaftPardakht.CreditCard:
-              result.Append(StringTable.EkkZTYX4vg(16368));
+              result.Append(CommonStrings.Get(16368));
               break;
             case NoeBargehDaryaftPardakht.SelfReport:
-              result.Append(StringTable.EkkZTYX4vg(16404));
+              result.Append(CommonStrings.Get(16404));
               break;
           }
           result.Append(Environment.NewLine);
-          result.Append(StringTable.EkkZTYX4vg(16620) + creditorItem.Code.ToString() + StringTable.EkkZTYX4vg(15662) + creditorStatus);
+          result.Append(CommonStrings.Get(16620) + creditorItem.Code.ToString() + CommonStrings.Get(15662) + creditorStatus);
           result.Append(Environment.NewLine);
         }
       }
@@ -152,38 +152,38 @@ namespace Accounting.Reports
           switch ((VaziatBargeh?) expenseItem.Dom_ID_Vaziat)
           {
             case VaziatBargeh.BargehBargashtShodAzMabda:
-              expenseStatus = StringTable.EkkZTYX4vg(14958);
+              expenseStatus = CommonStrings.Get(14958);
               break;
             case VaziatBargeh.BargehBargashtShodAzMoghasad:
-              expenseStatus = StringTable.EkkZTYX4vg(14972);
+              expenseStatus = CommonStrings.Get(14972);
               break;
             case VaziatBargeh.BargehDarfeshardeSakhtShode:
-              expenseStatus = StringTable.EkkZTYX4vg(14990);
+              expenseStatus = CommonStrings.Get(14990);
               break;
             case VaziatBargeh.BargehPardakhtNashode:
-              expenseStatus = StringTable.EkkZTYX4vg(15010);
+              expenseStatus = CommonStrings.Get(15010);
               break;
           }
           switch ((NoeBargehDaryaftPardakht) expenseItem.Dom_ID_NoeMaster)
           {
             case NoeBargehDaryaftPardakht.Bargeh_Moghat:
-              result.Append(StringTable.EkkZTYX4vg(16256));
+              result.Append(CommonStrings.Get(16256));
               break;
             case NoeBargehDaryaftPardakht.Bargeh_Mostaghim:
-              result.Append(StringTable.EkkZTYX4vg(16294));
+              result.Append(CommonStrings.Get(16294));
               break;
             case NoeBargehDaryaftPardakht.Cheque:
-              result.Append(StringTable.EkkZTYX4vg(16332));
+              result.Append(CommonStrings.Get(16332));
               break;
             case NoeBargehDaryaftPardakht.CreditCard:
-              result.Append(StringTable.EkkZTYX4vg(16368));
+              result.Append(CommonStrings.Get(16368));
               break;
             case NoeBargehDaryaftPardakht.SelfReport:
-              result.Append(StringTable.EkkZTYX4vg(16404));
+              result.Append(CommonStrings.Get(16404));
               break;
           }
           result.Append(Environment.NewLine);
-          result.Append(StringTable.EkkZTYX4vg(16620) + expenseItem.Code.ToString() + StringTable.EkkZTYX4vg(15662) + expenseStatus);
+          result.Append(CommonStrings.Get(16620) + expenseItem.Code.ToString() + CommonStrings.Get(15662) + expenseStatus);
           result.Append(Environment.NewLine);
         }
       }

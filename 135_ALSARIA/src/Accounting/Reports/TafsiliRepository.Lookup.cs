@@ -38,16 +38,16 @@ namespace Accounting.Reports
                     case NoeHesab.Customer_DL:
                     case NoeHesab.Suppliers_Personel:
                     case NoeHesab.Treasury:
-                        query = string.Format(StringTable.EkkZTYX4vg(13622), IDTafsili, (int)noeHesab, GroupTafsiliID);
+                        query = string.Format(CommonStrings.Get(13622), IDTafsili, (int)noeHesab, GroupTafsiliID);
                         return conn.QueryFirstOrDefault<Tafsili>(query);
                     case NoeHesab.Estimate_Receivables:
-                        query = string.Format(StringTable.EkkZTYX4vg(13920), IDTafsili, (int)noeHesab, GroupTafsiliID);
+                        query = string.Format(CommonStrings.Get(13920), IDTafsili, (int)noeHesab, GroupTafsiliID);
                         return conn.QueryFirstOrDefault<Tafsili>(query);
                     case NoeHesab.Estimate_Payables:
-                        query = string.Format(StringTable.EkkZTYX4vg(14210), IDTafsili, (int)noeHesab, GroupTafsiliID);
+                        query = string.Format(CommonStrings.Get(14210), IDTafsili, (int)noeHesab, GroupTafsiliID);
                         return conn.QueryFirstOrDefault<Tafsili>(query);
                     case NoeHesab.Purchase_POS:
-                        query = string.Format(StringTable.EkkZTYX4vg(14496), IDTafsili, (int)noeHesab, GroupTafsiliID);
+                        query = string.Format(CommonStrings.Get(14496), IDTafsili, (int)noeHesab, GroupTafsiliID);
                         return conn.QueryFirstOrDefault<Tafsili>(query);
                     // A kind not listed above, asked for with a nonzero GroupTafsiliID, gets no
                     // query at all and falls through to return null.
@@ -57,7 +57,7 @@ namespace Accounting.Reports
             }
             else
             {
-                query = string.Format(StringTable.EkkZTYX4vg(13500), IDTafsili, (int)noeHesab);
+                query = string.Format(CommonStrings.Get(13500), IDTafsili, (int)noeHesab);
                 return conn.QueryFirstOrDefault<Tafsili>(query);
             }
 
@@ -80,19 +80,19 @@ namespace Accounting.Reports
         public Tafsili QueryFirstByFilters(long IDTafsili, List<int> Noe_Tafsilis, int GroupTafsiliID, SqlConnection conn)
         {
             string query = "";
-            query = string.Format(StringTable.EkkZTYX4vg(14772), IDTafsili);
+            query = string.Format(CommonStrings.Get(14772), IDTafsili);
 
             if (Noe_Tafsilis.Any())
             {
                 // The kinds are joined straight into the SQL text. An empty list is skipped so the
                 // query stays well formed.
-                query += StringTable.EkkZTYX4vg(14854) + string.Join(StringTable.EkkZTYX4vg(10260), Noe_Tafsilis) + StringTable.EkkZTYX4vg(14898);
+                query += CommonStrings.Get(14854) + string.Join(CommonStrings.Get(10260), Noe_Tafsilis) + CommonStrings.Get(14898);
             }
             // Only a positive GroupTafsiliID adds the fiscal unit filter, the same rule
             // FindFirstMatching uses.
             if (GroupTafsiliID > 0)
             {
-                query += StringTable.EkkZTYX4vg(14906) + GroupTafsiliID.ToString();
+                query += CommonStrings.Get(14906) + GroupTafsiliID.ToString();
             }
 
             return conn.QueryFirstOrDefault<Tafsili>(query);

@@ -27,34 +27,34 @@ namespace Accounting.Reports
                 // An empty id list means no id filter, so a separate query text is used.
                 if (tafsiliIDList.Any() == false)
                 {
-                    dataQuery = ResourceStrings.StringTable.GetString(11768) + AccountNo.ToString();
+                    dataQuery = ResourceStrings.CommonStrings.GetString(11768) + AccountNo.ToString();
                     return dataconnection.ExecuteScalar<int>(dataQuery);
                 }
-                dataQuery = String.Format(ResourceStrings.StringTable.GetString(11856), AccountNo, string.Join(ResourceStrings.StringTable.GetString(10260), tafsiliIDList));
+                dataQuery = String.Format(ResourceStrings.CommonStrings.GetString(11856), AccountNo, string.Join(ResourceStrings.CommonStrings.GetString(10260), tafsiliIDList));
                 return dataconnection.ExecuteScalar<int>(dataQuery);
             }
 
             // Each grouped query passes a fixed numeric link kind as its third format argument;
             // the four results are summed, so an entry counted under two kinds is counted twice.
-            dataQuery = String.Format(ResourceStrings.StringTable.GetString(11998), AccountNo, tafsiliGroupID, 50);
+            dataQuery = String.Format(ResourceStrings.CommonStrings.GetString(11998), AccountNo, tafsiliGroupID, 50);
             // The id filter is appended as text after formatting, so the same suffix must follow
             // each of the four queries to keep them consistent.
             if (tafsiliIDList.Any())
-                dataQuery += ResourceStrings.StringTable.GetString(12300) + String.Join(ResourceStrings.StringTable.GetString(10260), tafsiliIDList) + ResourceStrings.StringTable.GetString(10486);
+                dataQuery += ResourceStrings.CommonStrings.GetString(12300) + String.Join(ResourceStrings.CommonStrings.GetString(10260), tafsiliIDList) + ResourceStrings.CommonStrings.GetString(10486);
             int totalOrganCost = dataconnection.ExecuteScalar<int>(dataQuery);
-            dataQuery = String.Format(ResourceStrings.StringTable.GetString(12348), AccountNo, tafsiliGroupID, 49);
+            dataQuery = String.Format(ResourceStrings.CommonStrings.GetString(12348), AccountNo, tafsiliGroupID, 49);
             if (tafsiliIDList.Any())
-                dataQuery += ResourceStrings.StringTable.GetString(12300) + String.Join(ResourceStrings.StringTable.GetString(10260), tafsiliIDList) + ResourceStrings.StringTable.GetString(10486);
+                dataQuery += ResourceStrings.CommonStrings.GetString(12300) + String.Join(ResourceStrings.CommonStrings.GetString(10260), tafsiliIDList) + ResourceStrings.CommonStrings.GetString(10486);
             int totalRialCost = dataconnection.ExecuteScalar<int>(dataQuery);
             // This query takes three kinds joined by the list separator, while the others take
             // one.
-            dataQuery = String.Format(ResourceStrings.StringTable.GetString(12654), AccountNo, tafsiliGroupID, 48.ToString() + ResourceStrings.StringTable.GetString(10260) + 52.ToString() + ResourceStrings.StringTable.GetString(10260) + 51.ToString());
+            dataQuery = String.Format(ResourceStrings.CommonStrings.GetString(12654), AccountNo, tafsiliGroupID, 48.ToString() + ResourceStrings.CommonStrings.GetString(10260) + 52.ToString() + ResourceStrings.CommonStrings.GetString(10260) + 51.ToString());
             if (tafsiliIDList.Any())
-                dataQuery += ResourceStrings.StringTable.GetString(12300) + String.Join(ResourceStrings.StringTable.GetString(10260), tafsiliIDList) + ResourceStrings.StringTable.GetString(10486);
+                dataQuery += ResourceStrings.CommonStrings.GetString(12300) + String.Join(ResourceStrings.CommonStrings.GetString(10260), tafsiliIDList) + ResourceStrings.CommonStrings.GetString(10486);
             int totalDollarCost = dataconnection.ExecuteScalar<int>(dataQuery);
-            dataQuery = String.Format(ResourceStrings.StringTable.GetString(12964), AccountNo, tafsiliGroupID, 53);
+            dataQuery = String.Format(ResourceStrings.CommonStrings.GetString(12964), AccountNo, tafsiliGroupID, 53);
             if (tafsiliIDList.Any())
-                dataQuery += ResourceStrings.StringTable.GetString(12300) + String.Join(ResourceStrings.StringTable.GetString(10260), tafsiliIDList) + ResourceStrings.StringTable.GetString(10486);
+                dataQuery += ResourceStrings.CommonStrings.GetString(12300) + String.Join(ResourceStrings.CommonStrings.GetString(10260), tafsiliIDList) + ResourceStrings.CommonStrings.GetString(10486);
             int totalGrateCost = dataconnection.ExecuteScalar<int>(dataQuery);
 
             return totalOrganCost + totalRialCost + totalDollarCost + totalGrateCost;

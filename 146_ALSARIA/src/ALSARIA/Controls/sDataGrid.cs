@@ -24,7 +24,6 @@ using ALSARIA.Utility;
 using ALSARIA.Authentication_BLL;
 using ALSARIA.Enums;
 using ALSARIA.Controls.MessageForms;
-using Localization;
 using ResourceStrings;
 
 namespace ALSARIA.Controls
