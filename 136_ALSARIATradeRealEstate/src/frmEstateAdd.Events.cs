@@ -24,7 +24,7 @@ namespace ALSARIA.Trade.RealEstate
     {
         private void FillGridVisits()
         {
-            fhla9X1oZw.DataSource = null;
+            gridVisits.DataSource = null;
 
             // A new listing has no visits yet. The grid stays empty and no database call is made.
             if (ActionType == FormActionType.Add)
@@ -36,7 +36,7 @@ namespace ALSARIA.Trade.RealEstate
                 {
                     // Visits are shown oldest first, and Code breaks ties between visits on the
                     // same date.
-                    this.fhla9X1oZw.DataSource = new EstateVisitBll(CurrentUser)
+                    this.gridVisits.DataSource = new EstateVisitBll(CurrentUser)
                         .GetListView(MyObject.ID, 0, 0, 0, db)
                         .OrderBy(c => c.Tarikh)
                         .ThenBy(c => c.Mat_ID)
@@ -46,7 +46,7 @@ namespace ALSARIA.Trade.RealEstate
             catch (Exception ex)
             {
                 // On a load error the grid is cleared rather than left with stale rows.
-                fhla9X1oZw.DataSource = null;
+                gridVisits.DataSource = null;
                 ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
             }
         }
@@ -59,114 +59,114 @@ namespace ALSARIA.Trade.RealEstate
             // A fresh Estate replaces the loaded one on every save. Only ID and Mat_ID carry over
             // when editing, and in Add mode both are 0. Every other field must be set below, or it
             // goes to the database with its default value.
-            kNRFObmrUU = new Estate()
+            _MyObject = new Estate()
             {
-                ID = this.ActionType == FormActionType.Add ? 0 : this.kNRFObmrUU.ID,
-                Mat_ID = this.ActionType == FormActionType.Add ? 0 : this.kNRFObmrUU.Mat_ID
+                ID = this.ActionType == FormActionType.Add ? 0 : this._MyObject.ID,
+                Mat_ID = this.ActionType == FormActionType.Add ? 0 : this._MyObject.Mat_ID
             };
-            kNRFObmrUU.Code = this.ucAutoCode.txtCode.IntegerValue;
+            _MyObject.Code = this.ucAutoCode.txtCode.IntegerValue;
 
-            kNRFObmrUU.Description = this.FumalOgiRU.Text.Trim();
-            kNRFObmrUU.Tarikh = this.uk4FCgl9at.GetIntegerDate();
+            _MyObject.Description = this.txtDescription.Text.Trim();
+            _MyObject.Tarikh = this.ucDate.GetIntegerDate();
 
-            kNRFObmrUU.Dom_ID_Type = this.Bnua42Vbsd.SelectedValue.ToInt();
-            kNRFObmrUU.Dom_ID_Status = this.Hi1aWDG4Ea.SelectedValue.ToInt();
+            _MyObject.Dom_ID_Type = this.cmbType.SelectedValue.ToInt();
+            _MyObject.Dom_ID_Status = this.cmbStatus.SelectedValue.ToInt();
 
             // The owner comes either from a picked Tafsili record or from typed name and phone
             // fields, never both. The unused side is cleared, so a stored row holds only one kind
             // of owner data.
-            if (this.wFGFWwDbPl.Checked)
+            if (this.rdbTafsili.Checked)
             {
-                kNRFObmrUU.Taf_ID = this.OmLF2YDoMA.MyTafsili.ID;
-                kNRFObmrUU.Fname = string.Empty;
-                kNRFObmrUU.Lname = string.Empty;
-                kNRFObmrUU.Tel = string.Empty;
-                kNRFObmrUU.Mobile = string.Empty;
+                _MyObject.Taf_ID = this.ucTafsili.MyTafsili.ID;
+                _MyObject.Fname = string.Empty;
+                _MyObject.Lname = string.Empty;
+                _MyObject.Tel = string.Empty;
+                _MyObject.Mobile = string.Empty;
             }
             else
             {
                 // With a typed owner, Taf_ID is null. CheckForm has already required a last name
                 // and a mobile number for this case.
-                kNRFObmrUU.Taf_ID = null;
-                kNRFObmrUU.Fname = this.LduFK267X5.Text.Trim();
-                kNRFObmrUU.Lname = this.CRDad7UKdb.Text.Trim();
-                kNRFObmrUU.Tel = this.KdAF9mB60h.Text.Trim();
-                kNRFObmrUU.Mobile = this.z1vF1LY2p7.Text.Trim();
+                _MyObject.Taf_ID = null;
+                _MyObject.Fname = this.txtFname.Text.Trim();
+                _MyObject.Lname = this.txtLname.Text.Trim();
+                _MyObject.Tel = this.txtTel.Text.Trim();
+                _MyObject.Mobile = this.txtMobile.Text.Trim();
             }
 
-            kNRFObmrUU.PriceSale = this.KF3a0sjP25.DecimalValue;
+            _MyObject.PriceSale = this.txtPriceSale.DecimalValue;
 
-            kNRFObmrUU.PriceRent = this.GESayjR0yY.DecimalValue;
+            _MyObject.PriceRent = this.txtPriceRent.DecimalValue;
 
-            kNRFObmrUU.PriceMortgage = this.qIBaeGKMyv.DecimalValue;
+            _MyObject.PriceMortgage = this.txtPriceMortgage.DecimalValue;
 
-            kNRFObmrUU.Space = this.Jr0aUYVyZl.IntegerValue;
-            kNRFObmrUU.Foundation = this.HhpahXMXyh.IntegerValue;
-            kNRFObmrUU.Width = this.zt6aviYWF4.IntegerValue;
-            kNRFObmrUU.CommericalMetrage = this.XlyarccSA5.IntegerValue;
+            _MyObject.Space = this.txtSpace.IntegerValue;
+            _MyObject.Foundation = this.txtFoundation.IntegerValue;
+            _MyObject.Width = this.txtWidth.IntegerValue;
+            _MyObject.CommericalMetrage = this.txtCommericalMetrage.IntegerValue;
 
-            kNRFObmrUU.FloorTotalCount = this.Ikhat1MZvm.IntegerValue;
-            kNRFObmrUU.UnitInFloorCount = this.KF6aYL6Cfw.IntegerValue;
-            kNRFObmrUU.FloorCount = this.uXWaTjodIQ.IntegerValue;
-            kNRFObmrUU.SleepCount = this.WTQaLxLHT4.IntegerValue;
-            kNRFObmrUU.BuildingAge = this.ta9aAZ1SGl.IntegerValue;
-            kNRFObmrUU.StoreMeterage = this.jrCaxD0aqJ.IntegerValue;
-            kNRFObmrUU.ParkingCount = this.uOkajEEFZK.IntegerValue;
-            kNRFObmrUU.TerraceMeterage = this.XVCamA3BIZ.IntegerValue;
+            _MyObject.FloorTotalCount = this.txtFloorTotalCount.IntegerValue;
+            _MyObject.UnitInFloorCount = this.txtUnitInFloorCount.IntegerValue;
+            _MyObject.FloorCount = this.txtFloorCount.IntegerValue;
+            _MyObject.SleepCount = this.txtSleepCount.IntegerValue;
+            _MyObject.BuildingAge = this.txtBuildingAge.IntegerValue;
+            _MyObject.StoreMeterage = this.txtStoreMeterage.IntegerValue;
+            _MyObject.ParkingCount = this.txtParkingCount.IntegerValue;
+            _MyObject.TerraceMeterage = this.txtTerraceMeterage.IntegerValue;
 
-            kNRFObmrUU.Address = this.cpAaVKJsrq.Text.Trim();
-            kNRFObmrUU.Description = this.FumalOgiRU.Text.Trim();
+            _MyObject.Address = this.txtAddress.Text.Trim();
+            _MyObject.Description = this.txtDescription.Text.Trim();
 
-            kNRFObmrUU.Pro_ID_View = this.qykaNaF2EJ.SelectedValue;
-            kNRFObmrUU.Pro_ID_Bottom = this.gK3a33sRnl.SelectedValue;
-            kNRFObmrUU.Pro_ID_Cabinets = this.y3Ma6IHVv7.SelectedValue;
-            kNRFObmrUU.Pro_ID_Ventilation = this.JOgafkhsg0.SelectedValue;
-            kNRFObmrUU.Pro_ID_DocumentType = this.xTuaGrNVwS.SelectedValue;
-            kNRFObmrUU.Pro_ID_EstateStatus = this.XtwasgDhL3.SelectedValue;
-            kNRFObmrUU.Pro_ID_Direction = this.l61aPRnUW0.SelectedValue;
-            kNRFObmrUU.Pro_ID_FloorCovering = this.dY1aCg7mKg.SelectedValue;
-            kNRFObmrUU.Pro_ID_KitchenService = this.r0raSfEwyC.SelectedValue;
-            kNRFObmrUU.Pro_ID_BuildingStatus = this.MMtaODlh9v.SelectedValue;
+            _MyObject.Pro_ID_View = this.ddlView.SelectedValue;
+            _MyObject.Pro_ID_Bottom = this.ddlBottom.SelectedValue;
+            _MyObject.Pro_ID_Cabinets = this.ddlCabinets.SelectedValue;
+            _MyObject.Pro_ID_Ventilation = this.ddlVentilation.SelectedValue;
+            _MyObject.Pro_ID_DocumentType = this.ddlDocumentType.SelectedValue;
+            _MyObject.Pro_ID_EstateStatus = this.ddlEstateStatus.SelectedValue;
+            _MyObject.Pro_ID_Direction = this.ddlDirection.SelectedValue;
+            _MyObject.Pro_ID_FloorCovering = this.ddlFloorCovering.SelectedValue;
+            _MyObject.Pro_ID_KitchenService = this.ddlKitchenService.SelectedValue;
+            _MyObject.Pro_ID_BuildingStatus = this.ddlBuildingStatus.SelectedValue;
 
-            kNRFObmrUU.Pro_ID_Water = this.WdWautyos5.SelectedValue;
-            kNRFObmrUU.Pro_ID_Electricity = this.Dg1abjG61q.SelectedValue;
-            kNRFObmrUU.Pro_ID_Gas = this.w9OaoJFLuA.SelectedValue;
-            kNRFObmrUU.Pro_ID_Tel = this.pb1a8pyf61.SelectedValue;
+            _MyObject.Pro_ID_Water = this.ddlWater.SelectedValue;
+            _MyObject.Pro_ID_Electricity = this.ddlElectricity.SelectedValue;
+            _MyObject.Pro_ID_Gas = this.ddlGas.SelectedValue;
+            _MyObject.Pro_ID_Tel = this.ddlTel.SelectedValue;
 
             // City and area are optional. When no item is picked, the keys are stored as null
             // rather than 0.
-            if (p93FzOKDZ8.MyOtherProperties != null)
-                kNRFObmrUU.Pro_ID_City = p93FzOKDZ8.MyOtherProperties.ID;
+            if (ucCity.MyOtherProperties != null)
+                _MyObject.Pro_ID_City = ucCity.MyOtherProperties.ID;
             else
-                kNRFObmrUU.Pro_ID_City = null;
+                _MyObject.Pro_ID_City = null;
 
-            if (P8rFMlG3BE.MyArea != null)
-                kNRFObmrUU.Pro_ID_Area = P8rFMlG3BE.MyArea.ID;
+            if (ucArea.MyArea != null)
+                _MyObject.Pro_ID_Area = ucArea.MyArea.ID;
             else
-                kNRFObmrUU.Pro_ID_Area = null;
+                _MyObject.Pro_ID_Area = null;
 
             // Each yes/no checkbox is stored as a domain ID: 507 when checked, 508 when unchecked.
             // Any new flag must use the same pair.
-            kNRFObmrUU.Dom_ID_Store = this.A0maQArJGw.Checked ? 507 : 508;  //507  بله 508 خیر
-            kNRFObmrUU.Dom_ID_Terrace = this.iHia5Ao7hj.Checked ? 507 : 508;
-            kNRFObmrUU.Dom_ID_Parking = this.ENHaXCG6NA.Checked ? 507 : 508;
+            _MyObject.Dom_ID_Store = this.chkStore.Checked ? 507 : 508;  //507  بله 508 خیر
+            _MyObject.Dom_ID_Terrace = this.chkTerrace.Checked ? 507 : 508;
+            _MyObject.Dom_ID_Parking = this.chkParking.Checked ? 507 : 508;
 
-            kNRFObmrUU.Dom_ID_Sale = this.fgqFQrtDdg.Checked ? 507 : 508;   //بله یا خیر
-            kNRFObmrUU.Dom_ID_Mortgage = this.SM2FibmVEZ.Checked ? 507 : 508;   //بله یا خیر
-            kNRFObmrUU.Dom_ID_Rent = this.puZFJ7mS5s.Checked ? 507 : 508;   //بله یا خیر
+            _MyObject.Dom_ID_Sale = this.chkSale.Checked ? 507 : 508;   //بله یا خیر
+            _MyObject.Dom_ID_Mortgage = this.chkMortgage.Checked ? 507 : 508;   //بله یا خیر
+            _MyObject.Dom_ID_Rent = this.chkRent.Checked ? 507 : 508;   //بله یا خیر
 
 
             // Custom-field values are rebuilt from the dynamic control on every save. They are
             // passed with the estate, so Add and Update write both in the same transaction.
             List<ControlDataView> controlDatas = ucRepairData1.GetValues();
-            J0nFAl8iRj = new List<EstateProperty>();
+            LstProperty = new List<EstateProperty>();
             foreach (ControlDataView controlDataView in controlDatas)
             {
                 var tmpEstateProperty = new EstateProperty();
                 tmpEstateProperty.ID = controlDataView.ID;
                 tmpEstateProperty.CSD_ID = controlDataView.CSD_ID;
                 tmpEstateProperty.Value = controlDataView.Value;
-                J0nFAl8iRj.Add(tmpEstateProperty);
+                LstProperty.Add(tmpEstateProperty);
             }
 
             EstateBll bll = new EstateBll(UserStatic.CurrentUser);
@@ -179,7 +179,7 @@ namespace ALSARIA.Trade.RealEstate
                     // Add or Update runs inside the open transaction. A false result is a
                     // business-rule refusal, not an exception, so it is handled by the else
                     // branch, which rolls back and shows bll.LastOperationResult.
-                    if ((this.ActionType == FormActionType.Add) ? bll.Add(kNRFObmrUU, J0nFAl8iRj, db) : bll.Update(kNRFObmrUU, J0nFAl8iRj, db))
+                    if ((this.ActionType == FormActionType.Add) ? bll.Add(_MyObject, LstProperty, db) : bll.Update(_MyObject, LstProperty, db))
                     {
                         // Commit before closing, so the caller that sees DialogResult.OK finds the
                         // row already stored.
@@ -209,56 +209,56 @@ namespace ALSARIA.Trade.RealEstate
             // The checks run in screen order and stop at the first failure. That tab is selected
             // and the offending control gets focus. A status or type value of 0 or less counts as
             // nothing chosen.
-            if (Hi1aWDG4Ea.SelectedValue.ToInt() <= 0)
+            if (cmbStatus.SelectedValue.ToInt() <= 0)
             {
                 ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage("لطفا وضعیت ستاد را مشخص نمایید.");
-                aeracHCKGq.SelectedTab = imbaBNAm66;
-                this.Hi1aWDG4Ea.Focus();
+                tabControl.SelectedTab = tabPage1;
+                this.cmbStatus.Focus();
                 return false;
             }
-            if (Bnua42Vbsd.SelectedValue.ToInt() <= 0)
+            if (cmbType.SelectedValue.ToInt() <= 0)
             {
                 ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage("لطفا نوع ستاد را مشخص نمایید.");
-                aeracHCKGq.SelectedTab = imbaBNAm66;
-                this.Bnua42Vbsd.Focus();
+                tabControl.SelectedTab = tabPage1;
+                this.cmbType.Focus();
                 return false;
             }
 
-            if (!this.uk4FCgl9at.IsValidDate())
+            if (!this.ucDate.IsValidDate())
             {
                 ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage("تاریخ را درست وارد نمایید");
-                aeracHCKGq.SelectedTab = imbaBNAm66;
-                this.uk4FCgl9at.Focus();
+                tabControl.SelectedTab = tabPage1;
+                this.ucDate.Focus();
                 return false;
             }
 
             // Owner checks follow the same radio choice that btnSave uses. With a Tafsili owner
             // only the pick is required; otherwise the last name and mobile number must be
             // non-empty after trimming.
-            if (this.wFGFWwDbPl.Checked)
+            if (this.rdbTafsili.Checked)
             {
-                if (this.OmLF2YDoMA.MyTafsili == null)
+                if (this.ucTafsili.MyTafsili == null)
                 {
                     ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage("لطفا شخص را مشخص نمائید.");
-                    aeracHCKGq.SelectedTab = imbaBNAm66;
-                    this.OmLF2YDoMA.Focus();
+                    tabControl.SelectedTab = tabPage1;
+                    this.ucTafsili.Focus();
                     return false;
                 }
             }
             else
             {
-                if (this.CRDad7UKdb.Text.Trim().Length == 0)
+                if (this.txtLname.Text.Trim().Length == 0)
                 {
                     ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage("لطفا شخص را مشخص نمائید.");
-                    aeracHCKGq.SelectedTab = imbaBNAm66;
-                    this.CRDad7UKdb.Focus();
+                    tabControl.SelectedTab = tabPage1;
+                    this.txtLname.Focus();
                     return false;
                 }
-                if (this.z1vF1LY2p7.Text.Trim().Length == 0)
+                if (this.txtMobile.Text.Trim().Length == 0)
                 {
                     ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage("لطفا شماره تلفن همراه فرد مورد نظررا وارد نمایید.");
-                    aeracHCKGq.SelectedTab = imbaBNAm66;
-                    this.z1vF1LY2p7.Focus();
+                    tabControl.SelectedTab = tabPage1;
+                    this.txtMobile.Focus();
                     return false;
                 }
             }
@@ -267,7 +267,7 @@ namespace ALSARIA.Trade.RealEstate
             if (this.ucRepairData1.CheckFormField() == false)
             {
 
-                this.aeracHCKGq.SelectedTab = this.LP6aqYqhjX;
+                this.tabControl.SelectedTab = this.tabPage2;
                 return false;
             }
 
@@ -344,52 +344,52 @@ namespace ALSARIA.Trade.RealEstate
         {
             // Only the owner input that matches the selected radio is shown and enabled. Both
             // radio handlers call this, because either one can change the state.
-            this.OmLF2YDoMA.Visible = this.OmLF2YDoMA.Enabled = this.wFGFWwDbPl.Checked;
-            this.qDuFjC4DcC.Visible = this.qDuFjC4DcC.Enabled = !this.wFGFWwDbPl.Checked;
+            this.ucTafsili.Visible = this.ucTafsili.Enabled = this.rdbTafsili.Checked;
+            this.tableLayoutPanel3.Visible = this.tableLayoutPanel3.Enabled = !this.rdbTafsili.Checked;
         }
 
         private void ckbSale_CheckedChanged(object sender, EventArgs e)
         {
             // A price box is shown and enabled only while its checkbox is ticked. Focus moves to
             // it, so the amount can be typed at once.
-            this.KF3a0sjP25.Visible = this.KF3a0sjP25.Enabled = this.fgqFQrtDdg.Checked;
-            if (this.fgqFQrtDdg.Checked)
-                this.KF3a0sjP25.Focus();
+            this.txtPriceSale.Visible = this.txtPriceSale.Enabled = this.chkSale.Checked;
+            if (this.chkSale.Checked)
+                this.txtPriceSale.Focus();
         }
 
         private void ckbMortgage_CheckedChanged(object sender, EventArgs e)
         {
-            this.qIBaeGKMyv.Visible = this.qIBaeGKMyv.Enabled = this.SM2FibmVEZ.Checked;
-            if (this.SM2FibmVEZ.Checked)
-                this.qIBaeGKMyv.Focus();
+            this.txtPriceMortgage.Visible = this.txtPriceMortgage.Enabled = this.chkMortgage.Checked;
+            if (this.chkMortgage.Checked)
+                this.txtPriceMortgage.Focus();
         }
 
         private void ckbRent_CheckedChanged(object sender, EventArgs e)
         {
-            this.GESayjR0yY.Visible = this.GESayjR0yY.Enabled = this.puZFJ7mS5s.Checked;
-            if (this.puZFJ7mS5s.Checked)
-                this.GESayjR0yY.Focus();
+            this.txtPriceRent.Visible = this.txtPriceRent.Enabled = this.chkRent.Checked;
+            if (this.chkRent.Checked)
+                this.txtPriceRent.Focus();
         }
 
         private void ckbStore_CheckedChanged(object sender, EventArgs e)
         {
-            this.jrCaxD0aqJ.Enabled = this.jrCaxD0aqJ.Visible = this.A0maQArJGw.Checked;
-            if (this.A0maQArJGw.Checked)
-                this.jrCaxD0aqJ.Focus();
+            this.txtStoreMeterage.Enabled = this.txtStoreMeterage.Visible = this.chkStore.Checked;
+            if (this.chkStore.Checked)
+                this.txtStoreMeterage.Focus();
         }
 
         private void ckbParking_CheckedChanged(object sender, EventArgs e)
         {
-            this.uOkajEEFZK.Visible = this.uOkajEEFZK.Enabled = this.ENHaXCG6NA.Checked;
-            if (this.ENHaXCG6NA.Checked)
-                this.uOkajEEFZK.Focus();
+            this.txtParkingCount.Visible = this.txtParkingCount.Enabled = this.chkParking.Checked;
+            if (this.chkParking.Checked)
+                this.txtParkingCount.Focus();
         }
 
         private void ckbTerrace_CheckedChanged(object sender, EventArgs e)
         {
-            this.XVCamA3BIZ.Visible = this.XVCamA3BIZ.Enabled = this.iHia5Ao7hj.Checked;
-            if (this.iHia5Ao7hj.Checked)
-                this.XVCamA3BIZ.Focus();
+            this.txtTerraceMeterage.Visible = this.txtTerraceMeterage.Enabled = this.chkTerrace.Checked;
+            if (this.chkTerrace.Checked)
+                this.txtTerraceMeterage.Focus();
         }
 
         private void frmControlStructureValueAdd_Load(object sender, EventArgs e)
@@ -400,16 +400,16 @@ namespace ALSARIA.Trade.RealEstate
             {
                 // In Add mode the visits tab is removed, since there is no saved listing to hold
                 // visits. The date defaults to today's Persian date.
-                aeracHCKGq.TabPages.Remove(Qtca10obdV);
-                this.uk4FCgl9at.SetIntegerDate(PersianNowDate.NowInt());
+                tabControl.TabPages.Remove(tabVisits);
+                this.ucDate.SetIntegerDate(PersianNowDate.NowInt());
 
                 // The search button is hidden and disabled for a new listing.
-                if (this.A80Frs2R1J.Button(ButtonType.SearchPreInvoice) != null)
-                    this.A80Frs2R1J.Button(ButtonType.SearchPreInvoice).Visible = this.A80Frs2R1J.Button(ButtonType.SearchPreInvoice).Enabled = false;
+                if (this.toolbarMain.Button(ButtonType.SearchPreInvoice) != null)
+                    this.toolbarMain.Button(ButtonType.SearchPreInvoice).Visible = this.toolbarMain.Button(ButtonType.SearchPreInvoice).Enabled = false;
             }
 
             // Runs after the Add-mode setup above, so it sees the form in its final mode.
-            NLyFhkp7ss();
+            PrepareForm();
         }
 
         private void keyaction(object sender, KeyEventArgs e)
@@ -418,13 +418,13 @@ namespace ALSARIA.Trade.RealEstate
             // mouse clicks. F2 saves, F5 opens the owner search, Esc exits, and F3 is ignored.
             if (e.KeyCode == Keys.F2)
             {
-                A80Frs2R1J.Button(ButtonType.OK).PerformClick();
+                toolbarMain.Button(ButtonType.OK).PerformClick();
             }
             else if (e.KeyCode == Keys.F3)
                 return;
             else if (e.KeyCode == Keys.F5)
             {
-                OmLF2YDoMA.btnSearch.PerformClick();
+                ucTafsili.btnSearch.PerformClick();
             }
             else if (e.KeyCode == Keys.Escape)
             {
@@ -442,7 +442,7 @@ namespace ALSARIA.Trade.RealEstate
                 {
                     // The selected structure value is read before the delete, so it can be
                     // restored once the form is reset for a new entry.
-                    int StatusID = this.pTsaKO7kDT.SelectedValue.ToInt();
+                    int StatusID = this.cmbControlStructure.SelectedValue.ToInt();
 
                     using (var db = GetDb())
                     {
@@ -460,14 +460,14 @@ namespace ALSARIA.Trade.RealEstate
                                 // empty Add state. Custom fields are cleared and reloaded,
                                 // MyObject is cleared, the code is blanked, the status is
                                 // restored and the date is set to today.
-                                this.J0nFAl8iRj = new List<EstateProperty>();
+                                this.LstProperty = new List<EstateProperty>();
                                 this.ActionType = FormActionType.Add;
                                 this.MyObject = null;
                                 cmbValueSelectionChanged(null, null);
 
                                 this.ucAutoCode.txtCode.Text = "";
-                                this.pTsaKO7kDT.SelectedValue = StatusID;
-                                uk4FCgl9at.SetIntegerDate(PersianNowDate.NowInt());
+                                this.cmbControlStructure.SelectedValue = StatusID;
+                                ucDate.SetIntegerDate(PersianNowDate.NowInt());
                                 #endregion
                             }
                             else
@@ -497,7 +497,7 @@ namespace ALSARIA.Trade.RealEstate
         {
             // Nothing is loaded until a structure value is selected, for example while the combo
             // is still being filled.
-            if (this.pTsaKO7kDT.SelectedValue == null)
+            if (this.cmbControlStructure.SelectedValue == null)
                 return;
 
             ControlStructureDetailBll _ControlStructureDetailBll = new ControlStructureDetailBll(UserStatic.CurrentUser);
@@ -505,7 +505,7 @@ namespace ALSARIA.Trade.RealEstate
             {
 
                 // Only structure details whose state is In are shown as custom fields.
-                ucRepairData1.lstStruct = _ControlStructureDetailBll.GetList(this.pTsaKO7kDT.SelectedValue.ToInt(), db)
+                ucRepairData1.lstStruct = _ControlStructureDetailBll.GetList(this.cmbControlStructure.SelectedValue.ToInt(), db)
                                                         .Where(c => c.Dom_ID_Status == (int)StatusType.Active).ToList();
                 // The flag is true outside Add mode, so the dynamic control can load existing
                 // values for the current listing.
@@ -519,11 +519,11 @@ namespace ALSARIA.Trade.RealEstate
 
         protected override void Dispose(bool disposing)
         {
-            // EcEF7L5LbI is disposed only on an explicit Dispose, not from the finalizer path. The
+            // components is disposed only on an explicit Dispose, not from the finalizer path. The
             // base class then releases the form's own resources.
-            if (disposing && (EcEF7L5LbI != null))
+            if (disposing && (components != null))
             {
-                EcEF7L5LbI.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

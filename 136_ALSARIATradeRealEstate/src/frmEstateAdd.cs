@@ -118,7 +118,7 @@ namespace ALSARIA.Trade.RealEstate
         {
             this._EndInit = false;
             // The designer controls must exist before any of them are configured below.
-            this.CNqF4H2glY();
+            this.InitializeComponent();
             ALSARIA.Common_BLL.ControlStructureBll controlStructureBll = new ALSARIA.Common_BLL.ControlStructureBll(ALSARIA.Static.UserStatic.CurrentUser);
             // Restricts the party picker to the Ashkhas account kind only.
             this.ucTafsili.NoeHesabTafsiliList = new List<ALSARIA.Enums.NoeHesab>();
@@ -147,9 +147,9 @@ namespace ALSARIA.Trade.RealEstate
                 this.ddlTel.Init(ALSARIA.Enums.NoeRadifProperties.EstateTel, true);
                 #endregion
                 List<ToolbarButton> bt = new List<ToolbarButton>();
-                bt.Add(new ToolbarButton {  Type = ButtonType.OK, Click = this.exHF6lbnur, Shortcut = ResourceStrings.RealEstateStrings.Get(0)});
+                bt.Add(new ToolbarButton {  Type = ButtonType.OK, Click = this.btnSave_Click, Shortcut = ResourceStrings.RealEstateStrings.Get(0)});
                 bt.Add(new ToolbarButton {  Type = ButtonType.Other, Click = this.AddVisit_Click});
-                bt.Add(new ToolbarButton {  Type = ButtonType.Report, Click = this.e7tFypXiWd, Shortcut = ResourceStrings.RealEstateStrings.Get(8)});
+                bt.Add(new ToolbarButton {  Type = ButtonType.Report, Click = this.btnPrint_Click, Shortcut = ResourceStrings.RealEstateStrings.Get(8)});
                 this.toolbarMain.Init(bt, true, "");
                  this.toolbarMain.SetTitle(ALSARIA.UserControls.ButtonType.Other, ResourceStrings.RealEstateStrings.Get(3818));
                 // ActionType is set here, after the toolbars are built and before the control
@@ -263,7 +263,7 @@ namespace ALSARIA.Trade.RealEstate
                     // finds an empty list for a new listing.
                     this.LstProperty = new List<EstateProperty>();
                     // Both branches refresh the visit grid after the fields are filled.
-                    this.wdsFf1NlHT();
+                    this.FillGridVisits();
                 }
                 else
                 {
@@ -348,7 +348,7 @@ namespace ALSARIA.Trade.RealEstate
                         this.ucRepairData1.LoadDynamicControl(true, db);
                     }
 
-                    this.wdsFf1NlHT();
+                    this.FillGridVisits();
                 }
             }
         }
@@ -386,7 +386,7 @@ namespace ALSARIA.Trade.RealEstate
             frm.SetEstate_ID(this.MyObject.ID);
             frm.ShowDialog();
             frm.Dispose();
-            this.wdsFf1NlHT();
+            this.FillGridVisits();
             // Switches to the visits tab so the refreshed list is visible; the same handler is
             // also reached from the main toolbar, which may be on another tab.
             if ( this.tabControl.SelectedTab != this.tabVisits)
@@ -417,7 +417,7 @@ namespace ALSARIA.Trade.RealEstate
             // selection does not jump back to the first row after the reload.
             if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK || frm.Changed)
             {
-                this.wdsFf1NlHT();
+                this.FillGridVisits();
                 this.gridVisits.MoveToRowIndex(rowIndex);
             }
             frm.Dispose();
@@ -449,7 +449,7 @@ namespace ALSARIA.Trade.RealEstate
                     if (blReceiptHelper.Delete(id, db))
                     {
                         trans.Commit();
-                        this.wdsFf1NlHT();
+                        this.FillGridVisits();
                     }
                     else
                     {
@@ -467,7 +467,7 @@ namespace ALSARIA.Trade.RealEstate
         
         private void ViewVisits_Click(System.Object a, System.EventArgs b)
         {
-            this.wdsFf1NlHT();
+            this.FillGridVisits();
         }
         
         private void SendSms_Click(System.Object a, System.EventArgs b)

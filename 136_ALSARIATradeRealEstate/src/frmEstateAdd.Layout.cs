@@ -1,6 +1,5 @@
-// Joins the pieces of the estate form that stand in the build (frmEstateAdd.cs: fields, constructor, MyObject, visits;
-// .2.cs: save, checks, print, visit list, the handlers): the names .2.cs uses for what .cs holds, the names .cs calls
-// for what .2.cs holds, and the designer part .cs calls (CNqF4H2glY), which no file holds: a plain layout of the
+// The designer part of the estate form (frmEstateAdd.cs: fields, constructor, MyObject, visits; frmEstateAdd.Events.cs:
+// save, checks, print, visit list, the handlers) that .cs calls (InitializeComponent) and no file holds: a plain layout of the
 // fields .cs declares (frmEstateAdd.Designer.cs is of another version: other controls, handlers no piece holds).
 using System.Windows.Forms;
 using ALSARIA.Controls;
@@ -13,74 +12,7 @@ namespace ALSARIA.Trade.RealEstate
 {
     public partial class frmEstateAdd
     {
-        // Names of .2.cs for what .cs holds.
-        private Estate kNRFObmrUU { get => _MyObject; set => _MyObject = value; }
-        private List<EstateProperty> J0nFAl8iRj { get => LstProperty; set => LstProperty = value; }
-        private System.ComponentModel.IContainer EcEF7L5LbI => components;
-        private ucToolbarProperty A80Frs2R1J => toolbarMain;
-        private TabControl aeracHCKGq => tabControl;
-        private TabPage imbaBNAm66 => tabPage1;
-        private TabPage LP6aqYqhjX => tabPage2;
-        private TabPage Qtca10obdV => tabVisits;
-        private ucGridJanusProperty fhla9X1oZw => gridVisits;
-        private sComboBox pTsaKO7kDT => cmbControlStructure;
-        private ucDate uk4FCgl9at => ucDate;
-        private sComboBox Bnua42Vbsd => cmbType;
-        private sComboBox Hi1aWDG4Ea => cmbStatus;
-        private sRadioButton wFGFWwDbPl => rdbTafsili;
-        private ucTafsiliProperty OmLF2YDoMA => ucTafsili;
-        private TableLayoutPanel qDuFjC4DcC => tableLayoutPanel3;
-        private sTextBox LduFK267X5 => txtFname;
-        private sTextBox CRDad7UKdb => txtLname;
-        private sTextBox KdAF9mB60h => txtTel;
-        private sTextBox z1vF1LY2p7 => txtMobile;
-        private sTextBox KF3a0sjP25 => txtPriceSale;
-        private sTextBox GESayjR0yY => txtPriceRent;
-        private sTextBox qIBaeGKMyv => txtPriceMortgage;
-        private sTextBox Jr0aUYVyZl => txtSpace;
-        private sTextBox HhpahXMXyh => txtFoundation;
-        private sTextBox zt6aviYWF4 => txtWidth;
-        private sTextBox XlyarccSA5 => txtCommericalMetrage;
-        private sTextBox Ikhat1MZvm => txtFloorTotalCount;
-        private sTextBox KF6aYL6Cfw => txtUnitInFloorCount;
-        private sTextBox uXWaTjodIQ => txtFloorCount;
-        private sTextBox WTQaLxLHT4 => txtSleepCount;
-        private sTextBox ta9aAZ1SGl => txtBuildingAge;
-        private sTextBox jrCaxD0aqJ => txtStoreMeterage;
-        private sTextBox uOkajEEFZK => txtParkingCount;
-        private sTextBox XVCamA3BIZ => txtTerraceMeterage;
-        private sTextBox cpAaVKJsrq => txtAddress;
-        private sTextBox FumalOgiRU => txtDescription;
-        private ucOtherPropertyDropdown qykaNaF2EJ => ddlView;
-        private ucOtherPropertyDropdown gK3a33sRnl => ddlBottom;
-        private ucOtherPropertyDropdown y3Ma6IHVv7 => ddlCabinets;
-        private ucOtherPropertyDropdown JOgafkhsg0 => ddlVentilation;
-        private ucOtherPropertyDropdown xTuaGrNVwS => ddlDocumentType;
-        private ucOtherPropertyDropdown XtwasgDhL3 => ddlEstateStatus;
-        private ucOtherPropertyDropdown l61aPRnUW0 => ddlDirection;
-        private ucOtherPropertyDropdown dY1aCg7mKg => ddlFloorCovering;
-        private ucOtherPropertyDropdown r0raSfEwyC => ddlKitchenService;
-        private ucOtherPropertyDropdown MMtaODlh9v => ddlBuildingStatus;
-        private ucOtherPropertyDropdown WdWautyos5 => ddlWater;
-        private ucOtherPropertyDropdown Dg1abjG61q => ddlElectricity;
-        private ucOtherPropertyDropdown w9OaoJFLuA => ddlGas;
-        private ucOtherPropertyDropdown pb1a8pyf61 => ddlTel;
-        private ucOtherProperty p93FzOKDZ8 => ucCity;
-        private ucAreaProperty P8rFMlG3BE => ucArea;
-        private sCheckBox A0maQArJGw => chkStore;
-        private sCheckBox iHia5Ao7hj => chkTerrace;
-        private sCheckBox ENHaXCG6NA => chkParking;
-        private sCheckBox fgqFQrtDdg => chkSale;
-        private sCheckBox SM2FibmVEZ => chkMortgage;
-        private sCheckBox puZFJ7mS5s => chkRent;
-
-        // Names .cs calls for what .2.cs holds: OK saves, Report prints, the visit list, the form's last preparation.
-        private void exHF6lbnur(object sender, System.EventArgs e) => btnSave_Click(sender, e);
-        private void e7tFypXiWd(object sender, System.EventArgs e) => btnPrint_Click(sender, e);
-        private void wdsFf1NlHT() => FillGridVisits();
-        private void NLyFhkp7ss() => PrepareForm();
-
-        private void CNqF4H2glY()
+        private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
             toolbarMain = new ucToolbarProperty { Name = "toolbarMain", Dock = DockStyle.Top };
