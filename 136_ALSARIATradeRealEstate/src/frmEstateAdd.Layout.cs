@@ -48,7 +48,7 @@ namespace ALSARIA.Trade.RealEstate
             txtUnitInFloorCount = NewText("txtUnitInFloorCount"); txtFloorCount = NewText("txtFloorCount"); txtSleepCount = NewText("txtSleepCount");
             txtBuildingAge = NewText("txtBuildingAge"); txtStoreMeterage = NewText("txtStoreMeterage"); txtParkingCount = NewText("txtParkingCount");
             txtTerraceMeterage = NewText("txtTerraceMeterage"); txtAddress = NewText("txtAddress"); txtDescription = NewText("txtDescription");
-            // Each price or size box shows only while its check box is ticked (the ckb* handlers of .2.cs).
+            // Each price or size box shows only while its check box is ticked (the ckb* handlers of frmEstateAdd.Events.cs).
             foreach (sTextBox t in new[] { txtPriceSale, txtPriceRent, txtPriceMortgage, txtStoreMeterage, txtParkingCount, txtTerraceMeterage })
                 t.Visible = t.Enabled = false;
             sCheckBox Check(string name, string text) => new sCheckBox { Name = name, Text = text };
