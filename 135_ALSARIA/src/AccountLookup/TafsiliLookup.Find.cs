@@ -6,7 +6,7 @@ namespace AccountLookup
 {
     internal partial class TafsiliLookup
     {
-        private Tafsili MemTI6jI5V(long id, HesabdariDBDataContext db)
+        private Tafsili GetTrackedById(long id, HesabdariDBDataContext db)
         {
             return db.Tafsilis.FirstOrDefault(t => t.ID == id);
         }

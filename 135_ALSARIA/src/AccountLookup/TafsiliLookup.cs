@@ -71,7 +71,7 @@ namespace AccountLookup
         }
         public bool UpdateTafsili(Tafsili obj, HesabdariDBDataContext db)
         {
-            Tafsili taf = MemTI6jI5V(obj.ID, db);
+            Tafsili taf = GetTrackedById(obj.ID, db);
             taf.Code = obj.Code;
             taf.Title = obj.Title;
             taf.Dom_ID_Noe = obj.Dom_ID_Noe;
@@ -85,7 +85,7 @@ namespace AccountLookup
         }
         public bool ChangeTafsiliCode(long ID, long code, HesabdariDBDataContext db)
         {
-            Tafsili taf = MemTI6jI5V(ID, db);
+            Tafsili taf = GetTrackedById(ID, db);
             taf.Code = code;
             db.SaveChanges();
             return true;
