@@ -2,7 +2,7 @@ using System.Linq;
 using System.Collections.Generic;
 using ALSARIA.Entity;
 
-namespace Xm4MOfExknVv9jSPlY
+namespace CarServices
 {
     internal class CarService
     {

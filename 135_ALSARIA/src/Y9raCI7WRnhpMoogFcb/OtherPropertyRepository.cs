@@ -4,7 +4,7 @@ using System.Linq;
 using ALSARIA.Entity;
 using ALSARIA.EntityView;
 
-namespace Y9raCI7WRnhpMoogFcb
+namespace OtherPropertyRecords
 {
     class OtherPropertyRepository
     {
