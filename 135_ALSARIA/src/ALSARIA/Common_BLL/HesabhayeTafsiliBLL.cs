@@ -353,7 +353,7 @@ namespace ALSARIA.Common_BLL
             if (sb.Length > 0)
                 return sb;
 
-            sb = _hDAL.BuildReport(Code, db);
+            sb = _hDAL.BuildBargehRoleReport(Code, db);
             if (sb.Length > 0)
                 return sb;
 
@@ -361,11 +361,11 @@ namespace ALSARIA.Common_BLL
             if (sb.Length > 0)
                 return sb;
 
-            sb = _hDAL.BuildReport2(Code, db);
+            sb = _hDAL.BuildPaymentReport(Code, db);
             if (sb.Length > 0)
                 return sb;
 
-            sb = _hDAL.CreateEmptyReport2(Code, db);
+            sb = _hDAL.CreateEmptyPaymentReport(Code, db);
             if (sb.Length > 0)
                 return sb;
 

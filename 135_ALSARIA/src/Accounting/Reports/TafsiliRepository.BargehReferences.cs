@@ -18,7 +18,7 @@ namespace Accounting.Reports
         /// with its tracking code and status. A document that references the account in more than
         /// one role appears once per role.
         /// </summary>
-        public StringBuilder BuildReport(long taf_id, HesabdariDBDataContext db)
+        public StringBuilder BuildBargehRoleReport(long taf_id, HesabdariDBDataContext db)
         {
             // Every section appends to this one builder. An account with no references in any role
             // gets back an empty builder, never null.

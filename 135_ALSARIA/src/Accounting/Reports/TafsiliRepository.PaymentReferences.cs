@@ -17,7 +17,7 @@ namespace Accounting.Reports
         /// is debtor, then those where it is creditor. A document naming a on both sides is listed
         /// twice. Returns an empty builder when none match.
         /// </summary>
-        public StringBuilder BuildReport2(Int64 a , HesabdariDBDataContext b) 
+        public StringBuilder BuildPaymentReport(Int64 a , HesabdariDBDataContext b) 
         {
             StringBuilder h = new StringBuilder();
             // Bar_ID == null keeps only documents not yet linked to a voucher. AsNoTracking suits
@@ -127,7 +127,7 @@ namespace Accounting.Reports
         /// <summary>
         /// Always returns a new empty builder; neither a nor b is read.
         /// </summary>
-        public StringBuilder CreateEmptyReport2(Int64 a, HesabdariDBDataContext b)
+        public StringBuilder CreateEmptyPaymentReport(Int64 a, HesabdariDBDataContext b)
         {
             StringBuilder d = new StringBuilder();
             return d;
