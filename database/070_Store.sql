@@ -1,4 +1,4 @@
--- Store reports: the procedures the given SQL names and no file defines. Callers (027_ALSARIAStoreReportBLL):
+-- Store reports: the procedures the given SQL names and no file defines. Callers (src/ALSARIA/Store/Report_BLL):
 --   prcKartexAnbar              <- Dal/Automatic/KartexAnbarAutomaticDal.prcKartexAnbar (29 positional arguments, rows as
 --                                  ALSARIA.EntityView.prcKartexAnbar); KartexAnbarAutomaticBll then sorts each partition and
 --                                  derives the running quantity, amounts and weighted average itself.

@@ -1,4 +1,4 @@
--- Store accounting (145_ALSARIAStoreAccountBLL): the procedures the given SQL names and no file defines. Callers:
+-- Store accounting (src/ALSARIA/Store/Account_BLL): the procedures the given SQL names and no file defines. Callers:
 --   USP_REGISTERATION_UNCONFIRMED_LIST       <- Dal/Official/RegisterationUnconfirmedDal.GetListView
 --                                               (`EXEC name fcId, proIdAnbar, tarikh, orgId`; rows as
 --                                               Models.RegisterationUnconfirmedView, read by 005 frmRegisterationUnconfirmed)

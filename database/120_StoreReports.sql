@@ -1,4 +1,4 @@
--- Store accounting pricing (145_ALSARIAStoreAccountBLL): the procedure the given SQL names and no file defines.
+-- Store accounting pricing (src/ALSARIA/Store/Account_BLL): the procedure the given SQL names and no file defines.
 --   AccStoreCalculatePricingForStoreItems <- Dal/PricingStoreOfficialDal.StartPricingStore (`exec name sdaId`), run by
 --                                            PricingStoreOfficialBll.StartPricingStore from 005 frmFreeGoodsForKartexAnbarOfficial
 -- Prices the free lines (store document lines no store accounting item prices yet) of the store accounting document's
@@ -69,7 +69,7 @@ BEGIN
 END
 $$
 GO
--- Store rial flow (027_ALSARIAStoreReportBLL): the function and procedure the given SQL names and no file defines.
+-- Store rial flow (src/ALSARIA/Store/Report_BLL): the function and procedure the given SQL names and no file defines.
 --   F_S_GetDraftReceipt                          <- Dal/Official/StoreKardexReportDal.cs StoreRialFlowReportDal.GetListView
 --                                                   (`select * from dbo.F_S_GetDraftReceipt(fc,'orgs','stores','groups','goods','restorations',codeAz,codeEla,tarikhAz,tarikhEla)`)
 --   sp_S_ReportVaredehSaderehBeforVahedChartFile <- Dal/Official/VaredehSaderehReportDal.GetListView (named arguments, lists as

@@ -1,4 +1,4 @@
--- Domain lists by numeric id: one row per member (id >= 100) of the enums in 128_ALSARIAEnums, Title/Name the
+-- Domain lists by numeric id: one row per member (id >= 100) of the enums in src/ALSARIA/Enums, Title/Name the
 -- member's name (or its doc summary), Description the enum's name, Dom_ID the list the enum stands for. Generated from the enums; first id wins.
 INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES
 (2211, 2210, 1, N'NewFeatures', N'NewFeatures', 1, 1, N'PageRowType'),

@@ -1,12 +1,13 @@
-# Regenerates database/seed/010_Domain.sql, 020_AmaliateSystem.sql and 040_Places.sql from the enums (128) and
-# the screens of the tree. Run from the repository root after adding screens: python3 database/seed/generate.py
+# Regenerates database/seed/010_Domain.sql, 020_AmaliateSystem.sql and 040_Places.sql from the enums (src/ALSARIA/Enums)
+# and the screens of the tree. Run from the repository root after adding screens: python3 database/seed/generate.py
 import re, os, collections
 os.chdir(os.path.join(os.path.dirname(os.path.abspath(__file__)), '../..'))
 def q(s): return "N'" + s.replace("'", "''") + "'"
 # ---------------- enums
 enums = collections.OrderedDict()
-for f in sorted(os.listdir('128_ALSARIAEnums/src')):
-    s = open('128_ALSARIAEnums/src/' + f, encoding='utf-8-sig').read()
+ENUMS = 'src/ALSARIA/Enums'
+for f in sorted((os.path.join(r, x) for r, _, fs in os.walk(ENUMS) for x in fs if x.endswith('.cs')), key=os.path.basename):
+    s = open(f, encoding='utf-8-sig').read()
     for m in re.finditer(r'\benum\s+(\w+)\s*(?::\s*\w+\s*)?\{(.*?)\}', s, re.S):
         name, body = m.group(1), m.group(2)
         if name in enums: continue
@@ -53,7 +54,7 @@ for e, members in enums.items():
         seen.add(v)
         rows.append(f"({v}, {report_group if e == 'ReportType' and 2483 <= v <= 2491 else lists.get(e, 'NULL')}, {i}, {q(s or n)}, {q(n)}, {i}, 1, {q(e)})")
 with open('database/seed/010_Domain.sql', 'w') as o:
-    o.write("-- Domain lists by numeric id: one row per member (id >= 100) of the enums in 128_ALSARIAEnums, Title/Name the\n"
+    o.write("-- Domain lists by numeric id: one row per member (id >= 100) of the enums in src/ALSARIA/Enums, Title/Name the\n"
             "-- member's name (or its doc summary), Description the enum's name, Dom_ID the list the enum stands for. Generated from the enums; first id wins.\n")
     for k in range(0, len(rows), 200):
         o.write("INSERT INTO Domain (ID, Dom_ID, Code, Title, Name, Priority, IsActive, Description) VALUES\n" + ",\n".join(rows[k:k+200]) + ";\nGO\n")
@@ -74,12 +75,11 @@ for e in perm_enums:
 # nameof(..Y), ..Y.ToString() (an enum member's name) or a const string of the tree; ids from 2000001 on.
 import glob
 proj = open('ALSARIA.csproj', encoding='utf-8').read()
-built_dirs = set(re.findall(r'<Compile Include="(\d{3}_[^/"]*)/', proj))
 left_out = {os.path.normpath(f) for pat in re.findall(r'<LeftOut Include="([^"]+)"', proj) for f in glob.glob(pat, recursive=True)}
+compiled = {os.path.normpath(f) for pat in re.findall(r'<Compile Include="(src/[^"]+)"', proj) for f in glob.glob(pat, recursive=True)} - left_out
 srcs = {}   # the program's sources (the three programs of their own aside), comments dropped
-for d in sorted(os.listdir('.')):
-    if not d[:3].isdigit() or d.startswith(('074_', '064_', '011_')): continue
-    for root, _, fs in os.walk(d):
+for d in ['src']:
+    for root, _, fs in sorted(os.walk(d)):
         for f in sorted(fs):
             if f.endswith('.cs'): srcs[os.path.normpath(os.path.join(root, f))] = re.sub(r'//[^\n]*|/\*.*?\*/', '', open(os.path.join(root, f), encoding='utf-8-sig', errors='replace').read(), flags=re.S)
 lit = r'@?"(?:[^"\\]|\\.)*"|nameof\s*\([\w.]+\)'
@@ -92,7 +92,7 @@ def op_name(e, depth=0):
     m = re.fullmatch(r'nameof\s*\(([\w.]+)\)|([\w.]+)\.ToString\(\)', e)
     if m: return (m.group(1) or m.group(2)).split('.')[-1]
     return op_name(consts[e.split('.')[-1]], depth + 1) if depth < 3 and e.split('.')[-1] in consts else None
-alias = dict(re.findall(r'\b(\w+)\s*=\s*([A-Za-z_]\w*)\s*,', open('128_ALSARIAEnums/src/OperationSystem.cs', encoding='utf-8-sig').read()))
+alias = dict(re.findall(r'\b(\w+)\s*=\s*([A-Za-z_]\w*)\s*,', open(ENUMS + '/OperationSystem.cs', encoding='utf-8-sig').read()))
 def op_group(a):
     a = re.sub(r'\s', '', a)
     m = re.fullmatch(r'(?:[\w.]*\.)?OperationSystem\.(\w+)|\((?:[\w.]*\.)?OperationSystem\)(\d+)|(\d+)', a)
@@ -115,7 +115,7 @@ def uses(s, defs, memo, depth=0):   # (position, list, name) of each look-up in 
     return r
 have, wanted = {(ops[e], s or n) for e in perm_enums for n, _, s in enums[e]}, set()
 for p, s in srcs.items():
-    if p.split(os.sep)[0] not in built_dirs or p in left_out: continue
+    if p not in compiled: continue
     reads = [(m.start(), m.group(1), op_group(m.group(2))) for m in re.finditer(r'(\w+)\s*=\s*[^;=]*?\bGetMahdoodiatView\s*\(\s*([^,]+?)\s*,', s, re.S)]
     defs = {m.group(1): ([x.split()[-1] for x in m.group(2).split(',')], s[m.end():s.find(';', m.end()) if m.group(3) == '=>' else close(s, m.end(), '{}')])
             for m in re.finditer(r'\b(\w+)\s*\(([^()]*)\)\s*(=>|\{)', s) if re.search(r'\bstring\s+\w', m.group(2))}
@@ -133,19 +133,19 @@ with open('database/seed/020_AmaliateSystem.sql', 'w') as o:
         o.write("INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES\n" + ",\n".join(rows[k:k+300]) + ";\nGO\n")
 print('amaliat rows', len(rows), 'operations', len(ops_rows))
 # ---------------- forms
-# The files the program builds (built_dirs, left_out: read above with the operations).
+# The files the program builds (compiled: read above with the operations).
 built = set()   # full names of classes with a part in a built file
 classes = {}   # simple name -> list of (fullname, base, folder, abstract)
 for path, s in srcs.items():   # the sources read above, comments dropped
-    d = path.split(os.sep)[0]
+    d = os.path.dirname(path)
     nss = [(m.start(), m.group(1)) for m in re.finditer(r'\bnamespace\s+([\w.]+)', s)]
     for m in re.finditer(r'((?:\b(?:public|internal|partial|abstract|sealed|static)\s+)*)class\s+(\w+)\s*(?::\s*([\w.]+))?', s):
         ns = [n for p, n in nss if p < m.start()]
         full = (ns[-1] + '.' if ns else '') + m.group(2)
         classes.setdefault(m.group(2), []).append((full, (m.group(3) or '').split('.')[-1], d, 'abstract' in m.group(1)))
-        if d in built_dirs and path not in left_out: built.add(full)
+        if path in compiled: built.add(full)
 bases = {'Form'}
-ctl_dirs = ('146_', '050_', '036_', '124_', '155_', '057_')
+ctl_dirs = ('src/ALSARIA/Controls', 'src/ALSARIA/UserControls')
 def is_form(name, depth=0, d=''):
     if name in ('frmBase', 'frmBaseNew', 'frmBaseView'): return True
     if name == 'Form': return not d.startswith(ctl_dirs)   # a plain Form of the control libraries is a dialog
@@ -159,13 +159,21 @@ for name, lst in classes.items():
         if '.MessageForms' in full: continue
         if is_form(base, 0, d) and full not in forms: forms[full] = d
 print('forms', len(forms))
-folders = sorted(set(forms.values()))
+# The menu folders are those of the seed: a form keeps the folder its row names; one new to the tree goes to a folder
+# named for its namespace.
+seed = re.findall(r"^\((\d+), (NULL|\d+), N'((?:[^']|'')*)', (?:NULL|N'(?:[^']|'')*'), (?:NULL|N'((?:[^']|'')*)'),",
+                  open('database/seed/040_Places.sql', encoding='utf-8').read(), re.M)
+titles = {i: t.replace("''", "'") for i, g, t, _ in seed if g == 'NULL'}
+seeded = {f.replace("''", "'"): g for _, g, _, f in seed if g != 'NULL'}
+group = {f: seeded.get(f) or f.rsplit('.', 1)[0] for f in forms}
+folders = sorted(titles, key=int)
+folders += sorted(set(group.values()) - set(folders))
 # A form whose only constructors take one bool (forEdit) opens from the menu with the row's Parameter 'false:bool';
 # one taking (bool forEdit, int id or code) opens as a new entry with 'false:bool;0:int'; a report taking its kind (int noegozaresh), as its first kind '1:int';
 # one taking one other int (a parent's id) opens with '0:int' (none chosen).
 ctors = collections.defaultdict(set)
 for path, s in srcs.items():
-    d = path.split(os.sep)[0]
+    d = os.path.dirname(path)
     for m in re.finditer(r'\b(?:public|internal)\s+(\w+)\s*\(([^)]*)\)\s*(?::\s*(?:base|this)\s*\((?:[^()]|\([^()]*\))*\)\s*)?\{', s):
         ctors[(d, m.group(1))].add(m.group(2).strip())
 # Entry screens whose constructors take a reference kind or list that the menu leaves null (all messages, receivers
@@ -189,11 +197,10 @@ def parameter(full, d):
 params = {f: parameter(f, d) for f, d in forms.items()}
 rows = []   # a folder none of whose screens is shown is hidden too
 for i, d in enumerate(folders, 1):
-    title = re.sub(r'^\d+_(ALSARIA)?', '', d) or d
-    rows.append(f"({i}, NULL, {q(title)}, NULL, NULL, 1, {int(any(x == d and f in built and params[f] is not None for f, x in forms.items()))}, {i}, 1518, NULL)")   # MenuType.Folder
+    rows.append(f"({i}, NULL, {q(titles.get(d, d))}, NULL, NULL, 1, {int(any(group[f] == d and f in built and params[f] is not None for f in forms))}, {i}, 1518, NULL)")   # MenuType.Folder
 pid = 1000
 for d in folders:
-    for k, (full, fd) in enumerate(sorted((f, x) for f, x in forms.items() if x == d), 1):
+    for k, full in enumerate(sorted(f for f in forms if group[f] == d), 1):
         pid += 1
         ns = full.rsplit('.', 1)[0] if '.' in full else 'ALSARIA'
         # a form the program does not build (its files left out) or that opens only from its caller keeps its row, hidden (Visible 0)

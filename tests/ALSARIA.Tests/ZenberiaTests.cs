@@ -23,7 +23,7 @@ namespace ALSARIA.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "zen9920_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(DatabaseFixture.Root, "074_Zenberia/bin/Debug/net48/Zenberia.exe"), Path.Combine(dir, "Zenberia.exe"));
+            File.Copy(Path.Combine(DatabaseFixture.Root, "Zenberia/bin/Debug/net48/Zenberia.exe"), Path.Combine(dir, "Zenberia.exe"));
             try
             {
                 // No update date yet: every script runs, the failing one is logged beside the tool, the date is inserted.
@@ -51,7 +51,7 @@ namespace ALSARIA.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "zen9921_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(DatabaseFixture.Root, "074_Zenberia/bin/Debug/net48/Zenberia.exe"), Path.Combine(dir, "Zenberia.exe"));
+            File.Copy(Path.Combine(DatabaseFixture.Root, "Zenberia/bin/Debug/net48/Zenberia.exe"), Path.Combine(dir, "Zenberia.exe"));
             using (var cnn = new SqlConnection(fixture.ConnectionString))
             {
                 try
