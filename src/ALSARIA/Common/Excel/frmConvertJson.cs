@@ -63,7 +63,7 @@ namespace ALSARIA.Common.Excel
             if ((this._dtData != null) && (this._dtData.Rows.Count != 0))
             {
                 DataRowView currentRow = (DataRowView) this.ucGridData.CurrentRow();
-                if (((currentRow != null) && (currentRow.Row != null)) && (YesNoMessage.ShowMessage(Cj6I6Kj5MNSM63imiL.Miqp9pOfbDTKtmqhwQ.XKGg7PmCuE(3108)) == DialogResult.Yes))
+                if (((currentRow != null) && (currentRow.Row != null)) && (YesNoMessage.ShowMessage(ResourceStrings.ExcelStrings.Get(3108)) == DialogResult.Yes))
                 {
                     this._dtData.Rows.Remove(currentRow.Row);
                     this.ucGridData.DataSource = this._dtData;
@@ -141,7 +141,7 @@ namespace ALSARIA.Common.Excel
         {
             if ((this._lstExcelStructure == null) || !this._lstExcelStructure.Any<ExcelStructure>())
             {
-                OkErrorMessage.ShowMessage(Cj6I6Kj5MNSM63imiL.Miqp9pOfbDTKtmqhwQ.XKGg7PmCuE(3358));
+                OkErrorMessage.ShowMessage(ResourceStrings.ExcelStrings.Get(3358));
             }
             else if ((this._dtData != null) && (this._dtData.Rows.Count != 0))
             {
@@ -154,7 +154,7 @@ namespace ALSARIA.Common.Excel
                 this.prgProgress.Maximum = this._maxProgress;
                 if (this._saveAction == null)
                 {
-                    OkErrorMessage.ShowMessage(Cj6I6Kj5MNSM63imiL.Miqp9pOfbDTKtmqhwQ.XKGg7PmCuE(3302));
+                    OkErrorMessage.ShowMessage(ResourceStrings.ExcelStrings.Get(3302));
                 }
                 else if (await this._saveAction(this._lstData, new Action<int>(this.SetProgress), new Action<string>(this.SetStatus)))
                 {
@@ -171,7 +171,7 @@ namespace ALSARIA.Common.Excel
             }
             else
             {
-                OkErrorMessage.ShowMessage(Cj6I6Kj5MNSM63imiL.Miqp9pOfbDTKtmqhwQ.XKGg7PmCuE(3416));
+                OkErrorMessage.ShowMessage(ResourceStrings.ExcelStrings.Get(3416));
             }
         }
     }

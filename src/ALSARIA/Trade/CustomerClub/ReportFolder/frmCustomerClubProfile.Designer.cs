@@ -78,10 +78,10 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             // 
             this.ucToolbar.Changed = false;
             this.ucToolbar.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.ucToolbar.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucToolbar.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.ucToolbar.Location = new System.Drawing.Point(0, 555);
             this.ucToolbar.Margin = new System.Windows.Forms.Padding(0);
-            this.ucToolbar.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(156);
+            this.ucToolbar.Name = ResourceStrings.CustomerClubStrings.Get(156);
             this.ucToolbar.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ucToolbar.Size = new System.Drawing.Size(804, 32);
             this.ucToolbar.TabIndex = 3;
@@ -111,7 +111,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             this.tableLayoutPanel1.Controls.Add(this.btnEditGuilds, 6, 1);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel1.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1648);
+            this.tableLayoutPanel1.Name = ResourceStrings.CustomerClubStrings.Get(1648);
             this.tableLayoutPanel1.RowCount = 5;
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
@@ -125,7 +125,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             // 
             this.btnAddFamiliar.Dock = System.Windows.Forms.DockStyle.Fill;
             this.btnAddFamiliar.Location = new System.Drawing.Point(407, 99);
-            this.btnAddFamiliar.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1666);
+            this.btnAddFamiliar.Name = ResourceStrings.CustomerClubStrings.Get(1666);
             this.btnAddFamiliar.Size = new System.Drawing.Size(34, 26);
             this.btnAddFamiliar.TabIndex = 45;
             this.btnAddFamiliar.ThemeIconID = null;
@@ -136,7 +136,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             // 
             this.btnAddCardNumber.Dock = System.Windows.Forms.DockStyle.Fill;
             this.btnAddCardNumber.Location = new System.Drawing.Point(407, 35);
-            this.btnAddCardNumber.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1704);
+            this.btnAddCardNumber.Name = ResourceStrings.CustomerClubStrings.Get(1704);
             this.btnAddCardNumber.Size = new System.Drawing.Size(34, 26);
             this.btnAddCardNumber.TabIndex = 45;
             this.btnAddCardNumber.ThemeIconID = null;
@@ -149,12 +149,12 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             this.tableLayoutPanel1.SetColumnSpan(this.ucpFamiliar, 2);
             this.ucpFamiliar.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucpFamiliar.Enabled = false;
-            this.ucpFamiliar.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.ucpFamiliar.LabelText = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1742);
+            this.ucpFamiliar.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucpFamiliar.LabelText = ResourceStrings.CustomerClubStrings.Get(1742);
             this.ucpFamiliar.Location = new System.Drawing.Point(448, 99);
             this.ucpFamiliar.lstColumnsSize = new int[] { 100 };
             this.ucpFamiliar.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            this.ucpFamiliar.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1768);
+            this.ucpFamiliar.Name = ResourceStrings.CustomerClubStrings.Get(1768);
             this.ucpFamiliar.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ucpFamiliar.SelectedValue = 0;
             this.ucpFamiliar.ShowAddButton = false;
@@ -166,14 +166,14 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             // ucTafsili1
             // 
             this.ucTafsili1.AI_ID_Moin = 0;
-            this.ucTafsili1.btnText = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(562);
+            this.ucTafsili1.btnText = ResourceStrings.CustomerClubStrings.Get(562);
             this.ucTafsili1.Changed = false;
             this.ucTafsili1.ChangedTafsili = false;
             this.tableLayoutPanel1.SetColumnSpan(this.ucTafsili1, 7);
             this.ucTafsili1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucTafsili1.FC_ID = 0;
-            this.ucTafsili1.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.ucTafsili1.LabelText = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1792);
+            this.ucTafsili1.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucTafsili1.LabelText = ResourceStrings.CustomerClubStrings.Get(1792);
             this.ucTafsili1.lblText = "";
             this.ucTafsili1.Location = new System.Drawing.Point(3, 3);
             this.ucTafsili1.lstColumnsSize = new int[] { 100, 100, 40 };
@@ -184,10 +184,10 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             this.ucTafsili1.MySandoogh = null;
             this.ucTafsili1.MyService = null;
             this.ucTafsili1.MyTafsili = null;
-            this.ucTafsili1.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1814);
+            this.ucTafsili1.Name = ResourceStrings.CustomerClubStrings.Get(1814);
             this.ucTafsili1.NoeHesabPeriod = ALSARIA.Enums.NoeHesab.All;
             this.ucTafsili1.NoeHesabTafsili = ALSARIA.Enums.NoeHesab.All;
-            this.ucTafsili1.NoeHesabTafsiliList = ((System.Collections.Generic.List<ALSARIA.Enums.NoeHesab>)(resources.GetObject(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1838))));
+            this.ucTafsili1.NoeHesabTafsiliList = ((System.Collections.Generic.List<ALSARIA.Enums.NoeHesab>)(resources.GetObject(ResourceStrings.CustomerClubStrings.Get(1838))));
             this.ucTafsili1.Pro_ID_VahedMali = 0;
             this.ucTafsili1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ucTafsili1.ShowRemind = false;
@@ -195,36 +195,36 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             this.ucTafsili1.TabIndex = 44;
             this.ucTafsili1.ToDate = 0;
             this.ucTafsili1.txtText = "";
-            this.ucTafsili1.txtWaterMarkText = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(258);
+            this.ucTafsili1.txtWaterMarkText = ResourceStrings.CustomerClubStrings.Get(258);
             this.ucTafsili1.TafsiliChanged += new ALSARIA.UserControls.ucTafsiliProperty.delTafsiliChanged(this.ucTafsili1_TafsiliChanged);
             // 
             // txtCardNumber
             // 
             this.txtCardNumber.DisabledReplacePersianChar = false;
             this.txtCardNumber.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtCardNumber.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.txtCardNumber.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.txtCardNumber.HelpIndex = null;
             this.txtCardNumber.Location = new System.Drawing.Point(447, 35);
             this.txtCardNumber.MaxLength = 100;
             this.txtCardNumber.Multiline = true;
-            this.txtCardNumber.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1902);
+            this.txtCardNumber.Name = ResourceStrings.CustomerClubStrings.Get(1902);
             this.txtCardNumber.ReadOnly = true;
             this.txtCardNumber.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtCardNumber.Size = new System.Drawing.Size(254, 26);
             this.txtCardNumber.TabIndex = 5;
-            this.txtCardNumber.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(252);
-            this.txtCardNumber.WaterMark = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(258);
+            this.txtCardNumber.Tag = ResourceStrings.CustomerClubStrings.Get(252);
+            this.txtCardNumber.WaterMark = ResourceStrings.CustomerClubStrings.Get(258);
             // 
             // lblCardNumber
             // 
             this.lblCardNumber.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblCardNumber.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblCardNumber.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblCardNumber.Location = new System.Drawing.Point(707, 32);
-            this.lblCardNumber.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(264);
+            this.lblCardNumber.Name = ResourceStrings.CustomerClubStrings.Get(264);
             this.lblCardNumber.Size = new System.Drawing.Size(94, 32);
             this.lblCardNumber.TabIndex = 2;
-            this.lblCardNumber.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(280);
-            this.lblCardNumber.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1932);
+            this.lblCardNumber.Tag = ResourceStrings.CustomerClubStrings.Get(280);
+            this.lblCardNumber.Text = ResourceStrings.CustomerClubStrings.Get(1932);
             this.lblCardNumber.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // panel1
@@ -233,7 +233,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             this.panel1.Controls.Add(this.tableLayoutPanel2);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(3, 131);
-            this.panel1.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1958);
+            this.panel1.Name = ResourceStrings.CustomerClubStrings.Get(1958);
             this.panel1.Size = new System.Drawing.Size(798, 421);
             this.panel1.TabIndex = 46;
             // 
@@ -250,7 +250,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             this.tableLayoutPanel2.Controls.Add(this.grpMedal, 0, 1);
             this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel2.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel2.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1974);
+            this.tableLayoutPanel2.Name = ResourceStrings.CustomerClubStrings.Get(1974);
             this.tableLayoutPanel2.RowCount = 2;
             this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
@@ -263,21 +263,21 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             this.grpFavorite.Controls.Add(this.btnEditFavorite);
             this.grpFavorite.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpFavorite.Location = new System.Drawing.Point(578, 3);
-            this.grpFavorite.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2012);
+            this.grpFavorite.Name = ResourceStrings.CustomerClubStrings.Get(2012);
             this.grpFavorite.Size = new System.Drawing.Size(217, 204);
             this.grpFavorite.TabIndex = 43;
             this.grpFavorite.TabStop = false;
-            this.grpFavorite.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2034);
+            this.grpFavorite.Text = ResourceStrings.CustomerClubStrings.Get(2034);
             // 
             // ucgFavorite
             // 
             this.ucgFavorite.Changed = false;
             this.ucgFavorite.DataSource = null;
             this.ucgFavorite.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ucgFavorite.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucgFavorite.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.ucgFavorite.Location = new System.Drawing.Point(3, 19);
             this.ucgFavorite.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            this.ucgFavorite.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2064);
+            this.ucgFavorite.Name = ResourceStrings.CustomerClubStrings.Get(2064);
             this.ucgFavorite.NextControlForSendingFocuse = null;
             this.ucgFavorite.PrintSettings = null;
             this.ucgFavorite.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -296,7 +296,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             // 
             this.btnEditFavorite.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnEditFavorite.Location = new System.Drawing.Point(92, -1);
-            this.btnEditFavorite.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2088);
+            this.btnEditFavorite.Name = ResourceStrings.CustomerClubStrings.Get(2088);
             this.btnEditFavorite.Size = new System.Drawing.Size(27, 22);
             this.btnEditFavorite.TabIndex = 45;
             this.btnEditFavorite.ThemeIconID = null;
@@ -309,21 +309,21 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             this.grpTag.Controls.Add(this.btnEditTag);
             this.grpTag.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpTag.Location = new System.Drawing.Point(354, 3);
-            this.grpTag.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2120);
+            this.grpTag.Name = ResourceStrings.CustomerClubStrings.Get(2120);
             this.grpTag.Size = new System.Drawing.Size(218, 204);
             this.grpTag.TabIndex = 43;
             this.grpTag.TabStop = false;
-            this.grpTag.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2142);
+            this.grpTag.Text = ResourceStrings.CustomerClubStrings.Get(2142);
             // 
             // ucgTag
             // 
             this.ucgTag.Changed = false;
             this.ucgTag.DataSource = null;
             this.ucgTag.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ucgTag.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucgTag.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.ucgTag.Location = new System.Drawing.Point(3, 19);
             this.ucgTag.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            this.ucgTag.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2162);
+            this.ucgTag.Name = ResourceStrings.CustomerClubStrings.Get(2162);
             this.ucgTag.NextControlForSendingFocuse = null;
             this.ucgTag.PrintSettings = null;
             this.ucgTag.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -342,7 +342,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             // 
             this.btnEditTag.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnEditTag.Location = new System.Drawing.Point(113, -1);
-            this.btnEditTag.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2178);
+            this.btnEditTag.Name = ResourceStrings.CustomerClubStrings.Get(2178);
             this.btnEditTag.Size = new System.Drawing.Size(27, 22);
             this.btnEditTag.TabIndex = 45;
             this.btnEditTag.ThemeIconID = null;
@@ -354,12 +354,12 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             this.grpInfo.Controls.Add(this.tableLayoutPanel3);
             this.grpInfo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpInfo.Location = new System.Drawing.Point(3, 3);
-            this.grpInfo.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2202);
+            this.grpInfo.Name = ResourceStrings.CustomerClubStrings.Get(2202);
             this.tableLayoutPanel2.SetRowSpan(this.grpInfo, 2);
             this.grpInfo.Size = new System.Drawing.Size(345, 415);
             this.grpInfo.TabIndex = 43;
             this.grpInfo.TabStop = false;
-            this.grpInfo.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2224);
+            this.grpInfo.Text = ResourceStrings.CustomerClubStrings.Get(2224);
             // 
             // tableLayoutPanel3
             // 
@@ -389,7 +389,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             this.tableLayoutPanel3.Controls.Add(this.txtDiscountCoupon, 1, 9);
             this.tableLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel3.Location = new System.Drawing.Point(3, 19);
-            this.tableLayoutPanel3.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2252);
+            this.tableLayoutPanel3.Name = ResourceStrings.CustomerClubStrings.Get(2252);
             this.tableLayoutPanel3.RowCount = 12;
             this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
             this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
@@ -414,49 +414,49 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             this.ucpDatePersian.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucpDatePersian.Enabled = false;
             this.ucpDatePersian.ErrorColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.ucpDatePersian.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucpDatePersian.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.ucpDatePersian.Location = new System.Drawing.Point(3, 99);
-            this.ucpDatePersian.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2290);
+            this.ucpDatePersian.Name = ResourceStrings.CustomerClubStrings.Get(2290);
             this.ucpDatePersian.Padding = new System.Windows.Forms.Padding(1);
             this.ucpDatePersian.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ucpDatePersian.Size = new System.Drawing.Size(153, 26);
             this.ucpDatePersian.TabIndex = 12;
-            this.ucpDatePersian.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2330);
+            this.ucpDatePersian.Tag = ResourceStrings.CustomerClubStrings.Get(2330);
             // 
             // lblSumPurchase
             // 
             this.lblSumPurchase.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblSumPurchase.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblSumPurchase.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblSumPurchase.Location = new System.Drawing.Point(162, 0);
-            this.lblSumPurchase.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2336);
+            this.lblSumPurchase.Name = ResourceStrings.CustomerClubStrings.Get(2336);
             this.lblSumPurchase.Size = new System.Drawing.Size(174, 32);
             this.lblSumPurchase.TabIndex = 2;
-            this.lblSumPurchase.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(280);
-            this.lblSumPurchase.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2352);
+            this.lblSumPurchase.Tag = ResourceStrings.CustomerClubStrings.Get(280);
+            this.lblSumPurchase.Text = ResourceStrings.CustomerClubStrings.Get(2352);
             this.lblSumPurchase.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblCustomerLevel
             // 
             this.lblCustomerLevel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblCustomerLevel.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblCustomerLevel.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblCustomerLevel.Location = new System.Drawing.Point(162, 224);
-            this.lblCustomerLevel.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2370);
+            this.lblCustomerLevel.Name = ResourceStrings.CustomerClubStrings.Get(2370);
             this.lblCustomerLevel.Size = new System.Drawing.Size(174, 32);
             this.lblCustomerLevel.TabIndex = 2;
-            this.lblCustomerLevel.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(280);
-            this.lblCustomerLevel.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2386);
+            this.lblCustomerLevel.Tag = ResourceStrings.CustomerClubStrings.Get(280);
+            this.lblCustomerLevel.Text = ResourceStrings.CustomerClubStrings.Get(2386);
             this.lblCustomerLevel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblSumScore
             // 
             this.lblSumScore.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblSumScore.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblSumScore.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblSumScore.Location = new System.Drawing.Point(162, 32);
-            this.lblSumScore.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2410);
+            this.lblSumScore.Name = ResourceStrings.CustomerClubStrings.Get(2410);
             this.lblSumScore.Size = new System.Drawing.Size(174, 32);
             this.lblSumScore.TabIndex = 2;
-            this.lblSumScore.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(280);
-            this.lblSumScore.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2426);
+            this.lblSumScore.Tag = ResourceStrings.CustomerClubStrings.Get(280);
+            this.lblSumScore.Text = ResourceStrings.CustomerClubStrings.Get(2426);
             this.lblSumScore.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // groupBox1
@@ -465,17 +465,17 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             this.groupBox1.Controls.Add(this.sButton2);
             this.groupBox1.Controls.Add(this.sButton3);
             this.groupBox1.Location = new System.Drawing.Point(3, 355);
-            this.groupBox1.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2448);
+            this.groupBox1.Name = ResourceStrings.CustomerClubStrings.Get(2448);
             this.groupBox1.Size = new System.Drawing.Size(153, 26);
             this.groupBox1.TabIndex = 44;
             this.groupBox1.TabStop = false;
-            this.groupBox1.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2470);
+            this.groupBox1.Text = ResourceStrings.CustomerClubStrings.Get(2470);
             this.groupBox1.Visible = false;
             // 
             // sButton1
             // 
             this.sButton1.Location = new System.Drawing.Point(31, 65);
-            this.sButton1.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2494);
+            this.sButton1.Name = ResourceStrings.CustomerClubStrings.Get(2494);
             this.sButton1.Size = new System.Drawing.Size(33, 26);
             this.sButton1.TabIndex = 45;
             this.sButton1.ThemeIconID = null;
@@ -485,7 +485,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             // 
             this.sButton2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.sButton2.Location = new System.Drawing.Point(95, 40);
-            this.sButton2.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2514);
+            this.sButton2.Name = ResourceStrings.CustomerClubStrings.Get(2514);
             this.sButton2.Size = new System.Drawing.Size(27, 22);
             this.sButton2.TabIndex = 45;
             this.sButton2.ThemeIconID = null;
@@ -495,7 +495,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             // sButton3
             // 
             this.sButton3.Location = new System.Drawing.Point(71, 100);
-            this.sButton3.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2534);
+            this.sButton3.Name = ResourceStrings.CustomerClubStrings.Get(2534);
             this.sButton3.Size = new System.Drawing.Size(33, 26);
             this.sButton3.TabIndex = 45;
             this.sButton3.ThemeIconID = null;
@@ -505,238 +505,238 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             // 
             this.txtSumPurchase.DisabledReplacePersianChar = false;
             this.txtSumPurchase.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtSumPurchase.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.txtSumPurchase.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.txtSumPurchase.HelpIndex = null;
             this.txtSumPurchase.Location = new System.Drawing.Point(3, 3);
             this.txtSumPurchase.MaxLength = 100;
             this.txtSumPurchase.Multiline = true;
-            this.txtSumPurchase.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2554);
+            this.txtSumPurchase.Name = ResourceStrings.CustomerClubStrings.Get(2554);
             this.txtSumPurchase.ReadOnly = true;
             this.txtSumPurchase.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtSumPurchase.Size = new System.Drawing.Size(153, 26);
             this.txtSumPurchase.TabIndex = 5;
-            this.txtSumPurchase.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(252);
-            this.txtSumPurchase.WaterMark = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(258);
+            this.txtSumPurchase.Tag = ResourceStrings.CustomerClubStrings.Get(252);
+            this.txtSumPurchase.WaterMark = ResourceStrings.CustomerClubStrings.Get(258);
             // 
             // lblSumWallet
             // 
             this.lblSumWallet.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblSumWallet.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblSumWallet.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblSumWallet.Location = new System.Drawing.Point(162, 64);
-            this.lblSumWallet.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2590);
+            this.lblSumWallet.Name = ResourceStrings.CustomerClubStrings.Get(2590);
             this.lblSumWallet.Size = new System.Drawing.Size(174, 32);
             this.lblSumWallet.TabIndex = 2;
-            this.lblSumWallet.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(280);
-            this.lblSumWallet.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2606);
+            this.lblSumWallet.Tag = ResourceStrings.CustomerClubStrings.Get(280);
+            this.lblSumWallet.Text = ResourceStrings.CustomerClubStrings.Get(2606);
             this.lblSumWallet.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblBronzeBadge
             // 
             this.lblBronzeBadge.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblBronzeBadge.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblBronzeBadge.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblBronzeBadge.Location = new System.Drawing.Point(162, 192);
-            this.lblBronzeBadge.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2640);
+            this.lblBronzeBadge.Name = ResourceStrings.CustomerClubStrings.Get(2640);
             this.lblBronzeBadge.Size = new System.Drawing.Size(174, 32);
             this.lblBronzeBadge.TabIndex = 2;
-            this.lblBronzeBadge.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(280);
-            this.lblBronzeBadge.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2658);
+            this.lblBronzeBadge.Tag = ResourceStrings.CustomerClubStrings.Get(280);
+            this.lblBronzeBadge.Text = ResourceStrings.CustomerClubStrings.Get(2658);
             this.lblBronzeBadge.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblSilverBadge
             // 
             this.lblSilverBadge.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblSilverBadge.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblSilverBadge.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblSilverBadge.Location = new System.Drawing.Point(162, 160);
-            this.lblSilverBadge.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2682);
+            this.lblSilverBadge.Name = ResourceStrings.CustomerClubStrings.Get(2682);
             this.lblSilverBadge.Size = new System.Drawing.Size(174, 32);
             this.lblSilverBadge.TabIndex = 2;
-            this.lblSilverBadge.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(280);
-            this.lblSilverBadge.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2698);
+            this.lblSilverBadge.Tag = ResourceStrings.CustomerClubStrings.Get(280);
+            this.lblSilverBadge.Text = ResourceStrings.CustomerClubStrings.Get(2698);
             this.lblSilverBadge.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblGoldenBadge
             // 
             this.lblGoldenBadge.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblGoldenBadge.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblGoldenBadge.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblGoldenBadge.Location = new System.Drawing.Point(162, 128);
-            this.lblGoldenBadge.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2722);
+            this.lblGoldenBadge.Name = ResourceStrings.CustomerClubStrings.Get(2722);
             this.lblGoldenBadge.Size = new System.Drawing.Size(174, 32);
             this.lblGoldenBadge.TabIndex = 2;
-            this.lblGoldenBadge.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(280);
-            this.lblGoldenBadge.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2738);
+            this.lblGoldenBadge.Tag = ResourceStrings.CustomerClubStrings.Get(280);
+            this.lblGoldenBadge.Text = ResourceStrings.CustomerClubStrings.Get(2738);
             this.lblGoldenBadge.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // txtSumScore
             // 
             this.txtSumScore.DisabledReplacePersianChar = false;
             this.txtSumScore.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtSumScore.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.txtSumScore.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.txtSumScore.HelpIndex = null;
             this.txtSumScore.Location = new System.Drawing.Point(3, 35);
             this.txtSumScore.MaxLength = 100;
             this.txtSumScore.Multiline = true;
-            this.txtSumScore.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2760);
+            this.txtSumScore.Name = ResourceStrings.CustomerClubStrings.Get(2760);
             this.txtSumScore.ReadOnly = true;
             this.txtSumScore.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtSumScore.Size = new System.Drawing.Size(153, 26);
             this.txtSumScore.TabIndex = 5;
-            this.txtSumScore.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(252);
-            this.txtSumScore.WaterMark = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(258);
+            this.txtSumScore.Tag = ResourceStrings.CustomerClubStrings.Get(252);
+            this.txtSumScore.WaterMark = ResourceStrings.CustomerClubStrings.Get(258);
             // 
             // txtSumWallet
             // 
             this.txtSumWallet.DisabledReplacePersianChar = false;
             this.txtSumWallet.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtSumWallet.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.txtSumWallet.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.txtSumWallet.HelpIndex = null;
             this.txtSumWallet.Location = new System.Drawing.Point(3, 67);
             this.txtSumWallet.MaxLength = 100;
             this.txtSumWallet.Multiline = true;
-            this.txtSumWallet.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2780);
+            this.txtSumWallet.Name = ResourceStrings.CustomerClubStrings.Get(2780);
             this.txtSumWallet.ReadOnly = true;
             this.txtSumWallet.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtSumWallet.Size = new System.Drawing.Size(153, 26);
             this.txtSumWallet.TabIndex = 5;
-            this.txtSumWallet.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(252);
-            this.txtSumWallet.WaterMark = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(258);
+            this.txtSumWallet.Tag = ResourceStrings.CustomerClubStrings.Get(252);
+            this.txtSumWallet.WaterMark = ResourceStrings.CustomerClubStrings.Get(258);
             // 
             // txtGoldenBadge
             // 
             this.txtGoldenBadge.DisabledReplacePersianChar = false;
             this.txtGoldenBadge.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtGoldenBadge.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.txtGoldenBadge.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.txtGoldenBadge.HelpIndex = null;
             this.txtGoldenBadge.Location = new System.Drawing.Point(3, 131);
             this.txtGoldenBadge.MaxLength = 100;
             this.txtGoldenBadge.Multiline = true;
-            this.txtGoldenBadge.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2802);
+            this.txtGoldenBadge.Name = ResourceStrings.CustomerClubStrings.Get(2802);
             this.txtGoldenBadge.ReadOnly = true;
             this.txtGoldenBadge.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtGoldenBadge.Size = new System.Drawing.Size(153, 26);
             this.txtGoldenBadge.TabIndex = 5;
-            this.txtGoldenBadge.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(252);
-            this.txtGoldenBadge.WaterMark = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(258);
+            this.txtGoldenBadge.Tag = ResourceStrings.CustomerClubStrings.Get(252);
+            this.txtGoldenBadge.WaterMark = ResourceStrings.CustomerClubStrings.Get(258);
             // 
             // txtSilverBadge
             // 
             this.txtSilverBadge.DisabledReplacePersianChar = false;
             this.txtSilverBadge.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtSilverBadge.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.txtSilverBadge.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.txtSilverBadge.HelpIndex = null;
             this.txtSilverBadge.Location = new System.Drawing.Point(3, 163);
             this.txtSilverBadge.MaxLength = 100;
             this.txtSilverBadge.Multiline = true;
-            this.txtSilverBadge.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2834);
+            this.txtSilverBadge.Name = ResourceStrings.CustomerClubStrings.Get(2834);
             this.txtSilverBadge.ReadOnly = true;
             this.txtSilverBadge.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtSilverBadge.Size = new System.Drawing.Size(153, 26);
             this.txtSilverBadge.TabIndex = 5;
-            this.txtSilverBadge.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(252);
-            this.txtSilverBadge.WaterMark = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(258);
+            this.txtSilverBadge.Tag = ResourceStrings.CustomerClubStrings.Get(252);
+            this.txtSilverBadge.WaterMark = ResourceStrings.CustomerClubStrings.Get(258);
             // 
             // txtBronzeBadge
             // 
             this.txtBronzeBadge.DisabledReplacePersianChar = false;
             this.txtBronzeBadge.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtBronzeBadge.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.txtBronzeBadge.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.txtBronzeBadge.HelpIndex = null;
             this.txtBronzeBadge.Location = new System.Drawing.Point(3, 195);
             this.txtBronzeBadge.MaxLength = 100;
             this.txtBronzeBadge.Multiline = true;
-            this.txtBronzeBadge.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2866);
+            this.txtBronzeBadge.Name = ResourceStrings.CustomerClubStrings.Get(2866);
             this.txtBronzeBadge.ReadOnly = true;
             this.txtBronzeBadge.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtBronzeBadge.Size = new System.Drawing.Size(153, 26);
             this.txtBronzeBadge.TabIndex = 5;
-            this.txtBronzeBadge.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(252);
-            this.txtBronzeBadge.WaterMark = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(258);
+            this.txtBronzeBadge.Tag = ResourceStrings.CustomerClubStrings.Get(252);
+            this.txtBronzeBadge.WaterMark = ResourceStrings.CustomerClubStrings.Get(258);
             // 
             // txtCustomerLevel
             // 
             this.txtCustomerLevel.DisabledReplacePersianChar = false;
             this.txtCustomerLevel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtCustomerLevel.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.txtCustomerLevel.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.txtCustomerLevel.HelpIndex = null;
             this.txtCustomerLevel.Location = new System.Drawing.Point(3, 227);
             this.txtCustomerLevel.MaxLength = 100;
             this.txtCustomerLevel.Multiline = true;
-            this.txtCustomerLevel.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2898);
+            this.txtCustomerLevel.Name = ResourceStrings.CustomerClubStrings.Get(2898);
             this.txtCustomerLevel.ReadOnly = true;
             this.txtCustomerLevel.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtCustomerLevel.Size = new System.Drawing.Size(153, 26);
             this.txtCustomerLevel.TabIndex = 5;
-            this.txtCustomerLevel.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(252);
-            this.txtCustomerLevel.WaterMark = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(258);
+            this.txtCustomerLevel.Tag = ResourceStrings.CustomerClubStrings.Get(252);
+            this.txtCustomerLevel.WaterMark = ResourceStrings.CustomerClubStrings.Get(258);
             // 
             // lblLastPurchaseDate
             // 
             this.lblLastPurchaseDate.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblLastPurchaseDate.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblLastPurchaseDate.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblLastPurchaseDate.Location = new System.Drawing.Point(162, 96);
-            this.lblLastPurchaseDate.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(426);
+            this.lblLastPurchaseDate.Name = ResourceStrings.CustomerClubStrings.Get(426);
             this.lblLastPurchaseDate.Size = new System.Drawing.Size(174, 32);
             this.lblLastPurchaseDate.TabIndex = 2;
-            this.lblLastPurchaseDate.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(280);
-            this.lblLastPurchaseDate.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2934);
+            this.lblLastPurchaseDate.Tag = ResourceStrings.CustomerClubStrings.Get(280);
+            this.lblLastPurchaseDate.Text = ResourceStrings.CustomerClubStrings.Get(2934);
             this.lblLastPurchaseDate.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblPurchaseCoupon
             // 
             this.lblPurchaseCoupon.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblPurchaseCoupon.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblPurchaseCoupon.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblPurchaseCoupon.Location = new System.Drawing.Point(162, 256);
-            this.lblPurchaseCoupon.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2960);
+            this.lblPurchaseCoupon.Name = ResourceStrings.CustomerClubStrings.Get(2960);
             this.lblPurchaseCoupon.Size = new System.Drawing.Size(174, 32);
             this.lblPurchaseCoupon.TabIndex = 2;
-            this.lblPurchaseCoupon.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(280);
-            this.lblPurchaseCoupon.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(2976);
+            this.lblPurchaseCoupon.Tag = ResourceStrings.CustomerClubStrings.Get(280);
+            this.lblPurchaseCoupon.Text = ResourceStrings.CustomerClubStrings.Get(2976);
             this.lblPurchaseCoupon.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblDiscountCoupon
             // 
             this.lblDiscountCoupon.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblDiscountCoupon.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblDiscountCoupon.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblDiscountCoupon.Location = new System.Drawing.Point(162, 288);
-            this.lblDiscountCoupon.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3022);
+            this.lblDiscountCoupon.Name = ResourceStrings.CustomerClubStrings.Get(3022);
             this.lblDiscountCoupon.Size = new System.Drawing.Size(174, 32);
             this.lblDiscountCoupon.TabIndex = 2;
-            this.lblDiscountCoupon.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(280);
-            this.lblDiscountCoupon.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3040);
+            this.lblDiscountCoupon.Tag = ResourceStrings.CustomerClubStrings.Get(280);
+            this.lblDiscountCoupon.Text = ResourceStrings.CustomerClubStrings.Get(3040);
             this.lblDiscountCoupon.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // txtPurchaseCoupon
             // 
             this.txtPurchaseCoupon.DisabledReplacePersianChar = false;
             this.txtPurchaseCoupon.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtPurchaseCoupon.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.txtPurchaseCoupon.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.txtPurchaseCoupon.HelpIndex = null;
             this.txtPurchaseCoupon.Location = new System.Drawing.Point(3, 259);
             this.txtPurchaseCoupon.MaxLength = 100;
             this.txtPurchaseCoupon.Multiline = true;
-            this.txtPurchaseCoupon.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3088);
+            this.txtPurchaseCoupon.Name = ResourceStrings.CustomerClubStrings.Get(3088);
             this.txtPurchaseCoupon.ReadOnly = true;
             this.txtPurchaseCoupon.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtPurchaseCoupon.Size = new System.Drawing.Size(153, 26);
             this.txtPurchaseCoupon.TabIndex = 5;
-            this.txtPurchaseCoupon.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(252);
-            this.txtPurchaseCoupon.WaterMark = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(258);
+            this.txtPurchaseCoupon.Tag = ResourceStrings.CustomerClubStrings.Get(252);
+            this.txtPurchaseCoupon.WaterMark = ResourceStrings.CustomerClubStrings.Get(258);
             // 
             // txtDiscountCoupon
             // 
             this.txtDiscountCoupon.DisabledReplacePersianChar = false;
             this.txtDiscountCoupon.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtDiscountCoupon.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.txtDiscountCoupon.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.txtDiscountCoupon.HelpIndex = null;
             this.txtDiscountCoupon.Location = new System.Drawing.Point(3, 291);
             this.txtDiscountCoupon.MaxLength = 100;
             this.txtDiscountCoupon.Multiline = true;
-            this.txtDiscountCoupon.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3126);
+            this.txtDiscountCoupon.Name = ResourceStrings.CustomerClubStrings.Get(3126);
             this.txtDiscountCoupon.ReadOnly = true;
             this.txtDiscountCoupon.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtDiscountCoupon.Size = new System.Drawing.Size(153, 26);
             this.txtDiscountCoupon.TabIndex = 5;
-            this.txtDiscountCoupon.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(252);
-            this.txtDiscountCoupon.WaterMark = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(258);
+            this.txtDiscountCoupon.Tag = ResourceStrings.CustomerClubStrings.Get(252);
+            this.txtDiscountCoupon.WaterMark = ResourceStrings.CustomerClubStrings.Get(258);
             // 
             // grpNote
             // 
@@ -744,21 +744,21 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             this.grpNote.Controls.Add(this.btnEditNote);
             this.grpNote.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpNote.Location = new System.Drawing.Point(354, 213);
-            this.grpNote.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3164);
+            this.grpNote.Name = ResourceStrings.CustomerClubStrings.Get(3164);
             this.grpNote.Size = new System.Drawing.Size(218, 205);
             this.grpNote.TabIndex = 44;
             this.grpNote.TabStop = false;
-            this.grpNote.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3186);
+            this.grpNote.Text = ResourceStrings.CustomerClubStrings.Get(3186);
             // 
             // ucgNote
             // 
             this.ucgNote.Changed = false;
             this.ucgNote.DataSource = null;
             this.ucgNote.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ucgNote.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucgNote.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.ucgNote.Location = new System.Drawing.Point(3, 19);
             this.ucgNote.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            this.ucgNote.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3210);
+            this.ucgNote.Name = ResourceStrings.CustomerClubStrings.Get(3210);
             this.ucgNote.NextControlForSendingFocuse = null;
             this.ucgNote.PrintSettings = null;
             this.ucgNote.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -777,7 +777,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             // 
             this.btnEditNote.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnEditNote.Location = new System.Drawing.Point(110, -1);
-            this.btnEditNote.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3226);
+            this.btnEditNote.Name = ResourceStrings.CustomerClubStrings.Get(3226);
             this.btnEditNote.Size = new System.Drawing.Size(27, 22);
             this.btnEditNote.TabIndex = 45;
             this.btnEditNote.ThemeIconID = null;
@@ -790,17 +790,17 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             this.grpMedal.Controls.Add(this.ucgMedal);
             this.grpMedal.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpMedal.Location = new System.Drawing.Point(578, 213);
-            this.grpMedal.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3250);
+            this.grpMedal.Name = ResourceStrings.CustomerClubStrings.Get(3250);
             this.grpMedal.Size = new System.Drawing.Size(217, 205);
             this.grpMedal.TabIndex = 43;
             this.grpMedal.TabStop = false;
-            this.grpMedal.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3272);
+            this.grpMedal.Text = ResourceStrings.CustomerClubStrings.Get(3272);
             // 
             // btnEditMedal
             // 
             this.btnEditMedal.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnEditMedal.Location = new System.Drawing.Point(133, -1);
-            this.btnEditMedal.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3290);
+            this.btnEditMedal.Name = ResourceStrings.CustomerClubStrings.Get(3290);
             this.btnEditMedal.Size = new System.Drawing.Size(27, 22);
             this.btnEditMedal.TabIndex = 45;
             this.btnEditMedal.ThemeIconID = null;
@@ -812,10 +812,10 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             this.ucgMedal.Changed = false;
             this.ucgMedal.DataSource = null;
             this.ucgMedal.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ucgMedal.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.ucgMedal.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.ucgMedal.Location = new System.Drawing.Point(3, 19);
             this.ucgMedal.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            this.ucgMedal.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3316);
+            this.ucgMedal.Name = ResourceStrings.CustomerClubStrings.Get(3316);
             this.ucgMedal.NextControlForSendingFocuse = null;
             this.ucgMedal.PrintSettings = null;
             this.ucgMedal.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -833,37 +833,37 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             // lblRepresentative
             // 
             this.lblRepresentative.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblRepresentative.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblRepresentative.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblRepresentative.Location = new System.Drawing.Point(707, 64);
-            this.lblRepresentative.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3334);
+            this.lblRepresentative.Name = ResourceStrings.CustomerClubStrings.Get(3334);
             this.lblRepresentative.Size = new System.Drawing.Size(94, 32);
             this.lblRepresentative.TabIndex = 2;
-            this.lblRepresentative.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(280);
-            this.lblRepresentative.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3352);
+            this.lblRepresentative.Tag = ResourceStrings.CustomerClubStrings.Get(280);
+            this.lblRepresentative.Text = ResourceStrings.CustomerClubStrings.Get(3352);
             this.lblRepresentative.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // txtRepresentative
             // 
             this.txtRepresentative.DisabledReplacePersianChar = false;
             this.txtRepresentative.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtRepresentative.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.txtRepresentative.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.txtRepresentative.HelpIndex = null;
             this.txtRepresentative.Location = new System.Drawing.Point(447, 67);
             this.txtRepresentative.MaxLength = 100;
             this.txtRepresentative.Multiline = true;
-            this.txtRepresentative.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3366);
+            this.txtRepresentative.Name = ResourceStrings.CustomerClubStrings.Get(3366);
             this.txtRepresentative.ReadOnly = true;
             this.txtRepresentative.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtRepresentative.Size = new System.Drawing.Size(254, 26);
             this.txtRepresentative.TabIndex = 5;
-            this.txtRepresentative.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(252);
-            this.txtRepresentative.WaterMark = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(258);
+            this.txtRepresentative.Tag = ResourceStrings.CustomerClubStrings.Get(252);
+            this.txtRepresentative.WaterMark = ResourceStrings.CustomerClubStrings.Get(258);
             // 
             // btnAddRepresentative
             // 
             this.btnAddRepresentative.Dock = System.Windows.Forms.DockStyle.Fill;
             this.btnAddRepresentative.Location = new System.Drawing.Point(407, 67);
-            this.btnAddRepresentative.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3404);
+            this.btnAddRepresentative.Name = ResourceStrings.CustomerClubStrings.Get(3404);
             this.btnAddRepresentative.Size = new System.Drawing.Size(34, 26);
             this.btnAddRepresentative.TabIndex = 45;
             this.btnAddRepresentative.ThemeIconID = null;
@@ -873,37 +873,37 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             // lblGuilds
             // 
             this.lblGuilds.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblGuilds.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblGuilds.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.lblGuilds.Location = new System.Drawing.Point(303, 32);
-            this.lblGuilds.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3450);
+            this.lblGuilds.Name = ResourceStrings.CustomerClubStrings.Get(3450);
             this.lblGuilds.Size = new System.Drawing.Size(94, 32);
             this.lblGuilds.TabIndex = 2;
-            this.lblGuilds.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(280);
-            this.lblGuilds.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3468);
+            this.lblGuilds.Tag = ResourceStrings.CustomerClubStrings.Get(280);
+            this.lblGuilds.Text = ResourceStrings.CustomerClubStrings.Get(3468);
             this.lblGuilds.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // txtGuilds
             // 
             this.txtGuilds.DisabledReplacePersianChar = false;
             this.txtGuilds.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtGuilds.Font = new System.Drawing.Font(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.txtGuilds.Font = new System.Drawing.Font(ResourceStrings.CustomerClubStrings.Get(216), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.txtGuilds.HelpIndex = null;
             this.txtGuilds.Location = new System.Drawing.Point(43, 35);
             this.txtGuilds.MaxLength = 100;
             this.txtGuilds.Multiline = true;
-            this.txtGuilds.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3480);
+            this.txtGuilds.Name = ResourceStrings.CustomerClubStrings.Get(3480);
             this.txtGuilds.ReadOnly = true;
             this.txtGuilds.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtGuilds.Size = new System.Drawing.Size(254, 26);
             this.txtGuilds.TabIndex = 5;
-            this.txtGuilds.Tag = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(252);
-            this.txtGuilds.WaterMark = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(258);
+            this.txtGuilds.Tag = ResourceStrings.CustomerClubStrings.Get(252);
+            this.txtGuilds.WaterMark = ResourceStrings.CustomerClubStrings.Get(258);
             // 
             // btnEditGuilds
             // 
             this.btnEditGuilds.Dock = System.Windows.Forms.DockStyle.Fill;
             this.btnEditGuilds.Location = new System.Drawing.Point(3, 35);
-            this.btnEditGuilds.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3502);
+            this.btnEditGuilds.Name = ResourceStrings.CustomerClubStrings.Get(3502);
             this.btnEditGuilds.Size = new System.Drawing.Size(34, 26);
             this.btnEditGuilds.TabIndex = 45;
             this.btnEditGuilds.ThemeIconID = null;
@@ -919,8 +919,8 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             this.Controls.Add(this.ucToolbar);
             this.MaximizeBox = true;
             this.MinimizeBox = true;
-            this.Name = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3532);
-            this.Text = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(3580);
+            this.Name = ResourceStrings.CustomerClubStrings.Get(3532);
+            this.Text = ResourceStrings.CustomerClubStrings.Get(3580);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frm_KeyDown);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.tableLayoutPanel1.PerformLayout();

@@ -44,13 +44,13 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             {
                 Type = UserControls.ButtonType.Save,
                 Click = btnSave_Click,
-                Shortcut = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(530)
+                Shortcut = ResourceStrings.CustomerClubStrings.Get(530)
             });
             lstToolBar.Add(new UserControls.ToolbarButton
             {
                 Type = UserControls.ButtonType.Cancel,
                 Click = btnCancel_Click,
-                Shortcut = LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1594)
+                Shortcut = ResourceStrings.CustomerClubStrings.Get(1594)
             });
             ucToolbar.Init(lstToolBar, true, "");
 
@@ -62,28 +62,28 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             ucgFavorite.DG.LinkClicked += new ColumnActionEventHandler(ucgFavorite_LinkClicked);
             // The two action columns get a delete icon and a person icon, drawn aligned in the
             // cell.
-            ucgFavorite.Columns[LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1604)].CellStyle.BackgroundImage = Images.Png(ImageType.Delete16);
-            ucgFavorite.Columns[LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1604)].CellStyle.BackgroundImageDrawMode = Janus.Windows.GridEX.BackgroundImageDrawMode.Align;
-            ucgFavorite.Columns[LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1614)].CellStyle.BackgroundImage = Images.Png(ImageType.Person16);
-            ucgFavorite.Columns[LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1614)].CellStyle.BackgroundImageDrawMode = Janus.Windows.GridEX.BackgroundImageDrawMode.Align;
+            ucgFavorite.Columns[ResourceStrings.CustomerClubStrings.Get(1604)].CellStyle.BackgroundImage = Images.Png(ImageType.Delete16);
+            ucgFavorite.Columns[ResourceStrings.CustomerClubStrings.Get(1604)].CellStyle.BackgroundImageDrawMode = Janus.Windows.GridEX.BackgroundImageDrawMode.Align;
+            ucgFavorite.Columns[ResourceStrings.CustomerClubStrings.Get(1614)].CellStyle.BackgroundImage = Images.Png(ImageType.Person16);
+            ucgFavorite.Columns[ResourceStrings.CustomerClubStrings.Get(1614)].CellStyle.BackgroundImageDrawMode = Janus.Windows.GridEX.BackgroundImageDrawMode.Align;
 
             ucgTag.Initialize(profileBll.InitGridTag());
 
             maplist = profileBll.InitGridNote();
             ucgNote.Initialize(maplist);
             ucgNote.DG.LinkClicked += new ColumnActionEventHandler(ucgNote_LinkClicked);
-            ucgNote.Columns[LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1604)].CellStyle.BackgroundImage = Images.Png(ImageType.Delete16);
-            ucgNote.Columns[LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1604)].CellStyle.BackgroundImageDrawMode = Janus.Windows.GridEX.BackgroundImageDrawMode.Align;
-            ucgNote.Columns[LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1614)].CellStyle.BackgroundImage = Images.Png(ImageType.Person16);
-            ucgNote.Columns[LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1614)].CellStyle.BackgroundImageDrawMode = Janus.Windows.GridEX.BackgroundImageDrawMode.Align;
+            ucgNote.Columns[ResourceStrings.CustomerClubStrings.Get(1604)].CellStyle.BackgroundImage = Images.Png(ImageType.Delete16);
+            ucgNote.Columns[ResourceStrings.CustomerClubStrings.Get(1604)].CellStyle.BackgroundImageDrawMode = Janus.Windows.GridEX.BackgroundImageDrawMode.Align;
+            ucgNote.Columns[ResourceStrings.CustomerClubStrings.Get(1614)].CellStyle.BackgroundImage = Images.Png(ImageType.Person16);
+            ucgNote.Columns[ResourceStrings.CustomerClubStrings.Get(1614)].CellStyle.BackgroundImageDrawMode = Janus.Windows.GridEX.BackgroundImageDrawMode.Align;
 
             maplist = profileBll.InitGridMedal();
             ucgMedal.Initialize(maplist);
             ucgMedal.DG.LinkClicked += new ColumnActionEventHandler(ucgMedal_LinkClicked);
-            ucgMedal.Columns[LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1604)].CellStyle.BackgroundImage = Images.Png(ImageType.Delete16);
-            ucgMedal.Columns[LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1604)].CellStyle.BackgroundImageDrawMode = Janus.Windows.GridEX.BackgroundImageDrawMode.Align;
-            ucgMedal.Columns[LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1614)].CellStyle.BackgroundImage = Images.Png(ImageType.Person16);
-            ucgMedal.Columns[LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1614)].CellStyle.BackgroundImageDrawMode = Janus.Windows.GridEX.BackgroundImageDrawMode.Align;
+            ucgMedal.Columns[ResourceStrings.CustomerClubStrings.Get(1604)].CellStyle.BackgroundImage = Images.Png(ImageType.Delete16);
+            ucgMedal.Columns[ResourceStrings.CustomerClubStrings.Get(1604)].CellStyle.BackgroundImageDrawMode = Janus.Windows.GridEX.BackgroundImageDrawMode.Align;
+            ucgMedal.Columns[ResourceStrings.CustomerClubStrings.Get(1614)].CellStyle.BackgroundImage = Images.Png(ImageType.Person16);
+            ucgMedal.Columns[ResourceStrings.CustomerClubStrings.Get(1614)].CellStyle.BackgroundImageDrawMode = Janus.Windows.GridEX.BackgroundImageDrawMode.Align;
 
             // The familiar dropdown is for display only. The designer disables it, and it changes
             // only through btnAddFamiliar.
@@ -120,9 +120,9 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             // The row index is taken before the grid is reloaded, so the same position can be
             // selected again afterwards. The reload replaces DataSource and loses the selection.
             int i = ucgNote.GetRowIndex();
-            if (key == LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1626))
+            if (key == ResourceStrings.CustomerClubStrings.Get(1626))
             {
-                if (YesNoMessage.ShowMessage(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(570), LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(632)) != DialogResult.Yes) return;
+                if (YesNoMessage.ShowMessage(ResourceStrings.CustomerClubStrings.Get(570), ResourceStrings.CustomerClubStrings.Get(632)) != DialogResult.Yes) return;
                 using (var db = Global.GetDB())
                 {
                     var bll = new NoteBll(CurrentUser);
@@ -156,7 +156,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
                     }
                 }
             }
-            else if (key == LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1636))
+            else if (key == ResourceStrings.CustomerClubStrings.Get(1636))
             {
                 // The dialog is opened with true and the row ID, which puts it on the existing
                 // record. The toolbar buttons instead pass false and then attach the customer.
@@ -181,9 +181,9 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             if (curRow == null) return;
             var key = e.Column.Key.ToLower();
             int i = ucgFavorite.GetRowIndex();
-            if (key == LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1626))
+            if (key == ResourceStrings.CustomerClubStrings.Get(1626))
             {
-                if (YesNoMessage.ShowMessage(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(570), LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(632)) != DialogResult.Yes) return;
+                if (YesNoMessage.ShowMessage(ResourceStrings.CustomerClubStrings.Get(570), ResourceStrings.CustomerClubStrings.Get(632)) != DialogResult.Yes) return;
                 using (var db = Global.GetDB())
                 {
                     var bll = new FavoriteBll(CurrentUser);
@@ -213,7 +213,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
                     }
                 }
             }
-            else if (key == LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1636))
+            else if (key == ResourceStrings.CustomerClubStrings.Get(1636))
             {
                 using (var frm = new frmFavoriteAdd(true, curRow.ID))
                 if (frm.ShowDialog() == DialogResult.OK || frm.Changed)
@@ -235,7 +235,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             set
             {
                 base.ForEdit = value;
-                Text = value ? LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(12) : LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(0);
+                Text = value ? ResourceStrings.CustomerClubStrings.Get(12) : ResourceStrings.CustomerClubStrings.Get(0);
             }
         }
         ProfileView _myObject;
@@ -540,9 +540,9 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
             if (curRow == null) return;
             var key = e.Column.Key.ToLower();
             int i = ucgMedal.GetRowIndex();
-            if (key == LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1626))
+            if (key == ResourceStrings.CustomerClubStrings.Get(1626))
             {
-                if (YesNoMessage.ShowMessage(LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(570), LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(632)) != DialogResult.Yes) return;
+                if (YesNoMessage.ShowMessage(ResourceStrings.CustomerClubStrings.Get(570), ResourceStrings.CustomerClubStrings.Get(632)) != DialogResult.Yes) return;
                 using (var db = Global.GetDB())
                 {
                     var bll = new PopularityBadgeBll(CurrentUser);
@@ -573,7 +573,7 @@ namespace ALSARIA.Trade.CustomerClub.ReportFolder
                 }
                 LoadMedals();
             }
-            else if (key == LN7kgEdKxHkLRBrKFt.LmmwvSS4SjllgjOPq5.zSqBp9vCRp(1636))
+            else if (key == ResourceStrings.CustomerClubStrings.Get(1636))
             {
                 using (var frm = new frmPopularityBadgeAdd(true, curRow.ID))
                 if (frm.ShowDialog() == DialogResult.OK || frm.Changed)

@@ -150,7 +150,7 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
 			set
 			{
 				miDGTQHk2R = value;
-				base.Text = ((value == FormActionType.Insert) ? wYXkfB8v8iEQZJFmtL.m2Zxk2VntD5sbj9BTO.b2OtcrWGkp(19102) : wYXkfB8v8iEQZJFmtL.m2Zxk2VntD5sbj9BTO.b2OtcrWGkp(19076));
+				base.Text = ((value == FormActionType.Insert) ? ResourceStrings.SalaryStrings.Get(19102) : ResourceStrings.SalaryStrings.Get(19076));
 				switch (value)
 				{
 				case FormActionType.Insert:
@@ -232,37 +232,37 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
 		{
 			if (y5BEbqtJpf.MyTafsili == null)
 			{
-				OkErrorMessage.ShowMessage(wYXkfB8v8iEQZJFmtL.m2Zxk2VntD5sbj9BTO.b2OtcrWGkp(19124));
+				OkErrorMessage.ShowMessage(ResourceStrings.SalaryStrings.Get(19124));
 				y5BEbqtJpf.txtCode.Focus();
 				return false;
 			}
 			if (IThEPWLaFi.MyTafsili == null && X0uEk5IeAV.DecimalValue > decimal.Zero)
 			{
-				OkErrorMessage.ShowMessage(wYXkfB8v8iEQZJFmtL.m2Zxk2VntD5sbj9BTO.b2OtcrWGkp(19196));
+				OkErrorMessage.ShowMessage(ResourceStrings.SalaryStrings.Get(19196));
 				IThEPWLaFi.txtCode.Focus();
 				return false;
 			}
 			if (fksEN41Jiu.MyTafsili == null && ((RmFEtPps7K.DecimalValue > decimal.Zero || WlREFtCxAF.DecimalValue > decimal.Zero || jByEpCXm7P.DecimalValue > decimal.Zero) || X3jE0Bg5e9.DecimalValue > decimal.Zero))
 			{
-				OkErrorMessage.ShowMessage(wYXkfB8v8iEQZJFmtL.m2Zxk2VntD5sbj9BTO.b2OtcrWGkp(19278));
+				OkErrorMessage.ShowMessage(ResourceStrings.SalaryStrings.Get(19278));
 				fksEN41Jiu.txtCode.Focus();
 				return false;
 			}
 			if (kbGGZHd9Sj.MyTafsili == null)
 			{
-				OkErrorMessage.ShowMessage(wYXkfB8v8iEQZJFmtL.m2Zxk2VntD5sbj9BTO.b2OtcrWGkp(96));
+				OkErrorMessage.ShowMessage(ResourceStrings.SalaryStrings.Get(96));
 				kbGGZHd9Sj.Focus();
 				return false;
 			}
 			if (Types.ToInt(iMTGmgIxWK.SelectedValue) <= 0)
 			{
-				OkErrorMessage.ShowMessage(wYXkfB8v8iEQZJFmtL.m2Zxk2VntD5sbj9BTO.b2OtcrWGkp(158));
+				OkErrorMessage.ShowMessage(ResourceStrings.SalaryStrings.Get(158));
 				iMTGmgIxWK.Focus();
 				return false;
 			}
 			if (Types.ToInt(GWOGgEIRa9.SelectedValue) <= 0)
 			{
-				OkErrorMessage.ShowMessage(wYXkfB8v8iEQZJFmtL.m2Zxk2VntD5sbj9BTO.b2OtcrWGkp(212));
+				OkErrorMessage.ShowMessage(ResourceStrings.SalaryStrings.Get(212));
 				GWOGgEIRa9.Focus();
 				return false;
 			}
