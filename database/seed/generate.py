@@ -78,10 +78,9 @@ proj = open('ALSARIA.csproj', encoding='utf-8').read()
 left_out = {os.path.normpath(f) for pat in re.findall(r'<LeftOut Include="([^"]+)"', proj) for f in glob.glob(pat, recursive=True)}
 compiled = {os.path.normpath(f) for pat in re.findall(r'<Compile Include="(src/[^"]+)"', proj) for f in glob.glob(pat, recursive=True)} - left_out
 srcs = {}   # the program's sources (the three programs of their own aside), comments dropped
-for d in ['src']:
-    for root, _, fs in sorted(os.walk(d)):
-        for f in sorted(fs):
-            if f.endswith('.cs'): srcs[os.path.normpath(os.path.join(root, f))] = re.sub(r'//[^\n]*|/\*.*?\*/', '', open(os.path.join(root, f), encoding='utf-8-sig', errors='replace').read(), flags=re.S)
+for root, _, fs in sorted(os.walk('src')):
+    for f in sorted(fs):
+        if f.endswith('.cs'): srcs[os.path.normpath(os.path.join(root, f))] = re.sub(r'//[^\n]*|/\*.*?\*/', '', open(os.path.join(root, f), encoding='utf-8-sig', errors='replace').read(), flags=re.S)
 lit = r'@?"(?:[^"\\]|\\.)*"|nameof\s*\([\w.]+\)'
 consts = {}
 for s in srcs.values():
