@@ -63,7 +63,7 @@ namespace ALSARIA.Trade.Contractor_BLL.Dal
             if (tafId > 0)
                 sqlExp += " and Taf_ID=" + tafId;
             if (!string.IsNullOrEmpty(status) && status.Trim().Length > 0)
-                sqlExp += " and Status in (" + status + ") ";
+                sqlExp += " and Status in (" + string.Join(",", status.Split(',').Select(int.Parse)) + ") ";
 
             var list = db.ExecuteQuery<ContractView>(sqlExp);
             return list.ToList();
