@@ -367,11 +367,13 @@ namespace ALSARIA.Tests
                 var param = Assert.Single((List<Dic>)Find<ucGridJanusProperty>(form, "ucgrdParam").DataSource);
                 Assert.Equal("@AiId$", param.Key);
                 param.Value = "991611";
-                Assert.Equal("شرح پیش فرض", Assert.Single((List<Dic>)Find<ucGridJanusProperty>(form, "ucrgvUserParam").DataSource).Value);
+                var userParam = Assert.Single((List<Dic>)Find<ucGridJanusProperty>(form, "ucrgvUserParam").DataSource);
+                Assert.Equal("شرح پیش فرض", userParam.Value);
+                userParam.Value = "شرح 'ویژه'";   // a quote typed in a parameter stays text, as in the voucher the template makes
                 Find<ucToolbarProperty>(form, "ucToolbar").Button(ButtonType.Refresh).PerformClick();
                 Assert.EndsWith("WHERE ID = 991611", Find<Control>(form, "rtbQuery").Text);
                 var row = Assert.Single((List<VocherTemplateOutputModelView>)Find<ucGridJanusProperty>(form, "ucrgvDT").DataSource);
-                Assert.Equal(("شرح پیش فرض", "991611", "حساب 991611", 700m), (row.Vi_Title, row.Acc_Code, row.Acc_Title, row.Debit));
+                Assert.Equal(("شرح 'ویژه'", "991611", "حساب 991611", 700m), (row.Vi_Title, row.Acc_Code, row.Acc_Title, row.Debit));
             }
         }
 

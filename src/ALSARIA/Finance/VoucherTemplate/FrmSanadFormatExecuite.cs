@@ -249,7 +249,7 @@ namespace ALSARIA.Finance.VoucherTemplate
                 }
                 foreach (EntityView.Dic item in UserParam)
                 {
-                    query = query.Replace(item.Key, item.Value);
+                    query = query.Replace(item.Key, (item.Value ?? "").Replace("'", "''"));
                 }
                 rtbQuery.Text = query;
                 if(MyObject.Dom_ID_RowType==1483)
