@@ -337,6 +337,28 @@ namespace ALSARIA.Tests
             using (var db = Global.GetDB())
                 Assert.Equal("گروه تلفن 9882", db.PhonebookGroups.Single(g => g.ID == group.ID).Name);
         }
+        /// <summary>Cities through LocationBll: a user without the city rights neither adds, edits nor deletes one.</summary>
+        [Fact]
+        public void ACityIsNotAddedEditedOrDeletedWithoutTheCityRights()
+        {
+            var admin = Admin();
+            var clerk = new CurrentUserView { ID = 988202, Name = "clerk9882", IsAdmin = false, Current = admin.Current };
+            var city = new OtherProperty { Pro_ID = 988001, Title = "شهرستان 9884", Value = "9884", SystemTitle = "1" };
+            using (var db = Global.GetDB())
+                Assert.True(new ALSARIA.Common_BLL.LocationBll(admin).Add(city, db));
+            using (var db = Global.GetDB())
+            {
+                var bll = new ALSARIA.Common_BLL.LocationBll(clerk);
+                Assert.Throws<HiException>(() => bll.Add(new OtherProperty { Pro_ID = 988001, Title = "شهرستان 9885", Value = "9885", SystemTitle = "1" }, db));
+                Assert.Throws<HiException>(() => bll.Update(new OtherProperty { ID = city.ID, Code = city.Code, Pro_ID = 988001, Title = "شهرستان 9886", Value = "9884", SystemTitle = "1" }, db));
+                Assert.Throws<HiException>(() => bll.Delete(city.ID, db));
+            }
+            using (var db = Global.GetDB())
+            {
+                Assert.Equal("شهرستان 9884", db.OtherProperties.Single(o => o.ID == city.ID).Title);
+                Assert.False(db.OtherProperties.Any(o => o.Title == "شهرستان 9885"));
+            }
+        }
         /// <summary>Cities (شهرستان): editing a city to the code of another city is refused, as adding one is.</summary>
         [Fact]
         public void ACityIsNotEditedToTheCodeOfAnotherCity()

@@ -50,6 +50,11 @@ namespace ALSARIA.Common_BLL
         public bool Add(OtherProperty entity, HesabdariDBDataContext db)
         {
             AuthenticationBll authenticationBL = new AuthenticationBll(CurrentUser);
+            if (!authenticationBL.UserAllowed(B_CITY_TOPIC.ShahrestanAdd, db))
+            {
+                res.FarsiMessage = FarsiMessages.UserCannotAdd;
+                throw new HiException(res);
+            }
             #region Data Validation
 
             if (Types.IsNull(entity.Title))
@@ -96,6 +101,11 @@ namespace ALSARIA.Common_BLL
         public bool Update(OtherProperty entity, HesabdariDBDataContext db)
         {
             AuthenticationBll authenticationBL = new AuthenticationBll(CurrentUser);
+            if (!authenticationBL.UserAllowed(B_CITY_TOPIC.ShahrestanEdit, db))
+            {
+                res.FarsiMessage = FarsiMessages.UserCannotEdit;
+                throw new HiException(res);
+            }
             #region Data Validation
             if (Types.IsNull(entity.Title))
             {
@@ -132,6 +142,11 @@ namespace ALSARIA.Common_BLL
         public bool Delete(int id, HesabdariDBDataContext db)
         {
             AuthenticationBll authenticationBL = new AuthenticationBll(CurrentUser);
+            if (!authenticationBL.UserAllowed(B_CITY_TOPIC.ShahrestanDelete, db))
+            {
+                res.FarsiMessage = FarsiMessages.UserCannotDelete;
+                throw new HiException(res);
+            }
             if (!dal.ExistsById(id, db))
             {
                 res.FarsiMessage = FarsiMessages.NoRecordFound;
