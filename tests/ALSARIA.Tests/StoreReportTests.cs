@@ -316,6 +316,7 @@ namespace ALSARIA.Tests
             ALSARIA.Static.UserStatic.CurrentUser = user;
             var bll = new ALSARIA.Store.Account_BLL.StoreAccountBll(user);
             var doc = new StoreDocumentAccount { FC_ID = 1, Pro_ID_VahedMali = 1, Code = 8601, ToDate = 14051005, Saat = 1200, Description = "حسابداری انبار ۸۶" };
+            var second = new StoreDocumentAccount { FC_ID = 1, Pro_ID_VahedMali = 1, Code = 8602, ToDate = 14051006, Saat = 1200, Description = "حسابداری انبار ۸۶ دوم" };
             using (var db = Global.GetDB())
             {
                 var anbar = new OtherProperty { Name = "انبار ۸۶", Title = "انبار ۸۶", Dom_ID = (int)NoeRadifProperties.Anbar, Pro_ID_VahedMali = 1 };
@@ -325,6 +326,8 @@ namespace ALSARIA.Tests
                 using (var tx = db.Database.BeginTransaction())
                 {
                     Assert.True(bll.Add(doc, db), bll.LastOperationResult.FarsiMessage);
+                    second.Pro_ID_Anbar = anbar.ID;
+                    Assert.True(bll.Add(second, db), bll.LastOperationResult.FarsiMessage);
                     tx.Commit();
                 }
                 // the same code again in the year is refused
@@ -343,11 +346,15 @@ namespace ALSARIA.Tests
                 var row = Assert.Single(rows, r => r.Code == 8601);
                 Assert.Equal("انبار ۸۶", row.Pro_Title_Anbar);
                 Assert.Equal(14051005, row.Tarikh);
+                // Refresh keeps the row the user was on.
+                grid.MoveToRowIndex(rows.Count - 1);
+                ((ALSARIA.UserControls.ucToolbarProperty)form.Controls.Find("tlbToolbar", true)[0]).Button(ALSARIA.UserControls.ButtonType.Refresh).PerformClick();
+                Assert.Equal(rows.Count - 1, grid.GetRowIndex());
             }
 
             using (var db = Global.GetDB())
             {
-                Assert.True(bll.Delete(doc.ID, false, db));
+                Assert.True(bll.Delete(doc.ID, false, db) && bll.Delete(second.ID, false, db));
                 Assert.False(db.StoreDocumentAccounts.Any(d => d.ID == doc.ID));
             }
         }

@@ -114,6 +114,9 @@ namespace ALSARIA.Store.Account
             // the first real load.
             if (!FormShown)
                 return;
+            // The current row index is read before unbinding and restored after rebinding. For
+            // example, if row 5 was current, row 5 is selected again in the reloaded list.
+            int rIndex = grdStoreAccount.GetRowIndex();
             // Unbinding first means the grid never shows the old list while the new one is being
             // fetched.
             grdStoreAccount.DataSource = null;
@@ -133,9 +136,6 @@ namespace ALSARIA.Store.Account
             // before binding.
             if (lstData == null)
                 lstData = new List<StoreDocumentAccountView>();
-            // The current row index is read before rebinding and restored afterwards. For example,
-            // if row 5 was current, row 5 is selected again in the reloaded list.
-            int rIndex = grdStoreAccount.GetRowIndex();
             grdStoreAccount.DataSource = lstData.ToList();
             grdStoreAccount.MoveToRowIndex(rIndex);
         }
