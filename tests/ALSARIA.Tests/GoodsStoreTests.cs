@@ -101,6 +101,54 @@ namespace ALSARIA.Tests
             }
         }
 
+        /// <summary>A user allowed to add and view goods but not to edit them, who loads an existing goods into frmKalaAdd
+        /// (opened from its menu row) by typing its code, cannot save it.</summary>
+        [Fact]
+        public void A_goods_loaded_for_editing_in_frmKalaAdd_cannot_be_saved_with_only_the_view_right()
+        {
+            ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            NewGoods("99601", "کالا 99601");
+            var clerk = Admin();
+            clerk.ID = 99601;
+            clerk.IsAdmin = false;
+            using (var db = Global.GetDB())
+            {
+                db.Mahdoodiats.Add(new Mahdoodiat { Kar_ID = clerk.ID, Amaliat_ID = (int)Base_Goods.Kala_Afzoodan, IsAllowed = true });
+                db.Mahdoodiats.Add(new Mahdoodiat { Kar_ID = clerk.ID, Amaliat_ID = (int)Base_Goods.Kala_Namayesh, IsAllowed = true });
+                db.SaveChanges();
+            }
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var msg in Application.OpenForms.OfType<YesNoMessage>().ToList())
+                {
+                    msg.DialogResult = DialogResult.Yes;
+                    msg.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                ALSARIA.Static.UserStatic.CurrentUser = clerk;
+                using (var frm = (frmBase)MenuRow.OpenFromMenu("ALSARIA.Base.Goods.frmKalaAdd"))
+                {
+                    frm.Show();
+                    var code = (ucAutoCodeProperty)frm.Controls.Find("ucAutoCodeProperty", true)[0];
+                    code.chkAutoCode.Checked = false;
+                    code.txtCode.Text = "99601";
+                    typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(code.txtCode, new object[] { EventArgs.Empty });
+                    Assert.True(frm.ForEdit);
+                    Assert.Equal("کالا 99601", frm.Controls.Find("txtName", true)[0].Text);
+                    Assert.False(((ucToolbarProperty)frm.Controls.Find("ucToolbarProperty", true)[0]).Button(ButtonType.Save).Enabled);
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            }
+        }
+
         [Fact]
         public void Barcode_labels_of_a_goods_are_listed_in_FrmBarcodeRoll_opened_from_its_menu_row()
         {

@@ -389,7 +389,7 @@ namespace ALSARIA.Base.Goods
             ALSARIA.EntityView.MahdoodiatNameIsAllowedView mahdoodiatNameIsAllowedView;
             if (this.ForEdit)
             {
-                mahdoodiatNameIsAllowedView = list.FirstOrDefault(s => s.Namayesh == true);
+                mahdoodiatNameIsAllowedView = list.FirstOrDefault(s => s.Virayesh == true);
             }
             else
             {
