@@ -1150,8 +1150,6 @@ INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES
 (98101, N'ToolTab_Goods_Insert', N'ToolTab_Goods_Insert', 4178),
 (98102, N'ToolTab_Goods_Edit', N'ToolTab_Goods_Edit', 4178),
 (98103, N'ToolTab_Goods_Close', N'ToolTab_Goods_Close', 4178),
-(98805, N'نمایش گزارش لیست مرجوعی', N'ShowReport', 4183),
-(98806, N'FrmGozareshMojoodiVaGhimateAnbarha', N'FrmGozareshMojoodiVaGhimateAnbarha', 4183),
 (98301, N'تعریف_رسید_دریافت_امانی', N'تعریف_رسید_دریافت_امانی', 4184),
 (98302, N'ویرایش_رسید_دریافت_امانی', N'ویرایش_رسید_دریافت_امانی', 4184),
 (9851, N'Kala_Afzoodan', N'Kala_Afzoodan', 4187),

@@ -410,6 +410,36 @@ namespace ALSARIA.Tests
             }
         }
 
+        /// <summary>The producers' sales report opened from its menu row by a user allowed only its own view and print
+        /// operations offers its Search and Report buttons.</summary>
+        [Fact]
+        public void ProducersSalesOffersSearchAndReportToAUserAllowedItsOwnViewAndPrint()
+        {
+            var clerk = Admin();
+            clerk.ID = 99602;
+            clerk.IsAdmin = false;
+            using (var db = Global.GetDB())
+            {
+                db.Mahdoodiats.Add(new Mahdoodiat { Kar_ID = clerk.ID, Amaliat_ID = (int)REP_MANUFACTURERS_SALE_REPORT.GozareshForooshTolidKonandeganView, IsAllowed = true });
+                db.Mahdoodiats.Add(new Mahdoodiat { Kar_ID = clerk.ID, Amaliat_ID = (int)REP_MANUFACTURERS_SALE_REPORT.GozareshForooshTolidKonandeganPrint, IsAllowed = true });
+                db.SaveChanges();
+            }
+            try
+            {
+                using (var form = MenuRow.OpenFromMenu("ALSARIA.CommercialReport.FrmGozareshForooshTolidKonandegan"))
+                {
+                    form.Show();
+                    var toolbar = (ucToolbarProperty)form.Controls.Find("ucToolbar", true)[0];
+                    Assert.True(toolbar.Button(ButtonType.Search).Enabled);
+                    Assert.True(toolbar.Button(ButtonType.Report).Enabled);
+                }
+            }
+            finally
+            {
+                Admin();
+            }
+        }
+
         [Fact]
         public void ProfitAndLossOpensFromItsMenuRowAndSumsSalesAndTheStockLeft()
         {

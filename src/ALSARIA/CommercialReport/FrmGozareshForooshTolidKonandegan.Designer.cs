@@ -78,11 +78,11 @@ namespace ALSARIA.CommercialReport
             var mahdoodiatBll = new Authentication_BLL.MahdoodiatBll(UserStatic.CurrentUser);
             using (HesabdariDBDataContext db = GetDb())
             {
-                mahdodiatList = mahdoodiatBll.GetMahdoodiatView(OperationSystem.BackOffice, db);
+                mahdodiatList = mahdoodiatBll.GetMahdoodiatView(OperationSystem.REP_MANUFACTURERS_SALE_REPORT, db);
             }
-            var f = mahdodiatList.FirstOrDefault(s => s.Name.Equals("نمایش گزارش لیست مرجوعی"));
+            var f = mahdodiatList.FirstOrDefault(s => s.Name.Equals(REP_MANUFACTURERS_SALE_REPORT.GozareshForooshTolidKonandeganView.ToString()));
             ucToolbar.Button(ALSARIA.UserControls.ButtonType.Search).Enabled = ucToolbar.Button(ALSARIA.UserControls.ButtonType.Search).Visible = (f != null && f.IsAllowed);
-            f = mahdodiatList.FirstOrDefault(s => s.Name.Equals("FrmGozareshMojoodiVaGhimateAnbarha"));
+            f = mahdodiatList.FirstOrDefault(s => s.Name.Equals(REP_MANUFACTURERS_SALE_REPORT.GozareshForooshTolidKonandeganPrint.ToString()));
             ucToolbar.Button(ALSARIA.UserControls.ButtonType.Report).Enabled = ucToolbar.Button(ALSARIA.UserControls.ButtonType.Report).Visible = (f != null && f.IsAllowed);
         }
 

@@ -32,15 +32,6 @@ namespace ALSARIA.Enums
         ForooshRezChapGozareshId = 98804,
     }
 
-    /// <summary>The back-office operations (OperationSystem.BackOffice) whose restriction names the producers' sales
-    /// report (FrmGozareshForooshTolidKonandegan) checks its Search and Report buttons against; fresh values.</summary>
-    public enum BackOffice
-    {
-        /// <summary>نمایش گزارش لیست مرجوعی</summary>
-        ShowReport = 98805,
-        FrmGozareshMojoodiVaGhimateAnbarha = 98806,
-    }
-
     /// <summary>Domain lists the report download screen (117 FrmReportDownload) reads: the kinds of reports offered for
     /// download (no rows in the seed; fresh value).</summary>
     public enum DomainHint
