@@ -40,11 +40,18 @@ namespace ALSARIA.CommercialReport
         {
 
             btnSearchCode();
-            // When an account is already set on opening, the search runs at once and focus goes to
+            // The button states are applied before the automatic search below, so a user denied the
+            // search gets no report.
+            CheckMahdoodiat();
+            // When an account is already set on opening, the search runs at once (if the Search button
+            // is enabled: a disabled button's PerformClick still clicks under Mono) and focus goes to
             // ITBqOCLgrx. Otherwise the user starts in the account picker.
             if (wsOq85QZoW.MyTafsili != null)
             {
-                bwWqaMaUqf.Button(ButtonType.Search).PerformClick();
+                if (bwWqaMaUqf.Button(ButtonType.Search).Enabled)
+                {
+                    bwWqaMaUqf.Button(ButtonType.Search).PerformClick();
+                }
                 ITBqOCLgrx.Focus();
             }
             else
@@ -52,9 +59,6 @@ namespace ALSARIA.CommercialReport
                 wsOq85QZoW.Focus();
             }
 
-            // This runs after the automatic search above, so the button states are applied only
-            // once that search has been triggered.
-            CheckMahdoodiat();
             FrmGozareshKartHesabDetail_KeyDown(null, null);
         }
 
