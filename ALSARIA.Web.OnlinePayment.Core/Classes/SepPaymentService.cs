@@ -43,7 +43,8 @@ namespace ALSARIA.Web.OnlinePayment.Core.Classes
             return token;
         }
 
-        public async Task<int> Verify(string terminalId, string refrenceNumber)
+        /// <summary>The gateway's ResultCode for the receipt (0 or more: paid), or -1 when the receipt's amount is not the given amount.</summary>
+        public async Task<int> Verify(string terminalId, string refrenceNumber, decimal amount)
         {
             using var client = new HttpClient();
 
@@ -66,6 +67,8 @@ namespace ALSARIA.Web.OnlinePayment.Core.Classes
             dynamic responseResult = JObject.Parse(responseContent);
 
             int resultCode = responseResult["ResultCode"];
+            if (resultCode >= 0 && (decimal?)((JObject)responseResult).SelectToken("TransactionDetail.OrginalAmount") != amount)
+                return -1;
 
             return resultCode;
         }

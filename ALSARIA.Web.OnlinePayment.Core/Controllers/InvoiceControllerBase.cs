@@ -19,6 +19,7 @@ namespace ALSARIA.Web.OnlinePayment.Core.Controllers
             long matId = 0;
             OnlineInvoice oi = null;
             OtherProperty result = null;
+            decimal price = 0;
             ViewBag.Title = AppConfiguration.myblank;
             try
             {       
@@ -127,6 +128,10 @@ namespace ALSARIA.Web.OnlinePayment.Core.Controllers
                     using (var db = new ALSARIA.Core.Api.Common().GetDb())
                     {
                         result = db.OtherProperties.FirstOrDefault(a => a.ID == oi.Pro_ID_Gateway);
+                        // An invoice of a proforma has no Price: it is paid the proforma's payable amount, reckoned as the preview page reckons it.
+                        var details = db.BargehDetails.Where(a => a.Bar_ID == (oi.Bar_ID ?? 0)).ToList();
+                        var bargeh = db.Bargehs.FirstOrDefault(a => a.ID == (oi.Bar_ID ?? 0));
+                        price = oi.Price ?? (long)(details.Sum(a => a.Mablagh) + details.Where(a => a.Dom_ID_Noe == 669).Sum(a => a.Mablagh) - details.Where(a => a.Dom_ID_Noe == 665).Sum(a => a.Mablagh) - (bargeh != null && bargeh.Taf_ID_Takhfif.HasValue && bargeh.MablaghTakhfif > 0 ? bargeh.MablaghTakhfif.Value : 0));
                     }
                 }
                 catch (Exception exp)
@@ -147,7 +152,7 @@ namespace ALSARIA.Web.OnlinePayment.Core.Controllers
 
                 if (MID.Equals(nameof(SepParameters)) || MID.Equals(result.Name)) // SEP posts the terminal (gateway Name) as MID
                 {       
-                    var req = await new Classes.SepPaymentService().Verify(Request.Form["TerminalId"].ToString(), Request.Form["RefNum"].ToString());
+                    var req = await new Classes.SepPaymentService().Verify(result.Name, Request.Form["RefNum"].ToString(), price);
                     #region Successful
                     if (req >= 0)
                     {  

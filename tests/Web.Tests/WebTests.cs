@@ -139,12 +139,12 @@ namespace ALSARIA.Web.Tests
         }
 
         /// <summary>An unpaid invoice and its gateway.</summary>
-        private static void AddInvoice(long matId, int gatewayId, int status)
+        private static void AddInvoice(long matId, int gatewayId, int status, decimal price = 125000)
         {
             AddGateway(gatewayId);
             using (var db = new PayDb().GetDb())
             {
-                db.OnlineInvoices.Add(new pay::ALSARIA.Entity.OnlineInvoice { Mat_ID = matId, Price = 125000, Dom_ID_Status = status, JsonItems = "[]" });
+                db.OnlineInvoices.Add(new pay::ALSARIA.Entity.OnlineInvoice { Mat_ID = matId, Price = price, Dom_ID_Status = status, JsonItems = "[]" });
                 db.SaveChanges();
             }
         }
@@ -187,6 +187,55 @@ namespace ALSARIA.Web.Tests
                 Assert.Contains(db.OnlineInvoiceLogs.ToList().Where(l => l.OI_ID == id).Select(l => l.Value), v => v.EndsWith(token));
                 Assert.Contains(db.OnlineInvoiceLogs.ToList().Where(l => l.OI_ID == id).Select(l => l.Value), v => v.Contains("RefNum="));
             }
+        }
+
+        [Fact]
+        public async Task TheReceiptOfOneInvoiceDoesNotPayAnotherInvoiceOfTheGateway()
+        {
+            var site = _web.Pay.CreateClient();
+            await site.GetStringAsync("/i");
+            AddInvoice(9111, 9111, 4169, 1000);
+            using (var db = new PayDb().GetDb())
+            {
+                db.OnlineInvoices.Add(new pay::ALSARIA.Entity.OnlineInvoice { Mat_ID = 9112, Price = 125000, Dom_ID_Status = 2130, Pro_ID_Gateway = 9111, JsonItems = "[]" });
+                db.SaveChanges();
+            }
+            string page = await (await site.PostAsync("/Invoice", Token(9111, 9111, 1000))).Content.ReadAsStringAsync();
+            string token = Regex.Match(page, "name=\"token\" value=\"([0-9a-f]{32})\"").Groups[1].Value;
+            using (var gateway = new HttpClient())
+            {
+                string back = await gateway.GetStringAsync("http://127.0.0.1:18082/OnlinePG/SendToken?token=" + token);
+                var fields = Regex.Matches(back, "name=\"([^\"]+)\" value=\"([^\"]*)\"").ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
+                fields["ResNum"] = "9112";   // the 1000 receipt of 9111 posted for 9112 of 125000
+                await site.PostAsync("/Invoice/Callback", new FormUrlEncodedContent(fields));
+            }
+            Assert.NotEqual(4172, Status(9112));
+        }
+
+        [Fact]
+        public async Task AProformaInvoiceWithoutAPriceIsVerifiedAtThePayableAmountOfItsPreview()
+        {
+            var site = _web.Pay.CreateClient();
+            await site.GetStringAsync("/i");
+            AddGateway(9114);
+            using (var db = new PayDb().GetDb())
+            {
+                db.Bargehs.Add(new pay::ALSARIA.Entity.Bargeh { ID = 9113, Code = 9113, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050320, Tavasot = "مشتری وب", Sharh = "فاکتور وب" });
+                db.BargehDetails.Add(new pay::ALSARIA.Entity.BargehDetail { Bar_ID = 9113, Dom_ID_Noe = 2074, Title = "خدمت وب", Tedad = 2, Mablagh = 125000, Pro_ID_Unit = 1 });
+                db.OnlineInvoices.Add(new pay::ALSARIA.Entity.OnlineInvoice { Mat_ID = 9113, Bar_ID = 9113, Dom_ID_Status = 4169, JsonItems = "" });   // as the desktop stores a proforma's invoice: no Price
+                db.SaveChanges();
+            }
+            string preview = WebUtility.HtmlDecode(await site.GetStringAsync("/i/preview/" + pay::ALSARIA.Utility.Security.Encrypt("9113")));
+            int payable = (int)decimal.Parse(Regex.Match(preview, "قابل پرداخت: ([0-9.]+)").Groups[1].Value);
+            string page = await (await site.PostAsync("/Invoice", Token(9113, 9114, payable))).Content.ReadAsStringAsync();
+            string token = Regex.Match(page, "name=\"token\" value=\"([0-9a-f]{32})\"").Groups[1].Value;
+            using (var gateway = new HttpClient())
+            {
+                string back = await gateway.GetStringAsync("http://127.0.0.1:18082/OnlinePG/SendToken?token=" + token);
+                var fields = Regex.Matches(back, "name=\"([^\"]+)\" value=\"([^\"]*)\"").ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
+                Assert.Contains("Ok-1", await (await site.PostAsync("/Invoice/Callback", new FormUrlEncodedContent(fields))).Content.ReadAsStringAsync());
+            }
+            Assert.Equal(4172, Status(9113));
         }
 
         [Fact]
