@@ -250,6 +250,42 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void RawMaterialIsSentToAProductionFromItsFormWhoseUnitPriceIsHidden()
+        {
+            var user = Admin();
+            var product = Production(user, 7671, "تولید ۷۶۷۱");
+            var workshop = new OtherProperty { Code = 7672, Title = "کارگاه ۷۶۷۲" };
+            using (var db = Global.GetDB())
+            {
+                db.OtherProperties.Add(new OtherProperty { ID = 7673, Dom_ID = (int)NoeRadifProperties.TarifAnbar, Code = 7673, Title = "انبار ۷۶۷۳", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+                Assert.True(new MahalTolidBll(user).Add(workshop, db));
+            }
+            var shown = new List<string>();
+            var timer = StoreTests.Answer(shown);
+            try
+            {
+                // The raw material button of the production list opens the form on the production.
+                using (var frm = new IndustrialAccounting.ErsalMavadAvalieh.FrmErsalMavadAvaliehAdd(false, product.ID))
+                {
+                    frm.Show();
+                    StoreTests.Find<ALSARIA.UserControls.ucKalaProperty>(frm, "ucKalaproduct").SetKala(7671);
+                    StoreTests.Find<ALSARIA.UserControls.ucAnbar_DropDownList>(frm, "ucPoshtiBankAnbar").SelectedValue = 7673;
+                    StoreTests.Find<System.Windows.Forms.Control>(frm, "txtTedad").Text = "5";
+                    StoreTests.Find<IndustrialAccounting.uc.ucKargahProperty2>(frm, "ucKargahPropertykargah").SelectedValue = workshop.ID;
+                    StoreTests.Find<ALSARIA.UserControls.ucToolbarProperty>(frm, "ctlToolbar").Button(ALSARIA.UserControls.ButtonType.Save).PerformClick();
+                    Assert.True(frm.DialogResult == System.Windows.Forms.DialogResult.OK, string.Join(" / ", shown));
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            using (var db = Global.GetDB())
+                Assert.Single(db.ProductDetails.AsNoTracking().Where(d => d.Prod_ID == product.ID && d.Dom_ID_Noe == (int)DType.AnbarErsalKalaID && d.Kal_ID == 7671 && d.Tedad == 5m));
+        }
+
+        [Fact]
         public void AWageIsPostedToAProductionAndListedForItsYear()
         {
             var user = Admin();

@@ -299,7 +299,7 @@ namespace ALSARIA.IndustrialAccounting.ErsalMavadAvalieh
                 txtTedad.Focus();
                 return false;
             }
-            if (txtMablaghMofrad.DecimalValue == 0)
+            if (txtMablaghMofrad.Enabled && txtMablaghMofrad.DecimalValue == 0)
             {
                 OkErrorMessage.ShowMessage("لطفا مبلغ واحد را تعیین نمائید.");
                 txtMablaghMofrad.Focus();
