@@ -142,7 +142,7 @@ namespace ALSARIA.IndustrialAccounting.ResidZayeat
                 using (HesabdariDBDataContext db = GetDb())
                 {
                     ResidZayeatBll Bll = new ResidZayeatBll(UserStatic.CurrentUser);
-                    frm.MyObject = Bll.GetByID(Types.ToInt(ucgrid.GetCurrentCode("ProductIDCol")), db);
+                    frm.MyObject = Bll.GetByID(Types.ToInt(ucgrid.GetCurrentCode("ID")), db);
 
                 }
                 if (frm.ShowDialog() == DialogResult.OK)
@@ -174,7 +174,7 @@ namespace ALSARIA.IndustrialAccounting.ResidZayeat
                     var tn = db.Database.BeginTransaction();
                     try
                     {
-                        if (unitBll.Delete(Types.ToInt(ucgrid.GetCurrentCode("ProductIDCol")), db))
+                        if (unitBll.Delete(Types.ToInt(ucgrid.GetCurrentCode("ID")), db))
                         {
                             //در صورت موفقیت آمیز بودن عملیات ذخیره
                             //پایان عملیات با موفقیت تعیین می شود.
@@ -264,7 +264,7 @@ namespace ALSARIA.IndustrialAccounting.ResidZayeat
             if (ucgrid.CurrentRow() != null)
             {
                 CurrentCode = ucgrid.GetCurrentCode("CodeCol");
-                CurrentID = Types.ToInt(ucgrid.GetCurrentCode("ProductIDCol"));
+                CurrentID = Types.ToInt(ucgrid.GetCurrentCode("ID"));
             }
             else
             {
