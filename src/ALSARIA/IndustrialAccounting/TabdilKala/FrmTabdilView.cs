@@ -198,11 +198,15 @@ namespace ALSARIA.IndustrialAccounting.TabdilKala
                         listWorkImages = workflow.ConvertGoodDetails.ToList();
                         foreach (ConvertGoodDetail detail in listWorkImages)
                         {
-                            // Clearing the parent key and forcing Price to 1 lets each copied line
-                            // be saved as a new line of the new conversion; a line keeping its old
-                            // CG_ID would still point at the source document.
+                            // Clearing the line's keys lets each copied line be saved as a new line
+                            // of the new conversion; a line keeping its old ID, Guid or CG_ID would
+                            // still point at the source line and document. Its price is kept, and
+                            // only a zero or negative one becomes 1, as on the row form.
+                            detail.ID = 0;
+                            detail.Guid = "";
                             detail.CG_ID = 0;
-                            detail.Price = 1;
+                            if (detail.Price <= 0)
+                                detail.Price = 1;
                         }
                     }
                     // ID and Code are zeroed so the add form treats the copy as a new record and a
