@@ -660,7 +660,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
 
         #region برگشت به فراورده نهایی
         /// <summary>
-        /// This handler calls Finalize. The one below calls FinalizeBack. Both use the same
+        /// This handler calls FinalizeBack. The one below calls Finalize. Both use the same
         /// confirmation text and the same commit-or-rollback pattern as delete.
         /// </summary>
         private void btnGetFinal_Click(object sender, EventArgs e)
@@ -675,7 +675,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                     var trans = db.Database.BeginTransaction();
                     try
                     {
-                        if (BLL.Finalize(Types.ToInt(ucGrdDocument.GetCurrentCode("Code")), db))
+                        if (BLL.FinalizeBack(Types.ToInt(ucGrdDocument.GetCurrentCode("Code")), db))
                         {
                             trans.Commit();
                             RefreshDG();
@@ -712,7 +712,7 @@ namespace ALSARIA.IndustrialAccounting.Tolid
                     var trans = db.Database.BeginTransaction();
                     try
                     {
-                        if (BLL.FinalizeBack(Types.ToInt(ucGrdDocument.GetCurrentCode("Code")), db))
+                        if (BLL.Finalize(Types.ToInt(ucGrdDocument.GetCurrentCode("Code")), db))
                         {
                             trans.Commit();
                             RefreshDG();
