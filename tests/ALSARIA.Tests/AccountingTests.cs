@@ -163,6 +163,27 @@ namespace ALSARIA.Tests
             }
         }
 
+        /// <summary>The third-level detail account card lists the voucher lines of the fiscal year and organisation asked for only.</summary>
+        [Fact]
+        public void ThirdDetailAccountCardListsOnlyTheLinesOfTheYearAndOrganisationAskedFor()
+        {
+            using (var db = Global.GetDB())
+            {
+                db.AccountItems.AddRange(
+                    new AccountItem { ID = 98351, Code = "9835", Title = "پیش پرداخت", Dom_ID_Level = (int)NoeAccountItem.Kol },
+                    new AccountItem { ID = 98352, Code = "983501", Title = "پیش پرداخت خرید", AI_ID = 98351, Dom_ID_Level = (int)NoeAccountItem.Moin });
+                db.Finance_Cycles.AddRange(
+                    new Finance_Cycle { ID = 98350, Code = 98350, Title = "1404", TarikhAz = 14040101, TarikhEla = 14041229, Serial = 1404 },
+                    new Finance_Cycle { ID = 98360, Code = 98360, Title = "1405", TarikhAz = 14050101, TarikhEla = 14051229, Serial = 1405 });
+                foreach (var (id, fc, org, tarikh) in new[] { (98354, 98350, 1, 14040510), (98355, 98360, 1, 14050510), (98356, 98350, 2, 14040610) })
+                    db.Sanads.Add(new Sanad { ID = id, Code = id, FC_ID = fc, Pro_ID_VahedMali = org, Tarikh = tarikh, Title = "پیش پرداخت " + tarikh, Dom_ID_Vaziat = 162,
+                        SanadDetails = new List<SanadDetail> { new SanadDetail { SerialNo = 1, AI_ID_Kol = 98351, AI_ID_Moin = 98352, Taf3_ID = 98353, Title = "ردیف 1", Debit = 400 } } });
+                db.SaveChanges();
+                var rows = new KartHesabBLL(Admin()).GetAllTaf3(98350, new List<int> { 1 }, db);
+                Assert.Equal(new[] { 14040510 }, rows.Select(r => r.Tarikh));
+            }
+        }
+
         [Fact]
         public void JournalListsEachVoucherKolWithItsTotalsInDateOrder()
         {
