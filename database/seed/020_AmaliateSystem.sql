@@ -1216,8 +1216,6 @@ INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES
 (2000037, N'Delete_User', N'Delete_User', 4189),
 (2000038, N'Edit_Mahdoodiat_User', N'Edit_Mahdoodiat_User', 4189),
 (2000039, N'Edit_User', N'Edit_User', 4189),
-(2000040, N'Dele', N'Dele', 4190),
-(2000041, N'Query', N'Query', 4190),
 (2000042, N'Remind_Add', N'Remind_Add', 4191),
 (2000043, N'Remind_Delete', N'Remind_Delete', 4191),
 (2000044, N'Remind_Edit', N'Remind_Edit', 4191),

@@ -579,6 +579,36 @@ namespace ALSARIA.Tests
             }
         }
 
+        /// <summary>The detail-balance transfer opened from its menu row by a user allowed only the balance transfer's view and
+        /// add operations offers its query and transfer buttons.</summary>
+        [Fact]
+        public void DetailBalanceTransferOffersQueryAndTransferToAUserAllowedTheTransfersViewAndAdd()
+        {
+            var clerk = Admin();
+            clerk.ID = 12451;
+            clerk.IsAdmin = false;
+            using (var db = Global.GetDB())
+            {
+                db.Mahdoodiats.Add(new Mahdoodiat { Kar_ID = clerk.ID, Amaliat_ID = (int)B_TRANSFER_REMIND_ACCOUNTS.AccountRemindTransferView, IsAllowed = true });
+                db.Mahdoodiats.Add(new Mahdoodiat { Kar_ID = clerk.ID, Amaliat_ID = (int)B_TRANSFER_REMIND_ACCOUNTS.AccountRemindTransferAdd, IsAllowed = true });
+                db.SaveChanges();
+            }
+            try
+            {
+                using (var form = MenuRow.OpenFromMenu("ALSARIA.TafsiliPack.ManagementFolder.frmManagementAccountTafsiliInsert"))
+                {
+                    form.Show();
+                    var toolbar = (ucToolbarProperty)form.Controls.Find("ucToolbar", true)[0];
+                    Assert.True(toolbar.Button(ButtonType.SearchOption).Enabled);
+                    Assert.True(toolbar.Button(ButtonType.Active).Enabled);
+                }
+            }
+            finally
+            {
+                Admin();
+            }
+        }
+
         [Fact]
         public void VoucherOfACashPaymentOpensTheVoucherSettingsOfItsSlip()
         {

@@ -178,16 +178,16 @@ namespace ALSARIA.TafsiliPack.ManagementFolder
 
             using (var baseData = GetDb())
             {
-                mahView = mahBll.GetMahdoodiatView(OperationSystem.CarTrack_OnlineManagement, baseData);
+                mahView = mahBll.GetMahdoodiatView(OperationSystem.B_TRANSFER_REMIND_ACCOUNTS, baseData);
             }
 
-            var deleAllowedView = mahView.FirstOrDefault(a => a.Name.Equals("Dele"));
-            // The transfer button is enabled and visible only when a "Dele" permission entry
-            // exists and is allowed. With no entry, the button stays hidden.
+            var deleAllowedView = mahView.FirstOrDefault(a => a.Name.Equals(nameof(B_TRANSFER_REMIND_ACCOUNTS.AccountRemindTransferAdd)));
+            // The transfer button is enabled and visible only when the transfer's add permission
+            // entry exists and is allowed. With no entry, the button stays hidden.
             ucToolbar.Button(ButtonType.Active).Enabled = ucToolbar.Button(ButtonType.Active).Visible = (deleAllowedView != null && deleAllowedView.IsAllowed);
 
-            var QueryAllowedView = mahView.FirstOrDefault(a => a.Name.Equals("Query"));
-            // Querying likewise needs an allowed "Query" entry.
+            var QueryAllowedView = mahView.FirstOrDefault(a => a.Name.Equals(nameof(B_TRANSFER_REMIND_ACCOUNTS.AccountRemindTransferView)));
+            // Querying likewise needs an allowed view entry.
             ucToolbar.Button(ButtonType.SearchOption).Enabled = ucToolbar.Button(ButtonType.SearchOption).Visible = (QueryAllowedView != null && QueryAllowedView.IsAllowed);
             #endregion
         }
