@@ -191,6 +191,28 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void AWorkersShareTypedOverItsPercentIsKeptWhenTheShareDialogIsOpenedAgain()
+        {
+            Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 991916, Code = 991916, Title = "کارگر دوم ۹۹۱۹", Pro_ID_VahedMali = 1 });
+                db.OtherProperties.Add(new OtherProperty { ID = 991916, Code = 991916, Name = "کارگر دوم ۹۹۱۹", Dom_ID = (int)NoeRadifProperties.CarwashWorker, Taf_ID = 991916 });
+                db.SaveChanges();
+            }
+            // 15 percent of 3 x 60000 is 27000; the worker was given 30000 by hand.
+            var service = new ServiceView { RowType = (int)LkpServiceViewRowType.Mahsoul, Price = 60000, Tedad = 3, Taf_ID_Visitor = 991916, VisitorPercent = 15, VisitorPrice = 30000 };
+            using (PersianNumbers())
+            using (var frm = new ALSARIA.Trade.Carwash.OperationFolder.frmEditVisitor(service))
+            {
+                frm.Show();
+                Find<ucToolbarProperty>(frm, "ucToolbarProperty1").Button(ButtonType.Ok).PerformClick();
+                Assert.True(frm.DialogResult == DialogResult.OK, Last);
+            }
+            Assert.Equal((991916L, 30000m, 15d), (service.Taf_ID_Visitor, service.VisitorPrice, service.VisitorPercent));
+        }
+
+        [Fact]
         public void AGoodsLineIsEnteredInTheCarwashGoodsLineDialog()
         {
             Admin();

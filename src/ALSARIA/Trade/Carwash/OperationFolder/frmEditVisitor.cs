@@ -72,11 +72,12 @@ namespace ALSARIA.Trade.Carwash.OperationFolder
                 if (value != null)
                 {
                     this.cmbVisitors.SelectedValue = value.Taf_ID_Visitor;
-                    this.txtPrice.Text = Types.ToString(value.VisitorPrice, true);
-                    // A zero percentage leaves the box empty, so TextChanged does not fire and the
-                    // stored share in txtPrice is not overwritten by a recalculation.
+                    // A zero percentage leaves the box empty. The stored share is put in txtPrice
+                    // after the percentage, so the recalculation that TextChanged runs does not
+                    // overwrite it.
                     if (value.VisitorPercent > 0)
                         this.txtPercent.Text = value.VisitorPercent.ToString();
+                    this.txtPrice.Text = Types.ToString(value.VisitorPrice, true);
                 }
                 else
                 {
