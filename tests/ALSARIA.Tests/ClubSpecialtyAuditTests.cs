@@ -237,6 +237,44 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void ACarwashServiceLineOpenedForEditingKeepsItsOwnPriceAndWorkersShare()
+        {
+            Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.AddRange(new Tafsili { ID = 987522, Code = 987522, Title = "صافکاری ۹۸۷۵", Pro_ID_VahedMali = 1 },
+                    new Tafsili { ID = 987523, Code = 987523, Title = "کارگر ۹۸۷۵", Pro_ID_VahedMali = 1 },
+                    new Tafsili { ID = 987524, Code = 987524, Title = "هزینه خدمات ۹۸۷۵", Pro_ID_VahedMali = 1 },
+                    new Tafsili { ID = 987525, Code = 987525, Title = "روشویی ۹۸۷۵", Pro_ID_VahedMali = 1 });
+                // The list is in code order, so the dialog opens on the other service.
+                db.OtherProperties.AddRange(
+                    new OtherProperty { ID = 987525, Code = 987519, Name = "روشویی ۹۸۷۵", Dom_ID = (int)NoeRadifProperties.ServiceList, Taf_ID = 987525, Price = 40000, Pro_ID_Unit = 1 },
+                    new OtherProperty { ID = 987522, Code = 987522, Name = "صافکاری ۹۸۷۵", Dom_ID = (int)NoeRadifProperties.ServiceList, Taf_ID = 987522, Price = 60000, Pro_ID_Unit = 1 },
+                    new OtherProperty { ID = 987523, Code = 987523, Name = "کارگر ۹۸۷۵", Dom_ID = (int)NoeRadifProperties.CarwashWorker, Taf_ID = 987523 });
+                db.SaveChanges();
+            }
+            // The line was priced at 70000 against the service's 60000; its worker's 10 percent of 2 x 70000 is 14000.
+            var stored = new BargehDetail { ID = 987522, Guid = "line-987522", Taf_ID_Khadamat = 987522, Tedad = 2, Mablagh = 70000, SharheRadif = "صافکاری درب",
+                Taf_ID_Visitor = 987523, DarsadeVisitor = 10, MablagheVisitor = 14000, Taf_ID_HazinehVisitor = 987524 };
+            var timer = new Timer { Interval = 200 };
+            var shown = Answer(timer);
+            try
+            {
+                using (var frm = new ALSARIA.Trade.Carwash.frmKhadamatItemAddCarwash(true))
+                {
+                    frm.MyObject = stored;
+                    frm.Show();
+                    ((ALSARIA.UserControls.ucToolbarProperty)frm.Controls.Find("mtbMain", true)[0]).Button(ALSARIA.UserControls.ButtonType.Ok).PerformClick();
+                    Assert.True(frm.DialogResult == DialogResult.OK, string.Join(" ## ", shown));
+                    var line = frm.MyObject;
+                    Assert.Equal((987522L, 2d, 70000m, 987523L, 10d, 14000m, 987524L), (line.Taf_ID_Khadamat.Value, line.Tedad, line.Mablagh, line.Taf_ID_Visitor.Value, line.DarsadeVisitor.Value, line.MablagheVisitor.Value, line.Taf_ID_HazinehVisitor.Value));
+                }
+            }
+            finally { timer.Dispose(); }
+            Assert.Empty(shown);
+        }
+
+        [Fact]
         public void ContractorGradeIsDeletedFromItsMenuRowList()
         {
             var user = Admin();

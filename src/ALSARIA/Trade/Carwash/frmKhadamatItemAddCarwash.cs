@@ -63,8 +63,8 @@ namespace ALSARIA.Trade.Carwash
         public void SetDefaultData(long tafId)
         {
             // Preselects a service. This also triggers the price fill in
-            // cmbProperty_SelectedValueChanged.
-            cmbProperty.SelectedValue = tafId;
+            // cmbProperty_SelectedValueChanged. The list's values are int IDs.
+            cmbProperty.SelectedValue = tafId.ToInt();
 
         }
         public override bool ForEdit
@@ -98,12 +98,14 @@ namespace ALSARIA.Trade.Carwash
                 myKhadamat = value;
                 if (value != null)
                 {
+                    // The service is chosen first, so the line's own price below replaces the
+                    // catalog price its selection fills in. The list's values are int IDs.
+                    cmbProperty.SelectedValue = (value.Taf_ID_Khadamat ?? 0).ToInt();
                     txtMablagh.Text = value.Mablagh.ToString(true);
                     txtRadif.Text = value.SharheRadif;
                     txtQty.Text = value.Tedad.ToString(true);
 
                     HesabhayeTafsiliBll tbll = new HesabhayeTafsiliBll(UserStatic.CurrentUser);
-                    cmbProperty.SelectedValue = value.Taf_ID_Khadamat ?? 0;
 
                     // The getter below reads the percent, amount and expense account with .Value.
                     // This relies on the rule from btnOk_Click that these are never null when a
