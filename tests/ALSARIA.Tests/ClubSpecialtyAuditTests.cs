@@ -275,6 +275,40 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void ACarwashServiceLineOpenedForEditingKeepsItsWorkersFixedShare()
+        {
+            Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.AddRange(new Tafsili { ID = 987526, Code = 987526, Title = "نانو ۹۸۷۵", Pro_ID_VahedMali = 1 },
+                    new Tafsili { ID = 987527, Code = 987527, Title = "کارگر نانو ۹۸۷۵", Pro_ID_VahedMali = 1 },
+                    new Tafsili { ID = 987528, Code = 987528, Title = "هزینه نانو ۹۸۷۵", Pro_ID_VahedMali = 1 });
+                db.OtherProperties.AddRange(
+                    new OtherProperty { ID = 987526, Code = 987526, Name = "نانو ۹۸۷۵", Dom_ID = (int)NoeRadifProperties.ServiceList, Taf_ID = 987526, Price = 90000, Pro_ID_Unit = 1 },
+                    new OtherProperty { ID = 987527, Code = 987527, Name = "کارگر نانو ۹۸۷۵", Dom_ID = (int)NoeRadifProperties.CarwashWorker, Taf_ID = 987527 });
+                db.SaveChanges();
+            }
+            // The worker was given a fixed 15000 with no percent, which the line holds as percent 0.
+            var stored = new BargehDetail { ID = 987526, Guid = "line-987526", Taf_ID_Khadamat = 987526, Tedad = 1, Mablagh = 90000, SharheRadif = "نانو بدنه",
+                Taf_ID_Visitor = 987527, DarsadeVisitor = 0, MablagheVisitor = 15000, Taf_ID_HazinehVisitor = 987528 };
+            var timer = new Timer { Interval = 200 };
+            var shown = Answer(timer);
+            try
+            {
+                using (var frm = new ALSARIA.Trade.Carwash.frmKhadamatItemAddCarwash(true))
+                {
+                    frm.MyObject = stored;
+                    frm.Show();
+                    ((ALSARIA.UserControls.ucToolbarProperty)frm.Controls.Find("mtbMain", true)[0]).Button(ALSARIA.UserControls.ButtonType.Ok).PerformClick();
+                    Assert.True(frm.DialogResult == DialogResult.OK, string.Join(" ## ", shown));
+                    Assert.Equal((987527L, 0d, 15000m), (frm.MyObject.Taf_ID_Visitor.Value, frm.MyObject.DarsadeVisitor.Value, frm.MyObject.MablagheVisitor.Value));
+                }
+            }
+            finally { timer.Dispose(); }
+            Assert.Empty(shown);
+        }
+
+        [Fact]
         public void ContractorGradeIsDeletedFromItsMenuRowList()
         {
             var user = Admin();

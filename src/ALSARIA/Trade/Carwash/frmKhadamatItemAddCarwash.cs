@@ -113,8 +113,10 @@ namespace ALSARIA.Trade.Carwash
                     if (value.Taf_ID_Visitor != null)
                     {
                         cmbVisitors.SelectedValue = value.Taf_ID_Visitor ?? 0;
-                        txtVisitorPrice.Text = value.MablagheVisitor.Value.ToString(true);
+                        // The stored amount is put in after the percent, so the recalculation that
+                        // the percent's TextChanged runs does not overwrite it.
                         txtVisitorPercent.Text = value.DarsadeVisitor.Value.ToString();
+                        txtVisitorPrice.Text = value.MablagheVisitor.Value.ToString(true);
                         ucPTafsili.SetTafsili(value.Taf_ID_HazinehVisitor.Value);
                     }
                     else
