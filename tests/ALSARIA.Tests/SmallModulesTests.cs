@@ -144,6 +144,36 @@ namespace ALSARIA.Tests
             }
         }
 
+        [Fact]
+        public void ASupportCaseOpenedForDeletingIsDeletedOnSave()
+        {
+            UserStatic.CurrentUser = Admin();
+            var contract = new Contract { Code = 7711, Title = "قرارداد 7711", Taf_ID = 1, EndDate = 14050101, Dom_ID_Status = 1003 };
+            var support = new ALSARIA.Entity.Support { FC_ID = 1, Pro_ID_VahedMali = 1, Dom_ID_Type = 829, Tarikh = 14030105, Description = "پشتیبانی 7711" };
+            using (var db = Global.GetDB())
+            {
+                Assert.True(new ALSARIA.Trade.Contractor_BLL.ContractBll(Admin()).Add(contract, db));
+                support.Con_ID = contract.ID;
+                Assert.True(new SupportBll(Admin()).Add(support, db));
+            }
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            using (var frm = new ALSARIA.Support.FrmSupportAdd(FormActionType.Delete))
+            {
+                // The type list's members come from hidden strings, which are empty here; its value is the
+                // domain's ID, which Dom_ID_Type holds.
+                frm.drpType.ValueMember = "ID";
+                using (var db = Global.GetDB())
+                    frm.MyObject = new SupportBll(Admin()).GetByID(support.ID, db);
+                frm.Show();
+                frm.ucToolbar.Button(ButtonType.Save).PerformClick();
+            }
+            timer.Dispose();
+            Assert.Equal(new[] { nameof(OkInfoMessage) }, shown);
+            using (var db = Global.GetDB())
+                Assert.DoesNotContain(db.Supports, s => s.ID == support.ID);
+        }
+
         private static System.Windows.Forms.Timer CloseMessages(List<string> shown)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 200 };

@@ -216,10 +216,14 @@ namespace ALSARIA.Support
             {
                 Bll.Add(_myObject, db);
             }
-            else if (ActionType == FormActionType.Update || ActionType == FormActionType.Delete)
+            else if (ActionType == FormActionType.Update)
             {
                 Bll.Update(_myObject, db);
 
+            }
+            else if (ActionType == FormActionType.Delete)
+            {
+                Bll.Delete(_myObject.ID, db);
             }
             return true;
         }
