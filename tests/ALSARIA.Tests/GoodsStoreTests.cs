@@ -344,6 +344,33 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void The_serial_picker_reports_a_change_when_Ctrl_Z_brings_back_the_serial_typed_before()
+        {
+            var user = Admin();
+            ALSARIA.Static.UserStatic.CurrentUser = user;
+            int kalId = NewGoods("7108", "تبلت ۷۱");
+            var serials = new[] { "SN-7108-1", "SN-7108-2" }.Select(x => new KalaSerial { Kal_ID = kalId, Serial = x, Dom_ID_Status = (int)SerialStatus.Create }).ToList();
+            using (var db = Global.GetDB())
+                serials.ForEach(x => Assert.True(new KalaSerialBll(user).Add(x, db)));
+            var leave = typeof(ucKalaSerialProperty).GetMethod("txtSerial_Leave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            var key = typeof(ucKalaSerialProperty).GetMethod("ucKalaSerialProperty_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            using (var picker = new ucKalaSerialProperty())
+            {
+                picker.Init(kalId);
+                var changed = new List<int>();
+                picker.KalaSerialChanged += () => changed.Add(picker.MyKalaSerial.ID);
+                foreach (var serial in serials)
+                {
+                    picker.txtSerial.Text = serial.Serial;
+                    leave.Invoke(picker, new object[] { picker.txtSerial, EventArgs.Empty });
+                }
+                key.Invoke(picker, new object[] { picker.txtSerial, new KeyEventArgs(Keys.Control | Keys.Z) });
+                Assert.Equal(serials[0].ID, picker.MyKalaSerial.ID);
+                Assert.Equal(new[] { serials[0].ID, serials[1].ID, serials[0].ID }, changed);
+            }
+        }
+
+        [Fact]
         public void Random_serials_are_generated_and_saved_in_frmRandomGenerator()
         {
             ALSARIA.Static.UserStatic.CurrentUser = Admin();

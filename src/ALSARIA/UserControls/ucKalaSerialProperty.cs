@@ -46,8 +46,8 @@ namespace ALSARIA.UserControls
             }
         }
         /// <summary>
-        /// Assigned only in w(), so it holds the value from before the latest typed lookup. The
-        /// setter compares new values against it.
+        /// Assigned only in the MyKalaSerial setter, so it holds the value the latest assignment
+        /// replaced. The setter compares new values against it.
         /// </summary>
         private KalaSerial LastKalaSerial { get; set; }
         /// <summary>
@@ -59,6 +59,7 @@ namespace ALSARIA.UserControls
             get { return _KalaSerial; }
             set
             {
+                LastKalaSerial = _KalaSerial;
                 _KalaSerial = value;
                 if (value == null)
                 {
@@ -68,9 +69,9 @@ namespace ALSARIA.UserControls
                 }
                 else
                 {
-                    // The event fires only for a non-null value, and only if nothing is recorded
-                    // yet or the ID differs. For example, with a last ID of 7, assigning ID 7 is
-                    // silent and ID 9 fires. Clearing to null never fires. Handlers run after
+                    // The event fires only for a non-null value, and only if nothing was selected
+                    // before or the ID differs. For example, with a current ID of 7, assigning ID 7
+                    // is silent and ID 9 fires. Clearing to null never fires. Handlers run after
                     // _KalaSerial is set but before the text and label are refreshed.
                     if (_KalaSerialChanged != null)
                     {
@@ -237,7 +238,6 @@ namespace ALSARIA.UserControls
         {
             if (MyKalaSerial != null)
             {
-                LastKalaSerial = MyKalaSerial;
                 lastselect.Add(MyKalaSerial.ID);
                 redoind = lastselect.Count;
             }
