@@ -499,6 +499,35 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void ACardCodeTypedInThePurchaseCardDialogFindsACardAndNotACouponOfAnotherKind()
+        {
+            Admin();
+            using (var db = Global.GetDB())
+            {
+                db.PopularityCoupons.AddRange(new PopularityCoupon { ID = 991309, Code = "K991309", Dom_ID_RowType = (int)PopularityCouponRowType.Purchase, Dom_ID = (int)CouponType.Meghdar, Value = 6000, Description = "کارت 991309" },
+                    new PopularityCoupon { ID = 991310, Code = "M991310", Dom_ID_RowType = (int)PopularityCouponRowType.ManualCashDuablePopularityCoupon, Dom_ID = (int)CouponType.Meghdar, Value = 7000, Description = "بن 991310" });
+                db.SaveChanges();
+            }
+            var shown = new List<string>();
+            var leave = typeof(ucPopularityCouponProperty).GetMethod("txtCode_Leave", BindingFlags.NonPublic | BindingFlags.Instance);
+            // The purchase-card dialog of the sale invoice (menu row 1030), for the customer, the invoice date and total.
+            using (Answer(shown, "", new List<FastReport.PreparedReport>()))
+            using (var frm = new ALSARIA.Controls.HIAssembly().LoadFormWithAssembly("ALSARIA.Sale.FactorForoosh", "ALSARIA.Sale.FactorForoosh.frmPurchaseCouponAdd", false, 991309L, 14050320, 50000m, new List<BargehProperty>()))
+            {
+                frm.Show();
+                Application.DoEvents();
+                var coupon = Find<ucPopularityCouponProperty>(frm, "popularityCoupon");
+                coupon.txtCode.Text = "K991309";
+                leave.Invoke(coupon, new object[] { coupon.txtCode, System.EventArgs.Empty });
+                Assert.Equal(991309, coupon.MyPopularityCoupon?.ID);
+                coupon.txtCode.Text = "M991310";
+                leave.Invoke(coupon, new object[] { coupon.txtCode, System.EventArgs.Empty });
+                Assert.Null(coupon.MyPopularityCoupon);
+            }
+            Assert.Empty(shown);
+        }
+
+        [Fact]
         public void AnAccountingTransferIsAddedToTheSaleInvoicesReceiptsFromItsDialogAndCountsAsReceived()
         {
             Admin();

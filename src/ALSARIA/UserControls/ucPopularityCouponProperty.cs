@@ -29,7 +29,8 @@ using ALSARIA.Configuration_BLL;
 namespace ALSARIA.UserControls {
     public partial class ucPopularityCouponProperty : ALSARIA.Controls.ucBase {
         /// <summary>
-        /// Filter passed to the search-list query in btnSearch_Click.
+        /// Filter passed to the search-list query in btnSearch_Click and to the code lookup in
+        /// txtCode_Leave.
         /// </summary>
         private PopularityCouponRowType _type;
         private long TafId;
@@ -301,7 +302,7 @@ namespace ALSARIA.UserControls {
             }
             PopularityCoupon? PopularityCoupon = null;
             using(HesabdariDBDataContext db = GetDb())
-                PopularityCoupon = new ucPopularityCouponBll(CurrentUser).GetByCode(this.txtCode.Text.Trim(), PopularityCouponRowType.ManualCashDuablePopularityCoupon, db);
+                PopularityCoupon = new ucPopularityCouponBll(CurrentUser).GetByCode(this.txtCode.Text.Trim(), Type, db);
             // An unknown code clears the selection with no message.
             if(PopularityCoupon == null) {
                 this.MyPopularityCoupon = null;
