@@ -528,6 +528,43 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void CtrlZInThePurchaseCardDialogBringsBackTheCardPickedBeforeWithItsAmount()
+        {
+            Admin();
+            using (var db = Global.GetDB())
+            {
+                db.PopularityCoupons.AddRange(new PopularityCoupon { ID = 991311, Code = "K991311", Dom_ID_RowType = (int)PopularityCouponRowType.Purchase, Dom_ID = (int)CouponType.Meghdar, Value = 6000, Description = "کارت 991311" },
+                    new PopularityCoupon { ID = 991312, Code = "K991312", Dom_ID_RowType = (int)PopularityCouponRowType.Purchase, Dom_ID = (int)CouponType.Meghdar, Value = 9000, Description = "کارت 991312" });
+                db.SaveChanges();
+            }
+            var shown = new List<string>();
+            var key = typeof(ucPopularityCouponProperty).GetMethod("ucPopularityCoupon_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            var before = PersianNumbers();
+            try
+            {
+                // The purchase-card dialog of the sale invoice (menu row 1030), for the customer, the invoice date and total.
+                using (var frm = new ALSARIA.Controls.HIAssembly().LoadFormWithAssembly("ALSARIA.Sale.FactorForoosh", "ALSARIA.Sale.FactorForoosh.frmPurchaseCouponAdd", false, 991311L, 14050320, 50000m, new List<BargehProperty>()))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    var coupon = Find<ucPopularityCouponProperty>(frm, "popularityCoupon");
+                    foreach (var code in new[] { "K991311", "K991312" })
+                        using (Answer(shown, code, new List<FastReport.PreparedReport>()))
+                            coupon.btnSearch.PerformClick();
+                    Assert.Equal(9000m, Find<ALSARIA.Controls.sTextBox>(frm, "txtMablagh").DecimalValue);
+                    key.Invoke(coupon, new object[] { coupon.txtCode, new KeyEventArgs(Keys.Control | Keys.Z) });
+                    Assert.Equal(991311, coupon.MyPopularityCoupon.ID);
+                    Assert.Equal(6000m, Find<ALSARIA.Controls.sTextBox>(frm, "txtMablagh").DecimalValue);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = before;
+            }
+            Assert.Empty(shown);
+        }
+
+        [Fact]
         public void AnAccountingTransferIsAddedToTheSaleInvoicesReceiptsFromItsDialogAndCountsAsReceived()
         {
             Admin();

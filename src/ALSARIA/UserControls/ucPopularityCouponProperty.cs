@@ -2,7 +2,7 @@
  * Lets the user type a coupon code or pick one from a search list, checks it against the TafId and
  * tarikh given to Init, and shows the coupon's account name and date range next to the code. Both
  * paths end by assigning MyPopularityCoupon. Its setter refreshes the text box and label, and
- * raises PopularityCouponChanged when the coupon differs from the one kept in txtCode_lastTxt.
+ * raises PopularityCouponChanged when the coupon differs from the one it replaces.
  * Coupons replaced through the search list are pushed onto lstIds, so Ctrl+Z in the code box can
  * step back to them. Call Init before any search or typed code, because the lookups and checks
  * read TafId and tarikh.
@@ -77,11 +77,8 @@ namespace ALSARIA.UserControls {
         /// </summary>
         private void SetCaios() {
             if(MyPopularityCoupon != null) {
-                txtCode_lastTxt = MyPopularityCoupon;
                 lstIds.Add(MyPopularityCoupon.ID);
                 currentId = lstIds.Count;
-            } else {
-                txtCode_lastTxt = null;
             }
         }
 
@@ -106,8 +103,8 @@ namespace ALSARIA.UserControls {
         public delegate void delPopularityCouponChanged();
         public event delPopularityCouponChanged? PopularityCouponChanged;
         /// <summary>
-        /// Updated only by SetCaios, so change detection compares against the coupon that was
-        /// current before the last search pick.
+        /// Updated only by the MyPopularityCoupon setter, so change detection compares against
+        /// the coupon the assignment replaces.
         /// </summary>
         private PopularityCoupon? txtCode_lastTxt {
             get;
@@ -119,8 +116,9 @@ namespace ALSARIA.UserControls {
                 return _PopularityCoupon;
             }
             set {
+                txtCode_lastTxt = _PopularityCoupon;
                 _PopularityCoupon = value;
-                // Clearing raises the event only when a remembered coupon exists.
+                // Clearing raises the event only when a coupon was shown before.
                 if(value == null) {
                     this.txtCode.Text = string.Empty;
                     this.lblName.Text = string.Empty;
@@ -154,8 +152,8 @@ namespace ALSARIA.UserControls {
                     }
                     this.lblName.Text = txt;
                     lblName.Image = ALSARIA.Resource.Images.Png(ALSARIA.Resource.ImageType.CheckIcon);
-                    // Fires when nothing was remembered or the ID differs; reselecting the same ID
-                    // raises nothing.
+                    // Fires when nothing was shown before or the ID differs; reselecting the same
+                    // ID raises nothing.
                     if(this.PopularityCouponChanged != null) {
                         if(this.txtCode_lastTxt == null) {
                             this.PopularityCouponChanged();
@@ -282,8 +280,8 @@ namespace ALSARIA.UserControls {
             frmsearch.txtWidth = this.txtCode.Width;
             frmsearch.LastKeyPressed = txtCode.GetLastPressedKey();
             if(frmsearch.ShowDialog() == DialogResult.OK) {
-                // Must run before the new coupon is assigned, so the old one is recorded and used
-                // by the setter's comparison.
+                // Must run before the new coupon is assigned, so the old one is recorded for
+                // Ctrl+Z.
                 SetCaios();
                 using(HesabdariDBDataContext db = GetDb())
                     this.MyPopularityCoupon = new ucPopularityCouponBll(CurrentUser).GetByID(frmsearch.CurrentID, db);
