@@ -70,6 +70,25 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void Time_box_menu_items_copy_clear_and_paste_as_they_are_labelled()
+        {
+            using (var form = new Form())
+            {
+                var time = new ucTime();
+                form.Controls.Add(time);
+                form.Show();
+                time.SetShortTime(570);
+                ToolStripItem Item(string text) => time.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == text);
+                Item("کپی").PerformClick();
+                Assert.Equal(570, time.GetShortTime());
+                Item("پاک کردن").PerformClick();
+                Assert.Equal(0, time.GetShortTime());
+                Item("چسباندن").PerformClick();
+                Assert.Equal(570, time.GetShortTime());
+            }
+        }
+
+        [Fact]
         public void Decimal_box_formats_a_typed_amount_under_a_culture_with_a_dot_decimal_separator()
         {
             var before = System.Threading.Thread.CurrentThread.CurrentCulture;

@@ -472,13 +472,13 @@ public class ucTime : ucBase
 		lblCopy.ShortcutKeys = Keys.Control | Keys.X;
 		lblCopy.ShowShortcutKeys = false;
 		lblCopy.Size = new System.Drawing.Size(158, 22);
-		lblCopy.Text = "کپی";
+		lblCopy.Text = "پاک کردن";
 		lblPaste.Image = (System.Drawing.Image)componentResourceManager.GetObject("lblPaste.Image");
 		lblPaste.Name = "lblPaste";
 		lblPaste.ShortcutKeys = Keys.Control | Keys.C;
 		lblPaste.ShowShortcutKeys = false;
 		lblPaste.Size = new System.Drawing.Size(158, 22);
-		lblPaste.Text = "چسباندن";
+		lblPaste.Text = "کپی";
 		toolStripSeparator1.Name = "toolStripSeparator1";
 		toolStripSeparator1.Size = new System.Drawing.Size(155, 6);
 		lblClear.Image = (System.Drawing.Image)componentResourceManager.GetObject("lblClear.Image");
@@ -486,7 +486,7 @@ public class ucTime : ucBase
 		lblClear.ShortcutKeys = Keys.Control | Keys.V;
 		lblClear.ShowShortcutKeys = false;
 		lblClear.Size = new System.Drawing.Size(158, 22);
-		lblClear.Text = "پاک کردن";
+		lblClear.Text = "چسباندن";
 		toolStripSeparator2.Name = "toolStripSeparator2";
 		toolStripSeparator2.Size = new System.Drawing.Size(155, 6);
 		ClearTxt.Image = (System.Drawing.Image)componentResourceManager.GetObject("ClearTxt.Image");
