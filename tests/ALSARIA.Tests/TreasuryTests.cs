@@ -64,6 +64,30 @@ namespace ALSARIA.Tests
                 Assert.DoesNotContain(bll.GetAllView(db), p => p.POS_Code == device.ID);
             }
         }
+
+        [Fact]
+        public void CardPaymentOnAParsianTerminalHandsBackTheBankRrnAndTheTerminalsTraceNumber()
+        {
+            var user = Admin();
+            var device = new OtherProperty { ID = 0, Taf_ID = 11103, Dom_ID_Detail = (int)PosCompanyType.Parsian, flag = false,
+                Value = new SamanKishModelView { Dom_ID_Type = (int)PosMediaType.Network, PosIP = "127.0.0.1", PortNumber = "8888", Timeout = 30, TerminalID = "T1103" }.Serialize() };
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 11103, Code = 11103, Title = "بانک پارسیان ۱۱۱", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+                Assert.True(new PosBll(user).Add(device, db));
+            }
+            // The payment dialog with this one terminal starts the payment by itself; the terminal approves it.
+            var frm = new frmCardSwiped(device.ID, 150000m);
+            frm.Show();
+            Assert.True(MenuRow.Until(() => frm.Result != null, 30));
+            // The terminal's reply is TrxnRRN=<yyMMdd><trace>;TraceNum=<trace>.
+            Assert.Equal(12, frm.Result.RRN.Length);
+            Assert.Equal(6, frm.Result.TraceNumber.Length);
+            Assert.EndsWith(frm.Result.TraceNumber, frm.Result.RRN);
+            Assert.Equal((150000m, 11103L), (frm.Result.Price, frm.Result.Taf_ID_Bank));
+            frm.Dispose();
+        }
             private static void AddTafsilis(HesabdariDBDataContext db, params long[] ids)
         {
             foreach (var id in ids)

@@ -731,9 +731,9 @@ namespace ALSARIA.PcPos
                 var samanModel = SamanKishSearch();
 
                 PosTransactionResultView result = new PosTransactionResultView();
-                result.RRN = tracenum;
+                result.RRN = rrn;
                 result.CardNumberMask = cardnumber;
-                result.TraceNumber = rrn;
+                result.TraceNumber = tracenum;
                 result.TerminalId = TerminalId;
 
                 if (_otherProperty.flag == true)
