@@ -348,8 +348,8 @@ namespace ALSARIA.Tests
         {
             var user = Admin();
             ALSARIA.Static.UserStatic.CurrentUser = user;
-            int kalId = NewGoods("7108", "تبلت ۷۱");
-            var serials = new[] { "SN-7108-1", "SN-7108-2" }.Select(x => new KalaSerial { Kal_ID = kalId, Serial = x, Dom_ID_Status = (int)SerialStatus.Create }).ToList();
+            int kalId = NewGoods("7131", "تبلت ۷۱");
+            var serials = new[] { "SN-7131-1", "SN-7131-2" }.Select(x => new KalaSerial { Kal_ID = kalId, Serial = x, Dom_ID_Status = (int)SerialStatus.Create }).ToList();
             using (var db = Global.GetDB())
                 serials.ForEach(x => Assert.True(new KalaSerialBll(user).Add(x, db)));
             var leave = typeof(ucKalaSerialProperty).GetMethod("txtSerial_Leave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
