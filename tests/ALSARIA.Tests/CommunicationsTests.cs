@@ -476,6 +476,66 @@ namespace ALSARIA.Tests
             }
         }
 
+        /// <summary>The voice dial (its menu row) rings the campaign's New numbers, in batches of its channels, and none of
+        /// the numbers listed ahead of them that are not New.</summary>
+        [Fact]
+        public void TheVoiceDialRingsTheCampaignsNewNumbers()
+        {
+            var admin = Admin();
+            var server = EnsureStandIns();
+            int campaignId = AddCampaign("کمپین صوتی ۳۸");
+            using (var db = Global.GetDB())
+            {
+                new ALSARIA.CallCenter.Campaign_BLL.CampaignItemBll(admin).Add(new List<CampaignItem>
+                {
+                    new CampaignItem { Campaign_ID = campaignId, PhoneNumber = "09120000381" },
+                    new CampaignItem { Campaign_ID = campaignId, PhoneNumber = "09120000382" }
+                }, true, db);
+                db.CampaignItems.Add(new CampaignItem { Campaign_ID = campaignId, PhoneNumber = "09120000383", Dom_ID_Status = (int)CampaignItemRowStatus.New });
+                db.SaveChanges();
+                new VoipConfigBll(admin).SetConfig(new VoipSetting { Voip_IP = "127.0.0.1", Ami_Port = 5038, Ami_UserName = "admin", Ami_Password = "amp" }, db);
+            }
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            try
+            {
+                using (var frm = MenuRow.OpenFromMenu("ALSARIA.CallCenter.Campaign.frmCampaignCallVoice"))
+                {
+                    frm.Show();
+                    ((ComboBox)frm.Controls.Find("cmbCampaign", true)[0]).SelectedValue = campaignId;
+                    ((Button)frm.Controls.Find("btnStart", true)[0]).PerformClick();
+                    var status = frm.Controls.Find("lblStatus", true)[0];
+                    // The batch is out once each number it rang has been answered by the exchange, and the answer's
+                    // handler has let go of the status label it locks.
+                    Assert.True(MenuRow.Until(() =>
+                    {
+                        using (var db = Global.GetDB())
+                        {
+                            var rung = db.CampaignItems.Where(i => i.Campaign_ID == campaignId && i.NumberOfAttempts > 0).ToList();
+                            if (rung.Count == 0 || rung.Any(i => i.UniqueId == null))
+                                return false;
+                        }
+                        if (!System.Threading.Monitor.TryEnter(status))
+                            return false;
+                        System.Threading.Monitor.Exit(status);
+                        return true;
+                    }));
+                    // The batch waits for hangups of the campaign's caller number, which the stand-in's calls do not carry.
+                    var th = (System.Threading.Thread)typeof(frmCampaignCallVoice).GetField("th", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
+                    th.Abort();
+                    th.Join();
+                    frm.Close();
+                }
+            }
+            finally { timer.Dispose(); Stop(server); }
+            Assert.Empty(shown);
+            using (var db = Global.GetDB())
+            {
+                var rung = db.CampaignItems.Where(i => i.Campaign_ID == campaignId && i.NumberOfAttempts > 0).Select(i => i.PhoneNumber).ToList();
+                Assert.Equal(new[] { "09120000383" }, rung);
+            }
+        }
+
         [Fact]
         public void ACampaignIsAddedInItsFormAndListed()
         {

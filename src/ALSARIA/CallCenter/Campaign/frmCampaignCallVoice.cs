@@ -146,8 +146,11 @@ namespace ALSARIA.CallCenter.Campaign
         /// </summary>
         public bool Call(int id, ManagerConnection manager, HesabdariDBDataContext db)
         {
-            // Only rows still New count towards the total and the progress bar maximum.
-            countPhones = liCamPhoneView.Where(b => b.Dom_ID_Status == (int)CampaignItemRowStatus.New).Count(); 
+            // Only rows still New are dialled, and they count towards the total and the progress
+            // bar maximum.
+            List<CallCenterProgressView> liCamPhoneNew = liCamPhoneView.Where(b => b.Dom_ID_Status == (int)CampaignItemRowStatus.New).ToList();
+
+            countPhones = liCamPhoneNew.Count;
 
             int i = 0;
 
@@ -176,9 +179,9 @@ namespace ALSARIA.CallCenter.Campaign
                     end = (k * campaign.ChannelCount) + campaign.ChannelCount;
                 }
 
-                // Batches are cut from liCamPhoneView in list order, whatever each row's status,
-                // so batch k holds rows k*ChannelCount to k*ChannelCount + ChannelCount - 1.
-                List<CallCenterProgressView> liCamPhone = liCamPhoneView.Skip(k * campaign.ChannelCount).Take(campaign.ChannelCount).ToList();
+                // Batches are cut from the New rows in list order, so batch k holds New rows
+                // k*ChannelCount to k*ChannelCount + ChannelCount - 1.
+                List<CallCenterProgressView> liCamPhone = liCamPhoneNew.Skip(k * campaign.ChannelCount).Take(campaign.ChannelCount).ToList();
 
                 int countTmp = 0;
            
@@ -245,7 +248,9 @@ namespace ALSARIA.CallCenter.Campaign
         /// </summary>
         public bool Call_Backup(int id, ManagerConnection manager, HesabdariDBDataContext db)
         {
-            countPhones = liCamPhoneView.Where(b => b.Dom_ID_Status == (int)CampaignItemRowStatus.New).Count(); 
+            List<CallCenterProgressView> liCamPhoneNew = liCamPhoneView.Where(b => b.Dom_ID_Status == (int)CampaignItemRowStatus.New).ToList();
+
+            countPhones = liCamPhoneNew.Count;
 
             int i = 0;
 
@@ -269,7 +274,7 @@ namespace ALSARIA.CallCenter.Campaign
                     end = (k * campaign.ChannelCount) + campaign.ChannelCount;
                 }
 
-                List<CallCenterProgressView> liCamPhone = liCamPhoneView.Skip(k * campaign.ChannelCount).Take(campaign.ChannelCount).ToList();
+                List<CallCenterProgressView> liCamPhone = liCamPhoneNew.Skip(k * campaign.ChannelCount).Take(campaign.ChannelCount).ToList();
 
                 int countTmp = 0;
            
