@@ -9,6 +9,7 @@ using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.Static;
 using ALSARIA.UserControls;
+using Microsoft.EntityFrameworkCore;
 using OfficeOpenXml;
 using Xunit;
 using static ALSARIA.Tests.MenuRow;
@@ -55,7 +56,7 @@ namespace ALSARIA.Tests
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                foreach (var msg in Application.OpenForms.OfType<Form>().Where(f => f is OkInfoMessage || f is OkErrorMessage || f is YesNoMessage).ToList())
+                foreach (var msg in Application.OpenForms.OfType<Form>().Where(f => f is OkInfoMessage || f is OkMessage || f is OkErrorMessage || f is YesNoMessage).ToList())
                 {
                     shown.Add(msg.GetType().Name + ": " + MessageFormBase.LastMessage);
                     msg.Close();
@@ -149,6 +150,56 @@ namespace ALSARIA.Tests
                 var remind = Assert.Single(db.TafsiliReminds.Where(r => tafIds.Contains(r.Taf_ID)).ToList());
                 Assert.Equal((tafIds[0], 250000m, (int)AccountNatureType.Debit), (remind.Taf_ID, remind.Price, remind.Dom_ID_Nature));
             }
+        }
+
+        /// <summary>The time card's punches from an Excel sheet (Tarikh and Saat columns): a Save the database refuses leaves the
+        /// screen open, and Save again saves each row of the sheet once.</summary>
+        [Fact]
+        public void PunchesFromAnExcelSheetAreSavedOnceWhenSaveIsClickedAgainAfterAFailedSave()
+        {
+            Admin();
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 9751, Code = 9751, Title = "پرسنل 9751", Pro_ID_VahedMali = 1 });
+                db.PrescriptionPeopleInfos.Add(new PrescriptionPeopleInfo { ID = 9751, Taf_ID = 9751, EmploymentCode = "975" });
+                db.SaveChanges();
+                // Until it is dropped, the table refuses this person's punches.
+                db.Database.ExecuteSqlRaw("ALTER TABLE PersenelEnterExit ADD CONSTRAINT Refuse9751 CHECK (Taf_ID <> 9751)");
+            }
+            string path = Sheet(new[] { "Code", "Tarikh", "Saat" },
+                new object[] { "975", "1405/02/01", "08:00" },
+                new object[] { "975", "1405/02/01", "16:30" });
+
+            var shown = new List<string>();
+            var timer = AnswerDialogs(path, shown);
+            using (var frm = OpenFromMenu("ALSARIA.TimeCard.OperationFolder.frmGetInfoFromExcel"))
+            {
+                frm.Show();
+                ((Button)frm.Controls.Find("cmdLoadExcel", true)[0]).PerformClick();
+                ((RadioButton)frm.Controls.Find("rdbPersianFullDate", true)[0]).Checked = true;
+                foreach (var (combo, column) in new[] { ("cmbRowOrderTitle", "Code"), ("cmbTarikh", "Tarikh"), ("cmbSaat", "Saat") })
+                {
+                    var box = (ComboBox)frm.Controls.Find(combo, true)[0];
+                    box.SelectedValue = ((IEnumerable<ALSARIA.EntityView.IDCodeTitleView>)box.DataSource).Single(c => c.Title == column).ID;
+                }
+                var save = ((ucToolbarProperty)frm.Controls.Find("ucToolbarProperty1", true)[0]).Button(ButtonType.Save);
+                save.PerformClick();
+                Assert.True(Until(() => save.Enabled));
+                Assert.False(frm.IsDisposed);
+                using (var db = Global.GetDB())
+                {
+                    Assert.False(db.PersenelEnterExits.Any(p => p.Taf_ID == 9751));
+                    db.Database.ExecuteSqlRaw("ALTER TABLE PersenelEnterExit DROP CONSTRAINT Refuse9751");
+                }
+                save.PerformClick();
+                Until(() => shown.Count > 0 && Settled(frm));
+            }
+            timer.Dispose();
+            File.Delete(path);
+            Assert.StartsWith(nameof(OkMessage), Assert.Single(shown));
+
+            using (var db = Global.GetDB())
+                Assert.Equal(new short[] { 480, 990 }, db.PersenelEnterExits.Where(p => p.Taf_ID == 9751 && p.Tarikh == 14050201).Select(p => p.Saat).OrderBy(s => s).ToArray());
         }
     }
 }

@@ -192,6 +192,7 @@ namespace ALSARIA.TimeCard.OperationFolder
         {
             await System.Threading.Tasks.Task.Delay(1);
             int rowid = 0;
+            EnterExits.Clear();
             foreach (DataRow row in dtExcelData.Rows)
             {
                 rowid++;
