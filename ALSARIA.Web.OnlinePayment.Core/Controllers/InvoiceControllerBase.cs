@@ -128,10 +128,14 @@ namespace ALSARIA.Web.OnlinePayment.Core.Controllers
                     using (var db = new ALSARIA.Core.Api.Common().GetDb())
                     {
                         result = db.OtherProperties.FirstOrDefault(a => a.ID == oi.Pro_ID_Gateway);
+                        price = oi.Price ?? 0;
                         // An invoice of a proforma has no Price: it is paid the proforma's payable amount, reckoned as the preview page reckons it.
-                        var details = db.BargehDetails.Where(a => a.Bar_ID == (oi.Bar_ID ?? 0)).ToList();
-                        var bargeh = db.Bargehs.FirstOrDefault(a => a.ID == (oi.Bar_ID ?? 0));
-                        price = oi.Price ?? (long)(details.Sum(a => a.Mablagh) + details.Where(a => a.Dom_ID_Noe == 669).Sum(a => a.Mablagh) - details.Where(a => a.Dom_ID_Noe == 665).Sum(a => a.Mablagh) - (bargeh != null && bargeh.Taf_ID_Takhfif.HasValue && bargeh.MablaghTakhfif > 0 ? bargeh.MablaghTakhfif.Value : 0));
+                        if (oi.Price == null)
+                        {
+                            var details = db.BargehDetails.Where(a => a.Bar_ID == (oi.Bar_ID ?? 0)).ToList();
+                            var bargeh = db.Bargehs.FirstOrDefault(a => a.ID == (oi.Bar_ID ?? 0));
+                            price = (long)(details.Sum(a => a.Mablagh) + details.Where(a => a.Dom_ID_Noe == 669).Sum(a => a.Mablagh) - details.Where(a => a.Dom_ID_Noe == 665).Sum(a => a.Mablagh) - (bargeh != null && bargeh.Taf_ID_Takhfif.HasValue && bargeh.MablaghTakhfif > 0 ? bargeh.MablaghTakhfif.Value : 0));
+                        }
                     }
                 }
                 catch (Exception exp)
