@@ -685,5 +685,31 @@ namespace ALSARIA.Tests
                 Assert.Equal("کالای حمل 126", form.MyObject.sgt);
             }
         }
+
+        [Fact]
+        public void ANewInstallmentPlanIsSavedWithTheDefaultReceivingFundOfTheSettings()
+        {
+            Admin();
+            using (var db = Global.GetDB())
+            {
+                AddTafsilis(db, 11411, 11412);
+                // the installments settings page's default receiving fund (AccSetting.Aghsaat_Daryafti)
+                db.Settings.Add(new Setting { Name = "Aghsaat_Daryafti", Kar_ID = 1, FormName = "Aghsat", Gorooh = "Defaults", Value = "11412" });
+                db.SaveChanges();
+            }
+            using (var frm = new ALSARIA.Treasury.Installment.frmAghsaatAdd(false, NoeAghsat.Daryafti))
+            {
+                frm.Show();
+                using (var db = Global.GetDB())
+                    ((ucTafsiliProperty)frm.Controls.Find("ucPersonSearch", true)[0]).MyTafsili = db.Tafsilis.Single(t => t.ID == 11411);
+                frm.Controls.Find("txtTedadGhest", true)[0].Text = "1";
+                frm.Controls.Find("txtFaseleZamani", true)[0].Text = "10";
+                frm.Controls.Find("txtMablagh", true)[0].Text = "500000";
+                using (var db = Global.GetDB())
+                    Assert.True(frm.SaveBargeh(db));
+            }
+            using (var db = Global.GetDB())
+                Assert.Equal(11412L, db.Aghsats.Single(c => c.Taf_ID_Moshtari == 11411).Taf_ID_Sandoogh);
+        }
     }
 }

@@ -37,8 +37,8 @@ namespace ALSARIA.Treasury.Installment
         private Aghsat _myObject;
         private bool _forEdit;
         /// <summary>
-        /// Fund loaded from the record's Taf_ID_Sandoogh; when set, SaveBargeh writes its ID back
-        /// to the saved record.
+        /// Fund loaded from the record's Taf_ID_Sandoogh, or for a new plan the default fund of its
+        /// type; when set, SaveBargeh writes its ID to the saved record.
         /// </summary>
         private Tafsili _mySandoogh;
         private Tafsili _mySandooghDaryaftKonandeh;
@@ -342,8 +342,9 @@ namespace ALSARIA.Treasury.Installment
 
         /// <summary>
         /// Each default is a user setting whose value is parsed as a tafsili ID. Outside edit mode
-        /// both defaults are always reloaded, overwriting earlier values. In edit mode a default is
-        /// filled only where the property is still null.
+        /// both defaults are always reloaded, overwriting earlier values, and the one matching Noe
+        /// becomes the fund of the new installments. In edit mode a default is filled only where
+        /// the property is still null.
         /// </summary>
         private void FillSettings()
         {
@@ -368,6 +369,7 @@ namespace ALSARIA.Treasury.Installment
                     {
                         MySandooghPardakhtKonandeh = taf.GetByID(result.Value.ToLong(), db);
                     }
+                    MySandoogh = Noe == NoeAghsat.Daryafti ? MySandooghDaryaftKonandeh : MySandooghPardakhtKonandeh;
                 }
                 else
                 {
