@@ -415,5 +415,29 @@ namespace ALSARIA.Tests
             }
             finally { timer.Dispose(); }
         }
+        /// <summary>Phonebook groups: a user allowed the phonebook's Add may save a new group in its add form.</summary>
+        [Fact]
+        public void APhonebookGroupCanBeSavedInItsAddFormWithThePhonebooksAddRight()
+        {
+            var admin = Admin();
+            var clerk = new CurrentUserView { ID = 988301, Name = "clerk9883", IsAdmin = false, Current = admin.Current,
+                lstActivedSystem = admin.lstActivedSystem, lstConfiguration = admin.lstConfiguration };
+            using (var db = Global.GetDB())
+            {
+                var add = db.AmaliateSystems.Single(a => a.AS_ID == (int)OperationSystem.Common_Phonebook && a.Name == "Add");
+                db.Mahdoodiats.Add(new Mahdoodiat { Kar_ID = clerk.ID, Amaliat_ID = add.ID, IsAllowed = true });
+                db.SaveChanges();
+            }
+            UserStatic.CurrentUser = clerk;
+            try
+            {
+                using (var frm = OpenFromMenu("ALSARIA.Common.PhonebookForms.frmPhoneGroupAdd"))
+                {
+                    frm.Show();
+                    Assert.True(Find<ucToolbarProperty>(frm, "ucToolbar").Button(ButtonType.Save).Enabled);
+                }
+            }
+            finally { Admin(); }
+        }
     }
 }

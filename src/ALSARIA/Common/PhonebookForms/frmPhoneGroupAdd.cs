@@ -107,12 +107,12 @@ namespace ALSARIA.Common.PhonebookForms
             {
                 // The context is needed only for this lookup, so it is disposed before the
                 // returned list is searched.
-                lstMahdoodiat = mbl.GetMahdoodiatView(OperationSystem.TMasrafCodingProject, db);
+                lstMahdoodiat = mbl.GetMahdoodiatView(OperationSystem.Common_Phonebook, db);
             }
 
-            // Save is enabled only when an entry with this exact name is present and allowed; if
-            // the list lacks it, Save stays disabled.
-            var mahdoodiat = lstMahdoodiat.FirstOrDefault(a => a.Name.Equals("ghcCostCodingSave"));
+            // Save is enabled only when the phonebook entry of this mode (Edit, or Add for a new
+            // group) is present and allowed; if the list lacks it, Save stays disabled.
+            var mahdoodiat = lstMahdoodiat.FirstOrDefault(a => a.Name.Equals(ForEdit ? "Edit" : "Add"));
             ucToolbar.Button(ButtonType.Save).Enabled = ( mahdoodiat != null && mahdoodiat.IsAllowed);
         }
 
