@@ -439,5 +439,27 @@ namespace ALSARIA.Tests
             }
             finally { Admin(); }
         }
+        /// <summary>Phonebook import settings with no group chosen: OK (F2) asks for a group and stays, Cancel (Esc) closes.</summary>
+        [Fact]
+        public void ThePhonebookImportSettingsAskForAGroupOnOkAndCloseOnCancel()
+        {
+            Admin();
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            try
+            {
+                using (var frm = new ALSARIA.Common.PhonebookForms.frmPhonebookConvertConfig())
+                {
+                    frm.Show();
+                    Find<ComboBox>(frm, "cboGroop").SelectedIndex = -1;
+                    var toolbar = Find<ucToolbarProperty>(frm, "ucToolbarProperty1");
+                    toolbar.Button(ButtonType.Close).PerformClick();
+                    Assert.Equal((DialogResult.None, 1), (frm.DialogResult, shown.Count));
+                    toolbar.Button(ButtonType.Cancel).PerformClick();
+                    Assert.Equal((DialogResult.Cancel, 1), (frm.DialogResult, shown.Count));
+                }
+            }
+            finally { timer.Dispose(); }
+        }
     }
 }

@@ -41,8 +41,8 @@ namespace ALSARIA.Common.PhonebookForms
         void ToolbarButtons()
         {
             List<ToolbarButton> buttons = new List<ToolbarButton>();
-            buttons.Add(new ToolbarButton() { Type = ButtonType.Close, Click = ucToolbarProperty1_Close, Shortcut = Shortcuts.F2 });
-            buttons.Add(new ToolbarButton() { Type = ButtonType.Cancel, Click = ucToolbarProperty1_RefreshClick, Shortcut = Shortcuts.Esc });
+            buttons.Add(new ToolbarButton() { Type = ButtonType.Close, Click = ucToolbarProperty1_RefreshClick, Shortcut = Shortcuts.F2 });
+            buttons.Add(new ToolbarButton() { Type = ButtonType.Cancel, Click = ucToolbarProperty1_Close, Shortcut = Shortcuts.Esc });
             this.ucToolbarProperty1.Init(buttons, false, "");
         }
         #endregion
@@ -96,21 +96,21 @@ namespace ALSARIA.Common.PhonebookForms
         #region Events
 
         /// <summary>
-        /// Wired to the Close button with the F2 shortcut. This path returns DialogResult.OK
-        /// without looking at the group choice.
+        /// Wired to the Cancel button with the Esc shortcut. This path returns
+        /// DialogResult.Cancel without looking at the group choice.
         /// </summary>
         void ucToolbarProperty1_Close(object sender, EventArgs e)
         {
-            this.DialogResult = DialogResult.OK;
+            this.DialogResult = DialogResult.Cancel;
             this.Close();
         }
 
    
 
         /// <summary>
-        /// Wired to the Cancel button with the Esc shortcut. With no group chosen (value 0 or
+        /// Wired to the Close button with the F2 shortcut. With no group chosen (value 0 or
         /// less), it shows a message and returns, leaving the dialog open; otherwise it closes with
-        /// DialogResult.Cancel.
+        /// DialogResult.OK.
         /// </summary>
         void ucToolbarProperty1_RefreshClick(object sender, EventArgs e)
         {
@@ -120,7 +120,7 @@ namespace ALSARIA.Common.PhonebookForms
                 return;
             }
             
-            this.DialogResult = DialogResult.Cancel;
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 
@@ -128,7 +128,7 @@ namespace ALSARIA.Common.PhonebookForms
 
         /// <summary>
         /// Forwards F2 and Escape to the toolbar buttons, so keyboard and mouse reach the same
-        /// handlers, including the group check behind Escape.
+        /// handlers, including the group check behind F2.
         /// </summary>
         private void frmPhonebookConvertConfig_KeyDown(object sender, KeyEventArgs e)
         {
