@@ -310,7 +310,8 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
 
         /// <summary>
         /// A numeric code above zero is returned as it is, e.g. "12" gives "12". Otherwise the code
-        /// is matched case-insensitively against the unit list, and no match gives "0".
+        /// is matched case-insensitively against the unit list: a match gives the unit's ID, and no
+        /// match gives "0".
         /// </summary>
         string GetOrganizationCode(string code)
         {
@@ -319,7 +320,7 @@ namespace ALSARIA.Trade.BargehTax.OperationFolder
             // lst_Vahed is filled in the constructor, so this lookup only sees units present when
             // the form was opened.
             OtherProperty vahed = lst_Vahed.FirstOrDefault(item => String.Equals(item.Value, code, StringComparison.CurrentCultureIgnoreCase));
-            ID = vahed == null ? 0 : Types.ToInt(vahed.Value ?? "");
+            ID = vahed == null ? 0 : vahed.ID;
             return ID.ToString();
         }
 
