@@ -277,5 +277,43 @@ namespace ALSARIA.Tests
                 Assert.Equal(15001229, rows.Single(r => r.ID == extended.ID).TarikhEla);
             }
         }
+
+        [Fact]
+        public void AContractFinishOpenedForEditSavesItsChangedDescription()
+        {
+            var user = Admin();
+            var contract = new Contract { Code = 97531, Title = "قرارداد 97531", Taf_ID = 1, Dom_ID_Status = 1003 };
+            var finish = new ContractHistory { Tarikh = 14051230, Description = "پایان 97531" };
+            using (var db = Global.GetDB())
+            {
+                Assert.True(new ContractBll(user).Add(contract, db));
+                finish.Con_ID = contract.ID;
+                Assert.True(new ContractFinishedBll(user).Add(finish, db));
+            }
+            var shown = new List<string>();
+            var timer = Dialogs(new Dictionary<Type, Action<Form>>(), shown);
+            try
+            {
+                using (var frm = new ALSARIA.Trade.Contractor.OperationFolder.frmContractFinished(true, finish.ID))
+                {
+                    frm.Show();
+                    // The date typed into its boxes (what the form puts there reads 0 here: ucDate's format strings are hidden).
+                    var date = Find<ALSARIA.UserControls.ucDate>(frm, "dtTarikh");
+                    Find<Control>(date, "txtYear").Text = "1405";
+                    Find<Control>(date, "txtMonth").Text = "12";
+                    Find<Control>(date, "txtDay").Text = "20";
+                    Find<Control>(frm, "txtDescription").Text = "پایان 97531 ویرایش";
+                    Find<ucToolbarProperty>(frm, "ucToolbar").Button(ButtonType.Save).PerformClick();
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            Assert.Equal(new[] { "OkInfoMessage" }, shown);
+            using (var db = Global.GetDB())
+                Assert.Equal("پایان 97531 ویرایش", db.ContractHistories.Single(h => h.ID == finish.ID).Description);
+        }
     }
 }

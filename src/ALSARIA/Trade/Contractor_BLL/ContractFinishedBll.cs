@@ -38,6 +38,23 @@ namespace ALSARIA.Trade.Contractor_BLL
             return true;
         }
 
+        /// <summary>The row takes its contract's matter, year and organisation, as in Add.</summary>
+        public bool Update(ContractHistory entity, HesabdariDBDataContext db)
+        {
+            var contract = new ContractDal().GetByID(entity.Con_ID.GetValueOrDefault(), db);
+            if (contract == null)
+            {
+                res.FarsiMessage = FarsiMessages.NoRecordFound;
+                throw new HiException(res);
+            }
+            entity.Mat_ID = contract.Mat_ID;
+            entity.FC_ID = contract.FC_ID;
+            entity.Pro_ID_VahedMali = contract.Pro_ID_VahedMali;
+            _ContractFinishedDal.Update(entity, db);
+            res.FarsiMessage = FarsiMessages.RecordUpdated;
+            return true;
+        }
+
         public ContractHistory GetByID(int id, HesabdariDBDataContext db) => _ContractFinishedDal.GetByID(id, db);
     }
 }

@@ -176,6 +176,10 @@ namespace ALSARIA.Trade.Contractor.OperationFolder
                     {
                         bll.Add(MyObject, db);
                     }
+                    else
+                    {
+                        bll.Update(MyObject, db);
+                    }
                     tran.Commit();
                     DialogResult = DialogResult.OK;
                     OkInfoMessage.ShowMessage();

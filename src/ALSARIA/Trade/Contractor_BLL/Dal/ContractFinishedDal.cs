@@ -16,6 +16,20 @@ namespace ALSARIA.Trade.Contractor_BLL.Dal
             return true;
         }
 
+        /// <summary>Copies what the finish form edits onto the stored row.</summary>
+        public bool Update(ContractHistory entity, HesabdariDBDataContext db)
+        {
+            var item = GetByID(entity.ID, db);
+            item.Con_ID = entity.Con_ID;
+            item.Tarikh = entity.Tarikh;
+            item.Description = entity.Description;
+            item.Mat_ID = entity.Mat_ID;
+            item.FC_ID = entity.FC_ID;
+            item.Pro_ID_VahedMali = entity.Pro_ID_VahedMali;
+            db.SaveChanges();
+            return true;
+        }
+
         public ContractHistory GetByID(int id, HesabdariDBDataContext db)
         {
             return db.ContractHistories.FirstOrDefault(h => h.ID == id);
