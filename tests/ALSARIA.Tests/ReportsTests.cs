@@ -479,5 +479,19 @@ namespace ALSARIA.Tests
                 Assert.Equal(600m, bll.GetAllMojoodyPayanDoreh(10871, 1, 0, 0, db));
             }
         }
+
+        /// <summary>The daily sales report closed while its worker still waits to show its rows: the worker ends
+        /// quietly and the program goes on.</summary>
+        [Fact]
+        public void ClosingTheDailySalesReportWhileItCalculatesEndsItsWorkerQuietly()
+        {
+            Admin();
+            var form = MenuRow.OpenFromMenu("ALSARIA.CommercialReport.FrmGozareshForooshRoozaneh");
+            form.Show();
+            ((ucToolbarProperty)form.Controls.Find("ToolbarProperty", true)[0]).Button(ButtonType.Show).PerformClick();
+            // No message is pumped here, so the worker is still waiting on the screen when it closes.
+            form.Close();
+            Assert.True(MenuRow.Until(() => MenuRow.Settled(form), 20));
+        }
     }
 }

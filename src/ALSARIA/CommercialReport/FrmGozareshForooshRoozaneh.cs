@@ -279,10 +279,13 @@ namespace ALSARIA.CommercialReport
         {
             try
             {
-                // Interrupt only takes effect when the worker blocks or sleeps. Any exception is
-                // ignored, including the one raised when no report was ever started and WorkThread
-                // is still null.
+                // Interrupt only takes effect when the worker blocks or sleeps. The interrupt stays
+                // pending through its database calls, so Join waits at most for the current record;
+                // the lists and controls are dropped only after the worker has ended. Any exception
+                // is ignored, including the one raised when no report was ever started and
+                // WorkThread is still null.
                 WorkThread.Interrupt();
+                WorkThread.Join();
 
             }
             catch
@@ -340,7 +343,12 @@ namespace ALSARIA.CommercialReport
             // The maximum equals the record count, so the last update fills the bar exactly.
             barLengthFinish.Maximum = LengthCount;
             mnuMain.Visible = true;
-            WorkThread = new Thread(PeydaKardanAtlaatazDB);
+            // The worker ends quietly when the form's closing interrupts it.
+            WorkThread = new Thread(() =>
+            {
+                try { PeydaKardanAtlaatazDB(); }
+                catch (ThreadInterruptedException) { }
+            });
             WorkThread.Start();
         }
         private void btnPrint(object sender, EventArgs e)
