@@ -74,14 +74,21 @@ namespace ALSARIA.Sms_BLL
                     }
                 }
 
+                // The service refused the request or it failed: nothing was sent, and the service's
+                // own code and message, when it gave them, are reported.
+                res.ErrorCode = 0;
+                res.FarsiMessage = "ارسال پیامک انجام نشد";
                 try
                 {
                     var result = JsonConvert.DeserializeObject<GhasedakSmsInfo>(resultString);
+                    res.ErrorCode = result.result.code;
+                    res.FarsiMessage = result.result.message;
                 }
                 catch (Exception)
                 {
 
                 }
+                return res;
             }
             res.ErrorCode = 200;
 
