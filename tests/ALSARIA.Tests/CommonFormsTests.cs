@@ -262,6 +262,36 @@ namespace ALSARIA.Tests
             }
         }
 
+        /// <summary>A guild entry deleted from its list (answering Yes) is gone from the list the delete reloads.</summary>
+        [Fact]
+        public void AGuildDeletedFromItsListIsGoneFromTheReloadedList()
+        {
+            var admin = Admin();
+            ALSARIA.Static.UserStatic.CurrentUser = admin;
+            var guild = new OtherProperty { Name = "صنف حذفی 65" };
+            using (var db = Global.GetDB())
+                Assert.True(new GuildBll(admin).Add(guild, db));
+            var yes = new System.Windows.Forms.Timer { Interval = 200 };
+            yes.Tick += (s, e) => { foreach (var m in Application.OpenForms.OfType<YesNoMessage>().ToList()) { m.DialogResult = DialogResult.Yes; m.Close(); } };
+            yes.Start();
+            try
+            {
+                using (var view = MenuRow.OpenFromMenu("ALSARIA.Common.InfoForms.frmGuildView"))
+                {
+                    view.Show();
+                    var tabs = (TabControl)view.Controls.Find("tabControl", true)[0];
+                    tabs.SelectedIndex = 1;
+                    var grid = (ucGridJanusProperty)view.Controls.Find("ucGrid", true)[0];
+                    grid.MoveToRowIndex(((List<OtherProperty>)grid.DataSource).FindIndex(o => o.ID == guild.ID));
+                    ((ucToolbarProperty)view.Controls.Find("ucToolbar", true)[0]).Button(ButtonType.Delete).PerformClick();
+                    Assert.DoesNotContain((List<OtherProperty>)grid.DataSource, o => o.ID == guild.ID);
+                }
+            }
+            finally { yes.Dispose(); }
+            using (var db = Global.GetDB())
+                Assert.False(db.OtherProperties.Any(o => o.ID == guild.ID));
+        }
+
         /// <summary>Fills the add form's text boxes and clicks its OK button, as the view form's Add does; returns the messages shown.</summary>
         private static List<string> SaveInForm(Form frm, params string[] fields) => SaveInForm(frm, Admin(), fields);
 

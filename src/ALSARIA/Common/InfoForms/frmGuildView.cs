@@ -197,15 +197,18 @@ namespace ALSARIA.Common.InfoForms
             using (var Db = GetDb())
             {
                 // The delete runs in a transaction on this context. A false result from Delete, or
-                // any exception, rolls it back and shows the layer's message or the exception.
+                // any exception before the commit, rolls it back and shows the layer's message or
+                // the exception. The reload runs after the commit, so it sees the entry gone.
                 var myT = Db.Database.BeginTransaction();
+                bool committed = false;
 
                 try
                 {
                     if (_Bll.Delete(CurrentID, Db))
                     {
-                        RefreshDG();
                         myT.Commit();
+                        committed = true;
+                        RefreshDG();
                     }
                     else
                     {
@@ -215,7 +218,7 @@ namespace ALSARIA.Common.InfoForms
                 }
                 catch (Exception ex)
                 {
-                    myT.Rollback();
+                    if (!committed) myT.Rollback();
                     OkErrorMessage.ShowMessage(ex);
                 }
             }
