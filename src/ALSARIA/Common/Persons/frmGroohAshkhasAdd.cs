@@ -286,10 +286,10 @@ namespace ALSARIA.Common.Persons
                 {
                     GroohAshkhasBll AshkhasBll = new GroohAshkhasBll(base.CurrentUser);
                     using (var db = GetDb())
-                        if (AshkhasBll.Exists(UcAutoCodeProperty1.txtCode.IntegerValue, db))
+                        if (AshkhasBll.GetByCode(UcAutoCodeProperty1.txtCode.IntegerValue, 0, db) != null)
                             if (MessageForms.YesNoMessage.ShowMessage("کد وارد شده تکراری میباشد" + Environment.NewLine + "آیا مایل به ویرایش میباشید ؟", "") == DialogResult.Yes)
                             {
-                                MyObject = AshkhasBll.GetByID(UcAutoCodeProperty1.txtCode.IntegerValue, db);
+                                MyObject = AshkhasBll.GetByCode(UcAutoCodeProperty1.txtCode.IntegerValue, 0, db);
                                 // Assigning through MyParent, not myParo, is what updates the
                                 // parent label for the loaded group.
                                 if (Myo.Pro_ID != null)
