@@ -346,5 +346,34 @@ namespace ALSARIA.Tests
                 db.SaveChanges();
             }
         }
+
+        /// <summary>A user allowed to close a fiscal year but not to open one sees the fiscal-year list's close button and not its open button.</summary>
+        [Fact]
+        public void AUserAllowedOnlyToCloseAFiscalYearGetsTheCloseButtonAndNotTheOpenOne()
+        {
+            var clerk = Admin();
+            clerk.ID = 992664;
+            clerk.IsAdmin = false;
+            using (var db = Global.GetDB())
+            {
+                db.Mahdoodiats.Add(new Mahdoodiat { Kar_ID = clerk.ID, Amaliat_ID = db.AmaliateSystems.Single(a => a.AS_ID == (int)OperationSystem.Common && a.Name == "closefinacialyear").ID, IsAllowed = true });
+                db.SaveChanges();
+            }
+            ALSARIA.Static.UserStatic.CurrentUser = clerk;
+            try
+            {
+                using (var frm = MenuRow.OpenFromMenu("ALSARIA.Common.InfoForms.FrmFiscalYearView"))
+                {
+                    frm.Show();
+                    var toolbar = (ucToolbarProperty)frm.Controls.Find("ucToolbarProperty4", true)[0];
+                    Assert.True(toolbar.Button("closefinacialyear").Enabled);
+                    Assert.False(toolbar.Button("openfinacialyear").Enabled);
+                }
+            }
+            finally
+            {
+                ALSARIA.Static.UserStatic.CurrentUser = Admin();
+            }
+        }
     }
 }

@@ -206,9 +206,9 @@ namespace ALSARIA.Common.InfoForms
             mahdoodiatNameIsAllowed = mahdoodiatView.FirstOrDefault(a => a.Name.Equals("Find"));
             ucToolbarProperty4.Button(ButtonType.Find).Enabled = ucToolbarProperty4.Button(ButtonType.Find).Visible = mahdoodiatNameIsAllowed != null && mahdoodiatNameIsAllowed.IsAllowed;
             mahdoodiatNameIsAllowed = mahdoodiatView.FirstOrDefault(a => a.Name.Equals("openfinacialyear"));
-            toolStripButton2.Enabled = toolStripButton2.Visible = mahdoodiatNameIsAllowed != null && mahdoodiatNameIsAllowed.IsAllowed;
-            mahdoodiatNameIsAllowed = mahdoodiatView.FirstOrDefault(a => a.Name.Equals("closefinacialyear"));
             toolStripButton1.Enabled = toolStripButton1.Visible = mahdoodiatNameIsAllowed != null && mahdoodiatNameIsAllowed.IsAllowed;
+            mahdoodiatNameIsAllowed = mahdoodiatView.FirstOrDefault(a => a.Name.Equals("closefinacialyear"));
+            toolStripButton2.Enabled = toolStripButton2.Visible = mahdoodiatNameIsAllowed != null && mahdoodiatNameIsAllowed.IsAllowed;
         }
 
         /// <summary>
