@@ -292,6 +292,37 @@ namespace ALSARIA.Tests
                 Assert.False(db.OtherProperties.Any(o => o.ID == guild.ID));
         }
 
+        /// <summary>F2, the bank list's advertised Edit key, opens the selected account for edit, once, and no add form.</summary>
+        [Fact]
+        public void F2OnTheBankListOpensTheSelectedAccountForEditOnce()
+        {
+            var admin = Admin();
+            ALSARIA.Static.UserStatic.CurrentUser = admin;
+            var account = new BankAccount { AccountNumber = "9300-63", Pro_ID_VahedMali = 1, Pro_ID_Bank = 1, Pro_ID_Branch = 1, Taf_ID = 9363 };
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 9363, Code = 9363, Title = "حساب ۹۳۶۳", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+                Assert.True(new BankAccountBll(admin).Add(account, db));
+            }
+            var opened = new List<bool>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.OfType<ALSARIA.Common.Banks.frmBanksAdd>().Where(f => f.Visible).ToList()) { opened.Add(f.ForEdit); f.Close(); } };
+            timer.Start();
+            try
+            {
+                using (var view = MenuRow.OpenFromMenu("ALSARIA.Common.Banks.frmBanksView"))
+                {
+                    view.Show();
+                    var grid = (ucGridJanusProperty)view.Controls.Find("ucGridJP", true)[0];
+                    grid.MoveToRowIndex(((List<ALSARIA.Common_BLL.Models.BankAccountView>)grid.DataSource).FindIndex(b => b.ID == account.ID));
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { new KeyEventArgs(Keys.F2) });
+                }
+            }
+            finally { timer.Dispose(); }
+            Assert.True(Assert.Single(opened));
+        }
+
         /// <summary>Fills the add form's text boxes and clicks its OK button, as the view form's Add does; returns the messages shown.</summary>
         private static List<string> SaveInForm(Form frm, params string[] fields) => SaveInForm(frm, Admin(), fields);
 

@@ -223,13 +223,15 @@ namespace ALSARIA.Common.Banks
                 // confirmation and transaction as a click, and only while the grid has focus.
                 Toolbar.Button(UserControls.ButtonType.Delete).PerformClick();
             }
-            else if (e.KeyCode == Keys.F2)
-            {
-                Toolbar.Button(UserControls.ButtonType.New).PerformClick();
-            }
-            else if (e.KeyCode == Keys.F3)
+            // F2 (Edit) and F3 (New) are the toolbar's shortcuts; when the toolbar has already run
+            // the button (Handled), the key is not run a second time here.
+            else if (e.KeyCode == Keys.F2 && !e.Handled)
             {
                 Toolbar.Button(UserControls.ButtonType.Edit).PerformClick();
+            }
+            else if (e.KeyCode == Keys.F3 && !e.Handled)
+            {
+                Toolbar.Button(UserControls.ButtonType.New).PerformClick();
             }
             else if (e.KeyCode == Keys.F5)
             {
