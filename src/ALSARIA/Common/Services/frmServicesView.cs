@@ -333,9 +333,11 @@ namespace ALSARIA.Common.Services
             {
                 ucToolbar1.Button(ButtonType.New).PerformClick();
             }
-            else if (e.KeyCode == System.Windows.Forms.Keys.F3)
+            // F3 is the toolbar's New shortcut; when the toolbar has already run it (Handled), the
+            // key is not run a second time here.
+            else if (e.KeyCode == System.Windows.Forms.Keys.F3 && !e.Handled)
             {
-                ucToolbar1.Button(ButtonType.Edit).PerformClick();
+                ucToolbar1.Button(ButtonType.New).PerformClick();
             }
             else if (e.KeyCode == System.Windows.Forms.Keys.F5)
             {
