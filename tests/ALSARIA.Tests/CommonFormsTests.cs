@@ -323,6 +323,32 @@ namespace ALSARIA.Tests
             Assert.True(Assert.Single(opened));
         }
 
+        /// <summary>F3, the guild list's New key, opens one add form and no edit form after it.</summary>
+        [Fact]
+        public void F3OnTheGuildListOpensOnlyTheAddForm()
+        {
+            var admin = Admin();
+            ALSARIA.Static.UserStatic.CurrentUser = admin;
+            using (var db = Global.GetDB())
+                Assert.True(new GuildBll(admin).Add(new OtherProperty { Name = "صنف کلید 65" }, db));
+            var opened = new List<bool>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.OfType<ALSARIA.Common.InfoForms.frmGuildAdd>().Where(f => f.Visible).ToList()) { opened.Add(f.ForEdit); f.Close(); } };
+            timer.Start();
+            try
+            {
+                using (var view = MenuRow.OpenFromMenu("ALSARIA.Common.InfoForms.frmGuildView"))
+                {
+                    view.Show();
+                    var tree = (TreeView)view.Controls.Find("treeDS", true)[0];
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "صنف کلید 65");
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { new KeyEventArgs(Keys.F3) });
+                }
+            }
+            finally { timer.Dispose(); }
+            Assert.False(Assert.Single(opened));
+        }
+
         /// <summary>Fills the add form's text boxes and clicks its OK button, as the view form's Add does; returns the messages shown.</summary>
         private static List<string> SaveInForm(Form frm, params string[] fields) => SaveInForm(frm, Admin(), fields);
 

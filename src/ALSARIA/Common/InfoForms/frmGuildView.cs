@@ -257,9 +257,11 @@ namespace ALSARIA.Common.InfoForms
             {
                 ucToolbar.Button(ButtonType.New).PerformClick();
             }
-            else if (e.KeyCode == Keys.F3)
+            // F3 is the toolbar's New shortcut; when the toolbar has already run it (Handled), the
+            // key is not run a second time here.
+            else if (e.KeyCode == Keys.F3 && !e.Handled)
             {
-                ucToolbar.Button(ButtonType.Edit).PerformClick();
+                ucToolbar.Button(ButtonType.New).PerformClick();
             }
             else if (e.KeyCode == Keys.F5)
             {
