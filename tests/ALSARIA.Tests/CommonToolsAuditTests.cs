@@ -461,5 +461,32 @@ namespace ALSARIA.Tests
             }
             finally { timer.Dispose(); }
         }
+
+        /// <summary>F2, the person-group add dialog's Save key, pressed in the dialog the group list's Add opens, saves the group once.</summary>
+        [Fact]
+        public void F2InThePersonGroupAddDialogSavesTheGroupOnce()
+        {
+            Admin();
+            var shown = new List<string>();
+            var timer = CloseMessages(shown);
+            timer.Tick += (s, e) =>
+            {
+                var add = Application.OpenForms.OfType<ALSARIA.Common.Persons.frmGroohAshkhasAdd>().FirstOrDefault(f => f.Visible && Find<Control>(f, "txtName").Text == "");
+                if (add == null) return;
+                Find<Control>(add, "txtName").Text = "Person group 9886";
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(add, new object[] { new KeyEventArgs(Keys.F2) });
+            };
+            try
+            {
+                using (var view = OpenFromMenu("ALSARIA.Common.Persons.frmGroohAshkhasView"))
+                {
+                    view.Show();
+                    Find<ucToolbarProperty>(view, "Toolbar").Button(ButtonType.Add).PerformClick();
+                }
+            }
+            finally { timer.Dispose(); }
+            using (var db = Global.GetDB())
+                Assert.Equal(1, db.OtherProperties.Count(o => o.Name == "Person group 9886"));
+        }
     }
 }

@@ -260,11 +260,12 @@ namespace ALSARIA.Common.Persons
 
         /// <summary>
         /// The keys are routed through the toolbar buttons' PerformClick, so F2 and Escape run the
-        /// same handlers as clicking Save and Close.
+        /// same handlers as clicking Save and Close. F2 is also the toolbar's Save shortcut; when
+        /// the toolbar has already run it (Handled), Save is not run a second time here.
         /// </summary>
         private void frmAshkhasAdd_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.F2)
+            if (e.KeyCode == Keys.F2 && !e.Handled)
             {
                 uctoolbarProperty1.Button(ButtonType.Save).PerformClick();
             }
