@@ -186,7 +186,6 @@ INSERT INTO AmaliateSystem (ID, Name, Sharh, AS_ID) VALUES
 (4229, N'AccountApp', NULL, NULL),
 (4230, N'AnbarDari', NULL, NULL),
 (4231, N'Common', NULL, NULL),
-(4232, N'BankView', NULL, NULL),
 (4233, N'HesabdariAlmerio', NULL, NULL),
 (4234, N'GorooheHazineha', NULL, NULL),
 (4235, N'CoreSystem', NULL, NULL),

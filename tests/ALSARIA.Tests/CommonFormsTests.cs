@@ -314,6 +314,8 @@ namespace ALSARIA.Tests
                 using (var view = MenuRow.OpenFromMenu("ALSARIA.Common.Banks.frmBanksView"))
                 {
                     view.Show();
+                    // the list's buttons follow the bank list's operations (291 BankTafsiliAdd ...), which the admin holds
+                    Assert.True(((ucToolbarProperty)view.Controls.Find("Toolbar", true)[0]).Button(ButtonType.Edit).Enabled);
                     var grid = (ucGridJanusProperty)view.Controls.Find("ucGridJP", true)[0];
                     grid.MoveToRowIndex(((List<ALSARIA.Common_BLL.Models.BankAccountView>)grid.DataSource).FindIndex(b => b.ID == account.ID));
                     typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { new KeyEventArgs(Keys.F2) });

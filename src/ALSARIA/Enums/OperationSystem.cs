@@ -188,7 +188,7 @@
 	        AccountApp = 4229,
 	        AnbarDari = 4230,
 	        Common = 4231,
-	        BankView = 4232,
+	        BankView = B_BANK_BRANCH_LIST,
 	        HesabdariAlmerio = 4233,
 	        GorooheHazineha = 4234,
 	        CoreSystem = 4235,
