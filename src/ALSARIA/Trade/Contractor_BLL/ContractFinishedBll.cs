@@ -18,18 +18,10 @@ namespace ALSARIA.Trade.Contractor_BLL
         /// <summary>The row takes its contract's matter, year and organisation.</summary>
         public bool Add(ContractHistory entity, HesabdariDBDataContext db)
         {
-            var contract = new ContractDal().GetByID(entity.Con_ID.GetValueOrDefault(), db);
-            if (contract == null)
-            {
-                res.FarsiMessage = FarsiMessages.NoRecordFound;
-                throw new HiException(res);
-            }
+            TakeContract(entity, db);
             entity.ID = _ContractFinishedDal.FindFreeID(db);
             entity.Dom_ID_RowType = (int)ContractHistoryRowType.HeaderHistory;
             entity.Dom_ID_ActionType = (int)ContractHistoryActionType.Finished;
-            entity.Mat_ID = contract.Mat_ID;
-            entity.FC_ID = contract.FC_ID;
-            entity.Pro_ID_VahedMali = contract.Pro_ID_VahedMali;
             entity.Kar_ID_Creator = CurrentUser.ID;
             entity.TarikhSabt = PersianNowDate.NowInt();
             entity.SaatSabt = PersianNowDate.NowTimeInt();
@@ -41,6 +33,15 @@ namespace ALSARIA.Trade.Contractor_BLL
         /// <summary>The row takes its contract's matter, year and organisation, as in Add.</summary>
         public bool Update(ContractHistory entity, HesabdariDBDataContext db)
         {
+            TakeContract(entity, db);
+            _ContractFinishedDal.Update(entity, db);
+            res.FarsiMessage = FarsiMessages.RecordUpdated;
+            return true;
+        }
+
+        /// <summary>Copies the contract's matter, year and organisation onto the row; a missing contract is refused.</summary>
+        private void TakeContract(ContractHistory entity, HesabdariDBDataContext db)
+        {
             var contract = new ContractDal().GetByID(entity.Con_ID.GetValueOrDefault(), db);
             if (contract == null)
             {
@@ -50,9 +51,6 @@ namespace ALSARIA.Trade.Contractor_BLL
             entity.Mat_ID = contract.Mat_ID;
             entity.FC_ID = contract.FC_ID;
             entity.Pro_ID_VahedMali = contract.Pro_ID_VahedMali;
-            _ContractFinishedDal.Update(entity, db);
-            res.FarsiMessage = FarsiMessages.RecordUpdated;
-            return true;
         }
 
         public ContractHistory GetByID(int id, HesabdariDBDataContext db) => _ContractFinishedDal.GetByID(id, db);
