@@ -14,9 +14,9 @@ namespace Configurations
     {
         public Configuration GetConfiguration(ConfigurationType configurationType, SqlConnection connection)
         {
-            // The enum is written as its integer value, so the ConfigurationType column is matched
+            // The enum is written as its integer value, so the Dom_ID column (the type) is matched
             // by number.
-            string sql = "select * from [" + base.TableName + "] where ConfigurationType=" + ((int)configurationType).ToString();
+            string sql = "select * from [" + base.TableName + "] where Dom_ID=" + ((int)configurationType).ToString();
             // Returns null when no row matches; with several matches, which one comes first is
             // unspecified.
             return connection.Query<Configuration>(sql).FirstOrDefault();
