@@ -124,8 +124,8 @@ namespace ALSARIA.Trade.Contractor_BLL.Dal
 
             // string.Format fills {0} and {1}, and RequestCount is the same on every row. The
             // inner join drops requests whose Mat_ID has no material row, while the left joins
-            // keep rows with a null name or type. A missing vote sum or AddValue makes value null,
-            // so isnull gives 0: votes 10 and AddValue 2 give 12, and no votes give 0.
+            // keep rows with a null name or type. A missing vote sum or AddValue counts as 0 on its
+            // own: votes 10 and AddValue 2 give 12, and no votes with AddValue 2 give 2.
             var query = @"
 select 
   Matrial.Key11 as ContractCode
@@ -136,7 +136,7 @@ select
  ,ContractorTaf.Mo as ContractorName
  ,TypeDef.CaptionF as ContractType
  ,(select count(*) from ContractRequest c where c.Taf_ID = {0} and c.Type = {1} ) as RequestCount
- ,value = isnull(((select sum(value) from PopularityVote v where v.Dom_ID_VoteType = 104 and v.Taf_ID = {0})+ContractRequest.AddValue) ,0)
+ ,value = isnull((select sum(value) from PopularityVote v where v.Dom_ID_VoteType = 104 and v.Taf_ID = {0}),0)+isnull(ContractRequest.AddValue,0)
  ,description = ContractRequest.Description
 
  from ContractRequest
