@@ -39,5 +39,22 @@ namespace ALSARIA.Tests
                 Assert.DoesNotContain(bll.GetAll(db), g => g.ID == saved.ID);
             }
         }
+
+        /// <summary>A detail account that a sale's receipt names only on its debtor side is still in use: the delete check lists the sale.</summary>
+        [Fact]
+        public void DeleteCheckListsTheSaleWhoseReceiptNamesTheAccountAsDebtor()
+        {
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 99560, Code = 99560, Title = "بانک ۹۹۵۶۰", Pro_ID_VahedMali = 1 });
+                db.Bargehs.Add(new Bargeh { ID = 99561, Code = 99561, Dom_ID_Noe = (short)NoeBargeh.FactorForoosh, Dom_ID_Vaziat = (short)VaziatBargeh.ArsalShode,
+                    FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050320, Kar_ID = 1 });
+                db.DaryaftPardakhts.Add(new DaryaftPardakht { ID = 99562, Code = 99562, Bar_ID = 99561, Taf_ID_BedehKar = 99560, Mablagh = 12000, Tarikh = 14050320, FC_ID = 1, Pro_ID_VahedMali = 1,
+                    Dom_ID_NoeMaster = (short)NoeBargehDaryaftPardakht.Daryaft, Dom_ID_NoeDetail = (short)NoeDetailDaryaftPardakht.Vajh });
+                db.SaveChanges();
+            }
+            using (var db = Global.GetDB())
+                Assert.Contains("کد رهگیری: 99561", new HesabhayeTafsiliBll(Admin()).ChekForDeleteTafsili(99560, db).ToString());
+        }
     }
 }

@@ -272,12 +272,13 @@ namespace Accounting.Reports
             }
 
             // This section lists documents reached through receipt and payment rows whose
-            // Taf_ID_BestanKar equals taf_id. The join returns one row per matching receipt or
-            // payment row. A document with three such rows is therefore listed three times.
+            // Taf_ID_BedehKar or Taf_ID_BestanKar equals taf_id. The join returns one row per
+            // matching receipt or payment row. A document with three such rows is therefore listed
+            // three times.
             var q = from n1 in db.Bargehs.AsNoTracking()
                     join n2 in db.DaryaftPardakhts.AsNoTracking()
                     on n1.ID equals n2.Bar_ID
-                    where n2.Taf_ID_BestanKar == taf_id || n2.Taf_ID_BestanKar == taf_id
+                    where n2.Taf_ID_BedehKar == taf_id || n2.Taf_ID_BestanKar == taf_id
                     select n1;
 
             // The joined query is also run twice, once by Count and once by the loop. The empty
