@@ -59,12 +59,12 @@ namespace PlaceStorage
         public List<MenuView> GetMenuViews(int PerID, int placeId, SqlConnection sqlConnection)
         {
             // RowGrp is the gap between two ROW_NUMBER orderings, so persons whose
-            // subsystem/task/form order follows their id order share one value. Only
-            // PersonPermission rows with Status 0 count.
-            string query = string.Format(@"with ctePermissions AS
+            // subsystem/task/form order follows their id order share one value. Only the person
+            // PerID counts, and only with a PersonPermission row of Status 0.
+            string query = @"with ctePermissions AS
 (
 Select p.ID Per_ID,CAST(ROW_NUMBER()OVER(ORDER BY p.ID)-(ROW_NUMBER()OVER(ORDER BY p.PlaceSubsystem_ID,p.PlaceTask_ID,p.PlaceForm_ID)) as int) RowGrp
-FROM (Select P.* from Person p join PersonPermission pp on p.ID=pp.Per_ID and pp.Status=0)AS p
+FROM (Select P.* from Person p join PersonPermission pp on p.ID=pp.Per_ID and pp.Status=0 where p.ID=@PerID)AS p
 ),
 cteMenu AS
 (
@@ -106,10 +106,10 @@ UNION ALL
 
 SELECT mia.ParentID,mia.ID,mia.Title ITitle,mia.Title,mia.Description,mia.openFormId,CE.Per_ID rowgrp,mia.SortOrder FROM MenuItem AS mia INNER JOIN
 ctePermissions AS CE ON (CE.Per_ID=mia.PersonalID OR mia.PersonalID IS NULL) WHERE mia.ParentID IS NULL
-)MFINAL ORDER BY MFINAL.ParentID,MFINAL.ID,MFINAL.RowGrp,MFINAL.SortOrder;", PerID, placeId);
+)MFINAL ORDER BY MFINAL.ParentID,MFINAL.ID,MFINAL.RowGrp,MFINAL.SortOrder;";
             // Dapper maps result columns to MenuView members by name, so renaming an alias such as
             // ITitle or rowgrp in the query changes what gets filled.
-            return sqlConnection.Query<MenuView>(query).ToList();
+            return sqlConnection.Query<MenuView>(query, new { PerID }).ToList();
         }
     }
 }

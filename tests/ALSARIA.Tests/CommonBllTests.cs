@@ -56,5 +56,19 @@ namespace ALSARIA.Tests
             using (var db = Global.GetDB())
                 Assert.Contains("کد رهگیری: 99561", new HesabhayeTafsiliBll(Admin()).ChekForDeleteTafsili(99560, db).ToString());
         }
+
+        /// <summary>The web menu is the given user's: an active user gets the menu rows, an inactive one none, though others are active.</summary>
+        [Fact]
+        public void WebMenuListsRowsForTheActiveUserAndNoneForAnInactiveOne()
+        {
+            using (var db = Global.GetDB())
+            {
+                db.Karbars.Add(new Karbar { ID = 99563, Name = "user99563", Taf_ID = 99563, IsActive = false, IsAdmin = false, Password = "" });
+                db.SaveChanges();
+            }
+            var bll = new PlacesBll(Admin());
+            Assert.NotEmpty(bll.GetWebMenu(LoginMediaType.Web, 0, 1, Global.GetSqlConnection()));
+            Assert.Empty(bll.GetWebMenu(LoginMediaType.Web, 0, 99563, Global.GetSqlConnection()));
+        }
     }
 }

@@ -77,7 +77,7 @@ public class PlacesBll : ALSARIA.Entity.BLL
 
 		// Builds a flat two-level card list. A root entry with ID -1 comes first, then each
 		// top-level item of the chosen system, each followed by its own children.
-		var lst = objData.GetMenuViews((int)media, userId, cnn);
+		var lst = objData.GetMenuViews(userId, (int)media, cnn);
 		if (lst == null)
 		{
 			lst = new List<MenuView>();
@@ -173,7 +173,7 @@ public class PlacesBll : ALSARIA.Entity.BLL
 
 		// Builds side menu entries for the chosen system, each holding only its direct children.
 		// Children get no type.
-		var lst = objData.GetMenuViews((int)media, userId, cnn);
+		var lst = objData.GetMenuViews(userId, (int)media, cnn);
 		if (lst == null)
 		{
 			lst = new List<MenuView>();
