@@ -57,6 +57,21 @@ namespace ALSARIA.Tests
                 Assert.Contains("کد رهگیری: 99561", new HesabhayeTafsiliBll(Admin()).ChekForDeleteTafsili(99560, db).ToString());
         }
 
+        /// <summary>A customer with a sale invoice, which is saved with no status, is in use: the delete check lists the invoice.</summary>
+        [Fact]
+        public void DeleteCheckListsTheCustomersSaleInvoiceThatHasNoStatus()
+        {
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 99564, Code = 99564, Title = "مشتری ۹۹۵۶۴", Pro_ID_VahedMali = 1 });
+                db.Bargehs.Add(new Bargeh { ID = 99565, Code = 99565, Dom_ID_Noe = (short)NoeBargeh.FactorForoosh, Taf_ID_Moshtari = 99564,
+                    FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050320, Kar_ID = 1 });
+                db.SaveChanges();
+            }
+            using (var db = Global.GetDB())
+                Assert.Contains("کد رهگیری: 99565", new HesabhayeTafsiliBll(Admin()).ChekForDeleteTafsili(99564, db).ToString());
+        }
+
         /// <summary>The web menu is the given user's: an active user gets the menu rows, an inactive one none, though others are active.</summary>
         [Fact]
         public void WebMenuListsRowsForTheActiveUserAndNoneForAnInactiveOne()

@@ -42,9 +42,9 @@ namespace Accounting.Reports
                 {
                     result = string.Empty;
 
-                    // Every listed row must have a status. Calling .Value on a null Dom_ID_Vaziat
-                    // throws InvalidOperationException and stops the whole report.
-                    switch ((VaziatBargeh)item.Dom_ID_Vaziat.Value)
+                    // A row with no status, as a sale or purchase invoice is saved, reads as 0 and
+                    // gets an empty status text.
+                    switch ((VaziatBargeh)item.Dom_ID_Vaziat.GetValueOrDefault())
                     {
                         case VaziatBargeh.ArsalShode:
                             result = "تائید دریافت";
@@ -126,7 +126,7 @@ namespace Accounting.Reports
                 {
                     result = string.Empty;
 
-                    switch ((VaziatBargeh)item.Dom_ID_Vaziat.Value)
+                    switch ((VaziatBargeh)item.Dom_ID_Vaziat.GetValueOrDefault())
                     {
                         case VaziatBargeh.ArsalShode:
                             result = "تائید دریافت";
@@ -204,7 +204,7 @@ namespace Accounting.Reports
                 {
                     result = string.Empty;
 
-                    switch ((VaziatBargeh)item.Dom_ID_Vaziat.Value)
+                    switch ((VaziatBargeh)item.Dom_ID_Vaziat.GetValueOrDefault())
                     {
                         case VaziatBargeh.ArsalShode:
                             result = "تائید دریافت";
@@ -291,7 +291,7 @@ namespace Accounting.Reports
                 {
                     result = string.Empty;
 
-                    switch ((VaziatBargeh)item.Dom_ID_Vaziat.Value)
+                    switch ((VaziatBargeh)item.Dom_ID_Vaziat.GetValueOrDefault())
                     {
                         case VaziatBargeh.ArsalShode:
                             result = "تائید دریافت";
