@@ -337,7 +337,7 @@ namespace ALSARIA.Trade.RealEstate
             int id = ucGrid.GetCurrentCode(Codes.Mat_ID).ToInt();
             Trade.Base.GeneralMeyhod generalMethod = new Trade.Base.GeneralMeyhod(CurrentUser);
             // The list reloads only when the voucher was actually issued.
-            bool issued = generalMethod.VoucherIssue(id, NoeBargeh.EstateProForm);
+            bool issued = generalMethod.VoucherIssue(id, NoeBargeh.EstateFactor);
             if (issued)
                 LoadData();
         }
