@@ -62,12 +62,12 @@ namespace ALSARIA.Human.Salary.OperationFolder.SalaryCalcFolder
 			salaryReceiptItem = a.FirstOrDefault((SalaryReceiptItem c) => c.Dom_ID_RowType == 330);
 			if (salaryReceiptItem != null)
 			{
-				WlREFtCxAF.Text = Types.ToString(salaryReceiptItem.Price, true);
+				jByEpCXm7P.Text = Types.ToString(salaryReceiptItem.Price, true);
 			}
 			salaryReceiptItem = a.FirstOrDefault((SalaryReceiptItem c) => c.Dom_ID_RowType == 329);
 			if (salaryReceiptItem != null)
 			{
-				jByEpCXm7P.Text = Types.ToString(salaryReceiptItem.Price, true);
+				WlREFtCxAF.Text = Types.ToString(salaryReceiptItem.Price, true);
 			}
 			salaryReceiptItem = a.FirstOrDefault((SalaryReceiptItem c) => c.Dom_ID_RowType == 1605);
 			if (salaryReceiptItem != null)
