@@ -294,6 +294,32 @@ namespace ALSARIA.Tests
         }
 
         [Fact]
+        public void ASaleReturnWithNoPaymentListIsSavedWithItsLine()
+        {
+            var user = Admin();
+            int id = SaveSale(user, 99520, new List<BargehDetail> { Line(1, 4, 10000) }, new List<DaryaftPardakht>());
+            int bdId;
+            using (var db = Global.GetDB())
+                bdId = new FactorForooshBll(user).GetByID(id, db).BargehDetails.Single().ID;
+            var back = Invoice(99521);
+            var line = Line(1, 2, 10000);
+            line.BD_ID = bdId;
+            // No payment list (null) is taken as no payments, as the payment year check before it takes it.
+            using (var db = Global.GetDB())
+            using (var tx = db.Database.BeginTransaction())
+            {
+                Assert.True(new FactorBargashtAzForooshBll(user).Add(back, new List<BargehDetail> { line }, null, db));
+                tx.Commit();
+            }
+            using (var db = Global.GetDB())
+            {
+                var saved = new BargehBll(user, NoeBargeh.BargashtAzForoosh).GetByID(back.ID, db);
+                Assert.Equal(bdId, Assert.Single(saved.BargehDetails).BD_ID);
+                Assert.Empty(db.DaryaftPardakhts.Where(p => p.Mat_ID == saved.Mat_ID));
+            }
+        }
+
+        [Fact]
         public void PurchaseReturnTakesBackPartOfAPurchaseLineAndNoMore()
         {
             var user = Admin();

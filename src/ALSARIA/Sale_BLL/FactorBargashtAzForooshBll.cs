@@ -346,8 +346,9 @@ namespace ALSARIA.Sale_BLL
             int ind_t = 0;
 
             // The loop gives each payment the return's cycle, unit, project, contractor and
-            // Matter, and sets the customer's Taf_ID_Moshtari as Taf_ID_BedehKar. When lstPardakht
-            // is null, the loop is reached without a guard.
+            // Matter, and sets the customer's Taf_ID_Moshtari as Taf_ID_BedehKar. A null lstPardakht
+            // is taken as no payments.
+            lstPardakht ??= new List<DaryaftPardakht>();
             foreach (DaryaftPardakht item in lstPardakht)
             {
                 item.FC_ID = entity.FC_ID;
@@ -718,7 +719,7 @@ namespace ALSARIA.Sale_BLL
             int ind_d = 0;
             int ind_p = 0;
             int ind_t = 0;
-            // Unlike Add, a null payment list is allowed here. In that case the entity's
+            // As in Add, a null payment list is allowed here. In that case the entity's
             // DaryaftPardakhts are left as they came.
             if (lstPardakht != null)
             {
