@@ -483,5 +483,85 @@ namespace ALSARIA.Tests
             }
             Assert.Equal(((long?)991771, 2500000m, "مساعده 991771", true), shown);
         }
+
+        [Fact]
+        public void AClosedAdvanceOpenedForEditIsRefusedEachTimeItsSaveIsPressed()
+        {
+            var user = Admin();
+            var sheet = new SalarySheet { Code = 99522, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050407, Taf_ID = 99522, Price = 2500000m, Description = "مساعده 99522", Dom_ID_Noe = (int)NoeBargehHoghoogh.Mosaedeh };
+            using (var db = Global.GetDB())
+            {
+                db.Tafsilis.Add(new Tafsili { ID = 99522, Code = 99522, Title = "پرسنل 99522", Pro_ID_VahedMali = 1 });
+                db.SaveChanges();
+                using (var tx = db.Database.BeginTransaction())
+                {
+                    Assert.True(new MosaedehBll(user).Add(sheet, db));
+                    tx.Commit();
+                }
+                // the advance is closed (status 104)
+                db.SalarySheets.Single(s => s.ID == sheet.ID).Dom_ID_Vaziat = 104;
+                db.SaveChanges();
+            }
+            var before = System.Threading.Thread.CurrentThread.CurrentCulture;
+            // the amount box reformats under a Persian number format, as above
+            var culture = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
+            culture.NumberFormat.NumberDecimalSeparator = "\u066B";
+            culture.NumberFormat.NumberGroupSeparator = "\u066C";
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            var shown = new List<string>();
+            var filled = false;
+            var fillTimer = new Timer { Interval = 200 };
+            var closeTimer = new Timer { Interval = 200 };
+            fillTimer.Tick += (s, e) =>
+            {
+                var add = Application.OpenForms.OfType<ALSARIA.Human.Salary.OperationFolder.MosaedehFolder.FrmMosaedehAdd>().FirstOrDefault(f => f.Visible);
+                if (add == null || filled)
+                    return;
+                filled = true;
+                // a new amount, saved, refused, and saved again
+                Field<ALSARIA.Controls.sTextBox>(add, "txtMablagh").Text = "3000000";
+                var save = Field<ucToolbarProperty>(add, "ucToolbarProperty1").Button(ButtonType.Save);
+                save.PerformClick();
+                save.PerformClick();
+                if (add.Visible)
+                    add.Close();
+            };
+            // a save's message box runs inside the first timer's tick
+            closeTimer.Tick += (s, e) =>
+            {
+                foreach (var msg in Application.OpenForms.OfType<MessageFormBase>().ToList())
+                {
+                    shown.Add(msg.GetType().Name + ": " + MessageFormBase.LastMessage);
+                    msg.Close();
+                }
+            };
+            fillTimer.Start();
+            closeTimer.Start();
+            try
+            {
+                using (var view = OpenFromMenu("ALSARIA.Human.Salary.OperationFolder.MosaedehFolder.FrmMosaedehView"))
+                {
+                    view.Show();
+                    var grid = Field<ucGridJanusProperty>(view, "GridMain");
+                    grid.MoveToRowIndex(grid.GetDataRows<MosaedehView>().FindIndex(r => r.ID == sheet.ID));
+                    Field<ucToolbarProperty>(view, "ToolbarMain").Button(ButtonType.Edit).PerformClick();
+                }
+            }
+            finally
+            {
+                fillTimer.Dispose();
+                closeTimer.Dispose();
+                System.Threading.Thread.CurrentThread.CurrentCulture = before;
+            }
+            Assert.True(filled);
+            // both saves are refused as the advance is closed (the second one went on to the update before)
+            const string closed = "OkErrorMessage: این مصالحه بسته شده است و امکان ویرایش آن وجود ندارد";
+            Assert.Equal(new[] { closed, closed }, shown);
+            using (var db = Global.GetDB())
+            {
+                var stored = db.SalarySheets.AsNoTracking().Single(s => s.ID == sheet.ID);
+                Assert.Equal((2500000m, 104), (stored.Price.GetValueOrDefault(), stored.Dom_ID_Vaziat));
+            }
+        }
     }
 }

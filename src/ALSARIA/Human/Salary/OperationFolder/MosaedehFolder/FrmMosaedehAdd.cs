@@ -195,11 +195,13 @@ namespace ALSARIA.Human.Salary.OperationFolder.MosaedehFolder
 			// replaced below; in edit mode MyObject must be set or this dereferences null. Status
 			// 104 is the closed state.
 			bool isClosed = ForEdit && _mObj.Dom_ID_Vaziat == 104;
-			// A fresh object is built rather than editing the loaded one, so only the ID carries
-			// over; new records use ID 0. Fields not copied here are not sent to Update.
+			// A fresh object is built rather than editing the loaded one, so only the ID and the
+			// status carry over (the status so that a refused save is refused again); new records
+			// use ID 0. Fields not copied here are not sent to Update.
 			_mObj = new SalarySheet
 			{
-				ID = (ForEdit ? _mObj.ID : 0)
+				ID = (ForEdit ? _mObj.ID : 0),
+				Dom_ID_Vaziat = (ForEdit ? _mObj.Dom_ID_Vaziat : 0)
 			};
 			_mObj.Code = ucAutoCodeProperty1.txtCode.IntegerValue;
 			_mObj.FC_ID = Types.ToInt(ucFinance_CycleProperty1.SelectedValue);
