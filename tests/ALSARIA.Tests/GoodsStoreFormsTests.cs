@@ -525,6 +525,41 @@ namespace ALSARIA.Tests
             }
         }
 
+        /// <summary>Types the text into the box key by key, as the keyboard does (WM_CHAR), so the box's own limits apply.</summary>
+        private static void Type(Control box, string text)
+        {
+            box.Focus();
+            var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            foreach (char c in text)
+                wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+        }
+
+        [Fact]
+        public void A_description_longer_than_fifteen_characters_is_typed_in_full_into_the_store_receipt_and_draft_forms()
+        {
+            int store = NewStore("انبار 99500");
+            int kalId = NewGoods("99500", "کالای 99500");
+            int unit = NewUnit("واحد 99500");
+            const string text = "تحویل کالای پروژه به انبار مرکزی";
+            foreach (bool draft in new[] { false, true })
+            {
+                var doc = new StoreDocument
+                {
+                    FC_ID = 1, Pro_ID_VahedMali = 1, Pro_ID_Anbar = store, Dom_ID_RowType = (int)StoreDocumentRowType.حواله_دست_چهارم, Tarikh = 14050920, Saat = 1030,
+                    StoreDocumentItems = new List<StoreDocumentItem> { new StoreDocumentItem { Kal_ID = kalId, Pro_ID_Unit = unit, Dom_ID_Restoration = (int)KalaRestorationCodeType.UnUsed, Quantity = draft ? 2 : 5, Price = 20000 } }
+                };
+                int id = Save(doc, draft, draft ? (int)StoreDraftType.Hawala : (int)StoreReceiptType.PurchaseReceipt);
+                using (Form frm = draft ? (Form)new frmStoreDocumentDraftAdd(id, FormActionType.EditPreview) : new frmStoreDocumentReceptionAdd(id, FormActionType.EditPreview))
+                {
+                    frm.Show();
+                    var box = Find<TextBox>(frm, "txtDescription");
+                    box.Clear();
+                    Type(box, text);
+                    Assert.Equal(text, box.Text);
+                }
+            }
+        }
+
         [Fact]
         public void A_store_receipt_moved_to_another_day_and_hour_in_frmStoreDocumentReceptionAdd_stores_its_hour_and_sort_key()
         {

@@ -159,7 +159,7 @@ namespace ALSARIA.Store.Document
             this.txtDescription.Font = new System.Drawing.Font(this.Font.FontFamily, 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.txtDescription.HelpIndex = null;
             this.txtDescription.Location = new System.Drawing.Point(3, 131);
-            this.txtDescription.MaxLength = 15;
+            this.txtDescription.MaxLength = 200;
             this.txtDescription.Multiline = true;
             this.txtDescription.Name = "txtDescription";
             this.txtDescription.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
