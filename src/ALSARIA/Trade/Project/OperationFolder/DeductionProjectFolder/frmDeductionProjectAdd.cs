@@ -166,8 +166,8 @@ public partial class frmDeductionProjectAdd : frmBaseNew
 
                 new ToolbarButton{Image=Images.Png(ImageType.SystemTax),Title="تولید سند مصرف قطعی",LstChild=new List<ToolbarButton>{
                     new ToolbarButton{Image=Images.Png(ImageType.DocumentWrite),Title="تولید سند",Click=btnHavale_Click},
-                    new ToolbarButton{Image=Images.Png(ImageType.DocumentSee),Title="مشاهده سند",Click=btnHavaleDelete_Click},
-                    new ToolbarButton{Image=Images.Png(ImageType.Delete),Title="حذف سند",Click=btnHavaleSee_Click},
+                    new ToolbarButton{Image=Images.Png(ImageType.DocumentSee),Title="مشاهده سند",Click=btnHavaleSee_Click},
+                    new ToolbarButton{Image=Images.Png(ImageType.Delete),Title="حذف سند",Click=btnHavaleDelete_Click},
                 }},
                 new ToolbarButton{Image=Images.Png(ImageType.Attachment),Title="سند حواله انبار",LstChild=new List<ToolbarButton>{
                     new ToolbarButton{Image=Images.Png(ImageType.Write),Title="تولید ",Click=btnVoucherWrite_Click},
