@@ -152,6 +152,39 @@ namespace ALSARIA.Tests
             }
         }
 
+        /// <summary>A sheet's status, national code, father's name and certificate number columns (by their titles) reach the people saved.</summary>
+        [Fact]
+        public void PeopleFromAnExcelSheetKeepTheirStatusAndIdentityColumns()
+        {
+            Admin();
+            string path = Sheet(
+                new[] { "Code", "Name", "Pro_ID", "Pro_ID_VahedMali", "وضعیت", "شماره ملی", "نام پدر", "شماره شناسنامه" },
+                new object[] { 99540, "شخص اکسل فعال", 1, 1, (int)NoeVaziat.Active, "0012345678", "پدر یک", "1234" },
+                new object[] { 99541, "شخص اکسل غیرفعال", 1, 1, (int)NoeVaziat.DeActive, "0087654321", "پدر دو", "5678" });
+
+            var shown = new List<string>();
+            var timer = AnswerDialogs(path, shown);
+            using (var frm = OpenFromMenu("ALSARIA.Tools.frmConvertPeople_Old"))
+            {
+                frm.Show();
+                ((Button)frm.Controls.Find("btnSave", true)[0]).PerformClick();
+                ((ucToolbarProperty)frm.Controls.Find("ucToolbarProperty1", true)[0]).Button(ButtonType.btnSave).PerformClick();
+                Until(() => shown.Count > 0 && Settled(frm));
+            }
+            timer.Dispose();
+            File.Delete(path);
+            Assert.StartsWith(nameof(OkInfoMessage), Assert.Single(shown));
+
+            using (var db = Global.GetDB())
+            {
+                var people = db.Peoples.Where(p => p.Code == "99540" || p.Code == "99541").OrderBy(p => p.Code).ToList();
+                Assert.Equal(new[] { (int)NoeVaziat.Active, (int)NoeVaziat.DeActive }, people.Select(p => p.Dom_ID_Active));
+                Assert.Equal(new[] { "0012345678", "0087654321" }, people.Select(p => p.NationalCode));
+                Assert.Equal(new[] { "پدر یک", "پدر دو" }, people.Select(p => p.FatherName));
+                Assert.Equal(new[] { "1234", "5678" }, people.Select(p => p.CertificateNo));
+            }
+        }
+
         /// <summary>The time card's punches from an Excel sheet (Tarikh and Saat columns): a Save the database refuses leaves the
         /// screen open, and Save again saves each row of the sheet once.</summary>
         [Fact]

@@ -53,9 +53,9 @@ namespace ALSARIA.Tools
             LstCol.Add(new ColumnStructure { Name = "Code", Title = "Code", Type = DataType.stNumeric });//0
             LstCol.Add(new ColumnStructure { Name = "Shomare", Title = "شماره بودجه", Type = DataType.stText });//1
             LstCol.Add(new ColumnStructure { Name = "Name", Title = "نام و نام خانوادگی", Type = DataType.stNumeric });//2
-            LstCol.Add(new ColumnStructure { Name = "NameParent", Title = "نام پدر", Type = DataType.stNumeric });//3
-            LstCol.Add(new ColumnStructure { Name = "CodeNational", Title = "شماره ملی", Type = DataType.stText });//4
-            LstCol.Add(new ColumnStructure { Name = "CodeShenasname", Title = "شماره شناسنامه", Type = DataType.stText });//5
+            LstCol.Add(new ColumnStructure { Name = "FatherName", Title = "نام پدر", Type = DataType.stNumeric });//3
+            LstCol.Add(new ColumnStructure { Name = "NationalCode", Title = "شماره ملی", Type = DataType.stText });//4
+            LstCol.Add(new ColumnStructure { Name = "CertificateNo", Title = "شماره شناسنامه", Type = DataType.stText });//5
             LstCol.Add(new ColumnStructure { Name = "Izname", Title = "ایثار گر", Type = DataType.stText });//6
             LstCol.Add(new ColumnStructure { Name = "Janbaz", Title = "جانباز", Type = DataType.stText });//7
             LstCol.Add(new ColumnStructure { Name = "AzadeKhodam", Title = "آزاده", Type = DataType.stText });//8
@@ -71,7 +71,7 @@ namespace ALSARIA.Tools
             LstCol.Add(new ColumnStructure { Name = "TeadadBarye2_5", Title = "تعداد مشمول 2تا5", Type = DataType.stNumeric });//18
             LstCol.Add(new ColumnStructure { Name = "RayanDarBanke", Title = "شماره حساب", Type = DataType.stText });//19
             LstCol.Add(new ColumnStructure { Name = "RayanMelli", Title = "شماره حساب ملی", Type = DataType.stText });//20
-            LstCol.Add(new ColumnStructure { Name = "Active", Title = "وضعیت", Type = DataType.stNumeric });//21
+            LstCol.Add(new ColumnStructure { Name = "Dom_ID_Active", Title = "وضعیت", Type = DataType.stNumeric });//21
             LstCol.Add(new ColumnStructure { Name = "Pro_ID", Title = "استان", Type = DataType.stText });//22
             LstCol.Add(new ColumnStructure { Name = "Pro_ID_VahedMali", Title = "واحد سازمانی", Type = DataType.stText });//23
             LstCol.Add(new ColumnStructure { Name = "Dom_ID_Gender", Title = "جنسیت", Type = DataType.stNumeric });//24
