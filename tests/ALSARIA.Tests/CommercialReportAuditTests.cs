@@ -225,6 +225,62 @@ namespace ALSARIA.Tests
             }
         }
 
+        /// <summary>The goods serial report (frmKalaSerialReport) prints through a layout of its own report type, its grid's rows under its own data source.</summary>
+        [Fact]
+        public void TheSerialReportIsPrintedThroughALayoutOfItsOwnType()
+        {
+            Admin();
+            var licence = LicenceStatic.Licence;
+            LicenceStatic.Licence = new LicenceConfiguration();
+            StoreLayout(99540, ReportType.KalaSerialReportList);
+            var shown = new List<string>();
+            var tables = new List<DataTable>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var select in Application.OpenForms.OfType<FrmSelectReport>().ToList())
+                {
+                    var list = All(select).OfType<ListBox>().Single();
+                    var layout = list.Items.Cast<AttachmentView>().SingleOrDefault(a => a.ID == 99540);
+                    if (layout == null)
+                    {
+                        shown.Add("no layout 99540: " + string.Join(", ", list.Items.Cast<AttachmentView>().Select(a => a.Title)));
+                        select.Close();
+                        continue;
+                    }
+                    list.SelectedItem = layout;
+                    All(select).OfType<Button>().Single().PerformClick();
+                }
+                foreach (var preview in Application.OpenForms.OfType<FrmReportPreview>().ToList())
+                {
+                    tables.AddRange(All(preview).OfType<DataGridView>().Select(g => g.DataSource).OfType<DataTable>());
+                    preview.Close();
+                }
+                foreach (var msg in Application.OpenForms.OfType<Form>().Where(f => f is OkInfoMessage || f is OkErrorMessage).ToList())
+                {
+                    shown.Add(MessageFormBase.LastMessage);
+                    msg.Close();
+                }
+            };
+            try
+            {
+                timer.Start();
+                using (var form = OpenFromMenu("ALSARIA.Common.GoodsSerial.frmKalaSerialReport"))
+                {
+                    form.Show();
+                    ((ucToolbarProperty)form.Controls.Find("ucToolbar", true)[0]).Button(ButtonType.Print).PerformClick();
+                }
+                Assert.Empty(shown);
+                var table = Assert.Single(tables, t => t.TableName == "KalaSerialReportViewBindingSource");
+                Assert.True(table.Columns.Contains("Serial"));
+            }
+            finally
+            {
+                timer.Dispose();
+                LicenceStatic.Licence = licence;
+            }
+        }
+
         /// <summary>Every report gets the company's name and address from the header (ReportGeneratorBll.GetDefaultParams).</summary>
         [Fact]
         public void EveryReportGetsTheCompanyNameAndAddress()

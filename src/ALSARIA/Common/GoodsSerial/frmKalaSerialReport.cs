@@ -156,18 +156,18 @@ namespace ALSARIA.Common.GoodsSerial
 
             ReportSettingModelView modelView = new ReportSettingModelView()
             {
-                ReportType = ReportType.Product,
+                ReportType = ReportType.KalaSerialReportList,
                 Details = new List<ReportSettingDetailModelView>()
             {
                 new ReportSettingDetailModelView
                 {
                     StructType = typeof(KalaSerialReportView),
-                    DataSourceName = "OrderProductsHistoryView",
+                    DataSourceName = "KalaSerialReportViewBindingSource",
                     LstData = data
                 }
             }
             };
-            FrmSelectReport frm1 = new FrmSelectReport(ReportType.Product, modelView);
+            FrmSelectReport frm1 = new FrmSelectReport(ReportType.KalaSerialReportList, modelView);
             if (frm1.ShowDialog() == DialogResult.OK)
                                     {
                 // The id chosen in the selection dialog picks the template the preview renders.
