@@ -258,11 +258,11 @@ namespace ALSARIA.ReportGenerator
                     item,
                     () =>
                     {
-                        // Runs as the download's completion callback. The path is built the same
-                        // way as the folder and file name passed to Init: StartupPath plus the
-                        // Guid plus ".zip".
+                        // Runs as the download's completion callback, after the download window
+                        // has set its Path to the file it wrote: the folder passed to Init, a
+                        // separator, then the Guid plus ".zip".
                         if (!SaveReport(item.Title, item.Guid, item.Dom_ID,
-                                Application.StartupPath + item.Guid + ".zip", item.ControlStructureDetails))
+                                d.Path, item.ControlStructureDetails))
                         {
                             saved = false;
                             OkErrorMessage.ShowMessage("خطا در ذخیره سازی فایل دانلود شده");
