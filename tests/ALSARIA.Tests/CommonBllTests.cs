@@ -81,9 +81,20 @@ namespace ALSARIA.Tests
                 db.Karbars.Add(new Karbar { ID = 99563, Name = "user99563", Taf_ID = 99563, IsActive = false, IsAdmin = false, Password = "" });
                 db.SaveChanges();
             }
-            var bll = new PlacesBll(Admin());
-            Assert.NotEmpty(bll.GetWebMenu(LoginMediaType.Web, 0, 1, Global.GetSqlConnection()));
-            Assert.Empty(bll.GetWebMenu(LoginMediaType.Web, 0, 99563, Global.GetSqlConnection()));
+            try
+            {
+                var bll = new PlacesBll(Admin());
+                Assert.NotEmpty(bll.GetWebMenu(LoginMediaType.Web, 0, 1, Global.GetSqlConnection()));
+                Assert.Empty(bll.GetWebMenu(LoginMediaType.Web, 0, 99563, Global.GetSqlConnection()));
+            }
+            finally
+            {
+                using (var db = Global.GetDB())   // users count against the client count other tests add users under
+                {
+                    db.Karbars.Remove(db.Karbars.Single(k => k.ID == 99563));
+                    db.SaveChanges();
+                }
+            }
         }
     }
 }
