@@ -42,7 +42,13 @@ namespace ALSARIA.Tests
             GC.Collect();
             GC.WaitForPendingFinalizers();
             GC.Collect();
+            // What static caches still hold is finalized at the runner's exit, after its summary, where the same double free
+            // can abort Mono and leave it hanging in its crash report: the process ends there with the runner's exit code.
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => _exit(Environment.ExitCode);
         }
+
+        [System.Runtime.InteropServices.DllImport("libc")]
+        private static extern void _exit(int status);
     }
 
     [CollectionDefinition("database")]
