@@ -61,8 +61,8 @@ namespace ALSARIA.Tests
             }
         }
 
-        /// <summary>Picks the layout in the report chooser, reads the preview's rows of the column's table, closes messages.</summary>
-        private static System.Windows.Forms.Timer PrintCloser(int layoutId, string column, List<DataRow> previewRows, List<string> shown)
+        /// <summary>Picks the layout in the report chooser (a chooser without it is noted in shown and closed), reads the preview's tables, closes messages.</summary>
+        private static System.Windows.Forms.Timer PrintCloser(int layoutId, List<DataTable> tables, List<string> shown)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
@@ -70,14 +70,19 @@ namespace ALSARIA.Tests
                 foreach (var select in Application.OpenForms.OfType<FrmSelectReport>().ToList())
                 {
                     var list = All(select).OfType<ListBox>().Single();
-                    list.SelectedItem = list.Items.Cast<AttachmentView>().Single(a => a.ID == layoutId);
+                    var layout = list.Items.Cast<AttachmentView>().SingleOrDefault(a => a.ID == layoutId);
+                    if (layout == null)
+                    {
+                        shown.Add("no layout " + layoutId + ": " + string.Join(", ", list.Items.Cast<AttachmentView>().Select(a => a.Title)));
+                        select.Close();
+                        continue;
+                    }
+                    list.SelectedItem = layout;
                     All(select).OfType<Button>().Single().PerformClick();
                 }
                 foreach (var preview in Application.OpenForms.OfType<FrmReportPreview>().ToList())
                 {
-                    foreach (var grid in All(preview).OfType<DataGridView>())
-                        if (grid.DataSource is DataTable table && table.Columns.Contains(column))
-                            previewRows.AddRange(table.Rows.Cast<DataRow>());
+                    tables.AddRange(All(preview).OfType<DataGridView>().Select(g => g.DataSource).OfType<DataTable>());
                     preview.Close();
                 }
                 foreach (var msg in Application.OpenForms.OfType<Form>().Where(f => f is OkInfoMessage || f is OkErrorMessage).ToList())
@@ -104,8 +109,8 @@ namespace ALSARIA.Tests
                 db.SaveChanges();
             }
             var shown = new List<string>();
-            var previewRows = new List<DataRow>();
-            var timer = PrintCloser(99601, "AI_ID_Kol", previewRows, shown);
+            var tables = new List<DataTable>();
+            var timer = PrintCloser(99601, tables, shown);
             try
             {
                 timer.Start();
@@ -120,7 +125,7 @@ namespace ALSARIA.Tests
                     toolbar.Button(ButtonType.Print).PerformClick();
                 }
                 Assert.Empty(shown);
-                var row = previewRows.Single(r => r["AI_ID_Kol"].ToString() == "99601");
+                var row = tables.Where(t => t.Columns.Contains("AI_ID_Kol")).SelectMany(t => t.Rows.Cast<DataRow>()).Single(r => r["AI_ID_Kol"].ToString() == "99601");
                 Assert.Equal("کل 99601", row["Accounting_Nicknameing"]);
             }
             finally
@@ -148,8 +153,8 @@ namespace ALSARIA.Tests
                 tx.Commit();
             }
             var shown = new List<string>();
-            var previewRows = new List<DataRow>();
-            var timer = PrintCloser(99602, "MablaghFinal", previewRows, shown);
+            var tables = new List<DataTable>();
+            var timer = PrintCloser(99602, tables, shown);
             try
             {
                 timer.Start();
@@ -169,7 +174,7 @@ namespace ALSARIA.Tests
                     toolbar.Button(ButtonType.Print).PerformClick();
                 }
                 Assert.Empty(shown);
-                Assert.Equal(80000m, System.Convert.ToDecimal(Assert.Single(previewRows)["MablaghFinal"]));
+                Assert.Equal(80000m, System.Convert.ToDecimal(Assert.Single(tables.Where(t => t.Columns.Contains("MablaghFinal")).SelectMany(t => t.Rows.Cast<DataRow>()))["MablaghFinal"]));
             }
             finally
             {
@@ -235,33 +240,7 @@ namespace ALSARIA.Tests
             StoreLayout(99540, ReportType.KalaSerialReportList);
             var shown = new List<string>();
             var tables = new List<DataTable>();
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (var select in Application.OpenForms.OfType<FrmSelectReport>().ToList())
-                {
-                    var list = All(select).OfType<ListBox>().Single();
-                    var layout = list.Items.Cast<AttachmentView>().SingleOrDefault(a => a.ID == 99540);
-                    if (layout == null)
-                    {
-                        shown.Add("no layout 99540: " + string.Join(", ", list.Items.Cast<AttachmentView>().Select(a => a.Title)));
-                        select.Close();
-                        continue;
-                    }
-                    list.SelectedItem = layout;
-                    All(select).OfType<Button>().Single().PerformClick();
-                }
-                foreach (var preview in Application.OpenForms.OfType<FrmReportPreview>().ToList())
-                {
-                    tables.AddRange(All(preview).OfType<DataGridView>().Select(g => g.DataSource).OfType<DataTable>());
-                    preview.Close();
-                }
-                foreach (var msg in Application.OpenForms.OfType<Form>().Where(f => f is OkInfoMessage || f is OkErrorMessage).ToList())
-                {
-                    shown.Add(MessageFormBase.LastMessage);
-                    msg.Close();
-                }
-            };
+            var timer = PrintCloser(99540, tables, shown);
             try
             {
                 timer.Start();
