@@ -434,14 +434,13 @@ namespace ALSARIA.Tests
                 Assert.Equal((991761L, (short)75, true), (Field<ucTafsiliProperty>(edit, "tafsiliProperty").MyTafsili.ID, Field<ucTime>(edit, "ucTime").GetShortTime(), Field<ALSARIA.Controls.sCheckBox>(edit, "chkNextDayItem").Checked));
             }
         }
-        [Fact]
-        public void AnAdvanceOpensForEditFromItsListWithItsPersonAmountAndDescription()
+        /// <summary>An advance of 2,500,000 for a person of its own, the id given serving as code, person and description.</summary>
+        private static SalarySheet AddAdvance(CurrentUserView user, int id)
         {
-            var user = Admin();
-            var sheet = new SalarySheet { Code = 991771, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050407, Taf_ID = 991771, Price = 2500000m, Description = "مساعده 991771", Dom_ID_Noe = (int)NoeBargehHoghoogh.Mosaedeh };
+            var sheet = new SalarySheet { Code = id, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050407, Taf_ID = id, Price = 2500000m, Description = "مساعده " + id, Dom_ID_Noe = (int)NoeBargehHoghoogh.Mosaedeh };
             using (var db = Global.GetDB())
             {
-                db.Tafsilis.Add(new Tafsili { ID = 991771, Code = 991771, Title = "پرسنل 991771", Pro_ID_VahedMali = 1 });
+                db.Tafsilis.Add(new Tafsili { ID = id, Code = id, Title = "پرسنل " + id, Pro_ID_VahedMali = 1 });
                 db.SaveChanges();
                 using (var tx = db.Database.BeginTransaction())
                 {
@@ -449,21 +448,30 @@ namespace ALSARIA.Tests
                     tx.Commit();
                 }
             }
+            return sheet;
+        }
+
+        /// <summary>Opens the advance with its list's Edit, from the menu row, and runs onShown once on the add form it shows, then closes
+        /// that form. The amount box reformats under a Persian number format (under the invariant culture it never settles).</summary>
+        private static void EditFromTheAdvanceList(int id, Action<ALSARIA.Human.Salary.OperationFolder.MosaedehFolder.FrmMosaedehAdd> onShown)
+        {
             var before = System.Threading.Thread.CurrentThread.CurrentCulture;
-            // the amount box reformats under a Persian number format (under the invariant culture it never settles)
             var culture = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
             culture.NumberFormat.NumberDecimalSeparator = "\u066B";
             culture.NumberFormat.NumberGroupSeparator = "\u066C";
             System.Threading.Thread.CurrentThread.CurrentCulture = culture;
-            object shown = null;
+            var shown = false;
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                foreach (var add in Application.OpenForms.OfType<ALSARIA.Human.Salary.OperationFolder.MosaedehFolder.FrmMosaedehAdd>().Where(f => f.Visible).ToList())
-                {
-                    shown = (Field<ucTafsiliProperty>(add, "ucTafsiliProperty1").MyTafsili?.ID, Field<ALSARIA.Controls.sTextBox>(add, "txtMablagh").DecimalValue, Field<ALSARIA.Controls.sTextBox>(add, "txtTozihat").Text, add.ForEdit);
+                var add = Application.OpenForms.OfType<ALSARIA.Human.Salary.OperationFolder.MosaedehFolder.FrmMosaedehAdd>().FirstOrDefault(f => f.Visible);
+                // once: a message box that onShown raises pumps this timer again
+                if (add == null || shown)
+                    return;
+                shown = true;
+                onShown(add);
+                if (add.Visible)
                     add.Close();
-                }
             };
             timer.Start();
             try
@@ -472,7 +480,7 @@ namespace ALSARIA.Tests
                 {
                     view.Show();
                     var grid = Field<ucGridJanusProperty>(view, "GridMain");
-                    grid.MoveToRowIndex(grid.GetDataRows<MosaedehView>().FindIndex(r => r.ID == sheet.ID));
+                    grid.MoveToRowIndex(grid.GetDataRows<MosaedehView>().FindIndex(r => r.ID == id));
                     Field<ucToolbarProperty>(view, "ToolbarMain").Button(ButtonType.Edit).PerformClick();
                 }
             }
@@ -481,52 +489,32 @@ namespace ALSARIA.Tests
                 timer.Dispose();
                 System.Threading.Thread.CurrentThread.CurrentCulture = before;
             }
+            Assert.True(shown);
+        }
+
+        [Fact]
+        public void AnAdvanceOpensForEditFromItsListWithItsPersonAmountAndDescription()
+        {
+            var sheet = AddAdvance(Admin(), 991771);
+            object shown = null;
+            EditFromTheAdvanceList(sheet.ID, add =>
+                shown = (Field<ucTafsiliProperty>(add, "ucTafsiliProperty1").MyTafsili?.ID, Field<ALSARIA.Controls.sTextBox>(add, "txtMablagh").DecimalValue, Field<ALSARIA.Controls.sTextBox>(add, "txtTozihat").Text, add.ForEdit));
             Assert.Equal(((long?)991771, 2500000m, "مساعده 991771", true), shown);
         }
 
         [Fact]
         public void AClosedAdvanceOpenedForEditIsRefusedEachTimeItsSaveIsPressed()
         {
-            var user = Admin();
-            var sheet = new SalarySheet { Code = 99522, FC_ID = 1, Pro_ID_VahedMali = 1, Tarikh = 14050407, Taf_ID = 99522, Price = 2500000m, Description = "مساعده 99522", Dom_ID_Noe = (int)NoeBargehHoghoogh.Mosaedeh };
+            var sheet = AddAdvance(Admin(), 99522);
             using (var db = Global.GetDB())
             {
-                db.Tafsilis.Add(new Tafsili { ID = 99522, Code = 99522, Title = "پرسنل 99522", Pro_ID_VahedMali = 1 });
-                db.SaveChanges();
-                using (var tx = db.Database.BeginTransaction())
-                {
-                    Assert.True(new MosaedehBll(user).Add(sheet, db));
-                    tx.Commit();
-                }
                 // the advance is closed (status 104)
                 db.SalarySheets.Single(s => s.ID == sheet.ID).Dom_ID_Vaziat = 104;
                 db.SaveChanges();
             }
-            var before = System.Threading.Thread.CurrentThread.CurrentCulture;
-            // the amount box reformats under a Persian number format, as above
-            var culture = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
-            culture.NumberFormat.NumberDecimalSeparator = "\u066B";
-            culture.NumberFormat.NumberGroupSeparator = "\u066C";
-            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             var shown = new List<string>();
-            var filled = false;
-            var fillTimer = new Timer { Interval = 200 };
+            // a save's message box runs inside the edit's timer tick
             var closeTimer = new Timer { Interval = 200 };
-            fillTimer.Tick += (s, e) =>
-            {
-                var add = Application.OpenForms.OfType<ALSARIA.Human.Salary.OperationFolder.MosaedehFolder.FrmMosaedehAdd>().FirstOrDefault(f => f.Visible);
-                if (add == null || filled)
-                    return;
-                filled = true;
-                // a new amount, saved, refused, and saved again
-                Field<ALSARIA.Controls.sTextBox>(add, "txtMablagh").Text = "3000000";
-                var save = Field<ucToolbarProperty>(add, "ucToolbarProperty1").Button(ButtonType.Save);
-                save.PerformClick();
-                save.PerformClick();
-                if (add.Visible)
-                    add.Close();
-            };
-            // a save's message box runs inside the first timer's tick
             closeTimer.Tick += (s, e) =>
             {
                 foreach (var msg in Application.OpenForms.OfType<MessageFormBase>().ToList())
@@ -535,25 +523,22 @@ namespace ALSARIA.Tests
                     msg.Close();
                 }
             };
-            fillTimer.Start();
             closeTimer.Start();
             try
             {
-                using (var view = OpenFromMenu("ALSARIA.Human.Salary.OperationFolder.MosaedehFolder.FrmMosaedehView"))
+                EditFromTheAdvanceList(sheet.ID, add =>
                 {
-                    view.Show();
-                    var grid = Field<ucGridJanusProperty>(view, "GridMain");
-                    grid.MoveToRowIndex(grid.GetDataRows<MosaedehView>().FindIndex(r => r.ID == sheet.ID));
-                    Field<ucToolbarProperty>(view, "ToolbarMain").Button(ButtonType.Edit).PerformClick();
-                }
+                    // a new amount, saved, refused, and saved again
+                    Field<ALSARIA.Controls.sTextBox>(add, "txtMablagh").Text = "3000000";
+                    var save = Field<ucToolbarProperty>(add, "ucToolbarProperty1").Button(ButtonType.Save);
+                    save.PerformClick();
+                    save.PerformClick();
+                });
             }
             finally
             {
-                fillTimer.Dispose();
                 closeTimer.Dispose();
-                System.Threading.Thread.CurrentThread.CurrentCulture = before;
             }
-            Assert.True(filled);
             // both saves are refused as the advance is closed (the second one went on to the update before)
             const string closed = "OkErrorMessage: این مصالحه بسته شده است و امکان ویرایش آن وجود ندارد";
             Assert.Equal(new[] { closed, closed }, shown);
